@@ -1,0 +1,8 @@
+namespace Dorlevel.HR.Web.Menu
+{
+    public enum NDF 
+    {
+        NDF = 1,
+      
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dorlevel.HR.Web.Menu
+{
+    public enum CalendarItems
+    {
+        /// <summary>
+        /// Takvim
+        /// </summary>
+        Calender = 1,
+    }
+}

@@ -1,0 +1,9 @@
+using Dorlevel.HR.DTO.Employee;
+
+namespace Dorlevel.HR.Calculation.Interfaces.Absence
+{
+    public interface IAbsenceValueCalculation
+    {
+        int GetValue(EmployeeLookUpDTO employeeDto);
+    }
+}

@@ -1,0 +1,45 @@
+using Dorlevel.Framework.Core.Security.Account;
+using Dorlevel.HR.DataAccess.Common;
+using Dorlevel.HR.DTO.NRLReport;
+using Dorlevel.HR.Lib;
+using Dorlevel.Framework.Core.Extensions;
+using Dorlevel.Framework.Web.Configuration;
+using System.Collections.Generic;
+
+namespace Dorlevel.HR.NRL.CustomReports
+{
+    /// <summary>
+    /// Eğitim Katılım Listesi Raporu derlenme ve
+    /// alınması için gerekli bilgileri hazırlar.
+    /// </summary>
+    public class EducationLisOfPartipicantReportExecuter : IExecuteReport
+    {
+        /// <summary>
+        /// Raporu dosya olarak hazırlar.
+        /// </summary>
+        /// <param name="parameters">Raporun hazırlanması için gerekli parametreleri tutar.</param>
+        /// <returns>Raporu ve rapora bağlı bilgileri tutan bean nesnesi.</returns>
+        public DTO.NRLReport.ReportOutputDTO ExecuteReport(ReportRenderParametersDTO parameters)
+        {
+            parameters.ReportExecuterType = ReportExecuterTypeEnum.NActiveDirect;
+            parameters.ReportRenderType = ReportRenderTypeEnum.File;
+            parameters.SSOId = LogonDetail.Current.SsoUserId;
+            parameters.RefSPID = HRSessionDAO.GetSPID();
+            parameters.TurkishConversion = NWebConfiguration.UseLatin1Conversion;
+
+            var result = ReportServiceManager.ExecuteReportAndGetReportResult(parameters);
+
+            return result;
+        }
+
+        /// <summary>
+        /// Eğitim katılım listesi raporu için girilmesi gereken parametreleri alır.
+        /// </summary>
+        /// <param name="reportId">İlişkili raporun Id değerini tutar.</param>
+        /// <returns>Eğitim katılım listesi raporu'na ait parametre bilgilerini tutan bean nesnesi.</returns>
+        public List<ReportParameterDTO> GetParameters(int reportId)
+        {
+            return ReportServiceManager.GetParametersByReportId(reportId);
+        }
+    }
+}

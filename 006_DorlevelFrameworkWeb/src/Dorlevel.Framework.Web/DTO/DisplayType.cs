@@ -1,0 +1,9 @@
+namespace Dorlevel.Framework.Web.DTO
+{
+    public enum DisplayType
+    {
+        Code,
+        Name,
+        Description
+    }
+}

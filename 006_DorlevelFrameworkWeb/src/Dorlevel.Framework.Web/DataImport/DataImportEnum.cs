@@ -1,0 +1,9 @@
+namespace Dorlevel.Framework.Web.DataImport
+{
+    public enum ValidationState
+    {
+        Success,
+        Warning,
+        Error
+    }
+}

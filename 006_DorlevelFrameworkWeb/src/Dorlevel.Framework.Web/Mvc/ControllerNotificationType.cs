@@ -1,0 +1,13 @@
+using System;
+
+namespace Dorlevel.Framework.Web.Mvc
+{
+    [Serializable]
+    public enum ControllerNotificationType
+    {
+        Error,
+        Warning,
+        Info,
+        Success
+    }
+}

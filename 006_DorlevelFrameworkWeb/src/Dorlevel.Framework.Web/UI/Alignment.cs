@@ -1,0 +1,8 @@
+namespace Dorlevel.Framework.Web.UI
+{
+    public enum Alignment
+    {
+        Vertical,
+        Horizontal
+    }
+}

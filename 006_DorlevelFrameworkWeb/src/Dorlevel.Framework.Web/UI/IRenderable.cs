@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Web.UI
+{
+    public interface IRenderable
+    {
+        string InnerRender(bool separatorAfter);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dorlevel.Framework.Web.UI
+{
+    public enum WindowType
+    {
+        Normal,
+        ModalPopup,
+        Popup
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dorlevel.HR.Business.Base
+{
+    public abstract class AbstractBusiness
+    {
+        protected AbstractBusiness()
+        {
+        }
+    }
+}

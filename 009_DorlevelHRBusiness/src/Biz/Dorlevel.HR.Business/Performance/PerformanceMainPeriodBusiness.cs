@@ -1,0 +1,50 @@
+namespace Dorlevel.HR.Business.Performance
+{
+    using Base;
+    using DataAccess.Performance;
+    using DTO.Performance;
+    using DTO.Performance.Scale;
+    using Entity.Enums.Performance;
+    using Entity.Performance;
+    using Framework.Core.DataAccess;
+    using Framework.Core.DataAccess.Criteria;
+    using Framework.DTO.PageableResponse;
+    using Lib.Security;
+    using System.Collections.Generic;
+    using System.Linq.Expressions;
+
+    public class PerformanceMainPeriodBusiness : HrBaseBusiness
+    {
+        public GradingEvaluationEnum GetEvaluationScoringType(int mainPeriodId)
+        {
+            var pm = BaseDAO.Get<PerformanceMainPeriodEntity>(mainPeriodId);
+            return pm.GradingType.Value;
+        }
+
+        public ScaleTypeEnum GetScaleType(int mainPeriodId)
+        {
+            var pm = BaseDAO.Get<PerformanceMainPeriodEntity>(mainPeriodId);
+            return pm.ScaleType.Value;
+        }
+
+        public int roundScale(decimal scaleDetail, int mainPeriodId)
+        {
+            IList<PerformanceMainPeriodScaleEntity> scale = BaseDAO.GetByExpression<PerformanceMainPeriodScaleEntity>(x => x.MainPeriodId == mainPeriodId);
+
+            foreach (PerformanceMainPeriodScaleEntity item in scale)
+            {
+                decimal RangeStartValue = item.RangeStartValue;
+                decimal RangeFinishValue = item.RangeFinishValue;
+
+                if (scaleDetail >= RangeStartValue && scaleDetail <= RangeFinishValue)
+                {
+                    int ScaleValue = item.ScaleValue;
+
+                    return ScaleValue;
+                }
+            }
+
+            return 0;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.HR.Business.Integration
+{
+    public class LoginInformation
+    {
+        public string UserName { get; set; }
+        public string Password { get; set; }
+    }
+}

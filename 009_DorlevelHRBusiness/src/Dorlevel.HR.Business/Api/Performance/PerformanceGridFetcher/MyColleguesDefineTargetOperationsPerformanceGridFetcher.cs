@@ -1,0 +1,85 @@
+using System.Collections.Generic;
+using Dorlevel.HR.Business.Performance;
+using Dorlevel.HR.DTO.Api.Performance;
+using Dorlevel.HR.DTO.Enums.Api;
+using Dorlevel.HR.DTO.General;
+using Dorlevel.HR.DTO.Performance;
+using Dorlevel.HR.Entity.Enums.Performance;
+using Dorlevel.HR.Entity.Performance;
+using Dorlevel.Framework.Core.DataAccess;
+
+namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
+{
+    public class MyColleguesDefineTargetOperationsPerformanceGridFetcher : DefineTargetOperationsPerformanceGridFetcher
+    {
+        protected override IPagedResult<PerformanceEmployeeDTO> GetPerformanceEmployeePageOf(int employeeId,
+            int interimPeriodId, FilterDTO filterDto)
+        {
+            return _performanceEmployeeBusiness.GetMyColleguesPerformanceEmployeesByInterimPeriodId(
+                employeeId, interimPeriodId, filterDto);
+        }
+
+        protected override IDictionary<PerformanceGridActionEnum, PerformanceGridActionParametersDTO>
+            DetermineGridActions(PerformanceOperationsDTO performanceOperationsDto)
+        {
+            Dictionary<PerformanceGridActionEnum, PerformanceGridActionParametersDTO>
+                performanceOperationsActionParameters =
+                    new Dictionary<PerformanceGridActionEnum, PerformanceGridActionParametersDTO>
+                    {
+                        {PerformanceGridActionEnum.ViewDefinedTargets, new PerformanceGridActionParametersDTO()},
+                        {PerformanceGridActionEnum.EvaluatePerformance, new PerformanceGridActionParametersDTO()},
+                        {PerformanceGridActionEnum.ViewPerformanceEvaluation, new PerformanceGridActionParametersDTO()},
+                        {PerformanceGridActionEnum.SpecifyEvaluativePeople, new PerformanceGridActionParametersDTO()},
+                        {PerformanceGridActionEnum.EditDefinedTargets, new PerformanceGridActionParametersDTO()},
+                        {PerformanceGridActionEnum.DefineNewTargets, new PerformanceGridActionParametersDTO()}
+                    };
+
+            using (PerformanceOperationsBusiness performanceOperationsBusiness = new PerformanceOperationsBusiness())
+            {
+                if (performanceOperationsBusiness.IsInDefineTargetProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
+                {
+                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Waited &&
+                        performanceOperationsBusiness.IsPerformanceEmployeeTargetsEditableByEmployee(
+                            performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
+                            performanceOperationsDto.PerfEmployeeEvaluator.EvaluatorEmployeeCode))
+                    {
+                        performanceOperationsActionParameters[PerformanceGridActionEnum.EditDefinedTargets] =
+                            new PerformanceGridActionParametersDTO
+                            {
+                                Enabled = true,
+                                InterimPeriodEmployeeId =
+                                    performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
+                                Mode = PerformanceEvaluationFormEnum.EvaluateIndicators,
+                                FormEdit = false
+                            };
+                    }
+                    else
+                    {
+                        performanceOperationsActionParameters[PerformanceGridActionEnum.SpecifyEvaluativePeople] =
+                            new PerformanceGridActionParametersDTO
+                            {
+                                Enabled = true,
+                                InterimPeriodEmployeeId =
+                                    performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
+                                Mode = PerformanceEvaluationFormEnum.ViewOperations,
+                                FormEdit = false
+                            };
+                    }
+                }
+                else
+                {
+                    performanceOperationsActionParameters[PerformanceGridActionEnum.SpecifyEvaluativePeople] =
+                        new PerformanceGridActionParametersDTO
+                        {
+                            Enabled = true,
+                            InterimPeriodEmployeeId =
+                                performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
+                            Mode = PerformanceEvaluationFormEnum.ViewOperations,
+                            FormEdit = false
+                        };
+                }
+            }
+            return performanceOperationsActionParameters;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using Dorlevel.HR.Business.Base;
+using Dorlevel.HR.Business.Employee;
+using Dorlevel.HR.Business.Interfaces.Employee;
+using Dorlevel.HR.DataAccess.Repository;
+using Dorlevel.HR.DTO.Employee;
+using Dorlevel.HR.Entity.Employee;
+
+namespace Dorlevel.HR.Business.Employee
+{
+    public class EmployeeCommunicationBusiness :
+        GenericCrudBusiness<EmployeeCommunicationEntity, EmployeeCommuncationDTO>, IEmployeeCommunicationBusiness
+    {
+        public EmployeeCommunicationBusiness(IRepository<EmployeeCommunicationEntity> repository)
+            : base(repository)
+        {
+            ModuleNo = 401;
+            ProgramNo = 8;
+        }
+    }
+}

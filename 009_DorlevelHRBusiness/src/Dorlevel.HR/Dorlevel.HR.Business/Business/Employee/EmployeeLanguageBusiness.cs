@@ -1,0 +1,20 @@
+using Dorlevel.HR.Business.Base;
+using Dorlevel.HR.Business.Employee;
+using Dorlevel.HR.Business.Interfaces.Employee;
+using Dorlevel.HR.DataAccess.Repository;
+using Dorlevel.HR.DTO.Employee;
+using Dorlevel.HR.Entity.Api;
+
+namespace Dorlevel.HR.Business.Employee
+{
+    public class EmployeeLanguageBusiness :
+        GenericCrudBusiness<EmployeeLanguageEntity, EmployeeLanguageDTO>, IEmployeeLanguageBusiness
+    {
+        public EmployeeLanguageBusiness(IRepository<EmployeeLanguageEntity> repository)
+            : base(repository)
+        {
+            ModuleNo = 401;
+            ProgramNo = 10;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.DTO.SuggestionComplaint;
+using Dorlevel.HR.Entity.SuggestionComplaint;
+using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Core.DataAccess.Criteria;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.HR.Business.Employee;
+
+namespace Dorlevel.HR.Business.SuggestionComplaint
+{
+    public class SuggestionCommitteeMapper 
+    {
+        public static SuggestionCommitteeDTO EntityToDto(SuggestionCommitteeEntity entity)
+        {
+            return (SuggestionCommitteeDTO)GeneralMapper.GetDto(entity, new SuggestionCommitteeDTO());
+        }
+
+        public static SuggestionCommitteeEntity DtoToEntity(SuggestionCommitteeDTO dto)
+        {
+            return (SuggestionCommitteeEntity)GeneralMapper.GetEntity(dto, new SuggestionCommitteeEntity());
+        }
+        public static SuggestionCommitteeMemberDTO MemberEntityToDto(SuggestionCommitteeMemberEntity entity)
+        {
+            var dto = (SuggestionCommitteeMemberDTO)GeneralMapper.GetDto(entity, new SuggestionCommitteeMemberDTO());
+            dto.Employee = EmployeeBusiness.GetById(Convert.ToInt32(dto.Name), false);
+
+            return dto;
+        }
+        public static SuggestionCommitteeMemberEntity MemberDtoToEntity(SuggestionCommitteeMemberDTO dto)
+        {
+            return (SuggestionCommitteeMemberEntity)GeneralMapper.GetEntity(dto, new SuggestionCommitteeMemberEntity());
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using AutoMapper;
+using Dorlevel.HR.Business.Base;
+using Dorlevel.HR.Business.Interfaces.School;
+using Dorlevel.HR.DataAccess.Repository;
+using Dorlevel.HR.DTO.School;
+using Dorlevel.HR.Entity.School;
+
+
+namespace Dorlevel.HR.Business.School
+{
+    public class HighSchoolTypeBusiness : GenericCrudBusiness<HighSchoolTypeEntity, HighSchoolTypeDTO>, IHighSchoolTypeBusiness
+    {
+        public HighSchoolTypeBusiness(IRepository<HighSchoolTypeEntity> repository) : base(repository)
+        {
+            ModuleNo = 400;
+            ProgramNo = 23;
+        }
+    }
+}

@@ -1,0 +1,26 @@
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.HR.Business.Base;
+using Dorlevel.HR.Business.Interfaces.Geographical;
+using Dorlevel.HR.DataAccess.Repository;
+using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
+using Dorlevel.HR.DTO.General;
+using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.Lib.Utility;
+
+namespace Dorlevel.HR.Business.Geographical
+{
+    public class TownBusiness : GenericCrudBusiness<TownEntity, TownDTO>, ITownBusiness
+    {
+
+        public TownBusiness(IRepository<TownEntity> repository) : base(repository)
+        {
+            ModuleNo = 400;
+            ProgramNo = 13;
+        }
+
+
+    }
+}

@@ -1,0 +1,34 @@
+using Dorlevel.HR.Entity.Education;
+using Dorlevel.HR.DTO.Education;
+
+namespace Dorlevel.HR.Business.Education
+{
+    public class EducationDefinitionMapper
+    {
+        public static EducationDefinitionDTO EntityToDto(EducationDefinitionEntity entity)
+        {
+            EducationDefinitionDTO dto = (EducationDefinitionDTO)GeneralMapper.GetDto(entity, new EducationDefinitionDTO());
+
+            if (dto.CategoryCode != null)
+            {
+                dto.EducationCategory = EducationDefinitionBiz.GetCategoryDto(dto.CategoryCode);
+            }
+            return dto;
+        }
+
+        public static EducationDefinitionEntity DtoToEntity(EducationDefinitionDTO dto)
+        {
+            return (EducationDefinitionEntity)GeneralMapper.GetEntity(dto, new EducationDefinitionEntity());
+        }
+
+        public static EducationCategoryDTO CategoryEntityToDto(EducationCategoryEntity entity)
+        {
+            return (EducationCategoryDTO)GeneralMapper.GetDto(entity, new EducationCategoryDTO());
+        }
+
+        public static EducationCategoryEntity CategoryDtoToEntity(EducationCategoryDTO dto)
+        {
+            return (EducationCategoryEntity)GeneralMapper.GetEntity(dto, new EducationCategoryEntity());
+        }
+    }
+}

@@ -1,0 +1,3 @@
+namespace Dorlevel.HR.Business.Integration.Yenibiris
+{
+}

@@ -1,0 +1,32 @@
+namespace Dorlevel.Printing.Render
+{
+    using Dorlevel.HR.Entity.Enums;
+
+    /// <summary>
+    /// Printing Template Renderer Factory Class
+    /// </summary>
+    public class PrintingRendererFactory
+    {
+        private PrintingRendererFactory() { }
+
+        /// <summary>
+        /// Voucher type a göre IPrintingRenderer oluşturur
+        /// </summary>
+        public static IPrintingRenderer Create(VoucherTypeEnum voucherType)
+        {
+            switch (voucherType)
+            {
+                case VoucherTypeEnum.Absentee:
+                    return new AbsenteePrintingRender();
+                case VoucherTypeEnum.Debit:
+                    return new DebitPrintingRender();
+                case VoucherTypeEnum.EducationForm:
+                    return new EducationFormPrintingRender();
+                case VoucherTypeEnum.Employee:
+                    return new EmployeePrintingRender();
+                default:
+                    return null;
+            }
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.ServiceModel;
+using Dorlevel.Framework.AJM.Contracts.ServiceResults;
+
+namespace Dorlevel.Framework.AJM.Contracts {
+    [ServiceContract]
+    public interface INAjmService {
+        [OperationContract]
+        AjmTaskStoreListServiceResult GetAjmTasks(int userID, DateTime? startDTFrom = null, NAjmTaskExecParamFilter[] execParamfilters = null);
+        [OperationContract]
+        AjmTaskStoreServiceResult GetAjmTask(int taskID);
+        [OperationContract]
+        AjmJobStoreListServiceResult GetAjmTaskHistory(int taskID);
+        [OperationContract]
+        AjmJobStoreServiceResult GetAjmTaskNextExecution(int taskID);
+        [OperationContract]
+        AjmJobStoreListServiceResult GetAjmTaskNextExecutions(int taskID);
+        [OperationContract]
+        AjmJobStoreListServiceResult GetAjmTaskSchedule(int taskID);
+
+        [OperationContract]
+        NTaskServiceCallResult AddAjmTask(NAjmTaskInfo taskInfo, NAjmTaskSettingsBase settings);
+        [OperationContract]
+        NTaskServiceCallResult CancelAjmTask(int taskID);
+        [OperationContract]
+        NTaskServiceCallResult DeleteAjmTask(int taskID);
+        [OperationContract]
+        NTaskServiceCallResult DeleteAjmJob(int taskID, int jobID);
+
+    }
+
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Data;
+using System.Data.Common;
+using Dorlevel.Framework.Entity;
+using NHibernate;
+using NHibernate.SqlTypes;
+using Dorlevel.Framework.Utils;
+using Dorlevel.Framework.Utils.Serialization;
+using NHibernate.UserTypes;
+using NHibernate.Type;
+using Dorlevel.Framework.Utils.NToolkit;
+
+namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
+{
+    public class SelectedColumnValueType : IUserType
+    {
+        object IUserType.Assemble(object cached, object owner)
+        {
+            return cached;
+        }
+
+        object IUserType.DeepCopy(object value)
+        {
+            return value;
+        }
+
+        object IUserType.Disassemble(object value)
+        {
+            return value;
+        }
+
+        bool IUserType.Equals(object x, object y)
+        {
+            return x == y;
+        }
+
+        int IUserType.GetHashCode(object x)
+        {
+            return 0;
+        }
+
+        bool IUserType.IsMutable
+        {
+            get { return false; }
+        }
+
+        object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+        {
+            object str = NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            if (string.IsNullOrWhiteSpace((string)str))
+                return null;
+
+            try { return Serializer.XmlDeserialize<ReportMetadata>((string)str); }
+            catch { return NSerializer.Binary.Deserialize<ReportMetadata>((string)str); }
+        }
+
+        void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+        {
+            if (value == null)
+            {
+                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                return;
+            }
+
+            var rm = (ReportMetadata)value;
+            try { NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize<ReportMetadata>(rm), index); }
+            catch { NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize<ReportMetadata>(rm), index); }
+        }
+
+        object IUserType.Replace(object original, object target, object owner)
+        {
+            return original;
+        }
+
+        SqlType[] IUserType.SqlTypes
+        {
+            get { return new SqlType[] {new SqlType(DbType.String, Int32.MaxValue)}; }
+        }
+
+        Type IUserType.ReturnedType
+        {
+            get { return typeof(ReportMetadata); }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+
+namespace Dorlevel.Reporting.Engine.Entity.Common
+{
+    public class ReportFilter
+    {
+        public List<FilterGroup> Groups
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Reporting.Engine.Entity.Common
+{
+    public enum ReportOrientation
+    {
+        Portrait,
+        Landscape
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Reporting.Engine.Entity.Common
+{
+    public enum ReportType
+    {
+        Builtin,
+        Custom
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dorlevel.Reporting.Engine.Entity.Common
+{
+    public enum ReportViewType
+    {
+        View,
+        Table,
+        Procedure
+    }
+}

@@ -1,0 +1,11 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+
+namespace Dorlevel.Reporting.Engine.RDL.Reporting
+{
+	public enum SubReportLocation
+	{
+		InsideOfTable,
+		BeginOfTable,
+		EndOfTable
+	}
+}

@@ -1,0 +1,42 @@
+using FluentValidation;
+using Dorlevel.HR.DTO.Organization;
+using HR.Validator.Common;
+
+namespace HR.Validator.Organizational
+{
+    /// <summary>
+    /// This class is responsible for validation of the 'MainRegionDTO' entity and defines the rules for the class.
+    /// All rules of the class will be created by using Fluent Validation library.
+    /// </summary>
+    public class MainRegionDTOValidator : AbstractValidator<MainRegionDTO>
+    {
+        /// <summary>
+        ///     Constructor for the MainRegionDTOValidator Class. 
+        /// </summary>
+        public MainRegionDTOValidator()
+        {
+            //Code: Length Validator          
+            RuleFor(x => x.Code)
+                  .Length(0, 8);
+
+            //Name: Length Validator      
+            RuleFor(x => x.Name)
+                  .Length(0, 100);
+
+            //CityCode: Length Validator      
+            RuleFor(x => x.CityCode)
+                  .Length(0, 8);
+
+            //Optional1: Length Validator      
+            RuleFor(x => x.Optional1)
+                  .Length(0, 20);
+
+            //Optional2: Length Validator      
+            RuleFor(x => x.Optional2)
+                  .Length(0, 20);
+
+            //DTO list validator
+            RuleFor(x => x.Languages).SetCollectionValidator(new MultiLanguageDTOValidator());
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Mail
+{
+    public enum GeneralMailTemplateTypeEnum
+    {
+        [HRDisplayName(LangEmployee.NewAnnouncementTitle)]
+        NewAnnouncement = 1,
+
+        [HRDisplayName(LangEmployee.NewDocumentTitle)]
+        NewDocument,
+
+        [HRDisplayName(LangEmployee.NewUserPasswordTitle)]
+        NewUserPassword
+    }
+}

@@ -1,0 +1,17 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Mail
+{
+    public enum MailTemplateTypeEnum
+    {
+        [HRDisplayName(LangEmployee.NewApplication)]
+        Application = 1,
+
+        [HRDisplayName(LangEmployee.InterviewInvitation)]
+        InterviewInvitation = 2,
+
+        [HRDisplayName(LangEmployee.ApplicationReject)]
+        ApplicationReject = 4
+    }
+}

@@ -1,0 +1,32 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Mail
+{
+    public enum ModuleTypeEnum
+    {
+        [HRDisplayName(LangEmployee.Employee)]
+        Employee = 1,
+
+        [HRDisplayName(LangEducation.EducationDetails)]
+        Education,
+
+        [HRDisplayName(LangEmployee.SafetyAndEmployeeHealth)]
+        SafetyAndHealth,
+
+        [HRDisplayName(LangEmployee.Recruit)]
+        Recruit,
+
+        [HRDisplayName(LangPerformance.Performance)]
+        Performance,
+
+        [HRDisplayName(LangSurveyTest.Performance)]
+        SurveyTest,
+
+        [HRDisplayName(LangAbsence.ModuleTitle)]
+        Absence,
+
+        [HRDisplayName(LangEmployee.GeneralOperations)]
+        GeneralOperations
+    }
+}

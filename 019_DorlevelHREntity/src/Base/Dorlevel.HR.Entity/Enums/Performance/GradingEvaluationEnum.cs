@@ -1,0 +1,14 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Performance
+{
+    public enum GradingEvaluationEnum
+    {
+        [HRDisplayName(LangPerformance.PersonBased)]
+        PersonBased = 1,
+
+        [HRDisplayName(LangPerformance.GoalGroupBased)]
+        GoalGroupBased
+    }
+}

@@ -1,0 +1,14 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Performance
+{
+    public enum ScaleTypeEnum
+    {
+        [HRDisplayName(LangPerformance.Score)]
+        Score = 1,
+
+        [HRDisplayName(LangPerformance.List)]
+        List
+    }
+}

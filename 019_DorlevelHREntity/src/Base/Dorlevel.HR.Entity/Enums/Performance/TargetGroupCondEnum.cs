@@ -1,0 +1,61 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Performance
+{
+    public enum TargetGroupCondEnum
+    {
+        #region Education
+        [HRDisplayName(LangPerformance.Attend), NDBValueAttribute((byte)1)]
+        AttendEducation = 1,
+
+        [HRDisplayName(LangPerformance.Get), NDBValueAttribute((byte)2)]
+        TakeAScoreEducation,
+
+        [HRDisplayName(LangPerformance.ScoreRange), NDBValueAttribute((byte)3)]
+        ScoreRangeEducation,
+        #endregion
+
+        #region Certificate
+        [HRDisplayName(LangPerformance.ObtainCertificate), NDBValueAttribute((byte)4)]
+        ObtainCertificate = 4,
+
+        [HRDisplayName(LangPerformance.Get), NDBValueAttribute((byte)5)]
+        TakeAScoreCertificate,
+        #endregion
+
+        #region Exam
+        [HRDisplayName(LangPerformance.AttendExam), NDBValueAttribute((byte)6)]
+        AttendExam,
+
+        [HRDisplayName(LangPerformance.Get), NDBValueAttribute((byte)7)]
+        TakeAScoreExam,
+
+        [HRDisplayName(LangPerformance.ScoreRange), NDBValueAttribute((byte)8)]
+        ScoreRangeExam,
+        #endregion
+
+        #region Language
+        [NDBValueAttribute((byte)9), HRDisplayName(LangPerformance.SpeakLanguage)]
+        SpeakLanguage,
+
+        [NDBValueAttribute((byte)10), HRDisplayName(LangPerformance.LanguageSpeaking)]
+        LanguageSpeaking,
+
+        [HRDisplayName(LangPerformance.ReadLanguage), NDBValueAttribute((byte)11)]
+        LanguageReading,
+
+        [HRDisplayName(LangPerformance.WriteLanguage), NDBValueAttribute((byte)12)]
+        LanguageWriting,
+        #endregion
+
+        #region Competence
+        [HRDisplayName(LangPerformance.ObtainCompetence), NDBValueAttribute((byte)13)]
+        ObtainCompetence,
+
+        [HRDisplayName(LangPerformance.CompetenceScoreEvaluation), NDBValueAttribute((byte)14)]
+        QualityRangeCompentence
+        #endregion
+    }
+}

@@ -1,0 +1,23 @@
+namespace Dorlevel.HR.Entity.Enums.Absence
+{
+/// <summary>
+/// Devamsızlık kayıt türü
+/// </summary>
+public enum AbsenteeEntryTypeEnum
+{    
+	/// <summary>
+	/// Planlanan
+	/// </summary>
+    Planned = 1,
+    
+	/// <summary>
+	/// Talep edilen
+	/// </summary>
+    Requested = 2,
+    
+	/// <summary>
+	/// Gerçekleştirilen
+	/// </summary>
+    Realized = 3
+}
+}

@@ -1,0 +1,28 @@
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.Entity.EnumAnnotations;
+using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Api
+{
+    public class EmployeeFullNameEntity : NEntity
+    {
+        public virtual int EmployeeId { get; set; }
+        public virtual string Name { get; set; }
+        public virtual string SecondName { get; set; }
+        public virtual string Surname { get; set; }
+        public virtual string FirstSurname { get; set; }
+        public virtual int EntityId { get; set; }
+        public virtual string FullName
+        {
+            get { return string.Format("{0} {1}", SecondName.Assigned() ? Name + " " + SecondName : Name, FirstSurname.Assigned() ? FirstSurname + " " + Surname : Surname); }
+        }
+        public virtual YesNoEnum? Active { get; set; }
+        #region [ NEntity ]
+        public override string EID { get { return EmployeeId.ToString(); } }
+        #endregion
+    }
+}

@@ -1,0 +1,53 @@
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Attributes
+{
+    public class HRDisplayNameAttribute : NDisplayNameAttribute
+    {
+        public HRDisplayNameAttribute(LangCommon lang) : base(lang)
+        {
+        }
+
+        public HRDisplayNameAttribute(LangEducation lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangEmployee lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangSafetyAndHealth lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangRecruit lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangPerformance lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangSurveyTest lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangHRCommon lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangAbsence lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangUser lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangPayroll lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+    }
+}

@@ -1,0 +1,68 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+using System;
+
+namespace Dorlevel.HR.Entity.Common.OrganizationalDefinitions
+{
+    public class DepartmentListAllEntity : CodeNameEntity, IHaveEntityId, IHaveStamp, IHaveStatus
+    {
+        #region Override Properties
+        [HRDisplayName(LangEmployee.Label_DepartmentId)]
+        [NRequired]
+        [NStringLength(8)]
+        public override String Code { get; set; }
+
+        [NStringLength(100)]
+        [HRDisplayName(LangEmployee.Label_DepartmentTitle)]
+        public override String Name { get; set; }
+        #endregion
+
+        #region Properties
+        [NStringLength(20)]
+        public virtual String Optional1 { get; set; }
+
+        [NStringLength(20)]
+        public virtual String Optional2 { get; set; }
+
+        [HRDisplayName(LangEmployee.Label_OrganizationalSectionName)]
+        public virtual String OrganizationalSectionCode { get; set; }
+
+        [SkipValidation]
+        [HRDisplayName(LangEmployee.Label_OrganizationalSectionName)]
+        [NLookup("_OrganizationalSectionByGeneral")]
+        public virtual OrganizationalSectionEntity OrganizationalSection { get; set; }
+
+        public virtual Int32 Status { get; set; }
+
+        [HRDisplayName(LangEmployee.label_Active)]
+        public virtual YesNoEnum? IsActive { get; set; }
+
+        public virtual Int32 EntityId { get; set; }
+        public virtual Boolean NoAutoEntityId { get; set; }
+
+        [HRDisplayName(LangEducation.AsGeneral)]
+        public virtual YesNoEnum? AsGeneral { get; set; }
+        #endregion
+
+        #region IIdentificationEntity Members
+        public override String EID
+        {
+            get { return Code; }
+        }
+        #endregion
+
+        #region IHaveStamp Members
+        public virtual String InsertedBy { get; set; }
+
+        public virtual DateTime? InsertDate { get; set; }
+
+        public virtual String UpdatedBy { get; set; }
+
+        public virtual DateTime? UpdateDate { get; set; }
+
+        public virtual Boolean NoAutoStamp { get; set; }
+        #endregion
+    }
+}

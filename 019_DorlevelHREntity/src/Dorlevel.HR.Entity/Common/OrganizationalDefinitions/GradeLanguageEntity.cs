@@ -1,0 +1,9 @@
+namespace Dorlevel.HR.Entity.Common.OrganizationalDefinitions
+{
+    public class GradeLanguageEntity : MultiLanguageEntity
+    {
+        public GradeLanguageEntity()
+        {
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using Dorlevel.Framework.Entity;
+using System;
+
+namespace Dorlevel.HR.Entity.Debit
+{
+    public class DebitMaterialValueEntity : NEntity
+    {
+        public virtual int Code { get; set; }
+        public virtual int DebitMaterialCode { get; set; }
+        public virtual int DebitFeatureCode { get; set; }
+        public virtual int? DebitFeatureValueCode { get; set; }
+        public virtual bool IsPrimary { get; set; }
+
+        public override string EID
+        {
+            get { return Code.ToString(); }
+        }
+
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+        public virtual bool NoAutoStamp { get; set; }
+    }
+}

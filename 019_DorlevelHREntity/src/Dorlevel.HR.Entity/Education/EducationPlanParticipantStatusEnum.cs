@@ -1,0 +1,13 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+
+namespace Dorlevel.HR.Entity.Education
+{
+    public enum EducationPlanParticipantStatusEnum
+    {
+        [NDBValue("P")]
+        Planned = (int)'P',
+
+        [NDBValue("I")]
+        Cancelled = (int)'I'
+    }
+}

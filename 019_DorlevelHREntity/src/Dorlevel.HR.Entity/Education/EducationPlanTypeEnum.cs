@@ -1,0 +1,15 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Education
+{
+	public enum EducationPlanTypeEnum
+	{
+		[HRDisplayName(LangEducation.ActiveEducationPlan)]
+		ActiveEducationPlan,
+		[HRDisplayName(LangEducation.CancelledEducationPlan)]
+		CancelledEducationPlan,
+		[HRDisplayName(LangEducation.RealizedEducationPlan)]
+		RealizedEducationPlan
+	}
+}

@@ -1,0 +1,21 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Education
+{
+	public enum ParticipantsRatingEnum
+	{
+		[NDBValue("Y")]
+		[HRDisplayName(LangEducation.None)]
+		None = 0,
+
+		[NDBValue("S")]
+		[HRDisplayName(LangEducation.Exam)]
+		Exam = 1,
+
+		[NDBValue("P")]
+		[HRDisplayName(LangEducation.Score)]
+		Score = 2
+	}
+}

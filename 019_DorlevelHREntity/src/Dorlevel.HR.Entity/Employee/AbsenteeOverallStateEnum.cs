@@ -1,0 +1,41 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+	public enum AbsenteeOverallStateEnum
+	{
+		[NDBValue((byte)1)]
+		[HRDisplayName(LangEmployee.AbsenteeRequested)]
+		Requested = 1,
+
+		[NDBValue((byte)2)]
+		[HRDisplayName(LangEmployee.Rejected)]
+		Rejected = 2,
+
+		[HRDisplayName(LangEmployee.Accepted)]
+		[NDBValue((byte)3)]
+		Accepted = 3,
+
+		[HRDisplayName(LangEmployee.Cancelled)]
+		[NDBValue((byte)4)]
+		Cancelled = 4,
+
+		[HRDisplayName(LangEmployee.AbsenteeUsed)]
+		[NDBValue((byte)5)]
+		Used = 5,
+
+		[NDBValue((byte)6)]
+		[HRDisplayName(LangEmployee.RealisationConfirmed)]
+		RealisationConfirmed = 6,
+
+		[NDBValue((byte)7)]
+		[HRDisplayName(LangEmployee.CancellationConfirmed)]
+		CancellationConfirmed = 7,
+
+		[NDBValue((byte)8)]
+		[HRDisplayName(LangEmployee.New)]
+		New = 8
+	}
+}

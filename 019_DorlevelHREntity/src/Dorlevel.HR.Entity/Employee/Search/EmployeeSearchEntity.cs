@@ -1,0 +1,68 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Catalogs.Attributes;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Entity.Enums.Common;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+    public class EmployeeSearchEntity : NEntity
+    {
+        public virtual int EmployeeId { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Employee_CompanyCode)]
+        [NStringLength(8)]
+        public virtual string Company { get; set; }
+
+        [NStringLength(15)]
+        [HRDisplayName(LangEmployee.Frm_Employee_RegistrationNumber)]
+        public virtual string RegistrationNumber { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Cariler_Unvani)]
+        [HRCustomStringLengthAttribute(50, 81)]
+        public virtual string Appellation { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Employee_EmployeeCode)]
+        [HRCustomStringLengthAttribute(35, 17)]
+        public virtual string EmployeeCode { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Cariler_Adi)]
+        [HRCustomStringLengthAttribute(50, 21)]
+        public virtual string Name { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Employee_Surname)]
+        [HRCustomStringLengthAttribute(50, 21)]
+        public virtual string Surname { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Employee_InsuranceNumber)]
+        [HRCustomStringLengthAttribute(25, 21)]
+        public virtual string InsuranceNumber { get; set; }
+
+        [HRCustomStringLengthAttribute(25, 21)]
+        [HRDisplayName(LangEmployee.Frm_Employee_IdentityNo)]
+        public virtual string IdentityNo { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_EmployeeHistory_BeginDate)]
+        [NDataType(DataType.Date)]
+        public virtual DateTime? BeginDate { get; set; }
+
+        [NDataType(DataType.Date)]
+        [HRDisplayName(LangEmployee.Frm_Employee_EndDate)]
+        public virtual DateTime? EndDate { get; set; }
+
+        public virtual YesNoEnum? Active { get; set; }
+
+        [HRDisplayName(LangEmployee.Frm_Employee_Status)]
+        public virtual YesNoEnum? EmployeeActive { get; set; }
+
+        public virtual CompanyStatusTypeEnum? EntityActive { get; set; }
+
+        public override string EID
+        {
+            get { return EmployeeId.ToString(); }
+        }
+    }
+}

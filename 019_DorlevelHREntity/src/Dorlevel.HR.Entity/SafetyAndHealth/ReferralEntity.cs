@@ -1,0 +1,40 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.Framework.Entity;
+
+namespace Dorlevel.HR.Entity.SafetyAndHealth
+{
+    public class ReferralEntity : CodeNameEntity, IHaveEntityId, IHaveStamp
+    {
+        [HRDisplayName(LangHRCommon.Codes)]
+        public override string Code { get; set; }
+
+        [NStringLengthAttribute(100)]
+        [HRDisplayName(LangSafetyAndHealth.ReferralName)]
+        public override string Name { get; set; }
+
+        [HRDisplayName(LangEmployee.Remark)]
+        [NStringLengthAttribute(250)]
+        public virtual string Remark { get; set; }
+
+        [HRDisplayName(LangEducation.Generals)]
+        public virtual YesNoEnum? AsGeneral { get; set; }
+
+
+        #region Implement For Auto Entity Generation
+        public virtual int EntityId { get; set; }
+        public virtual bool NoAutoEntityId { get; set; }
+        #endregion
+
+        #region Implement For Auto Stamp
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+        public virtual bool NoAutoStamp { get; set; }
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using System.ComponentModel.DataAnnotations;
+
+namespace Dorlevel.HR.Entity.SuggestionComplaint
+{
+    public class SuggestionSituationEntity:IdCodeNameEntity,IHaveStamp
+    {
+        public override int Code { get; set; }
+
+        public override string Name { get; set; }
+
+        public virtual string LongDescription { get; set; }
+
+        public virtual int? Score { get; set; }
+
+
+        #region Implement for Auto Stamp
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+
+        public virtual bool NoAutoStamp { get; set; }
+        #endregion
+    }
+}

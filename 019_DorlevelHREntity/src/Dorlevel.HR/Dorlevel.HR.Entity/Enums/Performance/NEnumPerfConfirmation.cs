@@ -1,0 +1,13 @@
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Performance
+{
+    /// <summary>
+    /// Performans Modülü - Performans Süreci - Yeterlilik Onay
+    /// </summary>
+    public class NEnumPerfConfirmation : NEnumStringType<PerfConfirmationEnum>
+    {
+
+    }
+}

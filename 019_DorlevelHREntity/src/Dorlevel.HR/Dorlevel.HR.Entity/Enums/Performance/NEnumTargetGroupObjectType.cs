@@ -1,0 +1,13 @@
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Performance
+{
+    /// <summary>
+    /// Hedef Grubu - Obje Tipi
+    /// </summary>
+    public class NEnumTargetGroupObjectType : NEnumStringType<TargetGroupObjectTypeEnum>
+    {
+
+    }
+}

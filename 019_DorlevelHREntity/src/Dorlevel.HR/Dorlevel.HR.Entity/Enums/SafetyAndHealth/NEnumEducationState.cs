@@ -1,0 +1,10 @@
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.SafetyAndHealth
+{
+    public class NEnumEducationState : NEnumStringType<EducationStateEnum>
+    {
+    }
+
+}

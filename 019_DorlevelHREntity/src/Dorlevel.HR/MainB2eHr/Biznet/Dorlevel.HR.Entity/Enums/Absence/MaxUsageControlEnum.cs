@@ -1,0 +1,37 @@
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Absence
+{
+    /// <summary>
+    /// Max Kullanım Kontrol Seçimi : Enum
+    /// </summary>
+    public enum MaxUsageControlEnum
+    {
+        /// <summary>
+        /// Uygun
+        /// </summary>
+        [NDBValue(1)]
+        Appropriate = 1,
+
+        /// <summary>
+        /// Yetersiz
+        /// </summary>
+        [NDBValue(4)]
+        Below = 4,
+
+
+        /// <summary>
+        /// Aşıldı
+        /// </summary>
+        [NDBValue(2)]
+        Over = 2,
+
+        /// <summary>
+        /// Uygun Devamsızlık Tipi Yok
+        /// </summary>
+        [NDBValue(3)]
+        NoAppropriateAbsenceType = 3
+    }
+}

@@ -1,0 +1,103 @@
+namespace Dorlevel.HR.Entity.Enums.Employee
+{
+    /// <summary>
+    /// Absentee message mail's state
+    /// </summary>
+    public enum AbsenteeMailStateEnum
+    {
+        /// <summary>
+        /// Requested state
+        /// </summary>
+        Requested = 1,
+
+        /// <summary>
+        /// Accepted state
+        /// </summary>
+        Accepted,
+
+        /// <summary>
+        /// Remove confirmation state
+        /// </summary>
+        RemoveConfirmation,
+
+        /// <summary>
+        /// Used state
+        /// </summary>
+        Used,
+
+        /// <summary>
+        /// Remove relization state
+        /// </summary>
+        RemoveRealisation,
+
+        /// <summary>
+        /// Remove relization by employee state
+        /// </summary>
+        RemoveRealisationbyEmployee,
+
+        /// <summary>
+        /// Update relization state
+        /// </summary>
+        UpdateRealisation,
+
+        /// <summary>
+        /// Update relization by employee state
+        /// </summary>
+        UpdateRealisationbyEmployee,
+
+        /// <summary>
+        /// Realisation confirmed state
+        /// </summary>
+        RealisationConfirmed,
+
+        /// <summary>
+        /// Remove realisation confirmation state
+        /// </summary>
+        RemoveRealisationConfirmation,
+
+        /// <summary>
+        /// Cancelled state
+        /// </summary>
+        Cancelled,
+
+        /// <summary>
+        /// Cancelled by employee state
+        /// </summary>
+        CancelledbyEmployee,
+
+        /// <summary>
+        /// Remove cancellation state
+        /// </summary>
+        RemoveCancellation,
+
+        /// <summary>
+        /// Remove cancellation by employee state
+        /// </summary>
+        RemoveCancellationbyEmployee,
+
+        /// <summary>
+        /// Confirmed cancellation state
+        /// </summary>
+        CancellationConfirmed,
+
+        /// <summary>
+        /// Remove cancellation confirmation state
+        /// </summary>
+        RemoveCancellationConfirmation,
+
+        /// <summary>
+        /// Rejected state
+        /// </summary>
+        Rejected,
+
+        /// <summary>
+        /// Remove rejection state
+        /// </summary>
+        RemoveRejection,
+
+        /// <summary>
+        /// State Update
+        /// </summary>
+        Update
+    }
+}

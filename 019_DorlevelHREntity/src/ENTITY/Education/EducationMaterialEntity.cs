@@ -1,0 +1,31 @@
+using Dorlevel.Framework.Entity;
+using System;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Education
+{
+    public class EducationMaterialEntity : EducationMaterialBaseEntity, IHaveStamp
+    {
+        public override string EID
+        {
+            get 
+            {
+                return EducationMaterialId.ToString();
+            }
+        }
+
+        #region IHaveStamp Members
+
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+        public virtual bool NoAutoStamp { get; set; }
+
+
+        #endregion
+    }
+   
+}

@@ -1,0 +1,48 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Catalogs.Attributes;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+    public class EmployeeSurnameEntity : CodeNameEntity, IHaveEntityId
+    {
+        [SkipValidation]
+        [HRDisplayName(LangEmployee.P10083)]
+        public override string Code
+        {
+            get { return Name; }
+            set { Name = value; }
+        }
+
+        public override string Description
+        {
+            get
+            {
+                if (Code.NotAssigned()) 
+                    return string.Empty;
+                else
+                    return string.Format(@"{0}", Name);
+                   
+            }
+        }
+
+        [HRDisplayName(LangEmployee.P10159)]
+        [HRCustomStringLength(50, 21)]
+        public override string Name { get; set; }
+
+        public override string EID
+        {
+            get { return Code; }
+        }
+
+        /// <summary>
+        /// Çalışanın yapı içindeki ID'si
+        /// </summary>
+        public virtual int EntityId { get; set; }
+
+        public virtual bool NoAutoEntityId { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.Framework.Entity;
+
+namespace Dorlevel.HR.Entity.Common
+{
+    public class NEnumHomeWorkOther : Framework.Entity.NEnumStringType<HomeWorkOtherEnum>
+    {
+    }
+    public class NEnumMonth : Framework.Entity.NEnumStringType<MonthEnum>
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Dorlevel.Framework.Utils.NToolkit;
+using Dorlevel.Reporting.Engine.Entity.Common;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Resource;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using System.ComponentModel.DataAnnotations;
+
+namespace Dorlevel.HR.Entity.Reporting.Employee
+{
+    public class EmployeeAnalysisChartRID : ReportInputData 
+    {
+        public virtual int employeeId { get; set; }
+
+    }
+}

@@ -1,0 +1,95 @@
+using System;
+using System.Data;
+using NHibernate;
+using NHibernate.SqlTypes;
+using NHibernate.UserTypes;
+using Dorlevel.Framework.Service.ValueProvider;
+using Dorlevel.Framework.Utils.NToolkit;
+using Dorlevel.Reporting.Engine.Entity.Common;
+using Dorlevel.Framework.Utils.Serialization;
+
+namespace Dorlevel.HR.Entity.Reporting.Custom
+{
+    public class HrSelectedColumnValueType : IUserType
+    {
+        object IUserType.Assemble(object cached, object owner)
+        {
+            return cached;
+        }
+
+        object IUserType.DeepCopy(object value)
+        {
+            return value;
+        }
+
+        object IUserType.Disassemble(object value)
+        {
+            return value;
+        }
+
+        bool IUserType.Equals(object x, object y)
+        {
+            return x == y;
+        }
+
+        int IUserType.GetHashCode(object x)
+        {
+            return 0;
+        }
+
+        bool IUserType.IsMutable
+        {
+            get { return false; }
+        }
+
+        object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+        {
+            var valueString = (string)NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            if (string.IsNullOrWhiteSpace(valueString)) return null;
+            try
+            {
+                return Serializer.XmlDeserialize<ReportMetadata>(valueString, null);
+            }
+            catch
+            {
+                return NSerializer.Binary.Deserialize<ReportMetadata>(valueString);
+            }
+        }
+
+        void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+        {
+            if (value == null)
+            {
+                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                return;
+            }
+            else
+            {
+                var obj = (ReportMetadata)value;
+                try
+                {
+                    NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize(obj, null), index);
+                }
+                catch (Exception)
+                {
+                    NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize(obj), index);
+                }
+            }
+        }
+
+        object IUserType.Replace(object original, object target, object owner)
+        {
+            return original;
+        }
+
+        SqlType[] IUserType.SqlTypes
+        {
+            get { return new SqlType[] { new SqlType(DbType.String, int.MaxValue) }; }
+        }
+
+        Type IUserType.ReturnedType
+        {
+            get { return typeof(ReportMetadata); }
+        }
+    }
+}

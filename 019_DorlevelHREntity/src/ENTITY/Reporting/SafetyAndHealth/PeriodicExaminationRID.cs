@@ -1,0 +1,16 @@
+using Dorlevel.Framework.Utils.NToolkit;
+using Dorlevel.Reporting.Engine.Entity.Common;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Resource;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using System.ComponentModel.DataAnnotations;
+
+namespace Dorlevel.HR.Entity.Reporting.SafetyAndHealth
+{
+    public class PeriodicExaminationRID : RDLReportInput
+    {
+        public virtual int PeriodicExaminationId { get; set; }
+
+    }
+}

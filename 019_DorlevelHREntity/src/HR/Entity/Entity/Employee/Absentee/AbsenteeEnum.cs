@@ -1,0 +1,37 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+    #region Devamsizlik uyum
+
+    public class NEnumAbsenteeStateEnum : Framework.Entity.NEnumStringType<AbsenteeStateEnum>
+    {
+    }
+
+    #endregion Devamsizlik uyum
+
+    #region Devamsizliklar
+
+    /// <summary>
+    /// İlgili devamsızlığın tipini tutan enum tir.
+    /// </summary>
+    public class NEnumAbsenteeType : Framework.Entity.NEnumStringType<AbsenteeTypeEnum>
+    {
+    }
+
+    #endregion Devamsızlıklar
+
+    #region Devamsizlik / Izin Listesi Disari Aktarma
+
+    /// <summary>
+    /// Devamsızlik liste islemlerinin kaynağı tipi
+    /// </summary>
+    public class NEnumAbsenteeMigrationListType : Framework.Entity.NEnumStringType<AbsenteeMigrationListTypeEnum>
+    {
+    } 
+
+    #endregion Devamsizlik / Izin Listesi Disari Aktarma
+
+}

@@ -1,0 +1,9 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+    public class NEnumLanguageAbility : Framework.Entity.NEnumStringType<LanguageAbilityEnum>
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Entity.Interfaces;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Education
+{
+    /// <summary>
+    /// Eğitim       Planı  Eğiticisi
+    /// </summary>
+    public class EducationPlanEducatorEntity : EducationEducatorBaseEntity, IHaveStamp
+    {
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+        public virtual bool NoAutoStamp { get; set; }
+    }
+}

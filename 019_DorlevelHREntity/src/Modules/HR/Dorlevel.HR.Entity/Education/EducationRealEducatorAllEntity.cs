@@ -1,0 +1,25 @@
+using System;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Education
+{
+    public class EducationRealEducatorAllEntity : EducationEducatorBaseEntity, IHaveStamp
+    {
+        #region IHaveStamp
+
+        public virtual string InsertedBy { get; set; }
+
+        public virtual DateTime? InsertDate { get; set; }
+
+        public virtual string UpdatedBy { get; set; }
+
+        public virtual DateTime? UpdateDate { get; set; }
+
+        public virtual bool NoAutoStamp { get; set; }
+
+        #endregion
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.B2E
+{
+    public class NEnumAuthorization : NEnumStringType<AuthorizationEnum>
+    {
+
+    }
+}

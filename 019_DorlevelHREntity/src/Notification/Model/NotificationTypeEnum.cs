@@ -1,0 +1,33 @@
+namespace Dorlevel.HR.Entity.Notification
+{
+    /// <summary>
+    /// Bildirim gösterim türü
+    /// </summary>
+    public enum NotificationTypeEnum
+    {
+        /// <summary>
+        /// Notification
+        /// </summary>
+        Notification = 0,
+
+        /// <summary>
+        /// WarningMessage
+        /// </summary>
+        WarningMessage = 1,
+
+        /// <summary>
+        /// NotificationAndWarningMessage
+        /// </summary>
+        NotificationAndWarningMessage = 2,
+
+        /// <summary>
+        /// OnlyJsFunctionCall
+        /// </summary>
+        OnlyJsFunctionCall = 3,
+
+        /// <summary>
+        /// InformationMessage
+        /// </summary>
+        InformationMessage = 4
+    }
+}

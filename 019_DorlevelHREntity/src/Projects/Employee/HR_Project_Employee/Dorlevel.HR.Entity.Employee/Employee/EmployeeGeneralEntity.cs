@@ -1,0 +1,31 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Catalogs.Attributes;
+
+namespace Dorlevel.HR.Entity.Employee
+{
+    public class EmployeeGeneralEntity : NEntity
+    {
+
+        public virtual int Code { get; set; }
+
+        //Basic Fields
+        [HRDisplayName(LangEmployee.Name)]
+        [HRCustomStringLength( 50,  21)]
+        public virtual string Name { get; set; }
+        [HRDisplayName(LangEmployee.Surname)]
+        [HRCustomStringLength( 50,  21)]
+        public virtual string Surname { get; set; }
+        //Employee Name and SurName
+        public virtual string NameSurname { get; set; }
+        [HRDisplayName(LangEmployee.EmployeeNumber)]
+        public virtual string EmployeeCode { get; set; }
+        public virtual string Active { get; set; }
+
+        public override string EID
+        {
+            get { return Code.ToString(); }
+        }
+    }
+}

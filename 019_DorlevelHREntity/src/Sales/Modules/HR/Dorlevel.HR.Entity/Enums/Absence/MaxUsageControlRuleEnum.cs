@@ -1,0 +1,9 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.Enums.Absence
+{
+    public class NMaxUsageControlRuleEnum : NEnumStringType<MaxUsageControlRuleEnum>
+    {
+    }
+}

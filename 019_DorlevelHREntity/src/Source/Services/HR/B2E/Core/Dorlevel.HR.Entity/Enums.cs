@@ -1,0 +1,15 @@
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Entity.B2E
+{
+    public enum HappyDaysDurationEnum
+    {
+        [HRDisplayName(LangEmployee.Daily)]
+        Day = 0,
+        [HRDisplayName(LangEmployee.Weekly)]
+        Week = 1,
+        [HRDisplayName(LangEmployee.Monthly)]
+        Month = 2
+    }
+}

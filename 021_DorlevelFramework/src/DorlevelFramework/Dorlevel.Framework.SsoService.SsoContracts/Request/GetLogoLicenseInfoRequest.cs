@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Request
+{
+	[DataContract]
+	public class GetLogoLicenseInfoRequest
+	{
+		[DataMember]
+		public int PackageId { get; set; }
+	}
+}

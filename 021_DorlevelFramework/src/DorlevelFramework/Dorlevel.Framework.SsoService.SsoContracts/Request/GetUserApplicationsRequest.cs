@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Request
+{
+    [DataContract]
+    public class GetUserApplicationsRequest
+    {
+        [DataMember]
+        public int UserId { get; set; }
+    }
+}

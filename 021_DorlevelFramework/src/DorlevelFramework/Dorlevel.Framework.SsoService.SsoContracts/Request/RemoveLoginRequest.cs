@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Request
+{
+	[DataContract]
+	public class RemoveLoginRequest
+	{
+		[DataMember]
+		public string UId { get; set; }
+
+		[DataMember]
+		public int AppId { get; set; }
+
+		[DataMember]
+		public int Pid { get; set; }
+	}
+}

@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+	[DataContract]
+	[ComVisible(false)]
+	public class GetAppUsersResponse : BaseResponse
+	{
+		[DataMember]
+		public SsoAppUserDTO[] AppUsers { get; set; }
+
+	}
+}

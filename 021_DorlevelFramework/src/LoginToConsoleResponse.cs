@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+	[DataContract]
+	[ComVisible(false)]
+	public class LoginToConsoleResponse : BaseResponse
+	{
+		[DataMember]
+		public SsoUserDTO SsoUserDTO { get; set; }
+	}
+}

@@ -1,0 +1,13 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+	[DataContract]
+	[ComVisible(false)]
+	public class SaveAppSettingsResponse : BaseResponse
+	{
+		[DataMember]
+		public bool IsConfigured { get; set; }
+	}
+}

@@ -1,0 +1,17 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Dorlevel.Framework.SsoService.SsoContracts.DTO;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract]
+	[ComVisible(false)]
+    public class ChangePasswordResponse : BaseResponse
+    {
+        [DataMember]
+        public ValidationResultDTO[] ValidationResults { get; set; }
+        
+        [DataMember]
+        public string NewPassword { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+    [DataContract]
+	[ComVisible(false)]
+	public class CheckVersionResponse : BaseResponse
+    {
+        [DataMember]
+        public string Version { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.SsoService.SsoContracts.Response
+{
+	[DataContract]
+	[ComVisible(false)]
+	public class RemoveLoginResponse : BaseResponse
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Entity.Dynamic
+{
+    public interface IHaveDynamicField
+    {
+        DynamicFieldSet DynamicFields { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Dorlevel.Framework.Entity.Attributes
+{
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    public class NNonZeroValueAttribute : Attribute, IValidationAttribute
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Dorlevel.Framework.Entity
+{
+   public enum DisplayType
+    {
+        Code,
+        Name,
+        Description
+    }
+}

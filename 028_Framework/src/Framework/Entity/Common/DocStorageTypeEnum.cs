@@ -1,0 +1,28 @@
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.Entity.Attributes.EnumAnnotations;
+using Dorlevel.Framework.Resource;
+
+namespace Dorlevel.Framework.Entity
+{
+    /// <summary>
+    /// Doküman depolama şekli
+    /// </summary>
+    public enum DocStorageTypeEnum
+    {
+        [NDisplayName(LangCommon.WINDOWS)]
+        [NDBValue((byte)0)]
+        Windows = 0,
+
+        [NDisplayName(LangCommon.NETWORK)]
+        [NDBValue((byte)1)]
+        Network = 1,
+
+        [NDisplayName(LangCommon.PRIVATE_SERVER)]
+        [NDBValue((byte)2)]
+        GoogleDocs = 2,
+
+        [NDisplayName(LangCommon.WINDOWS)]
+        [NDBValue((byte)3)]
+        Database = 3,
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Entity
+{
+    public interface IContextAware
+    {
+        long? TenantId { get; set; }
+    }
+}

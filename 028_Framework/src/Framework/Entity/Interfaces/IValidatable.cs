@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Entity
+{
+    public interface IValidatable
+    {
+        bool SkipValidation { get; set; }
+    }
+}

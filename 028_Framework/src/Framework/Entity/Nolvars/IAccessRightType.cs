@@ -1,0 +1,11 @@
+using System;
+
+namespace Dorlevel.Framework.Entity.Authorization2.Base
+{
+    public interface IAccessRightType
+    {
+        Nullable<int> Id { set; get; }
+
+        string Description { get; set; }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dorlevel.Framework.Entity.Common
+{
+    public abstract class UserRightPBaseEntity : NEntity, IHaveStamp
+    {
+        [Dorlevel.Framework.Entity.Attributes.NRequired]
+        public virtual short UserId { get; set; }
+        [Dorlevel.Framework.Entity.Attributes.NRequired]
+        public virtual int ModuleNo { get; set; }
+
+        public virtual YesNoEnum? List { get; set; }
+        public virtual YesNoEnum? Insert { get; set; }
+        public virtual YesNoEnum? Update { get; set; }
+        public virtual YesNoEnum? Delete { get; set; }
+
+        public virtual int? Reserved1 { get; set; }
+        public virtual int? Reserved2 { get; set; }
+        public virtual char? Reserved3 { get; set; }
+        public virtual char? Reserved4 { get; set; }
+        public virtual DateTime? Reserved5 { get; set; }
+        public virtual DateTime? Reserved6 { get; set; }
+
+        public virtual string InsertedBy { get; set; }
+        public virtual DateTime? InsertDate { get; set; }
+        public virtual string UpdatedBy { get; set; }
+        public virtual DateTime? UpdateDate { get; set; }
+        public virtual bool NoAutoStamp { get; set; }
+
+        public virtual UserGroupBase User { get; set; }
+    }
+}

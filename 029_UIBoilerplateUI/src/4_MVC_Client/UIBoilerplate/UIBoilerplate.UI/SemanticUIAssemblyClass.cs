@@ -1,0 +1,6 @@
+namespace UIBoilerplate.Semantic
+{
+    public class SemanticUIAssemblyClass {
+        
+    }
+}

@@ -1,0 +1,132 @@
+using System;
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+
+using Dorlevel.Framework.Web.Mvc;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using iTextSharp.text.html.simpleparser;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Resource;
+using Dorlevel.Framework.Web;
+using Dorlevel.Framework.SsoService.SsoContracts.Response;
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Web;
+
+namespace Dorlevel.HR.Main.Controllers
+{
+    public class LicenseAgreementController : NHrController
+    {
+        public class MyFontFactoryImpl : FontFactoryImp
+        {
+            private readonly Font _defaultFont;
+
+            public MyFontFactoryImpl()
+            {
+                BaseFont baseFont = BaseFont.CreateFont("C:\\WINDOWS\\Fonts\\cour.ttf", "Identity-H", false);
+                _defaultFont = new Font(baseFont, 8);
+            }
+
+            public override Font GetFont(string fontname, string encoding, bool embedded,
+                                         float size, int style, Color color, bool cached)
+            {
+                return _defaultFont;
+            }
+        }
+
+        public override string PageTitle { get { return NLanguageResource.Translate(LangHRCommon.LISANS_SOZLESMESI); } }
+
+        public ActionResult LicenseAgreement()
+        {
+            return View();
+        }
+
+        [OutputCache(NoStore = true, Duration = 0, VaryByParam = "None")]
+        public ActionResult ViewPdf()
+        {
+
+            Response.AppendHeader("Cache-Control", "no-cache, no-store, must-revalidate"); // HTTP 1.1
+            Response.AppendHeader("Pragma", "no-cache"); // HTTP 1.0
+            Response.AppendHeader("Expires", "0"); // Proxies
+
+
+            if (!(FontFactory.FontImp is MyFontFactoryImpl))
+            {
+                FontFactory.FontImp = new MyFontFactoryImpl();
+            }
+            var appLicAgreeResponse = SsoServiceManager.GetAppLicAgreement();
+            Document pdfDoc = new Document(PageSize.A4, 20, 0, 0, 0);
+
+            MemoryStream ms = new MemoryStream();
+            PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, ms);
+            pdfWriter.CloseStream = false;
+            pdfWriter.PdfVersion = PdfWriter.VERSION_1_5;
+            pdfWriter.SetPdfVersion(PdfWriter.PDF_VERSION_1_5);
+
+            pdfDoc.Open();
+
+            byte[] pdfArray = appLicAgreeResponse.AppLicAgreementDTO.LicAgreement;
+            if (pdfArray != null)
+            {
+                PdfContentByte cb = pdfWriter.DirectContent;
+                PdfReader exReader = new PdfReader(pdfArray);
+                PdfImportedPage page = pdfWriter.GetImportedPage(exReader, 1);
+                cb.AddTemplate(page, 0, 0);
+                for (int i = 2; i <= exReader.NumberOfPages; i++)
+                {
+                    pdfDoc.NewPage();
+                    page = pdfWriter.GetImportedPage(exReader, i);
+                    cb.AddTemplate(page, 0, 0);
+                }
+            }
+            else
+            {
+                HtmlString htmlStr = new HtmlString(NLanguageResource.Translate(LangHRCommon.LISANS_SOZLESMESI_YOK));
+                string souceHtml = htmlStr.ToHtmlString();
+
+
+                //Font'lar işleniyor                
+                if (!string.IsNullOrWhiteSpace(souceHtml))
+                {
+                    souceHtml = souceHtml.Replace(" ", "&nbsp;");
+                    souceHtml = souceHtml.Replace("</span>", "");
+                    souceHtml = souceHtml.Replace("<span", "</span><span");
+                    souceHtml = souceHtml.Replace("XX-Small", "8px");
+                    souceHtml = souceHtml.Replace("span&nbsp;", "span ");
+                }
+
+                HTMLWorker htmlWorker = new HTMLWorker(pdfDoc);
+
+                htmlWorker.StartDocument();
+                StringReader strrdr = new StringReader(souceHtml);
+                StyleSheet styles = new StyleSheet();
+
+                var elements = HTMLWorker.ParseToList(strrdr, styles);
+
+                foreach (IElement paragraph in elements)
+                {
+                    ((Paragraph)paragraph).MultipliedLeading = 1f;
+                    pdfDoc.Add(paragraph);
+                }
+
+                strrdr.Close();
+                strrdr.Dispose();
+            }
+
+            pdfDoc.Close();
+
+            ms.Flush();
+            ms.Seek(0, SeekOrigin.Begin);
+            byte[] bytes = new byte[ms.Length];
+            int k = ms.Read(bytes, 0, 20);
+            while (k < ms.Length)
+            {
+                bytes[k++] = Convert.ToByte(ms.ReadByte());
+            }
+
+
+            return File(bytes, "application/pdf");
+        }
+    }
+}

@@ -1,0 +1,570 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraSplashScreen;
+using DevExpress.XtraTreeList;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ValvaTia.Helper;
+
+namespace ValvaTia.Management
+{
+    public class DbModelsFormDorlevel : XtraForm
+    {
+        private IContainer components;
+
+        private SplitContainerControl pnlBody;
+
+        private PanelControl pnlFooter;
+
+        private DevExpress.Utils.ImageCollection imgCollectionDb;
+
+        private DevExpress.Utils.ImageCollection imgCollectionModels;
+
+        private TreeList treeListDb;
+
+        private TreeList treeListModels;
+
+        private DevExpress.XtraTreeList.Columns.TreeListColumn treeListDbColTitle;
+
+        private DevExpress.XtraBars.PopupMenu popupMenu;
+
+        private DevExpress.XtraBars.BarManager barManager;
+
+        private DevExpress.XtraBars.BarDockControl barDockControlTop;
+
+        private DevExpress.XtraBars.BarDockControl barDockControlBottom;
+
+        private DevExpress.XtraBars.BarDockControl barDockControlLeft;
+
+        private DevExpress.XtraBars.BarDockControl barDockControlRight;
+
+        private DevExpress.XtraBars.BarButtonItem barButtonItmSelectAll;
+
+        private DevExpress.XtraBars.BarButtonItem barButtonItmDeselectAll;
+
+        private DevExpress.XtraBars.BarButtonItem barButtonItmCreate;
+
+        private DevExpress.XtraBars.BarButtonItem barButtonItmDelete;
+
+        private SimpleButton btnClose;
+        public DbModelsFormDorlevel()
+        {
+            this.InitializeComponent();
+        }
+
+        private void DbModelsForm_Load(object sender, EventArgs e)
+        {
+            LocalizationHelper.localizeForm(this);
+            this.barButtonItmCreate.Caption = LocalizationHelper.localize("DbModelsFormDorlevel_BarButtonItmCreate");
+            this.barButtonItmDelete.Caption = LocalizationHelper.localize("DbModelsFormDorlevel_BarButtonItmDelete");
+
+            List<LogoDbNode> lstDb = new StandartModelHelper().prepareDBTree(32);
+            this.treeListDb.DataSource = lstDb;
+            this.treeListDb.KeyFieldName = "nodeId";
+            this.treeListDb.ParentFieldName = "nodeParentId";
+            this.treeListDb.ExpandAll();
+        }
+
+        private void treeListDb_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+            if (e != null)
+            {
+                if (e.Node != null)
+                {
+                    object nodeDataRecord = e.Node.TreeList.GetDataRecordByNode(e.Node);
+                    if (nodeDataRecord != null)
+                    {
+                        if (nodeDataRecord is LogoDbNode)
+                        {
+                            LogoDbNode nodeRec = ((LogoDbNode)(nodeDataRecord));
+                            if (nodeRec.nodeType == LogoDbNodeType.ndTypeDb)
+                            {
+                                if (nodeRec.dorlevelModelExist)
+                                {
+                                    e.NodeImageIndex = 2;
+                                    return;
+                                }
+                                e.NodeImageIndex = 3;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+        private void treeListDb_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
+        {
+            this.treeListModels.ClearNodes();
+            if (e != null)
+            {
+                if (e.Node != null)
+                {
+                    object nodeDataRecord = e.Node.TreeList.GetDataRecordByNode(e.Node);
+                    if (nodeDataRecord != null)
+                    {
+                        if (nodeDataRecord is LogoDbNode)
+                        {
+                            LogoDbNode nodeRec = ((LogoDbNode)(nodeDataRecord));
+                            if (nodeRec.nodeDbId != 0)
+                            {
+                                LoadStandardModels(nodeRec.nodeDbId, 0, 0);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void treeListModels_GetStateImage(object sender, GetStateImageEventArgs e)
+        {
+            if (e != null)
+            {
+                if (e.Node != null)
+                {
+                    object nodeDataRecord = e.Node.TreeList.GetDataRecordByNode(e.Node);
+                    if (nodeDataRecord != null)
+                    {
+                        if (nodeDataRecord is StandardModelTreeNodeRec)
+                        {
+                            if (((StandardModelTreeNodeRec)(nodeDataRecord)).nodeType.Equals(StandardModelTreeNodeTypeEnum.ndTypeGroup))
+                            {
+                                e.NodeImageIndex = 0;
+                                return;
+                            }
+                            if (((StandardModelTreeNodeRec)(nodeDataRecord)).nodeType.Equals(StandardModelTreeNodeTypeEnum.ndTypeSubGroup))
+                            {
+                                return;
+                            }
+                            if (((StandardModelTreeNodeRec)(nodeDataRecord)).nodeType.Equals(StandardModelTreeNodeTypeEnum.ndTypeModel))
+                            {
+                                e.NodeImageIndex = 2;
+                                return;
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        private void LoadStandardModels(int dbId, int firmNr, int periodNr)
+        {
+            int prodCode = 32;
+
+            StandartModelHelper modelHelper = new StandartModelHelper();
+            List<StandardModelTreeNodeRec> modelGroupList = modelHelper.getStandardModels(prodCode, dbId, firmNr, periodNr, true);
+
+            this.treeListModels.DataSource = modelGroupList;
+            this.treeListModels.KeyFieldName = "nodeRef";
+            this.treeListModels.ParentFieldName = "nodeParentRef";
+
+            for (int i = 0; i < this.treeListModels.Columns.Count; i++)
+            {
+                if (this.treeListModels.Columns[i].FieldName.Equals("nodeTitle"))
+                {
+                    this.treeListModels.Columns[i].Caption = LocalizationHelper.localize("DbModelsFormLogo_ModelName");
+                }
+                else
+                {
+                    this.treeListModels.Columns[i].Visible = false;
+                }
+            }
+
+            this.treeListModels.ExpandAll();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void treeListDb_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
+            {
+                TreeListHitInfo info = treeListDb.CalcHitInfo(treeListDb.PointToClient(Control.MousePosition));
+                if (info != null && info.Node != null)
+                {
+                    treeListDb.FocusedNode = info.Node;
+
+                    if (treeListDb.FocusedNode != null)
+                    {
+                        object nodeDataRecord = treeListDb.GetDataRecordByNode(treeListDb.FocusedNode);
+                        if (nodeDataRecord != null)
+                        {
+                            LogoDbNode nodeRec = (LogoDbNode)nodeDataRecord;
+
+                            this.popupMenu.ItemLinks[0].Visible = !nodeRec.dorlevelModelExist;
+                            this.popupMenu.ItemLinks[1].Visible = !this.popupMenu.ItemLinks[0].Visible;
+
+                            this.popupMenu.ShowPopup(Control.MousePosition);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void barButtonItmCreate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            LogoDbNode nodeRec = (LogoDbNode)treeListDb.GetDataRecordByNode(treeListDb.FocusedNode);
+            if (AppGlobal.ConfirmYn(LocalizationHelper.localize("DbModelsFormDorlevel_CreateConfirm")))
+            {
+                this.CreateModels(nodeRec);
+            }
+        }
+
+        private void barButtonItmDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            this.deleteModels();
+        }
+
+        private void CreateModels(LogoDbNode nodeRec)
+        {
+            StandardModelDataBaseRec dBRec = new StandardModelDataBaseRec(nodeRec);
+
+            IntegrationHelper _integrationHelper = new IntegrationHelper();
+
+            List<LogoDbNode> nodeRecList = new List<LogoDbNode>();
+            nodeRecList.Add(nodeRec);
+
+            try
+            {
+                SplashScreenManager.ShowForm(typeof(WaitForm1), true, true);
+
+                List<String> errList = null;
+                bool creationResult = _integrationHelper.CreateStandardModels(dBRec, nodeRecList, null, LngEnum.lngTurkish, ref errList);
+
+                SplashScreenManager.CloseForm();
+
+                if (creationResult)
+                {
+                    if (errList == null || errList.Count == 0)
+                    {
+                        AppGlobal.ShowInfo(LocalizationHelper.localize("DbModelsFormLogo_TaskCompleted"));
+                    }
+                    else
+                    {
+                        ErrorListForm errorForm = new ErrorListForm(LocalizationHelper.localize("DbModelsFormLogo_TaskCompletedWithErrors"), errList);
+                        errorForm.ShowDialog();
+                    }
+
+                    this.treeListDb.DataSource = new StandartModelHelper().prepareDBTree(32);
+                    this.treeListDb.ExpandAll();
+                }
+                else
+                {
+                    if (nodeRec.nodeDbId == 0)
+                    {
+                        nodeRec.nodeDbId = Convert.ToInt32(dBRec.DbID);
+                    }
+
+                    _integrationHelper.DeleteModels(nodeRec, dBRec);
+
+                    ErrorListForm errorForm = new ErrorListForm(LocalizationHelper.localize("DbModelsFormLogo_TaskNotCompleted"), errList);
+                    errorForm.ShowDialog();
+                }
+
+            }
+            catch (Exception ex)
+            {
+                logUtil.Error(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "createModels", ex);
+            }
+        }
+
+        public void deleteModels()
+        {
+
+            if (XtraMessageBox.Show(LocalizationHelper.localize("DbModelsFormLogo_SureToDeleteModels"), LocalizationHelper.localize("DbModelsFormLogo_Warning"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
+            {
+                try
+                {
+                    LogoDbNode nodeRec = (LogoDbNode)treeListDb.GetDataRecordByNode(treeListDb.FocusedNode);
+                    StandardModelDataBaseRec dBRec = new StandardModelDataBaseRec(nodeRec);
+
+                    SplashScreenManager.ShowForm(typeof(WaitForm1), true, true);
+
+                    IntegrationHelper _integrationHelper = new IntegrationHelper();
+                    bool deletionResult = _integrationHelper.DeleteModels(nodeRec, dBRec);
+
+                    SplashScreenManager.CloseForm();
+
+                    if (deletionResult)
+                    {
+                        AppGlobal.ShowInfo(LocalizationHelper.localize("DbModelsFormLogo_TaskCompleted"));
+                        this.treeListDb.DataSource = new StandartModelHelper().prepareDBTree(32);
+                        this.treeListDb.ExpandAll();
+                    }
+                    else
+                    {
+                        AppGlobal.ShowError(LocalizationHelper.localize("DbModelsFormLogo_DeleteError"));
+                    }
+                }
+                catch (Exception ex)
+                {
+                    logUtil.Error(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "deleteModels", ex);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+        
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ValvaTia.Management.DbModelsFormDorlevel));
+            this.pnlBody = new DevExpress.XtraEditors.SplitContainerControl();
+            this.treeListDb = new DevExpress.XtraTreeList.TreeList();
+            this.treeListDbColTitle = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.imgCollectionDb = new DevExpress.Utils.ImageCollection(this.components);
+            this.treeListModels = new DevExpress.XtraTreeList.TreeList();
+            this.imgCollectionModels = new DevExpress.Utils.ImageCollection(this.components);
+            this.barManager = new DevExpress.XtraBars.BarManager(this.components);
+            this.barDockControlTop = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlBottom = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlLeft = new DevExpress.XtraBars.BarDockControl();
+            this.barDockControlRight = new DevExpress.XtraBars.BarDockControl();
+            this.barButtonItmCreate = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItmDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.pnlFooter = new DevExpress.XtraEditors.PanelControl();
+            this.btnClose = new DevExpress.XtraEditors.SimpleButton();
+            this.popupMenu = new DevExpress.XtraBars.PopupMenu(this.components);
+            this.barButtonItmSelectAll = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItmDeselectAll = new DevExpress.XtraBars.BarButtonItem();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlBody)).BeginInit();
+            this.pnlBody.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.treeListDb)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgCollectionDb)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeListModels)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgCollectionModels)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlFooter)).BeginInit();
+            this.pnlFooter.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlBody
+            // 
+            this.pnlBody.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlBody.Location = new System.Drawing.Point(6, 6);
+            this.pnlBody.Margin = new System.Windows.Forms.Padding(0);
+            this.pnlBody.Name = "pnlBody";
+            // 
+            // pnlBody.Panel1
+            // 
+            this.pnlBody.Panel1.Controls.Add(this.treeListDb);
+            this.pnlBody.Panel1.Text = "Panel1";
+            // 
+            // pnlBody.Panel2
+            // 
+            this.pnlBody.Panel2.Controls.Add(this.treeListModels);
+            this.pnlBody.Panel2.Text = "Panel2";
+            this.pnlBody.Size = new System.Drawing.Size(982, 560);
+            this.pnlBody.SplitterPosition = 255;
+            this.pnlBody.TabIndex = 4;
+            this.pnlBody.Text = "splitContainerControl1";
+            // 
+            // treeListDb
+            // 
+            this.treeListDb.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.treeListDbColTitle});
+            this.treeListDb.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeListDb.Location = new System.Drawing.Point(0, 0);
+            this.treeListDb.LookAndFeel.UseDefaultLookAndFeel = false;
+            this.treeListDb.Name = "treeListDb";
+            this.treeListDb.OptionsBehavior.Editable = false;
+            this.treeListDb.OptionsFilter.FilterMode = DevExpress.XtraTreeList.FilterMode.Smart;
+            this.treeListDb.OptionsView.ShowAutoFilterRow = true;
+            this.treeListDb.OptionsView.ShowHorzLines = false;
+            this.treeListDb.OptionsView.ShowVertLines = false;
+            this.treeListDb.Size = new System.Drawing.Size(255, 560);
+            this.treeListDb.StateImageList = this.imgCollectionDb;
+            this.treeListDb.TabIndex = 2;
+            this.treeListDb.GetStateImage += new DevExpress.XtraTreeList.GetStateImageEventHandler(this.treeListDb_GetStateImage);
+            this.treeListDb.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeListDb_FocusedNodeChanged);
+            this.treeListDb.MouseDown += new System.Windows.Forms.MouseEventHandler(this.treeListDb_MouseDown);
+            // 
+            // treeListDbColTitle
+            // 
+            this.treeListDbColTitle.Caption = "Veri Tabanları";
+            this.treeListDbColTitle.FieldName = "nodeTitle";
+            this.treeListDbColTitle.MinWidth = 33;
+            this.treeListDbColTitle.Name = "treeListDbColTitle";
+            this.treeListDbColTitle.Visible = true;
+            this.treeListDbColTitle.VisibleIndex = 0;
+            this.treeListDbColTitle.Width = 92;
+            // 
+            // imgCollectionDb
+            // 
+            this.imgCollectionDb.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imgCollectionDb.ImageStream")));
+            this.imgCollectionDb.Images.SetKeyName(0, "database-icon.png");
+            this.imgCollectionDb.Images.SetKeyName(1, "company-icon.png");
+            this.imgCollectionDb.Images.SetKeyName(2, "plus-icon.png");
+            this.imgCollectionDb.Images.SetKeyName(3, "minus-icon.png");
+            // 
+            // treeListModels
+            // 
+            this.treeListModels.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.treeListModels.Location = new System.Drawing.Point(0, 0);
+            this.treeListModels.Name = "treeListModels";
+            this.treeListModels.OptionsBehavior.Editable = false;
+            this.treeListModels.OptionsFilter.FilterMode = DevExpress.XtraTreeList.FilterMode.Smart;
+            this.treeListModels.OptionsView.ShowAutoFilterRow = true;
+            this.treeListModels.OptionsView.ShowHorzLines = false;
+            this.treeListModels.Size = new System.Drawing.Size(717, 560);
+            this.treeListModels.StateImageList = this.imgCollectionModels;
+            this.treeListModels.TabIndex = 1;
+            this.treeListModels.GetStateImage += new DevExpress.XtraTreeList.GetStateImageEventHandler(this.treeListModels_GetStateImage);
+            // 
+            // imgCollectionModels
+            // 
+            this.imgCollectionModels.ImageSize = new System.Drawing.Size(18, 18);
+            this.imgCollectionModels.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imgCollectionModels.ImageStream")));
+            this.imgCollectionModels.Images.SetKeyName(0, "18dosya.png");
+            this.imgCollectionModels.Images.SetKeyName(1, "SubGroup.png");
+            this.imgCollectionModels.Images.SetKeyName(2, "18mavirapor.png");
+            // 
+            // barManager
+            // 
+            this.barManager.DockControls.Add(this.barDockControlTop);
+            this.barManager.DockControls.Add(this.barDockControlBottom);
+            this.barManager.DockControls.Add(this.barDockControlLeft);
+            this.barManager.DockControls.Add(this.barDockControlRight);
+            this.barManager.Form = this;
+            this.barManager.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.barButtonItmCreate,
+            this.barButtonItmDelete});
+            this.barManager.MaxItemId = 7;
+            // 
+            // barDockControlTop
+            // 
+            this.barDockControlTop.CausesValidation = false;
+            this.barDockControlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.barDockControlTop.Location = new System.Drawing.Point(6, 6);
+            this.barDockControlTop.Manager = this.barManager;
+            this.barDockControlTop.Size = new System.Drawing.Size(982, 0);
+            // 
+            // barDockControlBottom
+            // 
+            this.barDockControlBottom.CausesValidation = false;
+            this.barDockControlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.barDockControlBottom.Location = new System.Drawing.Point(6, 616);
+            this.barDockControlBottom.Manager = this.barManager;
+            this.barDockControlBottom.Size = new System.Drawing.Size(982, 0);
+            // 
+            // barDockControlLeft
+            // 
+            this.barDockControlLeft.CausesValidation = false;
+            this.barDockControlLeft.Dock = System.Windows.Forms.DockStyle.Left;
+            this.barDockControlLeft.Location = new System.Drawing.Point(6, 6);
+            this.barDockControlLeft.Manager = this.barManager;
+            this.barDockControlLeft.Size = new System.Drawing.Size(0, 610);
+            // 
+            // barDockControlRight
+            // 
+            this.barDockControlRight.CausesValidation = false;
+            this.barDockControlRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.barDockControlRight.Location = new System.Drawing.Point(988, 6);
+            this.barDockControlRight.Manager = this.barManager;
+            this.barDockControlRight.Size = new System.Drawing.Size(0, 610);
+            // 
+            // barButtonItmCreate
+            // 
+            this.barButtonItmCreate.Caption = "LOGO Modellerini Oluştur";
+            this.barButtonItmCreate.Id = 3;
+            this.barButtonItmCreate.Name = "barButtonItmCreate";
+            this.barButtonItmCreate.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItmCreate_ItemClick);
+            // 
+            // barButtonItmDelete
+            // 
+            this.barButtonItmDelete.Caption = "LOGO Modellerini Sil";
+            this.barButtonItmDelete.Id = 4;
+            this.barButtonItmDelete.Name = "barButtonItmDelete";
+            this.barButtonItmDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItmDelete_ItemClick);
+            // 
+            // pnlFooter
+            // 
+            this.pnlFooter.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.pnlFooter.Appearance.Options.UseBackColor = true;
+            this.pnlFooter.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.pnlFooter.Controls.Add(this.btnClose);
+            this.pnlFooter.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnlFooter.Location = new System.Drawing.Point(6, 566);
+            this.pnlFooter.Name = "pnlFooter";
+            this.pnlFooter.Size = new System.Drawing.Size(982, 50);
+            this.pnlFooter.TabIndex = 5;
+            // 
+            // btnClose
+            // 
+            this.btnClose.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.btnClose.Appearance.BackColor = System.Drawing.Color.Transparent;
+            this.btnClose.Appearance.Options.UseBackColor = true;
+            this.btnClose.ImageOptions.Location = DevExpress.XtraEditors.ImageLocation.MiddleLeft;
+            this.btnClose.Location = new System.Drawing.Point(895, 14);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 25);
+            this.btnClose.TabIndex = 7;
+            this.btnClose.Text = "Kapat";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // popupMenu
+            // 
+            this.popupMenu.LinksPersistInfo.AddRange(new DevExpress.XtraBars.LinkPersistInfo[] {
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItmCreate),
+            new DevExpress.XtraBars.LinkPersistInfo(this.barButtonItmDelete)});
+            this.popupMenu.Manager = this.barManager;
+            this.popupMenu.Name = "popupMenu";
+            // 
+            // barButtonItmSelectAll
+            // 
+            this.barButtonItmSelectAll.Caption = "Tümünü Seç";
+            this.barButtonItmSelectAll.Id = 0;
+            this.barButtonItmSelectAll.Name = "barButtonItmSelectAll";
+            // 
+            // barButtonItmDeselectAll
+            // 
+            this.barButtonItmDeselectAll.Caption = "Tümünü Kaldır";
+            this.barButtonItmDeselectAll.Id = 1;
+            this.barButtonItmDeselectAll.Name = "barButtonItmDeselectAll";
+            // 
+            // DbModelsFormDorlevel
+            // 
+            this.Appearance.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(233)))), ((int)(((byte)(233)))), ((int)(((byte)(233)))));
+            this.Appearance.Options.UseBackColor = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(994, 622);
+            this.Controls.Add(this.pnlBody);
+            this.Controls.Add(this.pnlFooter);
+            this.Controls.Add(this.barDockControlLeft);
+            this.Controls.Add(this.barDockControlRight);
+            this.Controls.Add(this.barDockControlBottom);
+            this.Controls.Add(this.barDockControlTop);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.IconOptions.Icon = ((System.Drawing.Icon)(resources.GetObject("DbModelsFormDorlevel.IconOptions.Icon")));
+            this.MaximizeBox = false;
+            this.Name = "DbModelsFormDorlevel";
+            this.Padding = new System.Windows.Forms.Padding(6);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Dorlevel Modelleri";
+            this.Load += new System.EventHandler(this.DbModelsForm_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.pnlBody)).EndInit();
+            this.pnlBody.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeListDb)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgCollectionDb)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.treeListModels)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.imgCollectionModels)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.barManager)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnlFooter)).EndInit();
+            this.pnlFooter.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.popupMenu)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+    }
+}

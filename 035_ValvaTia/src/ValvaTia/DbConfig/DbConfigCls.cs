@@ -1,0 +1,59 @@
+namespace ValvaTia.DbConfig
+{
+    /// <summary>
+    /// 存放数据库信息
+    /// </summary>
+    public class DbConfigCls
+    {
+        /// <summary>
+        /// 服务器名称
+        /// </summary>
+        public string SqlServerName { get; set; }
+
+        /// <summary>
+        /// 数据库名称
+        /// </summary>
+        public string DbName { get; set; }
+
+        /// <summary>
+        /// 登录名
+        /// </summary>
+        public string UserName { get; set; }
+
+        /// <summary>
+        /// 密码
+        /// </summary>
+        public string Password { get; set; }
+
+        /// <summary>
+        /// 是否使用其它用户登录SQL
+        /// </summary>
+        public bool PivotUseDifferentUser { get; set; }
+
+        /// <summary>
+        /// Pivot数据库登录SQL用户名(用于只读用户的报表)
+        /// </summary>
+        public string PivotSqlUser { get; set; }
+
+        /// <summary>
+        /// Pivot数据库登录SQL密码
+        /// </summary>
+        public string PivotSqlPwd { get; set; }
+
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public DbConfigCls()
+        {
+            SqlServerName = string.Empty;
+            DbName = string.Empty;
+            UserName = string.Empty;
+            Password = string.Empty;
+
+            PivotUseDifferentUser = false;
+            PivotSqlUser = string.Empty;
+            PivotSqlPwd = string.Empty;
+        }
+
+    }
+}

@@ -1,0 +1,24 @@
+public enum UserModelDetailActionTypEnum
+{
+    unknown,
+    newGroup,
+    renameGroup,
+    renameModel,
+    saveAsModel,
+}
+
+public enum ParentErpTypeEnum
+{
+    parentErpTypeLogo,
+    parentErpTypeDorlevel,
+}
+
+public enum LngEnum
+{
+    lngTurkish,
+    lngEnglish,
+    lngPersian,
+    lngArabic,
+    lngRussian,
+    lngAzerbaijani,
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Common.Enum
+{
+    public enum CodeExecuteStatus
+    {
+        Success = 0,
+        Error = 1,
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dorlevel.Common.Enum
+{
+    // Hangi Kod Diliyle Çalıştırılacağını Belirtiyor
+    public enum CodeLanguage
+    {
+        VbsScript = 0,
+        RestMethod = 1,
+        ExternalAssembly = 2,
+        CSharpScript = 3,
+        JsScript = 4,
+        PreDefinedScrprit = 5,
+        ApplicationExecute  = 6,
+        ReportExecute = 7,
+        Notification = 8,
+        SQLExecute = 9,
+        PythonScript = 10,
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Common.Enum
+{
+    public enum DbProviderType
+    {
+        MsSql = 0,
+        Oracle = 2,
+    }
+}

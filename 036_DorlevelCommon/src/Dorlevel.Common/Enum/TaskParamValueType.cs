@@ -1,0 +1,11 @@
+namespace Dorlevel.Common.Enum
+{
+    public enum TaskParamValueType
+    {
+        valVariant = 0,
+        valstring = 1,
+        valinteger = 2,
+        valBoolean = 3,
+        valdatetime = 4
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.Common.Interface
+{
+    public interface ITaskExecuter
+    {
+        ITaskExecuteResult Run(ITaskSettings pTaskSettings);
+    }
+}

@@ -1,0 +1,10 @@
+using Dorlevel.Common.Interface;
+
+namespace Dorlevel.Common.Model
+{
+    public abstract class BaseModel : IBaseModel
+    {
+
+        public virtual int ID { get; set; }
+    }
+}

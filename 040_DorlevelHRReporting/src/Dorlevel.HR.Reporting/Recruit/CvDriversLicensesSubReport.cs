@@ -1,0 +1,44 @@
+namespace Dorlevel.HR.Reporting.Recruit
+{
+    #region Using Directives
+    using Dorlevel.Reporting.Engine.Entity.Common;
+    using Resource;
+    using Dorlevel.Reporting.Engine.RDL;
+    using Dorlevel.Reporting.Entity;
+    using Dorlevel.Reporting.Engine.RDL.Common;
+    using Dorlevel.Reporting.Engine.RDL.Reporting;
+    using Dorlevel.Reporting.DataAccess;
+    using Dorlevel.HR.Entity.SafetyAndHealth;
+    using Dorlevel.HR.DataAccess.SafetyAndHealth;
+    using Dorlevel.HR.Entity.Reporting.Recruit;
+    using System.Data;
+    #endregion
+
+	public class CvDriversLicensesSubReport : CustomRDLReport, ISubReport
+    {
+		protected override bool PrepareRDL
+        {
+			get
+            {
+				return false;
+			}
+		}
+        public CvDriversLicensesSubReport(ReportInputData reportInput, int id)
+            : base(reportInput, id)
+        {
+        }
+        public override byte[] GetRDL()
+        {
+            return RDLResources.CvDriversLicensesSubReport;
+        }
+        protected override DataTable DoGetDataTable(RCDataParameterCollection dataParams)
+        {
+            CvRID parameter = (CvRID)GetReportInputData;
+            DataTable result = CvReportDAO.GetCvDriversLicenses(parameter.CvId);
+            return result;
+        }
+        protected override void DoFillSubReportList(RCSubReports subReportList)
+        {
+        }
+	}
+}

@@ -1,0 +1,39 @@
+namespace Dorlevel.HR.Reporting.SafetyAndHealth
+{
+    #region Using Directives
+    using Dorlevel.Reporting.Engine.Entity.Common;
+    using Dorlevel.Framework.Resource;
+    using Dorlevel.Reporting.Engine.RDL;
+    using Dorlevel.Reporting.Entity;
+    using Dorlevel.Reporting.Engine.RDL.Common;
+    using Dorlevel.Reporting.Engine.RDL.Reporting;
+    using Dorlevel.Reporting.DataAccess;
+    using Dorlevel.HR.Entity.Reporting.SafetyAndHealth;
+    using Dorlevel.HR.DataAccess.SafetyAndHealth;
+    using System.Data;
+    #endregion
+	public class MedicalExaminationReport : CustomRDLReport
+    {
+		protected override bool PrepareRDL
+        {
+			get
+            {
+				return false;
+			}
+		}
+        public MedicalExaminationReport(MedicalExaminationRID reportInput, int id)
+            : base(reportInput, id)
+        {
+        }
+        public override byte[] GetRDL()
+        {
+            return RDLResources.MedicalExamination;
+        }
+        protected override DataTable DoGetDataTable(RCDataParameterCollection dataParams)
+        {
+            MedicalExaminationRID parameter = (MedicalExaminationRID)GetReportInputData;
+
+            return SafetyAndHealthReportsDAO.GetMedicalExamination(parameter.MedicalExaminationId);
+        }
+	}
+}

@@ -1,0 +1,68 @@
+using System.Data;
+
+using Dorlevel.HR.DataAccess.SafetyAndHealth;
+using Dorlevel.HR.Entity.Reporting.Recruit;
+using Dorlevel.Reporting.Engine.Entity.Common;
+using Dorlevel.Reporting.Engine.RDL;
+using Dorlevel.Reporting.Engine.RDL.Common;
+using Dorlevel.Reporting.Engine.RDL.Reporting;
+
+namespace Dorlevel.HR.Reporting.Recruit
+{
+    
+    
+    #region Reports
+    
+    /// <summary>
+    /// Sınavlar
+    /// </summary>
+    public class CvEnExamSubReport : CustomRDLReport, ISubReport
+    {
+
+        #region Public Properties
+        
+        protected override bool PrepareRDL
+        {
+            get
+            {
+                return false;
+            }
+        }
+        #endregion
+
+        #region Constructors
+        
+        public CvEnExamSubReport(ReportInputData reportInput, int id) : 
+                base(reportInput, id)
+        {
+        }
+        #endregion
+
+        #region Public Methods
+        
+        /// <summary>
+        /// Sınavlar
+        /// </summary>
+        public override byte[] GetRDL()
+        {
+            return RDLResources.CvEnExamSubReport;
+        }
+        #endregion
+
+        #region Protected Methods
+        
+        /// <summary>
+        /// Sınavlar
+        /// </summary>
+        protected override DataTable DoGetDataTable(RCDataParameterCollection dataParams)
+        {
+            return CvReportDAO.GetCvExam(((CvRID)GetReportInputData).CvId);
+        }
+        
+        protected override void DoFillSubReportList(RCSubReports subReportList)
+        {
+        }
+        #endregion
+    }
+    #endregion
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.ScheduleManager
+{
+    internal struct DorlevelSchedulerConstants
+    {
+        public const string _DorlevelTaskItem = "DorlevelTaskItem";
+    }
+}

@@ -1,0 +1,16 @@
+using Dorlevel.Utils;
+using Quartz;
+
+namespace Dorlevel.ScheduleManager
+{
+    internal class ScheduleJob : IJob
+    {
+        public void Execute(IJobExecutionContext context)
+        {
+            JobDataMap dataMap = context.JobDetail.JobDataMap;
+            Common.Interface.INetSchedulerTask task = (Common.Interface.INetSchedulerTask)dataMap["DorlevelTaskItem"];
+            task.NEXTTIME = (task.TIMESCHEDULE.isAssigned() && task.TIMESCHEDULE.Count > 1) ? task.TIMESCHEDULE[1] : task.STARTTIME;
+            QuartzManager.Instance.DoExecuteItem(task);
+        }
+    }
+}

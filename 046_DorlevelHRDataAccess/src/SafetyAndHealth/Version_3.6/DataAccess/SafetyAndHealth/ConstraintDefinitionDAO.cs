@@ -1,0 +1,47 @@
+using System.Linq;
+
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Persister.Utils;
+using Dorlevel.HR.Entity.SafetyAndHealth;
+using NHibernate.Transform;
+
+namespace Dorlevel.HR.DataAccess.SafetyAndHealth
+{
+    public class ConstraintDefinitionDAO
+    {
+        public static void Delete(ConstraintDefinitionEntity entity)
+        {
+            using (var persister = new NPersister())
+            {
+                persister.Delete(entity);
+                persister.Commit();
+            }
+        }
+
+        public static PageOf<ConstraintDefinitionEntity> Search(string keyword)
+        {
+            using (var persister = new NPersister())
+            {
+                var filter = NHibernate.Criterion.Restrictions.Disjunction()
+                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Code"), keyword, NMatchMode.StartToEnd))
+                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Name"), keyword, NMatchMode.StartToEnd));
+
+                ConstraintDefinitionEntity entity = null;
+
+                var query =
+                    persister.QueryOver<ConstraintDefinitionEntity>()
+                        .SelectList(
+                            list => list.Select(f => f.Code).WithAlias(() => entity.Code)
+                            .Select(f => f.Name).WithAlias(() => entity.Name)
+                            .Select(f => f.Remark).WithAlias(() => entity.Remark)
+                            )
+                        .TransformUsing(Transformers.AliasToBean<ConstraintDefinitionEntity>())
+                        .Where(filter);
+
+                return BaseDAO.PageOf<ConstraintDefinitionEntity>(query, 1, 10);
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace ValvaTia.Shared.Exceptions
+{
+    public class ExcelParameterException : Exception
+    {
+        public ExcelParameterException(string message) : base(message)
+        {
+        }
+    }
+}

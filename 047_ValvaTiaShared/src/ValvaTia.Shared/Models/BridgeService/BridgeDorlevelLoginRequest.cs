@@ -1,0 +1,7 @@
+namespace ValvaTia.Shared.Models.BridgeService
+{
+    public class BridgeDorlevelLoginRequest : BridgeLoginRequest
+    {
+        public string[] Companies { get; set; }
+    }
+}

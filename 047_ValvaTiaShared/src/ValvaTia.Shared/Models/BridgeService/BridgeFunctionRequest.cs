@@ -1,0 +1,10 @@
+namespace ValvaTia.Shared.Models.BridgeService
+{
+    public class BridgeFunctionRequest
+    {
+        public string InstanceName { get; set; }
+        public string SessionId { get; set; }
+        public string MethodName { get; set; }
+        public object[] Parameters { get; set; }
+    }
+}

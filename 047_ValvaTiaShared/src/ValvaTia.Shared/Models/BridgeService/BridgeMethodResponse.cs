@@ -1,0 +1,7 @@
+namespace ValvaTia.Shared.Models.BridgeService
+{
+    public class BridgeMethodResponse
+    {
+        public object Value { get; set; }
+    }
+}

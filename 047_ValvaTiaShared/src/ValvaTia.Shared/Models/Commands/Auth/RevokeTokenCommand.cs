@@ -1,0 +1,7 @@
+namespace ValvaTia.Shared.Models.Commands.Auth
+{
+    public class RevokeTokenCommand : ICommand
+    {
+        public string Token { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace ValvaTia.Shared.Models.Commands.ScheduledTasks
+{
+    public class UpdateScheduledTaskCommand : CreateScheduledTaskCommand
+    {
+    }
+}

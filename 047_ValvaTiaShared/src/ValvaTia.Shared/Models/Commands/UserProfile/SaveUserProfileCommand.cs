@@ -1,0 +1,7 @@
+namespace ValvaTia.Shared.Models.Commands.UserProfile
+{
+    public class SaveUserProfileCommand : ICommand
+    {
+        public byte[] Photo { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ValvaTia.Shared.Models.Commands.WebFolders
+{
+    public class DeleteWebFolderCommand : ICommand
+    {
+        public int FolderId { get; set; }
+    }
+}

@@ -1,0 +1,35 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum ChartType
+    {
+        Unsupported = -1,
+        Bar = 0,
+        Bar3D = 1,
+        StackedBar = 2,
+        StackedBar3D = 3,
+        FullStackedBar = 4,
+        FullStackedBar3D = 5,
+        Column = 6,
+        Column3D = 7,
+        StackedColumn = 8,
+        StackedColumn3D = 9,
+        FullStackedColumn = 10,
+        FullStackedColumn3D = 11,
+        Line = 12,
+        Line3D = 13,
+        StackedLine = 14,
+        FullStackedLine = 15,
+        Area = 16,
+        Area3D = 17,
+        StackedArea = 18,
+        StackedArea3D = 19,
+        FullStackedArea = 20,
+        FullStackedArea3D = 21,
+        Pie = 22,
+        Pie3D = 23,
+        Donut = 24,
+        Scatter = 25,
+        Bubble = 26,
+        Bubble3D = 27,
+    }
+}

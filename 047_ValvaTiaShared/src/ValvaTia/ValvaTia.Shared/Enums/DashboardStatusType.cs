@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum DashboardStatusType
+    {
+        None = -1,
+        Published = 0,
+        Draft = 1
+    }
+}

@@ -1,0 +1,12 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum DataStatusType
+    {
+        Undefined = 0,
+        Creating = 1,
+        NotCreated = 2,
+        Updating = 3,
+        NotUpdated = 4,
+        Updated = 5
+    }
+}

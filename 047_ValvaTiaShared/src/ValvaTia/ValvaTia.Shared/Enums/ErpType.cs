@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum ErpType
+    {
+        None = -1,
+        Tiger = 0,
+        Dorlevel = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum SourceType
+    {
+        None = -1,
+        Navigator = 0,
+        Erp = 1
+    }
+}

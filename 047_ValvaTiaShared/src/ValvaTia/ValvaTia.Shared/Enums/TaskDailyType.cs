@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum TaskDailyType
+    {
+        None  = -1,
+        Everyday = 0,
+        Weekdays = 1
+    }
+}

@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum TaskRecurringIntervalType
+    {
+        None = -1,
+        Minutely = 0,
+        Hourly = 1
+    }
+}

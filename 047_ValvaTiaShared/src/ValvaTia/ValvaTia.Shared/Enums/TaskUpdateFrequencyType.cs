@@ -1,0 +1,11 @@
+namespace ValvaTia.Shared.Enums
+{
+    public enum TaskUpdateFrequencyType
+    {
+        None = -1,
+        Daily = 0,
+        Weekly = 1,
+        Monthly = 2,
+        Repetitive = 3
+    }
+}

@@ -1,0 +1,6 @@
+namespace ValvaTia.Shared
+{
+    public class LocalizationResource
+    {
+    }
+}

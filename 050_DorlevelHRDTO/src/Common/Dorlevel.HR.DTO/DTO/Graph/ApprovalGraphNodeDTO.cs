@@ -1,0 +1,9 @@
+using Dorlevel.HR.DTO.Enums.Graph;
+
+namespace Dorlevel.HR.DTO.Graph
+{
+    public class ApprovalGraphNodeDTO : GraphNodeDTO
+    {
+        public int EmployeeId { get; set; }
+    }
+}

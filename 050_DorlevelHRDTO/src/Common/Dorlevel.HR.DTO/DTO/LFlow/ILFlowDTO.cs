@@ -1,0 +1,6 @@
+namespace Dorlevel.HR.DTO.LFlow
+{
+    public class ILFlowDTO : IHRDTO
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO
+{
+    public interface IHaveActivePassiveDataDTO
+    {
+        Enums.YesNoEnum? Active { get; set; }
+    }
+}

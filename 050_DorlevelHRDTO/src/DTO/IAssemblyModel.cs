@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO
+{
+    public interface IAssemblyModel
+    {
+        string AssemblyQualifiedName { get; set; }
+    }
+}

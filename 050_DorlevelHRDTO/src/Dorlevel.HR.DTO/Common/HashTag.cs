@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.Common
+{
+    public enum HashtagType
+    {
+        Resume=1,
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dorlevel.HR.DTO.Education
+{
+    public class RealEducationTimeDetailsDTO: EducationTimeDetailsDTO
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.Employee
+{
+    public interface IEmployeeDTO : IHRDTO
+    {
+        int EmployeeId { get; set; }
+    }
+}

@@ -1,0 +1,40 @@
+namespace Dorlevel.HR.DTO.Enums.Approval
+{
+    public enum ApprovalProcessTypeEnum
+    {
+        /// <summary>
+        /// Absence request custom process type
+        /// </summary>
+        ABS_REQ = 1,
+
+        /// <summary>
+        /// Absence usage custom process type
+        /// </summary>
+        ABS_USG = 2,
+
+        /// <summary>
+        /// Personnel request custom process type
+        /// </summary>
+        PER_REQ = 3,
+
+        /// <summary>
+        /// Performance approval custom process type
+        /// </summary>
+        PERF_APP = 4,
+
+        /// <summary>
+        /// Educational request custom process type
+        /// </summary>
+        EDU_REQ = 5,
+
+        /// <summary>
+        /// Debit request custom process type
+        /// </summary>
+        DEB_REQ = 6,
+
+        /// <summary>
+        /// Advance request custom process type
+        /// </summary>
+        ADV_REQ = 7
+    }
+}

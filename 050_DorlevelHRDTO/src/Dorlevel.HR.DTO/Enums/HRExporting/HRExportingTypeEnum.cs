@@ -1,0 +1,13 @@
+namespace Dorlevel.HR.DTO.Enums.HRExporting
+{
+    public enum HRExportingTypeEnum
+    {
+        ORGSCHEMA_HTML_TO_PDF = 1,
+        SCENARIO_EXCEL = 2,
+        ORGSCHEMA_VISIO = 3,
+        ORGSCHEMA_ORDERED_BY_GRADE_HTML = 4,
+        SCENARIO_DIFFERENCES_ORGITEM_LIST_EXCEL = 5,
+        SCENARIO_DIFFERENCES_EMPLOYEE_LIST_EXCEL = 6,
+        HEADCOUNT_ANALYZE_ORGITEM_LIST_EXCEL = 7
+    }
+}

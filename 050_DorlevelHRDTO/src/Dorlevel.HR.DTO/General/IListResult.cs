@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.DTO.General
+{
+    public interface IListResult<T>
+    {
+        System.Collections.Generic.IList<T> Items { get; set; }
+    }
+}

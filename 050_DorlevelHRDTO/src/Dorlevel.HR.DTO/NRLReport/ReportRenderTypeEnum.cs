@@ -1,0 +1,10 @@
+namespace Dorlevel.HR.DTO.NRLReport
+{
+    public enum ReportRenderTypeEnum
+    {
+        Html = 0,
+        Pdf = 1,
+        Word = 9,
+        Excel = 10,
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dorlevel.HR.DTO.PositionProfile
+{
+    public interface ILookUpCriteria : IPositionCriteriaFilter, IPositionCriteria
+    {
+        string GetDefinitionTable();
+
+        string GetDefinitionField();
+
+        string GetDefinitionName();
+    }
+}

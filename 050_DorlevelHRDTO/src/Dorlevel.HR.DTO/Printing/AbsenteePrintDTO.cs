@@ -1,0 +1,18 @@
+using Dorlevel.Framework.Common.MVC.UIDefinition;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.DTO.Absentee;
+using Dorlevel.HR.DTO.Common;
+using Dorlevel.HR.DTO.Employee;
+using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.DTO.Printing
+{
+    public class AbsenteePrintDTO
+    {
+        public AbsenteeDTO Absentee { get; set; }
+
+        public EmployeeDTO Employee { get; set; }
+    }
+}

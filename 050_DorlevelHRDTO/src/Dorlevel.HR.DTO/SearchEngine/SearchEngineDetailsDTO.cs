@@ -1,0 +1,29 @@
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.DTO.ModelAttributes;
+using Dorlevel.Framework.Contracts.Attributes;
+using Dorlevel.Framework.Contracts;
+using Dorlevel.HR.Entity.Base;
+using Dorlevel.Framework.Core.BaseFramework;
+using Dorlevel.Framework.Resource;
+
+namespace Dorlevel.HR.DTO.SearchEngine
+{
+    public class SearchEngineDetailsDTO : IHRDTO
+    {
+        [HRDisplayName(LangHRCommon.SearchIsEnabled)]
+        public virtual bool SearchIsEnabled { get; set; }
+
+        [HRDisplayName(LangHRCommon.IndexPath)]
+        public virtual string IndexFolderDirectoryPath { get; set; }
+
+
+        [HRDisplayName(LangEmployee.IndexLang)]
+        public virtual DocumentSearchIndexLanguageEnum IndexLanguage { get; set; }
+
+    }
+}

@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.DTO.ModelAttributes;
+using Dorlevel.Framework.Contracts.Attributes;
+using Dorlevel.Framework.Contracts;
+using Dorlevel.HR.Entity.Base;
+using Dorlevel.Framework.Core.BaseFramework;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.DTO.SmartFilters
+{
+    public class SmartFilterMainRegionDTO:SmartFilterBaseDTO
+    {
+        public SmartFilterMainRegionDTO()
+        {
+            _FilterName = NLanguageResource.Translate(Resource.LangPerformance.MainRegion);
+            _FilterView = "SmartFilterTag_MainRegionView";
+        }
+
+        public List<MainRegionDTO> MainRegionList { get; set; }
+
+
+        public List<string> MainRegionNames { get; set; }
+
+        public override string GetSqlStatement(string key)
+        {
+            return "ANABOLGE_KOD='" + EscapeSqlValue(key) + "'";
+        }
+    }
+}

@@ -1,0 +1,36 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.DTO.ModelAttributes;
+using Dorlevel.Framework.Contracts.Attributes;
+using Dorlevel.Framework.Contracts;
+using Dorlevel.HR.Entity.Base;
+using Dorlevel.Framework.Core.BaseFramework;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.DTO.SmartFilters
+{
+    public class SmartFilterPositionDTO:SmartFilterBaseDTO
+    {
+        public SmartFilterPositionDTO()
+        {
+            _FilterName = NLanguageResource.Translate(Resource.LangPerformance.Position);
+            _FilterView = "SmartFilterTag_PositionView";
+        }
+
+
+        public List<PositionDTO> PositionList { get; set; }
+
+
+        public List<string> PositionNames { get; set; }
+
+        public override string GetSqlStatement(string key)
+        {
+            return "POZISYON_KOD='" + EscapeSqlValue(key) + "'";
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.DTO;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.DTO.ModelAttributes;
+using Dorlevel.Framework.Contracts.Attributes;
+using Dorlevel.Framework.Contracts;
+using Dorlevel.HR.Entity.Base;
+using Dorlevel.Framework.Core.BaseFramework;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.DTO.SmartFilters
+{
+    public class SmartFilterOrgUnitDTO:SmartFilterBaseDTO
+    {
+
+        public SmartFilterOrgUnitDTO()
+        {
+            _FilterName = NLanguageResource.Translate(Resource.LangPerformance.Unit);
+            _FilterView = "SmartFilterTag_UnitView";
+        }
+
+
+        public List<OrgUnitDTO> UnitList { get; set; }
+
+
+        public List<string> UnitNames { get; set; }
+
+
+        public override string GetSqlStatement(string key)
+        {
+            return "BIRIM_KOD='" + EscapeSqlValue(key) +"'";
+        }
+
+    }
+}

@@ -1,0 +1,20 @@
+namespace Dorlevel.HR.DTO.Enums
+{
+    /// <summary>
+    /// Filtreleme Tipleri
+    /// </summary>
+    public enum NFilterTypes
+    {
+        IsNull,
+        IsNotNull,
+        IsInsensitiveLike
+    }
+
+    /// <summary>
+    /// Temel Filtre Json İşlemleri
+    /// </summary>
+    public interface INFilter
+    {
+        NFilterTypes FilterType { get; }
+    }
+}

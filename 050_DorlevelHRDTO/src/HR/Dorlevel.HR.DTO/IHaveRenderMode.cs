@@ -1,0 +1,10 @@
+using UIBoilerplate;
+
+
+namespace Dorlevel.HR.DTO
+{
+    public interface IHaveRenderMode
+    {
+        RenderMode RenderMode { get; set; }
+    }
+}

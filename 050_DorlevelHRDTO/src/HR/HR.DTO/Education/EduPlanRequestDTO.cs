@@ -1,0 +1,9 @@
+namespace Dorlevel.HR.DTO.Education
+{
+    public class EduPlanRequestDTO
+    {
+        public virtual EducationPlanDTO EducationPlan { get; set; }
+
+        public virtual B2EEducationPlanRequestDTO Request { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using Dorlevel.Framework.DTO;
+
+namespace Dorlevel.HR.DTO.Api.Document
+{
+    public class DocumentGroupDTO : IdCodeNameDTO, IHRDTO
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.ComponentModel.DataAnnotations;
+using System.Web.Mvc;
+
+namespace Dorlevel.HR.DTO.Api.Leave
+{
+    public class MyTeamAbsenteesFilterDTO : IHRDTO
+    {
+        public int EmployeeId { get; set; }
+        public int MaxLevel { get; set; }
+        public SelectList Levels { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Dorlevel.HR.DTO.Performance
+{
+    public class PerformanceEmployeeTargetGroupDetailConditionDTO : PerformanceConditionBaseDTO
+    {        		
+    }
+}

@@ -1,0 +1,59 @@
+using System;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.DTO.PositionProfile
+{
+    [HRDisplayName(LangEmployee.Gender)]
+    public class GenderCriteriaDTO : IPositionCriteriaEnum
+    {
+        public virtual GenderEnum Gender { get; set; }
+
+        #region IPositionCriteria Members
+
+        public virtual CriteriaTypeEnum? GetDataType()
+        {
+            return null;
+        }
+
+        #endregion IPositionCriteria Members
+
+        #region IPositionCriteriaEnum Members
+
+        public virtual string GetName()
+        {
+            return NLanguageResource.Translate(LangEmployee.Gender);
+        }
+
+        #endregion IPositionCriteriaEnum Members
+
+        #region ISearchFilter Members
+
+        public virtual string GetValueTable()
+        {
+            return "TBLOZLUK";
+        }
+
+        public virtual string GetValueField()
+        {
+            return "CINSIYET";
+        }
+
+        public virtual string getValueAsEnumVal(string value)
+        {
+            return Convert.ToChar(Convert.ToInt32(value)).ToString();
+        }
+
+        public virtual string getEnumValue(string value)
+        {
+            GenderEnum result = (GenderEnum)Enum.ToObject(typeof(GenderEnum), (char)value[0]);
+
+            return NLanguageResource.Translate(result);
+        }
+
+        #endregion ISearchFilter Members
+    }
+}

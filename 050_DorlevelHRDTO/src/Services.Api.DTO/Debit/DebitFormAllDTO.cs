@@ -1,0 +1,17 @@
+using System;
+using Dorlevel.Framework.DTO;
+
+namespace Dorlevel.HR.DTO.Api.Debit
+{
+    [Serializable]
+    public class DebitFormAllDTO : IHRDTO
+    {
+        public int ItemId { get; set; }
+        public int ReceiverEmployeeCode { get; set; }
+        public string  MaterialName { get; set; }
+        public DateTime? BeginDate { get; set; }
+        public DateTime? EndDate { get; set; }
+        public string ItemName { get; set; }
+        public int? Quantity { get; set; }
+    }
+}

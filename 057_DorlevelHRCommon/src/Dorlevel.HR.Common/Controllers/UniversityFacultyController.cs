@@ -1,0 +1,43 @@
+using Dorlevel.Framework;
+using Dorlevel.Framework.Resource;
+using Dorlevel.Framework.Utils.Exceptions;
+using Dorlevel.Framework.Utils.Hashing;
+using Dorlevel.HR.Business.Interfaces.School;
+using Dorlevel.HR.Common.Models;
+using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;
+using Dorlevel.HR.Entity.Common.Parameter;
+using Dorlevel.HR.Entity.School;
+using Dorlevel.HR.Resource;
+using System;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace Dorlevel.HR.Common.Controllers
+{
+    public class UniversityFacultyController : IdNameBaseController<UniversityFacultyEntity>
+    {
+
+        public override string PageTitle
+        {
+            get
+            {
+                return NLanguageResource.Translate(LangEmployee.UniversityFaculty);
+            }
+        }
+
+        protected override void Initialize(RequestContext requestContext)
+        {
+            base.Initialize(requestContext);
+            MenuItemId = Convert.ToInt32(HRModules.Common.ToString() + HRModuleSections.UniversityFaculty.ToString());
+        }
+
+        protected override string GetControllerName()
+        {
+            return "../HRCommon/UniversityFaculty";
+        }
+
+        protected override CodeNameSortingColumn CodeNameSortingColumn { get { return CodeNameSortingColumn.Name; } }
+
+        protected override string LookUpGridName => "UniversityFacultyGridLookUp";
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.Web.Mvc;
+using System.Linq.Expressions;
+using Dorlevel.HR.Entity;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.Enum;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Entity.SurveyTest;
+using Dorlevel.HR.Resource;
+
+namespace Dorlevel.HR.Common.Controllers
+{
+    public class SurveyCategoryController : IdNameBaseController<SurveyTestCategoryEntity>
+    {
+
+
+
+        public override string PageTitle
+        {
+            get { return NLanguageResource.Translate(LangSurveyTest.SurveyProcesses); }
+        }
+
+        protected override void Initialize(System.Web.Routing.RequestContext requestContext)
+        {
+            base.Initialize(requestContext);
+            
+        }
+
+        protected override string GetControllerName()
+        {
+            return "../HRCommon/SurveyCategory";
+        }
+
+        protected override string LookUpGridName
+        {
+            get { return "SurveyCategoryGridLookUp"; }
+        }
+
+        public ActionResult GetSurveyTestCategories(string text, string parentValue)
+        {
+            Expression<Func<SurveyTestCategoryEntity, bool>> extraFilter = null;
+            if (!parentValue.Equals("") && parentValue.Equals("1"))
+                extraFilter = c => c.EntityId == -1;
+            var page = BaseDAO.GetPageOfEntitiesByKeyword<SurveyTestCategoryEntity>(text, new[] { "Code", "Name" }, null,
+                                                                         1, 10,
+                                                                         extraFilter);
+
+            return this.NJson(page);
+
+        }
+    }
+}

@@ -1,0 +1,168 @@
+using System;
+using Dorlevel.Framework.Business.BusinessObject;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.Error;
+using Dorlevel.Framework.Core.Localization;
+using Dorlevel.Framework.Core.Logging;
+using Dorlevel.Framework.Core.Security.Account;
+using Dorlevel.Framework.Core.Validation;
+using Dorlevel.Framework.Dto;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Resource;
+using Dorlevel.Framework.Web.Helpers;
+using Dorlevel.Framework.Web.Model;
+using Dorlevel.Framework.Web.Model.CrudModel;
+using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.Business.Services;
+using Dorlevel.HR.Common.Code;
+using Dorlevel.HR.Data.NHibernate.DataAccess;
+using Dorlevel.HR.DataAccess.DataAccess;
+using Dorlevel.HR.DataAccess.DataAccess.Repositories;
+using Dorlevel.HR.Dto.Catalogs;
+using Dorlevel.HR.Dto.HRCommon;
+using Dorlevel.HR.Entity.Education;
+using Dorlevel.HR.Lib;
+using Dorlevel.HR.Lib.Globals;
+using Dorlevel.HR.Lib.Helpers.Validation;
+using Dorlevel.HR.Lib.Mapper;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Web.Controller.Common;
+using Dorlevel.HR.Web.Security.Logon;
+using Dorlevel.HR.Business.Security.DataAccess.Repositories;
+using System.Web.Mvc;
+namespace Dorlevel.HR.Common.Controllers {
+    public class EducationCategoryController : CodeNameBaseController<EducationCategoryEntity> {
+
+        #region Constructor
+
+        public EducationCategoryController()
+            : base()
+        {
+
+
+        }
+
+        #endregion
+
+        #region Abstract M.
+
+        #region PageTitle prop.
+        public override string PageTitle
+        {
+            get { return NLanguageResource.Translate(LangEducation.EducationCategory); }
+        }
+
+        #endregion
+        protected override void Initialize(System.Web.Routing.RequestContext requestContext) {
+            base.Initialize(requestContext);
+            MenuItemId = Convert.ToInt32(400.ToString() + 43.ToString());
+        }
+        #region GetControllerName
+        protected override string GetControllerName() {
+            return "../HRCommon/EducationCategory";
+        }
+        #endregion
+
+        #region LookUpGridName prop.
+        protected override string LookUpGridName {
+            get { return "EducationCategoryGridLookUp"; }
+        }
+
+        #endregion
+
+        #endregion
+
+        #region Overriden M.
+
+        #region Add
+
+        /// <summary>
+        /// Add the specified entity
+        /// </summary>
+        /// <param name="entity">The entity</param>
+        /// <returns>The return action.</returns>
+        public override ActionResult Add(EducationCategoryEntity entity)
+        {
+            ActionResult result;
+            if (!string.IsNullOrWhiteSpace(entity.Code))
+            {
+                using (NPersister persister = new NPersister())
+                {
+                    if (entity.AsGeneral == Entity.YesNoEnum.Yes)
+                    {
+                        entity.EntityId = -1;
+                        entity.NoAutoEntityId = true;
+                    }
+                    result = base.Add(entity);
+                    persister.Commit();
+                }
+            }
+            else
+            {
+                this.ModelState.AddModelError("Code", NLanguageResource.Translate(LangHRCommon.TxtCodeCanNotBeblank));
+                return View(entity);
+
+            }
+
+            return result;
+        }
+
+        #endregion
+
+        #region AddNew
+        public override ActionResult Add(string code)
+        {
+            return View(new EducationCategoryEntity());
+        }
+
+        #endregion
+
+        #region Edit
+
+        /// <summary>
+        ///Edits the specified entity
+        /// </summary>
+        /// <param name="code">The code</param>
+        /// <param name="entity">The entity</param>
+        /// <returns>The return value</returns>
+        public override ActionResult Edit(string code, EducationCategoryEntity entity)
+        {
+            ActionResult result;
+            using (NPersister persister = new NPersister())
+            {
+                if (entity.AsGeneral == Entity.YesNoEnum.Yes)
+                {
+                    entity.EntityId = -1;
+                }
+                else
+                {
+                    entity.EntityId = LogonDetail.Current.CompanyId;
+                }
+                result = base.Edit(code, entity);
+                persister.Commit();
+            }
+            return result;
+        }
+        #endregion
+
+        #region Edit
+        public override ActionResult Edit(string code)
+        {
+            EducationCategoryEntity entity = BaseDAO.Get<EducationCategoryEntity>(code);
+            if (entity.EntityId == -1)
+            {
+                entity.AsGeneral = Entity.YesNoEnum.Yes;
+            }
+            else
+            {
+                entity.AsGeneral = Entity.YesNoEnum.No;
+            }
+            return View(entity);
+        }
+
+        #endregion
+
+        #endregion
+    }
+}

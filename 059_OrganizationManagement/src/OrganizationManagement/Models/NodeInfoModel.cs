@@ -1,0 +1,21 @@
+using System.Web.UI;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.Framework.Entity.CommonEntity;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Business.Abstraction.Organization;
+using Dorlevel.HR.Entity.Organization.Signal;
+using Dorlevel.HR.Entity.OrganizationChart;
+using Dorlevel.HR.Business;
+using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Employee.Personnel;
+using Dorlevel.HR.Resource;
+using Dorlevel.HR.Entity.Employee;
+
+namespace Dorlevel.HR.OrganizationManagement.Models
+{
+    public class NodeInfoModel: IModel
+    {
+        public virtual int PositionItemId { get; set; }
+    }
+}

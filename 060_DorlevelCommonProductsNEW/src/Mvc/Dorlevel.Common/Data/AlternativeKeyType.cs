@@ -1,0 +1,10 @@
+namespace Dorlevel.Common.Products.Mvc
+{
+    public enum AlternativeKeyType
+    {
+        None,
+        Barcode,
+        VariantCode,
+        SerialNumber
+    }
+}

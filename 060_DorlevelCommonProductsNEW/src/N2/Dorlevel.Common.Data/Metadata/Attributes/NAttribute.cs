@@ -1,0 +1,14 @@
+using System;
+
+namespace Dorlevel.Common.Products.Metadata.Attributes
+{
+    [AttributeUsage(
+      AttributeTargets.Property | AttributeTargets.Field,
+      AllowMultiple = false, Inherited = true)]
+    public abstract class NAttribute : Attribute
+    {
+        protected NAttribute()
+        {
+        }
+    }
+}

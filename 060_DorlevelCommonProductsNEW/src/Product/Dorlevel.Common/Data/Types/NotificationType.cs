@@ -1,0 +1,13 @@
+using System;
+
+namespace Dorlevel.Common.Products.Enums
+{
+    [Serializable]
+    public enum NotificationType
+    {
+        Success,
+        Warning,
+        Error,
+        Info
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace Dorlevel.Framework.Core.Cache.DbDependency.DTO
+{
+    public interface INCacheItem
+    {
+        void SetValues(IDataReader dr);
+    }
+}

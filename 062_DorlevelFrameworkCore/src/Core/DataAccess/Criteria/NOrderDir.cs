@@ -1,0 +1,16 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.Core.DataAccess.Criteria
+{
+    [DataContract(Name = "NOrderDir")]
+    [Serializable]
+    public enum NOrderDir
+    {
+        [EnumMember]
+        Ascending = 0,
+        
+        [EnumMember]
+        Descending = 1
+    }
+}

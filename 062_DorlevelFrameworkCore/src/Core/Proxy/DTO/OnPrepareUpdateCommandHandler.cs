@@ -1,0 +1,4 @@
+namespace Dorlevel.Framework.Core.Proxy.DTOProxy
+{
+    public delegate void OnPrepareUpdateCommandHandler(ProxyUpdateEventArgs args);
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Dorlevel.Framework.Core.Cfg
+{
+    public enum ContextType
+    {
+        Single,
+        ThreadStatic,
+
+        Custom
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Core.Security.Authorization
+{
+    public interface IAuthorizeAttribute
+    {
+        void Authorize();
+    }
+}

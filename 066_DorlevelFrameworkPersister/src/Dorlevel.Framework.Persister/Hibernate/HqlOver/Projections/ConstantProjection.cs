@@ -1,0 +1,35 @@
+using System;
+
+namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections
+{
+    public class ConstantProjection : NProjection
+    {
+        private string _constant;
+
+        public ConstantProjection(object constant)
+        {
+            if (constant is Enum)
+            {
+                Type t = constant.GetType();
+                _constant = t.Name + "." + constant.ToString();
+            }
+            else if (constant is string)
+            {
+                _constant = "'" + constant.ToString().Replace("'", "''") + "'";
+            }
+            else if (constant is DateTime)
+            {
+                _constant = "'" + constant.ToString() + "'";
+            }
+            else
+            {
+                _constant = constant.ToString();
+            }
+        }
+
+        public override string GetHqlString()
+        {
+            return _constant;
+        }
+    }
+}

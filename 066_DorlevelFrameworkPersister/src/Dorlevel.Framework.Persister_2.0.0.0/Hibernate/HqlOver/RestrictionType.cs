@@ -1,0 +1,8 @@
+namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
+{
+    public enum RestrictionType
+    {
+        And,
+        Or
+    }
+}

@@ -1,0 +1,4 @@
+namespace Dorlevel.Framework.Persister.Transaction
+{
+    public delegate void TransactionCompletedEventHandler(TransactionCompletedEventArgs args);
+}

@@ -1,0 +1,5 @@
+namespace Dorlevel.Framework.Persister
+{
+    public delegate void OnHibernateQueryCreatedHandler(HibernateQueryEventArgs args);
+
+}

@@ -1,0 +1,4 @@
+namespace Dorlevel.Framework.Persister
+{
+    public delegate void OnPersisterCreatedHandler(PersisterEventArgs args);
+}

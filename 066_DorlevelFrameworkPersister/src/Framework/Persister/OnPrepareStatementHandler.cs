@@ -1,0 +1,4 @@
+namespace Dorlevel.Framework.Persister
+{
+    public delegate void OnPrepareStatementHandler(OnPrepareStatementEventArgs args);
+}

@@ -1,0 +1,19 @@
+namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Expressions
+{
+    public class EqualsExpression : I_NExpression
+    {
+        private string _left;
+        private string _right;
+
+        public EqualsExpression(string left, string right)
+        {
+            _left = left;
+            _right = right;
+        }
+
+        public string ToHqlString()
+        {
+            return string.Format("{0} = {1}", _left, _right);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections;
+
+namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Expressions
+{
+    public class GTOrEqualsExpression : I_NExpression
+    {
+        private string _left;
+        private string _right;
+
+        public GTOrEqualsExpression(NProjection left, NProjection right)
+        {
+            _left = left.ToHqlString();
+            _right = right.ToHqlString();
+        }
+
+        public GTOrEqualsExpression(string left, string right)
+        {
+            _left = left;
+            _right = right;
+        }
+
+        public string ToHqlString()
+        {
+            return string.Format("{0} >= {1}", _left, _right);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System.Data;
+
+namespace Dorlevel.Framework.Persister.Common
+{
+  public class NDataTable : DataTable
+  {
+  }
+}

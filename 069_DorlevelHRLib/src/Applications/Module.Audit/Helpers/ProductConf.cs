@@ -1,0 +1,32 @@
+using System;
+using System.Configuration;
+using Dorlevel.Framework.Types;
+using Dorlevel.HR.DTO.Enums;
+
+namespace Dorlevel.HR.Lib
+{
+    public static class ProductConf
+    {
+        // Brand a ozel calisma alanini belirtiyor
+        public static string WorkArea { get; private set; }
+        public static int DefaultEntityId { get; private set; }
+        public static PayrollModeEnum PayrollIntegrationMode { get; set; }
+        public static bool IsLogo { get; private set; }
+        public static bool IsDorlevel { get; private set; }     
+        public static bool IsPayrollOn { get; private set; }
+        public static bool UseLatin1Conversion { get; private set; }
+
+        static ProductConf()
+        {
+            WorkArea = NAppSettings.ReadSetting<string>("WorkArea");
+            PayrollIntegrationMode = (PayrollModeEnum)NAppSettings.ReadSetting("PayrollMode",(int)PayrollModeEnum.DorlevelPayroll);
+            IsLogo = PayrollIntegrationMode == PayrollModeEnum.LogoOnly || PayrollIntegrationMode == PayrollModeEnum.LogoPayroll;
+            IsDorlevel = PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll || PayrollIntegrationMode == PayrollModeEnum.DorlevelPayrollOff;
+            IsPayrollOn = PayrollIntegrationMode == PayrollModeEnum.LogoOnly || PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll;
+            UseLatin1Conversion = NAppSettings.ReadSetting<bool>("UseLatin1Conversion", false);
+            DefaultEntityId= ConfigurationManager.AppSettings["DefaultEntityId"] != null
+              ? Convert.ToInt32(ConfigurationManager.AppSettings["DefaultEntityId"])
+              : 1;
+        }
+    }
+}

@@ -1,0 +1,88 @@
+namespace Dorlevel.HR.Lib.Authorization
+{
+    public enum DefinitionProgramItems
+    {
+        OrganizationalSection=1, //organizasyonel bölüm
+        Department,//departman
+        Unit,
+        Position,
+        Grade,
+        OperationalArea,
+        Sector,
+        Profession,
+        MainRegion,
+        SubRegion,
+        Country,
+        City,
+        Town,
+        Locality,
+        Certificate,//sertifika
+        Language,
+        UniversityType,
+        UniversityEducationType,
+        University,
+        UniversityInstitute,
+        UniversityFaculty,
+        UniversitySection,
+        HighSchoolType,
+        HighSchoolSection,
+        Shift,//vardiya
+        DisabilityCategory,
+        ConvictedCategory,
+        PromotionReason,
+        DriverLicenseType,
+        PrizePunishmentType,
+        DocumentGroup,
+        Bank,
+        BankBranch,
+        EmployeeCodeGroup,
+        EmployeeCode1,
+        EmployeeCode2,
+        EmployeeCode3,
+        EmployeeCode4,
+        EmployeeCode5,
+        EmployeeCode6,
+        EmployeeCode7,
+        EmployeeCode8,
+        EducationCategory,
+        ExamCategory,//sinav kategorisi
+        QualityGroup,
+        MaterialCategory,
+        Firm,
+        ExaminationType,
+        WorkAccidentType,
+        ConstraintType,
+        ReferralType,
+        DiagnosisType,
+        CheckList,
+        CheckListType,
+        ServiceRouting,
+        ForeignLanguageLevel,        
+        RootCauses =58,
+        AdvertisementGroup,
+        DebitFeature,
+        DebitMaterial,
+        DebitTemplate,
+        DebitMaterialTracking,
+        SuggestionAndComplaint,//oneri sikayet
+        SuggestionCommittees,
+        SuggestionCategories,
+        PayrollIntegration,
+        PerRequestReasons,
+        PerRequestTemlpate,
+        DebitPrintingDesign,        
+        VisaType,
+        PrizePunishmentReason,
+        InterviewStatus,//görüşmebildirim
+        PeriodTemplate,//dönematı
+        Period,//dönem
+        ApprovalDef,//onay tanimlari
+        ProcessType,
+        Quality = 80,
+        AccidentDegreeType,
+        OrganDefinition,
+        InjuryType,
+        Debit,
+        SuggestionSituation,
+    }
+}

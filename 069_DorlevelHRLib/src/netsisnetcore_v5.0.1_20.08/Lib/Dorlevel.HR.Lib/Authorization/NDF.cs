@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Lib.Authorization
+{
+    public enum NDF
+    {
+        NDF = 1
+    }
+}

@@ -1,0 +1,11 @@
+namespace Dorlevel.HR.Lib.Authorization
+{
+    public enum OrganizationChartItems
+    {
+        Scenario=1,
+        Activation,
+        ScenarioManagement,
+        OrgManagement,
+        HeadCount
+    }
+}

@@ -1,0 +1,10 @@
+namespace Dorlevel.HR.Lib.Authorization
+{
+    public enum PersonalTabProgramItems
+    {        
+        MyPage=1,
+        Calendar,
+        MyReports,
+        MyCustomReports
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.HR.Lib.Authorization
+{
+    public enum SurveyTestProgramItems
+    {
+        Survey=1,
+        Test
+    }
+}

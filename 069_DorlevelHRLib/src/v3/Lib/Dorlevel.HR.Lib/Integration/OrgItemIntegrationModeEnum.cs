@@ -1,0 +1,34 @@
+namespace Dorlevel.HR.Lib.Integration
+{
+    /// <summary>
+    /// Enumeration for OrgItem Integration Mode
+    /// </summary>
+    public enum OrgItemIntegrationModeEnum
+    {
+        /// <summary>
+        /// No integration mode selected
+        /// </summary>
+        None = -1,
+
+        /// <summary>
+        /// Unknown integration mode
+        /// It should not be used in bussiness logic
+        /// </summary>
+        UnKnown = 0,
+
+        /// <summary>
+        /// Waiting(Is Sync) Mode
+        /// </summary>
+        Waiting = 1, 
+
+        /// <summary>
+        /// Done(Is Not Sync) Mode
+        /// </summary>
+        Done = 2, 
+
+        /// <summary>
+        /// Cancelled Mode
+        /// </summary>
+        Cancelled = 3 
+    }
+}

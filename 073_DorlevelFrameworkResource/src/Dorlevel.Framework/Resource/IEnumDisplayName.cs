@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Resource
+{
+    public interface IEnumDisplayName
+    {
+        string GetDisplayName();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Framework.Resource
+{
+    public interface ILanguageContext
+    {
+        void SetCurrentLanguage(LanguageTypeEnum language);
+        LanguageTypeEnum GetCurrentLanguage();
+    }
+}

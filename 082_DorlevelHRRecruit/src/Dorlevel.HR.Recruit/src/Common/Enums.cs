@@ -1,0 +1,9 @@
+namespace Dorlevel.HR.Recruit.Models
+{
+    public enum ProcessResults
+    {
+        Success,
+        Failed,
+        UserNameNotExists
+    }
+}

@@ -1,0 +1,10 @@
+namespace ManagedBridge.License
+{
+	internal enum MainVersion
+	{
+		Enterprise,
+		Standard,
+		Integrated,
+		Netlite = 3
+	}
+}

@@ -1,0 +1,7 @@
+namespace ManagedBridge.License
+{
+	internal enum Modules
+	{
+		Workflpace = 21
+	}
+}

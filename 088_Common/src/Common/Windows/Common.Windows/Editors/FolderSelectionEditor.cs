@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing.Design;
+using System.Windows.Forms.Design;
+using System.ComponentModel;
+
+namespace Dorlevel.Common.Windows.Editors
+{
+    public class FolderSelectionEditor : UITypeEditor
+    {
+        public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)
+        {
+            return UITypeEditorEditStyle.Modal;
+        }
+
+
+        public override object EditValue(ITypeDescriptorContext context, IServiceProvider provider, object value)
+        {
+            IWindowsFormsEditorService edSvc = null;
+
+            if (provider != null)
+            {
+                edSvc = provider.GetService(typeof(IWindowsFormsEditorService)) as IWindowsFormsEditorService;
+            }
+
+            string path = (string)value;
+            if (edSvc != null)
+            {
+                FolderBrowserDialog f = new FolderBrowserDialog();
+                f.SelectedPath = path;
+                if (f.ShowDialog() == DialogResult.OK)
+                {
+                    path = f.SelectedPath;
+                }
+            }
+            return path;
+        }
+
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Dorlevel.NetFlow.Service.Contracts.Attributes
+{
+    [Serializable]
+    public enum AllowedProcess
+    {
+        IIS,
+        WFService
+    }
+}

@@ -1,0 +1,7 @@
+namespace Dorlevel.NetFlow.Service.Contracts.Types.Log
+{ 
+    public interface INLogRange
+    {
+        bool IsEmpty();
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Dorlevel.NetFlow.Service.Contracts.Types
+{
+    [Serializable]
+    public enum NRegTypeDataStatus
+    {
+        UpToDate,
+        Expired
+    }
+}

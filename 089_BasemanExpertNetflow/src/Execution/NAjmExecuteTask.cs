@@ -1,0 +1,7 @@
+namespace Dorlevel.NetFlow.Service.Contracts.Execution
+{
+    public abstract class NAjmExecuteTask : NAjmExecuteBase
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Services.Updater.Contracts.DTO
+{
+    [DataContract]
+    public class WinServiceApplicationDTO: UpdaterApplicationDTO
+    {
+        [DataMember]
+        public string ServiceName { get; set; } 
+    }
+}

@@ -1,0 +1,8 @@
+namespace Dorlevel.Services.Updater.Contracts.Enums
+{
+    public enum UpdaterAppType
+    {
+        IISApp,
+        WinServiceApp
+    }
+}

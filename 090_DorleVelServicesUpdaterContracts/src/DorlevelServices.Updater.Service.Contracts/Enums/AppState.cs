@@ -1,0 +1,14 @@
+namespace Dorlevel.Services.Updater.Contracts.Enums
+{
+    public enum AppState
+    {
+        Stopped,
+        Stopping,
+        Started,
+        Starting,
+        Paused,
+        PausePending,
+        ContinuePending,
+        Unknown
+    }
+}
