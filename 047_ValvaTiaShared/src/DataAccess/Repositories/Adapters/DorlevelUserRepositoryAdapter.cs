@@ -1,5 +1,4 @@
 using ValvaTia.Shared.DataAccess.Entities;
-using ValvaTia.Shared.DataAccess.Managers;
 using ValvaTia.Shared.DataAccess.Repositories;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -1,0 +1,9 @@
+namespace ValvaTia.Shared.Models.Commands
+{
+    /// <summary>
+    /// Navigator Web API'ye gönderilen komut.
+    /// </summary>
+    public interface ICommand
+    {
+    }
+}
