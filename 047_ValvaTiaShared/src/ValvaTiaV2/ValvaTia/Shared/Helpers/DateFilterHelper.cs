@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using ValvaTia.Shared.Helpers.Contracts;
 using ValvaTia.Shared.Localization;
-using ValvaTia.Shared.Model;
 using System.Globalization;
 
 namespace ValvaTia.Shared.Helpers
