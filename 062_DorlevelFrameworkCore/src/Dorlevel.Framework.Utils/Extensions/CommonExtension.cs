@@ -46,6 +46,16 @@ namespace Dorlevel.Framework.Utils.Extensions
             return !Assigned(value);
         }
 
+        public static bool IsEmpty(this string value)
+        {
+            return string.IsNullOrEmpty(value);
+        }
+
+        public static bool IsEmpty<T>(this IEnumerable<T> value)
+        {
+            return value == null || !value.GetEnumerator().MoveNext();
+        }
+
         #endregion
 
         #region Conversions
