@@ -11,6 +11,24 @@ namespace Dorlevel.Framework.Resource
         English = 1,
 
         [NLanguageExtension("az")]
-        Azerbaijani
+        Azerbaijani,
+
+        [NLanguageExtension("")]
+        tr_TR = Turkish,
+
+        [NLanguageExtension("")]
+        TR = Turkish,
+
+        [NLanguageExtension("")]
+        tr = Turkish,
+
+        [NLanguageExtension("en")]
+        EN = English,
+
+        [NLanguageExtension("en")]
+        en = English,
+
+        [NLanguageExtension("en")]
+        Ingilis = English
     }
 }

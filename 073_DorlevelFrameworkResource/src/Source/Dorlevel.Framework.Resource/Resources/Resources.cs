@@ -3231,6 +3231,760 @@ namespace Dorlevel.Framework.Resource
 
         CouldNotConnectToSsoService = 100269,
 
-        DocumentDate = 100270
+        DocumentDate = 100270,
+
+        FileMustBeSelected = 100271,
+
+        TL = 100272,
+
+        SayiOlmalidir = 100273,
+
+        Success = 100274,
+
+        Vazgec = 100275,
+
+        Kapat = 100276,
+
+        Degistir = 100277,
+
+        Kaydet = 100278,
+
+        Sil = 100279,
+
+        Yazdir = 100280,
+
+        Duzenle = 100281,
+
+        Ekle_Buton = 100282,
+
+        EDUCATION_LEVEL = 100283,
+
+        cCumulate = 100284,
+
+        Direction = 100285,
+
+        PrintCaption = 100286,
+
+        PrintCompanyName = 100287,
+
+        PrintTimeStamp = 100288,
+
+        PrintPageNumber = 100289,
+
+        OutputFormat = 100290,
+
+        DoNotPrintZeroValues = 100291,
+
+        FitToPage = 100292,
+
+        IncludeHyperlinks = 100293,
+
+        PrintReportInputFields = 100294,
+
+        QueryField = 100295,
+
+        ShownName = 100296,
+
+        PackageInfo = 100297,
+
+        Html_4_0 = 100298,
+
+        NosRatio = 100299,
+
+        CurrencyAmount = 100300,
+
+        CountryCurrencyAmount = 100301,
+
+        UnitPrice = 100302,
+
+        ExchangeRate = 100303,
+
+        CurrencyUnitCost = 100304,
+
+        QueryType = 100305,
+
+        Equals = 100306,
+
+        NoLessThan = 100307,
+
+        LessOrEquals = 100308,
+
+        NotGreaterThanOrLess = 100309,
+
+        GreaterThanOrEquals = 100310,
+
+        Like = 100311,
+
+        StartWith = 100312,
+
+        EndWith = 100313,
+
+        Containing = 100314,
+
+        Null = 100315,
+
+        Greater = 100316,
+
+        Less = 100317,
+
+        GreaterOrEqual = 100318,
+
+        LessOrEqual = 100319,
+
+        StartsWith = 100320,
+
+        EndsWith = 100321,
+
+        SQLStatement = 100322,
+
+        Landspace = 100323,
+
+        ReportDesignNotFound = 100324,
+
+        ReportDesign = 100325,
+
+        SelectAtLeastOneColumn = 100326,
+
+        SelectOperator = 100327,
+
+        AtLeastOneFilterValue = 100328,
+
+        NotAuthorizaed = 100329,
+
+        QueryIsMalformed = 100330,
+
+        ReportSourcesCannotBeBlank = 100331,
+
+        EnterASQLStatement = 100332,
+
+        SelectAReportSource = 100333,
+
+        SelectedColumnNotFoundInSourcesQuery = 100334,
+
+        SE1677 = 100335,
+
+        DefineYourOwnQuery = 100336,
+
+        Passing = 100337,
+
+        STANDARD = 100338,
+
+        Added = 100339,
+
+        Canceled = 100340,
+
+        Approved = 100341,
+
+        Informed = 100342,
+
+        Rejected = 100343,
+
+        Transferred = 100344,
+
+        RecycleBinReturned = 100345,
+
+        WeekINNER = 100346,
+
+        WeekSATURDAY = 100347,
+
+        AllDays = 100348,
+
+        SelectedDays = 100349,
+
+        IncidentThere = 100350,
+
+        RecordThere = 100351,
+
+        InternationalHomicideWarDeath = 100352,
+
+        InjuryLevelReport = 100353,
+
+        SpouseDeathCertificate = 100354,
+
+        Address = 100355,
+
+        OTHER = 100356,
+
+        WeekFirstDay = 100357,
+
+        WeekSecondDay = 100358,
+
+        WeekThirdDay = 100359,
+
+        WeekFourDay = 100360,
+
+        WeekFiveDay = 100361,
+
+        Wekeend = 100362,
+
+        AbsenteeExcuseForm = 100363,
+
+        OutgoingDocument = 100364,
+
+        PersonCertificate = 100365,
+
+        ServiceCertificate = 100366,
+
+        TrainingCertificate = 100367,
+
+        VisaDocument = 100368,
+
+        LostDocuments = 100369,
+
+        LossSalDeclarationPaper = 100370,
+
+        ChildNext = 100371,
+
+        SpouseBelongTo = 100372,
+
+        SpouseTableReport = 100373,
+
+        KidTableReport = 100374,
+
+        ForeignVisaDocumentsChart = 100375,
+
+        DAILY = 100376,
+
+        DayMonth = 100377,
+
+        MonthYear = 100378,
+
+        Expenditure = 100379,
+
+        ExperienceTime = 100380,
+
+        Deservedhorizon = 100381,
+
+        Dontrepeat = 100382,
+
+        SalaryWithoutStimulus = 100383,
+
+        SalaryWithoutPrayer = 100384,
+
+        Percent = 100385,
+
+        Tl = 100386,
+
+        Usd = 100387,
+
+        Skipped = 100388,
+
+        Sended = 100389,
+
+        Wait = 100390,
+
+        Imported = 100391,
+
+        Complete = 100392,
+
+        ApprovalError = 100393,
+
+        WaitForApprove = 100394,
+
+        PLANNED = 100395,
+
+        REJECTED = 100396,
+
+        Leave = 100397,
+
+        Agirlastor = 100398,
+
+        TOPLU_ISLEM = 100399,
+
+        TransferEdildi = 100400,
+
+        VoucherDeparture = 100401,
+
+        VoucherPurchase = 100402,
+
+        VoucherSafe = 100403,
+
+        VoucherOpeningBalance = 100404,
+
+        Approve = 100405,
+
+        _39604_htmldesc = 100406,
+
+        NullExpression = 100407,
+
+        NotEquals = 100408,
+
+        HtmlDesc = 100409,
+
+        CodeOKS = 100410,
+
+        FIELD_CANT_BE_EMPTY = 100411,
+
+        FIELD_LESS_THAN_CHR = 100412,
+
+        FIELD_GREATER_THAN_CHR = 100413,
+
+        FIELD_NEED_NUMERIC_VALUE = 100414,
+
+        FIELD_NEED_DATETIME_VALUE = 100415,
+
+        _0n002EYesYes = 100416,
+
+        _0n002EYesNo = 100417,
+
+        _0n002ENUMBERNumber = 100418,
+
+        _0n002ESTRINGString = 100419,
+
+        _0n002EBOOLEANBoolean = 100420,
+
+        _0n002EINTEGERInteger = 100421,
+
+        _0n002EDATETIMEDateTime = 100422,
+
+        _0n002ECOMBOBOXComboBox = 100423,
+
+        DOCUMENT_DATE = 100424,
+
+        WINDOWS = 100425,
+
+        NETWORK = 100426,
+
+        PRIVATE_SERVER = 100427,
+
+        Action = 100428,
+
+        MenuCalendar = 100429,
+
+        DELETE_QUESTION = 100430,
+
+        Common_Error = 100431,
+
+        BeginDate = 100432,
+
+        ExpiryDate = 100433,
+
+        ExecType = 100434,
+
+        MisfireInstructions = 100435,
+
+        DateType = 100436,
+
+        Definition = 100437,
+
+        _Common_4403_Description_Aciklama = 100438,
+
+        _Common_70_Status_Durum = 100439,
+
+        Num2397 = 2397,
+
+        Num1232 = 1232,
+
+        Num1230 = 1230,
+
+        Num4214 = 4214,
+
+        Num1234 = 1234,
+
+        Num1233 = 1233,
+
+        Num4280 = 4280,
+
+        Num4220 = 4220,
+
+        Num4215 = 4215,
+
+        Num1235 = 1235,
+
+        Num1364 = 1364,
+
+        Num1236 = 1236,
+
+        TaskStartDate = 100440,
+
+        TaskEndDate = 100441,
+
+        MisfireInstruction = 100442,
+
+        LangTemplateModel000055 = 55,
+
+        LangTemplateModel001977 = 1977,
+
+        _Description = 100443,
+
+        _Date = 100444,
+
+        _FileName = 100445,
+
+        CardInfo = 100446,
+
+        GreaterEquals = 100447,
+
+        LessEqual = 100448,
+
+        RecordingSuccess = 100449,
+
+        SaveSuccess = 100450,
+
+        DefaultAddSuccess = 100451,
+
+        DefaultEditSuccess = 100452,
+
+        ReportAdded = 100453,
+
+        R_UNDEFINED_ACCESSRIGHT = 100454,
+
+        NEED_ACCESS_RIGHT = 100455,
+
+        HR_DocumentUpload_Warning = 100456,
+
+        NLangCommon_SearchFunc = 100457,
+
+        NLangCommon_CommonSearch = 100458,
+
+        Yazici_Alt_Bilgisi = 100459,
+
+        Masraf_Merkezi_Adi = 100460,
+
+        Mukellef = 100461,
+
+        Alanlar = 100462,
+
+        Filtre = 100463,
+
+        Siralama_ve_gruplama = 100464,
+
+        Parametreler = 100465,
+
+        L100190 = 100190,
+
+        L100191 = 100191,
+
+        L100192 = 100192,
+
+        L100193 = 100193,
+
+        L100194 = 100194,
+
+        L100195 = 100195,
+
+        L100196 = 100196,
+
+        L100197 = 100197,
+
+        L100198 = 100198,
+
+        L100199 = 100199,
+
+        L100200 = 100200,
+
+        L100201 = 100201,
+
+        L100202 = 100202,
+
+        L100203 = 100203,
+
+        L100204 = 100204,
+
+        L100205 = 100205,
+
+        L100206 = 100206,
+
+        L100207 = 100207,
+
+        L100208 = 100208,
+
+        L100209 = 100209,
+
+        L100210 = 100210,
+
+        L100211 = 100211,
+
+        L100212 = 100212,
+
+        L100213 = 100213,
+
+        L100214 = 100214,
+
+        L100215 = 100215,
+
+        L100216 = 100216,
+
+        L100217 = 100217,
+
+        L100218 = 100218,
+
+        L100219 = 100219,
+
+        L100221 = 100221,
+
+        L4460 = 4460,
+
+        L4461 = 4461,
+
+        L4462 = 4462,
+
+        L4463 = 4463,
+
+        L4464 = 4464,
+
+        L4465 = 4465,
+
+        L4466 = 4466,
+
+        L4467 = 4467,
+
+        L4468 = 4468,
+
+        L4469 = 4469,
+
+        L4470 = 4470,
+
+        L4471 = 4471,
+
+        L100229 = 100229,
+
+        L100230 = 100230,
+
+        L100231 = 100231,
+
+        L100232 = 100232,
+
+        L4375 = 4375,
+
+        L100155 = 100155,
+
+        L100156 = 100156,
+
+        L100157 = 100157,
+
+        L100158 = 100158,
+
+        L100159 = 100159,
+
+        L100160 = 100160,
+
+        L100154 = 100154,
+
+        L100235 = 100235,
+
+        L100236 = 100236,
+
+        L100237 = 100237,
+
+        L100247 = 100247,
+
+        L100233 = 100233,
+
+        L100234 = 100234,
+
+        L100227 = 100227,
+
+        L100228 = 100228,
+
+        L2677 = 2677,
+
+        L2208 = 2208,
+
+        L100223 = 100223,
+
+        L100224 = 100224,
+
+        L100226 = 100226,
+
+        L100225 = 100225,
+
+        L36 = 36,
+
+        ExpireDate = 100466,
+
+        LastExecDate = 100467,
+
+        OnWait = 100468,
+
+        Executing = 100469,
+
+        Aborted = 100470,
+
+        Idle = 100471,
+
+        JustOnce = 100472,
+
+        Periodic = 100473,
+
+        ComplicatedIterative = 100474,
+
+        Delete_Transaction_Confirmation_Message = 100475,
+
+        True = 100476,
+
+        False = 100477,
+
+        LcNoEntriesDefined = 100478,
+
+        LcSearchResultInformation = 100479,
+
+        FileRequired = 100480,
+
+        WebDavInfoIncomplate = 100481,
+
+        SelectedColumns = 100482,
+
+        SelectedFilters = 100483,
+
+        CBC_SHOWREPORT_ORDERS = 100484,
+
+        REPORT_COLUMN = 100485,
+
+        REPORT_SORTING = 100486,
+
+        REPORT_GROUPS = 100487,
+
+        REPORT_HEADERFOOTER = 100488,
+
+        REPORT_PAGESETTINGS = 100489,
+
+        REPORT_OUTPUTSETTINGS = 100490,
+
+        LookUp = 100491,
+
+        Label_Delete = 100492,
+
+        Label_ViewDocument = 100493,
+
+        Birinci = 100494,
+
+        Ikinci = 100495,
+
+        Ucuncu = 100496,
+
+        Dorduncu = 100497,
+
+        Besinci = 100498,
+
+        Altinci = 100499,
+
+        Yedinci = 100500,
+
+        Sekizinci = 100501,
+
+        Dokuzuncu = 100502,
+
+        Onuncu = 100503,
+
+        Onbirinci = 100504,
+
+        Onikinci = 100505,
+
+        Onucunci = 100506,
+
+        Ondorduncu = 100507,
+
+        Onbesinci = 100508,
+
+        Onaltinci = 100509,
+
+        Onyedinci = 100510,
+
+        Onsekizinci = 100511,
+
+        Yirminci = 100512,
+
+        YirmiBirinci = 100513,
+
+        YirmiIkinci = 100514,
+
+        YirmiUcuncu = 100515,
+
+        YirmiDorduncu = 100516,
+
+        YirmiBesinci = 100517,
+
+        YirmiAltinci = 100518,
+
+        YirmiYedinci = 100519,
+
+        YirmiSekizinci = 100520,
+
+        YirmiDokuzuncu = 100521,
+
+        Otuzuncu = 100522,
+
+        OtuzBirinci = 100523,
+
+        DigerGun = 100524,
+
+        ocak = 100525,
+
+        subat = 100526,
+
+        mart = 100527,
+
+        nisan = 100528,
+
+        mayis = 100529,
+
+        haziran = 100530,
+
+        temmuz = 100531,
+
+        agustos = 100532,
+
+        eylul = 100533,
+
+        ekim = 100534,
+
+        kasim = 100535,
+
+        aralik = 100536,
+
+        Haftaici = 100537,
+
+        HaftaSonu = 100538,
+
+        Resmi = 100539,
+
+        DiniResmi = 100540,
+
+        Diger = 100541,
+
+        Pazartesi = 100542,
+
+        Sali = 100543,
+
+        Carsamba = 100544,
+
+        Persembe = 100545,
+
+        Cuma = 100546,
+
+        Cumartesi = 100547,
+
+        Pazar = 100548,
+
+        Aylik = 100549,
+
+        Saatlik = 100550,
+
+        Gunluk = 100551,
+
+        Grup = 100552,
+
+        HicBirSeyYapma = 100553,
+
+        ZamaninBittigiAninIlkEtkinlegini = 100554,
+
+        Se_ilen_G_n = 100555,
+
+        Se_ilen_Haftalar = 100556,
+
+        Tiket__Tarihi = 100557,
+
+        Biti__Tarihi = 100558,
+
+        Zamanlanan__Gorev_Tamamlaninca = 100559,
+
+        Tekrarlanma__Tipi = 100560,
+
+        Se_ilen_Aylar = 100561,
+
+        Haftanin_Gunleri = 100562,
+
+        DocumentNotFoundError2 = 100563
     }
 }
