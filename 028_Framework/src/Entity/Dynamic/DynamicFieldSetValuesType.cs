@@ -32,9 +32,9 @@ namespace Dorlevel.Framework.Entity.Dynamic
             return 0;
         }
 
-        public object NullSafeGet(IDataReader rs, string[] names, object owner)
+        public object NullSafeGet(System.Data.Common.DbDataReader rs, string[] names, ISessionImplementor session, object owner)
         {
-            string value = (string)NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            string value = (string)NHibernateUtil.String.NullSafeGet(rs, names[0], session);
 
             DynamicFieldSetValues fs = new DynamicFieldSetValues();
             fs.RawXml = value;
@@ -63,16 +63,16 @@ namespace Dorlevel.Framework.Entity.Dynamic
             return fs;
         }
 
-        public void NullSafeSet(IDbCommand cmd, object value, int index)
+        public void NullSafeSet(System.Data.Common.DbCommand cmd, object value, int index, ISessionImplementor session)
         {
             if (value == null)
             {
-                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                NHibernateUtil.String.NullSafeSet(cmd, null, index, session);
             }
             else
             {
                 DynamicFieldSetValues fs = value as DynamicFieldSetValues;
-                NHibernateUtil.String.NullSafeSet(cmd, fs.GenerateXML(), index);
+                NHibernateUtil.String.NullSafeSet(cmd, fs.GenerateXML(), index, session);
             }
         }
 

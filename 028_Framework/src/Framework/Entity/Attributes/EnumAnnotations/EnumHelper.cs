@@ -11,7 +11,7 @@ namespace Dorlevel.Framework.Entity.Attributes.EnumAnnotations
         #region Private Static Fields
 
         // holds cached db values and enums keyed by int hash code
-        private static readonly ThreadSafeDictionary<int, object> EnumValues = new ThreadSafeDictionary<int, object>(new Dictionary<int, object>());
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<int, object> EnumValues = new System.Collections.Concurrent.ConcurrentDictionary<int, object>(new Dictionary<int, object>());
 
         #endregion Private Static Fields
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 using System.Threading;
 using System.Globalization;
 

@@ -1,0 +1,7 @@
+namespace Dorlevel.Framework.Entity.Attributes
+{
+    // Marks the attributes that carry a validation rule (NRequired, NStringLength, ...); DTOTypeDescriptor maps them to DTO attributes.
+    public interface IValidationAttribute
+    {
+    }
+}
