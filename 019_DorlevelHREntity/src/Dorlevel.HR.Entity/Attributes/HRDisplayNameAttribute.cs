@@ -49,5 +49,33 @@ namespace Dorlevel.HR.Entity.Attributes
         public HRDisplayNameAttribute(LangPayroll lang) : base(lang.GetType(), lang.ToString())
         {
         }
+
+        public HRDisplayNameAttribute(LangEPrescription lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangEmployeeEnum.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangRecruitEnum.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangReport.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangHRCommonEnum.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangSafetyAndHealthEnum.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
+
+        public HRDisplayNameAttribute(LangEducationEnum.ResourceKeys lang) : base(lang.GetType(), lang.ToString())
+        {
+        }
     }
 }

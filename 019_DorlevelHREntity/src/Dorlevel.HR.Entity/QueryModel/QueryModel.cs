@@ -1,0 +1,4 @@
+// The namespace that the entity files import; none of the types they use from it has been kept, so it is declared empty.
+namespace Dorlevel.HR.Entity.QueryModel
+{
+}
