@@ -47,5 +47,14 @@ namespace Dorlevel.HR.Resource
         User,
 
         UserRights,
+        Account = 21,
+        Authorizations = 22,
+        Code = 23,
+        E_posta_gönderimi_batarsz_olmutur = 24,
+        Error_UserCreate = 25,
+        Error_UserMap = 26,
+        IdentityNoNotFound = 27,
+        T20 = 28,
+        UserCode = 29,
     }
 }
