@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Absentee;
+
+namespace Dorlevel.HR.Business.Interfaces.Absence
+{
+    public interface IAbsenceTypeReasonBusiness : ICrudBusiness<AbsenceTypeReasonDTO, int>
+    {
+        bool IsExistsByAbsenceType(int absenceTypeId, int absenceTypeReasonId);
+    }
+}

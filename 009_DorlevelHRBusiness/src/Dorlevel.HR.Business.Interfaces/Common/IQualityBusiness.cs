@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Common;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface IQualityBusiness : ICrudBusiness<QualityDTO, int>
+    {
+        bool IsExistsByName(string name);
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.General;
+using Dorlevel.HR.DTO.Recruit;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface IRecruitmentTemplateBusiness : ICrudBusiness<PerRequestTemplateDTO, string>
+    {
+        PerRequestTemplateDTO GetValidTemplateIfExist(FilterDTO filter);
+    }
+}

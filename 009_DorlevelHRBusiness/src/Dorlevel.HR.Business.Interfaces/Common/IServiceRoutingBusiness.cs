@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Common;
+
+namespace Dorlevel.HR.Business.Interfaces.Common
+{
+    public interface IServiceRoutingBusiness : ICrudBusiness<ServiceRoutingDTO, string>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Employee;
+
+namespace Dorlevel.HR.Business.Interfaces.Employee
+{
+    public interface IEmployeeCode7Business : ICrudBusiness<EmployeeCode7DTO, string>
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
+
+namespace Dorlevel.HR.Business.Interfaces.Geographical
+{
+    public interface ICityBusiness : ICrudBusiness<CityDTO, string>
+    {
+    }
+}

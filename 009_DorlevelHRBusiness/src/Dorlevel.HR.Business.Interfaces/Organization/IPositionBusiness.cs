@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.Business.Interfaces.Organization
+{
+    public interface IPositionBusiness : IMultiLanguageBusiness<PositionDTO>
+    {
+        void DeletePositionWithRelatedCompatences(string code);
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Organization;
+
+namespace Dorlevel.HR.Business.Interfaces.Organization
+{
+    public interface ISectionBusiness : IMultiLanguageBusiness<OrgSectionDTO>
+    {
+    }
+}

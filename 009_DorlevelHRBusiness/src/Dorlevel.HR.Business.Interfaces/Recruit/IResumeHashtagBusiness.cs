@@ -1,0 +1,9 @@
+using System;
+using System.Collections.Generic;
+
+namespace Dorlevel.HR.Business.Interfaces.Recruit
+{
+    public interface IResumeHashtagBusiness : IHashtagBusiness
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.Recruit;
+
+namespace Dorlevel.HR.Business.Interfaces.Recruit
+{
+    public interface IResumeReferenceBusiness : ICrudBusiness<CvReferenceDTO, int>
+    {
+    }
+}

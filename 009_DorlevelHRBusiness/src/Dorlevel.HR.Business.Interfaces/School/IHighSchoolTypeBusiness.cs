@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using Dorlevel.HR.DTO.School;
+
+namespace Dorlevel.HR.Business.Interfaces.School
+{
+    public interface IHighSchoolTypeBusiness : ICrudBusiness<HighSchoolTypeDTO, int>
+    {
+    }
+}
