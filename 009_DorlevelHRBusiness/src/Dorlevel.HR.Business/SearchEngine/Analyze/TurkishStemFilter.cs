@@ -1,5 +1,5 @@
 using Lucene.Net.Analysis;
-using Lucene.Net.Analysis.Tokenattributes;
+using Lucene.Net.Analysis.TokenAttributes;
 
 namespace Dorlevel.HR.Business.SearchEngine.Analyze
 {
@@ -10,13 +10,13 @@ namespace Dorlevel.HR.Business.SearchEngine.Analyze
     {
         private TurkishStemmer stemmer;
         private System.Collections.Generic.ISet<string> exclusions;
-        private ITermAttribute termAtt;
+        private ICharTermAttribute termAtt;
 
         public TurkishStemFilter(TokenStream input)
             : base(input)
         {
             stemmer = new TurkishStemmer();
-            termAtt = AddAttribute<ITermAttribute>();
+            termAtt = AddAttribute<ICharTermAttribute>();
         }
 
 
@@ -28,9 +28,9 @@ namespace Dorlevel.HR.Business.SearchEngine.Analyze
 
         public override bool IncrementToken()
         {
-            if (input.IncrementToken()) // Get Next Token
+            if (m_input.IncrementToken()) // Get Next Token
             {
-                var term = termAtt.Term; // Get Next Term
+                var term = termAtt.ToString(); // Get Next Term
 
                 if (exclusions == null || !exclusions.Contains(term)) // Detect Is Keyword
                 {
@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Business.SearchEngine.Analyze
                     // Update the token if the stemmed form is different         
                     if (s != null && !s.Equals(term))
                     {
-                        termAtt.SetTermBuffer(s); // Set the stemmed word to termatt.
+                        termAtt.SetEmpty().Append(s); // Set the stemmed word to termatt.
                     }
                 }
                 return true;
