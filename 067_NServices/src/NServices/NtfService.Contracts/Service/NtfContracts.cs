@@ -16,7 +16,12 @@ namespace Dorlevel.Services.NtfService.Contracts
         ToGroup = 1,
 
         [EnumMember]
-        ToUser = 2
+        ToUser = 2,
+
+        Broadcast = BroadCast,
+        Group = ToGroup,
+        User = ToUser,
+        Notification = ToUser
     }
 
     [ServiceContract(SessionMode = SessionMode.Required,

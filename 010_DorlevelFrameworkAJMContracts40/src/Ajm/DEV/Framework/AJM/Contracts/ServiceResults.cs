@@ -16,7 +16,33 @@ namespace Dorlevel.Framework.AJM.Contracts {
         [EnumMember]
         ServiceStopped,
         [EnumMember]
-        InQueue
+        InQueue,
+        [EnumMember]
+        Enqueued,
+        [EnumMember]
+        ScheduledAwaiting,
+        [EnumMember]
+        Running,
+        [EnumMember]
+        InCacheAwaiting,
+        [EnumMember]
+        Finished,
+        [EnumMember]
+        Skipped,
+        [EnumMember]
+        Failed,
+        [EnumMember]
+        Destroyed,
+        [EnumMember]
+        Queued,
+        [EnumMember]
+        Executing,
+        [EnumMember]
+        Success,
+        [EnumMember]
+        Aborted,
+        [EnumMember]
+        None
     }
 
     [DataContract]
