@@ -73,7 +73,7 @@ namespace Dorlevel.NTask.Executer
                     data.Mesaj = "https://download.example adresine erişim sağlanamadı. ";
                 }
 
-                if (data._Result == Result.Success || data._Result == Result.NoUpdateAviable)
+                if (data._Result == Result.Success || data._Result == Result.Available || data._Result == Result.NoUpdateAviable)
                     return new TaskExecuteResult { Status = CodeExecuteStatus.Success, Msg = data.Mesaj, Result = data };
                 else if (data._Result == Result.Error)
                 {

@@ -1,4 +1,6 @@
 using Dorlevel.Utils;
+using System.Threading;
+using System.Threading.Tasks;
 using Quartz;
 
 namespace Dorlevel.ScheduleManager
@@ -16,109 +18,129 @@ namespace Dorlevel.ScheduleManager
         }
 
 
-        public void JobAdded(IJobDetail jobDetail)
+        public Task JobAdded(IJobDetail jobDetail, CancellationToken cancellationToken = default(CancellationToken))
         {
 
             _NetSchedulerTask = (Common.Interface.INetSchedulerTask)jobDetail.JobDataMap["DorlevelTaskItem"];
             QuartzManager.Instance.DoAddQueue(_NetSchedulerTask);
+            return Task.CompletedTask;
         }
 
-        public void JobDeleted(JobKey jobKey)
+        public Task JobDeleted(JobKey jobKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void JobPaused(JobKey jobKey)
+        public Task JobPaused(JobKey jobKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void JobResumed(JobKey jobKey)
+        public Task JobResumed(JobKey jobKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void JobScheduled(ITrigger trigger)
+        public Task JobScheduled(ITrigger trigger, CancellationToken cancellationToken = default(CancellationToken))
         {
 
 
+            return Task.CompletedTask;
         }
 
-        public void JobUnscheduled(TriggerKey triggerKey)
+        public Task JobUnscheduled(TriggerKey triggerKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
-        public void JobsPaused(string jobGroup)
+        public Task JobsPaused(string jobGroup, CancellationToken cancellationToken = default(CancellationToken))
         {
 
-        }
-
-        public void JobsResumed(string jobGroup)
-        {
-
+            return Task.CompletedTask;
         }
 
-        public void SchedulerError(string msg, SchedulerException cause)
+        public Task JobsResumed(string jobGroup, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulerInStandbyMode()
+        public Task SchedulerError(string msg, SchedulerException cause, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulerShutdown()
+        public Task SchedulerInStandbyMode(CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulerShuttingdown()
+        public Task SchedulerShutdown(CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulerStarted()
+        public Task SchedulerShuttingdown(CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulerStarting()
+        public Task SchedulerStarted(CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void SchedulingDataCleared()
+        public Task SchedulerStarting(CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void TriggerFinalized(ITrigger trigger)
+        public Task SchedulingDataCleared(CancellationToken cancellationToken = default(CancellationToken))
         {
-            _NetSchedulerTask = (Common.Interface.INetSchedulerTask)Scheduler.GetJobDetail(trigger.JobKey).JobDataMap["DorlevelTaskItem"];
+
+            return Task.CompletedTask;
+        }
+
+        public Task TriggerFinalized(ITrigger trigger, CancellationToken cancellationToken = default(CancellationToken))
+        {
+            _NetSchedulerTask = (Common.Interface.INetSchedulerTask)Scheduler.GetJobDetail(trigger.JobKey).GetAwaiter().GetResult().JobDataMap["DorlevelTaskItem"];
             QuartzManager.Instance.DoCompleteItem(_NetSchedulerTask);
 
+            return Task.CompletedTask;
         }
 
-        public void TriggerPaused(TriggerKey triggerKey)
+        public Task TriggerPaused(TriggerKey triggerKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void TriggerResumed(TriggerKey triggerKey)
+        public Task TriggerResumed(TriggerKey triggerKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
 
-        public void TriggersPaused(string triggerGroup)
+        public Task TriggersPaused(string triggerGroup, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void TriggersResumed(string triggerGroup)
+        public Task TriggersResumed(string triggerGroup, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
     }
 }

@@ -1,3 +1,5 @@
+using System.Threading;
+using System.Threading.Tasks;
 using Quartz;
 
 namespace Dorlevel.ScheduleManager
@@ -16,24 +18,27 @@ namespace Dorlevel.ScheduleManager
             get { return "TriggerListener"; }
         }
 
-        public void TriggerComplete(ITrigger trigger, IJobExecutionContext context,
-         SchedulerInstruction triggerInstructionCode)
+        public Task TriggerComplete(ITrigger trigger, IJobExecutionContext context,
+         SchedulerInstruction triggerInstructionCode, CancellationToken cancellationToken = default(CancellationToken))
         {
+            return Task.CompletedTask;
         }
 
-        public void TriggerFired(ITrigger trigger, IJobExecutionContext context)
+        public Task TriggerFired(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public void TriggerMisfired(ITrigger trigger)
+        public Task TriggerMisfired(ITrigger trigger, CancellationToken cancellationToken = default(CancellationToken))
         {
 
+            return Task.CompletedTask;
         }
 
-        public bool VetoJobExecution(ITrigger trigger, IJobExecutionContext context)
+        public Task<bool> VetoJobExecution(ITrigger trigger, IJobExecutionContext context, CancellationToken cancellationToken = default(CancellationToken))
         {
-            return false;
+            return Task.FromResult(false);
         }
 
     }

@@ -14,11 +14,11 @@ namespace Dorlevel.ScheduleManager
         private IScheduler CreateScheduler()
         {
             ISchedulerFactory schedFact = new Quartz.Impl.StdSchedulerFactory();
-            IScheduler SchedulerClass = schedFact.GetScheduler();
+            IScheduler SchedulerClass = schedFact.GetScheduler().GetAwaiter().GetResult();
             SchedulerClass.ListenerManager.AddSchedulerListener(new InternalSchedulerListener(SchedulerClass));
             SchedulerClass.ListenerManager.AddTriggerListener(new InternalTriggerListener(SchedulerClass), Quartz.Impl.Matchers.EverythingMatcher<TriggerKey>.AllTriggers());
             if (!SchedulerClass.IsStarted)
-                SchedulerClass.Start();
+                SchedulerClass.Start().GetAwaiter().GetResult();
             return SchedulerClass;
         }
 
@@ -53,7 +53,7 @@ namespace Dorlevel.ScheduleManager
 
         public void ShutDown()
         {
-            _Scheduler.Shutdown();
+            _Scheduler.Shutdown().GetAwaiter().GetResult();
         }
 
         public void DoCompleteItem(Common.Interface.INetSchedulerTask _NetSchedulerTask)
@@ -89,11 +89,11 @@ namespace Dorlevel.ScheduleManager
 
         public void DeleteJob(Common.Interface.INetSchedulerTask _NetSchedulerTask)
         {
-            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Where(key => key.Name == _NetSchedulerTask.GetJobKey());
+            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).GetAwaiter().GetResult().Where(key => key.Name == _NetSchedulerTask.GetJobKey());
 
             foreach (var jobKey in jobKeys)
             {
-                _Scheduler.DeleteJob(jobKey);
+                _Scheduler.DeleteJob(jobKey).GetAwaiter().GetResult();
                 LogMe.Add(string.Format("{0} - {1} Deleted ", _NetSchedulerTask.GetType().Name, _NetSchedulerTask.ID), LogType.EXPORT);
             }
         }
@@ -107,11 +107,11 @@ namespace Dorlevel.ScheduleManager
 
         public void ReScheduleTask(Common.Interface.INetSchedulerTask _NetSchedulerTask)
         {
-            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Where(key => key.Name == _NetSchedulerTask.GetJobKey());
+            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).GetAwaiter().GetResult().Where(key => key.Name == _NetSchedulerTask.GetJobKey());
 
             foreach (var jobKey in jobKeys)
             {
-                _Scheduler.DeleteJob(jobKey);
+                _Scheduler.DeleteJob(jobKey).GetAwaiter().GetResult();
             }
 
             AddJob(_NetSchedulerTask, 999);
@@ -120,16 +120,16 @@ namespace Dorlevel.ScheduleManager
 
         private IJobDetail GetJobById(string pJobKey)
         {
-            if (_Scheduler.CheckExists(new JobKey(pJobKey)))
+            if (_Scheduler.CheckExists(new JobKey(pJobKey)).GetAwaiter().GetResult())
             {
-                return _Scheduler.GetJobDetail(new JobKey(pJobKey));
+                return _Scheduler.GetJobDetail(new JobKey(pJobKey)).GetAwaiter().GetResult();
             }
             return null;
         }
 
         public INetSchedulerTask GetSchedulerTask(string pJobKey)
         {
-            if (_Scheduler.CheckExists(new JobKey(pJobKey)))
+            if (_Scheduler.CheckExists(new JobKey(pJobKey)).GetAwaiter().GetResult())
             {
                 IJobDetail job = GetJobById(pJobKey);
                 return (INetSchedulerTask)job.JobDataMap["DorlevelTaskItem"];
@@ -140,7 +140,7 @@ namespace Dorlevel.ScheduleManager
         public List<INetSchedulerTask> GetSchedulerTaskList()
         {
             List<INetSchedulerTask> items = new List<INetSchedulerTask>();
-            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup());
+            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).GetAwaiter().GetResult();
 
             foreach (var jobKey in jobKeys)
             {
@@ -153,11 +153,11 @@ namespace Dorlevel.ScheduleManager
         public void GetJobScheduled(Common.Interface.INetSchedulerTask _NetSchedulerTask)
         {
 
-            if (_Scheduler.CheckExists(new JobKey(_NetSchedulerTask.GetJobKey())))
+            if (_Scheduler.CheckExists(new JobKey(_NetSchedulerTask.GetJobKey())).GetAwaiter().GetResult())
             {
 
-                var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).Where(key => key.Name == _NetSchedulerTask.GetJobKey());
-                var triggersOfJob = _Scheduler.GetTriggersOfJob(jobKeys.SingleOrDefault());
+                var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).GetAwaiter().GetResult().Where(key => key.Name == _NetSchedulerTask.GetJobKey());
+                var triggersOfJob = _Scheduler.GetTriggersOfJob(jobKeys.SingleOrDefault()).GetAwaiter().GetResult();
 
                 List<DateTime> last = new List<DateTime>();
 
@@ -212,7 +212,7 @@ namespace Dorlevel.ScheduleManager
                                 .StartAt(internalstartTime.ToUniversalTime())
                                 .WithPriority(_Priority)
                                 .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.EVERYMINUTE: 
@@ -227,7 +227,7 @@ namespace Dorlevel.ScheduleManager
                             .EndAt(internalendTime.ToUniversalTime())
                             .WithPriority(_Priority)
                             .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.EVERYMINUTEXTIMES:
@@ -238,7 +238,7 @@ namespace Dorlevel.ScheduleManager
                             .EndAt(internalendTime.ToUniversalTime())
                             .WithPriority(_Priority)
                             .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.EVERYHOURXTIMES:
@@ -249,7 +249,7 @@ namespace Dorlevel.ScheduleManager
                             .EndAt(internalendTime.ToUniversalTime())
                             .WithPriority(_Priority)
                             .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.DAILYXTIMES:
@@ -260,7 +260,7 @@ namespace Dorlevel.ScheduleManager
                             .EndAt(internalendTime.ToUniversalTime())
                             .WithPriority(_Priority)
                             .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.SPECIFICDAYSANDTIMEONWEEK:
@@ -272,7 +272,7 @@ namespace Dorlevel.ScheduleManager
                                 .EndAt(internalendTime.ToUniversalTime())
                                 .WithPriority(_Priority)
                                 .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.SPECIFICDAYSANDTIMEONMONTH:
@@ -284,7 +284,7 @@ namespace Dorlevel.ScheduleManager
                                 .EndAt(internalendTime.ToUniversalTime())
                                 .WithPriority(_Priority)
                                 .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.SPECIFICDAYSANDTIMEONYEAR:
@@ -295,14 +295,14 @@ namespace Dorlevel.ScheduleManager
                                 .EndAt(internalendTime.ToUniversalTime())
                                 .WithPriority(_Priority)
                                 .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
 
                     case ReCurranceType.CUSTOMCRONDEFINITIONS:
                     case ReCurranceType.DAILYWITHCRONDEFINITIONS:
                         if (_NetSchedulerTask.CUSTOMCRONEXPRESSIONS.Count > 0)
                         {
-                            Quartz.Collection.HashSet<ITrigger> triggerSet = new Quartz.Collection.HashSet<ITrigger>();
+                            HashSet<ITrigger> triggerSet = new HashSet<ITrigger>();
                             int sayi = 0;
                             foreach (var exp in _NetSchedulerTask.CUSTOMCRONEXPRESSIONS)
                             {
@@ -316,7 +316,7 @@ namespace Dorlevel.ScheduleManager
                                 if (trigger.GetFireTimeAfter(trigger.StartTimeUtc).HasValue)
                                     triggerSet.Add(trigger);
                             }
-                            _Scheduler.ScheduleJob(job, triggerSet, true);
+                            _Scheduler.ScheduleJob(job, triggerSet, true).GetAwaiter().GetResult();
                         }
                         break;
 
@@ -332,7 +332,7 @@ namespace Dorlevel.ScheduleManager
                             .EndAt(internalendTime.ToUniversalTime())
                             .WithPriority(_Priority)
                             .Build();
-                            _Scheduler.ScheduleJob(job, trigger);
+                            _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         }
                         break;
                     default:
@@ -344,7 +344,7 @@ namespace Dorlevel.ScheduleManager
                                 .EndAt(internalendTime.ToUniversalTime())
                                 .WithPriority(_Priority)
                                 .Build();
-                        _Scheduler.ScheduleJob(job, trigger);
+                        _Scheduler.ScheduleJob(job, trigger).GetAwaiter().GetResult();
                         break;
                 }
             }
@@ -366,14 +366,14 @@ namespace Dorlevel.ScheduleManager
         public IEnumerable<INetSchedulerTask> UncompletedTasksOnQueue()
         {
             List<INetSchedulerTask> items = new List<INetSchedulerTask>();
-            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup());
+            var jobKeys = _Scheduler.GetJobKeys(GroupMatcher<JobKey>.AnyGroup()).GetAwaiter().GetResult();
 
             foreach (var jobKey in jobKeys)
             {
 
-                var detail = _Scheduler.GetJobDetail(jobKey);
+                var detail = _Scheduler.GetJobDetail(jobKey).GetAwaiter().GetResult();
                 var task = (INetSchedulerTask)detail.JobDataMap["DorlevelTaskItem"];
-                var triggersOfJob = _Scheduler.GetTriggersOfJob(jobKey);
+                var triggersOfJob = _Scheduler.GetTriggersOfJob(jobKey).GetAwaiter().GetResult();
                 if (task.STATUS != ScheduleTaskStatus.COMPLETED)
                 {
                     items.Add(task);

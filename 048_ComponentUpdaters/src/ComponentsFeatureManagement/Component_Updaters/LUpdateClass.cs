@@ -184,7 +184,11 @@ namespace LUpdateClass
         Available,
         Downloaded,
         NotAvailable,
-        Fail
+        Fail,
+        CancelUpdate,
+        Success = Downloaded,
+        NoUpdateAviable = NotAvailable,
+        Error = Fail
     }
 
     public class FtpController

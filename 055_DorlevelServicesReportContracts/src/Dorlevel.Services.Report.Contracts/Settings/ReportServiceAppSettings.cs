@@ -21,6 +21,9 @@ namespace Dorlevel.Services.Report.Contracts.Settings
             set { connectionString = value; }
         }
 
+        [NSetting(NSettingType.Text, Category = "Genel", Description = "Rapor servis adresi", DisplayName = "Rapor servis adresi")]
+        public string ReportServiceAddr { get; set; }
+
 
         /// <summary>
         /// Assembly'nin settingleri. Bu settingləri okurken SSO servisi ile baglanti kurar.
