@@ -1,6 +1,5 @@
 using System;
 using Dorlevel.EFatura.DataObjects;
-using Dorlevel.EFatura.DataObjects.Common;
 using System.IO;
 using Ionic.Zip;
 using System.Xml;

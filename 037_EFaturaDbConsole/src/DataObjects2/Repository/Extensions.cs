@@ -10,7 +10,7 @@ namespace Dorlevel.EFatura.DataObjects
     {
         public static string ConvertFromTurkish(this string s)
         {
-            if (BaseRepository.GetProviderType() != DatabaseProviderType.mssql || BaseRepository.IsTurkishCollation())
+            if (BaseRepository.GetProviderType() != ProviderType.SystemDataSqlClient || BaseRepository.IsTurkishCollation())
                 return s;
 
             if (string.IsNullOrEmpty(s))
@@ -35,7 +35,7 @@ namespace Dorlevel.EFatura.DataObjects
         }
         public static string ConvertToTurkish(this string s)
         {
-            if (BaseRepository.GetProviderType() != DatabaseProviderType.mssql || BaseRepository.IsTurkishCollation())
+            if (BaseRepository.GetProviderType() != ProviderType.SystemDataSqlClient || BaseRepository.IsTurkishCollation())
                 return s;
 
             if (string.IsNullOrEmpty(s))

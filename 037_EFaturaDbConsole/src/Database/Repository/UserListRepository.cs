@@ -56,7 +56,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                         {
                             var command = connection.CreateCommand();
                             command.Transaction = transaction;
-                            command.CommandText = command is SqlCommand ? user.FatIrsUserType==IrsFatUserEnum.EFatura ? SqlStrings.InsertSQLTmpEfatCari: SqlStrings.InsertSQLTmpEIrsCari: user.FatIrsUserType==IrsFatUserEnum.EFatura ?  SqlStrings.InsertOraTmpEfatCari : SqlStrings.InsertOraTmpEIrsCari;
+                            command.CommandText = command is SqlCommand ? user.FatIrsUserType==IrsFatUserEnum.userEfat ? SqlStrings.InsertSQLTmpEfatCari: SqlStrings.InsertSQLTmpEIrsCari: user.FatIrsUserType==IrsFatUserEnum.userEfat ?  SqlStrings.InsertOraTmpEfatCari : SqlStrings.InsertOraTmpEIrsCari;
                             var p1 = command.CreateParameter();
                             p1.ParameterName = "IDENTIFIER";
                             p1.DbType = System.Data.DbType.String;

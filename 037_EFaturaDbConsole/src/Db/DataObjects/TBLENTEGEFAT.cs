@@ -1,5 +1,4 @@
 using System;
-using Db;
 using System.Runtime.InteropServices;
 using Ionic.Zip;
 

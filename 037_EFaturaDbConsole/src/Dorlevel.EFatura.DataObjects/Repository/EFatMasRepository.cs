@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using Dorlevel.EFatura.DataObjects.Entity;
-using Dorlevel.EFatura.DataObjects.ExtensionMethods;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 

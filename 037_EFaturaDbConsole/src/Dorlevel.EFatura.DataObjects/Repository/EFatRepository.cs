@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using Dorlevel.EFatura.DataObjects.Entity;
-using Dorlevel.EFatura.DataObjects.ExtensionMethods;
 using System.Runtime.InteropServices;
 
 namespace Dorlevel.EFatura.DataObjects.Repository

@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Xml;
-using Db;
 using Ionic.Zip;
 
 namespace Dorlevel.EFatura.DataObjects

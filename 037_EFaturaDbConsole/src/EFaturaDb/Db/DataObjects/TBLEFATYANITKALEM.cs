@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using Db;
 
 namespace Dorlevel.EFatura.DataObjects
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Db;
 
 namespace Dorlevel.EFatura.DataObjects
 {

@@ -35,14 +35,14 @@ namespace Dorlevel.EFatura.DataObjects
 		}
 
 		[ComVisible(false)]
-		public DbParameter CreateParameters(DbCommand cmd, string identityColumnName, params string[] extraParams)
+		public DbParameter CreateParameters(DbCommand cmd, string incKeyNo = null, params string[] exceptFields)
 		{
 			cmd.Parameters.Clear();
 			DbParameter returnParam = null;
 			foreach (var prop in this.GetType().GetProperties())
 			{
 				if (prop.GetCustomAttributes(typeof(TableTypeAttribute), false).Length == 0) { continue; }
-				if (!string.IsNullOrEmpty(identityColumnName) && prop.Name.Equals(identityColumnName, StringComparison.InvariantCultureIgnoreCase))
+				if (!string.IsNullOrEmpty(incKeyNo) && prop.Name.Equals(incKeyNo, StringComparison.InvariantCultureIgnoreCase))
 				{
 					returnParam = cmd.CreateParameter();
 					returnParam.ParameterName = prop.Name;
@@ -61,7 +61,7 @@ namespace Dorlevel.EFatura.DataObjects
 					if (param.ParameterName.Equals("KAYITTARIHI", StringComparison.InvariantCultureIgnoreCase))
 						param.Value = DateTime.Now;
 					if (param.ParameterName.Equals("XMLVERI", StringComparison.InvariantCultureIgnoreCase) &&
-						(extraParams == null || !extraParams.Any(t => t.Equals("KeepXmlVeri"))))
+						(exceptFields == null || !exceptFields.Any(t => t.Equals("KeepXmlVeri"))))
 					{
 						param.Value = " ";
 					}
