@@ -1,0 +1,39 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization.Formatters.Binary;
+
+namespace EFaturaContracts
+{
+    /// <summary>
+    /// EFaturaConsole'un stdout'a yazdigi nesnelerin ikili bicime cevrilmesi ve geri okunmasi
+    /// </summary>
+    [ComVisible(false)]
+    public static class Helpers
+    {
+        public static byte[] ObjectToByteArray(object obj)
+        {
+            if (obj == null)
+                return null;
+
+            var formatter = new BinaryFormatter();
+            using (var stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, obj);
+                return stream.ToArray();
+            }
+        }
+
+        public static object ByteArrayToObject(byte[] bytes)
+        {
+            if (bytes == null || bytes.Length == 0)
+                return null;
+
+            var formatter = new BinaryFormatter();
+            using (var stream = new MemoryStream(bytes))
+            {
+                return formatter.Deserialize(stream);
+            }
+        }
+    }
+}
