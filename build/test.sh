@@ -10,6 +10,9 @@ if [ -n "$need" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
 dotnet build tests/Dorlevel.Tests/Dorlevel.Tests.csproj -nologo -v q -clp:NoSummary
+for p in programs/*/*.csproj; do
+  [ -e "$p" ] && dotnet build "$p" -nologo -v q -clp:NoSummary
+done
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
 set +e
