@@ -1,0 +1,104 @@
+using System;
+using System.Linq;
+using System.Xml.Serialization;
+using Dorlevel.EFatura.Enums;
+using Dorlevel.EFatura.Interface;
+
+// The helpers that the e-invoice code calls on the UBL-TR classes (adding to their lists, building identifiers,
+// the package element type and the XML namespaces of each document).
+namespace Dorlevel.EFatura.MainDoc
+{
+    /// <summary>
+    /// A document that an envelope's package carries (Package/Elements/ElementList): invoice, despatch advice, application response...
+    /// </summary>
+    [Serializable]
+    public abstract class BaseElement : IXmlSerializerNamespace
+    {
+        public abstract ElementType GetElementType();
+
+        public abstract XmlSerializerNamespaces GetNamespaces();
+    }
+
+    internal static class ArrayAppend
+    {
+        internal static T[] Append<T>(T[] items, T item)
+        {
+            return (items ?? new T[0]).Concat(new[] { item }).ToArray();
+        }
+    }
+
+    public partial class PartyIdentificationType
+    {
+        public PartyIdentificationType()
+        {
+        }
+
+        public PartyIdentificationType(string value, string schemeID)
+        {
+            ID = new IDType { Value = value, schemeID = schemeID };
+        }
+    }
+
+    public partial class PartyType
+    {
+        public void AddPartyIdentification(PartyIdentificationType partyIdentification)
+        {
+            PartyIdentification = ArrayAppend.Append(PartyIdentification, partyIdentification);
+        }
+    }
+
+    public partial class ResponseType
+    {
+        public void AddDescription(DescriptionType description)
+        {
+            Description = ArrayAppend.Append(Description, description);
+        }
+    }
+
+    public partial class LineResponseType
+    {
+        public void AddResponse(ResponseType response)
+        {
+            Response = ArrayAppend.Append(Response, response);
+        }
+    }
+
+    public partial class DocumentResponseType
+    {
+        public void AddLineResponse(LineResponseType lineResponse)
+        {
+            LineResponse = ArrayAppend.Append(LineResponse, lineResponse);
+        }
+    }
+
+    public partial class ApplicationResponseType : BaseElement
+    {
+        public void AddDocumentResponse(DocumentResponseType documentResponse)
+        {
+            DocumentResponse = ArrayAppend.Append(DocumentResponse, documentResponse);
+        }
+
+        public override ElementType GetElementType()
+        {
+            return ElementType.etApplicationResponse;
+        }
+
+        public override XmlSerializerNamespaces GetNamespaces()
+        {
+            return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:ApplicationResponse-2");
+        }
+    }
+
+    public partial class DespatchAdviceType : BaseElement
+    {
+        public override ElementType GetElementType()
+        {
+            return ElementType.etDespatchAdvice;
+        }
+
+        public override XmlSerializerNamespaces GetNamespaces()
+        {
+            return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:DespatchAdvice-2");
+        }
+    }
+}
