@@ -5,19 +5,23 @@ namespace Dorlevel.Framework.Types
     /// <summary>
     /// Uygulama genelinde tek örnek (lazy, thread-safe). NSingleton&lt;T&gt;.Instance() ile alınır; T'den türetilerek de kullanılır.
     /// </summary>
-    public class NSingleton<T> where T : class
+    public class NSingleton<T>
     {
-        private static volatile T instance;
+        private static T instance;
+        private static volatile bool created;
         private static readonly object syncRoot = new object();
 
         public static T Instance()
         {
-            if (instance == null)
+            if (!created)
             {
                 lock (syncRoot)
                 {
-                    if (instance == null)
+                    if (!created)
+                    {
                         instance = (T)Activator.CreateInstance(typeof(T), true);
+                        created = true;
+                    }
                 }
             }
             return instance;

@@ -1,0 +1,28 @@
+using System.Runtime.Serialization;
+
+namespace Dorlevel.Framework.Mail.Clients
+{
+    /// <summary>
+    /// Exchange (EWS) sunucu sürümü
+    /// </summary>
+    [DataContract]
+    public enum ExchangeServerVersion
+    {
+        [EnumMember] Exchange2007_SP1 = 0,
+        [EnumMember] Exchange2010 = 1,
+        [EnumMember] Exchange2010_SP1 = 2,
+        [EnumMember] Exchange2010_SP2 = 3,
+        [EnumMember] Exchange2013 = 4,
+        [EnumMember] Exchange2013_SP1 = 5
+    }
+
+    /// <summary>
+    /// Varsayılan e-posta istemcisi
+    /// </summary>
+    [DataContract]
+    public enum MailClientType
+    {
+        [EnumMember] Smtp = 0,
+        [EnumMember] Exchange = 1
+    }
+}
