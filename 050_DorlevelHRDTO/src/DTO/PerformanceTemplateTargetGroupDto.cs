@@ -1,6 +1,7 @@
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.Enums.Performance;
+using Dorlevel.HR.DTO.Common;
 
 namespace Dorlevel.HR.DTO.Performance
 {

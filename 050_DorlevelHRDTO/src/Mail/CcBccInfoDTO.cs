@@ -5,6 +5,7 @@ using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.Entity.Attributes;
 
 namespace Dorlevel.HR.DTO.Mail
 {

@@ -1,6 +1,7 @@
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
+using Dorlevel.Framework.Entity.NDS;
 
 namespace Dorlevel.HR.Entity.Education
 {

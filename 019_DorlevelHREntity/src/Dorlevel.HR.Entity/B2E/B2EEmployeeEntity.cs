@@ -12,7 +12,6 @@ namespace Dorlevel.HR.Entity.B2E
     using Dorlevel.Framework.Entity;
     using Dorlevel.Framework.Resource;
     using Dorlevel.HR.Entity.Employee.EmployeeDetail;
-    using Dorlevel.HR.Entity.Identity;
     using Dorlevel.HR.Entity.Common;
     public class B2EEmployeeEntity : B2EEmployeeSummaryEntity { }
 

@@ -5,8 +5,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Entity.Attributes;
-using Dorlevel.HR.Entity.Organization.Definition;
-using Dorlevel.HR.Entity.Organization.Workplace;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Employee.JobDefinition;
 using Dorlevel.HR.Entity.Employee.Appointment;
@@ -18,7 +16,7 @@ namespace Dorlevel.HR.Entity.OrganizationChart
        
         public override Int32 Code { get; set; }
 
-        [NStringLength (StringLength= 8)]
+        [NStringLength(8)]
         public override string Name { get; set; }
         public override string Description { get; set; }
         public virtual Int32? EmployeeId { get; set; }
@@ -27,7 +25,7 @@ namespace Dorlevel.HR.Entity.OrganizationChart
         [HRDisplayName(LangEmployee.lblBeginDate)]
         [NDataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         public virtual DateTime BeginDate { get; set; }
-        [NStringLength(StringLength = 35)]
+        [NStringLength(35)]
         public virtual string PositionCode { get; set; }
         public virtual Int32? MasterId { get; set; }
         public virtual Int32? ScenarioId { get; set; }

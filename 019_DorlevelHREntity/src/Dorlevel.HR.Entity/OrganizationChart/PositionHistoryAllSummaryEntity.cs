@@ -4,17 +4,13 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Attributes;
 using System.ComponentModel.DataAnnotations;
-using Dorlevel.HR.Entity.Organization.Definition;
 using Dorlevel.HR.Entity.Employee.JobDefinition;
 using Dorlevel.HR.Entity.Employee.Appointment;
-using Dorlevel.HR.Entity.Organization.Workplace;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Employee.Assessment;
 using Dorlevel.HR.Entity.Employee.Payroll;
 using Dorlevel.HR.Entity.Employee.Law;
-using Dorlevel.HR.Entity.Organization.Common;
 using Dorlevel.Framework.Common;
-using Dorlevel.HR.Entity.Employee.Common;
 using Dorlevel.HR.Entity.Employee.Operation;
 using Dorlevel.HR.Entity.Employee.Taxation;
 using Dorlevel.HR.Entity.Employee;
@@ -37,11 +33,11 @@ namespace Dorlevel.HR.Entity.OrganizationChart
         [HRDisplayName(LangEmployee.lblEndDate)]
         [NDataType(System.ComponentModel.DataAnnotations.DataType.Date)]
         public virtual DateTime? EndDate { get; set; }
-        [NStringLength(StringLength = 255)]
+        [NStringLength(255)]
         [HRDisplayName(LangEmployee.PositionHistory_Reason)]
         public virtual string ReasonDescription { get; set; }
         public virtual Int32? CountryCode { get; set; }
-        [NStringLength(StringLength = 8)]
+        [NStringLength(8)]
         public virtual string CityCode { get; set; }
         public virtual Int32? TownCode { get; set; }
         public virtual Int32? LocalityCode { get; set; }
@@ -51,7 +47,7 @@ namespace Dorlevel.HR.Entity.OrganizationChart
         [HRDisplayName(LangEmployee.PositionHistory_EmployeeSupervisor)]
         [NLookup("_EmployeeForAll")]
         public virtual EmployeeAllEntity SupervisorInfo { get; set; }
-        [NStringLength(StringLength = 8)]
+        [NStringLength(8)]
 
         public virtual String CompanyCode { get; set; }
         public virtual String PositionOperationCode { get; set; }

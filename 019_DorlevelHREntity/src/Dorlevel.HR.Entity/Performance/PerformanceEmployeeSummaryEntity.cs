@@ -7,7 +7,6 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Entity.Organization.Workplace;
 using Dorlevel.HR.Catalogs.Attributes;
 using Dorlevel.HR.Entity.Attributes.Recruit;
 
@@ -57,7 +56,7 @@ namespace Dorlevel.HR.Entity.Performance
         [HRDisplayName(LangPerformance.InterimPerfList_Status)]
         public virtual string StatusDisplay { get { return NLanguageResource.Translate(Status); } }
         [HRDisplayName(LangPerformance.InterimPerfList_StatusDescription)]
-        [NStringLength(StringLength = 50)]
+        [NStringLength(50)]
         public virtual string StatusDesc { get; set; }
         public virtual EvaluationConfirmationEnum? OnlineEvaluatorConfirm { get; set; }
         public virtual EvaluationConfirmationEnum? selfConfirm { get; set; }

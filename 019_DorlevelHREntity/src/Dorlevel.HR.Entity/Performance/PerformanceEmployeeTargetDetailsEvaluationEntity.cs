@@ -25,7 +25,7 @@ namespace Dorlevel.HR.Entity.Performance
         public virtual Int32? Scale { get; set; }
         [HRDisplayName(LangPerformance.MainPeriod_Score)]
         public virtual double? Score { get; set; }
-        [NStringLength(StringLength = 500)]
+        [NStringLength(500)]
         [HRDisplayName(LangPerformance.PerformanceScale_Comment)]
         public virtual string Comment { get; set; }
 

@@ -14,7 +14,7 @@ namespace Dorlevel.HR.Entity.Performance
         public virtual int MainPeriodId { get; set; }
 
         [HRDisplayName(LangPerformance.MainPeriod_Name)]
-        [NStringLength(StringLength = 50)]
+        [NStringLength(50)]
         [NRequired]
         public virtual string MainPeriodName { get; set; }
         [HRDisplayName(LangPerformance.MainPeriod_Description)]

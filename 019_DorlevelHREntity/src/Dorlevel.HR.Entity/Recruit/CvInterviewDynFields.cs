@@ -2,6 +2,7 @@ using System;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Dynamic;
 using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Attributes;
 
 namespace Dorlevel.HR.Entity.Recruit
 {

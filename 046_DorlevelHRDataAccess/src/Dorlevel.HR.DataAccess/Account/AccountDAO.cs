@@ -15,7 +15,6 @@ using Dorlevel.Framework.Persister.Database;
 using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Authorization;
-using Dorlevel.ManagedBridge.Bridge.Models;
 using Dorlevel.Framework.Utils.NToolkit.Json;
 using Dorlevel.HR.Entity.Personel;
 using Dorlevel.HR.DTO.Common;

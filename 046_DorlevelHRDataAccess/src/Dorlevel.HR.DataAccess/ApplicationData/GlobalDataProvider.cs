@@ -10,7 +10,6 @@ using Dorlevel.Framework.Persister.Database.Context;
 using Dorlevel.Framework.Utils.Extensions;
 using System.Data;
 using Dorlevel.HR.Lib;
-using Dorlevel.ManagedBridge.Bridge;
 using RCFRBridge;
 using Dorlevel.Framework.Persister.Database;
 using Dorlevel.Framework.Core.DataAccess;

@@ -2,7 +2,6 @@ namespace Dorlevel.HR.DataAccess
 {
 	#region
 
-	using Dorlevel.ManagedBridge;
 	using System;
 
 	#endregion

@@ -22,7 +22,7 @@ namespace Dorlevel.HR.DTO.Absentee
 
     [HRDisplayName(LangEmployee.TotalLeave)]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Style", "IDE1006:Naming Styles", Justification = "<Bekliyor>")]
-    public class AbsenteeSummaryDTO : Framework.DTO.CustomizableDTO
+    public class AbsenteeSummaryDTO : CustomizableDTO
     {
         public int EmployeeId { get; set; }
         [HRDisplayName(LangEmployee.EarnedDay)]

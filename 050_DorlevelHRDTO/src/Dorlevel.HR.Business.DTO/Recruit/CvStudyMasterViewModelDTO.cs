@@ -51,7 +51,7 @@ namespace Dorlevel.HR.DTO.Recruit
         public CityDTO MasterCity { get; set; }
 
         [HRDisplayName(LangEmployee.StudyUniversityNoteSystem)]
-        public Employee.NoteSystemTypeEnum? MasterNoteSystem { get; set; }
+        public Entity.Employee.NoteSystemTypeEnum? MasterNoteSystem { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterGraduationGrade)]
         public double? MasterGraduationGrade { get; set; }
@@ -71,7 +71,7 @@ namespace Dorlevel.HR.DTO.Recruit
         public int? MasterGraduationYear { get; set; }
 
         [HRDisplayName(LangEmployee.StudyGraduationStatuTypeEnum)]
-        public Employee.GraduationStatuTypeEnum? IsGraduatedFromMaster { get; set; }
+        public Entity.Employee.GraduationStatuTypeEnum? IsGraduatedFromMaster { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterDescription)]
         [NStringLength(100)]

@@ -21,10 +21,10 @@ namespace Dorlevel.HR.DTO.Recruit
         public int? PrimarySchoolGraduationYear { get; set; }
 
         [HRDisplayName(LangEmployee.StudyGraduationStatuTypeEnum)]
-        public Employee.GraduationStatuTypeEnum? IsGraduatedFromPrimarySchool { get; set; }
+        public Entity.Employee.GraduationStatuTypeEnum? IsGraduatedFromPrimarySchool { get; set; }
 
         [HRDisplayName(LangEmployee.StudyUniversityNoteSystem)]
-        public Employee.NoteSystemTypeEnum? PrimarySchoolNoteSystem { get; set; }
+        public Entity.Employee.NoteSystemTypeEnum? PrimarySchoolNoteSystem { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterGraduationGrade)]
         public double? PrimarySchoolGraduationGrade { get; set; }

@@ -14,7 +14,7 @@ namespace Dorlevel.HR.DTO.Recruit
         public int CvId { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterUniversityTypeCode)]
-        public Employee.UniversityTypeEnum? SecondUniversityType { get; set; }
+        public Entity.Employee.UniversityTypeEnum? SecondUniversityType { get; set; }
 
         [UIDefaults(Required = true)]
         [HRDisplayName(LangEmployee.StudyUniversityCode)]
@@ -70,7 +70,7 @@ namespace Dorlevel.HR.DTO.Recruit
         public string SecondUniversityScholarship { get; set; }
 
         [HRDisplayName(LangEmployee.StudyUniversityNoteSystem)]       
-        public Employee.NoteSystemTypeEnum? SecondUniversityNoteSystem { get; set; }
+        public Entity.Employee.NoteSystemTypeEnum? SecondUniversityNoteSystem { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterGraduationGrade)]
         public double? SecondUniversityGraduationGrade { get; set; }
@@ -84,7 +84,7 @@ namespace Dorlevel.HR.DTO.Recruit
         public int? SecondUniversityEndYear { get; set; }
 
         [HRDisplayName(LangEmployee.StudyGraduationStatuTypeEnum)]       
-        public Employee.GraduationStatuTypeEnum? IsGraduatedFromSecondUniversity { get; set; }
+        public Entity.Employee.GraduationStatuTypeEnum? IsGraduatedFromSecondUniversity { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterDescription)]
         [NStringLength(100)]

@@ -21,10 +21,10 @@ namespace Dorlevel.HR.DTO.Recruit
         public int? SecondarySchoolGraduationYear { get; set; }
 
         [HRDisplayName(LangEmployee.StudyGraduationStatuTypeEnum)]
-        public Employee.GraduationStatuTypeEnum? IsGraduatedFromSecondarySchool { get; set; }
+        public Entity.Employee.GraduationStatuTypeEnum? IsGraduatedFromSecondarySchool { get; set; }
 
         [HRDisplayName(LangEmployee.StudyUniversityNoteSystem)]
-        public Employee.NoteSystemTypeEnum? SecondarySchoolNoteSystem { get; set; }
+        public Entity.Employee.NoteSystemTypeEnum? SecondarySchoolNoteSystem { get; set; }
 
         [HRDisplayName(LangEmployee.StudyMasterGraduationGrade)]
         public double? SecondarySchoolGraduationGrade { get; set; }

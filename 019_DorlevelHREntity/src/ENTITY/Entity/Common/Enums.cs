@@ -3,10 +3,10 @@ using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Entity.Common
 {
-    public class NEnumHomeWorkOther : Framework.Entity.NEnumStringType<HomeWorkOtherEnum>
+    public class NEnumHomeWorkOther : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<HomeWorkOtherEnum>
     {
     }
-    public class NEnumMonth : Framework.Entity.NEnumStringType<MonthEnum>
+    public class NEnumMonth : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<MonthEnum>
     {
     }
 }

@@ -13,7 +13,7 @@ namespace Dorlevel.HR.Entity.Employee
 {
     #region Enums
 
-    public class NEnumBloodGroup : Framework.Entity.NEnumStringType<BloodGroupEnum>
+    public class NEnumBloodGroup : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<BloodGroupEnum>
     { }
 
     #endregion Enums

@@ -2,7 +2,7 @@ using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Entity.Employee
 {
-    public class NEnumEducationLevel : Framework.Entity.NEnumStringType<EducationLevelEnum>
+    public class NEnumEducationLevel : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<EducationLevelEnum>
     {
     }
 }

@@ -2,10 +2,10 @@ using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Entity.Employee
 {
-    public class NEnumEmployeeCollarType : Framework.Entity.NEnumStringType<EmployeeCollarTypeEnum>
+    public class NEnumEmployeeCollarType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<EmployeeCollarTypeEnum>
     {
     }
-    public class NEnumEmploymentTime : Framework.Entity.NEnumStringType<EmploymentTimeEnum>
+    public class NEnumEmploymentTime : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<EmploymentTimeEnum>
     {
     }
 }

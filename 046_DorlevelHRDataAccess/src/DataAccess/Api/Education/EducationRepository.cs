@@ -1,4 +1,3 @@
-using Dorlevel.HR.DataAccess.Entity.Education;
 using Dorlevel.HR.Entity.Api.Education;
 using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Entity.Education;

@@ -10,7 +10,6 @@ using Dorlevel.HR.DataAccess.Filtering;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
-using Dorlevel.HR.DataAccess.Entity.Employee;
 
 namespace Dorlevel.HR.DataAccess.Api.Employee
 {

@@ -10,7 +10,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Entity.Employee;
-using Dorlevel.HR.DataAccess.Entity.Employee;
 using Dorlevel.HR.Entity.Enums;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Entity.Common;

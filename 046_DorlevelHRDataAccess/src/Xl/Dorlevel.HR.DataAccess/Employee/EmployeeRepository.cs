@@ -17,6 +17,7 @@ namespace Dorlevel.HR.DataAccess.Employee
 	using HR.Entity;
 	using HR.Lib;
 	using NHibernate.Criterion;
+using Dorlevel.HR.Entity.Api;
 
 	#endregion
 

@@ -1,5 +1,4 @@
 using Dorlevel.HR.DTO.Announcement;
-using Dorlevel.HR.DTO.File;
 using Dorlevel.HR.Entity.Leave;
 using System.ComponentModel.DataAnnotations;
 

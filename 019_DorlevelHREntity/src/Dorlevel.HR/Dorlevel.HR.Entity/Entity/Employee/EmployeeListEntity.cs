@@ -5,7 +5,6 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Catalogs.Attributes;
 using Dorlevel.HR.Entity.Attributes;
-using Dorlevel.HR.Entity.Enum;
 using Dorlevel.HR.Resource;
 using System;
 using System.ComponentModel.DataAnnotations;

@@ -9,7 +9,6 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
-using Dorlevel.HR.Entity.Enum;
 
 namespace Dorlevel.HR.Entity.Employee
 {

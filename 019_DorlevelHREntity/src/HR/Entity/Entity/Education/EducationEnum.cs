@@ -8,7 +8,7 @@ namespace Dorlevel.HR.Entity.Education
     /// <summary>
     /// Eğitimi tutan cost alanını dropdown'da ifade ederken kullanıyoruz
     /// </summary>
-    public class NEnumEducationCostUnit : Framework.Entity.NEnumStringType<EducationCostUnitEnum>
+    public class NEnumEducationCostUnit : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<EducationCostUnitEnum>
     {
     }
 
@@ -16,7 +16,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Egitim Turu
 
-    public class NEnumEducationType : Framework.Entity.NEnumStringType<EducationTypeEnum>
+    public class NEnumEducationType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<EducationTypeEnum>
     {
     }
 
@@ -24,7 +24,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Sinav Maliyet Turu
 
-    public class NEnumExamCostUnit : Framework.Entity.NEnumStringType<ExamCostUnitEnum>
+    public class NEnumExamCostUnit : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ExamCostUnitEnum>
     {
     }
 
@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Kaynak
 
-    public class NEnumInternalExternal : Framework.Entity.NEnumStringType<InternalExternalEnum>
+    public class NEnumInternalExternal : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<InternalExternalEnum>
     {
     }
 
@@ -40,7 +40,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Byte Kaynak
 
-    public class NEnumByteInternalExternal : Framework.Entity.NEnumStringType<ByteInternalExternalEnum>
+    public class NEnumByteInternalExternal : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ByteInternalExternalEnum>
     {
     }
 
@@ -51,7 +51,7 @@ namespace Dorlevel.HR.Entity.Education
     /// <summary>
     /// Egitime katilanlarin puanlama yapilma yontemini belirtir (solo veya grup)
     /// </summary>
-    public class NEnumParticipantsRating : Framework.Entity.NEnumStringType<ParticipantsRatingEnum>
+    public class NEnumParticipantsRating : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ParticipantsRatingEnum>
     {
     }
 
@@ -59,7 +59,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Onkosul Kriter
 
-    public class NEnumPrerequisitCriteria : Framework.Entity.NEnumStringType<PrerequisitCriteriaEnum>
+    public class NEnumPrerequisitCriteria : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<PrerequisitCriteriaEnum>
     {
     }
 
@@ -67,7 +67,7 @@ namespace Dorlevel.HR.Entity.Education
 
     #region Onkosul Konu
 
-    public class NEnumPrerequisitSubject : Framework.Entity.NEnumStringType<PrerequisitSubjectEnum>
+    public class NEnumPrerequisitSubject : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<PrerequisitSubjectEnum>
     {
     }
 

@@ -2,9 +2,9 @@ using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Entity.Employee
 {
-    public class NEnumChildState : Framework.Entity.NEnumStringType<ChildStateEnum>
+    public class NEnumChildState : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ChildStateEnum>
     { }
 
-    public class NEnumCivilState : Framework.Entity.NEnumStringType<CivilStateEnum>
+    public class NEnumCivilState : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<CivilStateEnum>
     { }
 }

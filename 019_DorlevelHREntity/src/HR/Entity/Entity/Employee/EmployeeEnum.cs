@@ -10,7 +10,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
     /// <summary>
     /// Izin devamsızlık tipini tutan enum
     /// </summary>
-    public class NEnumAbsenteeUserType : Framework.Entity.NEnumStringType<AbsenteeUserTypeEnum>
+    public class NEnumAbsenteeUserType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<AbsenteeUserTypeEnum>
     {
     }
 

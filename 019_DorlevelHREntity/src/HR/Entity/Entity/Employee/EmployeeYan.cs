@@ -7,7 +7,7 @@ namespace Dorlevel.HR.Entity.Enums.Common
     /// <summary>
     /// Yan haklar nedeni
     /// </summary>
-    public class NEnumPromotionReasonType : Framework.Entity.NEnumStringType<PromotionReasonTypeEnum>
+    public class NEnumPromotionReasonType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<PromotionReasonTypeEnum>
     {
     }
 }

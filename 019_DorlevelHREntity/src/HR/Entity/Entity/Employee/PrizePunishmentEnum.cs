@@ -10,7 +10,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
     /// <summary>
     /// Ödül disiplin zimmet gibi bilgilerde bulunan durum alanına ait enumlar
     /// </summary>
-    public class NEnumPrizePunishmentStatus : Framework.Entity.NEnumStringType<PrizePunishmentStatusEnum>
+    public class NEnumPrizePunishmentStatus : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<PrizePunishmentStatusEnum>
     {
     } 
 
@@ -21,7 +21,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
     /// <summary>
     /// Organizasyon semasi icin hiyerarsik seviyeyi tutan enum
     /// </summary>
-    public class NEnumOrgChartLevel : Framework.Entity.NEnumStringType<OrgChartLevelEnum>
+    public class NEnumOrgChartLevel : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<OrgChartLevelEnum>
     {
     }
 
@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
     /// <summary>
     /// Kaydedilme sekli icin mevcut veya yeni
     /// </summary>
-    public class NEnumExistOrNotExist : Framework.Entity.NEnumStringType<ExistOrNotExistEnum>
+    public class NEnumExistOrNotExist : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ExistOrNotExistEnum>
     {
     }
 
@@ -40,7 +40,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
 
     #region Ise Alim Mulakat Plani
 
-    public class NEnumWorkingState : Framework.Entity.NEnumStringType<WorkingStateEnum>
+    public class NEnumWorkingState : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<WorkingStateEnum>
     {
     }
 

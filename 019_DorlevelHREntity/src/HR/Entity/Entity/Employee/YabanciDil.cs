@@ -3,7 +3,7 @@ using Dorlevel.HR.Resource;
 
 namespace Dorlevel.HR.Entity.Employee
 {
-    public class NEnumLanguageAbility : Framework.Entity.NEnumStringType<LanguageAbilityEnum>
+    public class NEnumLanguageAbility : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<LanguageAbilityEnum>
     {
     }
 }

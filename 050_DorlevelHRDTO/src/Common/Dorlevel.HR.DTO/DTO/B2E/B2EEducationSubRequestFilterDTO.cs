@@ -10,7 +10,6 @@ using Dorlevel.HR.Entity.Attributes.EnumAnnotations.Common.Securable;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Entity.Enums.Employee;
-using Dorlevel.HR.Entity.Organization;
 using Dorlevel.HR.Entity.Partnership;
 using Dorlevel.HR.Resource;
 using Newtonsoft.Json;

@@ -4,6 +4,7 @@ using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Resource;
+using Dorlevel.HR.Entity.Enums.Absence;
 
 namespace Dorlevel.HR.DTO.PositionProfile
 {

@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Entity.Employee
 {
     #region Devamsizlik uyum
 
-    public class NEnumAbsenteeStateEnum : Framework.Entity.NEnumStringType<AbsenteeStateEnum>
+    public class NEnumAbsenteeStateEnum : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<AbsenteeStateEnum>
     {
     }
 
@@ -17,7 +17,7 @@ namespace Dorlevel.HR.Entity.Employee
     /// <summary>
     /// İlgili devamsızlığın tipini tutan enum tir.
     /// </summary>
-    public class NEnumAbsenteeType : Framework.Entity.NEnumStringType<AbsenteeTypeEnum>
+    public class NEnumAbsenteeType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<AbsenteeTypeEnum>
     {
     }
 
@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Entity.Employee
     /// <summary>
     /// Devamsızlik liste islemlerinin kaynağı tipi
     /// </summary>
-    public class NEnumAbsenteeMigrationListType : Framework.Entity.NEnumStringType<AbsenteeMigrationListTypeEnum>
+    public class NEnumAbsenteeMigrationListType : Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<AbsenteeMigrationListTypeEnum>
     {
     } 
 

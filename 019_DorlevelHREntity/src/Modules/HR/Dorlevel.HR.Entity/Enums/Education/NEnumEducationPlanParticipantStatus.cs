@@ -1,5 +1,6 @@
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Resource;
+using Dorlevel.HR.Entity.Education;
 
 namespace Dorlevel.HR.Entity.Enums.Education
 {

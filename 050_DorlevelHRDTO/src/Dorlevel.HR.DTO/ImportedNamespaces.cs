@@ -1,0 +1,120 @@
+// Namespaces that the files import while none of the types they use from them has been kept; each is declared empty.
+namespace Dorlevel.HR.DTO.Absence
+{
+}
+
+namespace Dorlevel.HR.DTO.Attendance
+{
+}
+
+namespace Dorlevel.HR.DTO.Attributes
+{
+}
+
+namespace Dorlevel.HR.DTO.Authorization
+{
+}
+
+namespace Dorlevel.HR.DTO.Base
+{
+}
+
+namespace Dorlevel.HR.DTO.Common.GarnishmentLaw
+{
+}
+
+namespace Dorlevel.HR.DTO.Criteria.CriteriaDto
+{
+}
+
+namespace Dorlevel.HR.DTO.Customer
+{
+}
+
+namespace Dorlevel.HR.DTO.Employee.GarnishmentLaw
+{
+}
+
+namespace Dorlevel.HR.DTO.Exchange
+{
+}
+
+namespace Dorlevel.HR.DTO.Leave
+{
+}
+
+namespace Dorlevel.HR.DTO.Management
+{
+}
+
+namespace Dorlevel.HR.DTO.Order
+{
+}
+
+namespace Dorlevel.HR.DTO.PayrollOperation.EmployeePaid
+{
+}
+
+namespace Dorlevel.HR.DTO.PayrollOperation.OtherVariance
+{
+}
+
+namespace Dorlevel.HR.DTO.Performance.Evaluation
+{
+}
+
+namespace Dorlevel.HR.DTO.Personel
+{
+}
+
+namespace Dorlevel.HR.DTO.Personnel.Recruitment
+{
+}
+
+namespace Dorlevel.HR.DTO.Recruit.Competition
+{
+}
+
+namespace Dorlevel.HR.DTO.Request
+{
+}
+
+namespace Dorlevel.HR.DTO.Robot
+{
+}
+
+namespace Dorlevel.HR.DTO.Servis
+{
+}
+
+namespace Dorlevel.HR.DTO.Shift
+{
+}
+
+namespace Dorlevel.HR.DTO.Surveytry
+{
+}
+
+namespace Dorlevel.HR.DTO.Union
+{
+}
+
+namespace Dorlevel.HR.DTO.WorkTime
+{
+}
+
+namespace Dorlevel.DataAccessLayer.Criteria
+{
+}
+
+namespace Dorlevel.DataAccessLayer.Order
+{
+}
+
+namespace Dorlevel.GridLookup.DataSource
+{
+}
+
+namespace Dorlevel.HR.Catalogs.Enums
+{
+}
