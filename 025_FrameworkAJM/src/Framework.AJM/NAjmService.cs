@@ -5,7 +5,6 @@ using Dorlevel.Framework.Types;
 using Dorlevel.Framework.AJM.Entity;
 using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM.Contracts.ServiceResults;
-using Dorlevel.Framework.AJM.Contracts.BusinessObjects;
 using Dorlevel.Framework.AJM.Contracts.DTO;
 
 namespace Dorlevel.Framework.AJM

@@ -5,7 +5,6 @@ using System.Timers;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.AJM.Entity;
 using Dorlevel.Framework.AJM.Contracts;
-using Dorlevel.Framework.AJM.Contracts.BusinessObjects;
 using Dorlevel.Framework.AJM.Contracts.DTO;
 using Timer = System.Timers.Timer;
 

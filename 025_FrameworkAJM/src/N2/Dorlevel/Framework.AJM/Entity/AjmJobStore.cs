@@ -2,7 +2,6 @@ using System;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.AJM.Contracts;
-using Dorlevel.Framework.AJM.Contracts.BusinessObjects;
 using Dorlevel.Framework.AJM.Contracts.DTO;
 
 namespace Dorlevel.Framework.AJM.Entity

@@ -3,7 +3,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Utils.Serialization;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.AJM.Contracts;
-using Dorlevel.Framework.AJM.Contracts.BusinessObjects;
 using Dorlevel.Framework.AJM.Contracts.DTO;
 
 namespace Dorlevel.Framework.AJM.Entity
