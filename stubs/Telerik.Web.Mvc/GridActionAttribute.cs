@@ -53,12 +53,7 @@ namespace Telerik.Web.Mvc
 
             if (filterContext.HttpContext.Request.IsAjaxRequest())
             {
-                filterContext.Result = new JsonResult
-                {
-                    Data = new Dictionary<string, object> { { "data", model.Data }, { "total", model.Total } },
-                    JsonRequestBehavior = JsonRequestBehavior.AllowGet,
-                    MaxJsonLength = int.MaxValue
-                };
+                filterContext.Result = Telerik.Web.Mvc.APISupport.GridJson.ToJsonResult(model);
             }
         }
 
@@ -69,6 +64,23 @@ namespace Telerik.Web.Mvc
             if (!int.TryParse(values[prefix + "page"], out page) || page < 1) page = 1;
             if (!int.TryParse(values[prefix + "size"], out size) || size < 0) size = 0;
             return GridCommand.Parse(page, size, values[prefix + "orderBy"], values[prefix + "groupBy"], values[prefix + "filter"]);
+        }
+    }
+}
+
+namespace Telerik.Web.Mvc.APISupport
+{
+    /// <summary>The grid's ajax answer: {"data":[rows],"total":count}.</summary>
+    internal static class GridJson
+    {
+        public static JsonResult ToJsonResult(GridModel model)
+        {
+            return new JsonResult
+            {
+                Data = new Dictionary<string, object> { { "data", model.Data }, { "total", model.Total } },
+                JsonRequestBehavior = JsonRequestBehavior.AllowGet,
+                MaxJsonLength = int.MaxValue
+            };
         }
     }
 }
