@@ -16,7 +16,6 @@ using Dorlevel.Framework.Persister.Database.Sql;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.Utils.Extensions;
-using RC.Framework.Resource;
 using RCFRBridge;
 
 namespace Dorlevel.Forerunner.Bridge
