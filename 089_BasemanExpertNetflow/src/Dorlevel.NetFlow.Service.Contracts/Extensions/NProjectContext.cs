@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Concurrent;
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.NetFlow.Service.Contracts.Commands.Instances;
 using Dorlevel.NetFlow.Service.Contracts.Types;
 using Dorlevel.NetFlow.Service.Contracts.Execution;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Reflection;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.NetFlow.Service.Contracts.Attributes;
-using Dorlevel.NetFlow.Service.Contracts.HashUtils;
 using Dorlevel.NetFlow.Service.Contracts.Types;
 using Dorlevel.NetFlow.Service.Contracts.Types.Cache;
 using Dorlevel.NetFlow.Service.Contracts.Exceptions;
