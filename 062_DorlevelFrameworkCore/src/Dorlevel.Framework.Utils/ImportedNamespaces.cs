@@ -12,7 +12,6 @@ namespace Dorlevel.Common.Services.Extensions { }
 namespace Dorlevel.Common.Web.Controls { }
 namespace Dorlevel.Database.Manager { }
 namespace Dorlevel.Framework.Aspect { }
-namespace Dorlevel.Framework.Assembly { }
 namespace Dorlevel.Framework.Attributes { }
 namespace Dorlevel.Framework.Base.BusinessManager { }
 namespace Dorlevel.Framework.Basic.Security.Account { }
@@ -116,7 +115,6 @@ namespace Dorlevel.Framework.Core.DataAccess.Hql { }
 namespace Dorlevel.Framework.Core.DataAccess.Masters { }
 namespace Dorlevel.Framework.Core.DataAccess.MetaData { }
 namespace Dorlevel.Framework.Core.DataAccess.Metadata { }
-namespace Dorlevel.Framework.Core.DataAccess.NCriteria { }
 namespace Dorlevel.Framework.Core.DataAccess.Order { }
 namespace Dorlevel.Framework.Core.DataAccess.Parameter { }
 namespace Dorlevel.Framework.Core.DataAccess.Parameter.Paging { }

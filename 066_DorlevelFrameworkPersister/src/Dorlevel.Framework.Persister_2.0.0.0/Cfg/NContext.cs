@@ -20,5 +20,9 @@ namespace Dorlevel.Framework.Persister.Cfg
         /// Custom context level, context name should be specified along with context level property
         /// </summary>
         Custom,
+        /// <summary>
+        /// One context for the whole process (services)
+        /// </summary>
+        OneContextForEverything,
     }
 }

@@ -12,6 +12,10 @@ namespace Dorlevel.Framework.Persister.Cfg
         /// <summary>
         /// Declares that database is Oracle
         /// </summary>
-        Oracle
+        Oracle,
+        /// <summary>
+        /// PostgreSQL (Npgsql); SQL Server yerine kullanılabilir
+        /// </summary>
+        PostgreSQL
     }
 }

@@ -26,6 +26,10 @@ namespace Dorlevel.Framework.Persister.Database
             {
                 _currentConnectionString = new NOracleConnectionStringBuilder(connectionString);
             }
+            else if (NEnvironment.DBType == NDbType.PostgreSQL)
+            {
+                _currentConnectionString = new NPgSqlConnectionStringBuilder(connectionString);
+            }
 
             if (string.IsNullOrEmpty(this.UserName))
             {

@@ -48,7 +48,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.Common
                     cfg = new Configuration();
                 }
 
-                cfg = cfg.Configure();
+                cfg = string.IsNullOrEmpty(NEnvironment.HibernateConfigurationFile) ? cfg.Configure() : cfg.Configure(NEnvironment.HibernateConfigurationFile);
                 NTrace.Instance().Verbose(string.Format("Changing NHibernate 'connection.provider' parameter for context operations", NEnvironment.HibernateConfigurationFile));
 
                 cfg.BeforeBindMapping += cfg_BeforeBindMapping;

@@ -3,6 +3,7 @@ using System.Data.Common;
 using Dorlevel.Framework.Persister.Cfg;
 using Dorlevel.Framework.Persister.Database.Provider.Oracle;
 using Dorlevel.Framework.Persister.Database.Provider.SqlServer;
+using Dorlevel.Framework.Persister.Database.Provider.PostgreSql;
 using Dorlevel.Framework.Persister.Exceptions;
 
 namespace Dorlevel.Framework.Persister.Database.Provider
@@ -21,6 +22,9 @@ namespace Dorlevel.Framework.Persister.Database.Provider
                 case NDbType.Oracle:
                     Factory = new NOracleDbProviderFactory();
                     break;
+                case NDbType.PostgreSQL:
+                    Factory = new NPostgreSqlDbProviderFactory();
+                    break;
                 default:
                     throw new PersisterException(string.Format("Could not find NDbProviderFactory for {0} database.", NEnvironment.DBType.ToString()));
             }
@@ -34,6 +38,8 @@ namespace Dorlevel.Framework.Persister.Database.Provider
                     return new NSqlServerDbProviderFactory();
                 case NDbType.Oracle:
                     return new NOracleDbProviderFactory();
+                case NDbType.PostgreSQL:
+                    return new NPostgreSqlDbProviderFactory();
                 default:
                     throw new PersisterException(string.Format("Could not find NDbProviderFactory for {0} database.", NEnvironment.DBType.ToString()));
             }

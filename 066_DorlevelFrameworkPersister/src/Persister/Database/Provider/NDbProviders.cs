@@ -10,6 +10,7 @@ namespace Dorlevel.Framework.Persister.Database.Provider
         {
             Providers.Add(NDbType.SqlServer, "System.Data.SqlClient");
             Providers.Add(NDbType.Oracle, "Oracle.DataAccess.Client");
+            Providers.Add(NDbType.PostgreSQL, "Npgsql");
         }
 
         public static string GetProviderName(NDbType type)

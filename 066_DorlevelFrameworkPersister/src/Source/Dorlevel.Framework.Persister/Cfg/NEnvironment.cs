@@ -45,6 +45,8 @@ namespace Dorlevel.Framework.Persister.Cfg
       {
         if (NEnvironment.DBType == NDbType.Oracle)
           return "Oracle.DataAccess.Client";
+        else if (NEnvironment.DBType == NDbType.PostgreSQL)
+          return "Npgsql";
         else
           return "System.Data.SqlClient";
       }
