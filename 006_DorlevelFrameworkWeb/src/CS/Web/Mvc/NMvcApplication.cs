@@ -21,7 +21,7 @@ namespace Dorlevel.Framework.Web.Mvc
     /// </summary>
     public abstract class NMvcApplication : HttpApplication
     {
-        private static readonly List<Assembly> ViewAssemblies = new List<Assembly>();
+        private static readonly List<System.Reflection.Assembly> ViewAssemblies = new List<System.Reflection.Assembly>();
 
         protected void Application_Start()
         {
@@ -96,7 +96,7 @@ namespace Dorlevel.Framework.Web.Mvc
         /// </summary>
         /// <param name="assembly">assembly holding the precompiled views</param>
         /// <param name="baseVirtualPath">folder the views' paths are relative to; null for the site root</param>
-        protected void AddViewAssembly(Assembly assembly, string baseVirtualPath)
+        protected void AddViewAssembly(System.Reflection.Assembly assembly, string baseVirtualPath)
         {
             lock (ViewAssemblies)
             {
