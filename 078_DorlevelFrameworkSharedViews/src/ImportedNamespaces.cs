@@ -39,3 +39,6 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.Util
 {
 }
 
+namespace Dorlevel.Framework.SharedViews.Utils.Extensions
+{
+}

@@ -51,3 +51,34 @@ namespace Dorlevel.Framework.Resource.Web.Mvc
 {
 }
 
+namespace Dorlevel.Framework.Resource.DataAnnotations.System.ComponentModel.DataAnnotations
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Collections.Generic
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Collections.Specialized
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Configuration
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Diagnostics
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Text.RegularExpressions
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Web.IO
+{
+}
+
+namespace Dorlevel.Framework.Resource.System.Web.Mvc
+{
+}
