@@ -7,7 +7,7 @@ namespace Dorlevel.HR.Lib
 {
     public static class ErrorExtensions
     {
-        public static string ToUserFriendlyMessage(this Exception ex) 
+        public static string ToUserFriendlyMessage(this System.Exception ex) 
         {
             if (CommonExtension.Assigned(ex))
             {
@@ -36,7 +36,7 @@ namespace Dorlevel.HR.Lib
             return "İşlem sırasında beklenmeyen hata oluştu.";
         }
 
-        static string GetProgramaticErrorMessage(Exception ex)
+        static string GetProgramaticErrorMessage(System.Exception ex)
         {
             if(ex is PayrollIntegrationException)
             {

@@ -5,7 +5,7 @@ namespace Dorlevel.HR.Lib.Rights
 {
     public static class CommonExtensions
     {
-        public static bool IsCommunicationException(this Exception e)
+        public static bool IsCommunicationException(this System.Exception e)
         {
             for (var current = e; current != null; current = current.InnerException)
             {

@@ -6,7 +6,7 @@ namespace Dorlevel.HR.Lib.Helpers.Absence
 {
     public class AbsenceErrorHelper
     {
-        public static string ConvertExceptionToErrorMessage(Exception ex)
+        public static string ConvertExceptionToErrorMessage(System.Exception ex)
         {
             string errorMessage = ex != null && !string.IsNullOrEmpty(ex.Message) ? ex.Message : string.Empty;
             while (ex != null && ex.InnerException != null)
