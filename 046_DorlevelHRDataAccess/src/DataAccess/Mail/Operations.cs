@@ -14,8 +14,6 @@ using Dorlevel.Common.Products;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Entity;
-using Dorlevel.Services.NtfService.Contracts.Core;
-using Dorlevel.Services.NtfService.Contracts.Enums;
 using Dorlevel.Framework.Utils.Helpers;
 using Dorlevel.HR.Entity.Logging;
 using Dorlevel.HR.Lib;

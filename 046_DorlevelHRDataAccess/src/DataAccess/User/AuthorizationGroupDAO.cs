@@ -17,7 +17,6 @@ namespace Dorlevel.HR.DataAccess.User
     using Dorlevel.HR.Entity.User;
     using Dorlevel.HR.Entity.Common.Application;
     using Dorlevel.HR.DTO.User;
-    using Dorlevel.HR.Lib.Utility.Utility;
     using Dorlevel.Framework.Entity;
     using Dorlevel.HR.Lib;
     using System.Data.SqlClient;
@@ -26,10 +25,8 @@ namespace Dorlevel.HR.DataAccess.User
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.Framework.Utils.Extensions.Entity;
     using Dorlevel.Framework.Entity.ShareInfo;
-    using Dorlevel.HR.Lib.TalepPersonel.Entity;
     using Dorlevel.HR.Entity.Common.LifeEvent;
     using Dorlevel.HR.Lib.Authorization.Entity;
-    using Dorlevel.HR.Lib.IK.Entity;
 
     public class AuthorizationGroupDAO
     {

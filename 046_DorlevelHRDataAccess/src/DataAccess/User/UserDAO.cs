@@ -19,15 +19,12 @@ namespace Dorlevel.HR.DataAccess.User
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.Framework.Utils.Extensions.Entity;
     using Dorlevel.Framework.Entity.ShareInfo;
-    using Dorlevel.HR.Lib.TalepPersonel.Entity;
     using Dorlevel.Framework.Utils.Helpers;
     using Dorlevel.HR.Entity.Employee;
-    using Dorlevel.HR.Lib.Utility.Utility;
     using Dorlevel.HR.Resource;
     using Dorlevel.HR.Entity.Common.LifeEvent;
     using Dorlevel.Framework.Persister.Transaction;
     using Dorlevel.HR.Lib.Authorization.Entity;
-    using Dorlevel.HR.Lib.IK.Entity;
     using Dorlevel.HR.DataAccess.Integration;
 
     public class UserDAO

@@ -8,7 +8,6 @@ namespace Dorlevel.HR.DataAccess.Utils
     using NHibernate;
     using Dorlevel.Framework.Core.DataAccess;
     using Dorlevel.HR.Entity.Common.Announcement;
-    using Dorlevel.HR.Lib.FileService;
     using Dorlevel.Framework.Entity;
     using Dorlevel.HR.Entity.Common;
     using System.Linq.Expressions;

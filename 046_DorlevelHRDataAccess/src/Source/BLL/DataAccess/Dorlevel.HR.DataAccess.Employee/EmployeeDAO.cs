@@ -12,7 +12,6 @@ using Dorlevel.Framework.Persister.Transaction;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Employee;
-using Dorlevel.HR.Lib.Account;
 using Dorlevel.HR.Lib.Authorization;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Persister.Utils;

@@ -1,0 +1,29 @@
+using System;
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Enums.Common;
+
+namespace Dorlevel.HR.Entity.Common
+{
+    /// <summary>
+    /// A document of a company (Id is the company's entity id, -1 for all companies) and its kind.
+    /// </summary>
+    [Serializable]
+    public class CompanyDocumentEntity : NDocumentMatchEntity
+    {
+        [NRequired]
+        public override int Id { get; set; }
+
+        public override int DocumentId { get; set; }
+
+        [NRequired]
+        public override NDocumentEntity Document { get; set; }
+
+        public virtual CompanyDocumentTypeEnum? CompanyDocumentType { get; set; }
+
+        public override string EID
+        {
+            get { return Id + "|" + DocumentId; }
+        }
+    }
+}
