@@ -355,7 +355,7 @@ namespace Dorlevel.HR.Entity.Utils
 {
 }
 
-namespace HR.Entity.Enums.Payroll
+namespace Dorlevel.HR.Entity.Enums.Payroll
 {
 }
 

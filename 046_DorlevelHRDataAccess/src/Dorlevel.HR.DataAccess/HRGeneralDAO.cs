@@ -20,7 +20,6 @@ using Dorlevel.HR.DTO.Common;
 
 using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.Core.Exceptions;
-using Dorlevel.Framework.Resource.Exceptions;
 
 using Dorlevel.HR.DTO.General;
 

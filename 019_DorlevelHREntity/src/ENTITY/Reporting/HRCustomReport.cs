@@ -2,7 +2,6 @@ using Dorlevel.Reporting.Engine.Entity.Common;
 using System;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
-using Dorlevel.Reporting.Engine.RDL.ReportBuilder.Common;
 using Dorlevel.Framework.DTO;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Resource;

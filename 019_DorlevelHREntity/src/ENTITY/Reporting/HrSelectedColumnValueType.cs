@@ -42,9 +42,9 @@ namespace Dorlevel.HR.Entity.Reporting.Custom
             get { return false; }
         }
 
-        object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+        object IUserType.NullSafeGet(System.Data.Common.DbDataReader rs, string[] names, NHibernate.Engine.ISessionImplementor session, object owner)
         {
-            var valueString = (string)NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            var valueString = (string)NHibernateUtil.String.NullSafeGet(rs, names[0], session);
             if (string.IsNullOrWhiteSpace(valueString)) return null;
             try
             {
@@ -56,11 +56,11 @@ namespace Dorlevel.HR.Entity.Reporting.Custom
             }
         }
 
-        void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+        void IUserType.NullSafeSet(System.Data.Common.DbCommand cmd, object value, int index, NHibernate.Engine.ISessionImplementor session)
         {
             if (value == null)
             {
-                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                NHibernateUtil.String.NullSafeSet(cmd, null, index, session);
                 return;
             }
             else
@@ -68,11 +68,11 @@ namespace Dorlevel.HR.Entity.Reporting.Custom
                 var obj = (ReportMetadata)value;
                 try
                 {
-                    NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize(obj, null), index);
+                    NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize(obj, null), index, session);
                 }
                 catch (Exception)
                 {
-                    NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize(obj), index);
+                    NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize(obj), index, session);
                 }
             }
         }

@@ -28,6 +28,16 @@ namespace Dorlevel.HR.Entity.Notification
         /// <summary>
         /// InformationMessage
         /// </summary>
-        InformationMessage = 4
+        InformationMessage = 4,
+
+        /// <summary>
+        /// Simple notification, kept in the notification list
+        /// </summary>
+        Simple = 5,
+
+        /// <summary>
+        /// Reminder, kept in the notification list
+        /// </summary>
+        Reminder = 6
     }
 }

@@ -1,18 +1,16 @@
-using System;
-
 namespace Dorlevel.HR.Web.Menu
 {
     /// <summary>
     /// Maps a menu item to the type of its menu resource (Dorlevel.HR.Resource.Menu).
     /// </summary>
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = false)]
-    public class ResourceMappingAttribute : Attribute
+    [System.AttributeUsage(System.AttributeTargets.Field, AllowMultiple = false)]
+    public class ResourceMappingAttribute : System.Attribute
     {
-        public ResourceMappingAttribute(Type resourceType)
+        public ResourceMappingAttribute(System.Type resourceType)
         {
             ResourceType = resourceType;
         }
 
-        public Type ResourceType { get; private set; }
+        public System.Type ResourceType { get; private set; }
     }
 }

@@ -5,7 +5,6 @@ using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Core.Util;
 using Dorlevel.Framework.Core.ErrorManagement;
 
-using Dorlevel.Framework.Core.Util.Validator;
 using Dorlevel.Framework.Core.DataAccess;
 using NHibernate.Criterion;
 using Dorlevel.Framework.Utils.NToolkit;

@@ -14,7 +14,6 @@ using Dorlevel.HR.Lib;
 using NHibernate.Transform;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Entity.Enums.SafetyAndHealth;
-using Dorlevel.Framework.Exception;
 using NHibernate.Criterion;
 using Dorlevel.Framework.Localization;
 using Dorlevel.Framework.Entity;

@@ -27,33 +27,33 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 		[NDataType(DataType.Date)]
         public virtual DateTime BirthDate{ get; set; }
 		[HRCustomStringLength(35, 21)]
-		[HRDisplayName((short)LangEmployee.Description_Generic_IdNumber)]
+		[HRDisplayName(LangEmployee.Description_Generic_IdNumber)]
 		public virtual string IdNumber{ get; set; }
 		[HRCustomStringLength(100, 17)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_NationalityOfEmployee)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_NationalityOfEmployee)]
 		public virtual string Nationality{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_SocialSecurityNumber)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_SocialSecurityNumber)]
 		[HRCustomStringLength(25, 21)]
 		public virtual string SocialSecurityNumber{ get; set; }
 		[NStringLength(25)]
         public virtual string OcupationCode{ get; set; }
 		[NStringLength(8)]
         public virtual string EmployeeOccupation{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
 		public virtual char InternalMaritalStatus{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
 		[EnumFilterDescriptor("InternalMaritalStatus")]
 		public virtual Dorlevel.HR.Entity.Employee.CivilStateEnum? MaritalStatus { get { return (CivilStateEnum)Enum.ToObject(typeof(CivilStateEnum), InternalMaritalStatus); } set { this.InternalMaritalStatus = (char)value.Value; } }
 
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_MaritalStatus)]
 		public virtual string MaritalStatusDisplay { get { return NLanguageResource.Translate(this.MaritalStatus); } }
-		[HRDisplayName((short)LangEmployee.Field_EmployeeDTO_LastEducation)]
+		[HRDisplayName(LangEmployee.Field_EmployeeDTO_LastEducation)]
 		public virtual char InternalLastEducation{ get; set; }
-		[HRDisplayName((short)LangEmployee.Field_EmployeeDTO_LastEducation)]
+		[HRDisplayName(LangEmployee.Field_EmployeeDTO_LastEducation)]
 		[EnumFilterDescriptor("InternalLastEducation")]
 		public virtual Dorlevel.HR.Entity.Employee.EducationLevelEnum? LastEducation { get { return (EducationLevelEnum)Enum.ToObject(typeof(EducationLevelEnum), InternalLastEducation); } set { this.InternalLastEducation = (char)value.Value; } }
 
-		[HRDisplayName((short)LangEmployee.Field_EmployeeDTO_LastEducation)]
+		[HRDisplayName(LangEmployee.Field_EmployeeDTO_LastEducation)]
 		public virtual string LastEducationDisplay { get { return NLanguageResource.Translate(this.LastEducation); } }
 		public virtual int ConvictedPreviously{ get; set; }
 		public virtual int DisabilityDegree{ get; set; }
@@ -73,7 +73,7 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 		[NStringLength(4)]
         public virtual string SocialSecurityCounty{ get; set; }
 		[NStringLength(50)]
-        [HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_SocialSecurityNumber)]
+        [HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_SocialSecurityNumber)]
         public virtual string CompanySocialSecurityNumber{ get; set; }
         
 		public virtual string CompanySocialSecurityInfo 
@@ -100,27 +100,27 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 				this.CompanySocialSecurityNumber = value;
 			}
 		}
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_TaxAdministration)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_TaxAdministration)]
 		[NStringLength(50)]
 		public virtual string TaxAdministration{ get; set; }
 		[NStringLength(50)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_TaxNumber)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_TaxNumber)]
         public virtual string TaxNumber{ get; set; }
 		[NStringLength(30)]
-		[HRDisplayName((short)LangEmployee.Field_AddressInformationDTO_PhoneNumber)]
+		[HRDisplayName(LangEmployee.Field_AddressInformationDTO_PhoneNumber)]
         public virtual string Phone{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_Email)]
+		[HRDisplayName(LangEmployee.Description_Generic_Email)]
         [NStringLength(255)]
         public virtual string Email{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_CompanyFax)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_CompanyFax)]
         [NStringLength(20)]
         public virtual string Fax{ get; set; }
 		[NStringLength(150)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_CompanyTitle)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_CompanyTitle)]
         public virtual string CompanyTitle{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_MainStreet)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_MainStreet)]
         public virtual string MainStreet{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_MainStreet)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_MainStreet)]
 		public virtual string MainStreetInfo 
 		{ 
 			get
@@ -137,70 +137,70 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
         
         public virtual string Street{ get; set; }
         public virtual string StreetNumber{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_CompanyProvince)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_CompanyProvince)]
 		[NStringLength(30)]
         public virtual string Province{ get; set; }
         public virtual string County{ get; set; }
         public virtual string ZipCode{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_WomenCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_WomenCount)]
 		public virtual short WomenCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_MenCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_MenCount)]
 		public virtual short MenCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_ChildrenCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_ChildrenCount)]
 		public virtual short ChildrenCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_ApprenticeCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_ApprenticeCount)]
 		public virtual short ApprenticeCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_TerrorVictimCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_TerrorVictimCount)]
 		public virtual short TerrorVictimCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_DisabledCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_DisabledCount)]
 		public virtual short DisabledCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictedCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictedCount)]
 		public virtual short ConvictedCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictedPreviouslyCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictedPreviouslyCount)]
 		public virtual short ConvictedPreviouslyCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_TotalCount)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_TotalCount)]
 		public virtual short TotalCount{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_EmployeeIndustrialAccidentInfoDTO_EntryDate)]
+		[HRDisplayName(LangSafetyAndHealth.Field_EmployeeIndustrialAccidentInfoDTO_EntryDate)]
 		[NDataType(DataType.Date)]
 		public virtual DateTime? EntryDate{ get; set; }
 		[NDataType(DataType.Date)]
 		public virtual DateTime LeaveDate{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
 		public virtual char InternalEmploymentStatus{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
 		[EnumFilterDescriptor("InternalEmploymentStatus")]
 		public virtual Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum? EmploymentStatus { get { return (EmploymentWorkingEnum)Enum.ToObject(typeof(EmploymentWorkingEnum), InternalEmploymentStatus); } set { this.InternalEmploymentStatus = (char)value.Value; } }
 
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
 		public virtual string EmploymentStatusDisplay { get { return NLanguageResource.Translate(this.EmploymentStatus); } }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
 		public virtual char InternalEmploymentTime{ get; set; }
 		[EnumFilterDescriptor("InternalEmploymentTime")]
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
 		public virtual Dorlevel.HR.Entity.SafetyAndHealth.WorkingTimeEnum? EmploymentTime { get { return (WorkingTimeEnum)Enum.ToObject(typeof(WorkingTimeEnum), InternalEmploymentTime); } set { this.InternalEmploymentTime = (char)value.Value; } }
 
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentTime)]
 		public virtual string EmploymentTimeDisplay { get { return NLanguageResource.Translate(this.EmploymentTime); } }
 		public virtual int LastYearVacation { get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_EmergencyContactName)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_EmergencyContactName)]
 		[HRCustomStringLength(100, 42)]
 		public virtual string EmergencyNameSurname{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_EmergencyAdress)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_EmergencyAdress)]
 		[HRCustomStringLength(150, 123)]
 		public virtual string EmergencyAddress{ get; set; }
         public virtual string PositionCode{ get; set; }
         public virtual string PositionName{ get; set; }
-		[HRDisplayName((short)LangEmployee.Field_EmergencyContactInformation_HomePhoneNumber)]
+		[HRDisplayName(LangEmployee.Field_EmergencyContactInformation_HomePhoneNumber)]
 		[HRCustomStringLength(30, 61)]
 		public virtual string HomePhoneNumber{ get; set; }
 		[HRCustomStringLength(30, 61)]
-		[HRDisplayName((short)LangEmployee.Field_EmergencyContactInformation_GsmNumber)]
+		[HRDisplayName(LangEmployee.Field_EmergencyContactInformation_GsmNumber)]
 		public virtual string GsmNumber{ get; set; }
 		[HRCustomStringLength(30, 61)]
-		[HRDisplayName((short)LangEmployee.Field_AddressInformationDTO_PhoneNumber)]
+		[HRDisplayName(LangEmployee.Field_AddressInformationDTO_PhoneNumber)]
 		public virtual string EmergencyHomePhoneNumber{ get; set; }
 		[HRCustomStringLength(30, 61)]
-		[HRDisplayName((short)LangEmployee.Field_EmergencyContactInformation_GsmNumber)]
+		[HRDisplayName(LangEmployee.Field_EmergencyContactInformation_GsmNumber)]
 		public virtual string EmergencyGsmNumber{ get; set; }
     }
 }

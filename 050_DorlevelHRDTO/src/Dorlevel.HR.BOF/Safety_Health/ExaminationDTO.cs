@@ -19,35 +19,35 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 {
 	public class ExaminationDTO : IHRDTO
 	{
-		[HRDisplayName((short)LangEmployee.Field_ExaminationFrequencyDTO_EmployeeCode)]
+		[HRDisplayName(LangEmployee.Field_ExaminationFrequencyDTO_EmployeeCode)]
 		public virtual string EmployeeCode{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_Examination_ExaminationDefinition)]
+		[HRDisplayName(LangSafetyAndHealth.Field_Examination_ExaminationDefinition)]
 		public virtual int ExaminationDefinitionId{ get; set; }
 		[NDataType(DataType.Date)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_ExaminationEmployee_ExaminationDate)]
+		[HRDisplayName(LangSafetyAndHealth.Field_ExaminationEmployee_ExaminationDate)]
 		public virtual DateTime? ExaminationDate{ get; set; }
 		[SkipValidation]
 		[NLookup("_EmployeeDtoSummary")]
 		public Dorlevel.HR.DTO.Employee.EmployeeLookUpDTO Employee{ get; set; }
 		public virtual int ExaminationId{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrilabAccedent_SgkNoficiationDate)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrilabAccedent_SgkNoficiationDate)]
 		[NDataType(DataType.Date)]
 		public virtual DateTime? SgkNotificationDate{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrilabAccedent_SgkDocumentNo)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrilabAccedent_SgkDocumentNo)]
 		[NStringLength(50)]
 		public virtual string SgkDocumentNo{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Info_IndustrialAccedent_Absence)]
+		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_Absence)]
 		public virtual int? AbsentDays{ get; set; }
 		[NStringLength(2147483647)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_EmployeeDTO_Finding)]
+		[HRDisplayName(LangSafetyAndHealth.Field_EmployeeDTO_Finding)]
 		public virtual string Finding{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictionResult)]
+		[HRDisplayName(LangSafetyAndHealth.Field_IndustrialAccidentInfo_ConvictionResult)]
 		[NStringLength(500)]
 		public virtual string ConvictionResult{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_EmployeeDTO_ConvictionConditionalApproval)]
+		[HRDisplayName(LangSafetyAndHealth.Field_EmployeeDTO_ConvictionConditionalApproval)]
 		[NStringLength(500)]
 		public virtual string ConvictionConditionalApproval{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_EmployeeDTO_ExaminedBy)]
+		[HRDisplayName(LangSafetyAndHealth.Field_EmployeeDTO_ExaminedBy)]
 		[NStringLength(100)]
 		public virtual string ExaminedBy{ get; set; }
 	}

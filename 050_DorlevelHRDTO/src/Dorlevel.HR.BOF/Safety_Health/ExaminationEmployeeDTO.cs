@@ -19,9 +19,9 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 {
 	public class ExaminationEmployeeDTO : IHRDTO
 	{
-		[HRDisplayName((short)LangEmployee.Field_ExaminationFrequencyDTO_EmployeeCode)]
+		[HRDisplayName(LangEmployee.Field_ExaminationFrequencyDTO_EmployeeCode)]
 		public virtual int EmployeeCode{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Field_EmployeeDTO_NextExaminationDate)]
+		[HRDisplayName(LangSafetyAndHealth.Field_EmployeeDTO_NextExaminationDate)]
 		public virtual DateTime NextExaminationDate{ get; set; }
 	}
 }

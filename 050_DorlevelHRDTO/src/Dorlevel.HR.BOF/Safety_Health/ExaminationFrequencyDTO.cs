@@ -19,32 +19,32 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 {
 	public class ExaminationFrequencyDTO : IHRDTO
 	{
-		[HRDisplayName((short)LangSafetyAndHealth.ExaminationFrequncy_FrequencyId)]
+		[HRDisplayName(LangSafetyAndHealth.ExaminationFrequncy_FrequencyId)]
 		public virtual int ExaminationFrequencyId{ get; set; }
-		[HRDisplayName((short)LangSafetyAndHealth.Layout_Searchresult_Examination_Code)]
+		[HRDisplayName(LangSafetyAndHealth.Layout_Searchresult_Examination_Code)]
 		public virtual string ExaminationCode{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_Section)]
+		[HRDisplayName(LangEmployee.Description_Generic_Section)]
 		public virtual string SectionCode{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_Department)]
+		[HRDisplayName(LangEmployee.Description_Generic_Department)]
 		public virtual string DepartmentCode{ get; set; }
-		[HRDisplayName((short)LangHRCommon.Field_Unit_Unit)]
+		[HRDisplayName(LangHRCommon.Field_Unit_Unit)]
 		public virtual string UnitCode{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_Position)]
+		[HRDisplayName(LangEmployee.Description_Generic_Position)]
 		public virtual string PositionCode{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_EmployeeCode)]
+		[HRDisplayName(LangEmployee.Description_Generic_EmployeeCode)]
 		[SkipValidation]
 		public virtual Nullable <int> EmployeeCode{ get; set; }
 		[SkipValidation]
-		[HRDisplayName((short)LangEmployee.Description_Generic_EmployeeCode)]
+		[HRDisplayName(LangEmployee.Description_Generic_EmployeeCode)]
 		[NLookup("_EmployeeSummary")]
 		public virtual Dorlevel.HR.DTO.Employee.EmployeeDTO Employee{ get; set; }
-		[HRDisplayName((short)LangEmployee.Description_Generic_DurationInYearOrMonth)]
+		[HRDisplayName(LangEmployee.Description_Generic_DurationInYearOrMonth)]
 		public virtual char InternalDurationType{ get; set; }
 		[NRequired]
-		[HRDisplayName((short)LangEmployee.Description_Generic_Duration)]
+		[HRDisplayName(LangEmployee.Description_Generic_Duration)]
 		public virtual Nullable <int> Duration{ get; set; }
 		public virtual string AllEmployees{ get; set; }
-		[HRDisplayName((short)LangEmployee.Field_TransferDTO_WhiteBlue)]
+		[HRDisplayName(LangEmployee.Field_TransferDTO_WhiteBlue)]
 		public virtual char InternalEmployeeCollarType{ get; set; }
 	}
 }

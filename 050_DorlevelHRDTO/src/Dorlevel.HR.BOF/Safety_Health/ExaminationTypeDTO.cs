@@ -13,6 +13,7 @@ using Dorlevel.Framework.DTO;
 using Dorlevel.HR.Entity.SafetyAndHealth.Settings;
 using Dorlevel.HR.Entity.PayrollManagement.Settings;
 using Dorlevel.HR.DTO.Enums;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 
 namespace Dorlevel.HR.DTO.SafetyAndHealth
@@ -21,15 +22,15 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 	{
 		[NRequired]
 		[NStringLength(8)]
-		[HRDisplayName((short)LangSafetyAndHealth.Storage_Code)]
+		[HRDisplayName(LangSafetyAndHealth.Storage_Code)]
 		public override string Code{ get; set; }
 		[NStringLength(100)]
-		[HRDisplayName((short)LangSafetyAndHealth.Field_ExaminationDefinitionDTO_Name)]
+		[HRDisplayName(LangSafetyAndHealth.Field_ExaminationDefinitionDTO_Name)]
 		public override string Name{ get; set; }
 		[NStringLength(250)]
-		[HRDisplayName((short)LangEmployee.Field_CustomField_Remark)]
+		[HRDisplayName(LangEmployee.Field_CustomField_Remark)]
 		public virtual string Remark{ get; set; }
-		[HRDisplayName((short)LangEducation.Field_EducationType_AsGeneral)]
+		[HRDisplayName(LangEducation.Field_EducationType_AsGeneral)]
         public virtual YesNoEnum? AsGeneral { get; set; }
 
         public virtual int EntityId { get; set; }

@@ -8,6 +8,7 @@ using Dorlevel.HR.Resource;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
+using YesNoEnum = Dorlevel.HR.DTO.Enums.YesNoEnum;
 
 namespace Dorlevel.HR.DTO.Organization
 {

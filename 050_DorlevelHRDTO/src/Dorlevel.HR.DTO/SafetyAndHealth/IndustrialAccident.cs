@@ -9,6 +9,7 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
+using EmploymentWorkingEnum = Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum;
 
 namespace Dorlevel.HR.DTO.SafetyAndHealth
 {

@@ -9,6 +9,7 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Common;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Resource;
+using DisplayType = Dorlevel.Framework.Entity.DisplayType;
 
 namespace Dorlevel.HR.Entity.Employee
 {

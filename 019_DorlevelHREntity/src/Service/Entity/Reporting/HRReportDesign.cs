@@ -6,7 +6,7 @@ using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Resource;
 using Dorlevel.Reporting.Engine.Entity.Common;
-using Dorlevel.Reporting.Engine.RDL.ReportBuilder.Common;
+using DisplayType = Dorlevel.Framework.Entity.DisplayType;
 
 namespace Dorlevel.HR.Entity.Reporting
 {

@@ -41,11 +41,11 @@ namespace Dorlevel.HR.Entity.OrganizationChart
         }
 
         [HRDisplayName(LangEmployee.EmployeeName)]
-        [HRCustomStringLength(50, LenType.MainDbEmployee)]
+        [HRCustomStringLength(50, 50)]
         public virtual string EmployeeName { get; set; }
 
         [HRDisplayName(LangEmployee.EmployeeSurname)]
-        [HRCustomStringLength(50, LenType.MainDbEmployee)]
+        [HRCustomStringLength(50, 50)]
         public virtual string EmployeeSurname { get; set; }
 
         [HRDisplayName(LangEmployee.GradeNumberValue)]

@@ -64,5 +64,10 @@ namespace Dorlevel.HR.DataAccess
 
             return false;
         }
+
+        public System.Threading.Tasks.Task<bool> OnPreInsertAsync(PreInsertEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreInsert(@event));
+        }
     }
 }

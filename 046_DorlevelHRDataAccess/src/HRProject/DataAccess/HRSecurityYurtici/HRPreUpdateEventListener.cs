@@ -41,5 +41,10 @@ namespace Dorlevel.HR.DataAccess
 
             return false;
         }
+
+        public System.Threading.Tasks.Task<bool> OnPreUpdateAsync(PreUpdateEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreUpdate(@event));
+        }
     }
 }

@@ -6,6 +6,7 @@ using System;
 using UIBoilerplate.Attributes;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
+using CompareAttribute = System.ComponentModel.DataAnnotations.CompareAttribute;
 
 namespace Dorlevel.HR.DTO.Recruit
 {

@@ -6,7 +6,6 @@ using Dorlevel.HR.Resource.Recruit;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Entity.Attributes;
 using System.Net.Mail;
-using UIBoilerplate.Controllers.API.ObjectModel.Entity.Common;
 using Dorlevel.Framework.Common.Helper;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Person;

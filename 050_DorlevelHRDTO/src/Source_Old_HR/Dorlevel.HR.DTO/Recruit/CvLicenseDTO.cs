@@ -4,7 +4,7 @@ using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Entity.Common;
-using IHRDTO = Dorlevel.Framework.AJM.Contracts.IHRDTO;
+using IHRDTO = Dorlevel.HR.DTO.IHRDTO;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Resource.Employee;
 using Dorlevel.HR.Resource.Recruit;

@@ -1,7 +1,6 @@
 using System;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.Framework.Entity;
-using Dorlevel.Framework.Dictionary;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.DTO.Payroll;
 using Dorlevel.Framework.Common;

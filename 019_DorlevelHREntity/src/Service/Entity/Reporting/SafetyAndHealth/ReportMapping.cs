@@ -1,4 +1,3 @@
-using Dorlevel.Reporting.Engine.RDL.ReportBuilder.Common;
 using Dorlevel.HR.Entity.Reporting.SafetyAndHealth;
 using Dorlevel.HR.Entity.Reporting.Performance;
 

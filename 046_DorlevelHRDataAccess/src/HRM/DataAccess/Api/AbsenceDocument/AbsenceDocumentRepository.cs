@@ -11,7 +11,7 @@ using Dorlevel.HR.Entity.TenantSystem;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using System.Data.SqlClient;
-using HRUserEntity = Dorlevel.HR.Lib.Authorization.Entity.HRUserEntity;
+using HRUserEntity = Dorlevel.HR.Entity.User.HRUserEntity;
 using Dorlevel.HR.Entity.B2E;
 
 namespace Dorlevel.HR.DataAccess.Api.AbsenceDocument

@@ -19,7 +19,7 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using NHibernate.Criterion;
-using HRUserEntity = Dorlevel.HR.Lib.Authorization.Entity.HRUserEntity;
+using HRUserEntity = Dorlevel.HR.Entity.User.HRUserEntity;
 
 namespace Dorlevel.HR.DataAccess.Api.B2E
 {

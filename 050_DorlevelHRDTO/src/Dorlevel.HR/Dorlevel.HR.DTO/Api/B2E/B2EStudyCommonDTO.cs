@@ -1,6 +1,5 @@
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.Framework.DTO.Core;
-using Dorlevel.Framework.Resource.Config;
 using Dorlevel.HR.Catalogs.Attributes;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity;

@@ -1,5 +1,4 @@
 using Dorlevel.Framework.Entity.Attributes;
-using Dorlevel.Framework.Resource.Config;
 using Dorlevel.HR.Catalogs.Attributes;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.Common.GeographicalDefinitions;

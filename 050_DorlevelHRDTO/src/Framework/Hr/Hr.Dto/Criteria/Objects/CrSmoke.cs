@@ -6,6 +6,7 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.Framework.Entity.Common;
 using Dorlevel.Framework.Resource;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 
 
