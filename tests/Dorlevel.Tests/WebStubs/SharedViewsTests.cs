@@ -1,0 +1,92 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Mvc.Html;
+using System.Web.Routing;
+using System.Web.WebPages;
+using RazorGenerator.Mvc;
+using Xunit;
+
+namespace Dorlevel.Tests.WebStubs
+{
+    /// <summary>The shared editor/display templates precompiled into the library (078) are found and rendered by MVC.</summary>
+    public class SharedViewsTests
+    {
+        public class SettingsModel
+        {
+            public bool IsActive { get; set; }
+        }
+
+        private class FakeRequest : HttpRequestBase
+        {
+            public override bool IsLocal { get { return false; } }
+        }
+
+        private class FakeHttpContext : HttpContextBase
+        {
+            private readonly IDictionary items = new Hashtable();
+            private readonly HttpRequestBase request = new FakeRequest();
+            public override IDictionary Items { get { return items; } }
+            public override HttpRequestBase Request { get { return request; } }
+        }
+
+        private static HtmlHelper<SettingsModel> Helper(SettingsModel model, TextWriter writer)
+        {
+            var engine = new PrecompiledMvcEngine(typeof(Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates.Boolean).Assembly)
+            {
+                ViewLocationCache = DefaultViewLocationCache.Null
+            };
+            ViewEngines.Engines.Clear();
+            ViewEngines.Engines.Add(engine);
+            foreach (var mode in DisplayModeProvider.Instance.Modes.Where(m => m.DisplayModeId != DisplayModeProvider.DefaultDisplayModeId).ToList())
+            {
+                DisplayModeProvider.Instance.Modes.Remove(mode);
+            }
+
+            var routeData = new RouteData();
+            routeData.Values["controller"] = "Settings";
+            routeData.Values["action"] = "Edit";
+            var controllerContext = new ControllerContext(new RequestContext(new FakeHttpContext(), routeData), new EmptyController());
+            var viewData = new ViewDataDictionary<SettingsModel>(model);
+            var viewContext = new ViewContext(controllerContext, new EmptyView(), viewData, new TempDataDictionary(), writer);
+            return new HtmlHelper<SettingsModel>(viewContext, new ViewPage { ViewData = viewData });
+        }
+
+        private class EmptyController : Controller { }
+
+        private class EmptyView : IView
+        {
+            public void Render(ViewContext viewContext, TextWriter writer) { }
+        }
+
+        [Fact]
+        public void A_boolean_field_of_a_form_is_edited_with_the_shared_checkbox_template()
+        {
+            var writer = new StringWriter();
+            var html = Helper(new SettingsModel { IsActive = true }, writer);
+
+            string rendered = html.EditorFor(m => m.IsActive).ToHtmlString();
+
+            Assert.Contains("type=\"checkbox\"", rendered);
+            Assert.Contains("name=\"IsActive\"", rendered);
+            Assert.Contains("id=\"IsActive\"", rendered);
+            Assert.Contains("checked", rendered);
+            Assert.Contains("width:30px;", rendered);
+        }
+
+        [Fact]
+        public void An_unset_boolean_field_renders_unchecked_with_the_width_the_view_asks_for()
+        {
+            var writer = new StringWriter();
+            var html = Helper(new SettingsModel { IsActive = false }, writer);
+
+            string rendered = html.EditorFor(m => m.IsActive, new { width = 55 }).ToHtmlString();
+
+            Assert.DoesNotContain("checked", rendered);
+            Assert.Contains("width:55px;", rendered);
+        }
+    }
+}
