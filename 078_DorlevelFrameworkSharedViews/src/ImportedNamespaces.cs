@@ -31,14 +31,6 @@ namespace Dorlevel.Framework.SharedViews.Objects
 {
 }
 
-namespace Dorlevel.Framework.SharedViews.Utils
-{
-}
-
 namespace Dorlevel.Framework.SharedViews.Views.Shared.Util
-{
-}
-
-namespace Dorlevel.Framework.SharedViews.Utils.Extensions
 {
 }
