@@ -242,22 +242,12 @@ namespace EFatura.EFaturaVakifBankService {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://efatura.vakifbank.com.tr/")]
-    public partial class base64Binary {
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string contentType { get; set; }
-        
-        [System.Xml.Serialization.XmlTextAttribute(DataType="base64Binary")]
-        public byte[] Value { get; set; }
-    }
-    
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://efatura.vakifbank.com.tr/")]
     public partial class DocumentType {
         
         public string fileName { get; set; }
         
-        public base64Binary binaryData { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] binaryData { get; set; }
         
         public string hash { get; set; }
     }
@@ -279,22 +269,12 @@ namespace EFatura.EFaturaVeribanService {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Veriban.Transfer")]
-    public partial class base64Binary {
-        
-        [System.Xml.Serialization.XmlAttributeAttribute()]
-        public string contentType { get; set; }
-        
-        [System.Xml.Serialization.XmlTextAttribute(DataType="base64Binary")]
-        public byte[] Value { get; set; }
-    }
-    
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Veriban.Transfer")]
     public partial class DocumentType {
         
         public string fileName { get; set; }
         
-        public base64Binary binaryData { get; set; }
+        [System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
+        public byte[] binaryData { get; set; }
         
         public string hash { get; set; }
     }
