@@ -19,7 +19,7 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.DTO.Updater
         /// <summary>
         /// Applikasyon Updater Tipi
         /// </summary>
-        public SsoUpdaterAppType UpdaterAppType { get { return this is SsoIISApplicationDTO ? SsoUpdaterAppType.IIS : SsoUpdaterAppType.WinService; } }
+        public SsoUpdaterAppType UpdaterAppType { get { return this is SsoIISApplicationDTO ? SsoUpdaterAppType.IISApp : SsoUpdaterAppType.WinServiceApp; } }
 
         /// <summary>
         /// Applikasyonu içeren DorlevelSSOUpdaterService Guid'i
