@@ -129,7 +129,7 @@ namespace Dorlevel.Framework.Service
 
         public static void InitializeForSingleInstance(string[] args, GetTraceSettingsHandler tsHnd, ExecModeHandler cmHnd, ExecModeHandler smHnd)
         {
-            Assembly asm = System.Reflection.Assembly.GetCallingAssembly();
+            System.Reflection.Assembly asm = System.Reflection.Assembly.GetCallingAssembly();
             object[] atts = asm.GetCustomAttributes(typeof(GuidAttribute), true);
             string Id = ((GuidAttribute)atts[0]).Value;
             atts = asm.GetCustomAttributes(typeof(AssemblyTitleAttribute), true);

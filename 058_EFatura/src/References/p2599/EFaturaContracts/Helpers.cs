@@ -14,7 +14,7 @@ namespace EFaturaContracts
         public static byte[] ObjectToByteArray(object obj)
         {
             if (obj == null)
-                return null;
+                return new byte[0];
 
             var formatter = new BinaryFormatter();
             using (var stream = new MemoryStream())
