@@ -52,18 +52,18 @@ namespace Dorlevel.Framework.Persister.Hibernate.QueryOver
             }
         }
 
-        public override SqlString ToGroupSqlString(NHibernate.ICriteria criteria, ICriteriaQuery criteriaQuery,System.Collections.Generic.IDictionary<string,NHibernate.IFilter> enabledFilters)
+        public override SqlString ToGroupSqlString(NHibernate.ICriteria criteria, ICriteriaQuery criteriaQuery)
         {
             SqlStringBuilder sqlStringBuilder = new SqlStringBuilder();
 
             if (_operand1.IsGrouped)
             {
-                sqlStringBuilder.Add(_operand1.ToGroupSqlString(criteria, criteriaQuery, enabledFilters)).Add(",");
+                sqlStringBuilder.Add(_operand1.ToGroupSqlString(criteria, criteriaQuery)).Add(",");
             }
 
             if (_operand2.IsGrouped)
             {
-                sqlStringBuilder.Add(_operand2.ToGroupSqlString(criteria, criteriaQuery, enabledFilters)).Add(",");
+                sqlStringBuilder.Add(_operand2.ToGroupSqlString(criteria, criteriaQuery)).Add(",");
             }
 
             if (sqlStringBuilder.Count >= 2)
@@ -75,10 +75,10 @@ namespace Dorlevel.Framework.Persister.Hibernate.QueryOver
         }
 
 
-        public override SqlString ToSqlString(NHibernate.ICriteria criteria, int position, ICriteriaQuery criteriaQuery,System.Collections.Generic.IDictionary<string,NHibernate.IFilter> enabledFilters)
+        public override SqlString ToSqlString(NHibernate.ICriteria criteria, int position, ICriteriaQuery criteriaQuery)
         {
-            SqlString op1 = _operand1.ToSqlString(criteria, position, criteriaQuery,enabledFilters);
-            SqlString op2 = _operand2.ToSqlString(criteria, position, criteriaQuery, enabledFilters);
+            SqlString op1 = _operand1.ToSqlString(criteria, position, criteriaQuery);
+            SqlString op2 = _operand2.ToSqlString(criteria, position, criteriaQuery);
 
             SqlStringBuilder sb = new SqlStringBuilder();
 

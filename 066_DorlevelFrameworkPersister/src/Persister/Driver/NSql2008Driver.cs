@@ -18,7 +18,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.Driver
             }
         }
 
-        public override void AdjustCommand(IDbCommand command)
+        public override void AdjustCommand(System.Data.Common.DbCommand command)
         {
             if (NEnvironment.UseInternalTurkishConverter)
             {

@@ -66,5 +66,11 @@ namespace Dorlevel.Framework.Persister.Hibernate.Listeners
                 }
             }
         }
-    }
+
+		public System.Threading.Tasks.Task OnPreLoadAsync(PreLoadEvent @event, System.Threading.CancellationToken cancellationToken)
+		{
+			OnPreLoad(@event);
+			return System.Threading.Tasks.Task.CompletedTask;
+		}
+	}
 }

@@ -1,3 +1,4 @@
+using System;
 using NHibernate.Event;
 using Dorlevel.Framework.Entity;
 
@@ -10,6 +11,12 @@ namespace Dorlevel.Framework.Persister.Hibernate.Listeners
 			if (@event.Entity is NEntity)
 			{
 			}
+		}
+
+		public System.Threading.Tasks.Task OnPostInsertAsync(PostInsertEvent @event, System.Threading.CancellationToken cancellationToken)
+		{
+			OnPostInsert(@event);
+			return System.Threading.Tasks.Task.CompletedTask;
 		}
 	}
 }

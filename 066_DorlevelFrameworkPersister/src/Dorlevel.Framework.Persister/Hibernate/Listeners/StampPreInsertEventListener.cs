@@ -53,5 +53,10 @@ namespace Dorlevel.Framework.Persister.Hibernate.Listeners
 
 			return false;
 		}
+
+		public System.Threading.Tasks.Task<Boolean> OnPreInsertAsync(PreInsertEvent @event, System.Threading.CancellationToken cancellationToken)
+		{
+			return System.Threading.Tasks.Task.FromResult(OnPreInsert(@event));
+		}
 	}
 }

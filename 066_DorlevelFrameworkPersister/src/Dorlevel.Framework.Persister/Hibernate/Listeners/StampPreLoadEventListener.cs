@@ -1,3 +1,4 @@
+using System;
 using NHibernate.Event;
 
 namespace Dorlevel.Framework.Persister.Hibernate.Listeners
@@ -6,6 +7,12 @@ namespace Dorlevel.Framework.Persister.Hibernate.Listeners
 	{
 		public void OnPreLoad(PreLoadEvent @event)
 		{
+		}
+
+		public System.Threading.Tasks.Task OnPreLoadAsync(PreLoadEvent @event, System.Threading.CancellationToken cancellationToken)
+		{
+			OnPreLoad(@event);
+			return System.Threading.Tasks.Task.CompletedTask;
 		}
 	}
 }

@@ -27,5 +27,10 @@ namespace Dorlevel.Framework.Persister.Hibernate.Listeners
 			}
 			return false;
 		}
+
+		public System.Threading.Tasks.Task<Boolean> OnPreUpdateAsync(PreUpdateEvent @event, System.Threading.CancellationToken cancellationToken)
+		{
+			return System.Threading.Tasks.Task.FromResult(OnPreUpdate(@event));
+		}
 	}
 }

@@ -15,16 +15,16 @@ namespace Dorlevel.Framework.Persister.Hibernate.Provider
     {
         private static readonly Regex SchemaPattern = new Regex("^(\"[^\"]+\"|[A-Za-z][A-Za-z0-9_$#]*)$");
 
-        public override IDbConnection GetConnection()
+        public override DbConnection GetConnection()
         {
-            IDbConnection connection = base.GetConnection();
+            DbConnection connection = base.GetConnection();
             NTrace.Instance().Verbose(string.Format("New Connection created. Connection String : '{0}'", MaskConnectionString(connection.ConnectionString)));
 
             this.SetContext(connection);
             return connection;
         }
 
-        public override void CloseConnection(IDbConnection conn)
+        public override void CloseConnection(DbConnection conn)
         {
             NTrace.Instance().Verbose(string.Format("Closing connection. Connection String : '{0}'", MaskConnectionString(conn.ConnectionString)));
             ClearContext(conn);

@@ -19,16 +19,16 @@ namespace Dorlevel.Framework.Persister.Hibernate.Provider
         private const string CONTEXT_SQL =
             "declare @Length tinyint declare @Ctx varbinary(128)select @Length = len(@username) select @Ctx = convert(binary(1), @Length) + convert(varbinary(127), @username)set context_info @Ctx";
 
-        public override IDbConnection GetConnection()
+        public override DbConnection GetConnection()
         {
-            IDbConnection connection = base.GetConnection();
+            DbConnection connection = base.GetConnection();
             NTrace.Instance().Verbose(string.Format("New Connection created. Connection String : '{0}'", MaskConnectionString(connection.ConnectionString)));
 
             this.SetContext(connection);
             return connection;
         }
 
-        public override void CloseConnection(IDbConnection conn)
+        public override void CloseConnection(DbConnection conn)
         {
             NTrace.Instance().Verbose(string.Format("Closing connection. Connection String : '{0}'", MaskConnectionString(conn.ConnectionString)));
             ClearContext(conn);
