@@ -276,7 +276,6 @@ namespace Dorlevel.Framework.Entity.BusinessPart { }
 namespace Dorlevel.Framework.Entity.CD.Comp { }
 namespace Dorlevel.Framework.Entity.CD.Public { }
 namespace Dorlevel.Framework.Entity.Caching { }
-namespace Dorlevel.Framework.Entity.CodeNameEntity { }
 namespace Dorlevel.Framework.Entity.CommonEntity { }
 namespace Dorlevel.Framework.Entity.CommonProvider { }
 namespace Dorlevel.Framework.Entity.CommonProvider.UserDefinedFields { }
