@@ -1,7 +1,5 @@
 using FluentValidation;
-using Dorlevel.HR.Common.Lib;
 using Dorlevel.HR.DTO.Employee;
-using Dorlevel.HR.Common.Lib.Common;
 
 namespace HR.Validator.Employee
 {

@@ -4,7 +4,6 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.General;
-using Dorlevel.HR.Lib.Settings;
 
 namespace HR.Validator.Employee
 {
