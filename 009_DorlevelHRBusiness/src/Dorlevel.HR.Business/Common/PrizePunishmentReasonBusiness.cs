@@ -1,4 +1,4 @@
-using Dorlevel.Framework.Entity.CodeNameEntity;
+using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DataAccess.Repository;
