@@ -9,7 +9,6 @@ using System.ComponentModel.DataAnnotations;
 using Dorlevel.Framework.Entity.Dynamic;
 using Dorlevel.Framework.Entity.Translator;
 using System.Xml.Serialization;
-using Dorlevel.Framework.DTO.Entity;
 using Dorlevel.Framework.Entity.Helper;
 using Dorlevel.Framework.DTO.DRM;
 using Dorlevel.Framework.DTO.Interface;

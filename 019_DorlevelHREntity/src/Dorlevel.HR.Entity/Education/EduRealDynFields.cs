@@ -4,7 +4,6 @@ using Dorlevel.Framework.Entity.Dynamic;
 using Dorlevel.Framework.Entity.Interface;
 using Dorlevel.Framework.MasterEntity;
 using Dorlevel.Framework.DTO.DRM;
-using Dorlevel.Framework.DTO.Entity;
 using System.ComponentModel.DataAnnotations;
 
 

@@ -1,8 +1,8 @@
 namespace Dorlevel.HR.DTO.HRExporting
 {
     /// <summary>
-    /// The parameters of an HR export (head count analysis, id-code-name list, scenario difference, HTML to PDF);
-    /// each exporting business casts it to its own parameters DTO.
+    /// The parameters of an export (HeadCountAnalyzeParametersDTO, ScenarioDifferenceScenarioParametersDTO, ...),
+    /// handed by HRExportingBusiness to the exporting business of the export type, which casts them to its own DTO.
     /// </summary>
     public interface IHRExportingParametersObject
     {
