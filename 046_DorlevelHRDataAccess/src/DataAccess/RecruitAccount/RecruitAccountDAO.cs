@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dorlevel.HR.Lib;
-using Dorlevel.Framework.Core.Util;
 using Dorlevel.Framework.Core.ErrorManagement;
 
 using Dorlevel.Framework.Core.DataAccess;
@@ -21,7 +20,6 @@ using Dorlevel.Framework.Utils.NToolkit.Json;
 using Dorlevel.HR.Entity.Personel;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.Resource.Messages;
-using Dorlevel.Framework.Core.Util.ErrorManagement;
 using Dorlevel.HR.DTO.Authorization;
 using Dorlevel.HR.Entity.Personel.Education;
 

@@ -23,7 +23,6 @@ namespace Dorlevel.HR.DataAccess.User
     using Dorlevel.Framework.Persister.Cfg;
     using Dorlevel.Framework.Persister.Transaction;
     using Dorlevel.Framework.Utils.Extensions;
-    using Dorlevel.Framework.Utils.Extensions.Entity;
     using Dorlevel.Framework.Entity.ShareInfo;
     using Dorlevel.HR.Entity.Common.LifeEvent;
     using Dorlevel.HR.Lib.Authorization.Entity;

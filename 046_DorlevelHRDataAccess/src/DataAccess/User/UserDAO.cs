@@ -17,7 +17,6 @@ namespace Dorlevel.HR.DataAccess.User
     using Dorlevel.HR.Lib;
     using Dorlevel.Framework.Utils;
     using Dorlevel.Framework.Utils.Extensions;
-    using Dorlevel.Framework.Utils.Extensions.Entity;
     using Dorlevel.Framework.Entity.ShareInfo;
     using Dorlevel.Framework.Utils.Helpers;
     using Dorlevel.HR.Entity.Employee;

@@ -13,7 +13,6 @@ namespace Dorlevel.HR.DataAccess.Utils
     using System.Linq.Expressions;
     using Dorlevel.HR.Entity.Enums.Mail;
     using Dorlevel.HR.Entity.Mail;
-    using Dorlevel.Framework.Utils.Extensions.Entity;
     using Dorlevel.HR.Entity.Employee;
     using Dorlevel.HR.Lib;
     using System.Net.Mail;

@@ -1,6 +1,5 @@
 using System;
 using Dorlevel.HR.Lib;
-using Dorlevel.Framework.Core.Util;
 using Dorlevel.Framework.Core.ErrorManagement;
 using Dorlevel.HR.DTO.Authorization;
 using Dorlevel.Framework.Core.DataAccess;

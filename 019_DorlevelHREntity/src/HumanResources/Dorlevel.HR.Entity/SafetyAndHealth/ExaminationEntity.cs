@@ -3,7 +3,6 @@ using System.ComponentModel.DataAnnotations;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Entity;
-using Dorlevel.Framework.DTO.Application;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Employee;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.DTO.Common;
-using Dorlevel.Framework.Core.Util;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.Framework.Core;
 using NHibernate.Criterion;

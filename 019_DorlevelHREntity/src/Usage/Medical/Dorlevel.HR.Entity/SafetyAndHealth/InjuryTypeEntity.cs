@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.DTO;
-using Dorlevel.Framework.DTO.Application;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Entity.Attributes;

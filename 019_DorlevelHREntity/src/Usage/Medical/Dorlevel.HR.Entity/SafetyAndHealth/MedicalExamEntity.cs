@@ -1,6 +1,5 @@
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.DTO;
-using Dorlevel.Framework.DTO.Application;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Entity.Attributes;
 
