@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ServiceProcess;
 using Dorlevel.Framework.AJM;
 using Dorlevel.Framework.AJM.Settings;
@@ -44,9 +45,12 @@ namespace Dorlevel.HR.AjmService
             NAppConfiguration.Configure();
         }
 
-        static void Main()
+        static void Main(string[] args)
         {
-            ServiceBase.Run(new HRAjmService());
+            if (args.Any(a => a.Equals("/console", System.StringComparison.InvariantCultureIgnoreCase)))
+                HrAjmConsoleMode.Execute();
+            else
+                ServiceBase.Run(new HRAjmService());
         }
     }
 }
