@@ -27,7 +27,11 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
     public enum LoginType
     {
         Domain,
-        Normal
+        Normal,
+        AdAuthentication,
+        SsoUser,
+        QuickLogin,
+        ApplicationLogin
     }
 
     public enum LogoExpireFlags
@@ -88,7 +92,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
         UserNotFoundInDomain,
         ChangePassword,
         ActivationExpired,
-        AppNotFound
+        AppNotFound,
+        Fail
     }
 
     public enum SsoLanguageEnum : byte
