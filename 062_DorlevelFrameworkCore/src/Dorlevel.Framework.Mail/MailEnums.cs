@@ -26,3 +26,17 @@ namespace Dorlevel.Framework.Mail.Clients
         [EnumMember] Exchange = 1
     }
 }
+
+namespace Dorlevel.Framework.Mail.Common
+{
+    /// <summary>
+    /// Görev (Exchange/Outlook task) önceliği
+    /// </summary>
+    [System.Runtime.Serialization.DataContract]
+    public enum TaskPriority
+    {
+        [System.Runtime.Serialization.EnumMember] Low = 0,
+        [System.Runtime.Serialization.EnumMember] Normal = 1,
+        [System.Runtime.Serialization.EnumMember] High = 2
+    }
+}

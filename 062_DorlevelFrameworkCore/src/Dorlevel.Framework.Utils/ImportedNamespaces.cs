@@ -245,7 +245,6 @@ namespace Dorlevel.Framework.Entity.BusinessPart { }
 namespace Dorlevel.Framework.Entity.CD.Comp { }
 namespace Dorlevel.Framework.Entity.CD.Public { }
 namespace Dorlevel.Framework.Entity.Caching { }
-namespace Dorlevel.Framework.Entity.CodeNameEntity { }
 namespace Dorlevel.Framework.Entity.CommonEntity { }
 namespace Dorlevel.Framework.Entity.CommonProvider { }
 namespace Dorlevel.Framework.Entity.CommonProvider.UserDefinedFields { }
@@ -415,7 +414,6 @@ namespace Dorlevel.Framework.Utils.NToolkit { }
 namespace Dorlevel.Framework.Utils.NToolkit.CodeGeneration { }
 namespace Dorlevel.Framework.Utils.NToolkit.Json { }
 namespace Dorlevel.Framework.Utils.NToolkit.Parsers.Helpers { }
-namespace Dorlevel.Framework.Utils.NToolkit.Serializer { }
 namespace Dorlevel.Framework.Utils.NToolkit.Validators { }
 namespace Dorlevel.Framework.Utils.Navigation { }
 namespace Dorlevel.Framework.Utils.Navigation.Extensions { }
@@ -440,3 +438,4 @@ namespace Dorlevel.Utils { }
 namespace Dorlevel.Framework.Core.Utils { }
 namespace Dorlevel.Framework.Core.Utils.Constants { }
 namespace Dorlevel.Framework.Core.Utils.Security { }
+namespace NToolkit { }

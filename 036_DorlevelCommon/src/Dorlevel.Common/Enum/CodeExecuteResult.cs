@@ -4,5 +4,8 @@ namespace Dorlevel.Common.Enum
     {
         Success = 0,
         Error = 1,
+
+        // Sonraki sürümlerin adları
+        Failed = 1000,
     }
 }

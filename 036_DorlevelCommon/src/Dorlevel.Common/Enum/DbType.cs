@@ -4,5 +4,8 @@ namespace Dorlevel.Common.Enum
     {
         MsSql = 0,
         Oracle = 2,
+
+        // Sonraki sürümlerin adları
+        MSSQLServer = 1000,
     }
 }

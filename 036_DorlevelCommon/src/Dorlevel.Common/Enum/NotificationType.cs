@@ -17,5 +17,20 @@ namespace Dorlevel.Common.Enum
         ScheduleTaskMessage = 203,
         UserMessage = 204,
         EmailInfoMessage = 205,
+
+        // Sonraki sürümlerin adları
+        DataClear = 1000,
+        ScheduleTime = 1001,
+        FromLogo = 1002,
+        Opendoor = 1003,
+        Message = 1004,
+        Approval = 1005,
+        Reminder = 1006,
+        Alert = 1007,
+        UpdateCashFlow = 1008,
+        DeleteCashFlow = 1009,
+        RejectCashFlow = 1010,
+        KillByHost = 1011,
+        WEBSOCKET = 1016,
     }
 }

@@ -43,6 +43,39 @@ namespace Dorlevel.Common.Enum
         UrunMalzMal  = 38, // Ürün Malzeme Maliyeti
         AmbFisMuh = 39, // Amortisman Fişi Muhasebeleştirme
 		DepTransMuh = 40, // Depo Transferi Muhasebeleştirme
-        BnkHareketKontrol = 41 // Banka Hareket Kontrol
+        BnkHareketKontrol = 41, // Banka Hareket Kontrol
+
+        // Sonraki sürümlerin adları
+        Mrp = 1000,
+        EMailSender = 1001,
+        StokDovCevrim = 1002,
+        SiparisDengele = 1003,
+        IsEmriDengele = 1004,
+        DovKurDengele = 1005,
+        CostAccounting2 = 1006,
+        AmbarFisiMuh = 1007,
+        DepTransFisMuh = 1008,
+        BankaHareketKontrol = 1009,
+        DbIndexMantance = 1010,
+        YouTubeSearch = 1011,
+        IntertechVersiyonKontrol = 1012,
+        UpdateLock = 1013,
+        WakeUpDorlevel = 1014,
+        MessageToUser = 1015,
+        KillProgram = 1016,
+        KillProcess = 1017,
+        ToolsCacheReset = 1018,
+        MessageToUserEmailSms = 1019,
+        DemoControl = 1020,
+        DbIndexMaintance = 1021,
+        StockClear = 1022,
+        SendLicenceReminder = 1023,
+        ScriptRunner = 1024,
+        WakeUpNetOpenX50 = 1025,
+        WakeUpNetOpenX = 1026,
+        FTPServerSettingChange = 1027,
+        ClearOldExtrenalObjectData = 1028,
+        SMSSendingTask = 1029,
+        EmailSendingTask = 1030,
     }
 }

@@ -8,6 +8,15 @@ namespace Dorlevel.Common.Enum
         ExecutedWithSuccess = 2,
         ExecutedWithFailure = 3,
         Complated = 4,
-        ReScheduled = 5
+        ReScheduled = 5,
+
+        // Sonraki sürümlerin adları
+        ERROR = 1000,
+        WAITINGEXECUTION = 1001,
+        COMPLETED = 1002,
+        WAKEUPING = 1003,
+        EXECUTING = 1004,
+        WAITING = 1005,
+        RUNNING = 1006,
     }
 }

@@ -222,6 +222,19 @@ namespace Dorlevel.Framework.Utils.Extensions
             return Encoding.UTF8.GetBytes(value);
         }
 
+        public static byte[] ToByteArray(this string value)
+        {
+            return FromStringToByteArray(value);
+        }
+
+        /// <summary>
+        /// Assembly'nin kök ad alanı (gömülü kaynak adlarının öneki)
+        /// </summary>
+        public static string RootNamespace(this System.Reflection.Assembly assembly)
+        {
+            return assembly.GetName().Name;
+        }
+
         public static string StreamToStr(this Stream stream)
         {
             if (stream == null)

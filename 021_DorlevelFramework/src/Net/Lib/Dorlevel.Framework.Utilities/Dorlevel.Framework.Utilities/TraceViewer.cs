@@ -9,12 +9,20 @@ namespace Dorlevel.Framework.Utils
 		Personel,			
 		Isletme,
 		MuhasebeciPaketi,
-		NetFile		
+		NetFile,
+		HR,
+		INT,
+		Dorlevel,
+		Manager
 	}
     public enum DorlevelPackageVersion
     {
         Dorlevel50, 
         Dorlevel70,
-        Dorlevel80
+        Dorlevel80,
+        Ent,
+        V2,
+        v2,
+        Custom
     }
 }
