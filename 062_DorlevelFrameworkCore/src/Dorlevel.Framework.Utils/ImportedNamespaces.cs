@@ -414,7 +414,6 @@ namespace Dorlevel.Framework.Utils.NToolkit { }
 namespace Dorlevel.Framework.Utils.NToolkit.CodeGeneration { }
 namespace Dorlevel.Framework.Utils.NToolkit.Json { }
 namespace Dorlevel.Framework.Utils.NToolkit.Parsers.Helpers { }
-namespace Dorlevel.Framework.Utils.NToolkit.Serializer { }
 namespace Dorlevel.Framework.Utils.NToolkit.Validators { }
 namespace Dorlevel.Framework.Utils.Navigation { }
 namespace Dorlevel.Framework.Utils.Navigation.Extensions { }
@@ -439,3 +438,4 @@ namespace Dorlevel.Utils { }
 namespace Dorlevel.Framework.Core.Utils { }
 namespace Dorlevel.Framework.Core.Utils.Constants { }
 namespace Dorlevel.Framework.Core.Utils.Security { }
+namespace NToolkit { }
