@@ -18,6 +18,8 @@ namespace Dorlevel.Tests.WebStubs
         public class SettingsModel
         {
             public bool IsActive { get; set; }
+
+            public string Notes { get; set; }
         }
 
         private class FakeRequest : HttpRequestBase
@@ -87,6 +89,22 @@ namespace Dorlevel.Tests.WebStubs
 
             Assert.DoesNotContain("checked", rendered);
             Assert.Contains("width:55px;", rendered);
+        }
+
+        [Fact]
+        public void An_html_field_is_edited_with_the_shared_rich_text_editor_template()
+        {
+            var writer = new StringWriter();
+            var html = Helper(new SettingsModel { Notes = "<b>Hi</b>" }, writer);
+
+            string rendered = html.EditorFor(m => m.Notes, "Html").ToHtmlString();
+
+            Assert.StartsWith("<textarea", rendered.Trim());
+            Assert.Contains("name=\"Notes\"", rendered);
+            Assert.Contains("height:400px", rendered);
+            Assert.Contains("t-editor", rendered);
+            // the editor's html is the textarea's text: escaped once, read back as "<b>Hi</b>" by the browser
+            Assert.Contains(">&lt;b&gt;Hi&lt;/b&gt;</textarea>", rendered);
         }
     }
 }
