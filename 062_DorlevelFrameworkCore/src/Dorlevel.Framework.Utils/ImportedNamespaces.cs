@@ -439,3 +439,4 @@ namespace Dorlevel.Framework.Core.Utils { }
 namespace Dorlevel.Framework.Core.Utils.Constants { }
 namespace Dorlevel.Framework.Core.Utils.Security { }
 namespace NToolkit { }
+namespace Dorlevel.Framework.Data.DTO.Utils { }
