@@ -1,4 +1,4 @@
-namespace ValvaTia.DbConfig
+namespace ValvaTia.Shared.Models
 {
     /// <summary>
     /// 存放数据库信息
@@ -39,6 +39,17 @@ namespace ValvaTia.DbConfig
         /// Pivot数据库登录SQL密码
         /// </summary>
         public string PivotSqlPwd { get; set; }
+
+        /// <summary>
+        /// Navigator Web API: host, port, https and the client certificate's thumbprint
+        /// </summary>
+        public string Address { get; set; }
+
+        public int Port { get; set; }
+
+        public bool IsHttps { get; set; }
+
+        public string Thumbprint { get; set; }
 
         /// <summary>
         /// Constructor
