@@ -6,6 +6,7 @@ cd "$(dirname "$0")/.."
 need=""
 command -v mono >/dev/null || need="$need mono-complete"
 command -v xsp4 >/dev/null || need="$need mono-xsp4"
+command -v Xvfb >/dev/null || need="$need xvfb"
 if [ -n "$need" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi

@@ -13,9 +13,17 @@ namespace ActiveQueryBuilder.Core
     public enum MetadataType { Server, Database, Schema, Package, Namespaces, Table, View, Procedure, Synonym, Objects, Field, ForeignKey, Root }
     public enum SQLBuilderConditionFormatNewLine { None, BeforeAnd, BeforeOr, AfterAnd, AfterOr, All }
 
+    public struct SQLPosition
+    {
+        public SQLPosition(int pos) { this.pos = pos; }
+        public int pos;
+    }
+
     public class SQLParsingException : Exception
     {
         public SQLParsingException(string message) : base(message) { }
+        public SQLParsingException(string message, int position) : base(message) { ErrorPos = new SQLPosition(position); }
+        public SQLPosition ErrorPos { get; }
     }
 
     public class SQLContext { }
@@ -45,6 +53,8 @@ namespace ActiveQueryBuilder.Core
     {
         public string Name { get; set; }
         public MetadataType Type { get; set; }
+        /// <summary>The database the connection opens in (the one unqualified names refer to).</summary>
+        public bool Default { get; set; }
         public MetadataItem Parent { get; set; }
         public MetadataNamespace Server => FindParent(MetadataType.Server);
         public MetadataNamespace Database => Type == MetadataType.Database ? this as MetadataNamespace : FindParent(MetadataType.Database);
@@ -284,5 +294,41 @@ namespace ActiveQueryBuilder.Core
 
 namespace ActiveQueryBuilder.Core.Helpers
 {
-    internal static class NamespaceMarker { }
+    /// <summary>The query builder's user interface strings per language; a language file adds or overrides strings.</summary>
+    public class Language
+    {
+        public class LanguageStringWrapper
+        {
+            public string Id { get; set; }
+            public string Value { get; set; }
+        }
+
+        public Language(string code) { Code = code; }
+        public string Code { get; }
+        public Dictionary<string, LanguageStringWrapper> Strings { get; } = new Dictionary<string, LanguageStringWrapper>();
+    }
+
+    public static class Localizer
+    {
+        static readonly Dictionary<string, Language> languages = new Dictionary<string, Language>(StringComparer.OrdinalIgnoreCase)
+        {
+            { "en", new Language("en") }, { "tr", new Language("tr") }
+        };
+
+        public static Language GetLanguageData(string code) => languages.TryGetValue(code, out var l) ? l : null;
+
+        /// <summary>Reads a language file: &lt;language code="xx"&gt;&lt;string id="..."&gt;value&lt;/string&gt;...</summary>
+        public static void LoadLanguageFromFile(string path)
+        {
+            if (!System.IO.File.Exists(path)) return;
+            var doc = System.Xml.Linq.XDocument.Load(path);
+            var code = (string)doc.Root.Attribute("code") ?? System.IO.Path.GetFileNameWithoutExtension(path).Split('-')[0];
+            if (!languages.TryGetValue(code, out var language)) languages[code] = language = new Language(code);
+            foreach (var e in doc.Root.Elements())
+            {
+                var id = (string)e.Attribute("id") ?? e.Name.LocalName;
+                language.Strings[id] = new Language.LanguageStringWrapper { Id = id, Value = e.Value };
+            }
+        }
+    }
 }

@@ -86,8 +86,10 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images that controls take their state images and glyphs from.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
@@ -136,8 +138,10 @@ namespace DevExpress.Utils
     public delegate void ToolTipControllerGetActiveObjectInfoEventHandler(object sender, ToolTipControllerGetActiveObjectInfoEventArgs e);
 
     /// <summary>Shows tool tips for controls; the controls ask it for the text under the mouse.</summary>
-    public class ToolTipController : Component
+    public class ToolTipController : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         readonly ToolTip toolTip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }

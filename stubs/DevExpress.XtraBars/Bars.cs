@@ -20,8 +20,10 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarItem : Component
+    public class BarItem : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Caption { get; set; } = string.Empty;
         public int Id { get; set; }
         public object Tag { get; set; }
@@ -188,8 +190,10 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.XtraBars.Navigation
 {
-    public class NavigationPageBase : Panel
+    public class NavigationPageBase : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Caption { get; set; } = string.Empty;
         public string PageText { get => Caption; set => Caption = value; }
     }
@@ -211,8 +215,10 @@ namespace DevExpress.XtraBars.Navigation
     public delegate void QueryControlEventHandler(object sender, QueryControlEventArgs e);
 
     /// <summary>Shows one page at a time; pages are the child NavigationPages (or those added to Pages).</summary>
-    public class NavigationFrame : Panel
+    public class NavigationFrame : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         NavigationPageBase selected;
         public NavigationPageCollection Pages { get; } = new NavigationPageCollection();
         public event EventHandler SelectedPageIndexChanged;

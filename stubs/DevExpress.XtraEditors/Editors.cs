@@ -22,8 +22,10 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
     }
 
-    public class XtraForm : Form
+    public class XtraForm : Form, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public XtraForm() { IconOptions = new FormIconOptions { Owner = this }; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public FormIconOptions IconOptions { get; }
@@ -36,8 +38,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class XtraUserControl : UserControl
+    public class XtraUserControl : UserControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         protected override void OnLoad(EventArgs e)
@@ -68,16 +72,20 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LabelControl : Label
+    public class LabelControl : Label, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; } = LabelAutoSizeMode.Default;
         public bool AllowHtmlString { get; set; }
         protected override void OnHandleCreated(EventArgs e) { Look.Apply(this, Appearance); base.OnHandleCreated(e); }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -98,8 +106,10 @@ namespace DevExpress.XtraEditors
         public SvgImage SvgImage { get; set; }
     }
 
-    public class SimpleButton : Button
+    public class SimpleButton : Button, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         readonly ToolTip toolTip = new ToolTip();
         string toolTipText;
         public SimpleButton() { ImageOptions = new SimpleButtonImageOptions { Owner = this }; }
@@ -150,8 +160,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Text editor over a TextBox: EditValue is the text, Properties carry its settings.</summary>
-    public class TextEdit : TextBox
+    public class TextEdit : TextBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         object editValue;
         bool settingText;
         public TextEdit() { PropertiesCore = CreateProperties(); }
@@ -392,8 +404,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CheckEdit : CheckBox
+    public class CheckEdit : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
         public object MenuManager { get; set; }
         public event EventHandler EditValueChanged;
@@ -418,8 +432,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A group of radio buttons built from Properties.Items when the control is shown.</summary>
-    public class RadioGroup : Panel
+    public class RadioGroup : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         int selectedIndex = -1;
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
         public object MenuManager { get; set; }
@@ -478,8 +494,10 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class ProgressPanel : Panel
+    public class ProgressPanel : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Caption { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
         public bool ShowCaption { get; set; } = true;
@@ -540,8 +558,10 @@ namespace DevExpress.XtraEditors
     public delegate void StepProgressBarSelectedItemChangedEventHandler(object sender, StepProgressBarSelectedItemChangedEventArgs e);
 
     /// <summary>The steps of a wizard shown as labels; the selected step is bold.</summary>
-    public class StepProgressBar : Panel
+    public class StepProgressBar : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         int selectedItemIndex = -1;
         public StepProgressBarItemCollection Items { get; } = new StepProgressBarItemCollection();
         public StepProgressBarItemOptions ItemOptions { get; } = new StepProgressBarItemOptions();
@@ -599,8 +619,10 @@ namespace DevExpress.XtraTab
         public AppearanceObject Header { get; } = new AppearanceObject();
     }
 
-    public class XtraTabPage : TabPage
+    public class XtraTabPage : TabPage, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         bool pageVisible = true;
         public PageAppearance Appearance { get; } = new PageAppearance();
         internal XtraTabControl Owner => Parent as XtraTabControl;
@@ -635,8 +657,10 @@ namespace DevExpress.XtraTab
 
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
 
-    public class XtraTabControl : TabControl
+    public class XtraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         XtraTabPage previous;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public BorderStyles BorderStyle { get; set; }

@@ -8,13 +8,15 @@ using DevExpress.XtraEditors.Mask;
 
 namespace DevExpress.XtraEditors.Repository
 {
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; } = string.Empty;
         public bool AutoHeight { get; set; } = true;
         public object Tag { get; set; }
         public bool ReadOnly { get; set; }
-        public bool AllowNullInput { get; set; }
+        public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
         public string NullText { get; set; } = string.Empty;
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -39,11 +41,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCollection : Collection<RepositoryItem>
     {
+        public RepositoryItem this[string name] { get { foreach (var i in this) if (i.Name == name) return i; return null; } }
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) Add(i); }
     }
 
-    public class PersistentRepository : Component
+    public class PersistentRepository : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public PersistentRepository() { }
         public PersistentRepository(IContainer container) { container?.Add(this); }
         public RepositoryItemCollection Items { get; } = new RepositoryItemCollection();
@@ -55,6 +60,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool UseSystemPasswordChar { get; set; }
         public int MaxLength { get; set; }
         public MaskProperties Mask { get; } = new MaskProperties();
+        public string EditMask { get => Mask.EditMask; set => Mask.EditMask = value; }
         public System.Windows.Forms.CharacterCasing CharacterCasing { get; set; }
     }
 

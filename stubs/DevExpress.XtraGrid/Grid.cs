@@ -67,6 +67,8 @@ namespace DevExpress.XtraGrid
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
         public bool UseEmbeddedNavigator { get; set; }
+        /// <summary>The record navigator under the grid (shown only when UseEmbeddedNavigator is set).</summary>
+        public Control EmbeddedNavigator { get; } = new Panel { Height = 20, Visible = false };
 
         public new object DataSource
         {
@@ -143,8 +145,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool FixedWidth { get; set; }
     }
 
-    public class GridColumn : Component
+    public class GridColumn : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; } = string.Empty;
         public string FieldName { get; set; } = string.Empty;
         public string Caption { get; set; } = string.Empty;
@@ -166,6 +170,19 @@ namespace DevExpress.XtraGrid.Columns
         public int GroupIndex { get; set; } = -1;
         public GridView View { get; internal set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
+        /// <summary>The type of the column's field in the data source (object when it is not known).</summary>
+        public Type ColumnType
+        {
+            get
+            {
+                var ds = View?.GridControl?.DataSource;
+                if (ds is BindingSource bs) ds = bs.List;
+                if (ds is DataTable t) return t.Columns.Contains(FieldName) ? t.Columns[FieldName].DataType : typeof(object);
+                if (ds is DataView dv) return dv.Table.Columns.Contains(FieldName) ? dv.Table.Columns[FieldName].DataType : typeof(object);
+                if (ds is ITypedList tl) return tl.GetItemProperties(null).Find(FieldName, true)?.PropertyType ?? typeof(object);
+                return typeof(object);
+            }
+        }
         public override string ToString() => Caption;
     }
 
@@ -203,8 +220,10 @@ namespace DevExpress.XtraGrid.Views.Base
 {
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
 
-    public class BaseView : Component
+    public class BaseView : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; } = string.Empty;
         public GridControl GridControl { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -274,7 +293,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum NewItemRowPosition { None, Top, Bottom }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
 
-    public class GridOptionsBehavior { public bool Editable { get; set; } = true; public bool AllowAddRows { get; set; } = true; public bool AllowDeleteRows { get; set; } = true; public bool ReadOnly { get; set; } }
+    public class GridOptionsBehavior { public bool Editable { get; set; } = true; public DefaultBoolean AllowAddRows { get; set; } = DefaultBoolean.Default; public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default; public bool ReadOnly { get; set; } }
     public class GridOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowGroup { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
     public class GridOptionsDetail { public bool EnableMasterViewMode { get; set; } = true; }
     public class GridOptionsMenu { public bool EnableColumnMenu { get; set; } = true; public bool EnableFooterMenu { get; set; } = true; public bool EnableGroupPanelMenu { get; set; } = true; }
@@ -355,7 +374,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         public int IndicatorWidth { get; set; } = -1;
-        public int GroupCount => Columns.Count(c => c.GroupIndex >= 0);
+        int groupCount;
+        /// <summary>How many columns the rows are grouped by (the columns with a group index).</summary>
+        public int GroupCount { get => Math.Max(groupCount, Columns.Count(c => c.GroupIndex >= 0)); set => groupCount = value; }
         public RepositoryItem ActiveEditor => focusedColumn?.RealColumnEdit;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
@@ -383,6 +404,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 {
                     case null: return new object[0];
                     case DataTable t: return t.DefaultView;
+                    case BindingSource b: return b;
                     case DataSet s: return s.Tables.Count > 0 ? (IList)s.Tables[0].DefaultView : new object[0];
                     case IListSource ls: return ls.GetList();
                     case IList l: return l;
@@ -498,7 +520,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             CustomRowCellEditForEditing?.Invoke(this, args);
             GridControl.BeginEdit(true);
         }
-        public void PostEditor() => GridControl?.EndEdit();
+        public bool PostEditor() => GridControl == null || GridControl.EndEdit();
+        /// <summary>Ends the edit of the focused row and writes it to the data source.</summary>
+        public bool UpdateCurrentRow()
+        {
+            if (GridControl == null) return false;
+            if (!GridControl.EndEdit()) return false;
+            (GetFocusedRow() as DataRowView)?.EndEdit();
+            return true;
+        }
         public void CloseEditor() => GridControl?.EndEdit();
         public void HideEditor() => GridControl?.CancelEdit();
         public void RefreshEditor(bool updateEditorValue) => GridControl?.Refresh();

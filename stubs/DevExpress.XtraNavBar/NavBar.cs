@@ -17,8 +17,10 @@ namespace DevExpress.XtraNavBar
         public void AddRange(NavBarGroup[] groups) { foreach (var g in groups) Add(g); }
     }
 
-    public class NavBarControl : Panel
+    public class NavBarControl : Panel, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public NavBarGroupCollection Groups { get; } = new NavBarGroupCollection();
         public NavBarGroup ActiveGroup { get; set; }
     }

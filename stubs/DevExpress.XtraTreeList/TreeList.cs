@@ -137,8 +137,10 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>A tree over a TreeView: DataSource rows become nodes (KeyFieldName/ParentFieldName), the first visible column is the node text.</summary>
-    public class TreeList : TreeView
+    public class TreeList : TreeView, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         object dataSource;
         TreeListNode focused;
         object stateImageList;
@@ -412,8 +414,10 @@ namespace DevExpress.XtraTreeList.Columns
         public bool AllowFocus { get; set; } = true;
     }
 
-    public class TreeListColumn : Component
+    public class TreeListColumn : Component, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Name { get; set; } = string.Empty;
         public string FieldName { get; set; } = string.Empty;
         public string Caption { get; set; } = string.Empty;

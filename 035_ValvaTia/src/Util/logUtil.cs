@@ -58,8 +58,3 @@ namespace ValvaTia
         public static void Debug(Type type, object message, Exception ex) => Log(type).Debug(message, ex);
     }
 }
-
-// The vendor libraries these files import (Log4NetLib, the agent's utilities) are not in the repository;
-// what the files take from them is logUtil above, so their namespaces stand here empty.
-namespace Log4NetLib.Helper { }
-namespace NavSmartAgent.Utils { }

@@ -11,6 +11,11 @@ public enum ParentErpTypeEnum
 {
     parentErpTypeLogo,
     parentErpTypeDorlevel,
+    parentErpTypeGrup,
+    parentErpTypeOkt,
+    parentErpTypeWinLogoIO,
+    parentErpTypeDorlevelStok,
+    parentErpTypeIntlogoCari,
 }
 
 public enum LngEnum

@@ -52,6 +52,21 @@ namespace ValvaTia.Shared.Models
         public string Thumbprint { get; set; }
 
         /// <summary>
+        /// ERP database the Navigator tables are read from (Navigator's own settings database may differ)
+        /// </summary>
+        public string ErpDatabaseName { get; set; }
+
+        /// <summary>
+        /// Workbook backup: keep the workbooks in the database, back them up on save, and whether the tool itself just saved the workbook id into it
+        /// </summary>
+        public bool SaveReportsOnDatabase { get; set; }
+
+        public bool AutoSyncBackupProcess { get; set; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public bool WorkbookIdAutoSaved { get; set; }
+
+        /// <summary>
         /// Constructor
         /// </summary>
         public DbConfigCls()

@@ -65,7 +65,7 @@ namespace ValvaTia.Helper
     public class DynamicModelHelper
     {
         #region Save Model
-        public int saveDynamicModel(DynamicModelRec model, ref string err, string password)
+        public int saveDynamicModel(DynamicModelRec model, ref string err, string password = null)
         {
             int MODEL_REF = 0;
             string query = string.Empty;

@@ -27,7 +27,7 @@ namespace ValvaTia.Helper
 
             string error = string.Empty;
 
-            using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, out error))
+            using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, ref error))
             {
                 if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                 {
@@ -65,7 +65,7 @@ namespace ValvaTia.Helper
                     string query = "DELETE FROM DORRANOR_MODELMAINGROUPS WHERE PRODTYPE = " + prodType;
                     string error = String.Empty;
 
-                    AppGlobal.ExecuteNonQueryFromBaseConnection(query, null, out error);
+                    AppGlobal.ExecuteNonQueryFromBaseConnection(query, null, ref error);
 
                     foreach (StandardModelGroupRec rec in groups)
                     {
@@ -85,7 +85,7 @@ namespace ValvaTia.Helper
                                                                     " DORRANOR_MODELMAINGROUPS(PRODTYPE,CODE,N1055,N1033,N1031,N1065,N1025,N1049,N1068,[ORDER]) " +
                                                                     "VALUES(@PRODTYPE, @CODE, @N1055,@N1033,@N1031,@N1065,@N1025,@N1049,@N1068,@GROUPORDER)",
                                                                 paramList.ToArray(),
-                                                                out error);
+                                                                ref error);
                     }
                 }
                 catch (Exception)
@@ -108,7 +108,7 @@ namespace ValvaTia.Helper
                     string query = "DELETE FROM DORRANOR_MODELSUBGROUPS WHERE PRODTYPE = " + prodType;
                     string error = String.Empty;
 
-                    AppGlobal.ExecuteNonQueryFromBaseConnection(query, null, out error);
+                    AppGlobal.ExecuteNonQueryFromBaseConnection(query, null, ref error);
 
 
                     foreach (StandardModelSubGroupRec rec in groups)
@@ -128,7 +128,7 @@ namespace ValvaTia.Helper
                                                                     " DORRANOR_MODELSUBGROUPS(PRODTYPE,CODE,N1055,N1033,N1031,N1065,N1025,N1049,N1068) " +
                                                                     "VALUES(@PRODTYPE, @CODE, @N1055,@N1033,@N1031,@N1065,@N1025,@N1049,@N1068)",
                                                                 paramList.ToArray(),
-                                                                out error);
+                                                                ref error);
                     }
                 }
                 catch (Exception)
@@ -150,7 +150,7 @@ namespace ValvaTia.Helper
                                                                                   " DORRANOR_MODELMAINGROUPS WHERE PRODTYPE= @PRODTYPE" +
                                                                                   " ORDER BY [ORDER]",
                                                                                   new SqlParameter[] { new SqlParameter("@PRODTYPE", prodType) },
-                                                                                  0, out error))
+                                                                                  0, ref error))
             {
                 if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                 {
@@ -189,7 +189,7 @@ namespace ValvaTia.Helper
                                                                                   " DORRANOR_MODELSUBGROUPS WHERE PRODTYPE= @PRODTYPE" +
                                                                                   " ORDER BY CODE",
                                                                                   new SqlParameter[] { new SqlParameter("@PRODTYPE", prodType) },
-                                                                                  0, out error))
+                                                                                  0, ref error))
             {
                 if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                 {
@@ -271,7 +271,7 @@ namespace ValvaTia.Helper
                 paramList.Add(new SqlParameter("@LFIRM", firm));
                 paramList.Add(new SqlParameter("@LPERIOD", period));
 
-                using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), paramList.ToArray(), 0, out error))
+                using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), paramList.ToArray(), 0, ref error))
                 {
                     if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                     {
@@ -462,7 +462,7 @@ namespace ValvaTia.Helper
 
             string error = string.Empty;
 
-            using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, new SqlParameter[] { new SqlParameter("@PHYSICALNAME", name ?? string.Empty) }, 0, out error))
+            using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, new SqlParameter[] { new SqlParameter("@PHYSICALNAME", name ?? string.Empty) }, 0, ref error))
             {
                 if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                 {
@@ -555,7 +555,7 @@ namespace ValvaTia.Helper
 
                     string error = "";
 
-                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), new SqlParameter[] { new SqlParameter("@DBID", dbInf.DbID) }, 0, out error))
+                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), new SqlParameter[] { new SqlParameter("@DBID", dbInf.DbID) }, 0, ref error))
                     {
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
@@ -619,7 +619,7 @@ namespace ValvaTia.Helper
 
                     string error = "";
 
-                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), paramList.ToArray(), 0, out error))
+                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(qry.ToString(), paramList.ToArray(), 0, ref error))
                     {
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
@@ -691,7 +691,7 @@ namespace ValvaTia.Helper
 
                     string error = "";
 
-                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, out error))
+                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, ref error))
                     {
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
@@ -794,7 +794,7 @@ namespace ValvaTia.Helper
 
                     error = "";
 
-                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, out error))
+                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, ref error))
                     {
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
@@ -825,7 +825,7 @@ namespace ValvaTia.Helper
                 case ParentErpTypeEnum.parentErpTypeDorlevel:
                     string queryByDbModel = $"SELECT DBID FROM dbo.DORRANOR_DATABASES_DETAIL WHERE (DBID = {parentNode.nodeDbId})";
                     error = "";
-                    var modelDb = AppGlobal.GetExecuteScalarResultFromBaseConnection(queryByDbModel, null, out error);
+                    var modelDb = AppGlobal.GetExecuteScalarResultFromBaseConnection(queryByDbModel, null, ref error);
                     if(modelDb != null)
                     {
                         parentNode.dorlevelModelExist=true;
@@ -852,7 +852,7 @@ namespace ValvaTia.Helper
 
                     error = "";
 
-                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, out error))
+                    using (DataTable dt = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, null, 0, ref error))
                     {
                         if (dt != null && dt.Rows != null && dt.Rows.Count > 0)
                         {
@@ -906,7 +906,7 @@ namespace ValvaTia.Helper
             {
                 string query = $"if exists (select * from {GetLogoDbPrefix(server)}sysobjects where  name = 'L_CAPIFIRM' and xtype = 'U') SELECT 1  ELSE  SELECT 0";
                 string error = string.Empty;
-                object obj = AppGlobal.GetExecuteScalarResultFromBaseConnection(query, null, out error);
+                object obj = AppGlobal.GetExecuteScalarResultFromBaseConnection(query, null, ref error);
                 if (obj != null && (int)obj == 1)
                 {
                     isLogoDb = true;

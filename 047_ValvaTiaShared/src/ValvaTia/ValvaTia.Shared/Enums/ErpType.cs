@@ -4,6 +4,7 @@ namespace ValvaTia.Shared.Enums
     {
         None = -1,
         Tiger = 0,
+        Logo = Tiger,
         Dorlevel = 1
     }
 }
