@@ -162,6 +162,7 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object value, string description, CheckState state, bool enabled) => List.Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled });
         public int Add(object value, bool isChecked) => List.Add(new CheckedListBoxItem(value, isChecked));
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) List.Add(i); }
+        public void AddRange(object[] values) { foreach (var v in values) List.Add(v as CheckedListBoxItem ?? new CheckedListBoxItem(v)); }
         public int IndexOf(CheckedListBoxItem item) => List.IndexOf(item);
         public int IndexOf(object value) { for (int i = 0; i < Count; i++) if (Equals(this[i].Value, value) || ReferenceEquals(this[i], value)) return i; return -1; }
         public void BeginUpdate() { }

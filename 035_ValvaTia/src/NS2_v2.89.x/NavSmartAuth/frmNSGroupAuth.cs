@@ -462,7 +462,7 @@ namespace ValvaTia.Auth
                 AppGlobal.ShowError("param expected !", null);
                 this.Close();
             }
-            if (!AppGlobal.initTaltarexLib(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)))
+            if (!AppGlobal.initLokumLib(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location)))
             {
                 AppGlobal.ShowError("error reading dbconfig !", null);
                 this.Close();

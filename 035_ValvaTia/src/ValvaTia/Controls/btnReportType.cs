@@ -255,7 +255,7 @@ namespace ValvaTia.Controls
             this.chkResTypePivotAndGraph.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.chkResTypePivotAndGraph.Dock = System.Windows.Forms.DockStyle.Fill;
             this.chkResTypePivotAndGraph.GroupIndex = 11;
-            this.chkResTypePivotAndGraph.Image = Resources.grafikozettablo;
+            this.chkResTypePivotAndGraph.Image = Properties.Resources.grafikozettablo;
             this.chkResTypePivotAndGraph.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.chkResTypePivotAndGraph.Location = new System.Drawing.Point(154, 0);
             this.chkResTypePivotAndGraph.Name = "chkResTypePivotAndGraph";
@@ -273,7 +273,7 @@ namespace ValvaTia.Controls
             this.chkResTypePivot.Checked = true;
             this.chkResTypePivot.Dock = System.Windows.Forms.DockStyle.Left;
             this.chkResTypePivot.GroupIndex = 11;
-            this.chkResTypePivot.Image = Resources.ozettablo;
+            this.chkResTypePivot.Image = Properties.Resources.ozettablo;
             this.chkResTypePivot.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.chkResTypePivot.Location = new System.Drawing.Point(110, 0);
             this.chkResTypePivot.Name = "chkResTypePivot";
@@ -289,7 +289,7 @@ namespace ValvaTia.Controls
             this.chkResTypeTable.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.chkResTypeTable.Dock = System.Windows.Forms.DockStyle.Left;
             this.chkResTypeTable.GroupIndex = 11;
-            this.chkResTypeTable.Image = Resources.sorgutablosu;
+            this.chkResTypeTable.Image = Properties.Resources.sorgutablosu;
             this.chkResTypeTable.ImageLocation = DevExpress.XtraEditors.ImageLocation.MiddleCenter;
             this.chkResTypeTable.Location = new System.Drawing.Point(66, 0);
             this.chkResTypeTable.Name = "chkResTypeTable";
@@ -308,7 +308,7 @@ namespace ValvaTia.Controls
             this.chkResTypeSingle.ButtonStyle = DevExpress.XtraEditors.Controls.BorderStyles.UltraFlat;
             this.chkResTypeSingle.Dock = System.Windows.Forms.DockStyle.Left;
             this.chkResTypeSingle.GroupIndex = 11;
-            this.chkResTypeSingle.Image = Resources.SingleValueSml;
+            this.chkResTypeSingle.Image = Properties.Resources.SingleValueSml;
             this.chkResTypeSingle.ImageLocation = DevExpress.XtraEditors.ImageLocation.BottomCenter;
             this.chkResTypeSingle.Location = new System.Drawing.Point(2, 0);
             this.chkResTypeSingle.Name = "chkResTypeSingle";
