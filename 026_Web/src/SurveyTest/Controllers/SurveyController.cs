@@ -24,7 +24,7 @@ using Telerik.Web.Mvc;
 
 namespace Dorlevel.HR.SurveyTest.Controllers
 {
-    public class SurveyController : Dorlevel.Framework.Web.Mvc.NHrController
+    public partial class SurveyController : Dorlevel.Framework.Web.Mvc.NHrController
     {
         public override string PageTitle
         {

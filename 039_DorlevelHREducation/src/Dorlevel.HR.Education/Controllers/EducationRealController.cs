@@ -32,14 +32,8 @@ using Dorlevel.HR.Web.Controllers;
 
 namespace Dorlevel.HR.Education.Controllers
 {
-    public class EducationRealController : NHrController
+    public partial class EducationRealController : NHrController
     {
-        static string ccode;
-        static double? cduration;
-        static DayHourDurationTypeEnum? cdurationType;
-        static double? ccost;
-        static EducationCostUnitEnum? ccostUnit;
-        static byte? cEducationCurrencyTypeId;
 
         private void getDefinitionDetailsAndSave(EducationRealEntity model, List<EducationRealEducatorEntity> educatorList,
            List<EducationRealLocationEntity> locationList, List<EducationRealMaterialEntity> materialList)

@@ -10,7 +10,6 @@ using Telerik.Web.Mvc;
 
 
 using Dorlevel.Framework.Entity;
-using Dorlevel.Framework.Web.Controller;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Core;
 using Dorlevel.Framework.Core.DataAccess;
