@@ -31,7 +31,7 @@ using Dorlevel.HR.Web.License;
 
 namespace Dorlevel.HR.B2E.Controllers
 {
-    public class EarnedUsedRemainingListController : NHrController
+    public partial class EarnedUsedRemainingListController : NHrController
     {
         //
         // GET: /EarnedUsedRemainingList/
