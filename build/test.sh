@@ -13,6 +13,32 @@ dotnet build tests/Dorlevel.Tests/Dorlevel.Tests.csproj -nologo -v q -clp:NoSumm
 for p in programs/*/*.csproj; do
   [ -e "$p" ] && dotnet build "$p" -nologo -v q -clp:NoSummary
 done
+# A throwaway PostgreSQL cluster on loopback (PostgreSQL stands in for SQL Server) for the tests that need a
+# database: initdb into a temp dir, database dorlevel_test, pg_ctl start on a free port. The tests read
+# DORLEVEL_TEST_PG (an Npgsql connection string) and the PG* variables; without them they do not touch a database.
+pgbin=""
+for d in "$(dirname "$(command -v initdb 2>/dev/null || echo /none/initdb)")" /usr/lib/postgresql/*/bin; do
+  if [ -x "$d/initdb" ] && [ -x "$d/pg_ctl" ] && [ -x "$d/postgres" ]; then pgbin="$d"; break; fi
+done
+if [ -z "$pgbin" ]; then
+  apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq postgresql >/dev/null
+  pgbin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1 || true)
+fi
+pgdir=$(mktemp -d)
+pgrun=()
+if [ "$(id -u)" = 0 ]; then chown postgres "$pgdir"; pgrun=(runuser -u postgres --); fi
+pgport=$(python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
+pgstop() { "${pgrun[@]}" "$pgbin/pg_ctl" -D "$pgdir/data" -m immediate stop >/dev/null 2>&1; rm -rf "$pgdir"; }
+if "${pgrun[@]}" "$pgbin/initdb" -D "$pgdir/data" -U dorlevel -A trust -E UTF8 --no-locale >"$pgdir/initdb.log" 2>&1 \
+   && echo "CREATE DATABASE dorlevel_test" | "${pgrun[@]}" "$pgbin/postgres" --single -D "$pgdir/data" postgres >"$pgdir/create.log" 2>&1 \
+   && "${pgrun[@]}" "$pgbin/pg_ctl" -D "$pgdir/data" -l "$pgdir/server.log" -w \
+        -o "-p $pgport -k $pgdir -c listen_addresses=127.0.0.1" start >/dev/null; then
+  trap pgstop EXIT
+  export PGHOST=127.0.0.1 PGPORT=$pgport PGUSER=dorlevel PGDATABASE=dorlevel_test
+  export DORLEVEL_TEST_PG="Host=127.0.0.1;Port=$pgport;Database=dorlevel_test;Username=dorlevel"
+else
+  echo "PostgreSQL could not be started (see $pgdir); the database tests do not run" >&2
+fi
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
 set +e

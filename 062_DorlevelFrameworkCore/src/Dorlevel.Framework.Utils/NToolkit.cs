@@ -234,5 +234,15 @@ namespace Dorlevel.Framework.Utils.NToolkit
             using (var reader = new StringReader(xml))
                 return (T)serializer.Deserialize(reader);
         }
+
+        public static T XmlDeserialize<T>(Stream stream, Type[] extraTypes)
+        {
+            if (stream == null)
+                return default(T);
+
+            var serializer = extraTypes == null ? new XmlSerializer(typeof(T)) : new XmlSerializer(typeof(T), extraTypes);
+            using (stream)
+                return (T)serializer.Deserialize(stream);
+        }
     }
 }

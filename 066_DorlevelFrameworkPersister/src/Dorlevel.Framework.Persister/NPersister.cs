@@ -398,7 +398,7 @@ namespace Dorlevel.Framework.Persister
         {
             NDbCommand cmd = new NDbCommand();
             cmd.Connection = _session.Connection;
-            _session.Transaction.Enlist(cmd);
+            _session.Transaction.Enlist(cmd.AdoCommand);
             return cmd;
         }
 
@@ -424,7 +424,7 @@ namespace Dorlevel.Framework.Persister
         {
             NDbDataAdapter adapter = new NDbDataAdapter();
             adapter.SelectCommand.Connection = _session.Connection;
-            _session.Transaction.Enlist(adapter.SelectCommand);
+            _session.Transaction.Enlist(adapter.SelectCommand.AdoCommand);
             return adapter;
         }
 

@@ -7,22 +7,22 @@ namespace Dorlevel.Framework.Utils.Helpers
     /// </summary>
     public static class TurkishConvertor
     {
-        public static string ConvertToTurkish(string value)
+        public static string ConvertToTurkish(this string value)
         {
             return Formatter.Latin1ToTurkish(value);
         }
 
-        public static char ConvertToTurkish(char value)
+        public static char ConvertToTurkish(this char value)
         {
             return Formatter.Latin1ToTurkish(value.ToString())[0];
         }
 
-        public static string ConvertFromTurkish(string value)
+        public static string ConvertFromTurkish(this string value)
         {
             return Formatter.TurkishToLatin1(value);
         }
 
-        public static char ConvertFromTurkish(char value)
+        public static char ConvertFromTurkish(this char value)
         {
             return Formatter.TurkishToLatin1(value.ToString())[0];
         }

@@ -38,6 +38,11 @@ namespace Dorlevel.Framework.Persister.Database.Provider
             set { _adoCommand.Transaction = value; }
         }
 
+        internal System.Data.Common.DbCommand AdoCommand
+        {
+            get { return (System.Data.Common.DbCommand)_adoCommand; }
+        }
+
         public NDbCommand()
         {
             _adoCommand = NDbFactory.GetDbCommand();

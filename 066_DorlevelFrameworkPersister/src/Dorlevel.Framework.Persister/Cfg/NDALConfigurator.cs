@@ -14,12 +14,14 @@ namespace Dorlevel.Framework.Persister.Cfg
     /// <summary>
     /// Veri erişim katmanını (NEnvironment) &lt;dorlevel.dal&gt; ayarlarından ve DALSettings'ten yapılandırır.
     /// PostgreSQL seçildiğinde (dbType="PostgreSQL" ya da Npgsql biçimli varsayılan bağlantı cümlesi) NHibernate'in
-    /// PostgreSQL diyalekti ve Npgsql sürücüsü SQL Server/Oracle ayarlarının yerine geçer.
+    /// PostgreSQL diyalekti ve Npgsql sürücüsü SQL Server/Oracle ayarlarının yerine geçer; şema eşlemelerden kurulur (hbm2ddl.auto=update).
     /// </summary>
     public static class NDALConfigurator
     {
         public const string PostgreSqlDialect = "NHibernate.Dialect.PostgreSQL83Dialect, NHibernate";
         public const string PostgreSqlDriver = "NHibernate.Driver.NpgsqlDriver, NHibernate";
+
+        public const string SchemaAutoAction = "hbm2ddl.auto";
 
         private static readonly string[] DbSpecificProperties = { "dialect", "connection.driver_class", "connection.provider", "connection.connection_string" };
 
@@ -82,7 +84,7 @@ namespace Dorlevel.Framework.Persister.Cfg
             NEnvironment.HibernateListeners = ToPairs(hibernate.Listeners);
             NEnvironment.MappingSchemas = ToPairs(hibernate.MappingSchemas);
             NEnvironment.MappingReplacement = ToPairs(hibernate.MappingReplacements);
-            NEnvironment.HibernateProperties = HibernatePropertiesFor(NEnvironment.DBType, ToPairs(hibernate.HibernateProperties));
+            NEnvironment.HibernateProperties = HibernatePropertiesFor(NEnvironment.DBType, ToPairs(hibernate.HibernateProperties), connectionStrings[defaultName]);
 
             var mappingAssemblies = new List<MappingAssembly>();
             if (hibernate.MappingAssemblies != null)
@@ -149,7 +151,7 @@ namespace Dorlevel.Framework.Persister.Cfg
         /// <summary>
         /// PostgreSQL için diyalekt, sürücü ve bağlantı sağlayıcısı PostgreSQL'inkilerle değiştirilir; diğer türlerde ayarlar olduğu gibi kalır
         /// </summary>
-        public static List<KeyValuePair<string, string>> HibernatePropertiesFor(NDbType dbType, List<KeyValuePair<string, string>> configured)
+        public static List<KeyValuePair<string, string>> HibernatePropertiesFor(NDbType dbType, List<KeyValuePair<string, string>> configured, string defaultConnectionString)
         {
             if (dbType != NDbType.PostgreSQL)
                 return configured;
@@ -158,6 +160,11 @@ namespace Dorlevel.Framework.Persister.Cfg
             result.Add(new KeyValuePair<string, string>("dialect", PostgreSqlDialect));
             result.Add(new KeyValuePair<string, string>("connection.driver_class", PostgreSqlDriver));
             result.Add(new KeyValuePair<string, string>("connection.provider", typeof(Hibernate.Provider.DorlevelPostgreSqlProvider).AssemblyQualifiedName));
+            // sağlayıcı bağlantıyı NetContext'ten (kullanıcı/şifre DALSettings'ten) kurar; NHibernate yine de bir bağlantı cümlesi ister
+            result.Add(new KeyValuePair<string, string>("connection.connection_string", defaultConnectionString));
+            // Boş başlayan PostgreSQL veritabanında tabloları NHibernate eşlemelerden kurar (ayarda başka bir değer verilmediyse)
+            if (!result.Exists(p => p.Key == SchemaAutoAction))
+                result.Add(new KeyValuePair<string, string>(SchemaAutoAction, "update"));
             return result;
         }
 

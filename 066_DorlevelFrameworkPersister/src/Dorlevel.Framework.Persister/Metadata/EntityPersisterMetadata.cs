@@ -56,7 +56,7 @@ namespace Dorlevel.Framework.Persister.Metadata
 
         void EmitListMethod()
         {
-            Type listType = typeof(List<>).MakeGenericType(_typeMetadata.GetMappedClass(NHibernate.EntityMode.Poco));
+            Type listType = typeof(List<>).MakeGenericType(_typeMetadata.MappedClass);
             Type returnType = typeof(IList);
             ConstructorInfo constructor = listType.GetConstructor(Type.EmptyTypes);
 
@@ -79,7 +79,7 @@ namespace Dorlevel.Framework.Persister.Metadata
             _identifierProperties = new List<string>();
             _identifierColumns = new List<string>();
 
-            PropertyInfo[] properties = _typeMetadata.GetMappedClass(NHibernate.EntityMode.Poco).GetProperties();
+            PropertyInfo[] properties = _typeMetadata.MappedClass.GetProperties();
 
             foreach (PropertyInfo info in properties)
             {
@@ -219,7 +219,7 @@ namespace Dorlevel.Framework.Persister.Metadata
         {
             get
             {
-                return _typeMetadata.GetMappedClass(NHibernate.EntityMode.Poco);
+                return _typeMetadata.MappedClass;
             }
         }
 

@@ -11,7 +11,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
     {
         private static Dictionary<ExpressionType, string> operators = new Dictionary<ExpressionType, string>();
 
-        private static IDictionary<int, string> expressionCache = new ThreadSafeDictionary<int, string>(new Dictionary<int, string>());
+        private static IDictionary<int, string> expressionCache = new System.Collections.Concurrent.ConcurrentDictionary<int, string>();
 
 
         static ExpressionEvaluator()

@@ -161,7 +161,16 @@ namespace Dorlevel.Framework.Persister.Hibernate.Common
 
         private static ConventionModelMapper AddClassMappingTypes(Assembly assembly)
         {
-            Type[] types = assembly.GetTypes();
+            Type[] types;
+            try
+            {
+                types = assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                // Tek kütüphanede derlenen parçaların Mono'da bulunmayan Windows kütüphanelerine (System.Activities) dayanan tipleri yüklenemez; eşleme sınıfı olamazlar
+                types = ex.Types.Where(t => t != null).ToArray();
+            }
             ConventionModelMapper mapper = new ConventionModelMapper();
             mapper.IsPersistentProperty((mi, declared) =>
             {

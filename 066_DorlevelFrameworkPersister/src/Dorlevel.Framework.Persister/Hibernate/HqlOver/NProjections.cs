@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Persister.Hibernate.HqlOver.Expressions;
 using Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections;
 using Dorlevel.Framework.Persister.Hibernate.QueryOver;
+using ArithmeticProjection = Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections.ArithmeticProjection;
 using System;
 using System.Linq.Expressions;
 

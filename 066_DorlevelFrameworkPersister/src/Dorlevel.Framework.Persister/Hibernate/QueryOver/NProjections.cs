@@ -1,3 +1,4 @@
+using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Type;
 

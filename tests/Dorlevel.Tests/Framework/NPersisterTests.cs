@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Dorlevel.Framework.Entity.Common;
+using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Persister.Cfg;
+using Xunit;
+
+namespace Dorlevel.Tests.Framework
+{
+    // A program starts its data access layer with NDALConfigurator.Configure (the web start with DALSettings from the
+    // registry), then works in NPersister units of work. Here the <dorlevel.dal> settings name the throwaway PostgreSQL
+    // database that build/test.sh starts (DORLEVEL_TEST_PG); NHibernate builds the schema from the embedded mappings.
+    public class NPersisterTests
+    {
+        internal static bool ConfigureTestDatabase()
+        {
+            string connectionString = Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG");
+            if (string.IsNullOrEmpty(connectionString))
+                return false;
+
+            // NHibernate's own configuration file, which HibernateConfigurator reads before the DAL settings set the
+            // dialect, driver, connection and mappings (a program has the same in its app.config/web.config)
+            string hibernateFile = Path.Combine(Path.GetTempPath(), "dorlevel-tests-hibernate.cfg.xml");
+            File.WriteAllText(hibernateFile, "<hibernate-configuration xmlns=\"urn:nhibernate-configuration-2.2\"><session-factory /></hibernate-configuration>");
+
+            var section = new NDALConfigurationSection();
+            section.Database.Hibernate.ConfigurationFile = hibernateFile;
+            section.Database.DbType = NDbType.PostgreSQL;
+            section.Database.ConnectionStrings.Add(new ConnectionStringElement { Name = "HR", ConnectionString = connectionString, Default = true });
+            section.Database.Hibernate.MappingAssemblies.Add(new MappingAssemblyElement { Assembly = "Dorlevel" });
+
+            NDALConfigurator.Configure(section, new DALSettings());
+            return true;
+        }
+
+        [Fact]
+        public void SavedModuleIsLoadedBackWithItsPrograms()
+        {
+            if (!ConfigureTestDatabase())
+                return;
+
+            short moduleNo = (short)(DateTime.Now.Ticks % 30000 + 1);
+            using (var persister = new NPersister())
+            {
+                var module = new ModuleEntity { ModuleNo = moduleNo, ModuleName = 255, Programs = new Dictionary<int, ProgramEntity>() };
+                module.Programs[7] = new ProgramEntity { ModuleNo = moduleNo, ProgramNo = 7, ProgramName = 1001 };
+                persister.Save(module);
+                persister.Commit();
+            }
+
+            using (var persister = new NPersister())
+            {
+                // the query ModuleManager loads the modules with
+                var modules = persister.CreateQuery("from ModuleEntity module left join fetch module.Programs")
+                    .List<ModuleEntity>().Distinct().ToDictionary(m => m.ModuleNo);
+
+                Assert.Equal(255, modules[moduleNo].ModuleName);
+                Assert.Equal(1001, modules[moduleNo].Programs[7].ProgramName);
+            }
+        }
+    }
+}
