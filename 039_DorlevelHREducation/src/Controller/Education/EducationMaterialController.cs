@@ -15,7 +15,7 @@ using Dorlevel.Framework.CustomException;
 
 namespace Dorlevel.HR.Education.Controllers
 {
-    public class EducationMaterialController : Dorlevel.HR.Education.Controllers.BaseControllers.EducationMaterialBaseController<Dorlevel.HR.Entity.Education.EducationMaterialEntity>
+    public class EducationMaterialController : Dorlevel.HR.Education.Controllers.EducationMaterialBaseController<Dorlevel.HR.Entity.Education.EducationMaterialEntity>
     {
         protected override void Initialize(RequestContext requestContext)
         {
