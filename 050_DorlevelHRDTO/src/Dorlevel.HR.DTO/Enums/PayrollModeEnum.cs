@@ -7,6 +7,12 @@ namespace Dorlevel.HR.DTO.Enums
         Dorlevel = 0,
         Logo = 1,
         DorlevelWithoutPayroll = 2,
-        LogoWithoutPayroll = 3
+        LogoWithoutPayroll = 3,
+
+        // the names the web application's configuration (HRWebConfiguration) gives the same modes
+        DorlevelPayroll = Dorlevel,
+        LogoPayroll = Logo,
+        DorlevelHRPortal = DorlevelWithoutPayroll,
+        RecruitPortal = LogoWithoutPayroll
     }
 }

@@ -93,7 +93,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
         ChangePassword,
         ActivationExpired,
         AppNotFound,
-        Fail
+        Fail,
+        CustomError
     }
 
     public enum SsoLanguageEnum : byte

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Xml;
-using Dorlevel.Framework.Configuration.Instance;
 using Dorlevel.Framework.Service.Client;
 using Dorlevel.Framework.Service.Common;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO;

@@ -3,6 +3,7 @@ using Microsoft.IdentityModel.Protocols.WSFederation;
 using Microsoft.IdentityModel.Web;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
 using Dorlevel.Framework.SsoService.SsoWeb.Proxy;
+using Dorlevel.HR.Web;
 using Dorlevel.Framework.Utils.Extensions;
 using System;
 using System.Linq;

@@ -6,6 +6,11 @@ namespace Dorlevel.HR.Entity.Enums.Common
     public enum LogoLicenseTypeEnum
     {
         /// <summary>
+        /// Bilinmiyor (the SSO service gave no licence type)
+        /// </summary>
+        Bilinmiyor = 0,
+
+        /// <summary>
         /// Kanal
         /// </summary>
         Channel = 1,
