@@ -32,6 +32,12 @@ namespace Dorlevel.ScheduleManager
             return Task.CompletedTask;
         }
 
+        public Task JobInterrupted(JobKey jobKey, CancellationToken cancellationToken = default(CancellationToken))
+        {
+
+            return Task.CompletedTask;
+        }
+
         public Task JobPaused(JobKey jobKey, CancellationToken cancellationToken = default(CancellationToken))
         {
 

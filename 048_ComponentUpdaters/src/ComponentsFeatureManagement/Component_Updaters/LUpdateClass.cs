@@ -398,7 +398,7 @@ namespace LUpdateClass
                     pln.FileSize = (int)fs1;
 
 
-                    conn.DownloadFile(FileRelativePath, FileName, FtpLocalExists.Overwrite, FtpVerify.None, pln);
+                    conn.DownloadFile(FileRelativePath, FileName, FtpLocalExists.Overwrite, FtpVerify.None, pln.Report);
 
                     conn.Disconnect();
                 }

@@ -46,5 +46,10 @@ namespace Dorlevel.HR.AJM.Event
 
             return false;
         }
+
+        public System.Threading.Tasks.Task<bool> OnPreInsertAsync(PreInsertEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreInsert(@event));
+        }
     }
 }

@@ -26,5 +26,10 @@ namespace Dorlevel.HR.AJM.Event
 
             return false;
         }
+
+        public System.Threading.Tasks.Task<bool> OnPreUpdateAsync(PreUpdateEvent @event, System.Threading.CancellationToken cancellationToken)
+        {
+            return System.Threading.Tasks.Task.FromResult(OnPreUpdate(@event));
+        }
     }
 }
