@@ -8,7 +8,7 @@ using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.Framework.Entity.NDS;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Cache;
-using Dorlevel.Framework.Web.CatalogRepository;
+using CatalogRepository = Dorlevel.Framework.Web.CatalogRepository;
 using Dorlevel.HR.Catalogs.Attributes;
 using Dorlevel.HR.Web.Configuration;
 
@@ -86,7 +86,7 @@ namespace Dorlevel.HR.Web.Attribute
 
                 if (nLookupAttribute.Assigned())
                 {
-                    metaData.LookUp = LookUp.Get(nLookupAttribute.CatalogKey);
+                    metaData.LookUp = CatalogRepository.LookUp.Get(nLookupAttribute.CatalogKey);
                 }
 
 
