@@ -11,14 +11,11 @@ using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Web.Mvc.Infrastructure;
 using Dorlevel.Framework.Web;
-using Dorlevel.Framework.Entity.Util;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Business;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.DataAccess;
 using TweetSharp;
-using Dorlevel.HR.Entity.Util;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Enums.Recruit;
 
@@ -63,7 +60,7 @@ namespace Dorlevel.HR.Recruit.Models
         [NRequired]
         [HRDisplayName(LangEmployee.ConfirmPassword_)]
         [DataType(DataType.Password)]
-        [Compare("Password", ErrorMessage = "Şifrelerin aynı olması gerekiyor")]
+        [System.ComponentModel.DataAnnotations.Compare("Password", ErrorMessage = "Şifrelerin aynı olması gerekiyor")]
         public string ConfirmPassword { get; set; }
 
         [HRDisplayName(LangRecruit.Email2)]

@@ -7,26 +7,16 @@ using Dorlevel.Framework.Entity.Attributes;
 using System.ComponentModel.DataAnnotations;
 using Dorlevel.Framework.Presentation;
 using Dorlevel.Framework.Web.Mvc.Infrastructure;
-using Dorlevel.HR.Entity.Interface;
-using Dorlevel.Reporting.Engine.Element;
 using Dorlevel.Reporting.Engine;
-using Dorlevel.Reporting.Engine.Core;
-using Dorlevel.Reporting.Engine.Chart;
 using Dorlevel.HR.Entity.Enums;
-using Dorlevel.Reporting.Engine.Tool;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Recruit;
-using Dorlevel.HR.Entity.HR;
 using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.Framework.Web;
 using Dorlevel.Framework.Web.Security;
 using Dorlevel.HR.Entity.School;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Entity.Enums.Recruit;
-using Dorlevel.HR.Entity.Util;
-using Dorlevel.HR.Presentation;
-using Dorlevel.HR.Entity.Enums.Others;
 using Dorlevel.HR.Resource;
 
 

@@ -4,7 +4,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Resource;
 

@@ -11,26 +11,16 @@ using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Presentation;
 using Dorlevel.Framework.Web.Mvc.Infrastructure;
 
-using Dorlevel.HR.Entity.Interface;
-using Dorlevel.Reporting.Engine.Element;
 using Dorlevel.Reporting.Engine;
-using Dorlevel.Reporting.Engine.Core;
-using Dorlevel.Reporting.Engine.Chart;
 using Dorlevel.HR.Entity.Enums;
-using Dorlevel.Reporting.Engine.Tool;
 using Dorlevel.HR.Entity;
-using Dorlevel.HR.Recruit.Web.Util;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Recruit;
-using Dorlevel.HR.Entity.HR;
 using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.Framework.Web;
 using Dorlevel.Framework.Web.Security;
 using Dorlevel.HR.Entity.School;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Entity.Enums.Recruit;
-using Dorlevel.HR.Entity.Util;
-using Dorlevel.HR.Presentation;
 
 
 namespace Dorlevel.HR.Recruit.Models
