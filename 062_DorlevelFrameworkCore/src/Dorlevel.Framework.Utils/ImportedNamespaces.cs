@@ -440,3 +440,4 @@ namespace Dorlevel.Framework.Core.Utils.Constants { }
 namespace Dorlevel.Framework.Core.Utils.Security { }
 namespace NToolkit { }
 namespace Dorlevel.Framework.Data.DTO.Utils { }
+namespace Dorlevel.Framework.Core.Script { }

@@ -12,17 +12,33 @@ namespace Dorlevel.Tests.Framework
     // A program starts its data access layer with NDALConfigurator.Configure (the web start with DALSettings from the
     // registry), then works in NPersister units of work. Here the <dorlevel.dal> settings name the throwaway PostgreSQL
     // database that build/test.sh starts (DORLEVEL_TEST_PG); NHibernate builds the schema from the embedded mappings.
+    [Collection("PostgreSQL")]
     public class NPersisterTests
     {
+        private static readonly object ConfigureLock = new object();
+        private static bool _configured;
+
         internal static bool ConfigureTestDatabase()
         {
             string connectionString = Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG");
             if (string.IsNullOrEmpty(connectionString))
                 return false;
 
+            lock (ConfigureLock)
+            {
+                if (!_configured)
+                    Configure(connectionString);
+                _configured = true;
+            }
+            return true;
+        }
+
+        private static void Configure(string connectionString)
+        {
+
             // NHibernate's own configuration file, which HibernateConfigurator reads before the DAL settings set the
             // dialect, driver, connection and mappings (a program has the same in its app.config/web.config)
-            string hibernateFile = Path.Combine(Path.GetTempPath(), "dorlevel-tests-hibernate.cfg.xml");
+            string hibernateFile = Path.Combine(Path.GetTempPath(), "dorlevel-tests-hibernate-" + System.Diagnostics.Process.GetCurrentProcess().Id + ".cfg.xml");
             File.WriteAllText(hibernateFile, "<hibernate-configuration xmlns=\"urn:nhibernate-configuration-2.2\"><session-factory /></hibernate-configuration>");
 
             var section = new NDALConfigurationSection();
@@ -32,7 +48,6 @@ namespace Dorlevel.Tests.Framework
             section.Database.Hibernate.MappingAssemblies.Add(new MappingAssemblyElement { Assembly = "Dorlevel" });
 
             NDALConfigurator.Configure(section, new DALSettings());
-            return true;
         }
 
         [Fact]

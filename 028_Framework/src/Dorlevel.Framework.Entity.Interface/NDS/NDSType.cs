@@ -1,4 +1,4 @@
 namespace Dorlevel.Framework.Entity.NDS
 {
-    public enum NDSType { None, Quantity, Ratio, Amount, CurrencyAmount, FirmCurrencyAmount, Price, FX, CurrencyPrice, Ignored }
+    public enum NDSType { None, Quantity, Ratio, Amount, CurrencyAmount, FirmCurrencyAmount, Price, FX, CurrencyPrice, Ignored, Settings, Double, Bilinmiyor = None }
 }

@@ -2,6 +2,7 @@ using System;
 using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cache;
 using Dorlevel.Framework.Core.Cfg;
+using Dorlevel.Framework.Core.Security.Authentication;
 
 namespace Dorlevel.Framework.Core.Application
 {

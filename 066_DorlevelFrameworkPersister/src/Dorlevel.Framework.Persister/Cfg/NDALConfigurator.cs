@@ -18,7 +18,7 @@ namespace Dorlevel.Framework.Persister.Cfg
     /// </summary>
     public static class NDALConfigurator
     {
-        public const string PostgreSqlDialect = "NHibernate.Dialect.PostgreSQL83Dialect, NHibernate";
+        public static readonly string PostgreSqlDialect = typeof(Hibernate.Dialect.NPostgreSqlDialect).AssemblyQualifiedName;
         public const string PostgreSqlDriver = "NHibernate.Driver.NpgsqlDriver, NHibernate";
 
         public const string SchemaAutoAction = "hbm2ddl.auto";

@@ -11,5 +11,13 @@ namespace Dorlevel.Framework.Persister.Extensions
         {
             return PersisterMetadataCache.GetMetadata(entityName);
         }
+
+        /// <summary>
+        /// Entity'nin (tam tip adı) kimlik alanlarının property adları
+        /// </summary>
+        public static string[] GetIdentifierFields(this string entityName)
+        {
+            return GetEntityMetadata(entityName).IdentifierProperties;
+        }
     }
 }

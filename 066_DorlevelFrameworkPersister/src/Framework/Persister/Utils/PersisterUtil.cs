@@ -10,12 +10,12 @@ namespace Dorlevel.Framework.Persister.Utils
 {
     public static class PersisterUtil
     {
-        public static ICriterion GetInsensitiveLikeExpression(IProjection projection, string keyword, MatchMode matchMode)
+        public static ICriterion GetInsensitiveLikeExpression(this IProjection projection, string keyword, MatchMode matchMode)
         {
             return Restrictions.InsensitiveLike(projection, keyword, matchMode);
         }
 
-        public static ICriterion GetUnLocalizedLikeExpression(IProjection projection, string keyword, NMatchMode matchMode)
+        public static ICriterion GetUnLocalizedLikeExpression(this IProjection projection, string keyword, NMatchMode matchMode)
         {
             var a = Restrictions.Eq(Projections.SqlFunction("UNLOCALIZED_LIKE",
                     NHibernate.NHibernateUtil.Int32, projection, Projections.Constant(keyword),

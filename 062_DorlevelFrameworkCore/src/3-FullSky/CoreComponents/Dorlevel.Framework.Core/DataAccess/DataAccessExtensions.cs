@@ -309,7 +309,7 @@ namespace Dorlevel.Framework.Core.DataAccess
         public static void OrderOneByAlias(this ICriteria c, NOrder sorting, OrderedDictionary aliasBag)
         {
             string memberName = RenameMemberByAlias(c, aliasBag, sorting.MemberName);
-            c.AddOrder((sorting.SortDir == NOrderDir.Ascending) ? Order.Asc(memberName) : Order.Desc(memberName));
+            c.AddOrder((sorting.SortDir == NOrderDir.Ascending) ? NHibernate.Criterion.Order.Asc(memberName) : NHibernate.Criterion.Order.Desc(memberName));
         }
         #endregion
 

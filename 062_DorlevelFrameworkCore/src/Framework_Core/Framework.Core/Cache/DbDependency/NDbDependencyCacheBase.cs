@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Core.Cache.DbDependency.DTO;
 using Dorlevel.Framework.Core.Cache.DbDependency.Helper;
 using System;
+using Dorlevel.Framework.Types;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
