@@ -169,7 +169,7 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
 		public virtual char InternalEmploymentStatus{ get; set; }
 		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
 		[EnumFilterDescriptor("InternalEmploymentStatus")]
-		public virtual Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum? EmploymentStatus { get { return (EmploymentWorkingEnum)Enum.ToObject(typeof(EmploymentWorkingEnum), InternalEmploymentStatus); } set { this.InternalEmploymentStatus = (char)value.Value; } }
+		public virtual Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum? EmploymentStatus { get { return (Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum)Enum.ToObject(typeof(Dorlevel.HR.Entity.SafetyAndHealth.EmploymentWorkingEnum), InternalEmploymentStatus); } set { this.InternalEmploymentStatus = (char)value.Value; } }
 
 		[HRDisplayName(LangSafetyAndHealth.Info_IndustrialAccedent_EmploymentStatus)]
 		public virtual string EmploymentStatusDisplay { get { return NLanguageResource.Translate(this.EmploymentStatus); } }

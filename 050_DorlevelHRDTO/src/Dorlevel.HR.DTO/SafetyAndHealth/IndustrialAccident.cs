@@ -51,7 +51,7 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
             GsmNumber = empIndAccDto.GsmNumber;
             MaritalStatus = empIndAccDto.MaritalStatus;
             AcademicBackground = empIndAccDto.LastEducation;
-            EmploymentTime = WorkingTimeEnum.AllDay;
+            EmploymentTime = WorkingTimeEnum.IaFullTime;
             Convicted = (YesNoEnum)empIndAccDto.ConvictedPreviously;
             TerorVictiom = (YesNoEnum)empIndAccDto.TerorVictiom;
             EmploymentWorking = empIndAccDto.EmploymentStatus;
@@ -60,7 +60,7 @@ namespace Dorlevel.HR.DTO.SafetyAndHealth
             EmergencyHomePhone = empIndAccDto.EmergencyHomePhoneNumber;
             EmergencyGsm = empIndAccDto.EmergencyGsmNumber;
             EmergencyAddress = empIndAccDto.EmergencyAddress;
-            PremiumPayingStatus = PremiumPayingStatusEnum.Yes;
+            PremiumPayingStatus = PremiumPayingStatusEnum.Ended;
         }
 
         public virtual int IndustrialAcciedentId { get; set; }

@@ -303,5 +303,9 @@ namespace Dorlevel.HR.Resource
         _relateduserid = 178,
         _surveytestid = 179,
         frmSurveyTestTitle = 180,
+
+        AssignmentSurveyTextWaiting,
+
+        AssignmentSurveyTestCompleted,
     }
 }

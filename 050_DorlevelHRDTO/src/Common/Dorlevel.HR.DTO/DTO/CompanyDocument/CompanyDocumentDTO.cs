@@ -20,7 +20,7 @@ namespace Dorlevel.HR.DTO.CompanyDocument
     {
         public CompanyDocumentDTO()
         {
-            CompanyDocumentType = CompanyDocumentTypeEnum.Corporate;
+            CompanyDocumentType = CompanyDocumentTypeEnum.CompanyDocument;
         }
 
         public virtual int Code { get; set; }
