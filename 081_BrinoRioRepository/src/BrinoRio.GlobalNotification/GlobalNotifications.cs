@@ -1,6 +1,6 @@
 namespace BrinoRio.GlobalNotification
 {
-    using Common.Model;
+    using Dorlevel.Common.Model;
     using Dorlevel.Common.Enum;
     using System;
     using System.Collections.Generic;

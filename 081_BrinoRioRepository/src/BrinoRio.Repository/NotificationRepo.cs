@@ -1,16 +1,16 @@
 namespace BrinoRio.Repository
 {
-    using Common.Enum;
-    using Common.Model;
+    using Dorlevel.Common.Enum;
+    using Dorlevel.Common.Model;
     using Dapper;
-    using Database;
-    using Database.Repository;
+    using Dorlevel.Database;
+    using Dorlevel.Database.Repository;
     using BrinoRio.Repository;
     using System;
     using System.Collections.Generic;
     using System.Data.SqlClient;
     using System.Linq;
-    using Utils;
+    using Dorlevel.Utils;
 
     public class NotificationRepo : BaseRepository<NotificationModel>
     {
@@ -39,10 +39,10 @@ namespace BrinoRio.Repository
                 string tmpQuery = "UPDATE TBLNOTIFICATIONS SET EXTERNALOBJECTDATA=NULL WHERE TYPE=" + (int)pNotificationType;
                 switch (DbProvider)
                 {
-                    case Common.Enum.DbProviderType.MSSQL:
+                    case Dorlevel.Common.Enum.DbProviderType.MSSQL:
                         tmpQuery += string.Format(" AND RELEASEDATE <= GETDATE()-{0}", tmpDayRange);
                         break;
-                    case Common.Enum.DbProviderType.Oracle:
+                    case Dorlevel.Common.Enum.DbProviderType.Oracle:
                         tmpQuery += string.Format(" AND RELEASEDATE <= SYSDATE-{0}", tmpDayRange);
                         break;
                 }
@@ -62,10 +62,10 @@ namespace BrinoRio.Repository
                 }
                 switch (DbProvider)
                 {
-                    case Common.Enum.DbProviderType.MSSQL:
+                    case Dorlevel.Common.Enum.DbProviderType.MSSQL:
                         tmpQuery += string.Format(" AND N.RELEASEDATE > GETDATE()-{0}" , TimeOutDay);
                         break;
-                    case Common.Enum.DbProviderType.Oracle:
+                    case Dorlevel.Common.Enum.DbProviderType.Oracle:
                         tmpQuery += string.Format(" AND N.RELEASEDATE > SYSDATE-{0}",TimeOutDay);
                         break;
                 }

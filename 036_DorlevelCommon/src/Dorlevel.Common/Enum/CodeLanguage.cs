@@ -14,5 +14,10 @@ namespace Dorlevel.Common.Enum
         Notification = 8,
         SQLExecute = 9,
         PythonScript = 10,
+        // Sonraki sürümlerin adları
+        NONE = -1,
+        DEFTERDAR = 1000,
+        NEWSQLRESULT = 1001,
+        NEWTEXTRESULT = 1002,
     }
 }

@@ -7,5 +7,6 @@ namespace Dorlevel.Common.Enum
 
         // Sonraki sürümlerin adları
         MSSQLServer = 1000,
+        MSSQL = MSSQLServer,
     }
 }

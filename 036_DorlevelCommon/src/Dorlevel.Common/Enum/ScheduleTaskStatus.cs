@@ -18,5 +18,6 @@ namespace Dorlevel.Common.Enum
         EXECUTING = 1004,
         WAITING = 1005,
         RUNNING = 1006,
+        Completed = COMPLETED,
     }
 }

@@ -7,5 +7,9 @@ namespace Dorlevel.Common.Enum
         Executed = 1,
         Deleted = 2,
         ReScheduled = 3,
+        // Sonraki sürümlerin adları
+        QUEUE = AppendedQueue,
+        EXECUTED = Executed,
+        DELAYED = 1000,
     }
 }

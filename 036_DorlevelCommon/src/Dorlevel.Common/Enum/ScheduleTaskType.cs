@@ -6,6 +6,10 @@ namespace Dorlevel.Common.Enum
         PreDefined = 1,
         RunApp = 2,
         RunReport = 3,
-        RestCall = 4
+        RestCall = 4,
+        // Sonraki sürümlerin adları
+        Program = 1000,
+        SystemCommand = 1001,
+        WindowsService = 1002
     }
 }

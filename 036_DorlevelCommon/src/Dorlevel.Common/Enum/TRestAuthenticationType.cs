@@ -6,5 +6,9 @@ namespace Dorlevel.Common.Enum
         ratBasic = 1,
         ratToken = 2,
         ratDorlevelRest = 3,
+        // Sonraki sürümlerin adları
+        BasicAuthentication = ratBasic,
+        BearerToken = ratToken,
+        DorlevelToken = ratDorlevelRest,
     }
 }

@@ -6,6 +6,11 @@ namespace Dorlevel.Common.Enum
         valstring = 1,
         valinteger = 2,
         valBoolean = 3,
-        valdatetime = 4
+        valdatetime = 4,
+        // Sonraki sürümlerin adları
+        STRING = valstring,
+        INTEGER = valinteger,
+        BOOLEAN = valBoolean,
+        LONGSTRING = 1000
     }
 }

@@ -194,10 +194,10 @@ namespace BrinoRio.WinService
                     Dorlevel.Reminder.Manager.ReminderManager.Instance.LoadUnComplatedItems();
 
 
-                    Scheduler.Manager.DorlevelScheduleTaskManager.Instance.Ws = WebSocketServerRunner.Instance;
-                    Scheduler.Manager.DorlevelScheduleTaskManager.Instance.DeleteHistory();
-                    Scheduler.Manager.DorlevelScheduleTaskManager.Instance.AddSystemTask();
-                    Scheduler.Manager.DorlevelScheduleTaskManager.Instance.LoadUnComplatedItems();
+                    Dorlevel.Scheduler.Manager.DorlevelScheduleTaskManager.Instance.Ws = WebSocketServerRunner.Instance;
+                    Dorlevel.Scheduler.Manager.DorlevelScheduleTaskManager.Instance.DeleteHistory();
+                    Dorlevel.Scheduler.Manager.DorlevelScheduleTaskManager.Instance.AddSystemTask();
+                    Dorlevel.Scheduler.Manager.DorlevelScheduleTaskManager.Instance.LoadUnComplatedItems();
 
                     
                 }
