@@ -20,7 +20,7 @@ namespace Dorlevel.HR.Web.Attribute
         private static Func<string, string> mLatin2TurkishNormalFilter = s =>
         {
             s = HttpUtility.HtmlDecode(s);
-            s = s.Latin1ToTurkish();
+            s = Formatter.Latin1ToTurkish(s);
             return s;
         };
 
