@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         #region Ana Dönem Listesi
 
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.View)]
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.View)]
         public ActionResult ListMainPeriod()
         {
             ViewBag.SelectedTabIndex = 0;
@@ -36,7 +36,7 @@ namespace Dorlevel.HR.Performance.Controllers
         }
 
         [GridAction(EnableCustomBinding = true)]
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.View)]
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.View)]
         public ActionResult _GetMainPeriodTransactions(GridCommand command)
         {
             IList<Telerik.Web.Mvc.SortDescriptor> sortOrder = null;
@@ -67,7 +67,7 @@ namespace Dorlevel.HR.Performance.Controllers
         #endregion
 
         #region Ana Dönem Ekleme
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.Add)]        
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.Add)]        
         public ActionResult Add()
         {
             ViewBag.SelectedTabIndex = 0;
@@ -80,7 +80,7 @@ namespace Dorlevel.HR.Performance.Controllers
             return View(viewObject);
         }
 
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.Add)]        
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.Add)]        
         [HttpPost]
         public ActionResult Add(PerformanceMainPeriodEntity entity, int? selectedTabIndex)
         {
@@ -111,7 +111,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         #region Ana Dönem Düzenleme
 
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.EditAndDetail)]
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.EditAndDetail)]
         public ActionResult Edit(int mainPeriodId, int? selectedTabIndex)
         {
             ViewBag.SelectedTabIndex = selectedTabIndex.HasValue ? selectedTabIndex.Value : 0;
@@ -119,7 +119,7 @@ namespace Dorlevel.HR.Performance.Controllers
             return View(viewObject);
         }
 
-        [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.EditAndDetail)]
+        [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.EditAndDetail)]
         public ActionResult Edit(PerformanceMainPeriodEntity entity, int? selectedTabIndex)
         {
             ViewBag.SelectedTabIndex = selectedTabIndex.HasValue ? selectedTabIndex.Value : 0;
@@ -190,7 +190,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         #region Ana dönem Silme İşlemleri
 
-        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.Delete)]
+        [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.Delete)]
         public ActionResult Delete(int id)
         {
             var getCount = BaseDAO.Count<PerformanceInterimPeriodEntity>(i => i.MainPeriodId == id);
@@ -204,7 +204,7 @@ namespace Dorlevel.HR.Performance.Controllers
             return View(viewObject);
         }
 
-        [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, (byte)OperationType.Delete)]
+        [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, (byte)PageIdEnum.MainPeriodSettings, OperationType.Delete)]
         public ActionResult Delete(int id, FormCollection collection)
         {
             using (var transaction = NTransaction.BeginTransaction())

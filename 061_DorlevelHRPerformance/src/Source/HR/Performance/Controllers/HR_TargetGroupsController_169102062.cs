@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Performance.Controllers
              
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.Add)]
+                          OperationType.Add)]
         public ActionResult Add()
         {
             ModelState.Clear();
@@ -42,7 +42,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.Add)]
+                          OperationType.Add)]
         [HttpPost]
         public ActionResult Add(PerformanceTargetGroupEntity model)
         {
@@ -62,7 +62,7 @@ namespace Dorlevel.HR.Performance.Controllers
         
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.EditAndDetail)]
+                          OperationType.EditAndDetail)]
         public ActionResult Edit(int id)
         {
             var viewObject = BaseDAO.Get<PerformanceTargetGroupEntity>(id);
@@ -71,7 +71,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                                     (byte)PageIdEnum.TargetGroupsSettings, 
-                                    (byte)OperationType.EditAndDetail)]
+                                    OperationType.EditAndDetail)]
         public ActionResult Edit(int id, PerformanceTargetGroupEntity model)
         {
             if (ModelState.IsValid)
@@ -91,7 +91,7 @@ namespace Dorlevel.HR.Performance.Controllers
         
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.Delete)]
+                          OperationType.Delete)]
         public ActionResult Delete(int id)
         {
             var viewObject = new PerformanceTargetGroupEntity { Code = id };
@@ -100,7 +100,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
         [HttpPost, NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                                     (byte)PageIdEnum.TargetGroupsSettings, 
-                                    (byte)OperationType.Delete)]
+                                    OperationType.Delete)]
         public ActionResult Delete(int id, FormCollection collection)
         {
              var entity = BaseDAO.Get<PerformanceTargetGroupEntity>(id);
@@ -114,7 +114,7 @@ namespace Dorlevel.HR.Performance.Controllers
        
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.View)]
+                          OperationType.View)]
         public ActionResult ListTargetGroups()
         {
             return View();
@@ -123,7 +123,7 @@ namespace Dorlevel.HR.Performance.Controllers
         [GridAction(EnableCustomBinding = true)]
         [NActionAuthorize((short)ApplicationIdEnum.PerformanceManagementSetting, 
                           (byte)PageIdEnum.TargetGroupsSettings, 
-                          (byte)OperationType.View)]
+                          OperationType.View)]
         public ActionResult _GetTargetGroupTransaction(GridCommand command)
         {
             IList<Telerik.Web.Mvc.SortDescriptor> sortOrder = null;
