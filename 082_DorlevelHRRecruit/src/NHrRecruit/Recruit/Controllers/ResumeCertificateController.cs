@@ -13,6 +13,8 @@ using System.Globalization;
 using System.Linq.Expressions;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.Framework.Persister.Lib;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Web.DAO;
 using Dorlevel.HR.DTO.Recruit;
 
 namespace Dorlevel.HR.Recruit.Controllers
@@ -44,7 +46,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 sortings = new List<SortDescriptor>() { new SortDescriptor() { Member = "CertificateTraId", SortDirection = ListSortDirection.Ascending } };
 
             command.FilterDescriptors.Add(new FilterDescriptor("CvId", FilterOperator.IsEqualTo, id));
-            var res = NDAOFactory.GetEntitiesByFilterAlias<CvCertificateEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
+            var res = CommonDAO.GetEntitiesByFilterAlias<CvCertificateEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
             return GridViewModel(new NGridData<CvCertificateEntity>("EmpCertificateTransaction", res));
         }
         #endregion
@@ -73,7 +75,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 model.Certificate = null;
                 return View(model);
             }
-            NDAOFactory.Save(model);
+            BaseDAO.Save(model);
 
             AddSuccessNotification();
 
@@ -86,7 +88,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public ActionResult CertificateEdit(int id)
         {
-            CvCertificateEntity ent = NDAOFactory.Get<CvCertificateEntity>(id);
+            CvCertificateEntity ent = BaseDAO.Get<CvCertificateEntity>(id);
             return View(ent);
         }
 
@@ -95,7 +97,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                NDAOFactory.Update(model);
+                BaseDAO.Update(model);
 
                 AddSuccessNotification();
 
@@ -116,8 +118,8 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult CertificateDelete(int id, FormCollection collection)
         {
-            CvCertificateEntity ent = NDAOFactory.Get<CvCertificateEntity>(id);
-            NDAOFactory.Delete(ent);
+            CvCertificateEntity ent = BaseDAO.Get<CvCertificateEntity>(id);
+            BaseDAO.Delete(ent);
 
             AddSuccessNotification();
 
@@ -129,7 +131,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public ActionResult GetCertificate(string text)
         {
-            var finalRes = NDAOFactory.GetPageOfEntitiesByKeyword<CertificateEntity>(text, new string[] { "Code", "Name" }, null, 1, 10);
+            var finalRes = BaseDAO.GetPageOfEntitiesByKeyword<CertificateEntity>(text, new string[] { "Code", "Name" }, null, 1, 10);
 
             return NJson(finalRes, null, false);
         }
@@ -158,7 +160,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 sortings = new List<SortDescriptor>() { new SortDescriptor() { Member = "ExamId", SortDirection = ListSortDirection.Ascending } };
 
             command.FilterDescriptors.Add(new FilterDescriptor("CvId", FilterOperator.IsEqualTo, id));
-            var res = NDAOFactory.GetEntitiesByFilterAlias<CvExamEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
+            var res = CommonDAO.GetEntitiesByFilterAlias<CvExamEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
             return GridViewModel(new NGridData<CvExamEntity>("EmpExamTransaction", res));
 
         }
@@ -177,7 +179,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                NDAOFactory.Save(model);
+                BaseDAO.Save(model);
 
                 AddSuccessNotification();
 
@@ -192,7 +194,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public ActionResult ExamEdit(String id)
         {
-            CvExamEntity ent = NDAOFactory.Get<CvExamEntity>(Convert.ToInt32(id));
+            CvExamEntity ent = BaseDAO.Get<CvExamEntity>(Convert.ToInt32(id));
             return View(ent);
         }
 
@@ -201,7 +203,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                NDAOFactory.Update(model);
+                BaseDAO.Update(model);
 
                 AddSuccessNotification();
 
@@ -222,8 +224,8 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult ExamDelete(int id, FormCollection collection)
         {
-            CvExamEntity ent = NDAOFactory.Get<CvExamEntity>(id);
-            NDAOFactory.Delete(ent);
+            CvExamEntity ent = BaseDAO.Get<CvExamEntity>(id);
+            BaseDAO.Delete(ent);
 
             AddSuccessNotification();
 
@@ -254,7 +256,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 sortings = new List<SortDescriptor>() { new SortDescriptor() { Member = "EducationTraId", SortDirection = ListSortDirection.Ascending } };
 
             command.FilterDescriptors.Add(new FilterDescriptor("CvId", FilterOperator.IsEqualTo, id));
-            var res = NDAOFactory.GetEntitiesByFilterAlias<CvEducationEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
+            var res = CommonDAO.GetEntitiesByFilterAlias<CvEducationEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortings);
             return GridViewModel(new NGridData<CvEducationEntity>("CvEducationTransaction", res));
         }
         #endregion
@@ -273,7 +275,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                NDAOFactory.Save(model);
+                BaseDAO.Save(model);
 
                 AddSuccessNotification();
 
@@ -288,7 +290,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public ActionResult EducationEdit(int id)
         {
-            CvEducationEntity ent = NDAOFactory.Get<CvEducationEntity>(id);
+            CvEducationEntity ent = BaseDAO.Get<CvEducationEntity>(id);
             return View(ent);
         }
 
@@ -297,7 +299,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                NDAOFactory.Update(model);
+                BaseDAO.Update(model);
 
                 AddSuccessNotification();
 
@@ -318,8 +320,8 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult EducationDelete(int id, FormCollection collection)
         {
-            CvEducationEntity ent = NDAOFactory.Get<CvEducationEntity>(id);
-            NDAOFactory.Delete(ent);
+            CvEducationEntity ent = BaseDAO.Get<CvEducationEntity>(id);
+            BaseDAO.Delete(ent);
 
             AddSuccessNotification();
 
@@ -335,11 +337,11 @@ namespace Dorlevel.HR.Recruit.Controllers
             ViewBag.CvId = id;
             CvDriverLicensesDTO vm = new CvDriverLicensesDTO();
 
-            vm.companyLicenseList = NDAOFactory.GetAll<DriversLicenseTypeEntity>();
+            vm.companyLicenseList = BaseDAO.GetAll<DriversLicenseTypeEntity>();
             vm.licensesList = new List<CvDriverLicenseDTO>();
             foreach (var type in vm.companyLicenseList)
             {
-                var cv = NDAOFactory.GetByExpression<CvDriversLicenseEntity>(i => i.CvId == id && i.LicenseTypeCode == Convert.ToInt32(type.Code));
+                var cv = BaseDAO.GetByExpression<CvDriversLicenseEntity>(i => i.CvId == id && i.LicenseTypeCode == Convert.ToInt32(type.Code));
                 CvDriverLicenseDTO element;
 
                 if (cv.Count == 0)
@@ -358,7 +360,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public void saveDriversLicense(string licenseTypeName, int cvId)
         {
-            NDAOFactory.Save(new CvDriversLicenseEntity()
+            BaseDAO.Save(new CvDriversLicenseEntity()
             {
                 LicenseTypeCode = Convert.ToInt32(licenseTypeName),
                 CvId = cvId
@@ -367,22 +369,22 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public void editDriversLicense(string licenseTypeName, int cvId, string givenDate)
         {
-            var license = NDAOFactory.GetByExpression<CvDriversLicenseEntity>(i => i.LicenseTypeCode == Convert.ToInt32(licenseTypeName) && i.CvId == cvId);
+            var license = BaseDAO.GetByExpression<CvDriversLicenseEntity>(i => i.LicenseTypeCode == Convert.ToInt32(licenseTypeName) && i.CvId == cvId);
             if (license.Count > 0)
             {
                 var element = license[0];
                 var dt = DateTime.ParseExact(givenDate, "d/M/yyyy", CultureInfo.InvariantCulture);
                 element.GivingDate = dt;
-                NDAOFactory.Update(element);
+                BaseDAO.Update(element);
             }
         }
 
         public void deleteDriversLicense(string licenseTypeCode, int cvId)
         {
-            var license = NDAOFactory.GetByExpression<CvDriversLicenseEntity>(i => i.CvId == cvId && i.LicenseTypeCode == Convert.ToInt32(licenseTypeCode));
+            var license = BaseDAO.GetByExpression<CvDriversLicenseEntity>(i => i.CvId == cvId && i.LicenseTypeCode == Convert.ToInt32(licenseTypeCode));
             foreach (var element in license)
             {
-                NDAOFactory.Delete(element);
+                BaseDAO.Delete(element);
                 break;
             }
         }
