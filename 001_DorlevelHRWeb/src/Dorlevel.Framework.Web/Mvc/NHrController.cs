@@ -10,7 +10,6 @@ using Dorlevel.Framework.Web.Logging;
 using Dorlevel.Framework.Web.Map;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc.ActionFilters;
-using Dorlevel.HR.Constant;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Exception;
 using Dorlevel.HR.Lib.Logging;

@@ -49,14 +49,6 @@ namespace Dorlevel.Framework.Web.Control
 }
 
 
-namespace Dorlevel.Framework.Web.Core.Response
-{
-}
-
-namespace Dorlevel.Framework.Web.Core.Security.Account
-{
-}
-
 namespace Dorlevel.Framework.Web.Culture
 {
 }

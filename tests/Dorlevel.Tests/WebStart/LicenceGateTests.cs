@@ -1,0 +1,37 @@
+using System.IO;
+using System.Threading;
+using System.Web;
+using Dorlevel.Infrastructure.Web.Client.Common;
+using Dorlevel.Infrastructure.Web.Client.Handlers;
+using Xunit;
+
+namespace Dorlevel.Tests.WebStart
+{
+    public class LicenceGateTests
+    {
+        // The HR web application's start hands itself to the licence gate (NHrApplication -> DorlevelManager.Initialize(22, app)).
+        // Without the native licence client the gate stays shut, and its error page tells why.
+        [Fact]
+        public void StartWithoutTheNativeLicenceClientShowsTheLicenceErrorPage()
+        {
+            DorlevelManager.Initialize(22, new HttpApplication());
+
+            var writer = new StringWriter();
+            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/Common/Application/Error", ""), new HttpResponse(writer));
+            try
+            {
+                new DorlevelErrorHandler().ProcessRequest(context);
+            }
+            catch (ThreadAbortException)
+            {
+                Thread.ResetAbort();
+            }
+
+            context.Response.Flush();
+            string page = writer.ToString();
+            Assert.StartsWith("<h2>", page);
+            Assert.Contains("Uygulama yapılandırma sırasında beklenmeyen bir hata oluştu", page);
+            Assert.Contains("_22", page);
+        }
+    }
+}
