@@ -12,7 +12,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Utils.Helpers;
 using Dorlevel.HR.DataAccess.Account;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.Utility;
 using Dorlevel.Reporting.Engine.AJM;
 
 namespace Dorlevel.HR.Reporting

@@ -10,7 +10,6 @@ using Dorlevel.Framework.Utils.Helper;
 using Dorlevel.HR.AJM;
 using Dorlevel.Reporting.Engine.ReportType;
 using Dorlevel.HR.Entity.Reporting;
-using Dorlevel.HR.Entity.Other;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Core.DataAccess;

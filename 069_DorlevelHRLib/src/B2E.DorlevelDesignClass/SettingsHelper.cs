@@ -7,7 +7,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.Application;
-using Dorlevel.HR.Entity.Common.Organization;
 using Dorlevel.HR.Entity.Enums.B2E;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib.Helpers.Company;

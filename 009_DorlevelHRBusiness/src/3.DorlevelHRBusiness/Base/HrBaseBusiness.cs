@@ -7,7 +7,6 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.DTO;
 using Dorlevel.HR.DTO.General;
-using Dorlevel.HR.DTO.Report;
 using System;
 using System.Collections.Generic;
 using System.Linq;

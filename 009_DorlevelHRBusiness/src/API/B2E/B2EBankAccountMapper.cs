@@ -4,7 +4,6 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.B2E.Settings;
 
 namespace Dorlevel.HR.Business.Api.B2E
 {

@@ -6,7 +6,6 @@ using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.DataAccess.Api.B2E;
 using Dorlevel.HR.DTO.B2E.Notification;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.B2E;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -5,12 +5,10 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.Business.Interfaces.Organization;
 using Dorlevel.HR.DataAccess.Repository;
-using Dorlevel.HR.DataAccess.Repository.Organization;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.Localization;
 
 namespace Dorlevel.HR.Business.Organization
 {

@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using Dorlevel.HR.Business.Base;
-using Dorlevel.HR.DTO.HRCalc;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Business.Interfaces.HRCalc;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.Business.Interfaces.Performance;
 using Dorlevel.HR.Resource;

@@ -4,7 +4,6 @@ using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Entity.School;
-using Dorlevel.HR.Lib.Constant;
 
 namespace Dorlevel.HR.Business.School
 {

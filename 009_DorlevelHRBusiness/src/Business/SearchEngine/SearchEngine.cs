@@ -29,8 +29,8 @@ namespace Dorlevel.HR.Business.SearchEngine
             _directory = FSDirectory.Open(new DirectoryInfo(config.IndexFolderDirectoryPath));
 
             _analyzer = config.IndexLanguage == DocumentSearchIndexLanguageEnum.Turkish ?
-                                new TurkishAnalyzer(Lucene.Net.Util.Version.LUCENE_30) as Analyzer
-                              : new StandardAnalyzer(Lucene.Net.Util.Version.LUCENE_30);
+                                new TurkishAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30) as Analyzer
+                              : new StandardAnalyzer(Lucene.Net.Util.LuceneVersion.LUCENE_30);
 
             Searcher = new SearchEngineBusiness(_directory, _analyzer);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Dorlevel.HR.DTO.HRCalc;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Entity.Performance;

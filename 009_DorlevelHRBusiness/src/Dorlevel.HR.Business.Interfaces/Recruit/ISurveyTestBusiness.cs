@@ -12,14 +12,12 @@ using Dorlevel.HR.DTO.Api.SurveyTest;
 using Dorlevel.HR.DTO.Enums.Api;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.DTO.SurveyTest;
-using Dorlevel.HR.DataAccess.SystemManagement;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Entity.Mail;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Entity.SurveyTest;
-using Dorlevel.HR.Resource.SystemManagement;
 
 namespace Dorlevel.HR.Business.Interfaces.Recruit
 {

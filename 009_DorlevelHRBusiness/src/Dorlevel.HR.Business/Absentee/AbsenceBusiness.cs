@@ -26,7 +26,6 @@ using Dorlevel.HR.DataAccess.Absentee;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.Framework.ComponentsEntity.Abstract;
 using System.Net.Mail;
-using Dorlevel.HR.Lib.NumberToText;
 using Dorlevel.Framework.Core;
 using Dorlevel.Framework.Core.DataAccess;
 using System.Linq.Expressions;
@@ -38,7 +37,6 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.Framework.Entity.IDto;
-using Dorlevel.HR.Lib.Helpers.Mail;
 
 namespace Dorlevel.HR.Business.Absentee
 {

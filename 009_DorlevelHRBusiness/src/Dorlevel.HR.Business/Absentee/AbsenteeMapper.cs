@@ -3,7 +3,6 @@ using Dorlevel.Framework.Core.BusinessHelper.Mapper;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Resource.Aspect;
 using Dorlevel.Framework.Resource;
 
 

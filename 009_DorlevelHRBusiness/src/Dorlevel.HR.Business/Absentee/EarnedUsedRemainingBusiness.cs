@@ -8,7 +8,6 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Entity.OrganizationChart;
-using Dorlevel.HR.Resource.Aspect;
 using System;
 using System.Collections.Generic;
 using System.Linq;

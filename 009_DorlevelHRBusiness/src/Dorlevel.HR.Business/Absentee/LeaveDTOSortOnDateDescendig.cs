@@ -1,5 +1,4 @@
 using AutoMapper;
-using Dorlevel.HR.Resource.Aspect;
 using System.Collections.Generic;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Employee;

@@ -3,7 +3,6 @@ using Dorlevel.HR.Business.Education;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Notification;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.SsoService;
 using Dorlevel.HR.Resource;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Dorlevel.HR.Business.Base;
-using Dorlevel.HR.DataAccess.Base;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity.Common;
 

@@ -4,7 +4,6 @@ using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
-using Dorlevel.HR.DTO.Setting.MultiLanguage;
 using Dorlevel.HR.Entity.Employee;
 using System.Collections.Generic;
 

@@ -7,25 +7,17 @@ using Dorlevel.Framework.Utils.Helpers;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.DataAccess.Employee;
-using Dorlevel.HR.DataAccess.Report;
-using Dorlevel.HR.DataAccess.Resource;
 using Dorlevel.HR.DTO.Employee;
-using Dorlevel.HR.DTO.Enums.Resource;
 using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
-using Dorlevel.HR.Entity.Report;
-using Dorlevel.HR.Entity.Resource;
-using Dorlevel.HR.Lib.Authentication;
 using Dorlevel.HR.DataAccess.Payroll;
 using Dorlevel.HR.Business.Report;
 using Dorlevel.HR.DTO.Education;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Payroll;
-using Dorlevel.HR.Business.IK.DataProcess;
 using Dorlevel.HR.Entity.Calculation;
 using Dorlevel.HR.Business.Employee;
-using Dorlevel.HR.Business.Resource;
 
 namespace Dorlevel.HR.Business.Education
 {

@@ -9,24 +9,11 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Business.Approval;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.DTO.Education;
-using Dorlevel.HR.DTO.Enums.Education;
-using Dorlevel.HR.Business.Acquisition;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DataAccess.Employee;
-using Dorlevel.HR.Dto.Employees;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.HR.DTO.Resource;
-using Dorlevel.HR.Business.Resource;
-using Dorlevel.HR.DTO.Survey;
-using Dorlevel.HR.Business.Calculation.Personnel;
 using System.Data.SqlClient;
-using Dorlevel.HR.Aspect.Attributes;
-using Dorlevel.HR.DTO.Enums.Acquisition;
-using Dorlevel.HR.Business.ESSAuthenticatedUser;
-using Dorlevel.HR.Business.SiteManagement.ESocialMedia;
-using Dorlevel.HR.DTO.Notifications;
-using Dorlevel.HR.Business.AjmPermission;
 
 
 namespace Dorlevel.HR.Business.Education

@@ -2,7 +2,6 @@ using System.Web;
 using System.DirectoryServices.AccountManagement;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.DTO.LFlow;
-using Dorlevel.HR.RestAdapter.LFLow;
 
 namespace Dorlevel.HR.Business.LFlow
 {

@@ -6,9 +6,7 @@ using Dorlevel.Framework.Persister.Transaction;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DataAccess.SafetyAndHealth;
-using Dorlevel.HR.DataAccess.WorkTime.Definition;
 using Dorlevel.HR.DTO.Employee;
-using Dorlevel.HR.DTO.Hourly;
 using Dorlevel.HR.DTO.SafetyAndHealth;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
@@ -18,7 +16,6 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
 using Dorlevel.HR.Entity;
-using Dorlevel.HR.Lib.Resources;
 
 namespace Dorlevel.HR.Business.SafetyAndHealth
 {

@@ -1,7 +1,6 @@
 using Dorlevel.HR.Entity.SuggestionComplaint;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.DTO.SuggestionComplaint;
-using Dorlevel.Framework.Dto;
 using Dorlevel.HR.Business.Employee;
 
 namespace Dorlevel.HR.Business.SuggestionComplaint

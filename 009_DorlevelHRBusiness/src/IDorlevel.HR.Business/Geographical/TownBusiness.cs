@@ -8,7 +8,6 @@ using Dorlevel.HR.DTO.Common.GeographicalDefinitions;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.Lib.Utility;
 
 namespace Dorlevel.HR.Business.Geographical
 {

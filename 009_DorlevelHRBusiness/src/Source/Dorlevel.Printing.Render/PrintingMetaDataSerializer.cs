@@ -6,7 +6,6 @@ namespace Dorlevel.Printing.Render
     using System.Collections.Generic;
     using System.Text;
     using System.Reflection;
-    using Dorlevel.HR.Lib.Property;
     using Dorlevel.Framework.Entity.Attributes;
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.HR.Entity.Enums;

@@ -4,8 +4,6 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.Lib.Security;
-using Dorlevel.Framework.SsoService.SsoWeb.Aspect;
 
 namespace Dorlevel.HR.Business.Common
 {

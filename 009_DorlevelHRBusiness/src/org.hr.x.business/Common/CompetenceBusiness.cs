@@ -5,11 +5,8 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.Lib.Security;
-using Dorlevel.Framework.SsoService.SsoWeb.Aspect;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Lib;
-using Dorlevel.Framework.Utils.Queryable;
 using PostSharp.Patterns.Diagnostics;
 
 namespace Dorlevel.HR.Business.Common

@@ -2,8 +2,6 @@ using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.School;
 using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.Entity.School;
-using Dorlevel.HR.Lib.Security;
-using Dorlevel.Framework.SsoService.SsoWeb.Aspect;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Interfaces;
 

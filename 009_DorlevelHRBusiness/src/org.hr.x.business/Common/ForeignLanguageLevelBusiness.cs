@@ -2,8 +2,6 @@ using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.Interfaces.Common;
-using Dorlevel.HR.Lib.Security;
-using Dorlevel.Framework.SsoService.SsoWeb.Aspect;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Interfaces;
 

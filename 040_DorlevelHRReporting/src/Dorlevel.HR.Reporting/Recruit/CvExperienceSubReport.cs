@@ -4,10 +4,8 @@ namespace Dorlevel.HR.Reporting.Recruit
     using Dorlevel.Reporting.Engine.Entity.Common;
     using Resource;
     using Dorlevel.Reporting.Engine.RDL;
-    using Dorlevel.Reporting.Entity;
     using Dorlevel.Reporting.Engine.RDL.Common;
     using Dorlevel.Reporting.Engine.RDL.Reporting;
-    using Dorlevel.Reporting.DataAccess;
     using Dorlevel.HR.Entity.SafetyAndHealth;
     using Dorlevel.HR.DataAccess.SafetyAndHealth;
     using Dorlevel.HR.Entity.Reporting.Recruit;

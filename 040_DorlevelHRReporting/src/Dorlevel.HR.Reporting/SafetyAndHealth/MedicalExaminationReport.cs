@@ -4,10 +4,8 @@ namespace Dorlevel.HR.Reporting.SafetyAndHealth
     using Dorlevel.Reporting.Engine.Entity.Common;
     using Dorlevel.Framework.Resource;
     using Dorlevel.Reporting.Engine.RDL;
-    using Dorlevel.Reporting.Entity;
     using Dorlevel.Reporting.Engine.RDL.Common;
     using Dorlevel.Reporting.Engine.RDL.Reporting;
-    using Dorlevel.Reporting.DataAccess;
     using Dorlevel.HR.Entity.Reporting.SafetyAndHealth;
     using Dorlevel.HR.DataAccess.SafetyAndHealth;
     using System.Data;

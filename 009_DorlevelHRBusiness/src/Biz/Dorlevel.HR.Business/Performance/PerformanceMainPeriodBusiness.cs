@@ -3,13 +3,10 @@ namespace Dorlevel.HR.Business.Performance
     using Base;
     using DataAccess.Performance;
     using DTO.Performance;
-    using DTO.Performance.Scale;
     using Entity.Enums.Performance;
     using Entity.Performance;
     using Framework.Core.DataAccess;
     using Framework.Core.DataAccess.Criteria;
-    using Framework.DTO.PageableResponse;
-    using Lib.Security;
     using System.Collections.Generic;
     using System.Linq.Expressions;
 

@@ -29,13 +29,11 @@ using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.Lib.Helpers.B2E;
-using Dorlevel.HR.Lib.Helpers.Menu;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Business.Interfaces.Education;
 using Dorlevel.HR.DTO.Education;
 using System.Linq.Expressions;
 using Dorlevel.Framework.Utils.LinqHelper;
-using Dorlevel.HR.DataAccess.Repository.Expressions;
 using System.Web.Mvc;
 
 namespace Dorlevel.HR.Business.Api.Education

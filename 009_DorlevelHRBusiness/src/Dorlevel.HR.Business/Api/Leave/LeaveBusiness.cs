@@ -29,7 +29,6 @@ using Dorlevel.HR.DTO.Api.Leave;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Enums.Approval;
-using Dorlevel.HR.DTO.Enums.Payroll;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Integration;
 using Dorlevel.HR.Entity.Absentee;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using Dorlevel.HR.Entity.Debit;
-using Dorlevel.HR.Resource.Debit;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DataAccess.Repository;
@@ -11,7 +10,6 @@ using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.Business.Interfaces.Debit;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.DTO.General;
-using Dorlevel.HR.Utils.Extensions;
 using Dorlevel.HR.Aspect.Business;
 
 namespace Dorlevel.HR.Business.Debit

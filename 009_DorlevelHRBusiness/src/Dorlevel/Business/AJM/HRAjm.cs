@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Dorlevel.Common;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.Framework.Entity;
-using Dorlevel.HR.Entity.AJM;
 using Dorlevel.HR.DataAccess.Main;
 
 using Dorlevel.Framework.AJM.Contracts;

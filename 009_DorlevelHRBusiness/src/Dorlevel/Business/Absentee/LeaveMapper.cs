@@ -1,6 +1,5 @@
 using Dorlevel.Framework.Core.DataMapper;
 using Dorlevel.Framework.Core.NHelper;
-using Dorlevel.Framework.Global.Repositories.NEmployee.Employee.Business;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.DTO.Absentee;

@@ -16,7 +16,6 @@ using Dorlevel.HR.Entity.Common.Announcement;
 using Dorlevel.Framework.Core.NConversion.ImportConversion;
 using System;
 using Dorlevel.HR.DTO.Organization;
-using Dorlevel.HR.Entity.Subcontractor;
 
 namespace Dorlevel.HR.Business.Announcement
 {

@@ -1,4 +1,3 @@
-using Dorlevel.HR.DTO.Sample;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.DTO.Employee;

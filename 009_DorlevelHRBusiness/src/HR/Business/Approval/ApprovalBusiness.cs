@@ -6,8 +6,6 @@ using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.Organization;
-using Dorlevel.HR.Aspect.Logger;
-using Dorlevel.Logger;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Helpers.Calculation;

@@ -9,10 +9,8 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Organization;
-using Dorlevel.HR.DTO.OrganizationChart;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.DataAccess.Organization;
-using Dorlevel.HR.Lib.SelectionCriteria;
 
 namespace Dorlevel.HR.Business.Organization
 {

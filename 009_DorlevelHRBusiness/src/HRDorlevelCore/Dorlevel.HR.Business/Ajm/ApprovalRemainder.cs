@@ -22,7 +22,6 @@ using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.Entity.Approval;
 using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.Entity.Payroll;
-using Dorlevel.HR.Business.Utils;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.DTO.Absentee;

@@ -10,8 +10,6 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DataAccess.Organization;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Business.Employee;
-using Dorlevel.HR.Enum;
-using Dorlevel.HR.Business.System;
 
 namespace Dorlevel.HR.Business.Performance
 {

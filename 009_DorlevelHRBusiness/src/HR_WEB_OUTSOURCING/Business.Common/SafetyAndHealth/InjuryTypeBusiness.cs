@@ -8,7 +8,6 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.SafetyAndHealth;
 using Dorlevel.HR.Entity.SafetyAndHealth;
-using Dorlevel.HR.Lib.Enum;
 #endregion
 
 namespace Dorlevel.HR.Business.Common

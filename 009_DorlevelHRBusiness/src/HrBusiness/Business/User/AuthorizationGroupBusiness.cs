@@ -8,7 +8,6 @@ using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.DTO.User;
 using Dorlevel.HR.Entity.User;
 using Dorlevel.HR.Entity.Common;
-using Dorlevel.HR.Lib.SSO.Helpers;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Business.Organization;
 using Dorlevel.HR.DataAccess.Organization;

@@ -6,7 +6,6 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DTO.HRExporting;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.DataAccess.Organization;
-using Dorlevel.HR.DTO.Enums.Common;
 using Dorlevel.HR.Business.Organization;
 using Dorlevel.HR.Lib.Helpers.OrganizationMan;
 using Dorlevel.Framework.Resource;

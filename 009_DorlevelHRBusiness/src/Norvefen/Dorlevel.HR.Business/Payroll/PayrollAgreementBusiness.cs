@@ -11,7 +11,6 @@ using Dorlevel.HR.DTO.Payroll;
 using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers.Calculation;
-using Dorlevel.HR.Lib.Helpers.Mail;
 using Dorlevel.HR.Resource;
 using System;
 using System.Collections.Generic;

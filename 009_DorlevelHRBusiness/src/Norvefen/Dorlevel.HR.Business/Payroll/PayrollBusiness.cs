@@ -17,7 +17,6 @@ using System.Linq;
 using System.Security.Principal;
 using System.Web;
 using Exception = System.Exception;
-using Dorlevel.Framework.Common.Utils;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
@@ -26,12 +25,10 @@ using Dorlevel.Framework.Utils.Groups;
 using Dorlevel.Framework.Utils.Helpers;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.DataAccess.Employee;
-using Dorlevel.HR.DataAccess.Logo;
 using Dorlevel.HR.DTO.Base;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Logo.Employee;
-using Dorlevel.HR.Entity.Logo.OrganizationChart;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using iTextSharp.text;
@@ -39,11 +36,9 @@ using iTextSharp.text.html.simpleparser;
 using iTextSharp.text.pdf;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Business.Base;
-using Dorlevel.HR.Lib.Helpers.Mail;
 using Dorlevel.HR.DTO.Base;
 using Dorlevel.HR.DataAccess.Payroll;
 using Dorlevel.HR.DTO.Payroll;
-using Dorlevel.HR.Entity.HRCommons;
 
 #endregion
 

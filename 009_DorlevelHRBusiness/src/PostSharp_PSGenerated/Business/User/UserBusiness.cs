@@ -1,16 +1,11 @@
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.Business.Base;
-using Dorlevel.HR.DataAccess.HRDataContext;
-using Dorlevel.HR.DataAccess.SQLServer.Mappings.User;
-using Dorlevel.HR.DataAccess.SQLServer.Mappings.WorkSchedule;
-using Dorlevel.HR.DTO.Overtime;
 using Dorlevel.HR.DTO.Personnel;
 using Dorlevel.HR.DTO.User;
 using Dorlevel.HR.Entity.Personnel;
 using Dorlevel.HR.Entity.User;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.General;
 using System.Collections.Generic;
 
 namespace Dorlevel.HR.Business.User

@@ -1,6 +1,5 @@
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.DTO.User;
-using Dorlevel.HR.Entity.Organization;
 using Dorlevel.HR.Entity.User;
 
 namespace Dorlevel.HR.Business.User

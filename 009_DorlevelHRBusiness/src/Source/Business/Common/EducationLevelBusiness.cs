@@ -7,11 +7,9 @@ using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Common;
-using Dorlevel.HR.DTO.ESS;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
-using Dorlevel.HR.Entity.ESS;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 

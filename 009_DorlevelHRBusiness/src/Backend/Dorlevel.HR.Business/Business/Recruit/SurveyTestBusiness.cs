@@ -17,7 +17,6 @@ namespace Dorlevel.HR.Business.Recruit
     using Dorlevel.HR.DataAccess.Mail;
     using Dorlevel.HR.DataAccess.Recruit;
     using Dorlevel.HR.DataAccess.SurveyTest;
-    using Dorlevel.HR.DataAccess.SystemManagement;
     using Dorlevel.HR.DTO.Api.B2E;
     using Dorlevel.HR.DTO.Api.B2E.ViewData;
     using Dorlevel.HR.DTO.Api.SurveyTest;
@@ -34,7 +33,6 @@ namespace Dorlevel.HR.Business.Recruit
     using Dorlevel.HR.Lib.Exception.Custom;
     using Dorlevel.HR.Lib.Helpers.General;
     using Dorlevel.HR.Resource;
-    using Dorlevel.HR.Resource.SystemManagement;
 
     /// <summary>
     /// Anket İşlemleri

@@ -1,4 +1,3 @@
-using Dorlevel.HR.Lib.Utility;
 using Dorlevel.Framework.Utils.Helpers;
 
 

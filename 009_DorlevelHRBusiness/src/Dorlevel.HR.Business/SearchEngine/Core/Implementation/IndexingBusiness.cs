@@ -7,7 +7,6 @@ using System.Linq;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Entity.Common;
-using Dorlevel.HR.Entity.Enum;
 using Dorlevel.HR.Lib.SearchEngine;
 
 namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation

@@ -6,7 +6,6 @@ using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Entity.Enums;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Calculation.Interfaces.Absence;
-using Dorlevel.HR.Calculation.Interfaces.Attendance;
 using Dorlevel.HR.DataAccess.Absentee;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.DTO.Absentee;

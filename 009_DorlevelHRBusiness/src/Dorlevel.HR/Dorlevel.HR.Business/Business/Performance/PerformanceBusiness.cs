@@ -11,7 +11,6 @@ using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Entities;
 using Dorlevel.HR.DTO.Enums.Approval;
-using Dorlevel.HR.Business.Base.ApprovalRequirement;
 
 namespace Dorlevel.HR.Business.Performance
 {

@@ -17,6 +17,7 @@ using Dorlevel.HR.DTO.Organization.ScenarioDetails;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.Business.Absentee;
+using ScenarioDTO = Dorlevel.HR.DTO.Api.Organisation.ScenarioDTO;
 
 namespace Dorlevel.HR.Business.Api.Organisation
 {

@@ -10,7 +10,6 @@ using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Performance;
 using NHibernate;
 using NHibernate.Criterion;
-using Dorlevel.HR.Entity.RequestEntities;
 using System.Linq;
 using Dorlevel.HR.Lib;
 using Telerik.Web.Mvc;

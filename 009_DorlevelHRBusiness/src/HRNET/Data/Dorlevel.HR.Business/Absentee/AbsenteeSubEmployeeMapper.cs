@@ -1,4 +1,3 @@
-using Dorlevel.HR.Business.Mapper;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;

@@ -9,7 +9,6 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.DTO.School;
-using Dorlevel.HR.DTO.WebService;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Lib;

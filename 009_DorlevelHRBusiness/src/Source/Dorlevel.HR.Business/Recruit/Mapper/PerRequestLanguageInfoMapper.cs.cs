@@ -3,7 +3,6 @@ using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using System;
 using Dorlevel.HR.Business.Employee;
-using Dorlevel.HR.Business.General;
 using Dorlevel.HR.Business.Organization;
 using Dorlevel.HR.Business.Recruit;
 using Dorlevel.HR.DTO.Employee;

@@ -11,14 +11,12 @@ using Dorlevel.HR.DataAccess.SafetyAndHealth;
 using Dorlevel.HR.DTO.SafetyAndHealth;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.DTO.Employee.SearchCriteria;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.DTO.General;
-using Dorlevel.HR.DataAccess.General;
 using Dorlevel.HR.Lib.Helpers.General;
 using Dorlevel.HR.Entity.Mail;
 

@@ -4,7 +4,6 @@ using System.Linq;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Core.DataAccess.Result;
-using Dorlevel.Framework.Core.Resource;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Employee;
@@ -20,7 +19,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.DTO;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.DTO.Printing;
-using Dorlevel.HR.DTO.Vehicle;
 using Dorlevel.HR.Entity.Calendar;
 
 namespace Dorlevel.HR.Business.Debit

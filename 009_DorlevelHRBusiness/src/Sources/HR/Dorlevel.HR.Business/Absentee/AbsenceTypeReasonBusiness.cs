@@ -5,7 +5,6 @@ using Dorlevel.HR.Business.Interfaces.Absence;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Absentee;
-using Dorlevel.HR.Lib.Utils;
 using PostSharp.Aspects;
 using System.Linq.Expressions;
 using Dorlevel.Framework.Utils.Extensions;

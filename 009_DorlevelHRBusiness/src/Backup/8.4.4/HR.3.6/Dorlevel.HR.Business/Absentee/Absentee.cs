@@ -18,10 +18,7 @@ using Dorlevel.HR.DataAccess.Absentee;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.Enums;
-using Dorlevel.HR.DTO.Enums.Absence;
 using Dorlevel.HR.DTO.Enums.Approval;
-using Dorlevel.HR.DTO.Enums.Fields;
-using Dorlevel.HR.DTO.List;
 using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
@@ -29,7 +26,6 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers.Calculation;
-using Dorlevel.HR.Resource.GlobalRes;
 
 #endregion
 

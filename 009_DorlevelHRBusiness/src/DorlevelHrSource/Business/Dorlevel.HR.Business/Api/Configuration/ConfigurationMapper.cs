@@ -1,6 +1,5 @@
 using Dorlevel.HR.DTO.Api.Configuration;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.Helpers.Enum;
 
 namespace Dorlevel.HR.Business.Api.Configuration
 {

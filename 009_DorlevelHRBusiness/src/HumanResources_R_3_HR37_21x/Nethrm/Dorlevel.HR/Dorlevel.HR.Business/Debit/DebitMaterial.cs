@@ -7,8 +7,6 @@ using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity.Debit;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.Report;
-using Dorlevel.HR.DataAccess.Debit;
 using Dorlevel.Framework.Entity.Common;
 using Resources = Dorlevel.HR.DataAccess.Resources;
 using QueryResults = Dorlevel.Framework.Core.DataAccess.Result;
@@ -22,8 +20,6 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Business.Employee;
 
 
-using Dorlevel.HR.Lib.Printing.Data;
-using Dorlevel.HR.Lib.Printing;
 
 namespace Dorlevel.HR.Business.Debit
 {

@@ -8,8 +8,6 @@ using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity.Debit;
 using Dorlevel.HR.Lib;
-using Dorlevel.HR.Lib.Report;
-using Dorlevel.HR.DataAccess.Debit;
 using Dorlevel.Framework.Entity.Common;
 using Resources = Dorlevel.HR.DataAccess.Resources;
 using QueryResults = Dorlevel.Framework.Core.DataAccess.Result;
@@ -21,10 +19,7 @@ using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Business.Employee;
-using Dorlevel.HR.Entity.Printing;
 
-using Dorlevel.HR.Lib.Printing.Data;
-using Dorlevel.HR.Lib.Printing;
 
 
 namespace Dorlevel.HR.Business.Debit

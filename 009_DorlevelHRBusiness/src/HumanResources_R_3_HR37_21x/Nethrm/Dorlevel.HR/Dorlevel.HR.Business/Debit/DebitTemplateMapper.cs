@@ -6,16 +6,12 @@ namespace Dorlevel.HR.Business.Debit
     using Dorlevel.HR.DTO.Printing;
     using Dorlevel.HR.Entity.Debit;
     using Dorlevel.HR.Lib;
-    using Dorlevel.HR.Lib.Report;
-    using Dorlevel.HR.DataAccess.Debit;
     using Dorlevel.Framework.Entity.Common;
     using Resources = Dorlevel.HR.DataAccess.Resources;
     using QueryResults = Dorlevel.Framework.Core.DataAccess.Result;
     using Dorlevel.HR.DataAccess;
     using Dorlevel.HR.Business.Debit;
     using Dorlevel.HR.DTO.Enums;
-    using Dorlevel.HR.Lib.Printing;
-    using Dorlevel.HR.Entity.Printing;
 
     public class DebitTemplateMapper
     {

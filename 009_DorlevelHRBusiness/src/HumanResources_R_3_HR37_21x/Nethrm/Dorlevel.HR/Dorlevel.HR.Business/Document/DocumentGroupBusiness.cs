@@ -1,13 +1,8 @@
 using System;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.Business.Base;
-using Dorlevel.HR.Business.Holiday;
-using Dorlevel.HR.DataAccess.Document;
-using Dorlevel.HR.DataAccess.Holiday;
 using Dorlevel.HR.DTO.Document;
-using Dorlevel.HR.DTO.Holiday;
 using Dorlevel.HR.Entity.Common.Document;
-using Dorlevel.HR.Entity.Holiday;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
@@ -18,21 +13,13 @@ using Dorlevel.Framework.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Entity.OrgItem;
-using Dorlevel.HR.Business.OrgItemBusiness;
-using Dorlevel.HR.DataAccess.Company;
 using Dorlevel.HR.DataAccess.Employee;
 using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Business.Printing;
-using Dorlevel.HR.DTO.Printing.Report;
-using Dorlevel.HR.Entity.Printing.Report;
 using Dorlevel.HR.DataAccess.Common;
 using QueryResults = Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.Business.Common;
 using Dorlevel.HR.Entity.Common;
-using Dorlevel.HR.DataAccess.Common.Documents;
-using Dorlevel.HR.Entity.Common.Organization;
-using Dorlevel.HR.Business.Yigma;
-using Dorlevel.HR.DTO.Yigma;
 
 namespace Dorlevel.HR.Business.Document
 {

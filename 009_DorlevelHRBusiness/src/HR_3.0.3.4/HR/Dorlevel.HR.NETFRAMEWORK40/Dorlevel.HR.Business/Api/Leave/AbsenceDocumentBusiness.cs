@@ -18,8 +18,6 @@ using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Entity.Reporting.Employee;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Customization.Portlet;
-using Dorlevel.HR.Lib.Exceptions;
-using Dorlevel.HR.Lib.Exceptions.Enums;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Reporting.Employee;
 

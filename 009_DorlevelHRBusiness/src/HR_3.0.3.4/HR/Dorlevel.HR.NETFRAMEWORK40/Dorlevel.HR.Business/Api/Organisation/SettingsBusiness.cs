@@ -5,7 +5,6 @@ using Dorlevel.HR.DTO.Api.B2E;
 using Dorlevel.HR.DTO.Api.Settings;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Customization.Portlet;
-using Dorlevel.HR.Lib.Injecting;
 
 namespace Dorlevel.HR.Business.Api.Organisation
 {
