@@ -3,11 +3,6 @@ using System.Web;
 using Dorlevel.Framework.AJM.Contracts.Client;
 using Dorlevel.HR.Business;
 using Dorlevel.HR.Business.Interfaces;
-using Dorlevel.HR.DataAccess.Security;
-using Dorlevel.HR.DataAccess.Security.Concrete;
-using Dorlevel.HR.DataAccess.Security.Repository;
-using Dorlevel.HR.DataAccess.Sys;
-using Dorlevel.HR.DTO.Security;
 using Dorlevel.HR.Entity.Security;
 using Dorlevel.Infrastructure.Web.Client.Utility;
 

@@ -5,8 +5,6 @@ using System.Web.Mvc;
 using Dorlevel.Framework.Common.Log;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DTO.Criteria;
-using Dorlevel.HR.DTO.HrCommon.Dto;
-using Dorlevel.HR.DTO.Param.Dto;
 using Dorlevel.HR.Entity.Security;
 using Dorlevel.Framework.SharedViews.DTO.ProductCounts;
 

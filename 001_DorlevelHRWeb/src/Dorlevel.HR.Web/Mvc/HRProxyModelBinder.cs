@@ -15,8 +15,6 @@ using Dorlevel.Framework.Entity.Interface;
 using Dorlevel.Framework.Persiter.Proxy;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Utils.NToolkit.DateTime;
-using Dorlevel.Framework.Utils.NToolkit.Validator;
 using Dorlevel.Framework.Web;
 using Dorlevel.Framework.Web.Attribute;
 using Dorlevel.Framework.Web.Cache;
@@ -25,7 +23,6 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.DTO;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Exception;
-using Dorlevel.HR.Lib.Logging;
 using Dorlevel.HR.Web.Configuration;
 
 namespace Dorlevel.HR.Web.Mvc

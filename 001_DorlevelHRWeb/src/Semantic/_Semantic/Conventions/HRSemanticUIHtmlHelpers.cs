@@ -5,7 +5,6 @@ using System.Web.Mvc.Html;
 using System.Linq;
 using System.Text;
 using System.Linq.Expressions;
-using Dorlevel.Resource;
 
 namespace UIBoilerplate.Semantic
 {

@@ -2,7 +2,6 @@ using Dorlevel.Framework.Core.Access.UserFacade;
 using Dorlevel.Framework.Persister.Setup;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Core.Security.Account;
-using Dorlevel.HR.Business.UserFacade;
 
 namespace Dorlevel.HR.Web.Security
 {
