@@ -243,3 +243,7 @@ namespace Dorlevel.HR.Web.Utilities
 {
 }
 
+
+namespace Dorlevel.HR.Lib.Logging
+{
+}
