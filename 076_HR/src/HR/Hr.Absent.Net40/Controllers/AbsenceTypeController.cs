@@ -23,6 +23,7 @@ using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.HR.Entity.Enums.Absence;
+using YesNoEnum = Dorlevel.HR.Entity.Enums.Absence.YesNoEnum;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 using Telerik.Web.Mvc;
