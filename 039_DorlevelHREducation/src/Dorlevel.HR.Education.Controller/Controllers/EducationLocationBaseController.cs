@@ -4,7 +4,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Dorlevel.Framework.Web.Mvc;
 using Telerik.Web.Mvc;
-using FluentNHibernate.Mapping;
 using NHibernate;
 using System.Web.Mvc;
 using Dorlevel.HR.Entity;
