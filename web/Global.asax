@@ -1,0 +1,1 @@
+<%@ Application Inherits="Dorlevel.HR.Web.Mvc.NHrApplication" Language="C#" %>
