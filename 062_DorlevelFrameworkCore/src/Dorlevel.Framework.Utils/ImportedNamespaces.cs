@@ -441,3 +441,16 @@ namespace Dorlevel.Framework.Core.Utils.Security { }
 namespace NToolkit { }
 namespace Dorlevel.Framework.Data.DTO.Utils { }
 namespace Dorlevel.Framework.Core.Script { }
+namespace Dorlevel.Framework.Business.Report { }
+namespace Dorlevel.Framework.Common.Ext { }
+namespace Dorlevel.Framework.Core.DataAccess.Criteria.Expression { }
+namespace Dorlevel.Framework.Core.DataAccess.Hibernate.NHibernate.Constraint { }
+namespace Dorlevel.Framework.Core.Diagnostics { }
+namespace Dorlevel.Framework.DTO.Object { }
+namespace Dorlevel.Framework.DTO.Report { }
+namespace Dorlevel.Framework.Dto { }
+namespace Dorlevel.Framework.Dto.Common { }
+namespace Dorlevel.Framework.Entity.Application { }
+namespace Dorlevel.Framework.Utils.IO.Excel.NPOI { }
+namespace Dorlevel.Framework.Utils.NToolkit.DateTime { }
+namespace Dorlevel.Framework.Utils.NToolkit.Validator { }

@@ -4,6 +4,12 @@ namespace Dorlevel.Framework.Entity
     {
         Code,
         Name,
-        Description
+        Description,
+        CodeName,
+        Nothing,
+        Employee,
+        TableCodeName,
+        Info,
+        Primary
     }
 }

@@ -72,7 +72,7 @@ namespace Dorlevel.Framework.Core.Security.Authorization
             }
 
             NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
-            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.GetProperty<IUserInfo>("UserInfo"));
+            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.UserInfo);
             return authorizationProvider.AuthorizeUser(moduleNo, userAccessInfo, out message);
         }
 
@@ -108,7 +108,7 @@ namespace Dorlevel.Framework.Core.Security.Authorization
             }
 
             NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
-            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.GetProperty<IUserInfo>("UserInfo"));
+            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.UserInfo);
             return authorizationProvider.AuthorizeUser(moduleNo, programNo, operation, userAccessInfo, out message);
         }
 
