@@ -1,9 +1,7 @@
-using System.Collections;
-
 namespace Dorlevel.Common.Products.Mvc
 {
     /// <summary>
-    /// Sayfalı veri (DataOf, DataOf&lt;T&gt;): JSON sonuçları (NJsonResult, NJsonDataOfResult) bunu yazar
+    /// A page of results with its paging figures (DataOf, DataOf&lt;T&gt;), as the JSON results of the web framework write it.
     /// </summary>
     public interface IDataOf
     {
@@ -15,7 +13,7 @@ namespace Dorlevel.Common.Products.Mvc
 
         long PageCount { get; }
 
-        IEnumerable Items { get; }
+        System.Collections.IEnumerable Items { get; }
 
         AlternativeKeyType FetchFromAlternativeKey { get; }
     }
