@@ -366,3 +366,179 @@ namespace NHibernate.Mapping.Attributes
 namespace System.Linq.Dynamic
 {
 }
+
+namespace Dorlevel.HR.Entity.Administration
+{
+}
+
+namespace Dorlevel.HR.Entity.Business
+{
+}
+
+namespace Dorlevel.HR.Entity.Common.Classification
+{
+}
+
+namespace Dorlevel.HR.Entity.Common.Enums
+{
+}
+
+namespace Dorlevel.HR.Entity.Common.Parameter
+{
+}
+
+namespace Dorlevel.HR.Entity.CommonEntity
+{
+}
+
+namespace Dorlevel.HR.Entity.Definition
+{
+}
+
+namespace Dorlevel.HR.Entity.Employee.Absentee.Catalog
+{
+}
+
+namespace Dorlevel.HR.Entity.Employee.Assignment
+{
+}
+
+namespace Dorlevel.HR.Entity.Employee.Excessday
+{
+}
+
+namespace Dorlevel.HR.Entity.Employee.Personnel
+{
+}
+
+namespace Dorlevel.HR.Entity.Employee.SPResult
+{
+}
+
+namespace Dorlevel.HR.Entity.EmployeeToApprove
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.Addon
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.Calculation
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.General
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.InOut
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.ListType
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.ODevice
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.OrganizationChart
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.Printing
+{
+}
+
+namespace Dorlevel.HR.Entity.Enums.SignalR
+{
+}
+
+namespace Dorlevel.HR.Entity.Excessbenefits
+{
+}
+
+namespace Dorlevel.HR.Entity.Expense
+{
+}
+
+namespace Dorlevel.HR.Entity.Financial.Catalog
+{
+}
+
+namespace Dorlevel.HR.Entity.HrSystemParameter
+{
+}
+
+namespace Dorlevel.HR.Entity.Interim
+{
+}
+
+namespace Dorlevel.HR.Entity.OCC
+{
+}
+
+namespace Dorlevel.HR.Entity.Occupational
+{
+}
+
+namespace Dorlevel.HR.Entity.OrgChart2
+{
+}
+
+namespace Dorlevel.HR.Entity.Organization
+{
+}
+
+namespace Dorlevel.HR.Entity.Organization.Scenario
+{
+}
+
+namespace Dorlevel.HR.Entity.Organization.Signal
+{
+}
+
+namespace Dorlevel.HR.Entity.OrganizationChart.View
+{
+}
+
+namespace Dorlevel.HR.Entity.Paging
+{
+}
+
+namespace Dorlevel.HR.Entity.Personnel.WorkProgram
+{
+}
+
+namespace Dorlevel.HR.Entity.Surveys.SurveyTests
+{
+}
+
+namespace Dorlevel.HR.Entity.SystemObject
+{
+}
+
+namespace Dorlevel.HR.Entity.SystemResources.Sys
+{
+}
+
+namespace Dorlevel.HR.Entity.SystemService
+{
+}
+
+namespace Dorlevel.HR.Entity.Tags
+{
+}
+
+namespace Dorlevel.HR.Entity.Tracking
+{
+}
+
+namespace Dorlevel.HR.Entity.UnpaidLeave
+{
+}
+
+namespace Dorlevel.HR.Entity.eNabiz
+{
+}

@@ -26,3 +26,19 @@ namespace Dorlevel.HR.Resource.Recruit
 namespace Dorlevel.HR.Resource.StaticName
 {
 }
+
+namespace Dorlevel.HR.Resource.Composers
+{
+}
+
+namespace Dorlevel.HR.Resource.Endpoints
+{
+}
+
+namespace Dorlevel.HR.Resource.Getter
+{
+}
+
+namespace Dorlevel.HR.Resource.Organization.Scenarios
+{
+}

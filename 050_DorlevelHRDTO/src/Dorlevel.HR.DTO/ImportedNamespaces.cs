@@ -118,3 +118,123 @@ namespace Dorlevel.GridLookup.DataSource
 namespace Dorlevel.HR.Catalogs.Enums
 {
 }
+
+namespace Dorlevel.HR.DTO.Api.Parent
+{
+}
+
+namespace Dorlevel.HR.DTO.Authorization.EmployeeSeeAuthorization
+{
+}
+
+namespace Dorlevel.HR.DTO.Catalog
+{
+}
+
+namespace Dorlevel.HR.DTO.Common.OrganizationalDefinitions
+{
+}
+
+namespace Dorlevel.HR.DTO.Common.School
+{
+}
+
+namespace Dorlevel.HR.DTO.Dashboard
+{
+}
+
+namespace Dorlevel.HR.DTO.Employee.Personnel
+{
+}
+
+namespace Dorlevel.HR.DTO.EmployeeToApprove
+{
+}
+
+namespace Dorlevel.HR.DTO.Enums.Mail
+{
+}
+
+namespace Dorlevel.HR.DTO.Equipment
+{
+}
+
+namespace Dorlevel.HR.DTO.Filtering
+{
+}
+
+namespace Dorlevel.HR.DTO.Financial
+{
+}
+
+namespace Dorlevel.HR.DTO.HrCommon.Dto
+{
+}
+
+namespace Dorlevel.HR.DTO.LFlow.Workflow
+{
+}
+
+namespace Dorlevel.HR.DTO.Mail.Tags
+{
+}
+
+namespace Dorlevel.HR.DTO.Main.Organization
+{
+}
+
+namespace Dorlevel.HR.DTO.Organization.OrgItem
+{
+}
+
+namespace Dorlevel.HR.DTO.Organization.PositionDirective
+{
+}
+
+namespace Dorlevel.HR.DTO.OrganizationChart
+{
+}
+
+namespace Dorlevel.HR.DTO.OrganizationManagement.Scenario
+{
+}
+
+namespace Dorlevel.HR.DTO.OrganizationManagement.ScenarioDifference
+{
+}
+
+namespace Dorlevel.HR.DTO.Param.Dto
+{
+}
+
+namespace Dorlevel.HR.DTO.Rule
+{
+}
+
+namespace Dorlevel.HR.DTO.Survey
+{
+}
+
+namespace Dorlevel.HR.DTO.SurveyTests
+{
+}
+
+namespace Dorlevel.HR.DTO.SurveyTests.Query
+{
+}
+
+namespace Dorlevel.HR.DTO.SystemObject
+{
+}
+
+namespace Dorlevel.HR.DTO.User.DTO
+{
+}
+
+namespace Dorlevel.HR.DTO.Validation
+{
+}
+
+namespace Dorlevel.HR.Dto.Employee.Base
+{
+}

@@ -27,6 +27,8 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Absence,
 
         [HRDisplayName(LangEmployee.GeneralOperations)]
-        GeneralOperations
+        GeneralOperations,
+
+        Approval
     }
 }

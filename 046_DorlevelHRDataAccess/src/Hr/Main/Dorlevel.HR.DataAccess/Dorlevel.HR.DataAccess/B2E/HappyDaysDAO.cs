@@ -48,11 +48,11 @@ namespace Dorlevel.HR.DataAccess.B2E
                 }
                 switch (howDays)
                 {
-                    case HappyDaysDurationEnum.Today:
+                    case HappyDaysDurationEnum.Day:
                         hql.AppendLine(" and month(hd.Date) = " + System.DateTime.Today.Month.ToString() +
                         " and day(hd.Date) = " + System.DateTime.Today.Day.ToString());
                         break;
-                    case HappyDaysDurationEnum.ThisWeek:
+                    case HappyDaysDurationEnum.Week:
                         DateTime dNow = GetFirstDayInWeek();
                         hql.AppendLine(" and (");
                         for (int i = 0; i < 7; i++)
@@ -69,7 +69,7 @@ namespace Dorlevel.HR.DataAccess.B2E
                         hql.AppendLine(")");
                         postHql = "order by MOD((month(hd.Date) + 12- " + System.DateTime.Today.Month + "), 12), day(hd.Date)";
                         break;
-                    case HappyDaysDurationEnum.ThisMonth:
+                    case HappyDaysDurationEnum.Month:
                     default:
                         hql.AppendLine(" and month(hd.Date) = " + System.DateTime.Today.Month.ToString());
                         postHql = "order by day(hd.Date)";
