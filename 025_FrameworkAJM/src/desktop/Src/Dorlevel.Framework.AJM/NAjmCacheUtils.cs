@@ -102,7 +102,7 @@ namespace Dorlevel.Framework.AJM {
 		}
 
 		public static List<DateTime> GetExecutionList(DateTime? lastExecution, NAjmTaskSettingsBase source,
-			DateTime? finalExecDT) {
+			DateTime? finalExecDT = null) {
 			switch(source.ExecutionType) {
 				case NAjmTaskSettingsBase.ExecType.Daily:
 					return GetDailyExecutionList(lastExecution, source as NAjmTaskSettingsDaily, finalExecDT);

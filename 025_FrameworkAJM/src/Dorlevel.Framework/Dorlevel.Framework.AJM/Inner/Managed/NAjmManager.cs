@@ -210,7 +210,7 @@ namespace Dorlevel.Framework.AJM
             using (ci.Register(Thread.CurrentThread.Abort))
             using (jobInfo.CancelToken.Register(Thread.CurrentThread.Abort))
             {
-                Cache.UpdateTask(jobInfo.TaskID, jobInfo.JobID, NAjmJobStatus.Started, start: DateTime.Now);
+                Cache.UpdateTask(jobInfo.TaskID, jobInfo.JobID, NAjmJobStatus.Started, jobExecDT: DateTime.Now);
 
                 NAjmTrace.Info(NTrace.Instance(), jobInfo.TaskID, String.Format("Starting job#{0} for task#{1} @ '{2}'", jobInfo.JobID, jobInfo.TaskID, DateTime.Now.ToString()));
 

@@ -24,7 +24,9 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             Once,
             [EnumMember]
-            Immediate
+            Immediate,
+            OneTime = Once,
+            OneTimeNow = Immediate
         }
 
         [DataContract]
@@ -32,7 +34,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             SkipAndLog,
             [EnumMember]
-            ForceRestart
+            ForceRestart,
+            Skip = SkipAndLog
         }
 
         [DataContract()]
@@ -42,7 +45,9 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             Hour,
             [EnumMember]
-            Day
+            Day,
+            Hours = Hour,
+            Days = Day
         }
 
         [DataMember]
@@ -288,7 +293,9 @@ namespace Dorlevel.Framework.AJM.Contracts {
             /// Haftanın belli bir gününden.
             /// </summary>
             [EnumMember]
-            DayOfWeek
+            DayOfWeek,
+            Day = Specific,
+            DayType = DayOfWeek
         }
         [DataContract]
         public enum DayGroup {
@@ -368,7 +375,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             Day31,
             [EnumMember]
-            DayLast
+            DayLast,
+            Last = DayLast
         }
 
         [DataMember]
