@@ -470,3 +470,22 @@ namespace Dorlevel.Framework.Web._Attributes
 {
 }
 
+namespace Dorlevel.Framework.HrWebsite.Entity.Enums
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Hr.Entity.Absentee
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Hr.Entity.Common
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Web.Core.AttachedFile
+{
+}
+
+namespace Dorlevel.Framework.WebBase.Constants
+{
+}

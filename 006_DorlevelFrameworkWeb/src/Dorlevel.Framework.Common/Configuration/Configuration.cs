@@ -22,6 +22,10 @@ namespace Dorlevel.Framework.Web.Configuration
         /// <summary>
         /// If the view has no show right, puts disabled mode into menu view item (recommended when not using with secure view)
         /// </summary>
-        DisableUnauthorizedItems
+        DisableUnauthorizedItems,
+
+        // the names the HR menu builder (001 HrTelerikExtensions) gives the same two modes
+        WithVisibilityCheck = DisableUnauthorizedItems,
+        WithOutVisibilityCheck = HideUnauthorizedItems
     }
 }

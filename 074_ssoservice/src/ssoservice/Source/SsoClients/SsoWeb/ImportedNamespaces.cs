@@ -18,3 +18,7 @@ namespace Dorlevel.Framework.SsoService.ComContracts
 namespace Dorlevel.Framework.SsoService.SsoWeb.Common
 {
 }
+
+namespace Dorlevel.Framework.SsoService.SsoWeb.Proxy
+{
+}

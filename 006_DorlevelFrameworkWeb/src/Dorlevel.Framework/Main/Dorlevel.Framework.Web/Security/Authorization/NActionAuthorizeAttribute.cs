@@ -21,6 +21,17 @@ namespace Dorlevel.Framework.Web.Security.Authorization
 			this.ProgramNo = ProgramNo;
 		}
 
+		// the forms the controllers name it in: an operation on a whole module, and program and operation as numbers
+		public NActionAuthorizeAttribute(short ModuleNo, OperationType operation)
+			: base(ModuleNo, operation)
+		{
+		}
+
+		public NActionAuthorizeAttribute(short ModuleNo, int ProgramNo, int operation)
+			: this(ModuleNo, ProgramNo, (OperationType)operation)
+		{
+		}
+
 		protected override bool AuthorizeCore(System.Web.HttpContextBase httpContext)
 		{
 			string message;
