@@ -1,4 +1,4 @@
-namespace ValvaTia.DbConfig
+namespace ValvaTia.Shared.Models
 {
     /// <summary>
     /// 存放数据库信息
@@ -39,6 +39,32 @@ namespace ValvaTia.DbConfig
         /// Pivot数据库登录SQL密码
         /// </summary>
         public string PivotSqlPwd { get; set; }
+
+        /// <summary>
+        /// Navigator Web API: host, port, https and the client certificate's thumbprint
+        /// </summary>
+        public string Address { get; set; }
+
+        public int Port { get; set; }
+
+        public bool IsHttps { get; set; }
+
+        public string Thumbprint { get; set; }
+
+        /// <summary>
+        /// ERP database the Navigator tables are read from (Navigator's own settings database may differ)
+        /// </summary>
+        public string ErpDatabaseName { get; set; }
+
+        /// <summary>
+        /// Workbook backup: keep the workbooks in the database, back them up on save, and whether the tool itself just saved the workbook id into it
+        /// </summary>
+        public bool SaveReportsOnDatabase { get; set; }
+
+        public bool AutoSyncBackupProcess { get; set; }
+
+        [System.Xml.Serialization.XmlIgnore]
+        public bool WorkbookIdAutoSaved { get; set; }
 
         /// <summary>
         /// Constructor
