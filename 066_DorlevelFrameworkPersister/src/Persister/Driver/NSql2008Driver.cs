@@ -22,13 +22,13 @@ namespace Dorlevel.Framework.Persister.Hibernate.Driver
         {
             if (NEnvironment.UseInternalTurkishConverter)
             {
-                command.CommandText = Utils.Helpers.TurkishConvertor.ConvertFromTurkish(command.CommandText);
+                command.CommandText = global::Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertFromTurkish(command.CommandText);
                 foreach (IDataParameter param in command.Parameters)
                 {
                     if (param.Value is string)
-                        param.Value = Utils.Helpers.TurkishConvertor.ConvertFromTurkish(param.Value as string);
+                        param.Value = global::Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertFromTurkish(param.Value as string);
                     else if (param.Value is char)
-                        param.Value = Utils.Helpers.TurkishConvertor.ConvertFromTurkish((Char)param.Value);
+                        param.Value = global::Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertFromTurkish((Char)param.Value);
                 }
             }
             base.AdjustCommand(command);
