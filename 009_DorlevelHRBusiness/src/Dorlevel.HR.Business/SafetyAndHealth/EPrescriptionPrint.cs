@@ -9,6 +9,8 @@ using Dorlevel.HR.DTO.Enums;
 
 namespace Dorlevel.HR.Business.SafetyAndHealth
 {
+    using Document = iTextSharp.text.Document;
+
     public class EPrescriptionPrintBusiness : HrBaseBusiness
     {
         /// <summary>

@@ -21,7 +21,7 @@ namespace Dorlevel.HR.Lib.Authorization
                     return false;
             }
 
-            return NAuthorizer.Authorize(moduleNo, programNo, operation, ref message);
+            return NAuthorizer.Authorize(moduleNo, programNo, operation, out message);
         }
 
         public static bool Authorize(short moduleNo, int programNo, OperationType operation)

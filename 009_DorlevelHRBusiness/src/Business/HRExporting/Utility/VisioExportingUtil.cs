@@ -8,6 +8,8 @@ using System.Runtime.InteropServices;
 
 namespace Dorlevel.HR.Business.HRExporting.Utility
 {
+    using Document = Microsoft.Office.Interop.Visio.Document;
+
     public class VisioExportingUtil
     {
 

@@ -1,5 +1,9 @@
 using System;
 using System.Collections.Generic;
+using Dorlevel.HR.Business.Interfaces.Api.Education;
+using Dorlevel.HR.Business.Interfaces.Common;
+using Dorlevel.HR.Business.Interfaces.Integration;
+using Dorlevel.HR.Business.Interfaces.School;
 using Dorlevel.HR.DTO.Api.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;
 

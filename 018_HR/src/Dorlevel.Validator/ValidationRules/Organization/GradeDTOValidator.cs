@@ -32,7 +32,7 @@ namespace HR.Validator.Organizational
                   .Length(0, 20);
 
             //DTO list validator
-            RuleFor(x => x.Languages).SetCollectionValidator(new MultiLanguageDTOValidator());
+            RuleForEach(x => x.Languages).SetValidator(new MultiLanguageDTOValidator());
         }
     }
 }

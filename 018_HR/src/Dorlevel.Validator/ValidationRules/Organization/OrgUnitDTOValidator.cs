@@ -40,7 +40,7 @@ namespace HR.Validator.Organizational
                   .InclusiveBetween(0, 1);
                             
             //DTO list validator
-            RuleFor(x => x.Languages).SetCollectionValidator(new MultiLanguageDTOValidator());
+            RuleForEach(x => x.Languages).SetValidator(new MultiLanguageDTOValidator());
         }
     }
 }

@@ -47,7 +47,7 @@ namespace HR.Validator.Organizational
                   .Length(0, 8);
 
             //DTO list validator
-            RuleFor(x => x.Languages).SetCollectionValidator(new MultiLanguageDTOValidator());
+            RuleForEach(x => x.Languages).SetValidator(new MultiLanguageDTOValidator());
         }
     }
 }

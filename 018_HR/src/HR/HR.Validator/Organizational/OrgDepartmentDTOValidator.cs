@@ -15,7 +15,7 @@ namespace HR.Validator.Organizational
             RuleFor(x => x.Optional2).Length(0, 20);
             RuleFor(x => x.OrganizationalSectionCode).Length(0, 8);
             RuleFor(x => x.Status).InclusiveBetween(0, 1);
-            RuleFor(x => x.Languages).SetCollectionValidator(new MultiLanguageDTOValidator());
+            RuleForEach(x => x.Languages).SetValidator(new MultiLanguageDTOValidator());
         }
         
     }

@@ -15,6 +15,8 @@ namespace Dorlevel.HR.Lib
         public static bool IsDorlevel { get; private set; }     
         public static bool IsPayrollOn { get; private set; }
         public static bool UseLatin1Conversion { get; private set; }
+        // Karşılaştırma modunda çalışan sınırlı (salt okunur) kullanıcılar
+        public static bool IsReadOnly { get; private set; }
 
         static ProductConf()
         {
@@ -24,6 +26,7 @@ namespace Dorlevel.HR.Lib
             IsDorlevel = PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll || PayrollIntegrationMode == PayrollModeEnum.DorlevelPayrollOff;
             IsPayrollOn = PayrollIntegrationMode == PayrollModeEnum.LogoOnly || PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll;
             UseLatin1Conversion = NAppSettings.ReadSetting<bool>("UseLatin1Conversion", false);
+            IsReadOnly = NAppSettings.ReadSetting<bool>("IsReadOnly", false);
             DefaultEntityId= ConfigurationManager.AppSettings["DefaultEntityId"] != null
               ? Convert.ToInt32(ConfigurationManager.AppSettings["DefaultEntityId"])
               : 1;

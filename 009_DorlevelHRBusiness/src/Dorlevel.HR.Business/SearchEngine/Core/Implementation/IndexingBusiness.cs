@@ -79,8 +79,8 @@ namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation
             {
                 while (true)
                 {
-                    var filter = new NCriteria("Id", NCrType.NotNull);
-                    documents = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetEntitiesByFilterAlias<DocumentEntity>(filter, ref totalCount, pageIndex, 500);
+                    var filter = new NCriteria("Id", NCrType.IsNotNull);
+                    documents = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetEntitiesByFilterAlias<DocumentEntity>(filter, out totalCount, pageIndex, 500);
                     if (pageIndex == totalCount)
                     {
                         if (documents.Assigned() && documents.Count > 0)

@@ -14,6 +14,8 @@ using Directory = Lucene.Net.Store.Directory;
 
 namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation
 {
+    using Document = Lucene.Net.Documents.Document;
+
     /// <summary>
     /// The document search engine over a Lucene index: each document is kept under its id with its name, text,
     /// content type, publish date, group, table type, user and company (DocumentIndexFields); the search matches

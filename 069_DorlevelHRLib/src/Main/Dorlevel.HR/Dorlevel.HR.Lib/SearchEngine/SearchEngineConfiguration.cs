@@ -25,13 +25,13 @@ namespace Dorlevel.HR.Lib.SearchEngine
         {
 
             if (!configLanguage.Assigned())
-                return DocumentSearchIndexLanguageEnum.TR;
+                return DocumentSearchIndexLanguageEnum.Turkish;
 
             if (TurkishConvertor.ConvertFromTurkish(configLanguage.ToUpper()).Contains("EN"))
-                return DocumentSearchIndexLanguageEnum.EN;
+                return DocumentSearchIndexLanguageEnum.English;
 
 
-            return DocumentSearchIndexLanguageEnum.TR;
+            return DocumentSearchIndexLanguageEnum.Turkish;
 
         }
         public DocumentSearchIndexLanguageEnum IndexLanguage { get; private set; }
