@@ -49,14 +49,6 @@ namespace Dorlevel.Framework.Web.Control
 }
 
 
-namespace Dorlevel.Framework.Web.Core.Response
-{
-}
-
-namespace Dorlevel.Framework.Web.Core.Security.Account
-{
-}
-
 namespace Dorlevel.Framework.Web.Culture
 {
 }
@@ -478,3 +470,22 @@ namespace Dorlevel.Framework.Web._Attributes
 {
 }
 
+namespace Dorlevel.Framework.HrWebsite.Entity.Enums
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Hr.Entity.Absentee
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Hr.Entity.Common
+{
+}
+
+namespace Dorlevel.Framework.HrWebsite.Web.Core.AttachedFile
+{
+}
+
+namespace Dorlevel.Framework.WebBase.Constants
+{
+}
