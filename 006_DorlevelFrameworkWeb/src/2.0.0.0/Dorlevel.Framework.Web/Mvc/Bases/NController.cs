@@ -21,6 +21,7 @@ using Telerik.Web.Mvc;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Types;
+using Dorlevel.HR.Web;
 
 namespace Dorlevel.Framework.Web.Mvc
 {
