@@ -15,6 +15,7 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using System.Web.Script.Serialization;
 using Dorlevel.Framework.SsoService.SsoWeb.Common;
+using Dorlevel.HR.Web;
 using Dorlevel.Common.Products.NDS;
 using Microsoft.IdentityModel.Web;
 using Telerik.Web.Mvc;
