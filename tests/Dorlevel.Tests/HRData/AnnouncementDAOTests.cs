@@ -11,6 +11,7 @@ namespace Dorlevel.Tests.HRData
     // The HR administrator publishes an announcement for part of the organisation: AnnouncementDAO saves the
     // announcement and its organisation item in one unit of work, through the HR entity mappings, on the test
     // PostgreSQL that build/test.sh starts.
+    [Collection("PostgreSQL")]
     public class AnnouncementDAOTests
     {
         [Fact]
