@@ -46,6 +46,11 @@ namespace Dorlevel.Framework.Utils.Extensions
             return !Assigned(value);
         }
 
+        public static bool isInList<T>(this T value, params T[] list)
+        {
+            return Array.IndexOf(list, value) >= 0;
+        }
+
         public static bool IsEmpty(this string value)
         {
             return string.IsNullOrEmpty(value);
