@@ -242,8 +242,3 @@ namespace Dorlevel.HR.Web.UIMessages
 namespace Dorlevel.HR.Web.Utilities
 {
 }
-
-
-namespace Dorlevel.HR.Lib.Logging
-{
-}
