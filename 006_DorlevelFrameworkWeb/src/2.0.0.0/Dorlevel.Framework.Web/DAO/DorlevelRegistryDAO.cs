@@ -11,7 +11,7 @@ namespace Dorlevel.Framework.Web.DAO
             {
                 var searchData = new DorlevelRegistry { RegKey = key, RegName = name };
 
-                var reg = persister.Get(searchData);
+                var reg = persister.Get<DorlevelRegistry>(searchData);
                 
                 return reg != null ? reg.RegBlobVal : new byte[0];
             }

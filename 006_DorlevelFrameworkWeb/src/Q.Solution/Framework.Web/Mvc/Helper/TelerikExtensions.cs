@@ -127,6 +127,35 @@ namespace Dorlevel.Framework.Web.Mvc
             return ToNCriteria(descriptors, FilterCompositionLogicalOperator.And);
         }
 
+        public static NCriteria ToNCriteria(this IList<IFilterDescriptor> descriptors, FilterCompositionLogicalOperator logicalOperator)
+        {
+            if (descriptors.NotAssigned()) return null;
+
+            NCriteria result = null;
+
+            foreach (var descriptor in descriptors)
+            {
+                NCriteria criteria;
+
+                if (descriptor is CompositeFilterDescriptor)
+                {
+                    var composite = (CompositeFilterDescriptor)descriptor;
+                    criteria = ToNCriteria(composite.FilterDescriptors, composite.LogicalOperator);
+                }
+                else
+                {
+                    var fd = (FilterDescriptor)descriptor;
+                    criteria = fd.Operator == FilterOperator.DoesNotContain
+                        ? !new NCriteria(fd.Member, NCrType.Contains, fd.Value)
+                        : new NCriteria(fd.Member, (NCrType)((int)fd.Operator), fd.Value);
+                }
+
+                result = logicalOperator == FilterCompositionLogicalOperator.Or ? result | criteria : result & criteria;
+            }
+
+            return result;
+        }
+
         public static NOrder ToNOrder(this SortDescriptor desc)
         {
             return new NOrder(desc.Member, (NOrderDir)((int)desc.SortDirection));
