@@ -1,3 +1,5 @@
+using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Persister.Hibernate.Common;
 using Dorlevel.Framework.Persister.Metadata;
 
 namespace Dorlevel.Framework.Persister.Extensions
@@ -18,6 +20,14 @@ namespace Dorlevel.Framework.Persister.Extensions
         public static string[] GetIdentifierFields(this string entityName)
         {
             return GetEntityMetadata(entityName).IdentifierProperties;
+        }
+
+        /// <summary>
+        /// Entity'nin kimlik değeri (NHibernate eşlemesindeki id property'si)
+        /// </summary>
+        public static object GetEntityId(this NEntity entity)
+        {
+            return SessionManager.SessionFactory.GetClassMetadata(entity.GetRealType()).GetIdentifier(entity);
         }
     }
 }

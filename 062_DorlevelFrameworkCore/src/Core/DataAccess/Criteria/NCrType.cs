@@ -33,6 +33,28 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
         [EnumMember]
         IsNotNull = 101,
         [EnumMember]
-        IsInsensitiveLike =  102
+        IsInsensitiveLike =  102,
+
+        // Sonraki sürümlerin adları
+        Equal = IsEqualTo,
+        Eq = IsEqualTo,
+        EQ = IsEqualTo,
+        EqualTo = IsEqualTo,
+        IsEqual = IsEqualTo,
+        NotEqual = IsNotEqualTo,
+        NotEq = IsNotEqualTo,
+        NotEqualTo = IsNotEqualTo,
+        Inequality = IsNotEqualTo,
+        GreaterThan = IsGreaterThan,
+        GreaterThanOrEqual = IsGreaterThanOrEqualTo,
+        GreaterEqual = IsGreaterThanOrEqualTo,
+        GreaterEq = IsGreaterThanOrEqualTo,
+        GreaterOrEq = IsGreaterThanOrEqualTo,
+        LessThanOrEqual = IsLessThanOrEqualTo,
+        LessEqual = IsLessThanOrEqualTo,
+        LessEq = IsLessThanOrEqualTo,
+        Null = IsNull,
+        NotNull = IsNotNull,
+        In = IsContainedIn
     }
 }
