@@ -4,7 +4,6 @@ using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Core.DataAccess.Provider;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Core.DataAccess.Schema;
-using Dorlevel.Framework.Core.DataAccess.Utils;
 using Dorlevel.Framework.Core.Lib;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Core.Security.Context;
