@@ -31,3 +31,43 @@ namespace Dorlevel.Reporting.Web.Controllers
 {
 }
 
+
+namespace Dorlevel.Reporting.Contract.Entity
+{
+}
+
+namespace Dorlevel.Reporting.Contract.Enum
+{
+}
+
+namespace Dorlevel.Reporting.Contracts.Application
+{
+}
+
+namespace Dorlevel.Reporting.Contracts.Common
+{
+}
+
+namespace Dorlevel.Reporting.Engine.RDL.Entity.Application
+{
+}
+
+namespace Dorlevel.Rdl.Engine.RDL.Reporting
+{
+}
+
+namespace Dorlevel.Reporting.Engine.Entity.Report.Rdl
+{
+}
+
+namespace Dorlevel.Reporting.Engine.Transform
+{
+}
+
+namespace Dorlevel.Reporting.Engine.RDL.Reporting.FilterExpFactory
+{
+}
+
+namespace ReportingServicesLibrary
+{
+}

@@ -350,7 +350,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
 
         protected void PrepareDataSets()
         {
-            foreach (DataSource ds in Report.DataSources)
+            foreach (Microsoft.ReportingServices.Design.RdlModel.DataSource ds in Report.DataSources)
             {
                 RdlDataSet rdlDS = new RdlDataSet();
                 rdlDS.Name = ds.Name;
@@ -396,7 +396,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
 
         private void PrepareDataSource()
         {
-            DataSource rdlDataSource = new DataSource();
+            var rdlDataSource = new Microsoft.ReportingServices.Design.RdlModel.DataSource();
             rdlDataSource.ConnectionProperties.DataProvider = "DORLEVEL";
             rdlDataSource.ConnectionProperties.ConnectString = "1";
             rdlDataSource.DataSourceID = new Guid();

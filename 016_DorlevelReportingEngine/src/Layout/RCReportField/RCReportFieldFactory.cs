@@ -19,9 +19,9 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
             Dorlevel.Reporting.Engine.Entity.Common.ReportInputData.ScaleClass scales = fReportInputData.Scale;
             Hashtable num2thash = new Hashtable();
             num2thash[NDSType.Amount] = scales.Amount;
-            num2thash[NDSType.CurAmount] = scales.CurAmount;
-            num2thash[NDSType.CurPrice] = scales.CurPrice;
-            num2thash[NDSType.FirmCurAmount] = scales.FirmCurAmount;
+            num2thash[NDSType.CurrencyAmount] = scales.CurAmount;
+            num2thash[NDSType.CurrencyPrice] = scales.CurPrice;
+            num2thash[NDSType.FirmCurrencyAmount] = scales.FirmCurAmount;
             num2thash[NDSType.FX] = scales.FX;
             num2thash[NDSType.Price] = scales.Price;
             num2thash[NDSType.Quantity] = scales.Quantity;

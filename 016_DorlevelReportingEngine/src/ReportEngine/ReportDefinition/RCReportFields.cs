@@ -132,7 +132,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
         /// <param name="fieldCaption">The value which will be shown on the report sending to this parameter finally.</param>
         public RCReportFloatPointField AddRCReportFloatPointField(string dataFieldName, int columnIndex, bool isHidenColumn, string fieldCaption)
         {
-            RCReportFloatPointField fld = fRCFieldFactory.CreateRCReportFloatPointField(dataFieldName, FLOAT_TYPENAME, columnIndex, isHidenColumn, NDSType.Misscalanous, fieldCaption);
+            RCReportFloatPointField fld = fRCFieldFactory.CreateRCReportFloatPointField(dataFieldName, FLOAT_TYPENAME, columnIndex, isHidenColumn, NDSType.None, fieldCaption);
             Add(fld);
             return fld;
         }

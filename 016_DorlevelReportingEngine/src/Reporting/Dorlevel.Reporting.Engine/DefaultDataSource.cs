@@ -32,7 +32,7 @@ namespace Dorlevel.Reporting.Engine
             using (var persister = new NPersister())
             {
                 var res = persister.QueryOver<ReportSource>().
-                    Where(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property<ReportSource>(s => s.SourceDescription), keyword, NMatchMode.UnlocalizedContains)).List().ToArray();
+                    Where(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property<ReportSource>(s => s.SourceDescription), keyword, NMatchMode.Anywhere)).List().ToArray();
                 return res;
             }
         }

@@ -679,11 +679,11 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
         {
             return new RCColor(expression);
         }
-        public static explicit operator Color(RCColor rccolor)
+        public static implicit operator Color(RCColor rccolor)
         {
             return rccolor.fColor;
         }
-        public static explicit operator string(RCColor rccolor)
+        public static implicit operator string(RCColor rccolor)
         {
             return rccolor.fExpression;
         }
@@ -716,7 +716,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
         {
             return rcpaddingleft.fPaddingLeft;
         }
-        public static explicit operator string(RCPaddingLeft rccolor)
+        public static implicit operator string(RCPaddingLeft rccolor)
         {
             return rccolor.fExpression;
         }      

@@ -152,12 +152,12 @@ namespace Dorlevel.Reporting.Engine
                             if (!string.IsNullOrEmpty(filter.Value1Code))
                             {
                                 var value = Enum.ToObject(enumType, Convert.ToInt32(filter.Value1Code));
-                                filter.Value1Code = EnumAnnotations.EnumHelper.GetDbValueFromEnum((Enum)value).ToString();
+                                filter.Value1Code = Dorlevel.Framework.Entity.Attributes.EnumAnnotations.EnumHelper.GetDbValueFromEnum((Enum)value).ToString();
                             }
                             if (!string.IsNullOrEmpty(filter.Value2Code))
                             {
                                 var value2 = Enum.ToObject(enumType, Convert.ToInt32(filter.Value2Code));
-                                filter.Value2Code = EnumAnnotations.EnumHelper.GetDbValueFromEnum((Enum)value2).ToString();
+                                filter.Value2Code = Dorlevel.Framework.Entity.Attributes.EnumAnnotations.EnumHelper.GetDbValueFromEnum((Enum)value2).ToString();
                             }
                         }
                     }

@@ -288,7 +288,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
         {
             fMSparameter = new Microsoft.ReportingServices.Design.RdlModel.ReportParameter();
             fMSparameter.Name = name;
-            fMSparameter.DataType = dataType;
+            fMSparameter.DataType = (ReportParameters.DataType)dataType;
             if (isUsedInQuery)
             {
                 fMSparameter.UsedInQuery = Microsoft.ReportingServices.Design.RdlModel.ReportParameter.UsedInQueryEnum.True;
@@ -304,8 +304,8 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
 
         public RCReportParameters.DataType DataType
         {
-            get { return fMSparameter.DataType; }
-            set { fMSparameter.DataType = value; }
+            get { return (RCReportParameters.DataType)fMSparameter.DataType; }
+            set { fMSparameter.DataType = (ReportParameters.DataType)value; }
         }
 
         public bool IsUsedInQuery

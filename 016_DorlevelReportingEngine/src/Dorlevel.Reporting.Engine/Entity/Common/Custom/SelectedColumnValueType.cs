@@ -44,27 +44,27 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
             get { return false; }
         }
 
-        object IUserType.NullSafeGet(IDataReader rs, string[] names, object owner)
+        object IUserType.NullSafeGet(System.Data.Common.DbDataReader rs, string[] names, NHibernate.Engine.ISessionImplementor session, object owner)
         {
-            object str = NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            object str = NHibernateUtil.String.NullSafeGet(rs, names[0], session);
             if (string.IsNullOrWhiteSpace((string)str))
                 return null;
 
-            try { return Serializer.XmlDeserialize<ReportMetadata>((string)str); }
+            try { return Serializer.XmlDeserialize<ReportMetadata>((string)str, null); }
             catch { return NSerializer.Binary.Deserialize<ReportMetadata>((string)str); }
         }
 
-        void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+        void IUserType.NullSafeSet(System.Data.Common.DbCommand cmd, object value, int index, NHibernate.Engine.ISessionImplementor session)
         {
             if (value == null)
             {
-                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                NHibernateUtil.String.NullSafeSet(cmd, null, index, session);
                 return;
             }
 
             var rm = (ReportMetadata)value;
-            try { NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize<ReportMetadata>(rm), index); }
-            catch { NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize<ReportMetadata>(rm), index); }
+            try { NHibernateUtil.String.NullSafeSet(cmd, Serializer.XmlSerialize(rm, null), index, session); }
+            catch { NHibernateUtil.String.NullSafeSet(cmd, NSerializer.Binary.Serialize<ReportMetadata>(rm), index, session); }
         }
 
         object IUserType.Replace(object original, object target, object owner)

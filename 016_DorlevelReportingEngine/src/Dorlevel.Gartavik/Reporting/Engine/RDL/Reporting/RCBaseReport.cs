@@ -10,7 +10,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Reporting.Engine.Entity;
 using Dorlevel.Reporting.Engine.Entity.Common;
 using Dorlevel.Reporting.Engine.Entity.Report.Rdl;
-using RCDataSources = Dorlevel.Reporting.Engine.RDL.DataSources.RCDataSources;
 
 namespace Dorlevel.Reporting.Engine.RDL.Reporting
 {
@@ -403,7 +402,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                     {
                         var sortBy = new SortBy();
 
-                        sortBy.Direction = sby.Direction == RDLDirection.SortDirAsc
+                        sortBy.Direction = sby.Direction == RCSortDirection.Ascending
                                                ? MsrdlDoc.Sorting.Direction.Ascending
                                                : MsrdlDoc.Sorting.Direction.Descending;
 

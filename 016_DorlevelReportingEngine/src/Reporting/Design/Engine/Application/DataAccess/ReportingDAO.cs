@@ -10,6 +10,7 @@ using NHibernate.Criterion;
 using NHibernate.Transform;
 using System;
 using System.Linq;
+using QueryType = Dorlevel.Reporting.Engine.Entity.Common.QueryType;
 
 namespace Dorlevel.Reporting.Engine.DataAccess
 {

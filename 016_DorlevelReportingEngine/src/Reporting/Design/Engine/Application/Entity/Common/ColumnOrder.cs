@@ -37,7 +37,7 @@ namespace Dorlevel.Reporting.Engine.Entity.Common
         /// </summary>
         public string DirectionAsSql
         {
-            get { if(Direction == OrderDirection.ASC) return "ASC"; return "DESC";  }
+            get { if(Direction == OrderDirection.Ascending) return "ASC"; return "DESC";  }
         }
 
         /// <summary>

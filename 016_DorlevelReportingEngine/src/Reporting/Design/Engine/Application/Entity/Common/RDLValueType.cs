@@ -43,9 +43,9 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
             get { return false; }
         }
 
-        object IUserType.NullSafeGet(System.Data.IDataReader rs, string[] names, object owner)
+        object IUserType.NullSafeGet(System.Data.Common.DbDataReader rs, string[] names, NHibernate.Engine.ISessionImplementor session, object owner)
         {
-            string xml = (string)NHibernateUtil.String.NullSafeGet(rs, names[0]);
+            string xml = (string)NHibernateUtil.String.NullSafeGet(rs, names[0], session);
 
 
             if (!string.IsNullOrWhiteSpace(xml))
@@ -54,16 +54,16 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
             }
             return null;
         }
-        void IUserType.NullSafeSet(IDbCommand cmd, object value, int index)
+        void IUserType.NullSafeSet(System.Data.Common.DbCommand cmd, object value, int index, NHibernate.Engine.ISessionImplementor session)
         {
             if (value == null)
             {
-                NHibernateUtil.String.NullSafeSet(cmd, null, index);
+                NHibernateUtil.String.NullSafeSet(cmd, null, index, session);
                 return;
             }
 
             var reportinput = (RDLReportInput)value;
-            NHibernateUtil.String.NullSafeSet(cmd, Framework.Utils.Serialization.NSerializer.Binary.Serialize<RDLReportInput>(reportinput), index);
+            NHibernateUtil.String.NullSafeSet(cmd, Framework.Utils.Serialization.NSerializer.Binary.Serialize<RDLReportInput>(reportinput), index, session);
 
         }
 

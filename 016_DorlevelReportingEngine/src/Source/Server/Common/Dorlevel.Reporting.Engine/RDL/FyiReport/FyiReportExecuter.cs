@@ -4,7 +4,6 @@ using System.Collections;
 using System.Linq;
 using Microsoft.Reporting.WinForms;
 using System.Data;
-using Dorlevel.Framework.Assembly;
 using System.IO;
 using System.Xml;
 using Dorlevel.Reporting.Engine.RDL.Common;

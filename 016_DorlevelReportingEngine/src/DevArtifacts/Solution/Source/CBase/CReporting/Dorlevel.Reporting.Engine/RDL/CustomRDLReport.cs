@@ -26,7 +26,7 @@ using Dorlevel.Reporting.Engine.ReportType;
 using Dorlevel.Reporting.Engine.Transform;
 using Dorlevel.Framework.Utils.NToolkit;
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Entity.Attributes.Enum;
+using QueryType = Dorlevel.Reporting.Engine.Entity.Common.QueryType;
 
 namespace Dorlevel.Reporting.Engine.RDL
 {
@@ -462,7 +462,7 @@ namespace Dorlevel.Reporting.Engine.RDL
                                 group.Sorting.SortingList.Add(
                                    new RCSortBy()
                                    {
-                                       Direction = ord.Direction == ColumnSortOrder.Asc ? RCSortDirection.Asc : RCSortDirection.Desc,
+                                       Direction = ord.Direction == OrderDirection.Ascending ? RCSortDirection.Ascending : RCSortDirection.Descending,
                                        Expression = ord.IsNumeric() ? RCRDLExpressionFactory.CreateFunctionedRDLExpression(RCReportFieldList[ord.Column.Name], RCRDLFunctions.Sum) : RCRDLExpressionFactory.CreateFieldValueRDLExpression(RCReportFieldList[ord.Column.Name]) 
 
                                    });
@@ -569,7 +569,7 @@ namespace Dorlevel.Reporting.Engine.RDL
                     }
                     else
                     {
-                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.NDSDECIMAL, displayName);    
+                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.None, displayName);    
                     }
                     
                     break;
@@ -580,7 +580,7 @@ namespace Dorlevel.Reporting.Engine.RDL
                     }
                     else
                     {
-                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.NDSDECIMAL, displayName);
+                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.None, displayName);
                     }
 
                     break;
@@ -592,7 +592,7 @@ namespace Dorlevel.Reporting.Engine.RDL
                     }
                     else
                     {
-                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.NDSDECIMAL, displayName);
+                        fields.AddRCReportFloatPointField(selectColumn.Column.Name, index, selectColumn.IsHidden, NDSType.None, displayName);
                     }
                     break;
                 default:
