@@ -15,7 +15,7 @@ namespace Dorlevel.HR.Lib.SearchEngine
                 {
                     callback.Invoke(o);
                 }
-                catch (Exception)
+                catch (System.Exception)
                 {
                     throw;
                 }
@@ -31,7 +31,7 @@ namespace Dorlevel.HR.Lib.SearchEngine
                     FileSystem.DeleteDirectory(indexDirectoryPath, true, false);
                 }
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 throw;
             }
