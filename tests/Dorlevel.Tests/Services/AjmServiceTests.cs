@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.ServiceModel;
+using System.Threading;
+using Dorlevel.Framework.AJM;
+using Dorlevel.Framework.AJM.Contracts;
+using Dorlevel.Framework.AJM.Contracts.Client;
+using Dorlevel.Framework.AJM.Contracts.ServiceResults;
+using Dorlevel.Framework.AJM.Settings;
+using Dorlevel.Framework.Service;
+using Dorlevel.Framework.Types;
+using Dorlevel.Tests.Framework;
+using Xunit;
+
+namespace Dorlevel.Tests.Services
+{
+    // The HR AJM service (044 HrAjmConsoleMode) hosts NAjmService on net.tcp over the NAjmManager engine (025); the web
+    // application schedules a job with NAjmServiceClient.AddAjmTask (009 HRAjm); this one runs at once. The engine keeps the task in the AJM store (PostgreSQL here), times the job, runs the
+    // INAjmExecute type named in the task and writes the job's history.
+    [Collection("PostgreSQL")]
+    public class AjmServiceTests
+    {
+        public class RecordingJob : INAjmExecute
+        {
+            public static readonly ManualResetEventSlim Executed = new ManualResetEventSlim();
+            public static string Parameter;
+
+            public void Execute(NAjmExecArgs args)
+            {
+                Parameter = Convert.ToString(args.TaskParams["AnnouncementId"]);
+                Executed.Set();
+            }
+        }
+
+        // Under Mono, WCF (ServiceHost.Open, client calls) leaves an ambient System.Transactions transaction on the calling
+        // thread, and Npgsql enlists that thread's later connections in it. The host and the client work on a thread of
+        // their own here (a pooled or the test's thread would carry it into the engine's timers and the next tests).
+        private static T OnWcfThread<T>(Func<T> call)
+        {
+            T result = default(T);
+            Exception error = null;
+            var thread = new Thread(() => { try { result = call(); } catch (Exception ex) { error = ex; } });
+            thread.Start();
+            thread.Join();
+            if (error != null)
+                throw new AggregateException(error);
+            return result;
+        }
+
+        [Fact]
+        public void ScheduledJobRunsAndIsRecordedAsCompleted()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string address = string.Format("net.tcp://127.0.0.1:{0}/HRAJMService/", port);
+
+            NSingleton<NAjmManager>.Instance().Initialize(new NAjmSettings
+            {
+                AjmServiceAddr = address,
+                AjmTraceSettings = new NAjmTraceSettings(),
+                MaxWorkerCount = 2,
+                InMemoryCacheThresholdMins = 30
+            });
+            var host = new ServiceHost(typeof(NAjmService), new Uri(address));
+            host.AddServiceEndpoint(typeof(INAjmService), NWcfServiceUtils.InitNetTCPBinding(), "");
+            NSingleton<NAjmManager>.Instance().Start();
+            OnWcfThread(() => { host.Open(); return true; });
+            try
+            {
+                var taskInfo = new NAjmTaskInfo
+                {
+                    AsmQualifiedTypeName = typeof(RecordingJob).AssemblyQualifiedName,
+                    UserID = 5,
+                    ExecutionParams = new Dictionary<string, object> { { "AnnouncementId", "42" } }
+                };
+                var settings = NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Immediate(), true,
+                    NAjmTaskSettingsBase.MisFireInstruction.ForceRestart, 1, NAjmTaskSettingsBase.TaskExecutionLimitUnit.Min);
+
+                NAjmServiceClient.SetServiceEndpointAddress(address);
+                var client = new NAjmServiceClient();
+                var result = OnWcfThread(() => client.AddAjmTask(taskInfo, settings));
+                Assert.True(result.CallStatus == NServiceCallStatus.Success, result.CallStatusText);
+
+                Assert.True(RecordingJob.Executed.Wait(TimeSpan.FromSeconds(90)), "the job did not run");
+                Assert.Equal("42", RecordingJob.Parameter);
+
+                int taskId = ((NTaskServiceCallResult)result).TaskId.Value;
+                AjmJobStoreListServiceResult history = null;
+                for (int i = 0; i < 50; i++)
+                {
+                    history = NSingleton<NAjmManager>.Instance().GetAjmTaskHistory(taskId);
+                    if (history.CallStatus != NServiceCallStatus.Success || history.AjmJobStoreDTOList.Any(j => j.Status == NAjmJobStatus.Completed))
+                        break;
+                    Thread.Sleep(200);
+                }
+                Assert.True(history.CallStatus == NServiceCallStatus.Success, history.CallStatusText);
+                Assert.Equal(NAjmJobStatus.Completed, history.AjmJobStoreDTOList.Single().Status);
+                OnWcfThread(() => { client.Disconnect(); return true; });
+            }
+            finally
+            {
+                OnWcfThread(() => { host.Abort(); return true; });
+                NSingleton<NAjmManager>.Instance().Stop();
+            }
+        }
+    }
+}
