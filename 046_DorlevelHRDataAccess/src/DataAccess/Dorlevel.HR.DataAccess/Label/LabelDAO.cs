@@ -35,12 +35,12 @@ namespace Dorlevel.HR.DataAccess.Label
 
         public static IList<LabelEntity> GetCvLabelsByKeyword(string keyword)
         {
-            return GetLabelsByKeyword(keyword, ObjectTypeEnum.CV);
+            return GetLabelsByKeyword(keyword, ObjectTypeEnum.Cv);
         }
         
         public static IList<LabelEntity> GetCandidateLabelsByKeyword(string keyword)
         {
-            return GetLabelsByKeyword(keyword, ObjectTypeEnum.Candidates);
+            return GetLabelsByKeyword(keyword, ObjectTypeEnum.Candidate);
         }
     }
 }
