@@ -242,3 +242,7 @@ namespace Dorlevel.HR.Web.UIMessages
 namespace Dorlevel.HR.Web.Utilities
 {
 }
+
+namespace DorlevelWebApp.PerformanceMonitoring
+{
+}

@@ -13,6 +13,9 @@ using Dorlevel.Framework.Web.Mvc.ActionFilters;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Exception;
 using Dorlevel.HR.Lib.Logging;
+using Dorlevel.HR.Lib.Authorization.Entity;
+using Dorlevel.Framework.Core.Security.Account;
+using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.LookUp;
 using Dorlevel.HR.Web.Mvc;
@@ -50,6 +53,15 @@ namespace Dorlevel.Framework.Web.Mvc
 
                 Thread.CurrentThread.CurrentCulture = cultureInfo;
             }
+        }
+
+        /// <summary>
+        /// The signed-in candidate's recruit account (null when the user has none)
+        /// </summary>
+        protected int? GetRecruitAccountId()
+        {
+            HRUserPEntity currentUser = LogonDetail.Current.UserInfo as HRUserPEntity;
+            return currentUser.Assigned() ? currentUser.AccountUserId : null;
         }
 
         protected override bool LogoutOnNextRequest(ActionExecutingContext filterContext)

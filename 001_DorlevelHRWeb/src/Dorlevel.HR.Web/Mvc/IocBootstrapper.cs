@@ -120,18 +120,18 @@ namespace Dorlevel.HR.Web.Mvc
             //Search Engine
             SearchEngineConfiguration configuration = HR.Lib.SearchEngine.SearchEngineConfiguration.Settings;
 
-            if (configuration.IndexLanguage == HR.DTO.SearchEngine.DocumentSearchIndexLanguageEnum.Tr)
+            if (configuration.IndexLanguage == HR.DTO.SearchEngine.DocumentSearchIndexLanguageEnum.Turkish)
             {
                 builder.RegisterType<Dorlevel.HR.Business.SearchEngine.Analyze.TurkishAnalyzer>()
                     .As<global::Lucene.Net.Analysis.Analyzer>()
-                    .WithParameter("matchVersion", global::Lucene.Net.Util.Version.LUCENE_30)
+                    .WithParameter("matchVersion", global::Lucene.Net.Util.LuceneVersion.LUCENE_30)
                     .SingleInstance();
             }
             else
             {
                 builder.RegisterType<StandardAnalyzer>()
                     .As<global::Lucene.Net.Analysis.Analyzer>()
-                    .WithParameter("matchVersion", global::Lucene.Net.Util.Version.LUCENE_30)
+                    .WithParameter("matchVersion", global::Lucene.Net.Util.LuceneVersion.LUCENE_30)
                     .SingleInstance();
             }
 

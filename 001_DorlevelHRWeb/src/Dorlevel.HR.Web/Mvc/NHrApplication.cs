@@ -48,6 +48,7 @@ using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.DataAccess.Persister;
+using DorlevelRegistry = Dorlevel.Framework.Utils.NToolkit.DorlevelRegistry;
 
 namespace Dorlevel.HR.Web.Mvc
 {

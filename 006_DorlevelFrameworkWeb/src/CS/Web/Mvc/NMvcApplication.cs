@@ -34,7 +34,7 @@ namespace Dorlevel.Framework.Web.Mvc
             RegisterGlobalFilters();
             NWebConfiguration.RegisterRoutes(RouteTable.Routes);
 
-            ModelBinders.Binders.DefaultBinder = GetDefaultModelBinder();
+            System.Web.Mvc.ModelBinders.Binders.DefaultBinder = GetDefaultModelBinder();
             ModelMetadataProviders.Current = GetDefaultModelMetadataProvider();
 
             // shared views of the framework (Dorlevel.Framework.SharedViews)
