@@ -13,6 +13,10 @@ namespace Dorlevel.HR.DTO.Enums
         DorlevelPayroll = Dorlevel,
         LogoPayroll = Logo,
         DorlevelHRPortal = DorlevelWithoutPayroll,
-        RecruitPortal = LogoWithoutPayroll
+        RecruitPortal = LogoWithoutPayroll,
+
+        // the names 069 ProductConf gives them
+        LogoOnly = Logo,
+        DorlevelPayrollOff = DorlevelWithoutPayroll
     }
 }

@@ -123,7 +123,7 @@ namespace Dorlevel.HR.DataAccess.Employee
         {
             using (NPersister persister = new NPersister())
             {
-                IList<CheckListTypeEntity> checkListTypes = BaseDAO.GetByExpression<CheckListTypeEntity>(i => i.AddOnNewEmployee == (int)YesNoEnum.Yes);
+                IList<CheckListTypeEntity> checkListTypes = BaseDAO.GetByExpression<CheckListTypeEntity>(i => i.AddOnNewEmployee == YesNoEnum.Yes);
                 foreach (var type in checkListTypes)
                 {
                     System.Linq.Expressions.Expression<Func<CheckListEntity, bool>> expItem = i => i.EntityId == EntityId && i.ItemTypeCode == Convert.ToInt32(type.Code);
@@ -139,7 +139,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                             EmployeeCheckListEntity emp = new EmployeeCheckListEntity();
                             emp.EmployeeId = employeeId;
                             emp.ItemCode = Convert.ToInt32(item.Code);
-                            emp.ItemSituation = Dorlevel.HR.Entity.Enums.Employee.ExistOrNotExistEnum.NotExist;
+                            emp.ItemSituation = Dorlevel.HR.Entity.Enums.Employee.ExistOrNotExistEnum.Absent;
                             emp.DebitTemplateCode = item.DebitTemplateCode;
 
                             persister.Save(emp);

@@ -22,6 +22,12 @@ namespace Dorlevel.HR.Entity.Employee
         [HRDisplayName(LangEmployee.EmployeeNumber)]
         public virtual string EmployeeCode { get; set; }
         public virtual string Active { get; set; }
+        public virtual int EmployeeId { get; set; }
+        public virtual string Company { get; set; }
+        public virtual string FirstSurname { get; set; }
+        public virtual string Appellation { get; set; }
+        public virtual string InsuranceNumber { get; set; }
+        public virtual string RegistrationNumber { get; set; }
 
         public override string EID
         {
