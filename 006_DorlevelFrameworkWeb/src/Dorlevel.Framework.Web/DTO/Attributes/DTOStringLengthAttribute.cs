@@ -1,14 +1,23 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
+using System.Web.Mvc;
 
 namespace Dorlevel.Framework.Web.DTO.Attributes
 {
     /// <summary>
-    /// Maximum length of a DTO's string property (mapped from the framework's length rules).
+    /// The maximum length of a DTO's string property, checked on the server and (unobtrusive "length" rule) in the page.
     /// </summary>
-    public class DTOStringLengthAttribute : StringLengthAttribute
+    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
+    public class DTOStringLengthAttribute : StringLengthAttribute, IClientValidatable
     {
         public DTOStringLengthAttribute(int maximumLength) : base(maximumLength)
         {
+        }
+
+        public IEnumerable<ModelClientValidationRule> GetClientValidationRules(ModelMetadata metadata, ControllerContext context)
+        {
+            yield return new ModelClientValidationStringLengthRule(FormatErrorMessage(metadata.GetDisplayName()), MinimumLength, MaximumLength);
         }
     }
 }
