@@ -56,7 +56,7 @@ namespace ManagedBridge
         protected void SetProcessId()
         {
             string command = null;
-            if (NEnvironment.DBType == NDbType.Microsoft)
+            if (NEnvironment.DBType == NDbType.SqlServer)
             {
                 command = "DECLARE @Length TINYINT DECLARE @Ctx VARBINARY(128)" +
                           "select @Length = len(@PROCESSID) " +

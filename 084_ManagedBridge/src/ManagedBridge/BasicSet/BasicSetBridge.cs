@@ -83,7 +83,7 @@ namespace ManagedBridge.BasicSet
             }
         }
 
-        public override MainProductType GetProductType() => MainProductType.DorlevelBase;
+        public override MainProductType GetProductType() => MainProductType.TemelSet;
 
         private string IsHeadquarter()
         {

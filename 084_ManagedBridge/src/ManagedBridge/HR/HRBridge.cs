@@ -87,7 +87,7 @@ namespace ManagedBridge.HR
             }
         }
 
-        public override MainProductType GetProductType() => MainProductType.DorlevelHR;
+        public override MainProductType GetProductType() => MainProductType.InsanKaynaklari;
 
         private void TblKodParams(out string advancedSecurity, out string keepLogs)
         {
