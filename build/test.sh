@@ -43,7 +43,10 @@ fi
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
 set +e
-mono "$runner" tests/Dorlevel.Tests/bin/Debug/net48/Dorlevel.Tests.dll -noshadow -xml "$out/results.xml" -nologo
+xrun=()
+# WinForms job tests (setup wizard) need a display: a virtual one when none is set
+if [ -z "${DISPLAY:-}" ] && command -v xvfb-run >/dev/null; then xrun=(xvfb-run -a); fi
+"${xrun[@]}" mono "$runner" tests/Dorlevel.Tests/bin/Debug/net48/Dorlevel.Tests.dll -noshadow -xml "$out/results.xml" -nologo
 rc=$?
 set -e
 python3 - "$out/results.xml" <<'PY'

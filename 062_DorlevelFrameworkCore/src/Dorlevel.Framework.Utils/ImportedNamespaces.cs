@@ -453,4 +453,3 @@ namespace Dorlevel.Framework.Dto.Common { }
 namespace Dorlevel.Framework.Entity.Application { }
 namespace Dorlevel.Framework.Utils.IO.Excel.NPOI { }
 namespace Dorlevel.Framework.Utils.NToolkit.DateTime { }
-namespace Dorlevel.Framework.Utils.NToolkit.Validator { }

@@ -244,5 +244,35 @@ namespace Dorlevel.Framework.Utils.NToolkit
             using (stream)
                 return (T)serializer.Deserialize(stream);
         }
+
+        /// <summary>
+        /// JSON serileştirme (ayar editörleri izleme ayarlarını JSON metin olarak saklar)
+        /// </summary>
+        public static class JSON
+        {
+            public static string Serialize(object value)
+            {
+                return Newtonsoft.Json.JsonConvert.SerializeObject(value);
+            }
+
+            /// <summary>
+            /// throwOnError false ise çözülemeyen metin için default(T) döner
+            /// </summary>
+            public static T Deserialize<T>(string json, bool throwOnError)
+            {
+                if (string.IsNullOrEmpty(json))
+                    return default(T);
+                try
+                {
+                    return Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+                }
+                catch (Newtonsoft.Json.JsonException)
+                {
+                    if (throwOnError)
+                        throw;
+                    return default(T);
+                }
+            }
+        }
     }
 }

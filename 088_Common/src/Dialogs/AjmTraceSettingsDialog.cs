@@ -11,6 +11,7 @@ using Dorlevel.Framework.Settings;
 
 namespace Dorlevel.Common.Windows.Settings.Dialogs
 {
+    using Enum = System.Enum;
     public partial class AjmTraceSettingsDialog : Form
     {
         public NAjmTraceSettings TraceSettings { get; private set; }

@@ -10,6 +10,7 @@ using Dorlevel.Framework.Settings;
 
 namespace Dorlevel.Common.Windows.Settings.Dialogs
 {
+    using Enum = System.Enum;
     public partial class TraceSettingsDialog : Form
     {
         public NTraceSettings TraceSettings { get; private set; }

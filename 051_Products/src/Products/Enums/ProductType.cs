@@ -21,6 +21,9 @@ namespace Dorlevel.Common.Products.Enums
         CRMEnterprise                   = 22,
         HR                              = 40,
         B2B                             = 60,
-        POS                             = 80
+        POS                             = 80,
+
+        // Sonraki sürümlerin adları
+        Enterprise                      = ERPEnterprise
     }
 }

@@ -33,5 +33,33 @@ namespace Dorlevel.Framework.Utils.Extensions
                     return false;
             }
         }
+
+        /// <summary>
+        /// bool ya da bool? mu (ayar ekranında Evet/Hayır seçimi)
+        /// </summary>
+        public static bool IsBoolean(this Type type)
+        {
+            return type != null && (Nullable.GetUnderlyingType(type) ?? type) == typeof(bool);
+        }
+
+        /// <summary>
+        /// baseType, type'ın kendisi ya da atası (veya uyguladığı arayüz) mu
+        /// </summary>
+        public static bool IsBaseType(this Type baseType, Type type)
+        {
+            return baseType != null && type != null && baseType.IsAssignableFrom(type);
+        }
+
+        /// <summary>
+        /// Proxy tipinin (DTO proxy'si ya da NHibernate proxy'si) asıl tipi; proxy olmayan tip kendisidir
+        /// </summary>
+        public static Type GetRealType(this Type type)
+        {
+            if (type == null)
+                return null;
+            if (typeof(Dorlevel.Framework.Persiter.Proxy.IDTOProxy).IsAssignableFrom(type) || typeof(NHibernate.Proxy.INHibernateProxy).IsAssignableFrom(type))
+                return type.BaseType;
+            return type;
+        }
     }
 }

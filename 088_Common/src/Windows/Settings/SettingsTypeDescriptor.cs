@@ -11,6 +11,7 @@ using System.Reflection;
 
 namespace Dorlevel.Common.Windows.Settings
 {
+    using Enum = System.Enum;
     /// <summary>
     /// Sınıfın attributelarıyla Kodu çalıştırır.
     /// </summary>

@@ -13,6 +13,7 @@ using Dorlevel.Framework.Entity.NDS;
 
 namespace Dorlevel.Common.Products.Metadata
 {
+    using Enum = System.Enum;
     public class NPropertyMetadataReaderProvider 
     {
         private static ReaderWriterLockSlim _locker = new ReaderWriterLockSlim();

@@ -6,6 +6,7 @@ using Dorlevel.Framework.Utils.Extensions;
 
 namespace Dorlevel.Common.Products.Mvc
 {
+    using Enum = System.Enum;
     public static class NGridHelper
     {
         private static readonly Dictionary<string, Type> DicTypes = new Dictionary<string, Type>

@@ -4,7 +4,7 @@ using System.Drawing.Design;
 using System.Globalization;
 
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Utils.NToolkit.Serializer;
+using static Dorlevel.Framework.Utils.NToolkit.Serializer;
 using Dorlevel.Framework.AJM.Settings;
 
 namespace Dorlevel.Common.Windows.Editors

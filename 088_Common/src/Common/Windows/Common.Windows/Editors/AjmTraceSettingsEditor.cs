@@ -4,7 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms.Design;
 
 
-using Dorlevel.Framework.Utils.NToolkit.Serializer;
+using static Dorlevel.Framework.Utils.NToolkit.Serializer;
 using Dorlevel.Common.Windows.Settings.Dialogs;
 using Dorlevel.Framework.AJM.Settings;
 

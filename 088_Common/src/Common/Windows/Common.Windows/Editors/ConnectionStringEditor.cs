@@ -16,6 +16,7 @@ using System.Reflection;
 
 namespace Dorlevel.Common.Windows.Editors
 {
+    using Enum = System.Enum;
     public class ConnectionStringEditor : UITypeEditor
     {
         public override UITypeEditorEditStyle GetEditStyle(ITypeDescriptorContext context)

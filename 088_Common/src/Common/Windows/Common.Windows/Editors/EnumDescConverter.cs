@@ -5,6 +5,7 @@ using System.Globalization;
 
 namespace Dorlevel.Common.Windows.Editors
 {
+    using Enum = System.Enum;
     /// <summary>
     /// This converter adds support for converting enum's to and from
     /// Strings based on a Description Attribute on each enum value

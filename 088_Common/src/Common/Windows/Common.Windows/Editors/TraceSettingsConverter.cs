@@ -5,7 +5,7 @@ using System.Globalization;
 
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Settings;
-using Dorlevel.Framework.Utils.NToolkit.Serializer;
+using static Dorlevel.Framework.Utils.NToolkit.Serializer;
 
 namespace Dorlevel.Common.Windows.Editors
 {
