@@ -62,9 +62,6 @@ namespace Dorlevel.HR.SettingsService.Contracts
                             MaxReceivedMessageSize = int.MaxValue,
                             MaxBufferSize = int.MaxValue,
                             MaxBufferPoolSize = int.MaxValue,
-                            OpenTimeout = TimeSpan.FromSeconds(5),
-                            CloseTimeout = TimeSpan.FromSeconds(5),
-                            SendTimeout = TimeSpan.FromSeconds(10),
                             ReaderQuotas = new XmlDictionaryReaderQuotas
                             {
                                 MaxStringContentLength = int.MaxValue,

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using Dorlevel.Framework.AJM;
@@ -56,11 +54,7 @@ namespace Dorlevel.Tests.Services
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
 
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string address = string.Format("net.tcp://127.0.0.1:{0}/HRAJMService/", port);
+            string address = string.Format("net.tcp://127.0.0.1:{0}/HRAJMService/", TestPorts.Next());
 
             NSingleton<NAjmManager>.Instance().Initialize(new NAjmSettings
             {
