@@ -15,7 +15,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Business.SurveyTest;
 using Dorlevel.HR.Business;
-using Dorlevel.HR.Business.Customer;
 
 namespace Dorlevel.HR.SurveyTest.Controllers
 {

@@ -6,26 +6,19 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.SurveyTest;
 using Dorlevel.HR.DataAccess.SurveyTest;
 using Dorlevel.HR.DTO.SurveyTest;
-using Dorlevel.HR.DataAccess.Evaluation;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Entity.Evaluation;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Entity.Shared;
 using Dorlevel.HR.Business.Recruit;
-using Dorlevel.HR.DataAccess.Shared;
 using Dorlevel.HR.DataAccess.User;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.Framework.DataAccess;
 using Dorlevel.HR.Entity.User;
-using Dorlevel.Framework.Common.Util;
-using Dorlevel.HR.Entity.Recruit.V2;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.SurveyTest.Models;
-using Dorlevel.HR.Resource.Resources;
-using Dorlevel.HR.DataAccess.Recruit.V2;
 
 
 namespace Dorlevel.HR.SurveyTest.Controllers

@@ -7,7 +7,6 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.BusinessHelpers.SurveyTest;
 using Dorlevel.HR.DataAccess.SurveyTest;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Entity.SurveyTest;

@@ -16,7 +16,6 @@ using Dorlevel.HR.DTO.SurveyTest;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Attribute;
-using Dorlevel.HR.Web.ViewModel.SurveyTest.Survey;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.Framework.Utils.Extensions;

@@ -4,10 +4,8 @@ using System.Web.Routing;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Web.Controller;
 using Dorlevel.Framework.Web.Control;
 using Dorlevel.HR.DTO.Common;
-using Dorlevel.HR.DTO.Common.Person;
 using Dorlevel.HR.DTO.Education;
 using Dorlevel.Framework.CustomException;
 

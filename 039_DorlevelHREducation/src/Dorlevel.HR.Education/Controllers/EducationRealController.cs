@@ -7,14 +7,8 @@ using Dorlevel.HR.DTO.Education;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Design;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.HR.Entity.Org;
 using Dorlevel.HR.Entity.User;
-using Dorlevel.HR.Lib.Utils;
-using Dorlevel.HR.Reporting.Reports;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Web.Controllers.Business;
-using Dorlevel.HR.Web.Enum;
-using Dorlevel.HR.Web.Models.Education;
 using Telerik.Web.Mvc;
 using Dorlevel.HR.Education.Models;
 using System.Web.Mvc;
@@ -24,10 +18,7 @@ using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Business.Payroll;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Web.Utils;
-using Dorlevel.HR.Business.Org;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Web.Models.Payroll;
 using Dorlevel.HR.Web.Controllers;
 
 namespace Dorlevel.HR.Education.Controllers

@@ -19,7 +19,6 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Core.Data;
 using Dorlevel.HR.Entity;
-using Dorlevel.HR.Entity.PortalAdmin;
 
 
 namespace Dorlevel.HR.Education.Controllers

@@ -13,7 +13,6 @@ using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
-using Dorlevel.HR.Entity.Employee.Model;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 using System;

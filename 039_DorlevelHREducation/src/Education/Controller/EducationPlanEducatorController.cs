@@ -1,6 +1,5 @@
 using Dorlevel.Framework.Core;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.BF;
 using Dorlevel.HR.DTO;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Education;

@@ -9,7 +9,6 @@ using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.HR.Web.Common;
 using Dorlevel.HR.Web.Configuration;
 using System;
 using System.Collections.Generic;
@@ -22,10 +21,7 @@ using Dorlevel.Framework.Web.Script;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.HR.Engine.Education;
 
-using Dorlevel.HR.Entity.Education.Criteria;
-using Dorlevel.HR.Web.Providers.Education;
 
 namespace Dorlevel.HR.Education.Controllers
 {

@@ -10,7 +10,6 @@ using Dorlevel.HR.Resource;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
-using Dorlevel.HR.Web.Providers.Education;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Core.DataAccess;

@@ -30,9 +30,7 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.Framework.Core.Logger;
 using Dorlevel.HR.Entity.Enums.Employee;
-using Dorlevel.HR.Entity.WorkFlow;
 using Dorlevel.Framework.Utils;
-using Dorlevel.HR.Entity.Communication;
 using Dorlevel.HR.Entity.Enums.Education;
 using Dorlevel.Framework.Core;
 #endregion

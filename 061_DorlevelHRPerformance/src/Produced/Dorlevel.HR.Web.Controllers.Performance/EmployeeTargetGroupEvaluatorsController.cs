@@ -16,9 +16,7 @@ using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Payroll;
-using Dorlevel.HR.Entity.Transaction.Payroll;
 using Dorlevel.HR.Lib.Constants;
-using Dorlevel.HR.Lib.Enums;
 using Dorlevel.HR.Resource;
 
 using Dorlevel.HR.Business.Performance;

@@ -7,7 +7,6 @@ using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Absent.Models;
 using Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Absentee;

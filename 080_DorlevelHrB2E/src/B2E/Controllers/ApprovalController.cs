@@ -23,15 +23,11 @@ using System.ComponentModel;
 using Dorlevel.HR.Lib;
 using Telerik.Web.Mvc.Extensions;
 using Dorlevel.HR.Business;
-using Dorlevel.HR.Business.ConfigurationAndOption;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Web.Security.Model.Authorization;
-using Dorlevel.HR.DataAccess.FileDao;
 using Dorlevel.HR.DTO;
-using Dorlevel.HR.DTO.FileManagement;
-using Dorlevel.HR.Web.ViewModel.Notification;
 
 
 namespace Dorlevel.HR.B2E.Controllers

@@ -5,7 +5,6 @@ using System.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc;
 
 using Dorlevel.HR.Entity.Debit;
-using Dorlevel.HR.DataAccess.DebitGroups;
 using Telerik.Web.Mvc;
 using System.ComponentModel;
 using Dorlevel.Framework.Utils.Extensions;

@@ -12,18 +12,12 @@ using Dorlevel.Framework.Web.Helpers;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc.Controls;
 using Dorlevel.HR.Business.Approval;
-using Dorlevel.HR.Business.HrPerformance;
-using Dorlevel.HR.Business.Leaves;
 using Dorlevel.HR.Business.Payroll;
-using Dorlevel.HR.Business.Setting;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.EmpDebit;
-using Dorlevel.HR.DTO.HrPerformance;
-using Dorlevel.HR.DTO.Leaves;
 using Dorlevel.HR.DTO.Payroll;
 using Dorlevel.HR.Entity.Authorization;
-using Dorlevel.HR.Entity.Login;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization;
 using Dorlevel.HR.Lib.Authorization.Entity;
@@ -33,9 +27,7 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Business.Personnel;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Enums.Approval;
-using Dorlevel.HR.DTO.Enums.Leaves;
 using Dorlevel.HR.Entity.EmpDebit;
-using Dorlevel.HR.Entity.Leaves;
 
 namespace Dorlevel.HR.B2E.Controllers
 {

@@ -14,7 +14,6 @@ using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.B2E.Models;
 using Dorlevel.HR.Business.Performance;
-using Dorlevel.HR.Business.Performance.DTO;
 using Dorlevel.HR.DTO.Notification;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Education;
@@ -27,7 +26,6 @@ using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization;
 using Dorlevel.HR.Lib.Authorization.Entity;
-using Dorlevel.HR.Lib.Localization;
 using Telerik.Web.Mvc;
 using Dorlevel.HR.Entity.Common;
 

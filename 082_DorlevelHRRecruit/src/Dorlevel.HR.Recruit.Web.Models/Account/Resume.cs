@@ -1,12 +1,8 @@
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Entity.Attachment;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums;
-using Dorlevel.HR.Entity.Enums.Others;
 using Dorlevel.HR.Entity.Recruit;
-using Dorlevel.HR.Lib.Payroll.Util;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Resource;
 
 namespace Dorlevel.HR.Recruit.Models.Resume

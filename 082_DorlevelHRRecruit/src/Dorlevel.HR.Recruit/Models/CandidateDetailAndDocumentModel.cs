@@ -5,12 +5,10 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Lib.Util;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Common;
-using Dorlevel.HR.Entity.Attachment;
 
 
 

@@ -1,5 +1,4 @@
 using Dorlevel.HR.Business.Interfaces.Recruit;
-using Dorlevel.HR.DataAccess.Interfaces.Recruit;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Attributes.Action;

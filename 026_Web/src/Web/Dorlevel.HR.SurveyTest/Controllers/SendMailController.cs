@@ -1,7 +1,6 @@
 using Dorlevel.Framework.Web.Mvc;
 using System;
 using System.Web.Mvc;
-using Dorlevel.HR.Entity.Recruitment;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.Framework.Constants;
@@ -11,9 +10,7 @@ using Dorlevel.Framework.Entity.Query.Impl;
 using Dorlevel.Framework.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Entity.Company;
-using Dorlevel.HR.Entity.SystemSettings;
 using System.Net.Mail;
-using Dorlevel.HR.Business.Entity;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Entity.Evaluation;

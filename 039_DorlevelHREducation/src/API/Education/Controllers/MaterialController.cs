@@ -13,7 +13,6 @@ namespace Dorlevel.HR.Education.Controllers
     using Dorlevel.Framework.Core.DataAccess.Result;
     using Dorlevel.Framework.Utils.Cache;
     using Dorlevel.Framework.Utils.Extensions;
-    using Dorlevel.Framework.Entity.System;
     using Dorlevel.Framework.Entity;
     using Dorlevel.Framework.Resource;
     using Dorlevel.Framework.Web.Mvc;

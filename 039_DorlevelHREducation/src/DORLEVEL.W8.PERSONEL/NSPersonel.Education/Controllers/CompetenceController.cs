@@ -18,7 +18,6 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Entity;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Utils.Helpers;
-using Dorlevel.HR.Web.Utils;
 using Dorlevel.HR.DataAccess.General;
 
 namespace Dorlevel.HR.Education.Controllers

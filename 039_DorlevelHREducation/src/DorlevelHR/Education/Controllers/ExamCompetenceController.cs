@@ -4,7 +4,6 @@ using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.DAO;
-using Dorlevel.HR.Business.Facade;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Web.Mvc;

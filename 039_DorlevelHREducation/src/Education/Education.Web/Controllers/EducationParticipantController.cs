@@ -10,14 +10,10 @@ using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Web.Security.Security;
 using Dorlevel.Framework.Utils.Destek;
 using System.Collections.Generic;
-using Dorlevel.HR.Web.Security.Security.Provider;
 using Dorlevel.HR.DataAccess.Education;
-using Dorlevel.HR.Entity.Core;
 using Dorlevel.HR.Entity.Personnel;
-using Dorlevel.HR.Resource.Personnel;
 using Dorlevel.Framework.Mail;
 using Dorlevel.Framework.Common.SysConfig;
 

@@ -12,15 +12,10 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.DataAccess.Personnel;
-using Dorlevel.HR.Entity.Core;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Resource.Personnel;
-using Dorlevel.HR.Web.Security.Security;
 using Dorlevel.Framework.DTO;
 using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.Framework.Core.Action;
 using Dorlevel.Framework.Mail;
 
 namespace Dorlevel.HR.Education.Controllers

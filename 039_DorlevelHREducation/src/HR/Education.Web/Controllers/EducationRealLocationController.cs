@@ -2,7 +2,6 @@ using System;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
-using Dorlevel.HR.Web.HRBaseWeb.Education;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Core.DataAccess;
 using System.Web.Mvc;

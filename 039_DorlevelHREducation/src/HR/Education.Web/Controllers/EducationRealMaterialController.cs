@@ -3,7 +3,6 @@ using Dorlevel.HR.Entity.Education;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.Framework.Web;
-using Dorlevel.HR.Web.HRBaseWeb.Education;
 using System.Web.Mvc;
 using Dorlevel.HR.Business.Education;
 using Dorlevel.Framework.Resource;

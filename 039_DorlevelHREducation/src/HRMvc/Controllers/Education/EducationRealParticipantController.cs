@@ -17,7 +17,6 @@ using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business;
 using Dorlevel.HR.Business.Payroll;
-using Dorlevel.HR.Dao;
 using Dorlevel.HR.DTO.Education;
 using Dorlevel.HR.DTO.Enums.NRLReport;
 using Dorlevel.HR.DTO.NRLReport;
@@ -27,13 +26,11 @@ using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers;
-using Dorlevel.HR.Lib.Helpers.NRLReport;
 using Dorlevel.HR.Lib.Helpers.Printing;
 using Dorlevel.HR.NRL.CustomReports;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.DAO;
-using Dorlevel.HR.Web.Mvc.Utils.Helpers;
 using Telerik.Web.Mvc;
 
 namespace Dorlevel.HR.Education.Controllers

@@ -26,7 +26,6 @@ namespace Dorlevel.HR.Education.Controllers
     using HR.Entity.Common;
     using DTO;
     using HR.Entity.B2E;
-    using HR.Entity.Management;
     using HR.Entity;
     using Dorlevel.HR.DTO.Calendar;
     using HR.Entity.Design;

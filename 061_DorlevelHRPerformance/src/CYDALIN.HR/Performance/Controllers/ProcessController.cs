@@ -11,7 +11,6 @@ using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Telerik.Web.Mvc.Extensions;
 using Dorlevel.HR.Entity.Reporting.Performance;
-using Dorlevel.Reporting.Engine.Entity.Reporting.File;
 using Dorlevel.Reporting.Engine.Entity.Common;
 using Dorlevel.Reporting.Engine;
 using Dorlevel.HR.Reporting.Performance;

@@ -6,7 +6,6 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc.Attributes;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Entity.Performance;
-using Dorlevel.HR.Entity.Setting;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -26,7 +26,6 @@ using Dorlevel.HR.Web;
 using Dorlevel.Reporting.Engine;
 using Telerik.Web.Mvc;
 using Dorlevel.HR.Entity.Enums.Performance;
-using Dorlevel.Framework.Utils.DataTable;
 using System.IO;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Persister.Sql;

@@ -6,12 +6,7 @@ using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Absentee;
-using Dorlevel.HR.Business.RecordSheet;
-using Dorlevel.HR.Catalogs.Controllers.Absentee;
 using Dorlevel.HR.DTO.B2E;
-using Dorlevel.HR.DTO.DWindow;
-using Dorlevel.HR.DTO.Global;
-using Dorlevel.HR.DTO.Global.Enums;
 using Dorlevel.HR.Entity.B2E;
 using Telerik.Web.Mvc;
 

@@ -1,11 +1,9 @@
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.B2E.Areas.Core.Controllers;
 using Dorlevel.HR.Business.Interfaces.B2E;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Enums.B2E;
-using Dorlevel.HR.Lib.Extentions.General;
 using Dorlevel.HR.Lib.Helpers.B2E;
 using System.Collections.Generic;
 using System.ComponentModel;

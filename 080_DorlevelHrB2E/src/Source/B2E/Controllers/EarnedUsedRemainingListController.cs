@@ -11,7 +11,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business;
-using Dorlevel.HR.DTO.Catalogs;
 using Dorlevel.HR.Entity.Catalogs;
 using Dorlevel.HR.DTO.Authorization;
 using Dorlevel.HR.Entity.Authorization;

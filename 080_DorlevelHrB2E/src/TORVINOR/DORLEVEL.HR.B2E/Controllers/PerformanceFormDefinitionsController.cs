@@ -21,8 +21,6 @@ using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Html.Resource;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Entity.Performance.FormDefinition;
-using Dorlevel.HR.Web.Mvc.Controls;
 
 namespace Dorlevel.HR.B2E.Controllers
 {

@@ -12,7 +12,6 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using System.Collections;
-using Dorlevel.HR.Web.Common;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Persister.Transaction;
 using Telerik.Web.Mvc;

@@ -18,7 +18,6 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using System.Web.Script.Serialization;
 using System.Data.Common;
-using Dorlevel.HR.Lib.Report;
 #endregion
 
 namespace Dorlevel.HR.Recruit.Controllers

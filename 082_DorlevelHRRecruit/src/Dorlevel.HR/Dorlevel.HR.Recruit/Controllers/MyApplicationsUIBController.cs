@@ -12,20 +12,13 @@ using System.Web.SessionState;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Entity;
 
-using Dorlevel.HR.Entity.Common.Extensions;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.Framework.Web.Mvc.Extensions;
-using Dorlevel.HR.Lib.Recruit;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Business.Interfaces.Common;
-using Dorlevel.HR.Business.Interfaces.Common.Application;
-using Dorlevel.HR.Entity.Enums.Common.Application;
-using Dorlevel.HR.Business.Interfaces.Recruit.Application;
 using Dorlevel.HR.DTO.Recruit.Application;
 using Dorlevel.HR.DTO.General;
-using Dorlevel.HR.Entity.Enums.Recruit.Application;
 using Dorlevel.HR.Business.Interfaces.Recruit;
-using Dorlevel.HR.Entity.Global;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.Recruit;
 

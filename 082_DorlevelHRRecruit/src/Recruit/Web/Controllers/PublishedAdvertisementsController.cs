@@ -31,9 +31,6 @@ using System.Net.Mail;
 using System.Linq.Expressions;
 using Telerik.Web.Mvc.Extensions;
 using TweetSharp;
-using Dorlevel.HR.DataAccess.OrganizationalStructure;
-using Dorlevel.HR.DataAccess.PersonnelTransactions;
-using Dorlevel.HR.Business.OrganizationalStructure;
 using Telerik.Web.Mvc.UI;
 
 #endregion Using

@@ -14,7 +14,6 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Query;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Utils.Exception;
 using Dorlevel.Framework.Resource;
 namespace Dorlevel.HR.Education.Controllers
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Web;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.HR.Web.EventHandling.Education;
 using Dorlevel.Framework.Web.Mvc;
 using System.Web.Mvc;
 using System.Linq.Expressions;
@@ -12,7 +11,6 @@ using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.Lib;
-using Dorlevel.Framework.Persister.Web;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Entity.Calendar;
 using Dorlevel.HR.Entity.B2E;
@@ -26,8 +24,6 @@ using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.Entity.Design;
 using Dorlevel.Framework.Web.UI;
-using Dorlevel.HR.Web.EventHandling.Common;
-using Dorlevel.HR.Business.Time;
 
 namespace Dorlevel.HR.Education.Controllers
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criterion;
-using Dorlevel.Framework.Entity.Utils;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Utils.LogUtils;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Education.Common.DTO;
-using Dorlevel.HR.Education.DAO;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
@@ -19,7 +16,6 @@ using Telerik.Web.Mvc;
 using Telerik.Web.Mvc.UI;
 using Dorlevel.HR.DataAccess.Utils;
 using Dorlevel.Framework.Entity;
-using Dorlevel.HR.Education.Common.DAO;
 
 namespace Dorlevel.HR.Education.Controllers
 {

@@ -25,17 +25,11 @@ using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.Extensions;
-using Dorlevel.Reporting.Engine.Data;
-using Dorlevel.Reporting.Engine.Print;
 using Dorlevel.HR.Business.Payroll;
 using Telerik.Web.Mvc.Infrastructure;
 using System.Security.Policy;
-using Dorlevel.HR.Entity.Exam;
-using Dorlevel.HR.Entity.Testing;
-using Dorlevel.HR.Reporting.Education;
 using Dorlevel.HR.Web.Models;
 using Dorlevel.HR.Business.B2E;
-using Dorlevel.HR.Entity.Cost;
 using Dorlevel.Framework.Entity;
 //***** USING BLOCK END *****//
 

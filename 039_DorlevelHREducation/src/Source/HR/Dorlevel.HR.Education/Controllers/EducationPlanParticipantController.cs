@@ -17,7 +17,6 @@ using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.DTO.Education;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Resource;
-using Dorlevel.Web.Controllers;
 using NHibernate.Linq;
 using Telerik.Web.Mvc;
 

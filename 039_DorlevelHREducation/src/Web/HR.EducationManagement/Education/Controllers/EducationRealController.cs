@@ -1,5 +1,4 @@
 using System;
-using Dorlevel.Framework.Core.Service;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Common;
 using Dorlevel.Framework.Web.Mvc;
@@ -7,39 +6,20 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Resource;
 using System.Web.Mvc;
 using Dorlevel.HR.Entity.Education;
-using Dorlevel.HR.Entity.Absence;
-using Dorlevel.HR.Web.Education.Common;
-using Dorlevel.HR.Web.Common;
 using System.Collections.Generic;
 using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.HR.DTO.Education;
 using Telerik.Web.Mvc;
-using Dorlevel.HR.NRL.Education.EntityActions;
-using Dorlevel.HR.NRL.Education.RealEntityActions;
 using Dorlevel.Framework.Core.DAL;
-using Dorlevel.HR.DAO.Education;
 using Dorlevel.Framework.Entity.DTO.DynamicForms.General;
-using Dorlevel.HR.Entity.Education.RealEntity;
 using Dorlevel.Framework.DTO;
-using Dorlevel.HR.DAO.Common;
-using Dorlevel.HR.Entity.Lib.Reporting;
-using Dorlevel.HR.Web.Lib.Reporting;
-using Dorlevel.HR.Entity.Lib.Reporting.Dto;
-using Dorlevel.HR.NRL.Lib.Common.DForm;
 using Dorlevel.HR.Business.Education;
-using Dorlevel.HR.Reporting.Dto.Education;
-using Dorlevel.HR.Web.DForm.Common;
 using Dorlevel.HR.Web.Configuration;
-using Dorlevel.HR.Entity.Education.Common;
 using SysAction = System.Action;
 using Dorlevel.Framework.Core.Module.Business;
-using Dorlevel.HR.Core.Common;
 using Dorlevel.Framework.Core;
-using Dorlevel.HR.Business.Eformm;
-using Dorlevel.HR.Web.Common.Authorize;
 using Dorlevel.Framework.DTO.General;
 using Dorlevel.Framework.Core.StandartProviders;
-using Dorlevel.HR.Entity.Payroll.MW0421;
 
 namespace Dorlevel.HR.Education.Controllers
 {

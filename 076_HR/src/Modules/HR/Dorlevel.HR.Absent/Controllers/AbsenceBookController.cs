@@ -2,7 +2,6 @@ using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;
-using Dorlevel.HR.Absent.ViewModels.AbsenceBook;
 using Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Absentee;

@@ -9,7 +9,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Operation;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Recruit.Models.ManageRecruit;
 using Telerik.Web.Mvc;
 
 namespace Dorlevel.HR.Recruit.Controllers

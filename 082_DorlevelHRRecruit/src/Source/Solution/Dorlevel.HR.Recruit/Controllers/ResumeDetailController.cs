@@ -9,11 +9,7 @@ using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.Business.Interfaces.Recruit;
-using Dorlevel.HR.Common.Constants;
-using Dorlevel.HR.DataAccess.Management;
 using Dorlevel.HR.Entity.Common;
-using Dorlevel.HR.Entity.Management;
-using Dorlevel.HR.Entity.Management.Composite;
 using Dorlevel.HR.Entity.Recruit;
 
 namespace Dorlevel.HR.Recruit.Controllers

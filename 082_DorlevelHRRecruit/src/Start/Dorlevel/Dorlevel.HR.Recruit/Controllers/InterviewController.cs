@@ -27,9 +27,7 @@ using Dorlevel.HR.Business.Calendar;
 using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
-using Dorlevel.HR.Entity.DynamicPart;
 using Dorlevel.HR.Web.Configuration;
-using Dorlevel.HR.DataAccess.Division;
 using Dorlevel.HR.Entity.Logo.Common;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.HR.DTO.Recruit;
@@ -40,7 +38,6 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Utils.Helpers;
-using Dorlevel.Framework.Web.Core.Security.Account;
 using Dorlevel.Framework.Web.Mail;
 using Dorlevel.HR.Business.Mail;
 using Dorlevel.Framework.Web;
@@ -49,7 +46,6 @@ using Telerik.Web.Mvc;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Entity.Enums.Notification;
 using Dorlevel.Framework.Core.ExecutionHandling;
-using Dorlevel.HR.Business.LogoIntegration;
 
 namespace Dorlevel.HR.Recruit.Controllers
 {

@@ -5,7 +5,6 @@ using Telerik.Web.Mvc;
 using System.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.Framework.Core.Security.Authorization;
-using Dorlevel.HR.DataAccess.Enum;
 using Dorlevel.HR.Resource;
 using System.Linq.Expressions;
 using Dorlevel.Framework.Resource;

@@ -13,7 +13,6 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib.Settings;
-using Dorlevel.HR.Lib.Settings.Field;
 using Dorlevel.Reporting.Engine;
 using Telerik.Web.Mvc;
 

@@ -14,14 +14,11 @@ namespace Dorlevel.HR.Education.Controllers
 	using Dorlevel.Framework.Web.Helpers;
 	using Dorlevel.Framework.Web.Mvc;
 	using Dorlevel.HR.Entity;
-	using Dorlevel.HR.Entity.Assignment;
 	using Dorlevel.HR.Entity.Common;
 	using Dorlevel.HR.Entity.Education;
 	using Dorlevel.HR.Entity.Employee;
 	using Dorlevel.HR.Entity.Evaluation;
 	using Dorlevel.HR.Entity.Personnel;
-	using Dorlevel.HR.Resource.Error;
-	using Dorlevel.HR.Web.Home.Helpers;
 	public partial class EducationRealController : NHrController
 	{
         void AddExamDetailsToEmployee(EmployeeExamEntity model)

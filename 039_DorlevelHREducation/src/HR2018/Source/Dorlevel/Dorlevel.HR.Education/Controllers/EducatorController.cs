@@ -18,7 +18,6 @@ using Dorlevel.HR.Resource;
 using System.Web.Mvc;
 using System.Web.Mvc.Ajax;
 using Dorlevel.HR.Business.Payroll;
-using Dorlevel.HR.Web.Models.Education;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Web.Models.Employee;

@@ -16,7 +16,6 @@ using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Lib.Integration;
-using Dorlevel.HR.Lib.Utils;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Configuration;
 using System;

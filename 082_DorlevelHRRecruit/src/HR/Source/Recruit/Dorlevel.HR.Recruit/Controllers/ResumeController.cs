@@ -16,7 +16,6 @@ using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DataAccess.Recruit;
-using Dorlevel.HR.Dto.Recruit;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.Application;
@@ -27,14 +26,12 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.Recruit.Models;
-using Dorlevel.HR.Recruit.Reporting;
 using Dorlevel.HR.Reporting;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Configuration;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Core.Security.Authorization;
 using System.Net;
-using Dorlevel.HR.Business.LinkedIn;
 using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Recruit.Controllers
