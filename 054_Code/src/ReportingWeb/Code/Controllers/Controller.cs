@@ -1,5 +1,6 @@
 using System;
 using System.Web.Mvc;
+using Dorlevel.Framework.AJM.Contracts;
 
 namespace Dorlevel.Reporting.Web.Controllers
 {
@@ -13,13 +14,13 @@ namespace Dorlevel.Reporting.Web.Controllers
         private static Framework.Entity.CodeNameEntity[] DateAndNumericOperators = (new Framework.Entity.CodeNameEntity[] {
             new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.Equal).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Equal) },
 			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.NotEqual).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.NotEquals) },
-			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.GreaterThan).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Greater) },
-            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.GreaterThanEqual).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.GreaterEquals) },
-            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.LessThan).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Less) },
-            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.LessThanEqual).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.LessEqual) },
+			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.Greater).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Greater) },
+            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.GreaterOrEqual).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.GreaterEquals) },
+            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.Less).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Less) },
+            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.LessOrEqual).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.LessEqual) },
             new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.Between).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Between) },
             new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.IsNull).ToString(), Name = "Değer içermeyen" },
-            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.NotNull).ToString(), Name = "Değer içeren" }
+            new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.IsNotNull).ToString(), Name = "Değer içeren" }
         });
 
         private static Framework.Entity.CodeNameEntity[] StringOperators = (new Framework.Entity.CodeNameEntity[] {
@@ -30,7 +31,7 @@ namespace Dorlevel.Reporting.Web.Controllers
 			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.EndsWith).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.EndsWith) },
             new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.Between).ToString(), Name = Framework.Resource.NLanguageResource.Translate(Framework.Resource.LangCommon.Between) },
             new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.IsNull).ToString(), Name = "Değer içermeyen" },
-			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.NotNull).ToString(), Name = "Değer içeren" }
+			new Framework.Entity.CodeNameEntity { Code = ((int)Engine.Entity.Common.ColumnOperator.IsNotNull).ToString(), Name = "Değer içeren" }
         });
 
         #endregion Members
@@ -111,7 +112,7 @@ namespace Dorlevel.Reporting.Web.Controllers
             try
             {
                 byte[] bytes = null;
-                var result = Engine.ReportEngine.PrintReport(Engine.ReportEngine.ReportManager.GetRDLBaseReportType(), reportInput, ref bytes);
+                var result = Engine.ReportEngine.PrintReport(Engine.ReportEngine.ReportManager.GetRDLBaseReportType(), reportInput, out bytes);
                 if (!result.IsValid)
                     return View("Errors/Exception", new Exception(result.Message));
 
@@ -190,7 +191,7 @@ namespace Dorlevel.Reporting.Web.Controllers
             switch (index)
             {
                 case 0:
-                    if (filter != null && (filter.Operator == Engine.Entity.Common.ColumnOperator.IsNull || filter.Operator == Engine.Entity.Common.ColumnOperator.NotNull))
+                    if (filter != null && (filter.Operator == Engine.Entity.Common.ColumnOperator.IsNull || filter.Operator == Engine.Entity.Common.ColumnOperator.IsNotNull))
                         return false;
 
                     return true;
@@ -214,7 +215,7 @@ namespace Dorlevel.Reporting.Web.Controllers
                 var result = Engine.ReportEngine.PrintReportAsync(reportInput.Id.ToString(), reportInput.Name, Engine.ReportEngine.ReportManager.GetRDLBaseReportType(),
                    reportInput,
                    Framework.AJM.Contracts.NAjmTaskRecurrence.Once(DateTime.Now.AddMinutes(1))
-                   .ExSettings<Framework.AJM.Contracts.NAjmTaskSettingsOnce>(true, Framework.AJM.Contracts.NAjmTaskSettingsBase.MisFireInstruction.Disable, 0, Framework.AJM.Contracts.NAjmTaskSettingsBase.TaskExecutionLimitUnit.Minute), userId, true);
+                   .ExSettings<Framework.AJM.Contracts.NAjmTaskSettingsOnce>(true, Framework.AJM.Contracts.NAjmTaskSettingsBase.MisFireInstruction.Skip, 0, Framework.AJM.Contracts.NAjmTaskSettingsBase.TaskExecutionLimitUnit.Min), userId, true);
 
                 if (!string.IsNullOrWhiteSpace(result))
                 {

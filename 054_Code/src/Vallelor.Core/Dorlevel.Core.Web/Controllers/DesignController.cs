@@ -92,7 +92,7 @@ namespace Dorlevel.Reporting.Web.Controllers
 
         public ActionResult GetReportViews(string text)
         {
-            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ReportSource>(text, "SourceDescription", new string[] { "Name", "Name,SourceDescription" }, 1, 10));
+            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ReportSource>(text, new[] { "SourceDescription" }, new string[] { "Name", "Name,SourceDescription" }, 1, 10));
         }
     }
 }
