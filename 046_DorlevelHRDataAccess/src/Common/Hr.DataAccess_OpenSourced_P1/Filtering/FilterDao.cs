@@ -108,7 +108,7 @@ namespace Dorlevel.HR.DataAccess.Filtering
                             var keywordSearchCriteria = Restrictions.Disjunction();
                             foreach (var field in filter.KeywordSearchFields)
                             {
-                                keywordSearchCriteria.Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property(field), filter.Keyword, filter.KeywordMatchMode));
+                                keywordSearchCriteria.Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property(field), filter.Keyword, (NMatchMode)filter.KeywordMatchMode));
                             }
 
                             criteria.Add(keywordSearchCriteria);

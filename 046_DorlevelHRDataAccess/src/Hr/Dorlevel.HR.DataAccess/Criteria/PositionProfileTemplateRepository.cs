@@ -133,7 +133,7 @@ namespace Dorlevel.HR.DataAccess.Criteria
                     EmployeeId = employee.EmployeeId,
                     EmployeeName = employee.FullName,
                     EmployeeCompany = employee.EntityId,
-                    EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Evet) ? 1 : 0,
+                    EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Yes) ? 1 : 0,
                     TotalWeight = 0,
                     LastCalculationDate = DateTime.Now,
                     CardResults = new List<CriteriaCardResult>()
@@ -233,7 +233,7 @@ namespace Dorlevel.HR.DataAccess.Criteria
                         EmployeeId = employee.EmployeeId,
                         EmployeeName = employee.FullName,
                         EmployeeCompany = employee.EntityId,
-                        EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Evet) ? 1 : 0,
+                        EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Yes) ? 1 : 0,
                         TotalWeight = 0,
                         LastCalculationDate = DateTime.Now,
                         CardResults = new List<CriteriaCardResult>()
@@ -327,7 +327,7 @@ namespace Dorlevel.HR.DataAccess.Criteria
                                          EmployeeId = employee.EmployeeId,
                                          EmployeeName = employee.FullName,
                                          EmployeeCompany = employee.EntityId,
-                                         EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Evet)? 1 : 0,
+                                         EmployeeStatus = (employee.Active.HasValue && employee.Active.Value == YesNoEnum.Yes)? 1 : 0,
                                          TotalWeight = 0,
                                          LastCalculationDate = DateTime.Now,
                                          CardResults = new List<CriteriaCardResult>()

@@ -44,7 +44,7 @@ namespace Dorlevel.HR.DTO.Criteria
             return loaded;
         }
 
-        public static TModel Deserialize<TModel>(string json) where TModel : class
+        public static TModel Deserialize<TModel>(this string json) where TModel : class
         {
             if (json == null)
             {
@@ -58,7 +58,7 @@ namespace Dorlevel.HR.DTO.Criteria
             return configuredModel;
         }
 
-        public static string Serialize<TModel>(TModel obj) where TModel : class
+        public static string Serialize<TModel>(this TModel obj) where TModel : class
         {
             if (obj == null)
             {
