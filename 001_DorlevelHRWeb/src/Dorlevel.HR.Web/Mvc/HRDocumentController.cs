@@ -26,6 +26,7 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.SearchEngine;
 using Telerik.Web.Mvc;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Web.Mvc
 {

@@ -23,6 +23,7 @@ using Dorlevel.HR.Web;
 using Dorlevel.Framework.WebBase.Constants;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.Lib.Constants;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 
 namespace Dorlevel.HR.NDF.Controllers

@@ -8,6 +8,7 @@ using Dorlevel.Framework.Types;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Mvc;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Common.Controllers
 {

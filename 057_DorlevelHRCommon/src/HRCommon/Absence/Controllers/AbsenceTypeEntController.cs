@@ -17,7 +17,6 @@ using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
 using System.Web.Mvc;
-using System.Web.Mvc.Assist;
 using System.Web.Routing;
 
 namespace Dorlevel.HR.Common.Controllers

@@ -15,7 +15,6 @@ using Telerik.Web.Mvc;
 using Dorlevel.HR.Entity.Common;
 using System.ComponentModel;
 using Dorlevel.Framework.Entity;
-using Dorlevel.HR.Lib.Helpers.Common;
 using Dorlevel.Framework.Utils.Extensions;
 
 namespace Dorlevel.HR.Common.Controllers
