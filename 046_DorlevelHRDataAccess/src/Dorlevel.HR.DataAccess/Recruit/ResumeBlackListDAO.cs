@@ -36,7 +36,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                     AddBlackListLog(log);
 
                     //Aday eklendi
-                    RecruitDAO.createEventLog(LogTypeEnum.Create, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeye Eklendi");
+                    RecruitDAO.createEventLog(LogTypeEnum.AddBlackList, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeye Eklendi");
                 }
                 t.Commit();
             }
@@ -70,7 +70,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                             AddBlackListLog(log);
 
                             //Aday eklendi
-                            RecruitDAO.createEventLog(LogTypeEnum.Create, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeye Eklendi");
+                            RecruitDAO.createEventLog(LogTypeEnum.AddBlackList, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeye Eklendi");
                         }
                     }
                 }
@@ -88,12 +88,12 @@ namespace Dorlevel.HR.DataAccess.Recruit
                     CvBlackListEntity blackList = BaseDAO.Get<CvBlackListEntity>(candidateId);
                     p.Delete(blackList);
                     p.Commit();
-                    SetCandidateStatus(blackList.CandidateCode, CandidateStatusEnum.Default);
+                    SetCandidateStatus(blackList.CandidateCode, CandidateStatusEnum.Candidate);
                     CvBlackListLogEntity log = GetLogFromBlackList(blackList);
                     log.Description = NLanguageResource.Translate(LangRecruit.RemovedFromBlackList) + ": " + log.Description;
                     AddBlackListLog(log);
 
-                    RecruitDAO.createEventLog(LogTypeEnum.Create, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeden Çıkarıldı");
+                    RecruitDAO.createEventLog(LogTypeEnum.RemoveBlackList, ObjectTypeEnum.Candidate, log.CandidateCode, "Kara Listeden Çıkarıldı");
                 }
                 
                 t.Commit();

@@ -31,7 +31,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 {
                     session.SaveOrUpdate(map.cvCandidateEntity);
 
-                    map.cvEntity.DeletedCv = Dorlevel.HR.Entity.YesNoEnum.Hayır;
+                    map.cvEntity.DeletedCv = Dorlevel.HR.Entity.YesNoEnum.No;
                     map.cvEntity.CandidateCode = map.cvCandidateEntity.CandidateId;
                     
 
@@ -206,7 +206,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 
                 foreach (var item in model)
                 {
-                    if (item.Competence.Quality.BeQuestionedOnRecruit == Dorlevel.HR.Entity.YesNoEnum.Evet && item.Competence.Quality.BeQuestionedOnRecruit.HasValue)
+                    if (item.Competence.Quality.BeQuestionedOnRecruit == Dorlevel.HR.Entity.YesNoEnum.Yes && item.Competence.Quality.BeQuestionedOnRecruit.HasValue)
                     {
                         qualities.Add(item);
                     }
