@@ -46,6 +46,14 @@ namespace Dorlevel.Framework.Utils.Extensions
             return !Assigned(value);
         }
 
+        /// <summary>
+        /// Dizi atanmış ve en az bir elemanı var mı?
+        /// </summary>
+        public static bool ValidArray(this Array value)
+        {
+            return value != null && value.Length > 0;
+        }
+
         public static bool isInList<T>(this T value, params T[] list)
         {
             return Array.IndexOf(list, value) >= 0;

@@ -122,11 +122,11 @@ namespace Dorlevel.Framework.Persister.Cfg
         }
 
         /// <summary>
-        /// Ayarlardaki veritabanı türü; SQL Server seçiliyken varsayılan bağlantı cümlesi Npgsql biçimindeyse (Host=...) PostgreSQL
+        /// Ayarlardaki veritabanı türü; SQL Server ya da Oracle seçiliyken varsayılan bağlantı cümlesi Npgsql biçimindeyse (Host=...) PostgreSQL
         /// </summary>
         public static NDbType ChooseDbType(NDbType configured, string defaultConnectionString)
         {
-            if (configured == NDbType.SqlServer && IsPostgreSqlConnectionString(defaultConnectionString))
+            if ((configured == NDbType.SqlServer || configured == NDbType.Oracle) && IsPostgreSqlConnectionString(defaultConnectionString))
                 return NDbType.PostgreSQL;
             return configured;
         }

@@ -11,6 +11,11 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
         Ascending = 0,
         
         [EnumMember]
-        Descending = 1
+        Descending = 1,
+
+        // Sonraki sürümlerin adları
+        Asc = Ascending,
+        ASC = Ascending,
+        Desc = Descending
     }
 }

@@ -332,6 +332,34 @@ namespace Dorlevel.Framework.Core.DataAccess
             return pageOf;
         }
 
+        /// <summary>
+        /// Sorgunun istenen sayfası ve toplam kayıt sayısı (BaseDAO.PageOf)
+        /// </summary>
+        public static PageOf<T> PageOf<T>(this IQueryOver<T, T> qo, int page, int pageSize) where T : NEntity
+        {
+            return BaseDAO.PageOf(qo, page, pageSize);
+        }
+
+        /// <summary>
+        /// Criteria sorgusunun istenen sayfası ve toplam kayıt sayısı
+        /// </summary>
+        public static PageOf<T> PageOf<T>(this ICriteria c, int page, int pageSize)
+        {
+            var data = CriteriaTransformer.Clone(c)
+                .SetFirstResult(checked((page - 1) * pageSize))
+                .SetMaxResults(pageSize)
+                .Future<T>();
+            var count = CriteriaTransformer.TransformToRowCount(c)
+                .FutureValue<int>();
+            return new PageOf<T>()
+            {
+                Total = count.Value,
+                PageNumber = page,
+                PageSize = pageSize,
+                PageOfResults = data.ToList()
+            };
+        }
+
         #endregion
     }
 }
