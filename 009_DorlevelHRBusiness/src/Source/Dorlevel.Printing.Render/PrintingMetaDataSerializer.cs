@@ -9,6 +9,7 @@ namespace Dorlevel.Printing.Render
     using Dorlevel.Framework.Entity.Attributes;
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.HR.Entity.Enums;
+    using Dorlevel.Common.Products.Metadata;
 
     /// <summary>
     /// Yazıcı Servisi için gerekli DetailReport veritabanında tutulması için DTO ları XML e çeviren sınıftır

@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using Dorlevel.HR.Business.Interfaces.Integration;
+using Dorlevel.HR.Business.Interfaces.Performance;
 using Dorlevel.HR.DTO.Api.Performance;
 using Dorlevel.HR.DTO.Performance;
 using Dorlevel.HR.Entity.Enums.Performance;

@@ -26,7 +26,7 @@ namespace Dorlevel.HR.Business.Integration
             integration = service;
         }
 
-        public bool Login(Dorlevel.HR.DTO.Recruit.LoginInformation user)
+        public bool Login(LoginInformation user)
         {
             if (user.NotAssigned())
                 return false;

@@ -38,6 +38,7 @@ using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.DataAccess.Payroll;
 using Dorlevel.HR.Entity.Leave;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 namespace Dorlevel.HR.Business.Employee
 {

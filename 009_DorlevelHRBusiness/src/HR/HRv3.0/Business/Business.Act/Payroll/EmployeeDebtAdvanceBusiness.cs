@@ -19,7 +19,6 @@ using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Enums.Approval;
-using Dorlevel.HR.DTO.Enums.PayrollMode;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.DTO.Integration;
 using Dorlevel.HR.DTO.Mail;

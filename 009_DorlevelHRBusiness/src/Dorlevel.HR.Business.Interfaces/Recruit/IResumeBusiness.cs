@@ -1,0 +1,7 @@
+namespace Dorlevel.HR.Business.Interfaces.Recruit
+{
+    /// <summary>The resume (CV with its parts) business that ResumeDetailController is given.</summary>
+    public interface IResumeBusiness
+    {
+    }
+}
