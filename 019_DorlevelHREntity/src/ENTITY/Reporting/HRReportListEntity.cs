@@ -6,7 +6,6 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Catalogs;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Dynamic;
-using Dorlevel.Framework.Common.Excel;
 using Dorlevel.Framework.Service.ValueProvider;
 using Dorlevel.HR.Resource;
 using System.Web.Mvc;
