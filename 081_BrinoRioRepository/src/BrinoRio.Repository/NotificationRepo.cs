@@ -79,7 +79,7 @@ namespace BrinoRio.Repository
             {
                 Connection.Open();
                 string tmpQuery = "SELECT DISTINCT N.* FROM   TBLNOTIFICATIONS N INNER JOIN TBLRECIPIENTS R  ON N.ID = R.NOTIFICATIONID WHERE READDATE IS NULL AND TYPE = {0} AND R.SSOUSERID = {1} ORDER BY N.ID DESC";
-                List<NotificationModel> tmpResult = Connection.Query<NotificationModel>(string.Format(tmpQuery, (int)Common.Enum.NotificationType.InstantMessage, RecipientUserID)).ToList();
+                List<NotificationModel> tmpResult = Connection.Query<NotificationModel>(string.Format(tmpQuery, (int)Dorlevel.Common.Enum.NotificationType.InstantMessage, RecipientUserID)).ToList();
                 foreach (var item in tmpResult)
                 {
                     PrepareToTurkish(item);

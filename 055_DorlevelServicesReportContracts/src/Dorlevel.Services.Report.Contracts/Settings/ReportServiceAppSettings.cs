@@ -33,7 +33,7 @@ namespace Dorlevel.Services.Report.Contracts.Settings
             if (_appSettings == null)
             {
                 GetAppSettingsResponse response = NWcfClientConnectBase<ISsoServiceImpl, Dorlevel.Framework.SsoService.SsoClient.SsoClient>.Instance().GetAppSettings(null, null);
-                if (response.AppSettingsDTO == null || response.ResultCode != Dorlevel.Framework.SsoService.SsoContracts.Enums.ResultCodes.AllOk)
+                if (response.AppSettingsDTO == null || response.ResultCode != Dorlevel.Framework.SsoService.SsoContracts.Enums.ResultCodes.Success)
                 { throw new Exception("SSO Servis ayarları okunamadı. SSO servisinizin çalıştığından emin olun."); }
 
                 var serializer = new NJsonSettingSerializer(typeof(ReportServiceAppSettings));

@@ -35,7 +35,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             SkipAndLog,
             [EnumMember]
             ForceRestart,
-            Skip = SkipAndLog
+            Skip = SkipAndLog,
+            DoNow = ForceRestart
         }
 
         [DataContract()]
