@@ -20,7 +20,7 @@ namespace Dorlevel.HR.DataAccess.B2E
 
             if (IsHrAdmin())
             {
-                var temp_list = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.Status == (int)StatuEnum.Active).Distinct().ToList();
+                var temp_list = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.Status == StatuEnum.InProgress).Distinct().ToList();
                 
                 if (temp_list.Count != 0)
                 {
@@ -41,7 +41,7 @@ namespace Dorlevel.HR.DataAccess.B2E
                 {
                     var employee = BaseDAO.Get<PerformanceEmployeeEntity>(m.InterimEmployeeCode);
                     
-                    var activePeriods2 = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.InterimPeriodId == employee.InterimPeriodId && p.Status == (int)StatuEnum.Active);
+                    var activePeriods2 = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.InterimPeriodId == employee.InterimPeriodId && p.Status == StatuEnum.InProgress);
                     if (activePeriods2.Count != 0)
                     {
                         foreach (PerformanceInterimPeriodEntity item in activePeriods2)
@@ -75,7 +75,7 @@ namespace Dorlevel.HR.DataAccess.B2E
                 foreach (var item in temp_list)
                 {
                    
-                    var activePeriods2 = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.InterimPeriodId == item.InterimPeriodId && p.Status == (int)StatuEnum.Active);
+                    var activePeriods2 = BaseDAO.GetByExpression<PerformanceInterimPeriodEntity>(p => p.InterimPeriodId == item.InterimPeriodId && p.Status == StatuEnum.InProgress);
                     if (activePeriods2.Count != 0)
                     {
                         foreach (PerformanceInterimPeriodEntity  item2 in activePeriods2)
