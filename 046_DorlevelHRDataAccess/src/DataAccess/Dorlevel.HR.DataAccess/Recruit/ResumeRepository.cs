@@ -28,7 +28,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 resume.CvIdentity = p.Get<CvIdentitiyEntity>(cvId);
                 if (resume.CvIdentity != null)
                 {
-                    if (resume.CvIdentity.Nationality == null) resume.CvIdentity.Nationality = NationalityEnum.T_C;
+                    if (resume.CvIdentity.Nationality == null) resume.CvIdentity.Nationality = NationalityEnum.TC;
                 }
                 resume.CvStudy = p.Get<CvStudyEntity>(cvId);
             }
