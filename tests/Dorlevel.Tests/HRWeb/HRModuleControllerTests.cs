@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Principal;
+using System.Threading;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -31,7 +32,18 @@ namespace Dorlevel.Tests.HRWeb
             routeData.Values["action"] = action;
             var invoker = new CapturingInvoker();
             ((Controller)controller).ActionInvoker = invoker;
-            controller.Execute(new RequestContext(new HttpContextWrapper(http), routeData));
+            // the controller sets the request thread's culture to tr-TR: give the test thread its own back
+            var culture = Thread.CurrentThread.CurrentCulture;
+            var uiCulture = Thread.CurrentThread.CurrentUICulture;
+            try
+            {
+                controller.Execute(new RequestContext(new HttpContextWrapper(http), routeData));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Thread.CurrentThread.CurrentUICulture = uiCulture;
+            }
             return invoker.Result;
         }
 
