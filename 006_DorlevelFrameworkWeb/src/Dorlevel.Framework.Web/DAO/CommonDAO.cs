@@ -167,7 +167,7 @@ namespace Dorlevel.Framework.Web.DAO
 
         public static SelectList GetAllCodeNameAsSelect<T>() where T : NEntity
         {
-            var list = GetAll<T>("Code", "Name");
+            var list = GetAll<T>(new[] { "Code", "Name" });
 
             return new SelectList(list, "Code", "Name");
         }

@@ -394,7 +394,7 @@ namespace Dorlevel.Framework.Web.DAO
         public static void OrderOne(this ICriteria c, NOrder sorting)
         {
             Order order = new Order(Projections.Property(sorting.MemberName), sorting.SortDir ==
-                                    NOrderDir.Asc);
+                                    NOrderDir.Ascending);
 
             c.AddOrder(order);
         }
