@@ -36,6 +36,14 @@ namespace Dorlevel.Framework.Utils.Extensions
             return !string.IsNullOrWhiteSpace(value);
         }
 
+        /// <summary>
+        /// Nesne atanmış mı? (tipi belirtilerek çağrılan biçim: value.Assigned&lt;IPageOf&gt;())
+        /// </summary>
+        public static bool Assigned<T>(this T value) where T : class
+        {
+            return Assigned((object)value);
+        }
+
         public static bool NotAssigned(this object value)
         {
             return !Assigned(value);
