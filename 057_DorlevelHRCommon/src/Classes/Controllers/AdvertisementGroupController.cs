@@ -2,7 +2,7 @@ using System;
 using System.Web.Mvc;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Common.Constant;
-using Dorlevel.Framework.Utils.Extensions.CommonExtension;
+using static Dorlevel.Framework.Utils.Extensions.CommonExtension;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.HR.DTO.Recruit;

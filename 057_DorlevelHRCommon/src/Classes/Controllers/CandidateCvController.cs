@@ -1,7 +1,7 @@
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Common.Constant;
-using Dorlevel.Framework.Utils.Extensions.CommonExtension;
+using static Dorlevel.Framework.Utils.Extensions.CommonExtension;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.DTO.Recruit;

@@ -1,4 +1,3 @@
-using HR.Catalogs;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Common;
 using Dorlevel.Framework.Utils.Extensions;
