@@ -14,7 +14,7 @@ using Dorlevel.HR.SettingsService.Contracts;
 
 namespace Dorlevel.HR.Lib
 {
-    public sealed class SettingsHelper
+    public sealed partial class SettingsHelper
     {
         private static volatile SettingsHelper _instance;
 
@@ -269,7 +269,7 @@ namespace Dorlevel.HR.Lib
             get
             {
                 var result = Get("MonthlyHappyDays");
-                return !result.Assigned() ? HappyDaysDurationEnum.Monthly : (HappyDaysDurationEnum)Convert.ToInt16(result);
+                return !result.Assigned() ? HappyDaysDurationEnum.Month : (HappyDaysDurationEnum)Convert.ToInt16(result);
             }
         }
 
@@ -420,9 +420,9 @@ namespace Dorlevel.HR.Lib
         private static bool ViewOnB2E(string show)
         {
             var result = true;
-            if (show == B2EViewOptionEnum.Hide.ToString())
+            if (show == B2EViewOptionEnum.False.ToString())
                 result = false;
-            else if (show == B2EViewOptionEnum.ViewOnlyAuthenticatedUsers.ToString())            
+            else if (show == B2EViewOptionEnum.AfterLogin.ToString())            
                 result = LogonDetail.Current.IsAuthenticated;
             return result;
         }

@@ -77,5 +77,21 @@ namespace Dorlevel.HR.Lib
 
             return "Veritabanından kaynaklı hata oluştu.";
         }
+
+        public static void LogMessageToElmah(this string message)
+        {
+            LogExceptionToElmah(new System.Exception(message));
+        }
+
+        public static void LogMessageToElmah(this System.Exception ex)
+        {
+            ex.Message.LogMessageToElmah();
+        }
+
+        public static void LogExceptionToElmah(this System.Exception ex)
+        {
+            var context = System.Web.HttpContext.Current;
+            Elmah.ErrorLog.GetDefault(context).Log(new Elmah.Error(ex, context));
+        }
     }
 }

@@ -9,7 +9,7 @@ using System.Web.Security;
 
 namespace Dorlevel.HR.Lib
 {
-    public class Encryption
+    public static class Encryption
     {
         //The following method could be used to generate a password.
         public static string GeneratePassword(int length)
@@ -77,7 +77,7 @@ namespace Dorlevel.HR.Lib
             return newHash.Equals(hash);
         }
 
-        public static string GetAes(string text, bool cipher = true)
+        public static string GetAes(this string text, bool cipher = true)
         {
             SimpleAES crypt = new SimpleAES();
             if (!cipher)
