@@ -10,6 +10,7 @@ using Dorlevel.Framework.Core.Security.Account;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.Framework.Core.Security.Mail;
 using Dorlevel.Framework.Web.Security.Profile;
 using Dorlevel.HR.Entity.Common;

@@ -13,6 +13,7 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Entity.Definition;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Lib;
+using YesNo = Dorlevel.HR.DTO.Enums.YesNoEnum;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Attribute;
 using Telerik.Web.Mvc;

@@ -114,7 +114,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             using (HeadCountBusiness os = new HeadCountBusiness())
             {
                 bool isEmpty = false;
-                HeadCountViewModelDTO dto = os.GetHeadCount(id, out isEmpty);
+                HeadCountViewModelDTO dto = os.GetHeadCount(id, ref isEmpty);
                 ViewBag.IsEmpty = isEmpty;
                 if (isEmpty)
                 {

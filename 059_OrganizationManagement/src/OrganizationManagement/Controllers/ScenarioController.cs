@@ -20,6 +20,7 @@ using Dorlevel.HR.Entity.Organization;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.Entity.Security;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Util.Methods.Employee;
 using Dorlevel.HR.Util.Security;

@@ -240,6 +240,27 @@ namespace Dorlevel.HR.Common.Controllers
     {
         Location = (int)EducationProgramItems.Location
     }
+
+    public enum TypeCode
+    {
+        Education = (int)HRModulItems.Education
+    }
+
+    public enum MenuIdEnum
+    {
+        Common = (int)HRModulItems.Definition
+    }
+
+    public enum ModuleTypeEnum
+    {
+        HumanResources = (int)HRModulItems.Definition
+    }
+
+    public enum HRModuleTypeEnum
+    {
+        SafetyAndHealth = (int)DefinitionProgramItems.ReferralType,
+        Common = (int)DefinitionProgramItems.ForeignLanguageLevel
+    }
 }
 
 namespace Dorlevel.HR.OrganizationManagement.Controllers

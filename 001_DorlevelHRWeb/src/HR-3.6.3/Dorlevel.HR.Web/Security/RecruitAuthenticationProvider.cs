@@ -4,6 +4,7 @@ using Dorlevel.Framework.Core.Security.Authentication;
 using Dorlevel.Framework.Entity.Common;
 using Dorlevel.HR.DataAccess.User;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.Manager;

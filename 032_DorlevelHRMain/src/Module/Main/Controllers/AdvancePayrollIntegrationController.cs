@@ -23,6 +23,7 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.Framework.Utils.Extensions;
 
     using Dorlevel.HR.Lib;
+    using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
     using Dorlevel.HR.DTO;
     using Dorlevel.HR.Business;
     using Dorlevel.HR.Business.Payroll;

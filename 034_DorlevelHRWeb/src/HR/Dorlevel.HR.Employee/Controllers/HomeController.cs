@@ -58,6 +58,7 @@ using Dorlevel.HR.Entity.Reporting.Employee;
 using Dorlevel.HR.Entity.School;
 
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Lib.Helpers.Validation;
 using Dorlevel.HR.Lib.Integration;

@@ -22,7 +22,7 @@ using System.Web.Script.Serialization;
 
 namespace Dorlevel.HR.Employee.Controllers
 {
-    public class EmployeeListController : NHrController
+    public partial class EmployeeListController : NHrController
     {
 
         [GridAction(EnableCustomBinding = true)]

@@ -7,6 +7,7 @@ using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Rights;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Web.Attribute;
 using Telerik.Web.Mvc;
 using Dorlevel.HR.DataAccess;

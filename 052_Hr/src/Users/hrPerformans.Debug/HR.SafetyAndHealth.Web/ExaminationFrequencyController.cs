@@ -11,6 +11,7 @@ using Dorlevel.HR.DTO.SafetyAndHealth;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Entity.Enums.SafetyAndHealth;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
 using Telerik.Web.Mvc;

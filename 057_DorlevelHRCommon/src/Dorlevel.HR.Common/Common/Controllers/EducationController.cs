@@ -14,6 +14,7 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.Framework.Web.Security.Controller;
 using Dorlevel.Framework.Core.Security;
 using Dorlevel.Framework.Core.Security.Account;

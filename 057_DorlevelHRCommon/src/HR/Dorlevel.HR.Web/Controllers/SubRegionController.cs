@@ -16,6 +16,7 @@ using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Business.Interfaces.Organization;
 using Dorlevel.HR.Lib.Helpers.Validation;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.Framework.Utils.Utilities;
 using Dorlevel.Framework.Resource.LambdaResources;

@@ -11,6 +11,7 @@ using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.General;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Configuration;
 using System.Linq;

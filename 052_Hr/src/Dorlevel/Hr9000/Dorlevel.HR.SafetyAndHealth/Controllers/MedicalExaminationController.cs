@@ -19,6 +19,7 @@ using Dorlevel.HR.DataAccess.SafetyAndHealth;
 using Dorlevel.HR.Entity.Reporting.SafetyAndHealth;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Reporting.SafetyAndHealth;
 using Dorlevel.HR.Resource;
 using Dorlevel.Reporting.Engine;

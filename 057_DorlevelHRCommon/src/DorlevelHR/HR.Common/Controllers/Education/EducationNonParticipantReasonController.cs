@@ -8,6 +8,7 @@ using Dorlevel.HR.Common.Models;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Attribute;
 using Dorlevel.Framework.Core.DataAccess;

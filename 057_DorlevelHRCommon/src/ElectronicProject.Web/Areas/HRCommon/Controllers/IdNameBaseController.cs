@@ -120,7 +120,7 @@ namespace Dorlevel.HR.Common.Controllers
         }
 
         [HttpPost]
-        public ActionResult Delete(int code, FormCollection collection)
+        public virtual ActionResult Delete(int code, FormCollection collection)
         {
             var entity = BaseDAO.Get<T>(code);
             BaseDAO.Delete(entity);

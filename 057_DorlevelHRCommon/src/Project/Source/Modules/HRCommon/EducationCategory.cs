@@ -20,6 +20,7 @@ using Dorlevel.HR.DataAccess.DataAccess;
 using Dorlevel.HR.DataAccess.DataAccess.Repositories;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.Helpers.Validation;
 using Dorlevel.HR.Lib.Mapper;
 using Dorlevel.HR.Resource;

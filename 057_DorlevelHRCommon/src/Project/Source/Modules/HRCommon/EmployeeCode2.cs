@@ -21,6 +21,7 @@ using Dorlevel.HR.DataAccess.DataAccess;
 using Dorlevel.HR.DataAccess.DataAccess.Repositories;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.Helpers.Validation;
 using Dorlevel.HR.Lib.Mapper;
 using Dorlevel.HR.Lib.Utilty;
