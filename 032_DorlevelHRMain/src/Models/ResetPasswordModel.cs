@@ -1,4 +1,5 @@
 using System.Web;
+using Dorlevel.Framework.Core.Configuration;
 using Dorlevel.Framework.Core.Security;
 using Dorlevel.Framework.Persister.Hibernate;
 using Dorlevel.Framework.Core.Utility;

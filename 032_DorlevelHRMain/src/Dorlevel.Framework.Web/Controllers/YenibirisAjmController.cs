@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Dorlevel.Framework.Core.Configuration;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.SharedViews.Controllers;
 using System.Web.Mvc;
 using Dorlevel.Framework.SharedViews.Model;
+using Dorlevel.Framework.AJM.Schedule;
 using Dorlevel.Framework.Core.Utility;
 using Dorlevel.Framework.SharedViews.Filters;
 using Dorlevel.Framework.Core.Security.Account;

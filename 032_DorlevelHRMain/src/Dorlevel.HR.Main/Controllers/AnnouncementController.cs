@@ -24,6 +24,7 @@ using Dorlevel.HR.Business.Personnel;
 using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.HR.AJM;
 using Dorlevel.HR.Business.AJM;
+using Dorlevel.HR.DataAccess.Utils;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.Entity.Recruit;

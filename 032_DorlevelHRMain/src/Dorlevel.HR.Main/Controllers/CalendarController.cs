@@ -9,6 +9,7 @@ using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Helpers;
 using Dorlevel.Framework.Web.Configuration;
 using Dorlevel.HR.Business.Calendar;
+using Dorlevel.HR.DataAccess.Account;
 using Dorlevel.HR.DataAccess.Main;
 using Dorlevel.HR.DTO.Calendar;
 using Dorlevel.HR.Entity.Calendar;

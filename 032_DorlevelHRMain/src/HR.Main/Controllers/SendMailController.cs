@@ -5,6 +5,7 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.DataAccess.Employee;
+using Dorlevel.HR.DataAccess.Mail;
 using Dorlevel.HR.DataAccess.Recruit;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;

@@ -26,6 +26,7 @@ using Dorlevel.HR.Web.UIMessages;
 using Dorlevel.Framework.Core.DataAccess.MetaData;
 using Dorlevel.Framework.Web;
 using Dorlevel.Framework.Core.Exceptions;
+using Dorlevel.HR.Catalogs.Lib;
 
 
 namespace Dorlevel.HR.Employee.Controllers

@@ -16,6 +16,7 @@ using Dorlevel.HR.DTO.SafetyAndHealth;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.MenuOrder;
 using Dorlevel.HR.Resource;
+using PageTitleAttribute = Dorlevel.Framework.Web.Attributes.PageTitleAttribute;
 using System.Collections.Generic;
 using Telerik.Web.Mvc;
 using System.Linq;

@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
+using Dorlevel.HR.Business.Settings;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Resource;
 using System;

@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Entity.Grid;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Web.DAO;
+using Dorlevel.HR.Catalogs.Virtuals;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
@@ -13,6 +14,7 @@ using System.Web.Routing;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.HR.Catalogs.Controllers;
 using Dorlevel.Framework.Web.Mvc;
 
 namespace Dorlevel.HR.Common.Controllers

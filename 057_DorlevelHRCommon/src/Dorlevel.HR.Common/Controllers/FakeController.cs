@@ -2,6 +2,7 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Catalogs.Attributes;
+using Dorlevel.HR.Catalogs.Virtuals;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DataAccess.Contracts;
 using Dorlevel.HR.DTO;

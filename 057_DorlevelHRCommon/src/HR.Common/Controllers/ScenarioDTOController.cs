@@ -3,6 +3,7 @@ using Dorlevel.Framework.Web.Attribute;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Organization;
 using Dorlevel.HR.DTO.Organization.ScenarioDetails;
+using Dorlevel.Resource.Translation;
 
 namespace Dorlevel.HR.Common.Controllers
 {

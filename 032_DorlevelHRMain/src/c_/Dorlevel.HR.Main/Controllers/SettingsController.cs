@@ -22,6 +22,7 @@ using System.IO;
 using Dorlevel.HR.Entity.Calendar;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.NRL;
+using Dorlevel.HR.DataAccess.Account;
 using System.Web.Script.Serialization;
 using Dorlevel.HR.Business.Printing;
 using Dorlevel.HR.Business.Absentee;

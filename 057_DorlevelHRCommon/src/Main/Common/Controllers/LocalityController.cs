@@ -4,6 +4,7 @@ using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Interfaces;
+using Dorlevel.HR.DataAccess.NHibernate.Repositories.Interfaces;
 using Dorlevel.HR.Entity.Common.GeographicalDefinitions;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Dictionaries;

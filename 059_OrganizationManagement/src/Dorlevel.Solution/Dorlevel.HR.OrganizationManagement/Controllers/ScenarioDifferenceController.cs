@@ -8,6 +8,8 @@ using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Resource.Exceptions;
 using Dorlevel.Framework.Web.Mvc;
+using Dorlevel.HR.AccessControl;
+using Dorlevel.HR.AccessControl.Filter;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Business.Employee.Adapter;
 using Dorlevel.HR.Business.Employee.Validators;

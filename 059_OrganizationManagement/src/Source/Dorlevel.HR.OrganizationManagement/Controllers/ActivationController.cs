@@ -48,6 +48,7 @@ using Dorlevel.HR.Security.Definitions;
 using Dorlevel.HR.Web.Configuration;
 using Telerik.Web.Mvc;
 using BindingFlags = System.Reflection.BindingFlags;
+using ComparisonType = Dorlevel.Framework.Resource.ComparisonType;
 using Convert = System.Convert;
 using Encoding = System.Text.Encoding;
 using Exception = System.Exception;

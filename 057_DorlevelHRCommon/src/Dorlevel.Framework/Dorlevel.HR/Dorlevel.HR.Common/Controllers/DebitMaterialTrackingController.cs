@@ -1,3 +1,4 @@
+using HR.Catalogs;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Common;
 using Dorlevel.Framework.Utils.Extensions;

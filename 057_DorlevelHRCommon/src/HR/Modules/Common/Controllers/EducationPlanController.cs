@@ -1,4 +1,5 @@
 using System.Web.Mvc;
+using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.DAO;

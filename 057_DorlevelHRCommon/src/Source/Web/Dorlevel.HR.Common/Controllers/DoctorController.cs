@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
+using Dorlevel.Framework.Core.Web.Http;
 using Telerik.Web.Mvc;
 
 using Dorlevel.Framework.Resource;

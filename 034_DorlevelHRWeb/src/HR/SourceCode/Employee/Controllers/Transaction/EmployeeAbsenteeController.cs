@@ -37,6 +37,7 @@ using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Integration;
+using Dorlevel.HR.DTO.Integration.Payroll;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Entity.Common;
@@ -45,6 +46,7 @@ using Dorlevel.HR.Entity.Enums;
 using Dorlevel.HR.Entity.Enums.B2E;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Entity.Enums.Employee;
+using Dorlevel.HR.Entity.Integration.Payroll;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.NRL;
@@ -53,6 +55,7 @@ using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.Controllers;
 using Dorlevel.HR.Web.Core.Helpers;
 using O2BUX = Dorlevel.HR.Business.Absentee;
+using Dorlevel.HR.Attendance.Lib.Entity.Account;
 #endregion
 
 namespace Dorlevel.HR.Employee.Controllers

@@ -19,13 +19,18 @@ namespace Dorlevel.HR.Employee.Controllers
     using HR.Resource;
     using HR.DataAccess.Employee;
 
+    using Framework.Core.Attributes.Security;
     using Framework.Core.DataAccess;
     using Framework.Core.Security.Authorization;
+    using Framework.Core.Security.ModuleHandling;
+    using Framework.Core.Tools;
     using Framework.Entity;
     using Framework.Resource;
     using Framework.Utils.Extensions;
     using Framework.Web.Mvc;
+    using Framework.Web.Profile;
     using Framework.Web.Security.Authorization;
+    using Framework.Entity.Definition;
 
     public class MigraterController : NHrController
     {

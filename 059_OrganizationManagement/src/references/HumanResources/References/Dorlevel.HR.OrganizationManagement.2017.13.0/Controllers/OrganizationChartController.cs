@@ -58,6 +58,7 @@ using Dorlevel.HR.Entity.OrgChart2;
 using Dorlevel.Framework.Web.PageTitle;
 using Dorlevel.Framework.DTO;
 using Dorlevel.HR.Entity.Enums.Approval;
+using Dorlevel.HR.DataAccess.Approval;
 
 namespace Dorlevel.HR.OrganizationManagement.Controllers
 {

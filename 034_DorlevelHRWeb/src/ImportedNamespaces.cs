@@ -1,0 +1,16 @@
+// Namespaces that files of this part import while none of the types they use from them has been kept; each is declared empty.
+namespace Dorlevel.HR.Attendance.Lib.Entity.Account
+{
+}
+
+namespace Dorlevel.HR.Blaze.Lib
+{
+}
+
+namespace Dorlevel.HR.Catalogs.DataAccess.Catalogs
+{
+}
+
+namespace Dorlevel.HR.Catalogs.Lib
+{
+}

@@ -1,0 +1,16 @@
+// Namespaces that files of this part import while none of the types they use from them has been kept; each is declared empty.
+namespace Dorlevel.HR.Catalogs.Controllers
+{
+}
+
+namespace Dorlevel.HR.Catalogs.Virtuals
+{
+}
+
+namespace Dorlevel.Resource.Translation
+{
+}
+
+namespace HR.Catalogs
+{
+}

@@ -1,0 +1,80 @@
+using System;
+using System.IO;
+using System.Security.Principal;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using Dorlevel.HR.Entity.Common;
+using Xunit;
+
+namespace Dorlevel.Tests.HRWeb
+{
+    // The HRCommon code tables (banks, countries, ... on CodeNameBaseController): a signed-on user opens the
+    // "new code" form of one, run by MVC's action invoker as the site runs it. The request runs in an application
+    // domain of its own with the site's virtual path, as a site's does: the HR web configuration and the SSO client
+    // read the forms sign-in address and the SSO address when their classes load.
+    public class HRCommonCodeTableControllerTests
+    {
+        [Fact]
+        public void A_signed_on_user_opens_the_new_bank_form_with_an_empty_bank()
+        {
+            var setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = typeof(HRCommonCodeTableControllerTests).Assembly.Location + ".config"
+            };
+            AppDomain domain = AppDomain.CreateDomain("hrcommon", null, setup);
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            string[] answer;
+            try
+            {
+                var site = (CodeTableRequest)domain.CreateInstanceAndUnwrap(typeof(CodeTableRequest).Assembly.FullName, typeof(CodeTableRequest).FullName);
+                answer = site.OpenNewBankForm();
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+
+            Assert.Equal(new[] { typeof(ViewResult).Name, typeof(BanksEntity).Name, "", "../HRCommon/Bank", "BankGridLookUp" }, answer);
+        }
+    }
+
+    public class CodeTableRequest : MarshalByRefObject
+    {
+        private class CapturingInvoker : ControllerActionInvoker
+        {
+            public ActionResult Result { get; private set; }
+
+            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
+            {
+                Result = actionResult;
+            }
+        }
+
+        public string[] OpenNewBankForm()
+        {
+            var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
+            var http = new HttpContext(new HttpRequest("", "http://localhost/HRCommon/Bank/Add", ""), new HttpResponse(TextWriter.Null)) { User = signedOn };
+            var routeData = new RouteData();
+            routeData.Values["controller"] = "Bank";
+            routeData.Values["action"] = "Add";
+            var controller = new Dorlevel.HR.Common.Controllers.BankController();
+            var invoker = new CapturingInvoker();
+            controller.ActionInvoker = invoker;
+            ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(http), routeData));
+
+            var view = invoker.Result as ViewResult;
+            var bank = view != null ? view.Model as BanksEntity : null;
+            return new[]
+            {
+                invoker.Result == null ? "" : invoker.Result.GetType().Name,
+                view == null || view.Model == null ? "" : view.Model.GetType().Name,
+                bank == null ? "-" : bank.Code ?? "",
+                (string)controller.ViewBag.Controller,
+                (string)controller.ViewBag.LookUpGridName
+            };
+        }
+    }
+}
