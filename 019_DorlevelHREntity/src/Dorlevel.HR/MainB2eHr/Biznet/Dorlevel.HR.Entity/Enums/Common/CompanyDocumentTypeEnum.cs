@@ -27,6 +27,45 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// </summary>
         [NDBValue((byte)3)]
         [HRDisplayName(LangEmployee.Company_Recruit_Photo)]
-        Company_Recruit_Photo=3
+        Company_Recruit_Photo=3,
+
+        /// <summary>
+        /// B2E fotoğrafları (B2E panosu, B2E ana sayfa slider'ı): Company_B2E_Photo
+        /// </summary>
+        [NDBValue((byte)1)]
+        Photo = Company_B2E_Photo,
+
+        [NDBValue((byte)1)]
+        SliderImages = Company_B2E_Photo,
+
+        /// <summary>
+        /// Kurum dökümanları (firmaya özel ya da tüm firmalar için): CompanyDocument
+        /// </summary>
+        [NDBValue((byte)2)]
+        Documents = CompanyDocument,
+
+        [NDBValue((byte)2)]
+        CompanySpecific = CompanyDocument,
+
+        /// <summary>
+        /// Aday portalı ana sayfa slider resimleri: Company_Recruit_Photo
+        /// </summary>
+        [NDBValue((byte)3)]
+        AnasayfaSlider = Company_Recruit_Photo,
+
+        [NDBValue((byte)3)]
+        ImageUrl = Company_Recruit_Photo,
+
+        /// <summary>
+        /// Kurum logosu (aday portalı)
+        /// </summary>
+        [NDBValue((byte)4)]
+        Logo = 4,
+
+        /// <summary>
+        /// B2E logosu
+        /// </summary>
+        [NDBValue((byte)5)]
+        B2ELogo = 5
     }
 }

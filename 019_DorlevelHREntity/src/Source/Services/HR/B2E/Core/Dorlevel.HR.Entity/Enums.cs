@@ -10,6 +10,11 @@ namespace Dorlevel.HR.Entity.B2E
         [HRDisplayName(LangEmployee.Weekly)]
         Week = 1,
         [HRDisplayName(LangEmployee.Monthly)]
-        Month = 2
+        Month = 2,
+
+        // the names that SettingsHelper.MonthlyHappyDays and the B2E dashboard read
+        Daily = Day,
+        Weekly = Week,
+        Monthly = Month
     }
 }
