@@ -381,10 +381,12 @@ namespace Dorlevel.Framework.Types.Interfaces { }
 namespace Dorlevel.Framework.UI { }
 namespace Dorlevel.Framework.Utility.Common { }
 namespace Dorlevel.Framework.Utils.Api { }
+namespace Dorlevel.Framework.Utils.Application { }
 namespace Dorlevel.Framework.Utils.Cache { }
 namespace Dorlevel.Framework.Utils.Collections { }
 namespace Dorlevel.Framework.Utils.Common { }
 namespace Dorlevel.Framework.Utils.Common.Constant { }
+namespace Dorlevel.Framework.Utils.Configuration { }
 namespace Dorlevel.Framework.Utils.Constants { }
 namespace Dorlevel.Framework.Utils.Converter { }
 namespace Dorlevel.Framework.Utils.Database { }

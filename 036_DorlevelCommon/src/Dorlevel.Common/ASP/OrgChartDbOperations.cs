@@ -21,6 +21,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Utils;
 using Dorlevel.HR.Web.Configuration;
+using LogonDetail = Dorlevel.Framework.Core.Security.Account.LogonDetail;
 
 #endregion
 

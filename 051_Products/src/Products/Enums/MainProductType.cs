@@ -118,6 +118,15 @@ namespace Dorlevel.Common.Products.Enums
         /// None
         /// </summary>
         [EnumMember]
-        None = 99
+        None = 99,
+
+        // Sonraki sürümlerin adları (the HR product that the HR web configures as app 22; the SSO programs)
+        HR = NetHr,
+        DorlevelWeb = NetHr,
+        DorlevelInsanKaynaklariYonetimi = NetHr,
+        [EnumMember]
+        SsoService = 23,
+        [EnumMember]
+        SsoAdmin = 24
     }
 }

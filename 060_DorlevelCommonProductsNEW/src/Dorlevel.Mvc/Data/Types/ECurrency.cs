@@ -18,6 +18,9 @@ namespace Dorlevel.Common.Products.Enums
         IRR = 25,
         BGL = 29,
         RON = 30,
-        RUB = 36
+        RUB = 36,
+        // Sonraki sürümlerin adları (None: no currency chosen yet, Money takes TL)
+        None = -1,
+        Tl = TL
     }
 }
