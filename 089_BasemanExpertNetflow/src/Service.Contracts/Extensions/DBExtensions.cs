@@ -579,7 +579,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Extensions
             return ActivityXamlServices.Load(new StringReader(file.Content));
         }
 
-        internal static Boolean StorageIsUpToDate(int storageId, NPersister persister = null)
+        internal static Boolean StorageIsUpToDate(this int storageId, NPersister persister = null)
         {
             var rtdeIds = GetStorageTypeData(storageId).Select(std => std.RegTypeDataID.Value).ToList();
             return ((rtdeIds.IsEmpty()) || (GetRegTypeData(rtdeIds).Where(r => r.Status == NRegTypeDataStatus.Expired).Count() == 0));

@@ -4,6 +4,8 @@ namespace ValvaTia.Shared.Enums
     {
         None  = -1,
         Everyday = 0,
-        Weekdays = 1
+        Weekdays = 1,
+        EveryDay = Everyday,
+        WeekDay = Weekdays
     }
 }

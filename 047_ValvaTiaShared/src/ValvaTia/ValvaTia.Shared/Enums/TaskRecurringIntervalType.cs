@@ -4,6 +4,9 @@ namespace ValvaTia.Shared.Enums
     {
         None = -1,
         Minutely = 0,
-        Hourly = 1
+        Hourly = 1,
+        Minute = Minutely,
+        Hour = Hourly,
+        Hours = Hourly
     }
 }

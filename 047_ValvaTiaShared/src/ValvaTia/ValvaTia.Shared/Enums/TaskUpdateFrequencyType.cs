@@ -6,6 +6,11 @@ namespace ValvaTia.Shared.Enums
         Daily = 0,
         Weekly = 1,
         Monthly = 2,
-        Repetitive = 3
+        Repetitive = 3,
+        Yearly = 4,
+        EveryDay = Daily,
+        Recurring = Repetitive,
+        RecurringInterval = Repetitive,
+        CustomRecurring = Repetitive
     }
 }

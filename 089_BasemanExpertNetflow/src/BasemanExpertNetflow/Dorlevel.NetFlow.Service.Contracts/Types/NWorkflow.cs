@@ -54,13 +54,16 @@ namespace Dorlevel.NetFlow.Service.Contracts.Types
         [EnumMember]
         Rejected,
         [EnumMember]
-        AllCancelled //hepsi cancel edildiyse
+        AllCancelled, //hepsi cancel edildiyse
+        AllApproved = Approved,
+        AllRejected = Rejected
     }
 
     [Serializable]
     public enum NWorkFlowType
     {
         Sequence,
-        FlowChart
+        FlowChart,
+        Page
     }
 }

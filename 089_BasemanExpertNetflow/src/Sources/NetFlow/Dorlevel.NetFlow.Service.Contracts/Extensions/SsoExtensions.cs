@@ -96,7 +96,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Extensions
         /// </summary>
         /// <param name="id">Sso Kullanıcı id</param>
         /// <returns>Kullanıcı id ve sistemde tanımlı kullanıcı adı bilgisi</returns>
-        public static string GetSsoUserDesc(int id)
+        public static string GetSsoUserDesc(this int id)
         {
             SsoUserDTO user = GetSsoUser(id);
             return user.NotAssigned() ? string.Empty :

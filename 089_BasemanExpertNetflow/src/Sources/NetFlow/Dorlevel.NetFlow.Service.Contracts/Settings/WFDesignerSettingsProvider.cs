@@ -1,5 +1,6 @@
 namespace Dorlevel.NetFlow.Service.Contracts.Settings
 {
+    using Common.Products.Enums;
     using Framework.Service.Contracts;
     using Framework.SsoService.SsoContracts.DTO;
     using Framework.SsoService.SsoContracts.Settings;
@@ -15,8 +16,8 @@ namespace Dorlevel.NetFlow.Service.Contracts.Settings
                 {
                     SettingsProxy<WFDesignerSettings>.Configure(Framework.Service.NWcfServiceUtils.GetEndpointAddress
                                             (WFConstants.Const_SSOServiceAddr),
-                                            (int)NAppEnum.NetFlow,
-                                             (int)NAppSubEnum.NetFlow_Designer);
+                                            (int)MainProductType.NetFlow,
+                                             (int)SubProductType.NetFlowDesigner);
                 }
 
                 return SettingsProxy<WFDesignerSettings>.Settings;
@@ -34,7 +35,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Settings
                 {
                     SettingsProxy<WFDesignerSettings>.Configure(Framework.Service.NWcfServiceUtils.GetEndpointAddress
                                             (WFConstants.Const_SSOServiceAddr),
-                                            (int)NAppEnum.NetFlow,
+                                            (int)MainProductType.NetFlow,
                                             null);
                 }
 

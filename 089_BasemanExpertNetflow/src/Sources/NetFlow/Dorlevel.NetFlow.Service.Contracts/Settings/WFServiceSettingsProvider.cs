@@ -1,5 +1,6 @@
 namespace Dorlevel.NetFlow.Service.Contracts.Settings
 {
+    using Common.Products.Enums;
     using Framework.Service.Contracts;
     using Framework.SsoService.SsoContracts.DTO;
     using Framework.SsoService.SsoContracts.Settings;
@@ -15,7 +16,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Settings
                 {
                     SettingsProxy<WFServiceSettings>.Configure(Framework.Service.NWcfServiceUtils.GetEndpointAddress
                                             (WFConstants.Const_SSOServiceAddr),
-                                            (int)NAppEnum.NetFlow,
+                                            (int)MainProductType.NetFlow,
                                             null);
                 }
 
@@ -34,7 +35,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Settings
                 {
                     SettingsProxy<WFServiceSettings>.Configure(Framework.Service.NWcfServiceUtils.GetEndpointAddress
                                             (WFConstants.Const_SSOServiceAddr),
-                                            (int)NAppEnum.NetFlow,
+                                            (int)MainProductType.NetFlow,
                                             null);
                 }
 
