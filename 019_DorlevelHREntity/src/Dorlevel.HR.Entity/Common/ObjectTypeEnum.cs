@@ -56,6 +56,16 @@ namespace Dorlevel.HR.Entity.Common
 
 		[HRDisplayName(LangRecruit.Advertisement)]
 		[NDBValue((byte)15)]
-		Advertisement = 15
+		Advertisement = 15,
+		// the older spellings the callers use (Aday: candidate; CVIlani and Branch: the advertisement a survey is given for, compared with its id)
+		[NDBValue((byte)2)]
+		[HRDisplayName(LangRecruit.Candidate)]
+		Aday = Candidate,
+		[HRDisplayName(LangRecruit.Advertisement)]
+		[NDBValue((byte)15)]
+		CVIlani = Advertisement,
+		[HRDisplayName(LangRecruit.Advertisement)]
+		[NDBValue((byte)15)]
+		Branch = Advertisement
 	}
 }

@@ -111,6 +111,10 @@ namespace Dorlevel.HR.Entity.Education
         [NStringLength(500)]
         public virtual string EducationScope { get; set; }
 
+        /// <summary>Eğitim Gerçekleşme Kapsam Adı</summary>
+        [NStringLength(500)]
+        public virtual string EducationScopeName { get; set; }
+
         /// <summary>Eğitimde Gerçekleşenler Alanı</summary>
         [HRDisplayName(LangEducation.EducationRealDesc)]
         [NStringLength(500)]

@@ -44,7 +44,7 @@ namespace Dorlevel.HR.DataAccess.Performance
                     {
                         THRPERPTNCYTTGRPDTLTABLE newItem = new THRPERPTNCYTTGRPDTLTABLE();
                         newItem.SequenceNo = i;
-                        newItem.InternalObjectType = (byte)ObjectTypeEnum.Performance; //Performans olduğu için;
+                        newItem.InternalObjectType = (byte)Dorlevel.HR.Entity.Enums.Performance.TargetGroupObjectTypeEnum.Performance; //Performans olduğu için;
                         newItem.TargetGroupCode = entity.Id;
                         p.Save(newItem);
                     }

@@ -70,6 +70,11 @@ namespace Dorlevel.HR.DTO.Enums
         [HRDisplayName(LangEmployee.Num10115)]
         Grade = 13,
 
+        /// <summary>
+        /// Rol
+        /// </summary>
+        [NDBValue((byte) 14)]
+        Role = 14,
         [NDBValue((byte) 15)]
         [HRDisplayName(LangRecruit.Num48)]
         Advertisement = 15

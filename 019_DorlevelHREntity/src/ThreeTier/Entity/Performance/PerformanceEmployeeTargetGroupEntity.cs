@@ -16,6 +16,10 @@ namespace Dorlevel.HR.Entity.Performance
 
         public virtual int InterimEmployeeCode { get; set; }
 
+        public virtual int TargetSetterEmployeeCode { get; set; }
+
+        public virtual Framework.Entity.Common.YesNoEnum IsTargetSetCompleted { get; set; }
+
         [HRDisplayName(Resource.LangPerformance.Score)]
         public virtual int Score { get; set; }
 

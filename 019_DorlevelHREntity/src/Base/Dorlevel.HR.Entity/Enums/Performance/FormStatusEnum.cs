@@ -10,6 +10,9 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Cancelled = 0,
 
         [NDBValueAttribute((byte)1), HRDisplayName(LangPerformance.Active)]
-        Active = 1
+        Active = 1,
+        /// <summary>the older name of Active (EvaluationDAO)</summary>
+        [NDBValueAttribute((byte)1), HRDisplayName(LangPerformance.Active)]
+        Current = Active
     }
 }

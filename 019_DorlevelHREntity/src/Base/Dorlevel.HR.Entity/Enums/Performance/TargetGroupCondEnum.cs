@@ -55,7 +55,10 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         ObtainCompetence,
 
         [HRDisplayName(LangPerformance.CompetenceScoreEvaluation), NDBValueAttribute((byte)14)]
-        QualityRangeCompentence
+        QualityRangeCompentence,
+        /// <summary>the older name of ObtainCompetence: to have the competence's degree (EvaluationDAO)</summary>
+        [HRDisplayName(LangPerformance.ObtainCompetence), NDBValueAttribute((byte)13)]
+        Equals = ObtainCompetence
         #endregion
     }
 }

@@ -20,6 +20,8 @@ namespace Dorlevel.HR.Entity.Enums.Performance
 
         [NDBValueAttribute((byte)5), HRDisplayName(LangPerformance.Language)]
         Language,
+        [NDBValueAttribute((byte)6), HRDisplayName(LangPerformance.Performance)]
+        Performance,
 
         [NDBValueAttribute((byte)7), HRDisplayName(LangPerformance.FreeText)]
         FreeText = 7,

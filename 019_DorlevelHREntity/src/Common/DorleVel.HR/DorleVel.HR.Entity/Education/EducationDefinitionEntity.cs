@@ -242,6 +242,13 @@ namespace Dorlevel.HR.Entity.Education
             get;
             set;
         }
+
+        [HRDisplayName(LangEducation.CanBeRequested)]
+        public virtual YesNoEnum? CanBeRequested
+        {
+            get;
+            set;
+        }
               
         public virtual int? CertificateCode
         {
