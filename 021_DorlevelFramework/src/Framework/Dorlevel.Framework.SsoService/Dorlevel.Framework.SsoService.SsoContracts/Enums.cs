@@ -58,7 +58,14 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
         GoingToExpire = 2,
         LicenseNotFound = 3,
         Ok = 4,
-        NotALogoProduct = 5
+        NotALogoProduct = 5,
+
+        // the names the HR web's licence attribute (001 LogoLicenseAttribute) reads
+        Valid = Ok,
+        WarningDate = ExpiredWithAllowed,
+        WarningDays = GoingToExpire,
+        FileNotExists = LicenseNotFound,
+        UnKnown = 6
     }
 
     public enum LogoLicenseTypes
@@ -94,7 +101,11 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
         ActivationExpired,
         AppNotFound,
         Fail,
-        CustomError
+        CustomError,
+
+        // the names the HR web reads (001 LogoLicenseAttribute, 032 ReactiveLicenseController)
+        OK = Success,
+        GeneralError = Error
     }
 
     public enum SsoLanguageEnum : byte

@@ -3985,6 +3985,10 @@ namespace Dorlevel.Framework.Resource
 
         Haftanin_Gunleri = 100562,
 
-        DocumentNotFoundError2 = 100563
+        DocumentNotFoundError2 = 100563,
+
+        DebitParanthesis = 100564,
+
+        CreditParanthesis = 100565
     }
 }
