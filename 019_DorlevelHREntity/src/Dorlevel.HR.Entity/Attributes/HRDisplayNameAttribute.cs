@@ -38,6 +38,13 @@ namespace Dorlevel.HR.Entity.Attributes
         {
         }
 
+        /// <summary>
+        /// The form with a flag that 032's ChangePasswordModel passes (true on the password fields); no reader of the display name looks at it.
+        /// </summary>
+        public HRDisplayNameAttribute(LangHRCommon lang, bool flag) : this(lang)
+        {
+        }
+
         public HRDisplayNameAttribute(LangAbsence lang) : base(lang.GetType(), lang.ToString())
         {
         }

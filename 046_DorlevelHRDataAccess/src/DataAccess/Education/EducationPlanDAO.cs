@@ -21,6 +21,7 @@ using NHibernate.Mapping.ByCode;
 using Dorlevel.HR.Entity.Mail;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Employee;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.DataAccess.Education
 {

@@ -343,7 +343,7 @@ namespace Dorlevel.HR.DataAccess.User
         {
             using (NPersister persister = new NPersister())
             {
-                string netUserEncyrpted = NToolkit.Security.DorlevelEncrypt(userName);
+                string netUserEncyrpted = Dorlevel.Framework.Utils.NToolkit.Security.DorlevelEncrypt(userName);
 
                 string netUserCompany = "%RCNIK";
 

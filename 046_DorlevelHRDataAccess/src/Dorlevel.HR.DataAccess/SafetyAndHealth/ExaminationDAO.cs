@@ -99,11 +99,11 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
             {
                 string gorev=null;
 
-                if(entity.EmployeeCollarType == EmployeeCollarTypeEnum.M)
+                if(entity.EmployeeCollarType == EmployeeCollarTypeEnum.White)
                 {
                     gorev = "M";
                 }
-                else if(entity.EmployeeCollarType == EmployeeCollarTypeEnum.I)
+                else if(entity.EmployeeCollarType == EmployeeCollarTypeEnum.Blue)
                 {
                     gorev = "I";
                 }

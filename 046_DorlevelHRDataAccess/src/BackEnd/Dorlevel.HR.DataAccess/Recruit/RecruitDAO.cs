@@ -220,7 +220,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 
                 var props = new[] { "CvId", "CvShortDesc"};
 
-                NMatchMode matchMode = NMatchMode.MatchEnd;
+                NMatchMode matchMode = NMatchMode.End;
 
                 ProjectionList plist = Projections.ProjectionList();
                 foreach (var prop in props)

@@ -6,6 +6,7 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib;
 using System.Collections.Generic;
 using System.Linq;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.DataAccess.Api.CompanyDocument
 {

@@ -4,6 +4,7 @@ using Dorlevel.Framework.Entity;
 using System;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Core.Security.Account;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.DataAccess
 {

@@ -3,6 +3,7 @@ using Dorlevel.Framework.Persister.Hibernate.Listeners;
 using Dorlevel.HR.Lib;
 using NHibernate.Event;
 using Dorlevel.Framework.Core.Security.Account;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.DataAccess
 {

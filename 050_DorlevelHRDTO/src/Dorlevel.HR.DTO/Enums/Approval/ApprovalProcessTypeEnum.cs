@@ -35,6 +35,14 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         /// <summary>
         /// Advance request custom process type
         /// </summary>
-        ADV_REQ = 7
+        ADV_REQ = 7,
+
+        // the names the approval business code (009 ApprovalBusiness, ApprovalInsBusiness, EmployeeDebtAdvanceBusiness) uses
+        AbsenceRequest = ABS_REQ,
+        AbsenceUsage = ABS_USG,
+        PerRequestForm = PER_REQ,
+        EducationRequest = EDU_REQ,
+        EmployeeDebitRequest = DEB_REQ,
+        AdvanceRequest = ADV_REQ
     }
 }

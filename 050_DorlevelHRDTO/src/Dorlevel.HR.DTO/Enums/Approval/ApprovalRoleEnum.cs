@@ -5,11 +5,21 @@ namespace Dorlevel.HR.DTO.Enums.Approval
 {
     public enum ApprovalRoleEnum
     {
+        /// <summary>
+        /// Rol yok (vekil rolü seçilmemiş adım)
+        /// </summary>
+        None = 0,
+
         [HRDisplayName(LangPerformance.Num62)]
         UpperSupervisor = 1,
 
         [HRDisplayName(LangPerformance.Num63)]
         Supervisor = 2,
+
+        /// <summary>
+        /// Görüşmeci (adımı, süreci başlatan çalışanın organizasyon geçmişindeki ilk kayıt onaylar)
+        /// </summary>
+        Interviewer = 3,
 
         [HRDisplayName(LangEmployee.Num10306)]
         HRAdmin = 4,

@@ -11,6 +11,10 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         [HRDisplayName(LangHRCommon.Num220)]
         InProgress = 2,
 
+        // the name ApprovalInsBusiness.GetInProgressSteps filters the steps in progress by
+        [HRDisplayName(LangHRCommon.Num220)]
+        InIstance = InProgress,
+
         [HRDisplayName(LangHRCommon.Num221)]
         Approved = 3,
 

@@ -5,6 +5,11 @@ namespace Dorlevel.HR.DTO.Enums.Approval
 {
     public enum MaxDurationTypeEnum
     {
+        /// <summary>
+        /// Süre sınırı yok
+        /// </summary>
+        None = 0,
+
         [HRDisplayName(LangHRCommon.Num193)]
         Hour = 1,
 

@@ -13,6 +13,15 @@ namespace Dorlevel.HR.Entity.Enums.Organization
         Active = 2,
 
         [NDBValueAttribute((byte)3), HRDisplayName(LangEmployee.OldActive)]
-        OldActive = 3
+        OldActive = 3,
+
+        // the names of the other release of the org chart code (046 ScenarioRepository, OrganizationChartDAO):
+        // an applied chart that is no longer the active one, the applied active chart, and the closed (formerly active) chart
+        [NDBValueAttribute((byte)3), HRDisplayName(LangEmployee.OldActive)]
+        Apply = OldActive,
+        [NDBValueAttribute((byte)2), HRDisplayName(LangEmployee.Active)]
+        ApplyAndActive = Active,
+        [NDBValueAttribute((byte)3), HRDisplayName(LangEmployee.OldActive)]
+        Closed = OldActive
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using Dorlevel.Framework.Persister.Hibernate.Common;
+using Dorlevel.HR.Entity.Employee;
 using NHibernate.Criterion;
 using NHibernate.Criterion.Lambda;
 
@@ -30,6 +32,22 @@ namespace Dorlevel.HR.DataAccess.Employee
             }
 
             return builder;
+        }
+
+        /// <summary>
+        /// The employee projection of the searches (Search, SearchSupervisor): every mapped plain property of EmployeeEntity.
+        /// </summary>
+        private static Func<QueryOverProjectionBuilder<EmployeeEntity>, QueryOverProjectionBuilder<EmployeeEntity>> SelectList()
+        {
+            return x => AliasProjections<EmployeeEntity>(x);
+        }
+
+        /// <summary>
+        /// The projection of the education participant search: every mapped plain property of EmployeeEducationParticipantEntity.
+        /// </summary>
+        private static Func<QueryOverProjectionBuilder<EmployeeEducationParticipantEntity>, QueryOverProjectionBuilder<EmployeeEducationParticipantEntity>> SelectListForParticipant()
+        {
+            return x => AliasProjections<EmployeeEducationParticipantEntity>(x);
         }
     }
 }

@@ -162,13 +162,13 @@ namespace Dorlevel.HR.DataAccess.Organization
             IList<ScenarioEmployeeEntity> diffScenarios = GetOrgDetailByEmployeeStatus(orgScenarioId, YesNoEnum.Yes);
             foreach (var item in diffScenarios)
             {
-                item.ConflictResult = OrgConflictResultEnum.IsNullOnScenario;
+                item.ConflictResult = OrgConflictResultEnum.HasPassiveEmployee;
                 conflictScenarios.Add(item);
             }
             diffScenarios = GetAfterActivationDateAssignments(orgScenarioId, activationDate);
             foreach (var item in diffScenarios)
             {
-                item.ConflictResult = OrgConflictResultEnum.ScenarioAssignmentExists;
+                item.ConflictResult = OrgConflictResultEnum.LaterPositionAssignment;
                 conflictScenarios.Add(item);
             }
             return conflictScenarios;
@@ -191,7 +191,7 @@ namespace Dorlevel.HR.DataAccess.Organization
             {
                 IQuery query = persister.GetNamedQuery("GetOrgDetailByEmployeeStatus");
                 query.SetParameter("ScenarioId", scenarioId);
-                query.SetParameter("Status", employeeStatus.GetDbValueFromEnum());
+                query.SetParameter("Status", EnumHelper.GetDbValueFromEnum(employeeStatus));
                 query.SetResultTransformer(Transformers.AliasToBean<ScenarioEmployeeEntity>());
                 IList<ScenarioEmployeeEntity> list = query.List<ScenarioEmployeeEntity>();
                 return list;
@@ -378,7 +378,7 @@ namespace Dorlevel.HR.DataAccess.Organization
                         JobDescription=temp.JobDescription,
                         SecondSupervisorCode=secondSuperCode,
                         SecondSupervisorEmployeeCode=temp.SecondSupervisorEmployeeCode,
-                        EmployeeCollar = EmployeeCollarTypeEnum.White
+                        EmployeeCollar = EmployeeCollarTypeEnum.WhiteCollar
                     };
                     persister.Save(entity);
                     persister.Delete(temp);

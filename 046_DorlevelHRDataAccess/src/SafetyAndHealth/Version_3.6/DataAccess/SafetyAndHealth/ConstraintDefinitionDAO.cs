@@ -25,8 +25,8 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
             using (var persister = new NPersister())
             {
                 var filter = NHibernate.Criterion.Restrictions.Disjunction()
-                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Code"), keyword, NMatchMode.StartToEnd))
-                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Name"), keyword, NMatchMode.StartToEnd));
+                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Code"), keyword, NMatchMode.Anywhere))
+                    .Add(PersisterUtil.GetUnLocalizedLikeExpression(NHibernate.Criterion.Projections.Property("Name"), keyword, NMatchMode.Anywhere));
 
                 ConstraintDefinitionEntity entity = null;
 

@@ -39,20 +39,20 @@ namespace Dorlevel.HR.DataAccess.Employee
             {
                 if (dao.employeeEntity.EmployeeCollar == null)
                 {
-                    dao.employeeEntity.EmployeeCollar = EmployeeCollarTypeEnum.Mavi;
+                    dao.employeeEntity.EmployeeCollar = EmployeeCollarTypeEnum.BlueCollar;
                 }
                 else
                 {
-                    if (dao.employeeEntity.EmployeeCollar != EmployeeCollarTypeEnum.Mavi &&
-                        dao.employeeEntity.EmployeeCollar != EmployeeCollarTypeEnum.Beyaz)
+                    if (dao.employeeEntity.EmployeeCollar != EmployeeCollarTypeEnum.BlueCollar &&
+                        dao.employeeEntity.EmployeeCollar != EmployeeCollarTypeEnum.WhiteCollar)
                     {
-                        dao.employeeEntity.EmployeeCollar = EmployeeCollarTypeEnum.Mavi;
+                        dao.employeeEntity.EmployeeCollar = EmployeeCollarTypeEnum.BlueCollar;
                     }
                 }
 
                 if (dao.employeeAllEntity.Active == null)
                 {
-                    dao.employeeAllEntity.Active = YesNoEnum.Evet;
+                    dao.employeeAllEntity.Active = YesNoEnum.Yes;
                 }
 
 
@@ -439,7 +439,7 @@ namespace Dorlevel.HR.DataAccess.Employee
 
                 Junction disJunction = GetEmployeeCriteria(keyword);
 
-                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Evet), Restrictions.IsNull("Active"));
+                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Yes), Restrictions.IsNull("Active"));
 
                 ICriterion supervisorIdCriterium = Restrictions.In("EmployeeId", supervisorIds);
 
@@ -468,7 +468,7 @@ namespace Dorlevel.HR.DataAccess.Employee
             {
                 Junction disJunction = GetEmployeeCriteria(keyword);
 
-                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Evet), Restrictions.IsNull("Active"));
+                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Yes), Restrictions.IsNull("Active"));
 
                 var query = session.QueryOver<EmployeeEntity>().SelectList(SelectList()).TransformUsing(Transformers.AliasToBean<EmployeeEntity>());
                 if (disJunction.Assigned())
@@ -495,7 +495,7 @@ namespace Dorlevel.HR.DataAccess.Employee
             {
                 Junction disJunction = GetEmployeeCriteria(keyword);
 
-                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Evet), Restrictions.IsNull("Active"));
+                AbstractCriterion activeEq = Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Yes), Restrictions.IsNull("Active"));
 
                 var query = session.QueryOver<EmployeeEducationParticipantEntity>().SelectList(SelectListForParticipant()).TransformUsing(Transformers.AliasToBean<EmployeeEducationParticipantEntity>());
 

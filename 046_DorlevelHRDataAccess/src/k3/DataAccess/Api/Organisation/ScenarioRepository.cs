@@ -214,11 +214,11 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
                 {
                     switch (result.First().Active.Value)
                     {
-                        case 1:
+                        case ScenarioStateEnum.Passive:
                             return ScenarioStateEnum.Passive;
-                        case 2:
+                        case ScenarioStateEnum.OldActive:
                             return ScenarioStateEnum.Apply;
-                        case 3:
+                        case ScenarioStateEnum.Active:
                             return ScenarioStateEnum.ApplyAndActive;
                     }
                 }
@@ -241,7 +241,7 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
                 int returnValue = -1;
 
                 var result = persister.QueryOver<ScenarioEntity>().Where(
-                   c => c.Active == (int)ScenarioStateEnum.ApplyAndActive && c.EntityId == entityId).List();
+                   c => c.Active == ScenarioStateEnum.ApplyAndActive && c.EntityId == entityId).List();
 
                 if (result.Count > 0)
                 {
@@ -250,7 +250,7 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
                 else
                 {
                     result = persister.QueryOver<ScenarioEntity>().Where(
-                   c => c.Active == (int)ScenarioStateEnum.ApplyAndActive && c.EntityId == defaultEntityId).List();
+                   c => c.Active == ScenarioStateEnum.ApplyAndActive && c.EntityId == defaultEntityId).List();
 
                     if (result.Count > 0)
                     {
@@ -259,7 +259,7 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
                     else
                     {
                         result = persister.QueryOver<ScenarioEntity>().Where(
-                       c => c.Active == (int)ScenarioStateEnum.ApplyAndActive && c.EntityId == -1).List();
+                       c => c.Active == ScenarioStateEnum.ApplyAndActive && c.EntityId == -1).List();
 
                         returnValue = result.First().Id;
                     }
@@ -466,7 +466,7 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
             {
                 var result =
                     persister.QueryOver<ScenarioEntity>().Where(
-                        c => c.Active == (int)ScenarioStateEnum.ApplyAndActive).List();
+                        c => c.Active == ScenarioStateEnum.ApplyAndActive).List();
 
                 return result.Count > 0 ? result.First().Id : -1;
             }

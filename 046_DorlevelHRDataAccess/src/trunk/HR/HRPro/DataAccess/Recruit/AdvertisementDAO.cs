@@ -31,7 +31,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
             {
                 ICriteria criteria = session.CreateCriteria<CvAdvertisementDetailsEntity>().Add(Restrictions.Le("publicationBeginDate", DateTime.Today))
                     .Add(Restrictions.Gt("publicationEndDate", DateTime.Today))
-                    .Add(Restrictions.Eq("Active", YesNoEnum.Evet))
+                    .Add(Restrictions.Eq("Active", YesNoEnum.Yes))
                     .Add(Restrictions.Eq("publicationOrg", PublishedTypeEnum.CvDb))
                     .AddOrder(Order.Desc("publicationBeginDate"));
                
@@ -74,7 +74,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 var surveyTest = RecruitDAO.GetLinkedSurveyTest(id);
                 detail.SurveyTest = surveyTest;
                 if (surveyTest != null)
-                    detail.IsSurveyAdvertisement = YesNoEnum.Evet;
+                    detail.IsSurveyAdvertisement = YesNoEnum.Yes;
                 return detail;
             }
         }

@@ -24,18 +24,6 @@ namespace Dorlevel.HR.Entity.Enums.B2E
         /// Sadece Login Olmadan Görebilir
         /// </summary>
         [HRDisplayName(LangEmployee.B2EViewLoginAfter)]
-        AfterLogin = 2,
-
-        /// <summary>
-        /// Gösterilmez (SettingsHelper: B2E'de gösterme)
-        /// </summary>
-        [HRDisplayName(LangEmployee.B2EViewNotMore)]
-        Hide = 3,
-
-        /// <summary>
-        /// Sadece oturum açmış kullanıcılar görebilir (SettingsHelper)
-        /// </summary>
-        [HRDisplayName(LangEmployee.B2EViewLoginAfter)]
-        ViewOnlyAuthenticatedUsers = 4
+        AfterLogin = 2
     }
 }

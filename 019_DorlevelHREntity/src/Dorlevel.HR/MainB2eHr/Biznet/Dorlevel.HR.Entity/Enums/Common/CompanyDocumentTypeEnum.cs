@@ -42,18 +42,22 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// Kurum dökümanları (firmaya özel ya da tüm firmalar için): CompanyDocument
         /// </summary>
         [NDBValue((byte)2)]
+        [HRDisplayName(LangEmployee.CompanyDocument)]
         Documents = CompanyDocument,
 
         [NDBValue((byte)2)]
+        [HRDisplayName(LangEmployee.CompanyDocument)]
         CompanySpecific = CompanyDocument,
 
         /// <summary>
         /// Aday portalı ana sayfa slider resimleri: Company_Recruit_Photo
         /// </summary>
         [NDBValue((byte)3)]
+        [HRDisplayName(LangEmployee.Company_Recruit_Photo)]
         AnasayfaSlider = Company_Recruit_Photo,
 
         [NDBValue((byte)3)]
+        [HRDisplayName(LangEmployee.Company_Recruit_Photo)]
         ImageUrl = Company_Recruit_Photo,
 
         /// <summary>

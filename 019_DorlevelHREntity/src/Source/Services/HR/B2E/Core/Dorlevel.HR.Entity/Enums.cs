@@ -13,8 +13,11 @@ namespace Dorlevel.HR.Entity.B2E
         Month = 2,
 
         // the names that SettingsHelper.MonthlyHappyDays and the B2E dashboard read
+        [HRDisplayName(LangEmployee.Daily)]
         Daily = Day,
+        [HRDisplayName(LangEmployee.Weekly)]
         Weekly = Week,
+        [HRDisplayName(LangEmployee.Monthly)]
         Monthly = Month
     }
 }
