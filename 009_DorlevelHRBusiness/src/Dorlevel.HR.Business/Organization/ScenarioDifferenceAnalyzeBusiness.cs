@@ -54,32 +54,32 @@ namespace Dorlevel.HR.Business.Organization
 
             switch (type)
             {
-                case DemographicItemTypeEnum.GenderDistribution:
+                case DemographicItemTypeEnum.Gender:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgGenderDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgGenderDistribution(scenarioId);
 
-                case DemographicItemTypeEnum.GraduatedEducationLevelDistribution:
+                case DemographicItemTypeEnum.GraduatedEducationLevel:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgGraduatedEducationLevelDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgGraduatedEducationLevelDistribution(scenarioId);
 
-                case DemographicItemTypeEnum.CivilStateDistribution:
+                case DemographicItemTypeEnum.CivilState:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgCivilStateDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgCivilStateDistribution(scenarioId);
 
-                case DemographicItemTypeEnum.BloodGroupDistribution:
+                case DemographicItemTypeEnum.BloodGroup:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgBloodGroupDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgBloodGroupDistribution(scenarioId);
 
-                case DemographicItemTypeEnum.SmokeDistribution:
+                case DemographicItemTypeEnum.Smoke:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgSmokeDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgSmokeDistribution(scenarioId);
 
-                case DemographicItemTypeEnum.AgeDistribution:
+                case DemographicItemTypeEnum.Age:
                     return stateScenario == ScenarioStateEnum.Active
                         ? ScenarioDifferenceAnalyzeDAO.GetActiveOrgAgeDistribution(scenarioId)
                         : ScenarioDifferenceAnalyzeDAO.GetPassiveOrgAgeDistribution(scenarioId);
@@ -102,7 +102,7 @@ namespace Dorlevel.HR.Business.Organization
 
         public List<ScenarioDifferenceBarChartDTO> GetSections(int scenario1Id, int scenario2Id)
         {
-            var result = GetBarChartAnayze(scenario1Id, scenario2Id, ObjectTypeEnum.OrganizationSection);
+            var result = GetBarChartAnayze(scenario1Id, scenario2Id, ObjectTypeEnum.Section);
             return result;
         }
 
@@ -126,7 +126,7 @@ namespace Dorlevel.HR.Business.Organization
 
         public List<ScenarioDifferenceBarChartDTO> GetGrades(int scenario1Id, int scenario2Id)
         {
-            var result = GetBarChartAnayze(scenario1Id, scenario2Id, ObjectTypeEnum.PositionLevel);
+            var result = GetBarChartAnayze(scenario1Id, scenario2Id, ObjectTypeEnum.Grade);
             return result;
         }
         #endregion

@@ -228,7 +228,7 @@ namespace Dorlevel.HR.Business.Approval
 			}
 			else
 			{
-				if (role == ApprovalRoleEnum.GroupedSupervisor)
+				if (role == ApprovalRoleEnum.Supervisor)
 				{
 					if (_empOrgHistory != null && _empOrgHistory.Count > 0)
 					{
@@ -241,7 +241,7 @@ namespace Dorlevel.HR.Business.Approval
 						}
 					}
 				}
-				else if (role == ApprovalRoleEnum.GroupedSecondSupervisor)
+				else if (role == ApprovalRoleEnum.SecondSupervisor)
 				{
 					foreach (OrgHistoryDTO item in _empOrgHistory)
 					{
@@ -251,7 +251,7 @@ namespace Dorlevel.HR.Business.Approval
 						}
 					}
 				}
-				else if (role == ApprovalRoleEnum.SuperiorOfSupervisor)
+				else if (role == ApprovalRoleEnum.UpperSupervisor)
 				{
 					foreach (OrgHistoryDTO item in _empOrgHistory)
 					{
@@ -277,7 +277,7 @@ namespace Dorlevel.HR.Business.Approval
 						}
 					}
 				}
-				else if (role == ApprovalRoleEnum.HrAdmin)
+				else if (role == ApprovalRoleEnum.HRAdmin)
 				{
 					using (EmployeeBusiness empBus = new EmployeeBusiness())
 					{
@@ -292,7 +292,7 @@ namespace Dorlevel.HR.Business.Approval
 						}
 					}
 				}
-				else if (role == ApprovalRoleEnum.SalaryAdmin)
+				else if (role == ApprovalRoleEnum.PayrollAdmin)
 				{
 					using (EmployeeBusiness empBus = new EmployeeBusiness())
 					{
@@ -307,7 +307,7 @@ namespace Dorlevel.HR.Business.Approval
 						}
 					}
 				}
-				else if (role == ApprovalRoleEnum.OrgCategoryEmployee && appDefStepId != -1)
+				else if (role == ApprovalRoleEnum.OrgItem && appDefStepId != -1)
 				{
 					using (ApprovalDefBusiness bus = new ApprovalDefBusiness())
 					{
@@ -502,12 +502,12 @@ namespace Dorlevel.HR.Business.Approval
 						foreach (ApprovalInsStepsDTO insStep in inProgressStepList)
 						{
 							// All waiting
-							if (insStep.ApprovalTypeId == ApprovalTypeEnum.AllWaiting)
+							if (insStep.ApprovalTypeId == ApprovalTypeEnum.All)
 							{
 								break;
 							}
 							// Someone approved
-							else if (insStep.ApprovalTypeId == ApprovalTypeEnum.SomeOneApproved)
+							else if (insStep.ApprovalTypeId == ApprovalTypeEnum.OneOfAll)
 							{
 								ProcessNotStartedSteps(bus, appInsMaster);
 								break;

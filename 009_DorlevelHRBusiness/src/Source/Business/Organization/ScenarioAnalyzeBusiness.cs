@@ -25,7 +25,7 @@ namespace Dorlevel.HR.Business.Organization
 
             ScenarioSummaryDTO resultDTO = new ScenarioSummaryDTO { Scenario = dtoScenario };
 
-            if (dtoScenario.Active == ScenarioStateEnum.Aktif)
+            if (dtoScenario.Active == ScenarioStateEnum.Active)
             {
                 IList<OrganizationDetailDetailEntity> resultDb = ScenarioAnalyzeDAO.GetOrgDetail(scenarioId);
 
@@ -98,8 +98,8 @@ namespace Dorlevel.HR.Business.Organization
         {
             switch (type)
             {
-                case ObjectTypeEnum.OrgMainRegion:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.MainRegion:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgMainRegions(scenarioId);
                     }
@@ -108,8 +108,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgMainRegions(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgSubRegion:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.SubRegion:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgSubRegions(scenarioId);
                     }
@@ -118,8 +118,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgSubRegions(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgSection:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.Section:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgSections(scenarioId);
                     }
@@ -128,8 +128,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgSections(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgDepartment:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.Department:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgDepartments(scenarioId);
                     }
@@ -138,8 +138,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgDepartments(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgUnit:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.Unit:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgUnits(scenarioId);
                     }
@@ -148,8 +148,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgUnits(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgPosition:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.Position:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgPositions(scenarioId);
                     }
@@ -158,8 +158,8 @@ namespace Dorlevel.HR.Business.Organization
                         return ScenarioAnalyzeDAO.GetActiveOrgPositions(scenarioId);
                     }
 
-                case ObjectTypeEnum.OrgGrade:
-                    if (state != ScenarioStateEnum.Pasif)
+                case ObjectTypeEnum.Grade:
+                    if (state != ScenarioStateEnum.Passive)
                     {
                         return ScenarioAnalyzeDAO.GetPassiveOrgGrades(scenarioId);
                     }
@@ -219,7 +219,7 @@ namespace Dorlevel.HR.Business.Organization
                 PageSize = 1
             };
 
-            if (state == ScenarioStateEnum.Aktif)
+            if (state == ScenarioStateEnum.Active)
             {
                 return this.Get<OrganizationDetailDetailEntity, ScenarioItemDTO>(filterDTO).First();
             }
@@ -245,7 +245,7 @@ namespace Dorlevel.HR.Business.Organization
 
                 employeeDto.EmployeeCount = Convert.ToInt32(item[1]);
 
-                if (state == ScenarioStateEnum.Aktif)
+                if (state == ScenarioStateEnum.Active)
                 {
                     var resultDb = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<OrganizationDetailDetailEntity>( i => i.OrgMasterId == managerOrgMasterId);
 

@@ -219,7 +219,7 @@ namespace Dorlevel.HR.Business.Payroll
                     }
                 }
                 var updateEntity = GenericMapper<EmployeeDebitRequestEntity, EmployeeDebitRequestDTO>.GetEntity(request);
-                updateEntity.Status = (int?)ApprovalStatusType.Approved; //temporary automatic approve
+                updateEntity.Status = (int?)HrApprovalStatusTypeEnum.Aprroved; //temporary automatic approve
                 try
                 {
                     BaseDAO.Update(updateEntity);
@@ -414,7 +414,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             if (!parentValue.Equals(""))
             {
-                filter = c => c.DebitType == Convert.ToInt32(parentValue) && c.Status == Convert.ToInt32(HrApprovalStatusTypeEnum.Approved);
+                filter = c => c.DebitType == Convert.ToInt32(parentValue) && c.Status == Convert.ToInt32(HrApprovalStatusTypeEnum.Aprroved);
             }
 
             PageOf<EmployeeDebitRequestEntity> pageOf = BaseDAO.GetPageOfEntitiesByKeyword<EmployeeDebitRequestEntity>(text, new string[] { "Code", "Name", "RequestedDate", "RequestedAmount", "EmployeeId", "Status" }, null, 1, 10, filter);
@@ -507,12 +507,12 @@ namespace Dorlevel.HR.Business.Payroll
                 if (accept)
                 {
 
-                    entity.Status = (int)HrApprovalStatusTypeEnum.Approved;
+                    entity.Status = (int)HrApprovalStatusTypeEnum.Aprroved;
 
                 }
                 else
                 {
-                    entity.Status = (int)HrApprovalStatusTypeEnum.Reject;
+                    entity.Status = (int)HrApprovalStatusTypeEnum.Rejected;
                 }
 
                 BaseDAO.Update(entity);
@@ -586,7 +586,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             if (!string.IsNullOrWhiteSpace(advanceMax)) //setting girilmişse..
             {
-                if (advanceType == ValueRateEnum.ValueType) // deger burada
+                if (advanceType == ValueRateEnum.Value) // deger burada
                 {
                     if (dto.RequestedAmount <= Convert.ToDecimal(advanceMax))
                     {
@@ -594,7 +594,7 @@ namespace Dorlevel.HR.Business.Payroll
                         end = new DateTime(dto.RequestDate.Year, dto.RequestDate.Month, DateTime.DaysInMonth(dto.RequestDate.Year, dto.RequestDate.Month));
                         beginning = new DateTime(dto.RequestDate.Year, dto.RequestDate.Month, 1);
 
-                        var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(i => i.Status == (int)HrApprovalStatusTypeEnum.Approved && i.EmployeeId == dto.EmployeeId && i.RequestDate <= end && i.RequestDate >= beginning);
+                        var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(i => i.Status == (int)HrApprovalStatusTypeEnum.Aprroved && i.EmployeeId == dto.EmployeeId && i.RequestDate <= end && i.RequestDate >= beginning);
                         decimal usedAmount = dto.RequestedAmount;
                         foreach (var item in employeeDebitList)
                         {
@@ -626,7 +626,7 @@ namespace Dorlevel.HR.Business.Payroll
                             end = new DateTime(dto.RequestDate.Year, dto.RequestDate.Month, DateTime.DaysInMonth(dto.RequestDate.Year, dto.RequestDate.Month));
                             beginning = new DateTime(dto.RequestDate.Year, dto.RequestDate.Month, 1);
 
-                            var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(i => i.Status == (int)HrApprovalStatusTypeEnum.Approved && i.EmployeeId == dto.EmployeeId && i.RequestDate <= end && i.RequestDate >= beginning);
+                            var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(i => i.Status == (int)HrApprovalStatusTypeEnum.Aprroved && i.EmployeeId == dto.EmployeeId && i.RequestDate <= end && i.RequestDate >= beginning);
                             decimal usedAmount = dto.RequestedAmount;
                             foreach (var item in employeeDebitList)
                             {
