@@ -258,6 +258,17 @@ namespace Dorlevel.Framework.Diagnostics.Tracing
         }
 
         /// <summary>
+        /// Will dump error level exception; without its inner exceptions when includeInnerException is false
+        /// </summary>
+        public void Error(Exception e, bool includeInnerException, bool doIndent = false)
+        {
+            if (includeInnerException || e == null)
+                Error(e, doIndent);
+            else
+                Error(BuildMessagePack(NTraceLevel.Error, e.Message + Environment.NewLine + e.StackTrace, null), doIndent);
+        }
+
+        /// <summary>
         /// Will dump error level message and exception
         /// </summary>
         /// <param name="message"></param>

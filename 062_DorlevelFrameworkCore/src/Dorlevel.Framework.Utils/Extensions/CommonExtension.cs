@@ -272,5 +272,28 @@ namespace Dorlevel.Framework.Utils.Extensions
         }
 
         #endregion
+
+        #region Strings and dictionaries
+
+        /// <summary>
+        /// Kaynak metin boş değilse sonuna eki ekler (where koşullarını " and " ile birleştirmek için)
+        /// </summary>
+        public static string AddSfxIfSrcExists(this string source, string suffix)
+        {
+            return string.IsNullOrEmpty(source) ? source : source + suffix;
+        }
+
+        /// <summary>
+        /// Sözlüğü değerlerine göre sıralanmış yeni bir sözlük olarak döner (liste başlıkları)
+        /// </summary>
+        public static Dictionary<TKey, TValue> OrderByValue<TKey, TValue>(this Dictionary<TKey, TValue> source)
+        {
+            var ordered = new Dictionary<TKey, TValue>(source.Count, source.Comparer);
+            foreach (var pair in System.Linq.Enumerable.OrderBy(source, p => p.Value))
+                ordered.Add(pair.Key, pair.Value);
+            return ordered;
+        }
+
+        #endregion
     }
 }

@@ -61,5 +61,28 @@ namespace Dorlevel.Framework.Utils.Extensions
                 return type.BaseType;
             return type;
         }
+
+        /// <summary>
+        /// Tip verilen arayüzü uyguluyor mu (arayüzün kendisi sayılmaz)
+        /// </summary>
+        public static bool IsInterfaceSupported(this Type type, Type iface)
+        {
+            return type != null && iface != null && type != iface && iface.IsAssignableFrom(type);
+        }
+
+        /// <summary>
+        /// Assembly'nin yüklenebilen tipleri (ReflectionTypeLoadException'da yüklenemeyenler atlanır)
+        /// </summary>
+        public static Type[] GetTypesSafe(this System.Reflection.Assembly assembly)
+        {
+            try
+            {
+                return assembly.GetTypes();
+            }
+            catch (System.Reflection.ReflectionTypeLoadException e)
+            {
+                return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(e.Types, t => t != null));
+            }
+        }
     }
 }
