@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Resource;

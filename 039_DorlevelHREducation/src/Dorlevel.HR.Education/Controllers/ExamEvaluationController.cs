@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Core.Security.Authorization;
+using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;

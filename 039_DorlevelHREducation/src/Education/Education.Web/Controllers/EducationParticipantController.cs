@@ -31,7 +31,7 @@ namespace Dorlevel.HR.Education.Controllers
 
         public override string PageTitle
         {
-            get { return NLanguageResource.Translate<LangEducation>(LangEducation.EducationParticipant); }
+            get { return NLanguageResource.Translate(LangEducation.EducationParticipant); }
         }
 
         #endregion

@@ -33,7 +33,7 @@ namespace Dorlevel.HR.Education.Controllers
         #region Override
         public override string PageTitle
         {
-            get { return NLanguageResource.Translate<LangEducation>(LangEducation.EducationParticipant); }
+            get { return NLanguageResource.Translate(LangEducation.EducationParticipant); }
         }
         #endregion
 
@@ -75,7 +75,7 @@ namespace Dorlevel.HR.Education.Controllers
             //1.Error
             if (entity.ScoreRangeEndValue > education.ScoreRatingMaxScore && education.ScoreRatingMaxScore != null)
             {
-                ModelState.AddModelError("ScoreRangeEndValue", NLanguageResource.Translate<LangEducation>(LangEducation.Error_ScoreRangeEndValue));
+                ModelState.AddModelError("ScoreRangeEndValue", NLanguageResource.Translate(LangEducation.Error_ScoreRangeEndValue));
             }
             
         }

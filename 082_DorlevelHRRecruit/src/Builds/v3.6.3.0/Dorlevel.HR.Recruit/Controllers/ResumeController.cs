@@ -6,6 +6,7 @@ using Telerik.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Web.DAO;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.Recruit;
