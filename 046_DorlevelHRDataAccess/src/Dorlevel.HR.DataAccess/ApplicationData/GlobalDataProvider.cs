@@ -124,15 +124,15 @@ namespace Dorlevel.HR.DataAccess.ApplicationData
                 NDSData nds = NDSDataProvider.GetData(logonDetail.UserId, moduleID, programID);
                 if (nds.Assigned())
                 {
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.Amount, (sbyte)nds.Amount);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.CurrencyAmount, (sbyte)nds.CurrencyAmount);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.CurrencyPrice, (sbyte)nds.CurrencyPrice);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.FirmCurrencyAmount, (sbyte)nds.FirmCurrencyAmount);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.FX, (sbyte)nds.FX);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.Formatted, (sbyte)0);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.Price, (sbyte)nds.Price);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.Quantity, (sbyte)nds.Quantity);
-                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)NDS.Ratio, (sbyte)nds.Ratio);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.Amount, (sbyte)nds.Amount);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.CurrencyAmount, (sbyte)nds.CurrencyAmount);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.CurrencyPrice, (sbyte)nds.CurrencyPrice);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.FirmCurrencyAmount, (sbyte)nds.FirmCurrencyAmount);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.FX, (sbyte)nds.FX);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.Formatted, (sbyte)0);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.Price, (sbyte)nds.Price);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.Quantity, (sbyte)nds.Quantity);
+                    (bridge.NDS as FRNDS).NDSValues.set_Value((byte)TFRNDSType.Ratio, (sbyte)nds.Ratio);
                 }
 
                 nps.MenuCaption = "NetHR";
@@ -232,7 +232,7 @@ namespace Dorlevel.HR.DataAccess.ApplicationData
                 igv.SMSSystem = false;
                 igv.ServerName = "";
                 igv.TblWhrFNValue = logonDetail.BranchId;
-                igv.DorlevelPrgId = (int)Programs.DorlevelWeb;
+                igv.DorlevelPrgId = (int)Dorlevel.Common.Products.Enums.MainProductType.DorlevelWeb;
 
                 igv.FXAccountingSupport = Convert.ToSByte('H');
                 igv.PrivateCosting = false;
