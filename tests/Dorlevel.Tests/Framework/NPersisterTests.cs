@@ -44,7 +44,10 @@ namespace Dorlevel.Tests.Framework
             var section = new NDALConfigurationSection();
             section.Database.Hibernate.ConfigurationFile = hibernateFile;
             section.Database.DbType = NDbType.PostgreSQL;
-            section.Database.ConnectionStrings.Add(new ConnectionStringElement { Name = "HR", ConnectionString = connectionString, Default = true });
+            // Enlist=false: under Mono, WCF (ServiceHost.Open, client calls) leaves an ambient System.Transactions transaction on the
+            // thread, which Npgsql would join; the WCF tests running beside these then make BeginTransaction fail ('A transaction is
+            // already in progress'). No test uses System.Transactions.
+            section.Database.ConnectionStrings.Add(new ConnectionStringElement { Name = "HR", ConnectionString = connectionString + ";Enlist=false", Default = true });
             section.Database.Hibernate.MappingAssemblies.Add(new MappingAssemblyElement { Assembly = "Dorlevel" });
 
             NDALConfigurator.Configure(section, new DALSettings());

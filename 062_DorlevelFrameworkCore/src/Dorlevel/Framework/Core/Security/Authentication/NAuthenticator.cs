@@ -33,6 +33,14 @@ namespace Dorlevel.Framework.Core.Security.Authentication
       return _provider.LogIn(parameters);
     }
 
+    /// <summary>
+    /// Named form of LogIn (AJM jobs): the parameters go to the provider in this order
+    /// </summary>
+    public static LoginResult LogIn(string userName, string password, int companyId, bool isTrustedConnection, bool encrypted, int userId, string sidUserId)
+    {
+      return _provider.LogIn(userName, password, companyId, isTrustedConnection, encrypted, userId, sidUserId);
+    }
+
     public static void LogOut()
     {
       _provider.LogOut();
