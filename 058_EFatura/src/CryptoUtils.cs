@@ -380,21 +380,21 @@ namespace SignatureVerifier
 			try
 			{
 				Org.BouncyCastle.Asn1.X509.X509Name x509name = new Org.BouncyCastle.Asn1.X509.X509Name(nameComplete);
-				ArrayList strAux = x509name.GetValues(Org.BouncyCastle.Asn1.X509.X509Name.CN);
+				ArrayList strAux = new ArrayList(x509name.GetValueList(Org.BouncyCastle.Asn1.X509.X509Name.CN));
 				if (strAux != null && strAux.Count > 0)
 				{
 					return (string)strAux[0];
 				}
 				else
 				{
-					strAux = x509name.GetValues(Org.BouncyCastle.Asn1.X509.X509Name.OU);
+					strAux = new ArrayList(x509name.GetValueList(Org.BouncyCastle.Asn1.X509.X509Name.OU));
 					if (strAux != null && strAux.Count > 0)
 					{
 						return (string)strAux[0];
 					}
 					else
 					{
-						strAux = x509name.GetValues(Org.BouncyCastle.Asn1.X509.X509Name.O);
+						strAux = new ArrayList(x509name.GetValueList(Org.BouncyCastle.Asn1.X509.X509Name.O));
 						if (strAux != null && strAux.Count > 0)
 						{
 							return (string)strAux[0];
