@@ -53,16 +53,15 @@ using Dorlevel.HR.Entity.Debit;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.eNabiz;
 using Dorlevel.HR.Entity.Expense;
-using Dorlevel.HR.Entity.Integration.Payroll;
 using Dorlevel.HR.Entity.Migration;
 using Dorlevel.HR.Entity.Reporting.Employee;
 using Dorlevel.HR.Entity.School;
 
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Lib.Helpers.Validation;
 using Dorlevel.HR.Lib.Integration;
-using Dorlevel.HR.Lib.Security.Authorization;
 using Dorlevel.HR.Lib.Utility;
 using Dorlevel.HR.NRL;
 using Dorlevel.HR.Reporting;
