@@ -21,7 +21,6 @@ using Dorlevel.HR.Business.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Web.Attribute;
 using Dorlevel.HR.Business.Validations;
-using Dorlevel.Resource.Translation;
 
 #endregion
 

@@ -3,7 +3,6 @@ using Dorlevel.Framework.Web.Attribute;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Organization;
 using Dorlevel.HR.DTO.Organization.ScenarioDetails;
-using Dorlevel.Resource.Translation;
 
 namespace Dorlevel.HR.Common.Controllers
 {

@@ -2,7 +2,6 @@ using System.Web.Mvc;
 using Dorlevel.Framework.Web.Attribute;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.SurveyTest;
-using Dorlevel.Resource.Translation;
 
 namespace Dorlevel.HR.Common.Controllers
 {
