@@ -99,7 +99,6 @@ namespace Dorlevel.Framework.SharedViews.Views.Print
     using System.Web.Routing;
     using Telerik.Web.Mvc.UI;
     using Telerik.Web.Mvc.UI.Fluent;
-    using Dorlevel.Reporting.Entity;
     
     #line 19 "..\..\Views\Print\_ReportFields.cshtml"
     using Dorlevel.Reporting.Web;
@@ -108,7 +107,6 @@ namespace Dorlevel.Framework.SharedViews.Views.Print
     #line hidden
     
     #line 20 "..\..\Views\Print\_ReportFields.cshtml"
-    using Dorlevel.Reporting.Web.UI;
     
     #line default
     #line hidden

@@ -3,7 +3,6 @@
 namespace Dorlevel.Framework.SharedViews.Views.Shared
 {
     using Dorlevel.Reporting.Engine;
-    using Dorlevel.Reporting.Engine.Extensions;
     
     #line 1 "..\..\Views\Shared\Error.cshtml"
 
