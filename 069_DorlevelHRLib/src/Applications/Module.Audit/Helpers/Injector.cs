@@ -27,7 +27,7 @@ namespace Dorlevel.HR.Lib
             return target;
         }
 
-        public static TModel InjectFrom<TModel>(object source, bool forceToSameType = false) where TModel : class, new()
+        public static TModel InjectFrom<TModel>(this object source, bool forceToSameType = false) where TModel : class, new()
         {
             return new TModel().InjectFrom(source, forceToSameType);
         }
