@@ -63,6 +63,10 @@ namespace ManagedBridge
                           "select @Ctx = convert(BINARY(1), @Length) + convert(VARBINARY(127), @PROCESSID)" +
                           "set CONTEXT_INFO @Ctx";
             }
+            else if (NEnvironment.DBType == NDbType.PostgreSQL)
+            {
+                command = "select set_config('application_name', @PROCESSID, false)";
+            }
             else
             {
                 command = "begin \\n" +
