@@ -39,14 +39,14 @@ namespace Dorlevel.Tests.Framework
             // NHibernate's own configuration file, which HibernateConfigurator reads before the DAL settings set the
             // dialect, driver, connection and mappings (a program has the same in its app.config/web.config)
             string hibernateFile = Path.Combine(Path.GetTempPath(), "dorlevel-tests-hibernate-" + System.Diagnostics.Process.GetCurrentProcess().Id + ".cfg.xml");
-            File.WriteAllText(hibernateFile, "<hibernate-configuration xmlns=\"urn:nhibernate-configuration-2.2\"><session-factory /></hibernate-configuration>");
+            File.WriteAllText(hibernateFile, "<hibernate-configuration xmlns=\"urn:nhibernate-configuration-2.2\"><session-factory><property name=\"transaction.factory_class\">NHibernate.Transaction.AdoNetTransactionFactory, NHibernate</property></session-factory></hibernate-configuration>");
 
             var section = new NDALConfigurationSection();
             section.Database.Hibernate.ConfigurationFile = hibernateFile;
             section.Database.DbType = NDbType.PostgreSQL;
-            // Enlist=false: under Mono, WCF (ServiceHost.Open, client calls) leaves an ambient System.Transactions transaction on the
-            // thread, which Npgsql would join; the WCF tests running beside these then make BeginTransaction fail ('A transaction is
-            // already in progress'). No test uses System.Transactions.
+            // Enlist=false and NHibernate's AdoNetTransactionFactory (above): under Mono, WCF opens a TransactionScope on the thread that
+            // opens a channel (TransactionChannelFactory) and leaves it there; Npgsql and NHibernate would join it and BeginTransaction
+            // fails ('Begin failed with SQL exception'). No test uses System.Transactions. The programs' configs say the same.
             section.Database.ConnectionStrings.Add(new ConnectionStringElement { Name = "HR", ConnectionString = connectionString + ";Enlist=false", Default = true });
             section.Database.Hibernate.MappingAssemblies.Add(new MappingAssemblyElement { Assembly = "Dorlevel" });
 

@@ -67,6 +67,7 @@ namespace Dorlevel.Tests.Services
             host.AddServiceEndpoint(typeof(INAjmService), NWcfServiceUtils.InitNetTCPBinding(), "");
             NSingleton<NAjmManager>.Instance().Start();
             OnWcfThread(() => { host.Open(); return true; });
+            NAjmServiceClient client = null;
             try
             {
                 var taskInfo = new NAjmTaskInfo
@@ -79,7 +80,7 @@ namespace Dorlevel.Tests.Services
                     NAjmTaskSettingsBase.MisFireInstruction.ForceRestart, 1, NAjmTaskSettingsBase.TaskExecutionLimitUnit.Min);
 
                 NAjmServiceClient.SetServiceEndpointAddress(address);
-                var client = new NAjmServiceClient();
+                client = new NAjmServiceClient();
                 var result = OnWcfThread(() => client.AddAjmTask(taskInfo, settings));
                 Assert.True(result.CallStatus == NServiceCallStatus.Success, result.CallStatusText);
 
@@ -97,10 +98,12 @@ namespace Dorlevel.Tests.Services
                 }
                 Assert.True(history.CallStatus == NServiceCallStatus.Success, history.CallStatusText);
                 Assert.Equal(NAjmJobStatus.Completed, history.AjmJobStoreDTOList.Single().Status);
-                OnWcfThread(() => { client.Disconnect(); return true; });
             }
             finally
             {
+                // a client left connected throws from its finalizer at exit and ends the whole run
+                if (client != null)
+                    OnWcfThread(() => { client.Disconnect(); return true; });
                 OnWcfThread(() => { host.Abort(); return true; });
                 NSingleton<NAjmManager>.Instance().Stop();
             }
