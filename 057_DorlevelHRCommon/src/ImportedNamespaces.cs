@@ -7,10 +7,6 @@ namespace Dorlevel.HR.Catalogs.Virtuals
 {
 }
 
-namespace Dorlevel.Resource.Translation
-{
-}
-
 namespace HR.Catalogs
 {
 }
