@@ -10,6 +10,9 @@ namespace Dorlevel.HR.Entity.Education
 		[HRDisplayName(LangEducation.CancelledEducationPlan)]
 		CancelledEducationPlan,
 		[HRDisplayName(LangEducation.RealizedEducationPlan)]
-		RealizedEducationPlan
+		RealizedEducationPlan,
+		// the older name the callers use (EducationPlanDAO): the plan still being planned, the active one
+		[HRDisplayName(LangEducation.ActiveEducationPlan)]
+		BeingPlanned = ActiveEducationPlan
 	}
 }

@@ -144,7 +144,7 @@ namespace Dorlevel.HR.DataAccess.Education
 
         public static void Delete(EducationPlanParticipantEntity ent)
         {
-            BaseDAO.Delete<EducationPlanParticipantEntity>(ent);
+            BaseDAO.Delete(ent);
         }
 
         public static PageOf<EducationPlanEntity> GetUnrealizedEducationPlans(String text,String[] columns)

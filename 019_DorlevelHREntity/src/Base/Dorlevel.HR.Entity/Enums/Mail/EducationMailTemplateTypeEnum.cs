@@ -15,6 +15,11 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         EducationRequest,
 
         [HRDisplayName(LangEducation.EducationPlanRemainder)]
-        EducationPlanRemainder
+        EducationPlanRemainder,
+        // the older names the callers use (B2E EducationDAO: the request and the planning mails)
+        [HRDisplayName(LangEducation.EducationRequest)]
+        Demand = EducationRequest,
+        [HRDisplayName(LangEducation.PlanningEducationLeft)]
+        PlanProcess = EducationPlanning
     }
 }

@@ -29,6 +29,15 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         [HRDisplayName(LangEmployee.GeneralOperations)]
         GeneralOperations,
 
-        Approval
+        Approval,
+
+        /// <summary>the B2E (employee self-service) mails (EducationPlanDAO)</summary>
+        B2E,
+
+        // the older spellings the callers use
+        [HRDisplayName(LangEducation.EducationDetails)]
+        Egitim = Education,
+        [HRDisplayName(LangEmployee.Recruit)]
+        IseAlım = Recruit
     }
 }
