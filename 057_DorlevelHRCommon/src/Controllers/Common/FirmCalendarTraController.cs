@@ -1,7 +1,6 @@
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Business.Settings;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Resource;
 using System;

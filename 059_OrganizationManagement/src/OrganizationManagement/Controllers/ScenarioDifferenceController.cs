@@ -23,12 +23,9 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.DataState;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.Entity.Employee.Personnel;
-using Dorlevel.HR.Entity.OrganizationChart.Result;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Organization;
 using Dorlevel.HR.Entity.Organization.Signal;
-using Dorlevel.HR.Entity.Report;
-using Dorlevel.Framework.Entity.Resource;
 using Dorlevel.HR.Web.Helpers;
 
 #endregion Using Directives

@@ -15,7 +15,6 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.DTO.Enums;
     using Dorlevel.HR.DTO.Filtering;
     using Dorlevel.HR.Entity.Enums.Approval;
-    using Dorlevel.HR.Entity.Resources;
     using Dorlevel.HR.Web.Mvc;
     using Telerik.Web.Mvc;
     using Dorlevel.HR.Resource;

@@ -7,12 +7,10 @@ namespace Dorlevel.HR.Main.Controllers
 
     using Dorlevel.HR.Business.Printing;
     using Dorlevel.HR.DTO.Printing;
-    using Dorlevel.HR.Entity.Resources;
     using Dorlevel.HR.Resource;
     using Dorlevel.HR.Web.Utilities;
     using Dorlevel.HR.Web.Mvc;
     using Dorlevel.HR.Entity.Enums.Printing;
-    using Entity.Common.Printing;
     using Dorlevel.Framework.Core.DataAccess.Result;
     using Dorlevel.Framework.Web.Mvc;
     using DTO.Common;

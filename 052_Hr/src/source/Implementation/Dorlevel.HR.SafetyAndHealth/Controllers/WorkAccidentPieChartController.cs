@@ -13,7 +13,6 @@ using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.OCC;
 using Dorlevel.HR.Entity.Enums;
 using Dorlevel.HR.Entity.SafetyAndHealth;
-using Dorlevel.HR.Lib.Security.Authorization;
 using Dorlevel.HR.Entity.Personnel;
 using Telerik.Web.Mvc.UI;
 using Telerik.Web.Mvc;

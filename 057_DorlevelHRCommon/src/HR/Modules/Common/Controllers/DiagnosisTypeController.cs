@@ -1,7 +1,6 @@
 using System;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
@@ -10,7 +9,6 @@ using Dorlevel.HR.Entity.SystemService;
 using Dorlevel.HR.Resource;
 using Telerik.Web.Mvc;
 using Dorlevel.Framework.Persister;
-using Dorlevel.HR.Data.DAO;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Lib;

@@ -1,7 +1,6 @@
 using System;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;

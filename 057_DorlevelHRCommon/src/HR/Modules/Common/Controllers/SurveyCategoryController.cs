@@ -3,7 +3,6 @@ using System.Web.Mvc;
 using System.Linq.Expressions;
 using Dorlevel.HR.Entity;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Resource;

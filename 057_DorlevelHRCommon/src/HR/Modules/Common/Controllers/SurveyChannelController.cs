@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.General;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Resource;
