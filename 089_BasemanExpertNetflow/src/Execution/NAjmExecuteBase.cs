@@ -25,7 +25,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
 
             this.ValidateParams(args.TaskParams);
 
-            var newArgs = new NAjmExecArgs(args.JobId, args.Persister, args.SSOId, newPrms);
+            var newArgs = new NAjmExecArgs(args.TaskId, args.JobId, args.Persister, args.SSOId, newPrms);
             this.Execute(newArgs);
         }
 

@@ -89,7 +89,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
 
         protected virtual NActivityResult DoProcessFlowCall(NProcessFlow pf, Guid wfInstID, int? execID, int ssoUserID)
         {
-            return pf.ResumeNext(wfInstID, execID.Value, ssoUserID, workflowLocation: NWorkflowLocation.AtService);
+            return pf.ResumeNext(wfInstID, execID.Value, ssoUserID, wfLocation: NWorkflowLocation.AtService);
         }
 
         protected override void Internal_Execute(NAjmExecArgs args)

@@ -46,7 +46,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
         {
             NAjmTaskResult result = null;
 
-            Call(proxy => result = proxy.AddTask(taskInfo, settings), error => result = new NAjmTaskResult
+            Call(proxy => { var callResult = proxy.AddAjmTask(taskInfo, settings); result = new NAjmTaskResult { TaskId = callResult.TaskId, Status = callResult.CallStatus == Dorlevel.Framework.Service.NServiceCallStatus.OK ? NAjmTaskStatus.OK : NAjmTaskStatus.Error, StatusText = callResult.CallStatusText }; }, error => result = new NAjmTaskResult
             {
                 Status = NAjmTaskStatus.Error,
                 StatusText = error.Message
@@ -59,7 +59,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
         {
             NAjmTaskResult result = null;
 
-            Call(proxy => result = proxy.CancelTask(taskId), error => result = new NAjmTaskResult
+            Call(proxy => { var callResult = proxy.CancelAjmTask(taskId); result = new NAjmTaskResult { TaskId = callResult.TaskId, Status = callResult.CallStatus == Dorlevel.Framework.Service.NServiceCallStatus.OK ? NAjmTaskStatus.OK : NAjmTaskStatus.Error, StatusText = callResult.CallStatusText }; }, error => result = new NAjmTaskResult
             {
                 Status = NAjmTaskStatus.Error,
                 StatusText = error.Message
