@@ -33,6 +33,31 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// <summary>
         /// Normal
         /// </summary>
-        Normal = 5
+        Normal = 5,
+
+        /// <summary>
+        /// Hassas lisans (the sign-in page's licence notes of the other release: LogoLicenseMessageFormat1..4)
+        /// </summary>
+        SensitiveLicense = 6,
+
+        /// <summary>
+        /// Özel lisans
+        /// </summary>
+        CustomLicense = 7,
+
+        /// <summary>
+        /// Standart lisans
+        /// </summary>
+        StandartLicense = 8,
+
+        /// <summary>
+        /// Demo lisans
+        /// </summary>
+        DemoLicense = 9,
+
+        /// <summary>
+        /// Sınırlı lisans
+        /// </summary>
+        LimitedLicense = 10
     }
 }
