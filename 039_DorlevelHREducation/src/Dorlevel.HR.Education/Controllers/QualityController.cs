@@ -14,6 +14,7 @@ using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using System;
 using System.Collections.Generic;

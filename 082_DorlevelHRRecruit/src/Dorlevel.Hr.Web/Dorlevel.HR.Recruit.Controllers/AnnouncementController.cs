@@ -22,6 +22,7 @@ using Dorlevel.Framework.Web.DAO;
 
 using Dorlevel.HR.DataAccess.Recruit;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 using Dorlevel.Framework.Core.DataAccess;
 

@@ -13,7 +13,6 @@ using Dorlevel.Framework.Entity.Projection;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Grid;
 using Dorlevel.Framework.Web.Mvc;
-using B2E = Dorlevel.HR.B2E.Entity;
 using Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Catalog;
@@ -23,6 +22,7 @@ using Dorlevel.HR.Business.Util;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Web.License;
 
 namespace Dorlevel.HR.B2E.Controllers

@@ -19,6 +19,7 @@ namespace Dorlevel.HR.B2E.Controllers
     using Dorlevel.HR.DTO.Integration;
     using Dorlevel.HR.Entity.Common;
     using Dorlevel.HR.Lib;
+    using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
     using Dorlevel.HR.Lib.Helpers.Calculation;
     using Dorlevel.HR.Resource;
     using Dorlevel.HR.Web.Configuration;

@@ -3,6 +3,7 @@ namespace Dorlevel.HR.B2E.Controllers
     using Dorlevel.Framework.Core.DataAccess;
     using Dorlevel.Framework.Web.Mvc;
     using Dorlevel.HR.B2E.Models;
+    using Dorlevel.HR.Common.Models;
     using Dorlevel.HR.Entity.B2E;
     using Dorlevel.HR.Entity.Employee;
     using Dorlevel.HR.Lib;

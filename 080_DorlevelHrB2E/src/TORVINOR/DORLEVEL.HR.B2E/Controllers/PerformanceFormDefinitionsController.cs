@@ -12,6 +12,7 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Enums.Performance;
 using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Web.Mvc;
 using Telerik.Web.Mvc;

@@ -14,6 +14,7 @@ using Dorlevel.Framework.Utils.IO.Upload;
 using System.Web.UI.WebControls;
 using System.IO;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Web.Filters;
 using Dorlevel.Framework.Web.Localization;

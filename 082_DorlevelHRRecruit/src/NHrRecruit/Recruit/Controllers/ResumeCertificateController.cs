@@ -15,6 +15,8 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.Framework.Persister.Lib;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Web.DAO;
+using Dorlevel.Framework.Web.Mvc;
+using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.DTO.Recruit;
 
 namespace Dorlevel.HR.Recruit.Controllers

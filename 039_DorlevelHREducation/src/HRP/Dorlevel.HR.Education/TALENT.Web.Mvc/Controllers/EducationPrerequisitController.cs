@@ -14,7 +14,6 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Resource;
 using Telerik.Web.Mvc;
 using Telerik.Web.Mvc.UI;
-using Dorlevel.HR.DataAccess.Utils;
 using Dorlevel.Framework.Entity;
 
 namespace Dorlevel.HR.Education.Controllers

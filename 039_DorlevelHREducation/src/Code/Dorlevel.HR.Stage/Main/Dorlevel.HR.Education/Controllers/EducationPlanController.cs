@@ -21,6 +21,7 @@ using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.DTO.Calendar;

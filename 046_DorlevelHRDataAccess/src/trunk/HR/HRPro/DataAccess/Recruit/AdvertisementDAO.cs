@@ -39,7 +39,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 ICriteria criteriaLocal = CriteriaTransformer.Clone(criteria).SetProjection(Projections.RowCountInt64());
 
                 if (allAds)
-                    criteria.Add(Restrictions.Eq("AdvertisementType", Convert.ToInt32(ByteInternalExternalEnum.Dahili)));
+                    criteria.Add(Restrictions.Eq("AdvertisementType", Convert.ToInt32(ByteInternalExternalEnum.Internal)));
 
                 criteriaLocal.ClearOrders();
 
