@@ -329,7 +329,6 @@ namespace Dorlevel.Framework.Localization { }
 namespace Dorlevel.Framework.Logging { }
 namespace Dorlevel.Framework.Logging.Client { }
 namespace Dorlevel.Framework.Mail.Base { }
-namespace Dorlevel.Framework.Mail.NMail { }
 namespace Dorlevel.Framework.MasterEntity { }
 namespace Dorlevel.Framework.ORM { }
 namespace Dorlevel.Framework.Operation { }

@@ -59,7 +59,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
 
                     var setting = NAjmTaskRecurrence.ExSettings(
                         NAjmTaskRecurrence.Once(startDT), 
-                        early: true, 
+                        requestRecovery: true, 
                         misFireInstruction: NAjmTaskSettingsBase.MisFireInstruction.FireOnceNow, 
                         execLimit: 0, 
                         execLimitUnit:NAjmTaskSettingsBase.TaskExecutionLimitUnit.ExecutionCount);

@@ -230,7 +230,7 @@ namespace Dorlevel.Framework.Mail
                     if (!_service.NotAssigned())
                         return _service;
 
-                    var client = new ExchangeService(_instanceSettings.Version);
+                    var client = new ExchangeService((ExchangeVersion)_instanceSettings.Version);
                     client.Url = new Uri(_instanceSettings.Server);
                     client.Credentials = new WebCredentials(_instanceSettings.UserName, _instanceSettings.Password);
                     _service = client;
