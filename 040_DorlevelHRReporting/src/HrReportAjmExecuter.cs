@@ -36,12 +36,12 @@ namespace Dorlevel.HR.Reporting
                 var userName = args.TaskParams["_AjmReportUserName"].ToString();
 
                 //LogonDetail belirleniyor
-                var logonDetail = new LogonDetail { BranchId = userCompanyId, CompanyId = userCompanyId, GroupId = -999, UserName = userName, UserId = userId };
+                var logonDetail = new Lib.LogonDetail { BranchId = userCompanyId, CompanyId = userCompanyId, GroupId = -999, UserName = userName, UserId = userId };
 
                 //NetSession tablosuna oturum açan kullanıcıyı ekle
                 try
                 {
-                    var us = Utility.ToEnglish(TurkishConvertor.ConvertToTurkish(userName.ToUpperInvariant()));
+                    var us = Lib.Utility.Utility.ToEnglish(TurkishConvertor.ConvertToTurkish(userName.ToUpperInvariant()));
 
                     AccountDAO.UpdateNetSessionWithUserName(logonDetail, us);
                     return true;

@@ -158,7 +158,7 @@ namespace Dorlevel.HR.Business.Approval
             using (var businessObj = new PerRequestFormBusiness())
             {
                 businessObj.ChangeApprovalStatus(objectId, masterDto.Status == ApprovalStatusEnum.Approved,
-                    ApprovalProcessTypeEnum.EmployeeRequest, masterDto.Id);
+                    ApprovalProcessTypeEnum.PerRequestForm, masterDto.Id);
             }
         }
     }

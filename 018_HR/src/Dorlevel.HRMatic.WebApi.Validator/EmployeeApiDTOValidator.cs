@@ -51,7 +51,7 @@ namespace HR.Validator.Employee
             RuleFor(x => x.ExemptionReason).Length(0, 30);
 
             RuleFor(x => x.DisabilityDefinition).Length(0, 50);
-            RuleFor(x => x.DisabilityDegree).LessThanOrEqualTo(100);
+            RuleFor(x => x.DisabilityDegree).LessThanOrEqualTo((byte)100);
             RuleFor(x => x.Convicted).Length(0, 250);
 
             RuleFor(x => x.ProfessionCode).Length(0, 15);
@@ -69,21 +69,21 @@ namespace HR.Validator.Employee
 
 
             const string messageForGenderMilitaryState = "{PropertyName} - {PropertyValue} can only be used with male gender or military state";
-            RuleFor(x => x.MilitaryState).Must(x => x == null).When(x => x.Gender == GenderEnum.K).WithMessage(messageForGenderMilitaryState);
-            RuleFor(x => x.MilitaryStateDate).Must(x => x == null).When(x => x.Gender == GenderEnum.K || x.MilitaryState == null).WithMessage(messageForGenderMilitaryState);
-            RuleFor(x => x.MilitaryStateBeginDate).Must(x => x == null).When(x => x.Gender == GenderEnum.K || x.MilitaryState == null).WithMessage(messageForGenderMilitaryState);
+            RuleFor(x => x.MilitaryState).Must(x => x == null).When(x => x.Gender == GenderEnum.Female).WithMessage(messageForGenderMilitaryState);
+            RuleFor(x => x.MilitaryStateDate).Must(x => x == null).When(x => x.Gender == GenderEnum.Female || x.MilitaryState == null).WithMessage(messageForGenderMilitaryState);
+            RuleFor(x => x.MilitaryStateBeginDate).Must(x => x == null).When(x => x.Gender == GenderEnum.Female || x.MilitaryState == null).WithMessage(messageForGenderMilitaryState);
             RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty)
-                                           .When(x => x.Gender == GenderEnum.K || x.MilitaryState == null)
+                                           .When(x => x.Gender == GenderEnum.Female || x.MilitaryState == null)
                                            .WithMessage(messageForGenderMilitaryState);
             RuleFor(x => x.MilitaryDischargeLocationDesc).Must(string.IsNullOrEmpty)
-                                                         .When(x => x.Gender == GenderEnum.K || x.MilitaryState == null)
+                                                         .When(x => x.Gender == GenderEnum.Female || x.MilitaryState == null)
                                                          .WithMessage(messageForGenderMilitaryState);
             RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty)
-                                           .When(x => (x.MilitaryState != null && x.MilitaryState != ListMilitaryStatuEnum.E))
+                                           .When(x => (x.MilitaryState != null && x.MilitaryState != ListMilitaryStatuEnum.Exempt))
                                            .WithMessage("{PropertyName} - {PropertyValue} can only be used with military state exepmt. Otherwise it should be empty.");
 
             RuleFor(x => x.MilitaryStateDate).Must(x => x == null)
-                                             .When(x => x.MilitaryState != null && x.MilitaryState != ListMilitaryStatuEnum.M && x.MilitaryState != ListMilitaryStatuEnum.T)
+                                             .When(x => x.MilitaryState != null && x.MilitaryState != ListMilitaryStatuEnum.DoneExemption && x.MilitaryState != ListMilitaryStatuEnum.PostPoned)
                                              .WithMessage("{PropertyName} - {PropertyValue} can only be used with military state done exemption or postponed.");
 
             RuleFor(x => x.Language1LearnedPlace).Length(0, 50);

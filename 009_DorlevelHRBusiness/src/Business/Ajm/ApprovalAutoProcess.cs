@@ -40,7 +40,7 @@ namespace Dorlevel.HR.Business.Ajm
 
                 var result = NAuthenticator.LogIn(ssoUsername, ssoEncPass, id, false, true, ssoUserId, ssoUserSid);
 
-                if (result.Result != LoginResult.LoginResultType.Success && result.Result != LoginResult.LoginResultType.SingleLogin)
+                if (result.Result != (int)LoginResultEnum.Success && result.Result != (int)LoginResultEnum.ErrorPasswordHasBeenRenewed)
                 {
                     throw new Exception(String.Format("Login Hatası. Sonuç :  {0}, Mesaj : {1}", result.Result, result.Message));
                 }
@@ -49,7 +49,7 @@ namespace Dorlevel.HR.Business.Ajm
                 if (((NReadOnlyDictionary<string, object>)args.TaskParams)["_AjmObjectId"].Assigned())
                 {
                     entityId = Convert.ToInt32(((NReadOnlyDictionary<string, object>)args.TaskParams)["_AjmObjectId"]);
-                    using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PersonelIzinTalep))
+                    using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest))
                     {
                         approvalBusiness.StepAutoProcess(entityId);
                     }

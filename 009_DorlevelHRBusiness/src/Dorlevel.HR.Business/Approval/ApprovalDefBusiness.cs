@@ -97,7 +97,7 @@ namespace Dorlevel.HR.Business.Approval
                 ApprovalDefStepsEntity entity = GenericMapper<ApprovalDefStepsEntity, ApprovalDefStepsDTO>.GetEntity(dto);
                 BaseDAO.Save(entity);
 
-                if (dto.RoleId == ApprovalRoleEnum.OrgItemApprover)
+                if (dto.RoleId == ApprovalRoleEnum.OrgItem)
                 {
                     ApprovalDefStepsOrgItemDTO orgItemDto = dto.OrgItemDTO;
                     orgItemDto.AppDefStepsId = entity.Id;
@@ -125,7 +125,7 @@ namespace Dorlevel.HR.Business.Approval
                 BaseDAO.Update(entity);
 
                 DeleteApprovalDefStepOrgItem(entity.Id);
-                if (dto.RoleId == ApprovalRoleEnum.OrgItemApprover)
+                if (dto.RoleId == ApprovalRoleEnum.OrgItem)
                 {
                     ApprovalDefStepsOrgItemDTO orgItemDto = dto.OrgItemDTO;
                     orgItemDto.AppDefStepsId = entity.Id;

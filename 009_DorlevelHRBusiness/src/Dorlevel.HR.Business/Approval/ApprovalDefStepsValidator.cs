@@ -17,11 +17,11 @@ namespace Dorlevel.HR.Business.Approval
                 {
                     ValidationMessages.Add("Maksimum bekleme süresi sıfırdan küçük olamaz.");
                 }
-                else if (dto.MaxDurationType == MaxDurationTypeEnum.HOUR && dto.MaxDurationPeriod > 23)
+                else if (dto.MaxDurationType == MaxDurationTypeEnum.Hour && dto.MaxDurationPeriod > 23)
                 {
                     ValidationMessages.Add("Maksimum bekleme süresi saat için 0-24 aralığında değer almalıdır.");
                 }
-                else if (dto.MaxDurationType == MaxDurationTypeEnum.DAY && dto.MaxDurationPeriod > 30)
+                else if (dto.MaxDurationType == MaxDurationTypeEnum.Day && dto.MaxDurationPeriod > 30)
                 {
                     ValidationMessages.Add("Maksimum bekleme süresi gün için 0-30 aralığında değer almalıdır.");
                 }
@@ -72,7 +72,7 @@ namespace Dorlevel.HR.Business.Approval
                     }
                 }
 
-                if (dto.DefaultAction == ApprovalDefaultActionEnum.SUBSTITUE && dto.SubstitueRoleId == dto.RoleId)
+                if (dto.DefaultAction == ApprovalDefaultActionEnum.SendToSubstitueRole && dto.SubstitueRoleId == dto.RoleId)
                 {
                     ValidationMessages.Add(string.Format("Rol ve ikame rol bilgisi aynı olamaz."));
                 }
@@ -92,7 +92,7 @@ namespace Dorlevel.HR.Business.Approval
                         ValidationMessages.Add(string.Format("Hatırlatıcı mail gönderim süresi maksimum bekleme süresinden küçük olmalıdır. "));
                     }
                 }
-                if (dto.RoleId == ApprovalRoleEnum.POSITION)
+                if (dto.RoleId == ApprovalRoleEnum.OrgItem)
                 {
                     if (dto.OrgItemDTO.Position == null || ( dto.OrgItemDTO.Position != null && string.IsNullOrWhiteSpace(dto.OrgItemDTO.Position.Code)))
                     {

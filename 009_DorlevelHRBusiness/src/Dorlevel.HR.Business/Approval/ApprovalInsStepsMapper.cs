@@ -1,4 +1,3 @@
-using Dorlevel.HR.DataAccess.Utils;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.JSON;
 using Dorlevel.HR.DTO.Approval;

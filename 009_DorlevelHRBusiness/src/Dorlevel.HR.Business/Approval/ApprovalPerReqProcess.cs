@@ -30,7 +30,7 @@ namespace Dorlevel.HR.Business.Approval
         {
             using (Absentee.Absentee absentee = new Absentee.Absentee())
             {
-                absentee.ChangeApprovalStatus(objectId, masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.Approved, DTO.Enums.Approval.ApprovalProcessTypeEnum.LeaveRequest, masterDto.Id);
+                absentee.ChangeApprovalStatus(objectId, masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.Approved, DTO.Enums.Approval.ApprovalProcessTypeEnum.AbsenceRequest, masterDto.Id);
             }
         }
     }

@@ -110,7 +110,7 @@ namespace Dorlevel.HR.Business.Approval
                     }
                 }
 
-                string content = status == ApprovalStatusEnum.APPROVED
+                string content = status == ApprovalStatusEnum.Approved
                                   ? string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsApproved_NEW), NLanguageResource.Translate(stepDto.RoleId))
                                   : string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsRepudiated_NEW), NLanguageResource.Translate(stepDto.RoleId));
                 content += "<br><b> Avans Talebi </b> ";
@@ -132,8 +132,8 @@ namespace Dorlevel.HR.Business.Approval
             using (EmployeeDebtAdvanceBusiness advanceBusiness = new EmployeeDebtAdvanceBusiness())
             {
                 advanceBusiness.ChangeApprovalStatus(objectId
-                                                    , masterDto.Status == ApprovalStatusEnum.APPROVED
-                                                    , ApprovalProcessTypeEnum.EmployeeDebitAdvance
+                                                    , masterDto.Status == ApprovalStatusEnum.Approved
+                                                    , ApprovalProcessTypeEnum.EmployeeDebitRequest
                                                     , masterDto.Id);
             }
         }

@@ -39,17 +39,17 @@ namespace Dorlevel.HR.Business.Employee
                 return GetMainRegionList();
             if (definitionTypeEnum.Equals(DefinitionTypeEnum.SubRegion))
                 return GetSubRegionList();
-            if (definitionTypeEnum.Equals(DefinitionTypeEnum.OrgSection))
+            if (definitionTypeEnum.Equals(DefinitionTypeEnum.OrganisationalSection))
                 return GetOrganizationalSectionList();
-            if (definitionTypeEnum.Equals(DefinitionTypeEnum.OrgDepartment))
+            if (definitionTypeEnum.Equals(DefinitionTypeEnum.Department))
                 return GetDepartmentList();
-            if (definitionTypeEnum.Equals(DefinitionTypeEnum.OrgUnit))
+            if (definitionTypeEnum.Equals(DefinitionTypeEnum.OrganisationalUnit))
                 return GetOrganisationalUnitList();
             if (definitionTypeEnum.Equals(DefinitionTypeEnum.Position))
                 return GetPositionList();
-            if (definitionTypeEnum.Equals(DefinitionTypeEnum.EmployeeCollar))
+            if (definitionTypeEnum.Equals(DefinitionTypeEnum.EmployeeCollarType))
                 return EmployeeCollarTypeList();
-            if (definitionTypeEnum.Equals(DefinitionTypeEnum.Persons))
+            if (definitionTypeEnum.Equals(DefinitionTypeEnum.All))
                 return GetAll();
 
             return new List<SelectListItem>();
@@ -59,7 +59,7 @@ namespace Dorlevel.HR.Business.Employee
         {
             return new List<SelectListItem>()
             {
-                new SelectListItem{Value = DefinitionTypeEnum.Persons.ToString(), Text = NLanguageResource.Translate(LangEducation.CompletePerson)}
+                new SelectListItem{Value = DefinitionTypeEnum.All.ToString(), Text = NLanguageResource.Translate(LangEducation.CompletePerson)}
             };
         }
 
@@ -225,8 +225,8 @@ namespace Dorlevel.HR.Business.Employee
         {
             return new List<SelectListItem>()
             {
-                new SelectListItem{Value = EmployeeCollarTypeEnum.Blue.ToString(),Text =  NLanguageResource.Translate(LangEmployee.EmployeeCollarTypeBlue)},
-                new SelectListItem{Value = EmployeeCollarTypeEnum.White.ToString(),Text =  NLanguageResource.Translate(LangEmployee.EmployeeCollarTypeWhite)},
+                new SelectListItem{Value = EmployeeCollarTypeEnum.BlueCollar.ToString(),Text =  NLanguageResource.Translate(LangEmployee.EmployeeCollarTypeBlue)},
+                new SelectListItem{Value = EmployeeCollarTypeEnum.WhiteCollar.ToString(),Text =  NLanguageResource.Translate(LangEmployee.EmployeeCollarTypeWhite)},
             };
         }
 
@@ -253,19 +253,19 @@ namespace Dorlevel.HR.Business.Employee
                 return orgHistoryDto.MainRegion.Code;
             if (definitionType.Equals(DefinitionTypeEnum.SubRegion))
                 return orgHistoryDto.SubRegion.Code;
-            if (definitionType.Equals(DefinitionTypeEnum.OrgSection))
+            if (definitionType.Equals(DefinitionTypeEnum.OrganisationalSection))
                 return orgHistoryDto.OrgSection.Code;
-            if (definitionType.Equals(DefinitionTypeEnum.OrgDepartment))
+            if (definitionType.Equals(DefinitionTypeEnum.Department))
                 return orgHistoryDto.OrgDepartment.Code;
-            if (definitionType.Equals(DefinitionTypeEnum.OrgUnit))
+            if (definitionType.Equals(DefinitionTypeEnum.OrganisationalUnit))
                 return orgHistoryDto.OrgUnit.Code;
             if (definitionType.Equals(DefinitionTypeEnum.Position))
                 return orgHistoryDto.Position.Code;
-            if (definitionType.Equals(DefinitionTypeEnum.EmployeeCollar))
+            if (definitionType.Equals(DefinitionTypeEnum.EmployeeCollarType))
                 return orgHistoryDto.EmployeeCollar.ToString();
             if (definitionType.Equals(DefinitionTypeEnum.GroupCode))
                 return orgHistoryDto.Employee.GroupCode;
-            if (definitionType.Equals(DefinitionTypeEnum.Persons))
+            if (definitionType.Equals(DefinitionTypeEnum.All))
                 return LangAbsence.EmployeeDefinitionCode.ToString();
             return result;
         }

@@ -41,7 +41,7 @@ namespace Dorlevel.HR.Business.KPS
         /// <param name="dateOfBirth">Doğum Tarihi</param>
         public static KpsServiceResponse ValidateIdentityNo(NationalityEnum? nationality, string identityNo, string name, string surname, DateTime? dateOfBirth)
         {
-            if (nationality.HasValue && nationality.Value != NationalityEnum.T)
+            if (nationality.HasValue && nationality.Value != NationalityEnum.TC)
             {
                 return ValidateForeignerIdentityNumber(identityNo, name, surname, dateOfBirth);
             }

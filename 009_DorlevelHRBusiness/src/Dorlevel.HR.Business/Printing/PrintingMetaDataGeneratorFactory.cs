@@ -21,10 +21,10 @@ namespace Dorlevel.Printing.Render
         {
             switch (voucherType)
             {
-                case VoucherTypeEnum.Absentee: return new AbsenteeMetaDataGenerator();
-                case VoucherTypeEnum.Debit: return new DebitMetaDataGenerator();                
-                case VoucherTypeEnum.Training: return new EducationMetaDataGenerator();
-                case VoucherTypeEnum.Employee: return new EmployeeMetaDataGenerator();
+                case VoucherTypeEnum.AbsenteeForm: return new AbsenteeMetaDataGenerator();
+                case VoucherTypeEnum.DebitForm: return new DebitMetaDataGenerator();                
+                case VoucherTypeEnum.EducationForm: return new EducationMetaDataGenerator();
+                case VoucherTypeEnum.EmployeeForm: return new EmployeeMetaDataGenerator();
                 default: return null;
             }
         }

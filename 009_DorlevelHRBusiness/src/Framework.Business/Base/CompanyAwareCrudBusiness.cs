@@ -11,6 +11,7 @@ using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib;
 using System;
 using System.Linq;
+using IHaveEntityId = Dorlevel.Framework.Entity.IHaveEntityId;
 
 
 namespace Dorlevel.HR.Business.Base
@@ -52,7 +53,7 @@ namespace Dorlevel.HR.Business.Base
         [LogAspect]
         public virtual IPagedResult<TDto> GetPageOf(FilterDTO filter)
         {
-            var pagedResult = ((IFilterableRepository<TEntity, TPrimaryKey>)Repository).GetPageOf(filter);
+            var pagedResult = Repository.GetPageOf(filter);
             var items = pagedResult.Items.Select(e => Map(e, filter)).ToList();
 
             return new PagedResultDto<TDto>
@@ -112,7 +113,7 @@ namespace Dorlevel.HR.Business.Base
         }
         private static TEntity CheckGeneralValueAndGetNewEntity(TDto dto)
         {
-            if (dto.AsGeneral.HasValue && dto.AsGeneral.Value == YesNoEnum.EVET)
+            if (dto.AsGeneral.HasValue && dto.AsGeneral.Value == YesNoEnum.Yes)
             {
                 var entityId = System.Activator.CreateInstance<TEntity>() as IHaveEntityId;
                 if (entityId != null)
@@ -136,7 +137,7 @@ namespace Dorlevel.HR.Business.Base
             if (asGeneral != null)
             {
                 var _dto = (ICompanyAwareDTO)System.Activator.CreateInstance<TDto>();
-                _dto.AsGeneral = asGeneral.EntityId == -1 ? YesNoEnum.EVET : YesNoEnum.HAYIR;
+                _dto.AsGeneral = asGeneral.EntityId == -1 ? YesNoEnum.Yes : YesNoEnum.No;
                 return _dto as TDto;
             }
             return System.Activator.CreateInstance<TDto>();

@@ -193,7 +193,7 @@ namespace Dorlevel.HR.Lib.Rights
 
                 response = new BaseResponse
                 {
-                    ResultCode = ResultCodes.FAILURE,
+                    ResultCode = ResultCodes.Fail,
                     ResultMessage = error.Message
                 };
             }, false);
@@ -237,7 +237,7 @@ namespace Dorlevel.HR.Lib.Rights
 
                 response = new BaseResponse
                 {
-                    ResultCode = ResultCodes.FAILURE,
+                    ResultCode = ResultCodes.Fail,
                     ResultMessage = error.Message
                 };
             }, false);
@@ -284,7 +284,7 @@ namespace Dorlevel.HR.Lib.Rights
 
                 response = new GetAppUserResponse
                 {
-                    ResultCode = ResultCodes.FAILURE,
+                    ResultCode = ResultCodes.Fail,
                     ResultMessage = error.Message
                 };
             }, false);
@@ -306,7 +306,7 @@ namespace Dorlevel.HR.Lib.Rights
 
                 response = new GetModulProgramRightsResponse
                 {
-                    ResultCode = ResultCodes.FAILURE,
+                    ResultCode = ResultCodes.Fail,
                     ResultMessage = error.Message
                 };
             }, false);

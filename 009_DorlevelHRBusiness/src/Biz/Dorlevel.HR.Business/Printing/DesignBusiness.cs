@@ -19,7 +19,7 @@ namespace Dorlevel.HR.Business.Printing
             Expression<Func<DesignEntity, bool>> expression = null;
             if (type.HasValue)
             {
-                expression = c => c.VoucherType == (int?)type;
+                expression = c => c.VoucherType == type;
             }
 
             PageOf<DesignEntity> entitys = BaseDAO.GetPageOfEntitiesByKeyword<DesignEntity>(text, new string[] { "Code", "Name" }, null, 1, 10, expression, 1);

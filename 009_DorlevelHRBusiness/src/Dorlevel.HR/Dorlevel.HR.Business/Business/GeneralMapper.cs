@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using Dorlevel.HR.DTO;
 using Dorlevel.Framework.Core.DataAccess;
@@ -10,6 +11,22 @@ namespace Dorlevel.HR.Business
 {
     public class GeneralMapper
     {
+        /// <summary>
+        /// Tip verilmeden çağrıldığında entitynin kendi tipi ile (GetDto{T})
+        /// </summary>
+        public static object GetDto(NEntity entity, IHRDTO dto)
+        {
+            return typeof(GeneralMapper).GetMethods().First(m => m.Name == "GetDto" && m.IsGenericMethod).MakeGenericMethod(entity.GetType()).Invoke(null, new object[] { entity, dto });
+        }
+
+        /// <summary>
+        /// Tip verilmeden çağrıldığında dtonun kendi tipi ile (GetEntity{T})
+        /// </summary>
+        public static object GetEntity(IHRDTO dto, NEntity entity)
+        {
+            return typeof(GeneralMapper).GetMethods().First(m => m.Name == "GetEntity" && m.IsGenericMethod).MakeGenericMethod(dto.GetType()).Invoke(null, new object[] { dto, entity });
+        }
+
         public static object GetDto<T>(NEntity entity, IHRDTO dto)
         {
             try

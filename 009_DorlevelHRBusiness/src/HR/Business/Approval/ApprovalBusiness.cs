@@ -633,7 +633,7 @@ namespace Dorlevel.HR.Business.Approval
 
 			using (HRAjm ajm = new HRAjm())
 			{
-				ajm.AddTask(task, executionDateTime);
+				ajm.AddTask(task, executionDateTime, null, NAjmTaskSettingsBase.ExecType.Once);
 			}
 		}
 
@@ -668,7 +668,7 @@ namespace Dorlevel.HR.Business.Approval
 
 			using (HRAjm ajm = new HRAjm())
 			{
-				ajm.AddTask(task, executionDateTime);
+				ajm.AddTask(task, executionDateTime, null, NAjmTaskSettingsBase.ExecType.Once);
 			}
 		}
 		#endregion

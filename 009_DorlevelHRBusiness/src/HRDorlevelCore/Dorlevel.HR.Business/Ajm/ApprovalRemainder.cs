@@ -90,7 +90,7 @@ namespace Dorlevel.HR.Business.Ajm
                         ApprovalInsStepsDTO stepDto = approvalInsBusiness.GetApprovalInsStep(instanceId);
                         log += "end of getting insstep..";
 
-                        if (stepDto.StepStatus == ApprovalStatusEnum.Pending)
+                        if (stepDto.StepStatus == ApprovalStatusEnum.InProgress)
                         {
                             ApprovalInsMasterDTO masterDto = approvalInsBusiness.GetApprovalIns(stepDto.AppInsMasterId);
                             log += "end of getting insmaster..";

@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Business.Common
         public void AddDoctor(DoctorDTO dto)
         {
             var doctor = dto.InjectFrom<DoctorEntity>();
-            var id = BaseDAO.Save(doctor);
+            BaseDAO.Save(doctor);
         }
 
         public void DeleteDoctor(int id)

@@ -8,7 +8,7 @@ namespace HR.Validator.Customization
     /// </summary>
     public class CustomizeValidator : PropertyValidator
     {
-        public CustomizeValidator() : base(() => FluentValidation.Resources.Messages.notnull_error)
+        public CustomizeValidator() : base(new FluentValidation.Resources.LanguageStringSource("NotNullValidator"))
         {
         }
 
@@ -19,7 +19,7 @@ namespace HR.Validator.Customization
         /// <returns></returns>
         private string GetMetaDataKey(PropertyValidatorContext context)
         {
-            return context.Instance.GetType().FullName + "." + context.PropertyName;
+            return context.InstanceToValidate.GetType().FullName + "." + context.PropertyName;
         }
 
         /// <summary>

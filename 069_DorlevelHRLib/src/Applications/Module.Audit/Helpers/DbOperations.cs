@@ -83,9 +83,9 @@ namespace Dorlevel.HR.Lib
 
                 return dataSet;
             }
-            catch (Exception ex)
+            catch (System.Exception ex)
             {
-                throw new Exception(ex.Message + Environment.NewLine + ex.InnerException + Environment.NewLine + ex.StackTrace);
+                throw new System.Exception(ex.Message + Environment.NewLine + ex.InnerException + Environment.NewLine + ex.StackTrace);
             }
             finally
             {

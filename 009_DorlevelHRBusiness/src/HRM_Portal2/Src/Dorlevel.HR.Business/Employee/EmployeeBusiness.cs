@@ -46,7 +46,7 @@ namespace Dorlevel.HR.Business.Employee
     {
         public static PageOf<EmployeeLookUpDTO> GetEmployeeDto(string text)
         {
-            PageOf<EmployeeEntity> employeeEntityList = EmployeeDAO.Search(text, false);
+            PageOf<EmployeeEntity> employeeEntityList = EmployeeDAO.Search(text, false, 1, 10);
             List<EmployeeLookUpDTO> employeeLookUpDTOsList = new List<EmployeeLookUpDTO>();
 
             foreach (EmployeeEntity entity in employeeEntityList.PageOfResults)
@@ -86,7 +86,7 @@ namespace Dorlevel.HR.Business.Employee
 
         public PageOf<EmployeeDTO> GetEmployeeForDto(string text)
         {
-            PageOf<EmployeeEntity> employeeEntityList = EmployeeDAO.Search(text, false);
+            PageOf<EmployeeEntity> employeeEntityList = EmployeeDAO.Search(text, false, 1, 10);
             List<EmployeeDTO> employeeLookUpDTOsList = new List<EmployeeDTO>();
 
             foreach (EmployeeEntity entity in employeeEntityList.PageOfResults)
@@ -220,7 +220,7 @@ namespace Dorlevel.HR.Business.Employee
             try
             {
                 FilterDTO filter = new FilterDTO();
-                filter.Criteria = new NCriteria("EmployeeId", NCrType.Euqal, employeeId);
+                filter.Criteria = new NCriteria("EmployeeId", NCrType.IsEqualTo, employeeId);
 
                 using (NPersister persister = new NPersister())
                 {
@@ -248,7 +248,7 @@ namespace Dorlevel.HR.Business.Employee
             try
             {
                 FilterDTO filter = new FilterDTO();
-                filter.Criteria = new NCriteria("EmployeeId", NCrType.Euqal, employeeId);
+                filter.Criteria = new NCriteria("EmployeeId", NCrType.IsEqualTo, employeeId);
 
                 using (NPersister persister = new NPersister())
                 {
@@ -328,7 +328,7 @@ namespace Dorlevel.HR.Business.Employee
             using (OrganizationManBusiness business = new OrganizationManBusiness())
             {
                 FilterDTO filter = new FilterDTO();
-                filter.Criteria = new NCriteria("EmployeeId", NCrType.Euqal, employeeId) & new NCriteria("EndDate", NCrType.IsNull,null);
+                filter.Criteria = new NCriteria("EmployeeId", NCrType.IsEqualTo, employeeId) & new NCriteria("EndDate", NCrType.IsNull,null);
                 return business.GetOrgHistory(filter);
             }
         }
@@ -338,7 +338,7 @@ namespace Dorlevel.HR.Business.Employee
             using (OrganizationManBusiness business = new OrganizationManBusiness())
             {
                 FilterDTO filter = new FilterDTO();
-                filter.Criteria = new NCriteria("SupervisorInfoCode", NCrType.Euqal, supervisorId) & new NCriteria("EmployeeId", NCrType.IsNotNull, null) & new NCriteria("EndDate", NCrType.IsNull, null);
+                filter.Criteria = new NCriteria("SupervisorInfoCode", NCrType.IsEqualTo, supervisorId) & new NCriteria("EmployeeId", NCrType.IsNotNull, null) & new NCriteria("EndDate", NCrType.IsNull, null);
                 return business.GetOrgHistory(filter);
             }
         }

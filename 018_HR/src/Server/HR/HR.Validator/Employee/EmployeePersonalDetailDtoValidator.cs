@@ -29,15 +29,15 @@ namespace HR.Validator.Employee
 
             var messageForFemale = "{PropertyName} - {PropertyValue} can only be used with male gender or military state";
 
-            RuleFor(x => x.MilitaryState).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.K).WithMessage(messageForFemale);
-            RuleFor(x => x.MilitaryStateDate).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.K || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
-            RuleFor(x => x.MilitaryStateBeginDate).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.K || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
-            RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty).When(x => x.Gender == GenderEnum.K || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
-            RuleFor(x => x.MilitaryDischargeLocationDesc).Must(string.IsNullOrEmpty).When(x => x.Gender == GenderEnum.K || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
+            RuleFor(x => x.MilitaryState).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.Female).WithMessage(messageForFemale);
+            RuleFor(x => x.MilitaryStateDate).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.Female || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
+            RuleFor(x => x.MilitaryStateBeginDate).Must(x => !x.HasValue).When(x => x.Gender == GenderEnum.Female || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
+            RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty).When(x => x.Gender == GenderEnum.Female || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
+            RuleFor(x => x.MilitaryDischargeLocationDesc).Must(string.IsNullOrEmpty).When(x => x.Gender == GenderEnum.Female || !x.MilitaryState.HasValue).WithMessage(messageForFemale);
 
 
-            RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty).When(x => x.MilitaryState.HasValue && x.MilitaryState != ListMilitaryStatuEnum.E).WithMessage("{PropertyName} - {PropertyValue} can only be used with military state exepmt. Otherwise it should be empty.");
-            RuleFor(x => x.MilitaryStateDate).Must(x => !x.HasValue).When(x => x.MilitaryState.HasValue && x.MilitaryState != ListMilitaryStatuEnum.M && x.MilitaryState != ListMilitaryStatuEnum.T).WithMessage("{PropertyName} - {PropertyValue} can only be used with military state done exemption or postponed.");
+            RuleFor(x => x.ExemptionReason).Must(string.IsNullOrEmpty).When(x => x.MilitaryState.HasValue && x.MilitaryState != ListMilitaryStatuEnum.Exempt).WithMessage("{PropertyName} - {PropertyValue} can only be used with military state exepmt. Otherwise it should be empty.");
+            RuleFor(x => x.MilitaryStateDate).Must(x => !x.HasValue).When(x => x.MilitaryState.HasValue && x.MilitaryState != ListMilitaryStatuEnum.DoneExemption && x.MilitaryState != ListMilitaryStatuEnum.PostPoned).WithMessage("{PropertyName} - {PropertyValue} can only be used with military state done exemption or postponed.");
         }
     }
 }

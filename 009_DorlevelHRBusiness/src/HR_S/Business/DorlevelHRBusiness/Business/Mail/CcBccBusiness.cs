@@ -29,7 +29,7 @@ namespace Dorlevel.HR.Business.Mail
         {
             using (EmployeeBusiness employeeBusiness = new EmployeeBusiness())
             {
-                _empOrgHistory = employeeBusiness.GetEmpOrgHistorySummary(employeeId);
+                _empOrgHistory = employeeBusiness.GetEmpOrgHistory(employeeId);
             }
         }
         private List<string> GetOrgItemMainRegions(CcBccOrgItemDTO orgItem)
@@ -164,7 +164,7 @@ namespace Dorlevel.HR.Business.Mail
         {
             List<int> employeeList = new List<int>();
 
-            if (role == MailRoleEnum.BirinciAmir)
+            if (role == MailRoleEnum.Supervisor)
             {
                 if (_empOrgHistory != null && _empOrgHistory.Count > 0)
                 {
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.Business.Mail
                 }
             }
 
-            else if (role == MailRoleEnum.IkinciAmir)
+            else if (role == MailRoleEnum.SecondSupervisor)
             {
                 foreach (var item in _empOrgHistory)
                 {
@@ -188,7 +188,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.AmirlerAmiri)
+            else if (role == MailRoleEnum.UpperSupervisor)
             {
                 foreach (var item in _empOrgHistory)
                 {
@@ -226,7 +226,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.AmirlerAmiriAmiri)
+            else if (role == MailRoleEnum.ThirdUpperSupervisor)
             {
                 foreach (var item in _empOrgHistory)
                 {
@@ -277,7 +277,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.InsanKaynaklari)
+            else if (role == MailRoleEnum.HRAdmin)
             {
                 using (EmployeeBusiness employeeBusiness = new EmployeeBusiness())
                 {
@@ -291,7 +291,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.BirKisiOlusturanAmii)
+            else if (role == MailRoleEnum.PayrollAdmin)
             {
                 using (EmployeeBusiness employeeBusiness = new EmployeeBusiness())
                 {
@@ -305,7 +305,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.OrganizasyonaGore)
+            else if (role == MailRoleEnum.OrgItem)
             {
                 using (NPersister persister = new NPersister())
                 {
@@ -327,7 +327,7 @@ namespace Dorlevel.HR.Business.Mail
                     }
                 }
             }
-            else if (role == MailRoleEnum.Calisan)
+            else if (role == MailRoleEnum.Employee)
             {
                 IList<CcBccDetailEntity> empList = BaseDAO.GetByExpression<CcBccDetailEntity>(i => i.CcBccId == ccBccId);
                 if (empList.Count > 0)
@@ -388,13 +388,13 @@ namespace Dorlevel.HR.Business.Mail
                 BaseDAO.Update(entity);
                 this.DeleteCcBccOrgItem(entity.Id);
                 this.DeleteCcBccDetail(entity.Id);
-                if (dto.RoleId == MailRoleEnum.OrganizasyonaGore)
+                if (dto.RoleId == MailRoleEnum.OrgItem)
                 {
                     CcBccOrgItemDTO orgItemDTO = dto.OrgItemDTO;
                     orgItemDTO.CcBccId = entity.Id;
                     this.AddCcBccOrgItem(orgItemDTO);
                 }
-                else if (dto.RoleId == MailRoleEnum.Calisan)
+                else if (dto.RoleId == MailRoleEnum.Employee)
                 {
                     CcBccDetailDTO detailDto = dto.DetailDTO;
                     detailDto.CcBccId = entity.Id;
@@ -409,13 +409,13 @@ namespace Dorlevel.HR.Business.Mail
             {
                 CcBccInfoEntity entity = CcBccMapper.GetEntity(dto);
                 BaseDAO.Save(entity);
-                if (dto.RoleId == MailRoleEnum.OrganizasyonaGore)
+                if (dto.RoleId == MailRoleEnum.OrgItem)
                 {
                     CcBccOrgItemDTO orgItemDTO = dto.OrgItemDTO;
                     orgItemDTO.CcBccId = entity.Id;
                     this.AddCcBccOrgItem(orgItemDTO);
                 }
-                else if (dto.RoleId == MailRoleEnum.Calisan)
+                else if (dto.RoleId == MailRoleEnum.Employee)
                 {
                     CcBccDetailDTO detailDto = dto.DetailDTO;
                     detailDto.CcBccId = entity.Id;

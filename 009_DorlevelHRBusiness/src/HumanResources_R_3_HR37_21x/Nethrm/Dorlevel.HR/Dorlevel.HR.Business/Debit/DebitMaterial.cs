@@ -8,7 +8,6 @@ using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity.Debit;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Entity.Common;
-using Resources = Dorlevel.HR.DataAccess.Resources;
 using QueryResults = Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Core.DataAccess;
 using System.Linq.Expressions;
