@@ -54,35 +54,35 @@ namespace Dorlevel.HR.Business.Absentee
         {
             string empValue = "";
 
-            if (definitionType.Equals(DefinitionTypeEnum.EmployeeType1))
+            if (definitionType.Equals(DefinitionTypeEnum.Code1))
             {
                 empValue = employee.Code1Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType2))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code2))
             {
                 empValue = employee.Code2Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType3))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code3))
             {
                 empValue = employee.Code3Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType4))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code4))
             {
                 empValue = employee.Code4Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType5))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code5))
             {
                 empValue = employee.Code5Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType6))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code6))
             {
                 empValue = employee.Code6Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType7))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code7))
             {
                 empValue = employee.Code7Code;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeType8))
+            else if (definitionType.Equals(DefinitionTypeEnum.Code8))
             {
                 empValue = employee.Code8Code;
             }
@@ -94,7 +94,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 empValue = employee.SubRegionCode;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.Section))
+            else if (definitionType.Equals(DefinitionTypeEnum.OrganisationalSection))
             {
                 empValue = employee.SectionCode;
             }
@@ -102,7 +102,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 empValue = employee.DepartmentCode;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.Unit))
+            else if (definitionType.Equals(DefinitionTypeEnum.OrganisationalUnit))
             {
                 empValue = employee.UnitCode;
             }
@@ -110,11 +110,11 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 empValue = employee.PositionCode;
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeCollar))
+            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeCollarType))
             {
                 empValue = employee.EmployeeCollar.ToString();
             }
-            else if (definitionType.Equals(DefinitionTypeEnum.EmployeeGroup))
+            else if (definitionType.Equals(DefinitionTypeEnum.GroupCode))
             {
                 empValue = employee.GroupCode;
             }
@@ -191,7 +191,7 @@ namespace Dorlevel.HR.Business.Absentee
             List<LeaveDTO> absenceList = null;
             List<EarnedLeaveDTO> closedAbsenceList = null;
 
-            if (type.Equals(EarnedUsedLeaveEnum.EarnedUsedLeave))
+            if (type.Equals(EarnedUsedLeaveEnum.All))
             {
                 earnedList = new Leave().GetEarnedLeaveList(string.IsNullOrEmpty(employeeId) ? 0 : Convert.ToInt32(employeeId), absenceTypeCode, beginDate, endDate);
                 absenceList = new Absentee().GetAbsenteeList(string.IsNullOrEmpty(employeeId) ? 0 : Convert.ToInt32(employeeId), absenceTypeCode, beginDate, endDate);
@@ -209,7 +209,7 @@ namespace Dorlevel.HR.Business.Absentee
                 Absentee absntee = new Absentee();
                 leaveList = absntee.setPageOfEntity(absenceList);
             }
-            else if (type.Equals(EarnedUsedLeaveEnum.Earned))
+            else if (type.Equals(EarnedUsedLeaveEnum.EarnedLeave))
             {
                 earnedList = new Leave().GetEarnedLeaveList(string.IsNullOrEmpty(employeeId) ? 0 : Convert.ToInt32(employeeId), absenceTypeCode, beginDate, endDate);
                 absenceList = new List<LeaveDTO>();
@@ -220,13 +220,13 @@ namespace Dorlevel.HR.Business.Absentee
                 Absentee absntee = new Absentee();
                 leaveList = absntee.setPageOfEntity(absenceList);
             }
-            else if (type.Equals(EarnedUsedLeaveEnum.Used))
+            else if (type.Equals(EarnedUsedLeaveEnum.UsedLeave))
             {
                 absenceList = new Absentee().GetAbsenteeList(string.IsNullOrEmpty(employeeId) ? 0 : Convert.ToInt32(employeeId), absenceTypeCode, beginDate, endDate);
                 Absentee absntee = new Absentee();
                 leaveList = absntee.setPageOfEntity(absenceList);
             }
-            else if (type.Equals(EarnedUsedLeaveEnum.ClosedList))
+            else if (type.Equals(EarnedUsedLeaveEnum.ClosedAbsence))
             {
                 closedAbsenceList = new Leave().GetClosedAbsenceList(string.IsNullOrEmpty(employeeId) ? 0 : Convert.ToInt32(employeeId), absenceTypeCode, beginDate, endDate);
                 absenceList = new List<LeaveDTO>();
@@ -674,16 +674,16 @@ namespace Dorlevel.HR.Business.Absentee
 
             int count = 0;
             var earnedUsedLeaveEnum = (EarnedUsedLeaveEnum)type;
-            if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.EarnedUsedLeave))
+            if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.All))
             {
                 earnedList = new Leave().GetEarnedLeaveList(employeeId, absenceTypeCode, beginDate, endDate);
                 absenceList = new Absentee().GetAbsenteeList(employeeId, absenceTypeCode, beginDate, endDate);
             }
-            else if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.Earned))
+            else if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.EarnedLeave))
             {
                 earnedList = new Leave().GetEarnedLeaveList(employeeId, absenceTypeCode, beginDate, endDate);
             }
-            else if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.Used))
+            else if (earnedUsedLeaveEnum.Equals(EarnedUsedLeaveEnum.UsedLeave))
             {
                 absenceList = new Absentee().GetAbsenteeList(employeeId, absenceTypeCode, beginDate, endDate);
             }
@@ -772,14 +772,14 @@ namespace Dorlevel.HR.Business.Absentee
         {
             List<SelectListItem> list = new List<SelectListItem>()
             {
-                new SelectListItem{Value = WeeklyRestDayEnum.Pazar.ToString(),Text = LangAbsence.Sunday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Pazartesi.ToString(),Text = LangAbsence.Monday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Sali.ToString(),Text = LangAbsence.Tuesday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Carsamba.ToString(),Text = LangAbsence.Wednesday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Persembe.ToString(),Text = LangAbsence.Thursday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Cuma.ToString(),Text = LangAbsence.Friday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Cumartesi.ToString(),Text = LangAbsence.Sturday.Translate()},
-                new SelectListItem{Value = WeeklyRestDayEnum.Belirsiz.ToString(),Text = LangEducation.Undetermined.Translate()}
+                new SelectListItem{Value = WeeklyRestDayEnum.Sunday.ToString(),Text = LangAbsence.Sunday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Monday.ToString(),Text = LangAbsence.Monday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Tuesday.ToString(),Text = LangAbsence.Tuesday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Wednesday.ToString(),Text = LangAbsence.Wednesday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Thursday.ToString(),Text = LangAbsence.Thursday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Friday.ToString(),Text = LangAbsence.Friday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.Saturday.ToString(),Text = LangAbsence.Sturday.Translate()},
+                new SelectListItem{Value = WeeklyRestDayEnum.NoRest.ToString(),Text = LangEducation.Undetermined.Translate()}
             };
 
             return list;
@@ -810,7 +810,7 @@ namespace Dorlevel.HR.Business.Absentee
 
                     foreach (var detail in detailList)
                     {
-                        absenceWeeklyRestDay = detail.WeeklyRestDay;
+                        absenceWeeklyRestDay = (DayOfWeek)detail.WeeklyRestDay;
                     }
                 }
 

@@ -12,7 +12,7 @@ namespace Dorlevel.HR.Business.Absentee
     {
         public LeaveDTO EntityToDto(AbsenteeEntity entity)
         {
-            LeaveDTO leaveDTO = (LeaveDTO)GeneralMapper.GetDto(entity, new LeaveDTO());
+            LeaveDTO leaveDTO = (LeaveDTO)GeneralMapper.GetDto<AbsenteeEntity>(entity, new LeaveDTO());
             // Employee ve ABsenceType Id durumlarına göre dto lar setlenmesi gerekiyor
             leaveDTO.Employee = Employee.EmployeeBusiness.GetById(leaveDTO.EmployeeId);
             leaveDTO.AbsenceType = new AbsenceType().GetDto(entity.AbsenteeTypeId);

@@ -12,22 +12,22 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                 case PerformanceTabEnum.WaitingEvaluationOperations:
                     switch (performanceRole)
                     {
-                        case PerformanceRoleEnum.My:
+                        case PerformanceRoleEnum.Myself:
                             return new MyWaitingEvaluationOperationsPerformanceGridFetcher();
                         case PerformanceRoleEnum.MyTeam:
                             return new MyTeamWaitingEvaluationOperationsPerformanceGridFetcher();
-                        case PerformanceRoleEnum.MyColleagues:
+                        case PerformanceRoleEnum.MyCollegues:
                             return new MyColleguesWaitingEvaluationOperationsPerformanceGridFetcher();
                     }
                     break;
                 case PerformanceTabEnum.DefineTargetOperations:
                     switch (performanceRole)
                     {
-                        case PerformanceRoleEnum.My:
+                        case PerformanceRoleEnum.Myself:
                             return new MyDefineTargetOperationsPerformanceGridFetcher();
                         case PerformanceRoleEnum.MyTeam:
                             return new MyTeamDefineTargetOperationsPerformanceGridFetcher();
-                        case PerformanceRoleEnum.MyColleagues:
+                        case PerformanceRoleEnum.MyCollegues:
                             return new MyColleguesDefineTargetOperationsPerformanceGridFetcher();
                     }
                     break;

@@ -16,6 +16,7 @@ using NHibernate.Criterion;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.Entity.General;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Business.SurveyTest
 {

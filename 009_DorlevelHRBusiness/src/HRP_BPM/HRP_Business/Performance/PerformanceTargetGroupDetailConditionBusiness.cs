@@ -14,7 +14,7 @@ namespace Dorlevel.HR.Business.Performance
         public IList<PerformanceTargetGroupDetailConditionDTO> GetListByTargetGroupDetailId(int targetGroupDetailId)
         {
 
-            return BaseDAO.GetByExpression<PerformanceTargetGroupDetailConditionEntity>(i => i.TargetGroupDetailId == targetGroupDetailId, LazyLoad.Kapali).Select(i =>
+            return BaseDAO.GetByExpression<PerformanceTargetGroupDetailConditionEntity>(i => i.TargetGroupDetailId == targetGroupDetailId).Select(i =>
             {
                 PerformanceTargetGroupDetailConditionDTO result = i.InjectFrom<PerformanceTargetGroupDetailConditionDTO>();
                 return result;
@@ -71,7 +71,7 @@ namespace Dorlevel.HR.Business.Performance
         }
         public void DeleteByTargetGroupDetailId(int targetGroupDetailId)
         {
-            var entities = BaseDAO.GetByExpression<PerformanceTargetGroupDetailConditionEntity>(i => i.TargetGroupDetailId == targetGroupDetailId, LazyLoad.Kapali);
+            var entities = BaseDAO.GetByExpression<PerformanceTargetGroupDetailConditionEntity>(i => i.TargetGroupDetailId == targetGroupDetailId);
             foreach (var entity in entities)
             {
                 BaseDAO.Delete(entity);

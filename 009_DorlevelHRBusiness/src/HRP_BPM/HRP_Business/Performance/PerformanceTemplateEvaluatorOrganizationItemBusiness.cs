@@ -172,7 +172,7 @@ namespace Dorlevel.HR.Business.Performance
         public static PerformanceTemplateEvaluatorOrgItemDTO GetPerformanceTemplateEvaluatorOrgItem(
             int evaluatorGroupId)
         {
-            var efTemplateEntities = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorOrgItemEntity>(i => i.EvaluatorGroupId == evaluatorGroupId, LazyLoad.Kapali);
+            var efTemplateEntities = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorOrgItemEntity>(i => i.EvaluatorGroupId == evaluatorGroupId);
             if (efTemplateEntities.Count > 0)
             {
                 return PerformanceTemplateEvaluatorOrgItemMapper.GetDto(efTemplateEntities.First());

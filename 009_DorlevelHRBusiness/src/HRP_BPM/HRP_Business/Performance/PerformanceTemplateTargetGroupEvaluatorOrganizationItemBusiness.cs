@@ -172,7 +172,7 @@ namespace Dorlevel.HR.Business.Performance
         public static PerformanceTemplateTargetGroupEvaluatorOrgItemDTO GetPerformanceTemplateTargetGroupEvaluatorOrgItem(
             int evaluatorTargetGroupId)
         {
-            var efTemplateEntities = BaseDAO.GetByExpression<PerformanceTemplateTargetGroupEvaluatorOrgItemEntity>(i => i.EvaluatorTargetGroupId == evaluatorTargetGroupId, LazyLoad.Kapali);
+            var efTemplateEntities = BaseDAO.GetByExpression<PerformanceTemplateTargetGroupEvaluatorOrgItemEntity>(i => i.EvaluatorTargetGroupId == evaluatorTargetGroupId);
             if (efTemplateEntities.Count > 0)
             {
                 return PerformanceTemplateTargetGroupEvaluatorOrgItemMapper.GetDto(efTemplateEntities.First());

@@ -12,8 +12,8 @@ namespace Dorlevel.HR.Business.SurveyTest
       to.Category = new SurveyTestCategoryBusiness().GetCategory(entity.CategoryCode);
       to.Channel = new SurveyTestChannelBusiness().GetChannel(entity.ChannelCode);
       to.AsGeneral = entity.AsGeneral;
-      to.AsGeneralDisplay = entity.AsGeneral == 1 ? YesNoEnum.Evet : YesNoEnum.Hayir;
-      to.HiddenUserDisplay = to.HiddenUser == 1 && to.HiddenUser != null ? YesNoEnum.Evet : YesNoEnum.Hayir;
+      to.AsGeneralDisplay = entity.AsGeneral == 1 ? YesNoEnum.Yes : YesNoEnum.No;
+      to.HiddenUserDisplay = to.HiddenUser == 1 && to.HiddenUser != null ? YesNoEnum.Yes : YesNoEnum.No;
       
       return to;
     }
@@ -22,7 +22,7 @@ namespace Dorlevel.HR.Business.SurveyTest
     {
       var to = GenericMapper<SurveyTestEntity, SurveyTestDTO>.GetEntity(dto);
       to.SurveyTestId = dto.SurveyTestId;
-      to.AsGeneral = (dto.AsGeneralDisplay ?? YesNoEnum.Hayir) == YesNoEnum.Evet ? 1 : 2;
+      to.AsGeneral = (dto.AsGeneralDisplay ?? YesNoEnum.No) == YesNoEnum.Yes ? 1 : 2;
       if (dto.HiddenUserDisplay != null)
       {
         to.HiddenUser = (int)dto.HiddenUserDisplay;

@@ -8,7 +8,7 @@ namespace Dorlevel.HR.Business.SuggestionComplaint
     {
         public static SuggestionCategoryDTO EntityToDto(SuggestionCategoryEntity entity)
         {
-            var result = (SuggestionCategoryDTO)GeneralMapper.GetDto(entity, new SuggestionCategoryDTO());
+            var result = (SuggestionCategoryDTO)GeneralMapper.GetDto<SuggestionCategoryEntity>(entity, new SuggestionCategoryDTO());
             result.Committee = SuggestionCommittee.GetDto(result.CommitteeCode);
             result.Situation = SuggestionSituation.GetDto(result.SituationCode);
             return result;
@@ -16,7 +16,7 @@ namespace Dorlevel.HR.Business.SuggestionComplaint
 
         public static SuggestionCategoryEntity DtoToEntity(SuggestionCategoryDTO dto)
         {
-            return (SuggestionCategoryEntity)GeneralMapper.GetEntity(dto, new SuggestionCategoryEntity());
+            return (SuggestionCategoryEntity)GeneralMapper.GetEntity<SuggestionCategoryDTO>(dto, new SuggestionCategoryEntity());
         }
     }
 }

@@ -13,23 +13,23 @@ namespace Dorlevel.HR.Business.SuggestionComplaint
     {
         public static SuggestionCommitteeDTO EntityToDto(SuggestionCommitteeEntity entity)
         {
-            return (SuggestionCommitteeDTO)GeneralMapper.GetDto(entity, new SuggestionCommitteeDTO());
+            return (SuggestionCommitteeDTO)GeneralMapper.GetDto<SuggestionCommitteeEntity>(entity, new SuggestionCommitteeDTO());
         }
 
         public static SuggestionCommitteeEntity DtoToEntity(SuggestionCommitteeDTO dto)
         {
-            return (SuggestionCommitteeEntity)GeneralMapper.GetEntity(dto, new SuggestionCommitteeEntity());
+            return (SuggestionCommitteeEntity)GeneralMapper.GetEntity<SuggestionCommitteeDTO>(dto, new SuggestionCommitteeEntity());
         }
         public static SuggestionCommitteeMemberDTO MemberEntityToDto(SuggestionCommitteeMemberEntity entity)
         {
-            var dto = (SuggestionCommitteeMemberDTO)GeneralMapper.GetDto(entity, new SuggestionCommitteeMemberDTO());
+            var dto = (SuggestionCommitteeMemberDTO)GeneralMapper.GetDto<SuggestionCommitteeMemberEntity>(entity, new SuggestionCommitteeMemberDTO());
             dto.Employee = EmployeeBusiness.GetById(Convert.ToInt32(dto.Name), false);
 
             return dto;
         }
         public static SuggestionCommitteeMemberEntity MemberDtoToEntity(SuggestionCommitteeMemberDTO dto)
         {
-            return (SuggestionCommitteeMemberEntity)GeneralMapper.GetEntity(dto, new SuggestionCommitteeMemberEntity());
+            return (SuggestionCommitteeMemberEntity)GeneralMapper.GetEntity<SuggestionCommitteeMemberDTO>(dto, new SuggestionCommitteeMemberEntity());
         }
     }
 }

@@ -16,12 +16,12 @@ namespace Dorlevel.HR.Business.Absentee
             dto.MaxValue = valueEntity.MaxValue;
             if (valueEntity.DayValue > 0)
             {
-                dto.Unit = UnitTypeEnum.Gun;
+                dto.Unit = UnitTypeEnum.Day;
                 dto.Value = valueEntity.DayValue;
             }
             else
             {
-                dto.Unit = UnitTypeEnum.Saat;
+                dto.Unit = UnitTypeEnum.Hour;
                 dto.Value = valueEntity.HourValue;
             }
             dto.DayValue = valueEntity.DayValue;

@@ -75,7 +75,7 @@ namespace Dorlevel.HR.Business.Absentee
 			}
 			else if (value == "1" && AbsenceViewTypeDTOs.Count == 2)
 			{
-				AbsenceViewTypeDTO SecondType = GetDtoByCode(AbsenteeViewTypeEnum.ERKEN_HAKEDIS.ValueToString());
+				AbsenceViewTypeDTO SecondType = GetDtoByCode(AbsenteeViewTypeEnum.EarlyEarnedLeave.ValueToString());
 				if (SecondType != null)
 				{
 					DeleteHRViewType();

@@ -9,7 +9,7 @@ namespace Dorlevel.HR.Business.Absentee
 
         public AbsenceViewTypeDTO EntityToDto(AbsenceViewTypeEntity entity)
         {
-            return (AbsenceViewTypeDTO)GeneralMapper.GetDto(entity, new AbsenceViewTypeDTO());
+            return (AbsenceViewTypeDTO)GeneralMapper.GetDto<AbsenceViewTypeEntity>(entity, new AbsenceViewTypeDTO());
         }
     }
 }

@@ -7,7 +7,7 @@ namespace Dorlevel.HR.Business.Education
     {
         public static EducationDefinitionDTO EntityToDto(EducationDefinitionEntity entity)
         {
-            EducationDefinitionDTO dto = (EducationDefinitionDTO)GeneralMapper.GetDto(entity, new EducationDefinitionDTO());
+            EducationDefinitionDTO dto = (EducationDefinitionDTO)GeneralMapper.GetDto<EducationDefinitionEntity>(entity, new EducationDefinitionDTO());
 
             if (dto.CategoryCode != null)
             {
@@ -18,17 +18,17 @@ namespace Dorlevel.HR.Business.Education
 
         public static EducationDefinitionEntity DtoToEntity(EducationDefinitionDTO dto)
         {
-            return (EducationDefinitionEntity)GeneralMapper.GetEntity(dto, new EducationDefinitionEntity());
+            return (EducationDefinitionEntity)GeneralMapper.GetEntity<EducationDefinitionDTO>(dto, new EducationDefinitionEntity());
         }
 
         public static EducationCategoryDTO CategoryEntityToDto(EducationCategoryEntity entity)
         {
-            return (EducationCategoryDTO)GeneralMapper.GetDto(entity, new EducationCategoryDTO());
+            return (EducationCategoryDTO)GeneralMapper.GetDto<EducationCategoryEntity>(entity, new EducationCategoryDTO());
         }
 
         public static EducationCategoryEntity CategoryDtoToEntity(EducationCategoryDTO dto)
         {
-            return (EducationCategoryEntity)GeneralMapper.GetEntity(dto, new EducationCategoryEntity());
+            return (EducationCategoryEntity)GeneralMapper.GetEntity<EducationCategoryDTO>(dto, new EducationCategoryEntity());
         }
     }
 }

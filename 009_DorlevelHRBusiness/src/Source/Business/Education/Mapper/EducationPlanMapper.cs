@@ -9,19 +9,19 @@ namespace Dorlevel.HR.Business.Education
     {
         public static EducationPlanDTO EntityToDto(EducationPlanEntity entity)
         {
-            EducationPlanDTO dto = (EducationPlanDTO)GeneralMapper.GetDto(entity, new EducationPlanDTO());
+            EducationPlanDTO dto = (EducationPlanDTO)GeneralMapper.GetDto<EducationPlanEntity>(entity, new EducationPlanDTO());
             dto.EducationDefinition = EducationDefinitionBiz.GetEducationDefinitionDto(dto.Name);
             return dto;
         }
 
         public static EducationPlanEntity DtoToEntity(EducationPlanDTO dto)
         {
-            return (EducationPlanEntity)GeneralMapper.GetEntity(dto, new EducationPlanEntity());
+            return (EducationPlanEntity)GeneralMapper.GetEntity<EducationPlanDTO>(dto, new EducationPlanEntity());
         }
 
         public static B2EEducationPlanRequestDTO RequestEntityToDto(B2EEducationPlanRequestEntity entity)
         {
-            B2EEducationPlanRequestDTO dto = (B2EEducationPlanRequestDTO)GeneralMapper.GetDto(entity, new B2EEducationPlanRequestDTO());
+            B2EEducationPlanRequestDTO dto = (B2EEducationPlanRequestDTO)GeneralMapper.GetDto<B2EEducationPlanRequestEntity>(entity, new B2EEducationPlanRequestDTO());
 
             if (dto.EmployeeCode != 0)
             {
@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Business.Education
 
         public static B2EEducationPlanRequestEntity RequestDtoToEntity(B2EEducationPlanRequestDTO dto)
         {
-            return (B2EEducationPlanRequestEntity)GeneralMapper.GetEntity(dto, new B2EEducationPlanRequestEntity());
+            return (B2EEducationPlanRequestEntity)GeneralMapper.GetEntity<B2EEducationPlanRequestDTO>(dto, new B2EEducationPlanRequestEntity());
         }
     }
 }
