@@ -535,6 +535,14 @@ namespace Dorlevel.HR.Entity.Tracking
 {
 }
 
+namespace Dorlevel.HR.Entity.Tracing
+{
+}
+
+namespace Dorlevel.HR.Entity.HRMain
+{
+}
+
 namespace Dorlevel.HR.Entity.UnpaidLeave
 {
 }

@@ -155,6 +155,10 @@ namespace Dorlevel.HR.DTO.Enums.Mail
 {
 }
 
+namespace Dorlevel.HR.DTO.Enums.Absentee
+{
+}
+
 namespace Dorlevel.HR.DTO.Equipment
 {
 }

@@ -30,7 +30,7 @@ namespace Dorlevel.HR.DataAccess.Utils
             foreach (var item in BaseDAO.GetByExpression<AnnouncementDocumentEntity>(t => t.Id == id))
             {
                 BaseDAO.Delete(item);
-                BaseDAO.Delete((NDocumentMatchEntity)item.Document);
+                BaseDAO.Delete(item.Document);
             }
 
             // Duyuru silinir.
@@ -45,8 +45,8 @@ namespace Dorlevel.HR.DataAccess.Utils
             using (NPersister persister = new NPersister())
             {
                 var mailTemp = BaseDAO.GetByExpression<MailTemplateEntity>(
-                    i => i.InternalModuleTypeId == ModuleTypeEnum.Employee.ToInt() &&
-                    i.GeneralMailTemplateTypeId == GeneralMailTemplateTypeEnum.EmployeeDataUpdateNotification.ToByte());
+                    i => i.InternalModuleTypeId == ModuleTypeEnum.GeneralOperations.ToInt() &&
+                    i.GeneralMailTemplateTypeId == GeneralMailTemplateTypeEnum.NewAnnouncement.ToByte());
 
                 if (mailTemp.Count > 0)
                 {

@@ -43,6 +43,9 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         PerRequestForm = PER_REQ,
         EducationRequest = EDU_REQ,
         EmployeeDebitRequest = DEB_REQ,
-        AdvanceRequest = ADV_REQ
+        AdvanceRequest = ADV_REQ,
+
+        // the name the performance job (079 PerformansLastApprovalStarted) starts the interim period employee's approval under
+        PerformanceOrganizationGoal = PERF_APP
     }
 }

@@ -12,6 +12,13 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         NewDocument,
 
         [HRDisplayName(LangEmployee.NewUserPasswordTitle)]
-        NewUserPassword
+        NewUserPassword,
+
+        // the names the background jobs (079 AnnouncementNotification, DocumentNotification) use
+        [HRDisplayName(LangEmployee.NewAnnouncementTitle)]
+        Insert = NewAnnouncement,
+
+        [HRDisplayName(LangEmployee.NewDocumentTitle)]
+        DokumanGrupBildirimi = NewDocument
     }
 }

@@ -38,6 +38,12 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         [HRDisplayName(LangEducation.EducationDetails)]
         Egitim = Education,
         [HRDisplayName(LangEmployee.Recruit)]
-        IseAlım = Recruit
+        IseAlım = Recruit,
+
+        // the names the background jobs (079 AnnouncementNotification, DocumentNotification) give the general-operations templates
+        [HRDisplayName(LangEmployee.GeneralOperations)]
+        Announcement = GeneralOperations,
+        [HRDisplayName(LangEmployee.GeneralOperations)]
+        IsSaglikPaketi = GeneralOperations
     }
 }

@@ -9,7 +9,7 @@ using System;
 
 namespace Dorlevel.HR.Entity.Mail
 {
-    public class MailTemplateForObnetoEntity : NEntity, IHaveEntityId, IHaveStamp
+    public class MailTemplateForAjmEntity : NEntity, IHaveEntityId, IHaveStamp
     {
         #region Properties
 
@@ -187,7 +187,7 @@ namespace Dorlevel.HR.Entity.Mail
         #endregion
         #region Constructors
 
-        public MailTemplateForObnetoEntity()
+        public MailTemplateForAjmEntity()
         {
         }
 
