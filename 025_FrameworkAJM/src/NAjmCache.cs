@@ -129,7 +129,7 @@ namespace Dorlevel.Framework.AJM {
                     || status == NAjmJobStatus.InCacheAwaiting))
             {
                 entity.Completed = NAjmCacheUtils.GetNextExecution(entity.LastExecDateTime, entity.SettingsObj)
-                                       .NotAssigned();
+                                       .NotAssigned() || this.ExecutionCountReached(entity, detailEntity, status);
                 if (detailEntity.Assigned())
                 {
                     if (detailEntity.ExecDatetime.NotAssigned())
@@ -157,6 +157,28 @@ namespace Dorlevel.Framework.AJM {
         }
 
 
+
+        /// <summary>
+        /// Tasks limited in times (TaskExecutionLimitUnit.Times) are completed once their jobs have run ExecutionLimit times (0 = no limit)
+        /// </summary>
+        private bool ExecutionCountReached(AjmTaskStoreEntity entity, AjmJobStoreEntity detailEntity, NAjmJobStatus status)
+        {
+            if (entity.SettingsObj.ExecutionLimitUnit != NAjmTaskSettingsBase.TaskExecutionLimitUnit.Times || entity.SettingsObj.ExecutionLimit == 0)
+                return false;
+
+            long runCount = status.isInList(NAjmJobStatus.Finished, NAjmJobStatus.Failed) ? 1 : 0;
+            using (NPersister sess = new NPersister(System.Data.IsolationLevel.ReadCommitted))
+            {
+                runCount += sess.CreateQuery(@"select count(js.Id) from AjmJobStoreEntity js
+                                               where js.TaskId=:tskID and js.Id<>:jobID and (js.Status=:st1 or js.Status=:st2)")
+                                .SetParameter("tskID", entity.Id)
+                                .SetParameter("jobID", detailEntity.Assigned() ? detailEntity.Id : 0)
+                                .SetParameter("st1", NAjmJobStatus.Finished)
+                                .SetParameter("st2", NAjmJobStatus.Failed)
+                                .UniqueResult<long>();
+            }
+            return runCount >= entity.SettingsObj.ExecutionLimit;
+        }
 
         private string GetMasterHQLBody(string alias)
         {

@@ -33,6 +33,16 @@ namespace Dorlevel.Tests.Services
             }
         }
 
+        public class CountingJob : INAjmExecute
+        {
+            public static readonly ManualResetEventSlim Executed = new ManualResetEventSlim();
+
+            public void Execute(NAjmExecArgs args)
+            {
+                Executed.Set();
+            }
+        }
+
         // Under Mono, WCF (ServiceHost.Open, client calls) leaves an ambient System.Transactions transaction on the calling
         // thread, and Npgsql enlists that thread's later connections in it. The host and the client work on a thread of
         // their own here (a pooled or the test's thread would carry it into the engine's timers and the next tests).
@@ -49,7 +59,7 @@ namespace Dorlevel.Tests.Services
         }
 
         [Fact]
-        public void ScheduledJobRunsAndIsRecordedAsCompleted()
+        public void ScheduledJobRunsAndIsRecordedAsFinished()
         {
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
@@ -92,12 +102,12 @@ namespace Dorlevel.Tests.Services
                 for (int i = 0; i < 50; i++)
                 {
                     history = NSingleton<NAjmManager>.Instance().GetAjmTaskHistory(taskId);
-                    if (history.CallStatus != NServiceCallStatus.Success || history.AjmJobStoreDTOList.Any(j => j.Status == NAjmJobStatus.Completed))
+                    if (history.CallStatus != NServiceCallStatus.Success || history.AjmJobStoreDTOList.Any(j => j.Status == NAjmJobStatus.Finished))
                         break;
                     Thread.Sleep(200);
                 }
                 Assert.True(history.CallStatus == NServiceCallStatus.Success, history.CallStatusText);
-                Assert.Equal(NAjmJobStatus.Completed, history.AjmJobStoreDTOList.Single().Status);
+                Assert.Equal(NAjmJobStatus.Finished, history.AjmJobStoreDTOList.Single().Status);
             }
             finally
             {
@@ -105,6 +115,48 @@ namespace Dorlevel.Tests.Services
                 if (client != null)
                     OnWcfThread(() => { client.Disconnect(); return true; });
                 OnWcfThread(() => { host.Abort(); return true; });
+                NSingleton<NAjmManager>.Instance().Stop();
+            }
+        }
+        // 009 HRAjm schedules its tasks with an execution limit of 1 TaskExecutionLimitUnit.Times: the task ends after that many
+        // runs even where its recurrence has further dates (a daily task here), and no abort timer is set from the count.
+        [Fact]
+        public void TaskLimitedInTimesIsCompletedAfterItsRuns()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            NSingleton<NAjmManager>.Instance().Initialize(new NAjmSettings
+            {
+                AjmTraceSettings = new NAjmTraceSettings(),
+                MaxWorkerCount = 2,
+                InMemoryCacheThresholdMins = 30
+            });
+            NSingleton<NAjmManager>.Instance().Start();
+            try
+            {
+                var taskInfo = new NAjmTaskInfo { AsmQualifiedTypeName = typeof(CountingJob).AssemblyQualifiedName, UserID = 6 };
+                var settings = NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Daily(DateTime.Now, 1, DateTime.Now.AddYears(1)), true,
+                    NAjmTaskSettingsBase.MisFireInstruction.DoNow, 1, NAjmTaskSettingsBase.TaskExecutionLimitUnit.Times);
+
+                var result = NSingleton<NAjmManager>.Instance().AddAjmTask(taskInfo, settings);
+                Assert.True(result.CallStatus == NServiceCallStatus.Success, result.CallStatusText);
+
+                Assert.True(CountingJob.Executed.Wait(TimeSpan.FromSeconds(150)), "the job did not run");
+                AjmTaskStoreServiceResult task = null;
+                for (int i = 0; i < 50; i++)
+                {
+                    task = NSingleton<NAjmManager>.Instance().GetAjmTask(result.TaskId.Value);
+                    if (task.CallStatus != NServiceCallStatus.Success || task.AjmTaskStoreDTO.Completed)
+                        break;
+                    Thread.Sleep(200);
+                }
+                Assert.True(task.CallStatus == NServiceCallStatus.Success, task.CallStatusText);
+                Assert.True(task.AjmTaskStoreDTO.Completed, "the task limited to one run stays open");
+                Assert.Equal(NAjmJobStatus.Finished, task.AjmTaskStoreDTO.Status);
+            }
+            finally
+            {
                 NSingleton<NAjmManager>.Instance().Stop();
             }
         }

@@ -245,7 +245,7 @@ namespace Dorlevel.Framework.AJM
                     if (persister != null) persister.Dispose();
                 }
                 NAjmTrace.Info(NTrace.Instance(), jobInfo.TaskID, String.Format("Job#{0} for Task#{1} execution completed", jobInfo.JobID, jobInfo.TaskID));
-                Cache.UpdateTask(jobInfo.TaskID, jobInfo.JobID, NAjmJobStatus.Completed);
+                Cache.UpdateTask(jobInfo.TaskID, jobInfo.JobID, NAjmJobStatus.Finished); // the end-of-run status NAjmCache reads (the job store marks new jobs Completed)
             }
         }
         #endregion

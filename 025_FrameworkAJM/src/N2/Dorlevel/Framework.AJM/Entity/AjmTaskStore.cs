@@ -136,6 +136,8 @@ namespace Dorlevel.Framework.AJM.Entity
                     return (SettingsObj.ExecutionLimit * 60);
                 case NAjmTaskSettingsBase.TaskExecutionLimitUnit.Days:
                     return (SettingsObj.ExecutionLimit * 60 * 24);
+                case NAjmTaskSettingsBase.TaskExecutionLimitUnit.Times:
+                    return 0; // a count of runs, not a time limit: NAjmCache completes the task after that many runs
                 default:
                     return SettingsObj.ExecutionLimit;
             }

@@ -25,7 +25,13 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Once,
             [EnumMember]
             Immediate,
+            /// <summary>
+            /// Mesaj gönderimi: hemen, bir kez çalıştır (NAjmTaskSettingsOnce ile kurulur).
+            /// </summary>
+            [EnumMember]
+            Messenger,
             OneTime = Once,
+            Single = Once,
             OneTimeNow = Immediate
         }
 
@@ -36,7 +42,11 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             ForceRestart,
             Skip = SkipAndLog,
-            DoNow = ForceRestart
+            DoNothing = SkipAndLog,
+            CalculateNextExecuteDate = SkipAndLog,
+            DoNow = ForceRestart,
+            FireOnceNow = ForceRestart,
+            MisFireReRun = ForceRestart
         }
 
         [DataContract()]
@@ -47,8 +57,14 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Hour,
             [EnumMember]
             Day,
+            /// <summary>
+            /// Sınır süre değil çalışma sayısıdır: görev ExecutionLimit kez çalıştıktan sonra tamamlanır (0 = sınırsız).
+            /// </summary>
+            [EnumMember]
+            Times,
             Hours = Hour,
-            Days = Day
+            Days = Day,
+            ExecutionCount = Times
         }
 
         [DataMember]
@@ -296,6 +312,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             DayOfWeek,
             Day = Specific,
+            ByMonthDays = Specific,
+            SpecificDate = Specific,
             DayType = DayOfWeek
         }
         [DataContract]
