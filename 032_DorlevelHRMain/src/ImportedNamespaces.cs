@@ -2,3 +2,11 @@
 namespace Dorlevel.Framework.Core.Configuration
 {
 }
+
+namespace Dorlevel.Framework.AJM.Schedule
+{
+}
+
+namespace Dorlevel.HR.DataAccess.Utils
+{
+}

@@ -14,3 +14,23 @@ namespace Dorlevel.HR.Catalogs.DataAccess.Catalogs
 namespace Dorlevel.HR.Catalogs.Lib
 {
 }
+
+namespace Dorlevel.Framework.Core.Attributes.Security
+{
+}
+
+namespace Dorlevel.Framework.Core.Security.ModuleHandling
+{
+}
+
+namespace Dorlevel.Framework.Core.Tools
+{
+}
+
+namespace Dorlevel.Framework.Entity.Definition
+{
+}
+
+namespace Dorlevel.Framework.Web.Profile
+{
+}

@@ -11,7 +11,6 @@ using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Entity.Enums.Common;
-using Dorlevel.HR.Entity.Enums.System;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Entity.Tracking;
 using Dorlevel.HR.Lib;

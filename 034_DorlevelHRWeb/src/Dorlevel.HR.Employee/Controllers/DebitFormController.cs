@@ -15,7 +15,6 @@ using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Web;
 using Dorlevel.HR.Reporting;
-using Dorlevel.Framework.Core.DataAccess.NCriteria;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.DataAccess.Debit;
 using Dorlevel.HR.Business.Debit;

@@ -6,7 +6,6 @@ using System.Web;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core;
 using Dorlevel.Framework.Resource;
-using Dorlevel.Framework.Entity.NHibernate;
 using Dorlevel.HR.Web.Attribute;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Lib;

@@ -27,13 +27,11 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Entity.Enums.Employee;
 using Dorlevel.HR.Entity.Enums.ListType;
 using Dorlevel.HR.Entity.Occupational;
-using Dorlevel.HR.Entity.Occupational.Catalogs;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Criteria;
 using Dorlevel.HR.DTO.Criteria;
 using Dorlevel.HR.DataAccess;
 using Dorlevel.HR.DataAccess.Employee;
-using Dorlevel.HR.DataAccess.Catalogs;
 using Dorlevel.HR.Business;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Resource;
@@ -43,7 +41,6 @@ using Dorlevel.HR.Business.Common;
 using Dorlevel.HR.Entity.General;
 using Dorlevel.Framework.Entity.Common;
 using System.Web;
-using Dorlevel.HR.Entity.Shared;
 using Dorlevel.HR.DataAccess.B2E;
 
 namespace Dorlevel.HR.Employee.Controllers

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Web.Mvc;
 using Dorlevel.Framework;
 using Dorlevel.Framework.Core.DataAccess.Result;
-using Dorlevel.Framework.Core.Resource;
 using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Utils.Extensions;

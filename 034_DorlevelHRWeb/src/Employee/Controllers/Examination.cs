@@ -5,7 +5,6 @@ using System.Web.Mvc;
 
 using Dorlevel.Framework.Core.DataAccess.Hibernate.NHibernate.Constraint;
 using Dorlevel.Framework.Core.Security.Authorization;
-using Dorlevel.Framework.Security;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Security.Authorization;

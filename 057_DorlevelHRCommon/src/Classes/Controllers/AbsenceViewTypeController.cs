@@ -4,7 +4,6 @@ using Dorlevel.Framework.Core.DataAccess.Criteria.Notation;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Business.Absentee.AbsenceViewType;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.HR.Resource;

@@ -13,7 +13,6 @@ using Dorlevel.Framework.Utils.Helpers;
 using System.Web.Mvc;
 using Dorlevel.HR.Business.SearchEngine.Core.Interface;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Web.Core.Response;
 using Dorlevel.HR.Lib;
 
 namespace Dorlevel.HR.Common.Controllers

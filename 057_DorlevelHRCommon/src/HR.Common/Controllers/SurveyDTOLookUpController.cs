@@ -5,7 +5,6 @@ using Dorlevel.Framework.Record.Finder;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc.LookUp;
-using Dorlevel.HR.Business.Interfaces.SurveyTest;
 using Dorlevel.HR.DTO.SearchEngine;
 using Dorlevel.HR.DTO.Survey;
 using Dorlevel.HR.DTO.SurveyTests;

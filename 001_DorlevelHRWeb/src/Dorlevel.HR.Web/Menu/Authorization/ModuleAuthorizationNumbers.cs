@@ -50,6 +50,16 @@ namespace Dorlevel.HR.Main.Controllers
         View = (int)CalendarItems.Calender
     }
 
+    public enum ApplicationModuleEnum
+    {
+        Employees = (int)HRModulItems.Employee
+    }
+
+    public enum MenuHrEmployeesEnum
+    {
+        PeopleList = (int)EmployeeProgramItems.Employee
+    }
+
     public enum BaseSecurity
     {
         Common = (int)HRModulItems.Utility
@@ -99,6 +109,16 @@ namespace Dorlevel.HR.Employee.Controllers
     public enum MenuItemEnum
     {
         BilgisayarAdresineGoreEslestir = (int)EmployeeProgramItems.PayloadToHrMigrate
+    }
+
+    public static class ApplicationId
+    {
+        public const short EMPLOYEE = (short)HRModulItems.Employee;
+    }
+
+    public static class MenuItemKeyNames
+    {
+        public const int EMPLOYEE = (int)EmployeeProgramItems.Employee;
     }
 
     public static class AuthorizationType
@@ -199,11 +219,14 @@ namespace Dorlevel.HR.Common.Controllers
     public static class MenuModuleCode
     {
         public const short SafetyAndHealth = (short)HRModulItems.SafetyAndHealth;
+        // the advertisement groups are a code table of the definitions menu
+        public const short Recruit = (short)HRModulItems.Definition;
     }
 
     public static class MenuModuleType
     {
         public const int AccidentDegreeType = (int)SafetyAndHealthProgramItems.AccidentDegree;
+        public const int AdvertisementGroup = (int)DefinitionProgramItems.AdvertisementGroup;
     }
 
     public enum CommonOptions
@@ -218,7 +241,107 @@ namespace Dorlevel.HR.Common.Controllers
 
     public enum MenuEnum
     {
-        Educator = (int)HRModulItems.Education
+        Educator = (int)HRModulItems.Education,
+        SystemDefinitions = (int)HRModulItems.Definition
+    }
+
+    public enum MenuOption
+    {
+        MaterialCategory = (int)DefinitionProgramItems.MaterialCategory,
+        Firm = (int)DefinitionProgramItems.Firm,
+        RootCauses = (int)DefinitionProgramItems.RootCauses
+    }
+
+    public enum HRMenu
+    {
+        CommonDefinition = (int)HRModulItems.Definition
+    }
+
+    public enum MenuCategory
+    {
+        Framework = (int)HRModulItems.Definition
+    }
+
+    // Module part (HRCardCheckList, Def_*) and program part (the rest) as the code-table files name them
+    public enum MenuItem
+    {
+        HRCardCheckList = (int)HRModulItems.Definition,
+        Def_WorkPeople = (int)HRModulItems.Definition,
+        Def_CorpWork = (int)HRModulItems.Payroll,
+        Position = (int)DefinitionProgramItems.Position,
+        GradeDef = (int)DefinitionProgramItems.Grade,
+        Profession = (int)DefinitionProgramItems.Profession,
+        HighSchoolType = (int)DefinitionProgramItems.HighSchoolType,
+        HighSchoolSection = (int)DefinitionProgramItems.HighSchoolSection,
+        PromotionReason = (int)DefinitionProgramItems.PromotionReason,
+        PrizePunishmentType = (int)DefinitionProgramItems.PrizePunishmentType,
+        EmployeegroupDef = (int)DefinitionProgramItems.EmployeeCodeGroup,
+        Employee7 = (int)DefinitionProgramItems.EmployeeCode7,
+        Employee8 = (int)DefinitionProgramItems.EmployeeCode8,
+        ExamType = (int)DefinitionProgramItems.ExamCategory,
+        QualityGroup = (int)DefinitionProgramItems.QualityGroup
+    }
+
+    public enum MenuSubItem
+    {
+        // the company card is the payroll menu's company information page
+        Company = (int)PayrollItems.CompanyInfos,
+        ConvictedCategory = (int)DefinitionProgramItems.ConvictedCategory,
+        CheckList = (int)DefinitionProgramItems.CheckList,
+        CheckListType = (int)DefinitionProgramItems.CheckListType
+    }
+
+    public enum MainModule
+    {
+        Common = (int)HRModulItems.Definition
+    }
+
+    public static class MainMenu
+    {
+        public enum Common
+        {
+            OperationalArea = (int)DefinitionProgramItems.OperationalArea,
+            MainRegion = (int)DefinitionProgramItems.MainRegion,
+            Language = (int)DefinitionProgramItems.Language
+        }
+    }
+
+    public enum MenuModuleEnum
+    {
+        HRCommon = (int)HRModulItems.Definition
+    }
+
+    public enum MenuHRCommonEnum
+    {
+        Banks = (int)DefinitionProgramItems.Bank,
+        ExaminationDefinition = (int)DefinitionProgramItems.ExaminationType,
+        ServiceRouting = (int)DefinitionProgramItems.ServiceRouting
+    }
+
+    public enum MenuItemGroup
+    {
+        OrganizationDefinitions = (int)HRModulItems.Definition
+    }
+
+    public enum MenuItemGroupOperationType
+    {
+        OrganizationalSectionDefiniton = (int)DefinitionProgramItems.OrganizationalSection
+    }
+
+    // The files write HRModules.Common.ToString() + HRModuleSections.X.ToString(): numbers, not enum names
+    public static class HRModules
+    {
+        public const int Common = (int)HRModulItems.Definition;
+    }
+
+    public static class HRModuleSections
+    {
+        public const int Unit = (int)DefinitionProgramItems.Unit;
+        public const int UniversityType = (int)DefinitionProgramItems.UniversityType;
+        public const int UniversityEducationType = (int)DefinitionProgramItems.UniversityEducationType;
+        public const int University = (int)DefinitionProgramItems.University;
+        public const int UniversityFaculty = (int)DefinitionProgramItems.UniversityFaculty;
+        public const int UniversitySection = (int)DefinitionProgramItems.UniversitySection;
     }
 
     public static class PageId
@@ -248,7 +371,8 @@ namespace Dorlevel.HR.Common.Controllers
 
     public enum MenuIdEnum
     {
-        Common = (int)HRModulItems.Definition
+        Common = (int)HRModulItems.Definition,
+        Employee = (int)DefinitionProgramItems.DocumentGroup
     }
 
     public enum ModuleTypeEnum
@@ -283,5 +407,10 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
     public static class HrResourceEnum
     {
         public const short OrgScenario = (short)HRModulItems.OrganizationChart;
+    }
+
+    public static class Application
+    {
+        public const short OrgChart = (short)HRModulItems.OrganizationChart;
     }
 }

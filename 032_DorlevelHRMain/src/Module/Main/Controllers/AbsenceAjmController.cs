@@ -25,7 +25,6 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.Entity.Common;
     using Dorlevel.HR.Entity.Enums.Common;
     using Dorlevel.HR.Web.Mvc;
-    using Dorlevel.HR.Entity.Resources;
     using Dorlevel.HR.Business.Common;
     using Dorlevel.HR.Business.Payroll;
 

@@ -27,12 +27,10 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.DTO;
     using Dorlevel.HR.Business;
     using Dorlevel.HR.Business.Payroll;
-    using Dorlevel.HR.Business.Resources;
     using Dorlevel.HR.Business.Security;
     using Dorlevel.HR.Resource;
     using Dorlevel.HR.Entity;
     using Dorlevel.HR.Entity.Enums.Common;
-    using Dorlevel.HR.Entity.Resources;
     using Dorlevel.HR.Entity.Payroll;
     using Dorlevel.HR.DTO.Payroll;
     using Dorlevel.HR.DTO.General;

@@ -33,7 +33,6 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.Business.Common;
     using Dorlevel.HR.Entity;
     using Dorlevel.HR.Entity.Common;
-    using Dorlevel.HR.Entity.Resources;
     using Dorlevel.HR.Entity.Common.Enums;
     using Dorlevel.HR.Entity.Enums.Common;
     using Dorlevel.HR.Resource;

@@ -7,7 +7,6 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Core.DataAccess.Criteria.Interfaces;
 using Dorlevel.Framework.Core.DataAccess.Result;
-using Dorlevel.Framework.Core.Resource;
 using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.DataAccess.Organization;

@@ -8,7 +8,6 @@ using System.Web.Mvc;
 using Dorlevel.HR.Entity.Common;
 using Telerik.Web.Mvc;
 using Dorlevel.HR.Entity.Reporting.Employee;
-using Dorlevel.HR.Entity.Filter.Employee;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.Reporting.Engine;
 using Dorlevel.Reporting.Engine.Entity.Common;

@@ -13,7 +13,6 @@ using Dorlevel.HR.Entity.Enums.SafetyAndHealth;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Presentation;
-using Dorlevel.HR.Lib.Presentation.HRCommon;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.DTO;
 using Telerik.Web.Mvc;

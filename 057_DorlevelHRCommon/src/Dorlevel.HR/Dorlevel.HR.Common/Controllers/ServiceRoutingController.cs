@@ -21,7 +21,6 @@ namespace Dorlevel.HR.Common.Controllers
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.Framework.Web.DAO;
     using Dorlevel.Framework.Web.Mvc;
-    using Dorlevel.HR.Business.Helpers;
     using Dorlevel.HR.Business;
     using Dorlevel.HR.Entity.Common;
     using Dorlevel.HR.Lib;

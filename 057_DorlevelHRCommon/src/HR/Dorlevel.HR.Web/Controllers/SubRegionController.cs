@@ -22,7 +22,6 @@ using Dorlevel.Framework.Utils.Utilities;
 using Dorlevel.Framework.Resource.LambdaResources;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.DTO.Enums;
-using Dorlevel.HR.Lib.Resources;
 using Dorlevel.HR.Lib.Extensions;
 using System.Linq.Expressions;
 using Dorlevel.Framework.Core.DataAccess.Result;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Dorlevel.Framework.Core.Configuration.Extension;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;

@@ -8,7 +8,6 @@ using Dorlevel.Framework.Web;
 using Dorlevel.HR.Web.Models.Employee;
 using Dorlevel.HR.Lib.Helpers.DataAccess;
 using Dorlevel.Framework.Web.Mvc;
-using Dorlevel.HR.Entity.File;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;

@@ -19,7 +19,6 @@ using Dorlevel.Framework.Web.Utils;
 using Dorlevel.HR.DataAccess.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Business.SafetyAndHealth;
-using Dorlevel.HR.Lib.Security.Authorization;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Business.Integration.Payroll;

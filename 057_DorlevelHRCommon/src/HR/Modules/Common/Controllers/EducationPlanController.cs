@@ -1,5 +1,4 @@
 using System.Web.Mvc;
-using Dorlevel.Framework.Core.Enum;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web.DAO;

@@ -122,7 +122,7 @@ namespace Dorlevel.HR.Common.Controllers
             {
                 using (OrganDefinitionBusiness business = new OrganDefinitionBusiness())
                 {
-                    if (dto.AsGeneral == YesNoEnum.Yes)
+                    if (dto.AsGeneral == DTO.Enums.YesNoEnum.Yes)
                     {
                         dto.EntityId = -1;
                         dto.NoAutoEntityId = true;
@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Common.Controllers
             {
                 OrganDTO dto = business.GetOrganById(id);
 
-                dto.AsGeneral = dto.EntityId == -1 ? YesNoEnum.Yes : YesNoEnum.No;
+                dto.AsGeneral = dto.EntityId == -1 ? DTO.Enums.YesNoEnum.Yes : DTO.Enums.YesNoEnum.No;
 
                 return View(dto);
             }
@@ -165,7 +165,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
             using (OrganDefinitionBusiness business = new OrganDefinitionBusiness())
             {
-                dto.EntityId = dto.AsGeneral == YesNoEnum.Yes ? -1 : LogonDetail.Current.CompanyId;
+                dto.EntityId = dto.AsGeneral == DTO.Enums.YesNoEnum.Yes ? -1 : LogonDetail.Current.CompanyId;
                 business.EditOrgan(dto);
             }
             AddSuccessNotification();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
-using Dorlevel.Framework.Core.Web.Http;
 using Telerik.Web.Mvc;
 
 using Dorlevel.Framework.Resource;

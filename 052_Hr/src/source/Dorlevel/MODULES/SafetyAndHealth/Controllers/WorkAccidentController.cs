@@ -6,7 +6,6 @@ using System.Web.Routing;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Core.DataAccess.Search;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.Framework.Core.Entity.Base;
 using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Mvc;

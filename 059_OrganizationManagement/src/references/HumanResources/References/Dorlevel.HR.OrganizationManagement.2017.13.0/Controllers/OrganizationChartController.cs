@@ -1,5 +1,6 @@
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Core.Query;
 using Dorlevel.Framework.Dao.Localization;
 using Dorlevel.Framework.Entity;
@@ -58,11 +59,10 @@ using Dorlevel.HR.Entity.OrgChart2;
 using Dorlevel.Framework.Web.PageTitle;
 using Dorlevel.Framework.DTO;
 using Dorlevel.HR.Entity.Enums.Approval;
-using Dorlevel.HR.DataAccess.Approval;
 
 namespace Dorlevel.HR.OrganizationManagement.Controllers
 {
-    public class OrganizationChartController : NHrController
+    public partial class OrganizationChartController : NHrController
     {
         public override string PageTitle
         {
