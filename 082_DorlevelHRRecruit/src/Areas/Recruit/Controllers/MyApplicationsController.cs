@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
             var entity = BaseDAO.Get<CvCandidateApplicationEntity>(id);
             BaseDAO.Delete(entity);
-            RecruitDAO.createEventLog(LogTypeEnum.EMPLOSMENT_CANCELLATION, ObjectTypeEnum.CANDIDATE, entity.CandidateCode.ToInt(),
+            RecruitDAO.createEventLog(LogTypeEnum.RemoveApplicaiton, ObjectTypeEnum.Candidate, entity.CandidateCode.ToInt(),
                                       NLanguageResource.Translate(LangRecruit.Cancel));
             AddSuccessNotification();
             return JavaScript(string.Format("TransactionCompleted('{0}');", "ApplicationTransactions"));

@@ -174,10 +174,10 @@ namespace Dorlevel.HR.Recruit.Controllers
                                 CandidateName = model.Name,
                                 CandidateSurname = model.Surname,
                                 Email = account.Email,
-                                CandidateStatus = CandidateStatusEnum.New
+                                CandidateStatus = CandidateStatusEnum.Candidate
                             };
                             BaseDAO.Save(candidate);
-                            RecruitDAO.createEventLog(LogTypeEnum.Register, ObjectTypeEnum.Candidate, candidate.CandidateId, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
+                            RecruitDAO.createEventLog(LogTypeEnum.AccountCreated, ObjectTypeEnum.Candidate, candidate.CandidateId, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
                             LogIn(account);
                             return MembershipCreateStatus.Success;
                         }
@@ -325,10 +325,10 @@ namespace Dorlevel.HR.Recruit.Controllers
                                 CandidateName = model.Name,
                                 CandidateSurname = model.Surname,
                                 Email = account.Email,
-                                CandidateStatus = CandidateStatusEnum.New
+                                CandidateStatus = CandidateStatusEnum.Candidate
                             });
                             LogIn(account);
-                            RecruitDAO.createEventLog(LogTypeEnum.Register, ObjectTypeEnum.Advertisement, account.Id, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
+                            RecruitDAO.createEventLog(LogTypeEnum.AccountCreated, ObjectTypeEnum.Advertisement, account.Id, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
                             return MembershipCreateStatus.Success;
                         }
                         else
@@ -443,10 +443,10 @@ namespace Dorlevel.HR.Recruit.Controllers
                                 CandidateName = model.Name,
                                 CandidateSurname = model.Surname,
                                 Email = account.Email,
-                                CandidateStatus = CandidateStatusEnum.New
+                                CandidateStatus = CandidateStatusEnum.Candidate
                             };
                             BaseDAO.Save(candidate);
-                            RecruitDAO.createEventLog(LogTypeEnum.Register, ObjectTypeEnum.Candidate, candidate.CandidateId, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
+                            RecruitDAO.createEventLog(LogTypeEnum.AccountCreated, ObjectTypeEnum.Candidate, candidate.CandidateId, LangRecruit.Registered.Translate()); // 1 yeni kayıt - modüle göre degisiyor
                             LogIn(account);
                             return MembershipCreateStatus.Success;
                         }
