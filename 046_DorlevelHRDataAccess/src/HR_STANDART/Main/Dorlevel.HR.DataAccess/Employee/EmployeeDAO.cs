@@ -20,6 +20,9 @@ using System.Collections;
 using Dorlevel.Framework.Utils;
 using System.Data;
 using Dorlevel.Framework.Persister.Database.Provider;
+using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.Enums.Employee;
 
 namespace Dorlevel.HR.DataAccess.Employee
 {
@@ -157,5 +160,216 @@ namespace Dorlevel.HR.DataAccess.Employee
                 }
             }
         }
-    }
+    
+
+        // the members of the listed second piece (046 Dorlevel.HR/HR/.../EmployeeDAO.cs) that callers need and that fit the built employee model
+        public static PageOf<EmployeeEntity> GetEmployee(string keyword)
+        {
+            return Search(keyword, false, 1, 10);
+        }
+
+        public static PageOf<EmployeeEducationParticipantEntity> GetEmployeeEducationParticipant(string keyword)
+        {
+            return SearchEmployeeEducationParticipant(keyword, false, 1, 10);
+        }
+
+        public static PageOf<EmployeeEntity> GetSupervisors(string keyword)
+        {
+            return SearchSupervisor(keyword, false, 1, 10);
+        }
+
+        public static PageOf<EmployeeEntity> GetEmployeeByKeyword(string text, string parentValue)
+        {
+            using (NPersister p = new NPersister())
+            {
+                IQuery query = p.GetNamedQuery("GetEmployeeBySurveyTest");
+
+                if (text.IsEmpty())
+                {
+                    query.SetParameter("Name", "%");
+                }
+                else
+                {
+                    query.SetParameter("Name", "%" + text.ToLower() + "%");
+                }
+
+                if (parentValue.IsEmpty())
+                {
+                    query.SetParameter("evaluationId", 0);
+                }
+                else
+                {
+                    query.SetParameter("evaluationId", Convert.ToInt32(parentValue));
+                }
+
+                query.SetResultTransformer(Transformers.AliasToBean<EmployeeEntity>());
+                IList list = query.List();
+                List<EmployeeEntity> entityList = new List<EmployeeEntity>();
+
+                foreach (object obj in list)
+                {
+                    entityList.Add((EmployeeEntity)obj);
+                }
+
+                PageOf<EmployeeEntity> result = new PageOf<EmployeeEntity>
+                {
+                    PageNumber = 1,
+                    PageSize = 10,
+                    PageOfResults = entityList,
+                    Total = entityList.Count
+                };
+
+                return result;
+            }
+        }
+
+        public static IEnumerable<EmployeeEntity> GetActiveEmployees()
+        {
+            using (NPersister p = new NPersister())
+            {
+                ICriteria criteria = p.CreateCriteria<EmployeeEntity>()
+                .Add(Restrictions.Or(Restrictions.Eq("Active", YesNoEnum.Yes), Restrictions.IsNull("Active")));
+
+                IList<EmployeeEntity> employeeList = criteria.List<EmployeeEntity>();
+                return employeeList;
+            }
+        }
+
+        public static IList<HRBankBranchEntity> GetBankBranchs(string text, string bankCode)
+        {
+            if (text.Equals("%"))
+            {
+                text = string.Empty;
+            }
+
+            using (NPersister persister = new NPersister())
+            {
+                Disjunction sub = Restrictions.Disjunction();
+                sub.Add(Restrictions.Like("Name", text + "%"));
+                sub.Add(Restrictions.Like("Code", text + "%"));
+                ProjectionList list = Projections.ProjectionList();
+                list.Add(Projections.Property("Name"), "Name");
+                list.Add(Projections.Property("Code"), "Code");
+                IList<HRBankBranchEntity> bankBranchList = persister.CreateCriteria<HRBankBranchEntity>()
+                    .SetProjection(list)
+                    .Add(sub)
+                    .SetResultTransformer(Transformers.AliasToBean<HRBankBranchEntity>())
+                    .Add(Restrictions.Eq("BankCode", bankCode))
+                    .SetMaxResults(10)
+                    .List<HRBankBranchEntity>();
+
+                return bankBranchList;
+            }
+        }
+
+        public static byte[] GetPhoto(int employeeId)
+        {
+            using (NPersister p = new NPersister())
+            {
+                return (byte[])p.GetNamedQuery("GetPhoto").SetInt32("EmployeeId", employeeId).UniqueResult();
+            }
+        }
+
+        public static void AddAllCkeckListToEmployee(int employeeId, int EntityId, IEnumerable<string> CheckListTypes = null)
+        {
+            using (var p = new NPersister())
+            {
+                foreach (var checkListCode in CheckListTypes ?? Enumerable.Empty<string>())
+                {
+                    if (checkListCode.Trim().ToLowerInvariant() != "false")
+                    {
+                        var checkList = BaseDAO.GetByExpression<CheckListEntity>(i => i.ItemTypeCode == Convert.ToInt32(checkListCode.Trim().ToLowerInvariant()));
+
+                        foreach (CheckListEntity item in checkList)
+                        {
+                            int countEmployeeCheckListCriteria = BaseDAO.GetByExpression<EmployeeCheckListEntity>(i => i.EmployeeId == employeeId && i.ItemCode == Convert.ToInt32(item.Code)).Count;
+
+                            if (countEmployeeCheckListCriteria == 0)
+                            {
+                                var empCheckList = new EmployeeCheckListEntity();
+                                empCheckList.EmployeeId = employeeId;
+                                empCheckList.ItemCode = Convert.ToInt32(item.Code);
+                                empCheckList.ItemSituation = ExistOrNotExistEnum.Absent;
+                                empCheckList.DebitTemplateCode = item.DebitTemplateCode;
+                                p.Save(empCheckList);
+                            }
+                        }
+                    }
+                }
+                p.Commit();
+            }
+        }
+
+        public static List<CodeNameEntity> GetPayrollCompanies(int employeeId)
+        {
+            int? GroupId = MigraterDAO.GetGroupId(employeeId);
+
+            using (NPersister persister = new NPersister())
+            {
+                using (NDbDataAdapter da = persister.CreateDbDataAdapter())
+                {
+                    string sqlQuery = " SELECT BS.* FROM BORDROSIRKETLER BS, BORDRO_OZLUK_AKTARIM BO ";
+                    sqlQuery += "  WHERE BS.OZLUKID = BO.OZLUK_ID AND BO.GROUP_ID = " + GroupId;
+                    sqlQuery += "  AND BS.AKTIFSIR IN ('A','K') ";
+                    sqlQuery += "  ORDER BY BS.GIRISTAR DESC ";
+                    da.SelectCommand.CommandText = sqlQuery;
+                    DataTable dataTable = da.LoadTable(false);
+
+                    List<CodeNameEntity> list = new List<CodeNameEntity>();
+                    foreach (DataRow dr in dataTable.Rows)
+                    {
+                        list.Add(new CodeNameEntity
+                        {
+                            Code = dr[0].ToString() +
+                                    dr[1].ToString() +
+                                    dr[2].ToString(),
+                            Name = "İş Yeri:" + dr[1].ToString() +
+                                " Sicil No:" + dr[2].ToString() +
+                                " Giriş Tarihi:" + Convert.ToDateTime(dr[3].ToString()).ToShortDateString() +
+                                (dr[4].Assigned() ? " Çıkış Tarihi:" + Convert.ToDateTime(dr[4].ToString()).ToShortDateString() : "")
+                        });
+                    }
+                    return list;
+                }
+            }
+        }
+
+        public static List<CodeNameEntity> GetPayrollCompaniesLogo(int employeeId)
+        {
+            using (NPersister persister = new NPersister())
+            {
+                using (NDbDataAdapter da = persister.CreateDbDataAdapter())
+                {
+                    string sqlQuery = " SELECT BS.* FROM BORDROSIRKETLER BS ";
+                    sqlQuery += "  WHERE BS.OZLUKID =  " + employeeId;
+                    sqlQuery += "  AND BS.AKTIFSIR IN ('A','K') ";
+                    sqlQuery += "  ORDER BY BS.GIRISTAR DESC ";
+                    da.SelectCommand.CommandText = sqlQuery;
+                    DataTable dataTable = da.LoadTable(false);
+
+
+                    List<CodeNameEntity> list = new List<CodeNameEntity>();
+                    foreach (DataRow dr in dataTable.Rows)
+                    {
+                        list.Add(new CodeNameEntity
+                        {
+                            Code = dr[0].ToString() +
+                                    dr[1].ToString() +
+                                    dr[2].ToString(),
+                            Name = "İş Yeri:" + dr[1].ToString() +
+                                " Sicil No:" + dr[2].ToString() +
+                                " Giriş Tarihi:" + Convert.ToDateTime(dr[3].ToString()).ToShortDateString() +
+                                (dr[4].Assigned() ? " Çıkış Tarihi:" + Convert.ToDateTime(dr[4].ToString()).ToShortDateString() : "")
+                        });
+                    }
+                    return list;
+                }
+            }
+        }
+
+        public static PageOf<EmployeeEntity> GetUnassignedEmployee(string keyword)
+        {
+            return SearchUnassigned(keyword, false, 1, 10);
+        }
+}
 }
