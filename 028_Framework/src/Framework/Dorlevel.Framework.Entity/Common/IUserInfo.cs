@@ -50,6 +50,7 @@ namespace Dorlevel.Framework.Entity.Common
         string CardId { get; set; }
         string MobilePhone { get; set; }
         string NewMethod { get; set; }
+        int? EmployeeId { get; set; }
     }
 
 

@@ -32,7 +32,11 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Messenger,
             OneTime = Once,
             Single = Once,
-            OneTimeNow = Immediate
+            OneTimeNow = Immediate,
+            // the happy-days list job (079 HappyDaysListNotification) picks its list by the name of its task's recurrence
+            TodayHappyDays = Daily,
+            WeeklyHappyDays = Weekly,
+            OnlyHappyDays = Monthly
         }
 
         [DataContract]

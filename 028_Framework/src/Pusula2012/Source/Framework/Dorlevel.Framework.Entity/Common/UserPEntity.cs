@@ -12,6 +12,7 @@ namespace Dorlevel.Framework.Entity.Common
         #region IUserInfo Property
 
         public virtual string RegisterId { get; set; }
+        public virtual int? EmployeeId { get; set; }
         public virtual string Password { get; set; }
         public virtual string Password1 { get; set; }
         public virtual string Password2 { get; set; }
