@@ -29,6 +29,7 @@ using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.Web.Attribute;
 using Dorlevel.Framework.Common.Logging;
 using Dorlevel.HR.DTO.Enums;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Main.Controllers
 {
@@ -69,7 +70,7 @@ namespace Dorlevel.HR.Main.Controllers
             {                
                 LoginResult loginResult = NAuthenticator.LogIn(Dorlevel.HR.Web.SsoServiceManager.GetSsoUsername().ConvertToTurkish(), model.Password.ConvertToTurkish(), model.EntityId,model.RememberMe);
 
-                switch (loginResult.Result)
+                switch ((LoginResultEnum)loginResult.Result)
                 {
                     case LoginResultEnum.Success:                    
                     case LoginResultEnum.SecurePasswordWarning:
@@ -87,9 +88,9 @@ namespace Dorlevel.HR.Main.Controllers
                         {
                             EmployeeAllEntity EmployeeAll = BaseDAO.Get<EmployeeAllEntity>(UserInfo.EmployeeId);
 
-                            if (EmployeeAll.Active == YesNoEnum.Yes)
+                            if (EmployeeAll.Active == Entity.YesNoEnum.Yes)
                             {
-                                if (loginResult.Result == LoginResultEnum.Success || loginResult.Result == LoginResultEnum.SecurePasswordWarning)
+                                if ((LoginResultEnum)loginResult.Result == LoginResultEnum.Success || (LoginResultEnum)loginResult.Result == LoginResultEnum.SecurePasswordWarning)
                                 {
                                     if (returnUrl.Assigned() && Url.IsLocalUrl(returnUrl))
                                     {
@@ -107,7 +108,7 @@ namespace Dorlevel.HR.Main.Controllers
                                 return View(model);
                             }
                         }
-                        else if (loginResult.Result == LoginResultEnum.Success || loginResult.Result == LoginResultEnum.SecurePasswordWarning)
+                        else if ((LoginResultEnum)loginResult.Result == LoginResultEnum.Success || (LoginResultEnum)loginResult.Result == LoginResultEnum.SecurePasswordWarning)
                         {
                             if (returnUrl.Assigned() && Url.IsLocalUrl(returnUrl))
                             {                                 
@@ -204,7 +205,7 @@ namespace Dorlevel.HR.Main.Controllers
                 if (ModelState.IsValid)
                 {
                     string strParam = "";
-                    AccountDAO.ChangePassword(model.NewPassword, ref strParam);
+                    AccountDAO.ChangePassword(model.NewPassword, out strParam);
 
                     if (strParam != null)
                     {

@@ -302,7 +302,8 @@ namespace Dorlevel.HR.Common.Controllers
         {
             OperationalArea = (int)DefinitionProgramItems.OperationalArea,
             MainRegion = (int)DefinitionProgramItems.MainRegion,
-            Language = (int)DefinitionProgramItems.Language
+            Language = (int)DefinitionProgramItems.Language,
+            Locality = (int)DefinitionProgramItems.Locality
         }
     }
 

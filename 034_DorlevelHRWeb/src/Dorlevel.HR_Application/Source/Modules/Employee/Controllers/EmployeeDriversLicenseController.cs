@@ -29,6 +29,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Entity;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 namespace Dorlevel.HR.Employee.Controllers
 {

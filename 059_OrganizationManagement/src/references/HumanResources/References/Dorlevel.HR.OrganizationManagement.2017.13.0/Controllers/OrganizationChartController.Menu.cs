@@ -6,9 +6,9 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
 {
     public partial class OrganizationChartController
     {
-        public new enum MenuItemId
+        public new static class MenuItemId
         {
-            OrganizationChart = (int)OrganizationChartItems.OrgManagement
+            public const int OrganizationChart = (int)OrganizationChartItems.OrgManagement;
         }
     }
 }
