@@ -160,18 +160,18 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                                 String Message = "";
                                 CvCandidateApplicationEntity application = new CvCandidateApplicationEntity();
                                 application = BaseDAO.Get<CvCandidateApplicationEntity>(applicationId);
-                                application.ApplicationStatus = ApplicationStatusEnum.Başvuru_Onaylandı;
-                                application.MailApplication = MailSendStatusEnum.Başvuru_Maili_Gönderilmedi;
+                                application.ApplicationStatus = ApplicationStatusEnum.ApplicationAccepted;
+                                application.MailApplication = MailSendStatusEnum.NotSubmitted;
 
                                 BaseDAO.Update(application);
                                 CvAdvertisementDetailsEntity advertisement = BaseDAO.GetByExpression<CvAdvertisementDetailsEntity>(adv => adv.AdvertisementId == application.AdvertisementCode).First();
 
-                                RecruitDAO.createEventLog(LogTypeEnum.Başvuru_Yapıldı, Dorlevel.HR.Entity.Common.ObjectTypeEnum.Aday, application.CvCode, advertisement.AdvertisementCode.ToString() + " nolu ilana başvuru yapıldı.");
+                                RecruitDAO.createEventLog(LogTypeEnum.ApplicationSuccessful, Dorlevel.HR.Entity.Common.ObjectTypeEnum.Candidate, application.CvCode, advertisement.AdvertisementCode.ToString() + " nolu ilana başvuru yapıldı.");
                                 HRUserPEntity user = LogonDetail.Current.UserInfo as HRUserPEntity;
                                 int id = user.AccountUserId != null ? user.AccountUserId.Value : -1;
                                 AccountEntity account = BaseDAO.Get<AccountEntity>(id);
-                                RecruitDAO.SendMailFirstApplication(MailTemplateTypeEnum.Otomatik_Cevap_Maili, account, advertisement.AdvertisementCode);
-                                RecruitDAO.createEventLog(LogTypeEnum.Otomatik_Cevap_Maili_Gönderildi, Dorlevel.HR.Entity.Common.ObjectTypeEnum.Aday, application.CvCode, advertisement.AdvertisementCode + " ilan için Otomatik Cevap Maili gönderildi");
+                                RecruitDAO.SendMailFirstApplication(MailTemplateTypeEnum.Application, account, advertisement.AdvertisementCode);
+                                RecruitDAO.createEventLog(LogTypeEnum.MailOfApplicationWasSent, Dorlevel.HR.Entity.Common.ObjectTypeEnum.Candidate, application.CvCode, advertisement.AdvertisementCode + " ilan için Otomatik Cevap Maili gönderildi");
 
                                 return this.Redirect(Url.Action("ApplySuccess", "../Recruit/Career"));
                             }

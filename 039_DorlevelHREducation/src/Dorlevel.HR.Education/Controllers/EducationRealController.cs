@@ -164,7 +164,7 @@ namespace Dorlevel.HR.Education.Controllers
 
         private void validateCostDuration(EducationRealEntity entity)
         {
-            if (entity.DurationType == DayHourDurationTypeEnum.Hour && entity.CostUnit != EducationCostUnitEnum.Hour)
+            if (entity.DurationType == DayHourDurationTypeEnum.Hour && entity.CostUnit != EducationCostUnitEnum.PerHour)
             {
                 ModelState.AddModelError("EducatorCostUnit", NLanguageResource.Translate(LangEducation.EducatorCostUnitShouldBeHour));
             }

@@ -136,7 +136,7 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 var education = BaseDAO.Get<EducationRealEntity>(EducationCode);
 
-                if (education.active == YesNoEnum.Evet)
+                if (education.active == YesNoEnum.Yes)
                 {
                     ViewBag.Finished = true;
                 }

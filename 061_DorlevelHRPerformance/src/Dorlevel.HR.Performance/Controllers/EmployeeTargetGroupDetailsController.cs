@@ -60,19 +60,19 @@ namespace Dorlevel.HR.Performance.Controllers
             {
                 switch (_entity.ObjectType)
                 {
-                    case TargetGroupObjectTypeEnum.Egitim:
+                    case TargetGroupObjectTypeEnum.Education:
                         _entity.TargetGroupEducation = BaseDAO.Get<EducationDefinitionEntity>(_entity.ObjectValue);
                         break;
-                    case TargetGroupObjectTypeEnum.Sertifika:
+                    case TargetGroupObjectTypeEnum.Certificate:
                         _entity.TargetGroupCertificate = BaseDAO.Get<CertificateEntity>(Convert.ToInt32(_entity.ObjectValue));
                         break;
-                    case TargetGroupObjectTypeEnum.Sinav:
+                    case TargetGroupObjectTypeEnum.Exam:
                         _entity.TargetGroupExam = BaseDAO.Get<ExamDefinitionEntity>(_entity.ObjectValue);
                         break;
-                    case TargetGroupObjectTypeEnum.Nitelik:
+                    case TargetGroupObjectTypeEnum.Competence:
                         _entity.TargetGroupQuality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(_entity.ObjectValue));
                         break;
-                    case TargetGroupObjectTypeEnum.Yabancidil:
+                    case TargetGroupObjectTypeEnum.Language:
                         _entity.TargetGroupLanguage = BaseDAO.Get<LanguageEntity>(Convert.ToInt32(_entity.ObjectValue));
                         break;
                 }
@@ -95,7 +95,7 @@ namespace Dorlevel.HR.Performance.Controllers
             return View(new PerformanceEmployeeTargetGroupDetailEntity()
             {
                 EmployeeTargetGroupCode = employeeTargetGroupId,
-                DisplayOption = TargetDetailsDisplayOptionEnum.TumListe
+                DisplayOption = TargetDetailsDisplayOptionEnum.ToAll
             });
         }
 
@@ -168,19 +168,19 @@ namespace Dorlevel.HR.Performance.Controllers
             {
                 switch (entity.ObjectType)
                 {
-                    case TargetGroupObjectTypeEnum.Egitim:
+                    case TargetGroupObjectTypeEnum.Education:
                         entity.ObjectValue = entity.TargetGroupEducation.Code;
                         break;
-                    case TargetGroupObjectTypeEnum.Sertifika:
+                    case TargetGroupObjectTypeEnum.Certificate:
                         entity.ObjectValue = entity.TargetGroupCertificate.Code.ToString();
                         break;
-                    case TargetGroupObjectTypeEnum.Sinav:
+                    case TargetGroupObjectTypeEnum.Exam:
                         entity.ObjectValue = entity.TargetGroupExam.Code;
                         break;
-                    case TargetGroupObjectTypeEnum.Nitelik:
+                    case TargetGroupObjectTypeEnum.Competence:
                         entity.ObjectValue = entity.TargetGroupQuality.Code.ToString();
                         break;
-                    case TargetGroupObjectTypeEnum.Yabancidil:
+                    case TargetGroupObjectTypeEnum.Language:
                         entity.ObjectValue = entity.TargetGroupLanguage.Code.ToString();
                         break;
                 }
@@ -302,19 +302,19 @@ namespace Dorlevel.HR.Performance.Controllers
 
             switch (entity.ObjectType)
             {
-                case TargetGroupObjectTypeEnum.Egitim:
+                case TargetGroupObjectTypeEnum.Education:
                     entity.TargetGroupEducation = BaseDAO.Get<EducationDefinitionEntity>(entity.ObjectValue);
                     break;
-                case TargetGroupObjectTypeEnum.Sertifika:
+                case TargetGroupObjectTypeEnum.Certificate:
                     entity.TargetGroupCertificate = BaseDAO.Get<CertificateEntity>(Convert.ToInt32(entity.ObjectValue));
                     break;
-                case TargetGroupObjectTypeEnum.Sinav:
+                case TargetGroupObjectTypeEnum.Exam:
                     entity.TargetGroupExam = BaseDAO.Get<ExamDefinitionEntity>(entity.ObjectValue);
                     break;
-                case TargetGroupObjectTypeEnum.Nitelik:
+                case TargetGroupObjectTypeEnum.Competence:
                     entity.TargetGroupQuality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(entity.ObjectValue));
                     break;
-                case TargetGroupObjectTypeEnum.Yabancidil:
+                case TargetGroupObjectTypeEnum.Language:
                     entity.TargetGroupLanguage = BaseDAO.Get<LanguageEntity>(Convert.ToInt32(entity.ObjectValue));
                     break;
             }

@@ -25,6 +25,7 @@ using Dorlevel.HR.Lib;
 using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.DataAccess.Result;
 
 
 
@@ -126,7 +127,7 @@ namespace Dorlevel.HR.Recruit.Controllers
               
                 if (selectedTabIndex == 0)
                 {
-                    model.cvAdvertisementEntity.EntityId = (model.cvAdvertisementEntity.AsGeneral == YesNoEnum.Evet) ? -1 : LogonDetail.Current.CompanyId;
+                    model.cvAdvertisementEntity.EntityId = (model.cvAdvertisementEntity.AsGeneral == YesNoEnum.Yes) ? -1 : LogonDetail.Current.CompanyId;
 
                     BaseDAO.Save(model.cvAdvertisementEntity);
 
@@ -159,7 +160,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             model.cvAdvertisementEntity = BaseDAO.Get<CvAdvertisementEntity>(id);
             ViewBag.SelectedTabIndex = (selectedTabIndex.HasValue) ? selectedTabIndex.Value : 0;
             ViewBag.FromPublish = fromPublish;
-            model.cvAdvertisementEntity.AsGeneral = (model.cvAdvertisementEntity.EntityId == -1) ? YesNoEnum.Evet : YesNoEnum.Hayir;
+            model.cvAdvertisementEntity.AsGeneral = (model.cvAdvertisementEntity.EntityId == -1) ? YesNoEnum.Yes : YesNoEnum.No;
             return View("Edit", model);
         }
 
@@ -167,7 +168,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         [NActionAuthorize((short)ModuleType.Ik, (int)TreeEnumTypes.IO, (int)OperationType.Duzenleme)]
         public ActionResult Edit(int id, AnnouncementReleaseMap model, bool fromPublish = true)
         {
-            model.cvAdvertisementEntity.EntityId = (model.cvAdvertisementEntity.AsGeneral == YesNoEnum.Evet) ? -1 : LogonDetail.Current.CompanyId;
+            model.cvAdvertisementEntity.EntityId = (model.cvAdvertisementEntity.AsGeneral == YesNoEnum.Yes) ? -1 : LogonDetail.Current.CompanyId;
             if (ModelState.IsValid)
             {
 
@@ -599,7 +600,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             }
             
 
-            GridData<CvAdCandidateDetailEntity> gridModel = new NGridData<CvAdCandidateDetailEntity>("ApplicantLists", pageResult);
+            NGridData<CvAdCandidateDetailEntity> gridModel = new NGridData<CvAdCandidateDetailEntity>("ApplicantLists", pageResult);
 
             return GridViewModel(gridModel);
         }

@@ -124,7 +124,7 @@ namespace Dorlevel.HR.Education.Controllers
                 return View(model);
             }
 
-            if (model.AsGeneral == YesNoEnum.YES)
+            if (model.AsGeneral == YesNoEnum.Yes)
             {
                 model.EntityId = -1;
                 model.NoAutoEntityId = true;
@@ -168,12 +168,12 @@ namespace Dorlevel.HR.Education.Controllers
 
                 if (Entity.EntityId == -1)
                 {
-                    Entity.AsGeneral = YesNoEnum.YES;
+                    Entity.AsGeneral = YesNoEnum.Yes;
                     Entity.NoAutoEntityId = true;
                 }
                 else
                 {
-                    Entity.AsGeneral = YesNoEnum.NO;
+                    Entity.AsGeneral = YesNoEnum.No;
                 }
                 return View(Entity);
             }
@@ -229,7 +229,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             if (ModelState.IsValid)
             {
-                if (entity.AsGeneral == YesNoEnum.YES)
+                if (entity.AsGeneral == YesNoEnum.Yes)
                 {
                     entity.EntityId = -1;
                 }

@@ -196,12 +196,12 @@ namespace Dorlevel.HR.Education.Controllers
         {
             if (entity.DurationType == DurationTypeEnum.Custom)
             {
-                if (entity.CostDuration == null || entity.CostDuration != EducationCostUnitEnum.Hour)
+                if (entity.CostDuration == null || entity.CostDuration != EducationCostUnitEnum.PerHour)
                 {
                     ModelState.AddModelError("CostDuration", ((LangEducation)14302).Translate());
                 }
 
-                if (entity.OfferingCostDuration == null || entity.OfferingCostDuration != EducationCostUnitEnum.Hour)
+                if (entity.OfferingCostDuration == null || entity.OfferingCostDuration != EducationCostUnitEnum.PerHour)
                 {
                     ModelState.AddModelError("OfferingCostDuration", ((LangEducation)14304).Translate());
                 }

@@ -68,7 +68,7 @@ namespace Dorlevel.HR.Education.Controllers
             else
                 ViewBag.HasPlan = false;
 
-            if (educationReal.Education.ParticipantRating == ParticipantsRatingEnum.ScoreRating)
+            if (educationReal.Education.ParticipantRating == ParticipantsRatingEnum.Score)
                 ViewBag.ScoreRating = true;
             else
                 ViewBag.ScoreRating = false;
@@ -320,7 +320,7 @@ namespace Dorlevel.HR.Education.Controllers
                     }
                 }
 
-                if (edu.ParticipantRating == ParticipantsRatingEnum.ScoreRating && edu.ExamCode != null)
+                if (edu.ParticipantRating == ParticipantsRatingEnum.Score && edu.ExamCode != null)
                 {
                     foreach (EducationPlanParticipantEmployee emp in resultPlanParticipants)
                     {
@@ -500,7 +500,7 @@ namespace Dorlevel.HR.Education.Controllers
                             // Snav bilgileri eer var ise yaratlyor
                             EducationDefinitionEntity edu = BaseDAO.Get<EducationDefinitionEntity>(tempEduCode);
                             EducationRealEntity entityReal = BaseDAO.Get<EducationRealEntity>(tempRealEduId.ToString());
-                            if (edu.ParticipantRating == ParticipantsRatingEnum.ScoreRating && edu.ExamCode != null)
+                            if (edu.ParticipantRating == ParticipantsRatingEnum.Score && edu.ExamCode != null)
                             {
                                 var emptrans = new EmployeeExamEntity { EmployeeCode = itemSource.EmployeeCode, RealEducationId = Convert.ToInt32(destEduCode), ExamCode = edu.ExamCode, ExamDate = entityReal.RealEndDate };
                                 BaseDAO.Save(emptrans);

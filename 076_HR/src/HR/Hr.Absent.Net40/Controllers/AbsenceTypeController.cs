@@ -192,36 +192,36 @@ namespace Dorlevel.HR.Absent.Controllers
             var isDaily = false;
             var isMinute = false;
 
-            if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyHourlyMinuteAbsence))
+            if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyHourlyMinute))
             {
                 isHourly = true;
                 isDaily = true;
                 isMinute = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyHourlyAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyHourly))
             {
                 isHourly = true;
                 isDaily = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyMinuteAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyMinute))
             {
                 isHourly = true;
                 isMinute = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.HourlyMinuteAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.HourlyMinute))
             {
                 isDaily = true;
                 isMinute = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.DailyBasedAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.Daily))
             {
                 isHourly = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.HourlyBasedAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.Hourly))
             {
                 isDaily = true;
             }
-            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.MinuteBasedAbsence))
+            else if (absenceDto.DailyOrHourly.Equals(DailyOrHourlyEnum.Minute))
             {
                 isMinute = true;
             }
@@ -229,11 +229,11 @@ namespace Dorlevel.HR.Absent.Controllers
             var unitTimeValues = new List<SelectListItem>();
             if (isHourly)
             {
-                unitTimeValues.Add(new SelectListItem { Value = UnitTypeEnum.Hourly.ToString(), Text = NLanguageResource.Translate(LangAbsence.FrmHourlyAbsence) });
+                unitTimeValues.Add(new SelectListItem { Value = UnitTypeEnum.Hour.ToString(), Text = NLanguageResource.Translate(LangAbsence.FrmHourlyAbsence) });
             }
             if (isDaily)
             {
-                unitTimeValues.Add(new SelectListItem { Value = UnitTypeEnum.Daily.ToString(), Text = NLanguageResource.Translate(LangAbsence.FrmDailyAbsence) });
+                unitTimeValues.Add(new SelectListItem { Value = UnitTypeEnum.Day.ToString(), Text = NLanguageResource.Translate(LangAbsence.FrmDailyAbsence) });
             }
             if (isMinute)
             {
@@ -283,11 +283,11 @@ namespace Dorlevel.HR.Absent.Controllers
                 {
                     if (itemId.Trim().ToLowerInvariant() != "false")
                     {
-                        if (itemId.Trim().Equals(UnitTypeEnum.Hourly.ToString()))
+                        if (itemId.Trim().Equals(UnitTypeEnum.Hour.ToString()))
                         {
                             isHourly = true;
                         }
-                        if (itemId.Trim().Equals(UnitTypeEnum.Daily.ToString()))
+                        if (itemId.Trim().Equals(UnitTypeEnum.Day.ToString()))
                         {
                             isDaily = true;
                         }
@@ -300,35 +300,35 @@ namespace Dorlevel.HR.Absent.Controllers
             }
             if (isHourly && isDaily != false && isMinute != false)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourlyMinuteAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourlyMinute;
             }
             else if (isHourly && isDaily != false)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourlyAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourly;
             }
             else if (isHourly && isMinute != false)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.DailyMinuteAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.DailyMinute;
             }
             else if (isDaily && isMinute != false)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.HourlyMinuteAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.HourlyMinute;
             }
             else if (isHourly)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.DailyBasedAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.Daily;
             }
             else if (isDaily)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.HourlyBasedAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.Hourly;
             }
             else if (isMinute)
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.MinuteBasedAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.Minute;
             }
             else
             {
-                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourlyAbsence;
+                model.DailyOrHourly = DailyOrHourlyEnum.DailyHourly;
             }
 
             AbsenceTypeDTO absenceDefinitions = new Dorlevel.HR.Business.Absentee.AbsenceType().GetDto(model.AbsenceTypeId);

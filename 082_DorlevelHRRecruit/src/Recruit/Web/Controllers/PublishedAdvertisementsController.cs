@@ -10,6 +10,7 @@ using Dorlevel.Framework.Core.SecurityHelper;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.SharedViews;
 using Dorlevel.Framework.Web.DAO;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business;
 using Dorlevel.HR.Business.Interfaces;

@@ -143,28 +143,28 @@ namespace Dorlevel.HR.Education.Controllers
             if (!cost.HasValue)
                 cost = 0;
 
-            if (costUnit == EducationCostUnitEnum.ByDay && costUnit.HasValue)
+            if (costUnit == EducationCostUnitEnum.PerDay && costUnit.HasValue)
             {
                 if (durationType == DayHourDurationTypeEnum.Day && durationType.HasValue)
                     return cost * duration;
                 else if(durationType == DayHourDurationTypeEnum.Hour && durationType.HasValue)
                     return cost * duration / 8;
             }
-            else if (costUnit == EducationCostUnitEnum.ByHour && costUnit.HasValue)
+            else if (costUnit == EducationCostUnitEnum.PerHour && costUnit.HasValue)
             {
                 if (durationType == DayHourDurationTypeEnum.Hour && durationType.HasValue)
                     return cost * duration;
                 else if(durationType == DayHourDurationTypeEnum.Day && durationType.HasValue)
                     return cost * duration * 8;
             }
-            else if (costUnit == EducationCostUnitEnum.ByPerson && costUnit.HasValue)
+            else if (costUnit == EducationCostUnitEnum.PerEducation && costUnit.HasValue)
                 return cost;
-            else if (costUnit == EducationCostUnitEnum.ByGroupDay && costUnit.HasValue)
-                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.ByDay, 0) * noOfParticipant;
-            else if (costUnit == EducationCostUnitEnum.ByGroupHour && costUnit.HasValue)
-                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.ByHour, 0) * noOfParticipant;
-            else if (costUnit == EducationCostUnitEnum.ByGroupPerson && costUnit.HasValue)
-                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.ByPerson, 0) * noOfParticipant;
+            else if (costUnit == EducationCostUnitEnum.PerManDay && costUnit.HasValue)
+                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerDay, 0) * noOfParticipant;
+            else if (costUnit == EducationCostUnitEnum.PerManHour && costUnit.HasValue)
+                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerHour, 0) * noOfParticipant;
+            else if (costUnit == EducationCostUnitEnum.PerManEducation && costUnit.HasValue)
+                return calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerEducation, 0) * noOfParticipant;
 
             return 0;
         }

@@ -55,7 +55,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
 			ViewBag.SurveyTestId = surveyTestId;
 
 			SurveyTestEvalEntity evalEnt = SurveyTestDAO.GetImplementedEval(surveyTestId, objectId, objectTypeId);
-			SurveyTestEntity surTestEnt = SurveyTestDAO.Get<SurveyTestEntity>(surveyTestId);
+			SurveyTestEntity surTestEnt = BaseDAO.Get<SurveyTestEntity>(surveyTestId);
 
 			ViewBag.Name = surTestEnt.HtmlHeader;
 			ViewBag.ImplementedName = evalEnt.Description;

@@ -1243,21 +1243,21 @@ namespace Dorlevel.HR.Education.Controllers
                 }
 
             }
-            else if (costUnit == EducationCostUnitEnum.Fixed && costUnit != null)
+            else if (costUnit == EducationCostUnitEnum.PerEducation && costUnit != null)
             {
                 return cost;
             }
-            else if (costUnit == EducationCostUnitEnum.FixedPerParticipant && costUnit != null)
+            else if (costUnit == EducationCostUnitEnum.PerManEducation && costUnit != null)
             {
-                double? totalcost = calculateCost(duration, durationType, cost, EducationCostUnitEnum.Fixed, 0);
+                double? totalcost = calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerEducation, 0);
                 return totalcost * noOfParticipant;
             }
-            else if (costUnit == EducationCostUnitEnum.PerDayParticipant && costUnit != null)
+            else if (costUnit == EducationCostUnitEnum.PerManDay && costUnit != null)
             {
                 double? totalcost = calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerDay, 0);
                 return totalcost * noOfParticipant;
             }
-            else if (costUnit == EducationCostUnitEnum.PerHourParticipant && costUnit != null)
+            else if (costUnit == EducationCostUnitEnum.PerManHour && costUnit != null)
             {
                 double? totalcost = calculateCost(duration, durationType, cost, EducationCostUnitEnum.PerHour, 0);
                 return totalcost * noOfParticipant;

@@ -49,9 +49,9 @@ namespace Dorlevel.HR.Education.Controllers
                             model2.DurationType = DurationTypeInfiniteEnum.Month;
                             model2.EndDate = model2.BeginDate.Value.AddMonths(model2.Duration.Value);
                         }
-                        else if (item.DurationTypeExamCer == QualityDurationTypeEnum.Sonsuz)
+                        else if (item.DurationTypeExamCer == QualityDurationTypeEnum.Infinite)
                         {
-                            model2.DurationType = DurationTypeInfiniteEnum.Sonsuz;
+                            model2.DurationType = DurationTypeInfiniteEnum.Infinite;
                         }
                         if (model2.EndDate == null)
                             model2.EndDate = model2.BeginDate.Value.AddYears(100);
@@ -68,7 +68,7 @@ namespace Dorlevel.HR.Education.Controllers
                         model2.EduRealId = Convert.ToInt32(model.RealEducationId);
                         model2.BeginDate = model.ExamDate.Value;
 
-                        if (item.DurationTypeExamCom == QualityDurationTypeEnum.Sonsuz)
+                        if (item.DurationTypeExamCom == QualityDurationTypeEnum.Infinite)
                         {
                             model2.EndDate = model2.BeginDate.AddYears(100);
                         }
@@ -115,9 +115,9 @@ namespace Dorlevel.HR.Education.Controllers
                             }
                            
                             model2.Duration = item.DurationEduCert;                            
-                            if (item.DurationTypeEduCert == QualityDurationTypeEnum.Sonsuz)
+                            if (item.DurationTypeEduCert == QualityDurationTypeEnum.Infinite)
                             {
-                                model2.DurationType = DurationTypeInfiniteEnum.Sonsuz;                                
+                                model2.DurationType = DurationTypeInfiniteEnum.Infinite;                                
                             }else if(item.DurationTypeEduCert == QualityDurationTypeEnum.Year)
                             {
                                 model2.DurationType = DurationTypeInfiniteEnum.Year;
@@ -149,7 +149,7 @@ namespace Dorlevel.HR.Education.Controllers
                             }
                             model2.EduRealId = Convert.ToInt32(real.Code);
 
-                            if (item.DurationTypeEduCom == QualityDurationTypeEnum.Sonsuz)
+                            if (item.DurationTypeEduCom == QualityDurationTypeEnum.Infinite)
                             {
                                 model2.EndDate = model2.BeginDate.AddYears(100);
                             }
@@ -198,15 +198,15 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 obj = list.ElementAt(0);
             }
-            if ((list.Count != 0 && (cert.DurationType == DurationTypeInfiniteEnum.Sonsuz || cert.EndDate > obj.EndDate)) || (list.Count == 0 && list.IsEmpty()))
+            if ((list.Count != 0 && (cert.DurationType == DurationTypeInfiniteEnum.Infinite || cert.EndDate > obj.EndDate)) || (list.Count == 0 && list.IsEmpty()))
             {
                 if (list.Count != 0)
                 {
-                    obj.Active = YesNoEnum.H;
+                    obj.Active = YesNoEnum.No;
                     cert.LastActiveId = obj.CertificateTraId;
                     BaseDAO.Update(obj);
                 }
-                cert.Active = YesNoEnum.E;
+                cert.Active = YesNoEnum.Yes;
                 BaseDAO.Save(cert);
             }
 
@@ -217,7 +217,7 @@ namespace Dorlevel.HR.Education.Controllers
         [HttpPost]
         public ActionResult ChangeEvaluation(EducationRealEntity model)
         {
-            model.active = YesNoEnum.E;
+            model.active = YesNoEnum.Yes;
             BaseDAO.Update(model);
             var empEducation = BaseDAO.GetByExpression<EmployeeEducationEntity>(i => i.RealEducationId == Convert.ToInt32(model.Code));
             foreach (var item in empEducation)
