@@ -105,7 +105,13 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
 
         // the names the HR web reads (001 LogoLicenseAttribute, 032 ReactiveLicenseController)
         OK = Success,
-        GeneralError = Error
+        GeneralError = Error,
+
+        // the names 001 RightsClient and the HR/Logo authentication providers read: a failed call, a sign-in that succeeded,
+        // and a sign-in whose SSO user has no user of this product
+        Failed = Fail,
+        Successful = Success,
+        NoDorlevelUser = 22
     }
 
     public enum SsoLanguageEnum : byte

@@ -24,5 +24,18 @@ namespace Dorlevel.Framework.Entity
         [NDisplayName(LangCommon.WINDOWS)]
         [NDBValue((byte)3)]
         Database = 3,
+
+        // the names other files give the same storages: a file on the server's disk, a WebDAV server reached by URL, the database
+        [NDisplayName(LangCommon.WINDOWS)]
+        [NDBValue((byte)0)]
+        LOCALDISK = Windows,
+
+        [NDisplayName(LangCommon.PRIVATE_SERVER)]
+        [NDBValue((byte)2)]
+        URL = GoogleDocs,
+
+        [NDisplayName(LangCommon.WINDOWS)]
+        [NDBValue((byte)3)]
+        DataBase = Database,
     }
 }

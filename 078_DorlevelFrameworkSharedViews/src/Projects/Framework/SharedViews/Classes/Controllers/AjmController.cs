@@ -290,7 +290,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
             }
 
             var filters = new CompositeFilterDescriptor { LogicalOperator = FilterCompositionLogicalOperator.Or };
-            filters.FilterDescriptors.Add(new FilterDescriptor("Id", FilterOperator.IsEqualTo, Userid));
+            filters.FilterDescriptors.Add(new FilterDescriptor("Id", Telerik.Web.Mvc.FilterOperator.IsEqualTo, Userid));
             command.FilterDescriptors.Add(filters);
             AddFilterDescriptor(command.FilterDescriptors, Userid);
 
