@@ -60,7 +60,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Execution
                     var setting = NAjmTaskRecurrence.ExSettings(
                         NAjmTaskRecurrence.Once(startDT), 
                         requestRecovery: true, 
-                        misFireInstruction: NAjmTaskSettingsBase.MisFireInstruction.FireOnceNow, 
+                        misfireInstruction: NAjmTaskSettingsBase.MisFireInstruction.FireOnceNow, 
                         execLimit: 0, 
                         execLimitUnit:NAjmTaskSettingsBase.TaskExecutionLimitUnit.ExecutionCount);
 
