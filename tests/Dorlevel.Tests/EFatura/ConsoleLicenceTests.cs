@@ -33,11 +33,18 @@ namespace Dorlevel.Tests.EFatura
                 RedirectStandardOutput = true
             };
             start.EnvironmentVariables["MONO_REGISTRY_PATH"] = registry;
-            using (var process = Process.Start(start))
+            try
             {
-                string output = process.StandardOutput.ReadToEnd();
-                process.WaitForExit(60000);
-                return output.Trim();
+                using (var process = Process.Start(start))
+                {
+                    string output = process.StandardOutput.ReadToEnd();
+                    process.WaitForExit(60000);
+                    return output.Trim();
+                }
+            }
+            finally
+            {
+                Directory.Delete(registry, true);
             }
         }
 
