@@ -25,7 +25,7 @@ namespace Dorlevel.HR.NRL
         /// <returns>NReport'a ait rapor listesi bilgisi.</returns>
         private static List<NReportInfoDTO> GetAllReportList()
         {
-            var result = NWcfClientConnect.Instance().GetAllReportList();
+            var result = ReportServiceClient.Instance().GetAllReportList();
             if (result != null && result.CallStatus == Framework.Service.NServiceCallStatus.Success)
             {
                 return result.Reports.ToList();
@@ -40,7 +40,7 @@ namespace Dorlevel.HR.NRL
         /// <param name="reportId">Export edilecek raporIdsi.</param>
         private static ReportServiceOutputResult ExportReport(Int32 reportId)
         {
-            var result = NWcfClientConnect.Instance().ExportReport(reportId);
+            var result = ReportServiceClient.Instance().ExportReport(reportId);
             if (result != null && result.CallStatus == Framework.Service.NServiceCallStatus.Success)
             {
                 return result;
@@ -55,7 +55,7 @@ namespace Dorlevel.HR.NRL
         /// <param name="reportParameters">Rapor için gerekli renderlama parametreleri.</param>
         private static ReportServiceOutputResult ExecuteReport(NReportRenderParameters reportParameters)
         {
-            var result = NWcfClientConnect.Instance().ExecuteReport(reportParameters);
+            var result = ReportServiceClient.Instance().ExecuteReport(reportParameters);
             if (result != null && result.CallStatus == Framework.Service.NServiceCallStatus.Success)
             {
                 return result;
@@ -70,7 +70,7 @@ namespace Dorlevel.HR.NRL
         /// <returns>NReport'a ait rapor listesi bilgisi.</returns>
         private static List<NReportInfoDTO> GetReportList(int userId)
         {
-            var result = NWcfClientConnect.Instance().GetReportList(userId.ToString());
+            var result = ReportServiceClient.Instance().GetReportList(userId.ToString());
             if (result != null && result.CallStatus == Framework.Service.NServiceCallStatus.Success)
             {
                 return result.Reports.ToList();
@@ -87,9 +87,9 @@ namespace Dorlevel.HR.NRL
         {
             var request = new ReportServiceParametersRequest();
             request.ReportId = reportId;
-            request.ExecuterType = Reporting.Contracts.Enums.NReportExecuterTypes.NActiveDirect;
+            request.ExecuterType = Dorlevel.Reporting.Contracts.Enums.NReportExecuterTypes.NActiveDirect;
 
-            var result = NWcfClientConnect.Instance().GetReportParameters(request);
+            var result = ReportServiceClient.Instance().GetReportParameters(request);
             if (result != null && result.CallStatus == Framework.Service.NServiceCallStatus.Success)
             {
                 return result.Parameters;
@@ -105,8 +105,8 @@ namespace Dorlevel.HR.NRL
         /// <returns>Raporu ve rapora bağlı bilgileri tutan bean nesnesi.</returns>
         public static ReportOutputDTO MapTo(ReportServiceOutputResult outputResult)
         {
-            Mapper.CreateMap<ReportServiceOutputResult, ReportOutputDTO>();
-            var map = Mapper.Map<ReportServiceOutputResult, ReportOutputDTO>(outputResult);
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<ReportServiceOutputResult, ReportOutputDTO>()).CreateMapper();
+            var map = mapper.Map<ReportServiceOutputResult, ReportOutputDTO>(outputResult);
 
             return map;
         }
@@ -118,12 +118,12 @@ namespace Dorlevel.HR.NRL
         /// <returns>Rapor bilgilerinin tutulduğu liste.</returns>
         public static List<ReportInfoDTO> MapTo(List<NReportInfoDTO> reportList)
         {
-            Mapper.CreateMap<NReportInfoDTO, ReportInfoDTO>()
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<NReportInfoDTO, ReportInfoDTO>()
                 .ForMember(dto => dto.Code, opt => opt.MapFrom(src => src.ReportID))
                 .ForMember(dto => dto.ReportDescription, opt => opt.MapFrom(src => src.Description))
-                .ForMember(dto => dto.Description, opt => opt.Ignore());
+                .ForMember(dto => dto.Description, opt => opt.Ignore())).CreateMapper();
 
-            var map = Mapper.Map<List<NReportInfoDTO>, List<ReportInfoDTO>>(reportList);
+            var map = mapper.Map<List<NReportInfoDTO>, List<ReportInfoDTO>>(reportList);
 
             return map;
         }
@@ -135,8 +135,8 @@ namespace Dorlevel.HR.NRL
         /// <returns>Rapor servisinin kullandığı render parametre nesnesi.</returns>
         public static NReportRenderParameters MapTo(ReportRenderParametersDTO renderParams)
         {
-            Mapper.CreateMap<ReportRenderParametersDTO, NReportRenderParameters>();
-            var map = Mapper.Map<ReportRenderParametersDTO, NReportRenderParameters>(renderParams);
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<ReportRenderParametersDTO, NReportRenderParameters>()).CreateMapper();
+            var map = mapper.Map<ReportRenderParametersDTO, NReportRenderParameters>(renderParams);
             return map;
         }
 
@@ -147,8 +147,8 @@ namespace Dorlevel.HR.NRL
         /// <returns>Rapor parametrelerinin tutulduğu liste.</returns>
         public static List<ReportParameterDTO> MapTo(List<NReportParameterDTO> parameterList)
         {
-            Mapper.CreateMap<NReportParameterDTO, ReportParameterDTO>();
-            var map = Mapper.Map<List<NReportParameterDTO>, List<ReportParameterDTO>>(parameterList);
+            var mapper = new MapperConfiguration(cfg => cfg.CreateMap<NReportParameterDTO, ReportParameterDTO>()).CreateMapper();
+            var map = mapper.Map<List<NReportParameterDTO>, List<ReportParameterDTO>>(parameterList);
             return map;
         }
 

@@ -53,7 +53,7 @@ namespace Dorlevel.HR.Business.Base
                 {
                     Criteria = new NCriteria("Type", NCrType.Eq, _hashtagType, false),
                     KeywordSearchFields = new List<string>() { "Text" },
-                    KeywordMatchMode = MatchMode.StartsWith
+                    KeywordMatchMode = MatchMode.Start
                 });
 
             var hashtags = hashtagsPaged.Items.Select(e => new HashtagContext().InjectFrom(e)).ToList();

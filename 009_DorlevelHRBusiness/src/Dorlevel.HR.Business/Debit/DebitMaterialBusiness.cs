@@ -22,7 +22,7 @@ namespace Dorlevel.HR.Business.Debit
 
         public List<DebitMaterialDTO> GetAll()
         {
-            var entities = ((ICrudRepository<DebitMaterialEntity, int>) Repository).GetAll();
+            var entities = Repository.GetAll();
             return entities.Any()
                 ? entities.Select(source => source.InjectFrom<DebitMaterialDTO>()).ToList()
                 : new List<DebitMaterialDTO>();

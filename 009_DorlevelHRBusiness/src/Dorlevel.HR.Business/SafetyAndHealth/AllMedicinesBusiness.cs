@@ -49,11 +49,11 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
                     First = false,
                     Last = false,
                     WithCount = false,
-                    KeywordMatchMode = MatchMode.EndsWith
+                    KeywordMatchMode = MatchMode.End
                 };
             }
 
-            Expression<Func<EPrescriptionAllMedicinesEntity, bool>> criteria = c => c.Active == ActiveType.Active;
+            Expression<Func<EPrescriptionAllMedicinesEntity, bool>> criteria = c => c.Active == Dorlevel.HR.Entity.YesNoEnum.Yes;
 
             return GetPageOfByFilter<EPrescriptionAllMedicinesEntity, EPrescriptionAllMedicinesDTO>(filter, keyword,
                 new string[] {"Id", "Code", "Name"}, criteria);

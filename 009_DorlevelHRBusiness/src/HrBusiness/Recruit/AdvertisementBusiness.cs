@@ -52,7 +52,7 @@ namespace Dorlevel.HR.Business.Recruit
                            new NCriteria("publicationBeginDate", NCrType.LessEq, DateTime.Today) &
                            new NCriteria("publicationEndDate", NCrType.GreaterEq, DateTime.Today) &
                            new NCriteria("Active", NCrType.Eq, 'E') &
-                           new NCriteria("AdvertisementType", NCrType.Equals, ByteInternalExternalEnum.External)
+                           new NCriteria("AdvertisementType", NCrType.Equal, ByteInternalExternalEnum.External)
 			};
 			var result = GetPageOf(filter);
 			var cities = GetAllCities();

@@ -46,7 +46,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
                     First = false,
                     Last = false,
                     WithCount = false,
-                    KeywordMatchMode = MatchMode.StartsWith
+                    KeywordMatchMode = MatchMode.Start
                 };
             return GetPageOfByFilter<EPrescriptionAllDiagnosisEntity, EPrescriptionAllDiagnosisDTO>(filter, keyword, new[] { "Id", "Code", "Name" });
         }

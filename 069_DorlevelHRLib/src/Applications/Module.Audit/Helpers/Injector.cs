@@ -142,7 +142,7 @@ namespace Dorlevel.HR.Lib
             return targetList;
         }
 
-        public static TModel InjectFrom<TModel>(object source, IExpandable filter) where TModel : class, new()
+        public static TModel InjectFrom<TModel>(this object source, IExpandable filter) where TModel : class, new()
         {
             return new TModel().InjectFrom(source, filter);
         }

@@ -1,4 +1,5 @@
 using Dorlevel.Framework.Utils.Helpers;
+using Dorlevel.HR.Lib.Utility;
 
 
 namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core

@@ -49,7 +49,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
 		public WarningTypeEnum GetWarningType(int employeeId, int type)
 		{
-			return WarningTypeEnum.Exception;
+			return WarningTypeEnum.Cancel;
 		}
 
 		public Dictionary<string, int> GetWageTypes()
@@ -215,7 +215,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 		{
 			return new AbsenteeMaxUsageModel
 			{
-				Type = MaxUsageControlEnum.ValidUsage,
+				Type = MaxUsageControlEnum.Appropriate,
 				Description = "",
 			};
 		}
@@ -224,19 +224,19 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 		{
 			return new AbsenteeMaxUsageModel
 			{
-				Type = MaxUsageControlEnum.ValidUsage,
+				Type = MaxUsageControlEnum.Appropriate,
 				Description = "",
 			};
 		}
 
 		public WarningTypeEnum GetAbsenceWarningType(int employeeId)
 		{
-			return WarningTypeEnum.Warning;
+			return WarningTypeEnum.Alert;
 		}
 
 		public WarningTypeEnum GetAbsenceMaxLimitWarningType(int employeeId)
 		{
-			return WarningTypeEnum.Warning;
+			return WarningTypeEnum.Alert;
 		}
 
 		public PageOf<AbsenteeMigrationEntity> ShowAllMigratedRecords(int? employeeId, DateTime? startDate, DateTime? endDate, int[] annualAbsenceList, int p1, int p2, IList<NOrder> list, NCriteria nCriteria, string positionCode, string departmentCode, string unitCode, string mainRegionCode, string subRegionCode, string sectionCode)

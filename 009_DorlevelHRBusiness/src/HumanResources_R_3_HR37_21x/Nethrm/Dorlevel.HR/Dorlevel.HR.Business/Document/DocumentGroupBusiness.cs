@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Business.Document
         public DTO.Document.DocGroupOrgItemDTO GetOrgItemByDocumentGroupId(int documentGroupId)
         {
             DTO.General.FilterDTO filter = new DTO.General.FilterDTO();
-            filter.Criteria = new NCriteria("DocumentGroupId", Framework.Core.DataAccess.Criteria.NCrType.iequal, documentGroupId, false);
+            filter.Criteria = new NCriteria("DocumentGroupId", Framework.Core.DataAccess.Criteria.NCrType.Equal, documentGroupId, false);
             var model = Get<DocGroupOrgItemEntity, DocGroupOrgItemDTO>(filter, typeof(DocGroupOrgItemMapper));
             if (model.Count == 1)
             {
