@@ -12,7 +12,6 @@ using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DataAccess.Account;
-using Dorlevel.HR.DataAccess.Framework;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Helpers;
@@ -20,7 +19,6 @@ using Dorlevel.Framework.Core.Security.Authentication;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Utils.Security;
-using Dorlevel.HR.Lib.Utils.Helpers;
 using Dorlevel.HR.Web;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.Framework.SsoService.SsoContracts.Response;
@@ -31,6 +29,7 @@ using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.HR.Web.Attribute;
 using Dorlevel.Framework.Common.Logging;
 using Dorlevel.HR.DTO.Enums;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Main.Controllers
 {
@@ -71,7 +70,7 @@ namespace Dorlevel.HR.Main.Controllers
             {                
                 LoginResult loginResult = NAuthenticator.LogIn(Dorlevel.HR.Web.SsoServiceManager.GetSsoUsername().ConvertToTurkish(), model.Password.ConvertToTurkish(), model.EntityId,model.RememberMe);
 
-                switch (loginResult.Result)
+                switch ((LoginResultEnum)loginResult.Result)
                 {
                     case LoginResultEnum.Success:                    
                     case LoginResultEnum.SecurePasswordWarning:
@@ -89,9 +88,9 @@ namespace Dorlevel.HR.Main.Controllers
                         {
                             EmployeeAllEntity EmployeeAll = BaseDAO.Get<EmployeeAllEntity>(UserInfo.EmployeeId);
 
-                            if (EmployeeAll.Active == YesNoEnum.Yes)
+                            if (EmployeeAll.Active == Entity.YesNoEnum.Yes)
                             {
-                                if (loginResult.Result == LoginResultEnum.Success || loginResult.Result == LoginResultEnum.SecurePasswordWarning)
+                                if ((LoginResultEnum)loginResult.Result == LoginResultEnum.Success || (LoginResultEnum)loginResult.Result == LoginResultEnum.SecurePasswordWarning)
                                 {
                                     if (returnUrl.Assigned() && Url.IsLocalUrl(returnUrl))
                                     {
@@ -109,7 +108,7 @@ namespace Dorlevel.HR.Main.Controllers
                                 return View(model);
                             }
                         }
-                        else if (loginResult.Result == LoginResultEnum.Success || loginResult.Result == LoginResultEnum.SecurePasswordWarning)
+                        else if ((LoginResultEnum)loginResult.Result == LoginResultEnum.Success || (LoginResultEnum)loginResult.Result == LoginResultEnum.SecurePasswordWarning)
                         {
                             if (returnUrl.Assigned() && Url.IsLocalUrl(returnUrl))
                             {                                 
@@ -206,7 +205,7 @@ namespace Dorlevel.HR.Main.Controllers
                 if (ModelState.IsValid)
                 {
                     string strParam = "";
-                    AccountDAO.ChangePassword(model.NewPassword, ref strParam);
+                    AccountDAO.ChangePassword(model.NewPassword, out strParam);
 
                     if (strParam != null)
                     {

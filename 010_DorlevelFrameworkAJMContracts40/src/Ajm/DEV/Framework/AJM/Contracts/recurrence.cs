@@ -25,8 +25,18 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Once,
             [EnumMember]
             Immediate,
+            /// <summary>
+            /// Mesaj gönderimi: hemen, bir kez çalıştır (NAjmTaskSettingsOnce ile kurulur).
+            /// </summary>
+            [EnumMember]
+            Messenger,
             OneTime = Once,
-            OneTimeNow = Immediate
+            Single = Once,
+            OneTimeNow = Immediate,
+            // the happy-days list job (079 HappyDaysListNotification) picks its list by the name of its task's recurrence
+            TodayHappyDays = Daily,
+            WeeklyHappyDays = Weekly,
+            OnlyHappyDays = Monthly
         }
 
         [DataContract]
@@ -36,7 +46,11 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             ForceRestart,
             Skip = SkipAndLog,
-            DoNow = ForceRestart
+            DoNothing = SkipAndLog,
+            CalculateNextExecuteDate = SkipAndLog,
+            DoNow = ForceRestart,
+            FireOnceNow = ForceRestart,
+            MisFireReRun = ForceRestart
         }
 
         [DataContract()]
@@ -47,8 +61,14 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Hour,
             [EnumMember]
             Day,
+            /// <summary>
+            /// Sınır süre değil çalışma sayısıdır: görev ExecutionLimit kez çalıştıktan sonra tamamlanır (0 = sınırsız).
+            /// </summary>
+            [EnumMember]
+            Times,
             Hours = Hour,
-            Days = Day
+            Days = Day,
+            ExecutionCount = Times
         }
 
         [DataMember]
@@ -296,6 +316,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             DayOfWeek,
             Day = Specific,
+            ByMonthDays = Specific,
+            SpecificDate = Specific,
             DayType = DayOfWeek
         }
         [DataContract]
