@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Business.Criteria
 
             using (var ajm = new HRAjm())
             {
-                ajm.AddTask(task, System.DateTime.Now, execType: NAjmTaskSettingsBase.ExecType.OneTime);
+                ajm.AddTask(task, System.DateTime.Now, null, NAjmTaskSettingsBase.ExecType.OneTime);
             }
         }
 
