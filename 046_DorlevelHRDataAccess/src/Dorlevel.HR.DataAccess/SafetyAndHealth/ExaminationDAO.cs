@@ -64,7 +64,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
                     .AddOrder(Order.Asc("s.DepartmentCode"));
 
 
-                crit.WhereAllByAlias(filter);
+                crit.WhereAllByAlias(filter, new System.Collections.Specialized.OrderedDictionary());
                 crit.SetProjection(Projections.ProjectionList()
                                 .Add(Projections.GroupProperty("c.ExaminationCode"))
                                 .Add(Projections.GroupProperty("c.ExaminationDate"))

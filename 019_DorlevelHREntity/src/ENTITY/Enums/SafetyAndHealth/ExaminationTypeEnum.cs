@@ -29,5 +29,12 @@ namespace Dorlevel.HR.Entity.Enums.SafetyAndHealth
         [NDBValue("H")]
         [HRDisplayName(LangSafetyAndHealth.DiseaseAndInjury)]
         DiseaseAndInjury = 'H',
+
+        /// <summary>
+        /// Periyodik muayene (046 PeriodicExaminationDao: the company's periodic examination definition)
+        /// </summary>
+        [NDBValue("P")]
+        [HRDisplayName(LangSafetyAndHealth.PeriodicExamination)]
+        PRD = 'P',
     }
 }
