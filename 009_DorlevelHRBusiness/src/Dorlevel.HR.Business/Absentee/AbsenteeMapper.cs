@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Business.Absentee
                 leaveDTO.Duration = (int)entity.RequestedHours;
             }
             leaveDTO.BeginDate = entity.AbsenteeBeginDate;
-            leaveDTO.Type = Entity.Enums.Absence.EarnedUsedLeaveEnum.Used;
+            leaveDTO.Type = Entity.Enums.Absence.EarnedUsedLeaveEnum.UsedLeave;
             return leaveDTO;
         }
 
@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Business.Absentee
                     leaveDTO.DurationInfo = leaveDTO.DurationInfo + " " + entity.RequestedMinute + NLanguageResource.Translate(LangEmployee.Dakika);
             }
             leaveDTO.BeginDate = entity.AbsenteeBeginDate;
-            leaveDTO.Type = Entity.Enums.Absence.EarnedUsedLeaveEnum.Used;
+            leaveDTO.Type = Entity.Enums.Absence.EarnedUsedLeaveEnum.UsedLeave;
             leaveDTO.LeaveId = entity.AbsenteeId;
             return leaveDTO;
         }

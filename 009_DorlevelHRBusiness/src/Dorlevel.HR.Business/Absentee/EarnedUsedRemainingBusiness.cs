@@ -47,7 +47,7 @@ namespace Dorlevel.HR.Business.Absentee
             }
             else
             {
-                IList<ScenarioEntity> byExpression = BaseDAO.GetByExpression<ScenarioEntity>((ScenarioEntity i) => i.Active == (int?)Entity.Enums.Organization.ScenarioStateEnum.Active, 0);
+                IList<ScenarioEntity> byExpression = BaseDAO.GetByExpression<ScenarioEntity>((ScenarioEntity i) => i.Active == Entity.Enums.Organization.ScenarioStateEnum.Active, 0);
                 if (byExpression.Count > 0)
                 {
                     result = MaxLevel;

@@ -13,6 +13,7 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Calendar;
 using Dorlevel.HR.Lib;
+using Dorlevel.HR.Lib.Utility;
 
 namespace Dorlevel.HR.Business.Calendar
 {

@@ -54,7 +54,7 @@ namespace Dorlevel.HR.Business.Performance
 
                 if (accept)
                 {
-                    emp.Confirmation = PerfConfirmationEnum.Onaylandi;
+                    emp.Confirmation = PerfConfirmationEnum.LastConfirmation;
                     BaseDAO.Update(emp);
                 }
             }

@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                 if (_performanceEmployeeTargetGroupEvaluatorBusiness.IsEmployeeEvaluatorOfPerformanceEmployeeTargetGroup(employeeId, performanceEmployeeTargetGroupEntity.EmployeeTargetGroupId))
                 {
                     PerformanceDefineTargetFormTargetGroupDTO performanceDefineTargetFormTargetGroupDto = _performanceMapper.PerformanceEmployeeTargetGroupEntityToPerformanceDefineTargetFormTargetGroupDto(performanceEmployeeTargetGroupEntity);
-                    performanceDefineTargetFormTargetGroupDto.CanBeEditedByEmployee = !performanceEmployeeTargetGroupEntity.TargetGroup.UnchangeableByEvaluatedPerson && performanceEmployeeTargetGroupEntity.TargetSetterEmployeeCode == employeeId && performanceEmployeeTargetGroupEntity.IsTargetSetCompleted == YesNoEnum.No;
+                    performanceDefineTargetFormTargetGroupDto.CanBeEditedByEmployee = !performanceEmployeeTargetGroupEntity.TargetGroup.UnchangeableByEvaluatedPerson && performanceEmployeeTargetGroupEntity.TargetSetterEmployeeCode == employeeId && performanceEmployeeTargetGroupEntity.IsTargetSetCompleted == Framework.Entity.Common.YesNoEnum.No;
                     performanceDefineTargetFormTargetGroupDto.TargetGroupDetailList = _performanceEmployeeTargetGroupDetailBusiness.GetPerformanceDefineTargetFormTargetGroupDetailListByEmployeeTargetGroupId(performanceEmployeeTargetGroupEntity.EmployeeTargetGroupId);
                     resultList.Add(performanceDefineTargetFormTargetGroupDto);
                 }

@@ -83,7 +83,7 @@ namespace Dorlevel.HR.Business.Api.Leave
                 {
                     if (dto.IsPlan)
                     {
-                        leavePlanSchedulerDto.AbsenteeEntryType = AbsenteeEntryTypeEnum.Plan;
+                        leavePlanSchedulerDto.AbsenteeEntryType = AbsenteeEntryTypeEnum.Planned;
                     }
                     else
                     {
