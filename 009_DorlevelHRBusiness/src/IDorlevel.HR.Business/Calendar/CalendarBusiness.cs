@@ -3,7 +3,7 @@ using System.Linq;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Mail.Clients;
 using Dorlevel.Framework.Mail.Common;
-using Dorlevel.Framework.Mail.NMail;
+using static Dorlevel.Framework.Mail.NMail;
 using Dorlevel.Framework.Persister.Transaction;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Base;
