@@ -3,7 +3,7 @@ using System.Linq;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Mail.Clients;
 using Dorlevel.Framework.Mail.Common;
-using Dorlevel.Framework.Mail.NMail;
+using static Dorlevel.Framework.Mail.NMail;
 using Dorlevel.Framework.Persister.Transaction;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Base;
@@ -13,6 +13,7 @@ using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Calendar;
 using Dorlevel.HR.Lib;
+using Dorlevel.HR.Lib.Utility;
 
 namespace Dorlevel.HR.Business.Calendar
 {
