@@ -32,9 +32,9 @@ namespace Dorlevel.HR.AJM
             {
                 var absences = BaseDAO.GetByExpression<AbsenteeAllEntity>(i =>
                    i.BackToWorkDate < DateTime.Today &&
-                   i.InternalRealisationState == (int)Dorlevel.HR.DTO.Enums.Absentee.ApprovalStatuses.Requested &&
-                   i.InternalRealisationSupervisorConfirmation == (int)Dorlevel.HR.DTO.Enums.Approval.ApprovalStatuses.NotApproved 
-                   && i.InternalRequestSupervisorConfirmation == (int)Dorlevel.HR.DTO.Enums.Absentee.ApprovalStatuses.Realize /*75 - Gerçekleştirilmiş*/
+                   i.InternalRealisationState == (int)Dorlevel.HR.Entity.Employee.AbsenteeStateEnum.Waiting &&
+                   i.InternalRealisationSupervisorConfirmation == (int)Dorlevel.HR.Entity.Common.ConfirmationEnum.Waiting 
+                   && i.InternalRequestSupervisorConfirmation == (int)Dorlevel.HR.Entity.Common.ConfirmationEnum.Accepted /*75 - Gerçekleştirilmiş*/
                 );
 
                 foreach (var item in absences)

@@ -18,7 +18,7 @@ namespace Dorlevel.HR.AJM
     using Dorlevel.Framework.Persister.Database.Provider;
     using Dorlevel.HR.Entity.Employee;
     using Framework.SsoService.SsoWeb.Proxy;
-    using Common.Products.Enums;
+    using Dorlevel.Common.Products.Enums;
     using Framework.Utils.Extensions;
     using Dorlevel.HR.Entity.Mail;
     using System.Net.Mail;

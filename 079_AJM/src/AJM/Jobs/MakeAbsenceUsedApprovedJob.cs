@@ -29,9 +29,9 @@ namespace Dorlevel.HR.AJM
             {
                 var absences = BaseDAO.GetByExpression<AbsenteeAllEntity>(i =>
                    i.RealisationBackToWorkDate < DateTime.Today &&
-                   i.InternalRealisationState == (int)Dorlevel.HR.DTO.Enums.Absentee.ApprovalStatuses.Realize /*75 - Gerçekleştirilmiş*/
-                   && i.InternalRealisationSupervisorConfirmation == (int)Dorlevel.HR.DTO.Enums.Approval.ApprovalStatuses.NotApproved /*66*/
-                   && i.InternalRequestSupervisorConfirmation == (int)Dorlevel.HR.DTO.Enums.Absentee.ApprovalStatuses.Realize /*75 - Gerçekleştirilmiş*/
+                   i.InternalRealisationState == (int)Dorlevel.HR.Entity.Employee.AbsenteeStateEnum.Used /*75 - Gerçekleştirilmiş*/
+                   && i.InternalRealisationSupervisorConfirmation == (int)Dorlevel.HR.Entity.Common.ConfirmationEnum.Waiting /*66*/
+                   && i.InternalRequestSupervisorConfirmation == (int)Dorlevel.HR.Entity.Common.ConfirmationEnum.Accepted /*75 - Gerçekleştirilmiş*/
                 );
 
                 foreach (var item in absences)
