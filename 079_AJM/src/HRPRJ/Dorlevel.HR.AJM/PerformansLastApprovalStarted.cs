@@ -67,7 +67,7 @@ namespace Dorlevel.HR.AJM
                     using (var dataAdapter = persister.CreateDbDataAdapter())
                     {
                         log += "start // ";
-                        var processs = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate == DateTime.Today.Date && i.ProcessId == 4);
+                        var processs = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate == DateTime.Today.Date && i.ProcessId == Dorlevel.HR.Entity.Enums.Performance.ProcessEnum.Approval);
                         foreach (var process in processs)
                         {
                             var interimEmployees = BaseDAO.GetByExpression<PerformanceEmployeeEntity>(i => i.InterimPeriodId == process.InterimPeriodId);

@@ -30,6 +30,16 @@ namespace Dorlevel.Framework.AJM.Contracts {
             /// </summary>
             [EnumMember]
             Messenger,
+            /// <summary>
+            /// Aralıklı tekrar (078 AjmModel görüntüler; bu sürümün ayar sınıfları bu türü kurmaz).
+            /// </summary>
+            [EnumMember]
+            Periodic,
+            /// <summary>
+            /// Karmaşık tekrar (cron; 078 AjmModel görüntüler; bu sürümün ayar sınıfları bu türü kurmaz).
+            /// </summary>
+            [EnumMember]
+            Cron,
             OneTime = Once,
             Single = Once,
             OneTimeNow = Immediate,
@@ -50,6 +60,7 @@ namespace Dorlevel.Framework.AJM.Contracts {
             CalculateNextExecuteDate = SkipAndLog,
             DoNow = ForceRestart,
             FireOnceNow = ForceRestart,
+            FireOnce = ForceRestart,
             MisFireReRun = ForceRestart
         }
 
@@ -318,6 +329,7 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Day = Specific,
             ByMonthDays = Specific,
             SpecificDate = Specific,
+            ExactDates = Specific,
             DayType = DayOfWeek
         }
         [DataContract]
