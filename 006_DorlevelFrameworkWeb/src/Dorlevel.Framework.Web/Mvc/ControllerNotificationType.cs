@@ -8,6 +8,11 @@ namespace Dorlevel.Framework.Web.Mvc
         Error,
         Warning,
         Info,
-        Success
+        Success,
+
+        // the names other controllers give the same notifications
+        Failure = Error,
+        ERROR = Error,
+        Message = Info
     }
 }
