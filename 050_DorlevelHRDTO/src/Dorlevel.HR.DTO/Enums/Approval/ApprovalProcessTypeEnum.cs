@@ -46,6 +46,9 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         AdvanceRequest = ADV_REQ,
 
         // the name the performance job (079 PerformansLastApprovalStarted) starts the interim period employee's approval under
-        PerformanceOrganizationGoal = PERF_APP
+        PerformanceOrganizationGoal = PERF_APP,
+
+        // the name the absence job (079 MakeAbsenceUsed) starts the approval of the absence's realised usage under
+        AbsenteeApproval = ABS_USG
     }
 }

@@ -334,6 +334,12 @@ namespace Dorlevel.HR.Entity.Employee
         [HRDisplayName(LangEmployee.RealisationLongMinutes)]
         public virtual int? RealMinute { get; set; }
 
+        // the hourly absence's request and realisation times, as on EmployeeAbsenteePlanEntity (079 MakeAbsenceUsed copies the requested ones into the realised ones)
+        public virtual DateTime? RequestBeginTime { get; set; }
+        public virtual DateTime? RequestEndTime { get; set; }
+        public virtual DateTime? RealBeginTime { get; set; }
+        public virtual DateTime? RealEndTime { get; set; }
+
         [HRDisplayName(LangEmployee.State)]
         public virtual byte InternalState { get; set; }
 
