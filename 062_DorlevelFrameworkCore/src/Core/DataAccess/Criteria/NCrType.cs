@@ -27,6 +27,19 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
         Contains = 8,
         [EnumMember]
         IsContainedIn = 9,
+        // grid filter operators of the newer versions (the grid's DoesNotContain is 10): NOT LIKE / LIKE
+        [EnumMember]
+        DoesNotContain = 10,
+        [EnumMember]
+        DoesNotStartsWith = 11,
+        [EnumMember]
+        DoesNotEndWith = 12,
+        [EnumMember]
+        Likely = 13,
+        [EnumMember]
+        LikelyStart = 14,
+        [EnumMember]
+        LikelyEnd = 15,
 
         [EnumMember]
         IsNull = 100,
@@ -55,6 +68,10 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
         LessEq = IsLessThanOrEqualTo,
         Null = IsNull,
         NotNull = IsNotNull,
-        In = IsContainedIn
+        In = IsContainedIn,
+        EQFilter = IsEqualTo,
+        CONTAINSFilter = Contains,
+        NULLFilter = IsNull,
+        NOTNULLFilter = IsNotNull
     }
 }

@@ -81,6 +81,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                     where = Restrictions.GtProperty(prjLeft, prjRight);
                     break;
                 case NCrType.StartsWith:
+                case NCrType.LikelyStart:
                     if (useUnlocalizedLike)
                     {
                         where = prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.Start);
@@ -91,6 +92,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                     }
                     break;
                 case NCrType.EndsWith:
+                case NCrType.LikelyEnd:
                     if (useUnlocalizedLike)
                     {
                         where = prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.End);
@@ -101,6 +103,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                     }
                     break;
                 case NCrType.Contains:
+                case NCrType.Likely:
                     if (useUnlocalizedLike)
                     {
                         where = prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.Anywhere);
@@ -121,6 +124,18 @@ namespace Dorlevel.Framework.Core.DataAccess
                     break;
                 case NCrType.IsInsensitiveLike:
                     where = prjLeft.GetInsensitiveLikeExpression(criteria.Right.ToString(), MatchMode.Anywhere);
+                    break;
+                case NCrType.DoesNotStartsWith:
+                    where = Restrictions.Not(useUnlocalizedLike ? prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.Start)
+                                                                : Restrictions.Like(left, criteria.Right.ToString(), MatchMode.Start));
+                    break;
+                case NCrType.DoesNotEndWith:
+                    where = Restrictions.Not(useUnlocalizedLike ? prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.End)
+                                                                : Restrictions.Like(left, criteria.Right.ToString(), MatchMode.End));
+                    break;
+                case NCrType.DoesNotContain:
+                    where = Restrictions.Not(useUnlocalizedLike ? prjLeft.GetUnLocalizedLikeExpression(criteria.Right.ToString(), NMatchMode.Anywhere)
+                                                                : Restrictions.Like(left, criteria.Right.ToString(), MatchMode.Anywhere));
                     break;
             }
 

@@ -311,12 +311,18 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                             switch (criteria.CriteriaType.Value)
                             {
                                 case NCrType.Contains:
+                                case NCrType.Likely:
+                                case NCrType.DoesNotContain:
                                     paramValue = "%" + paramValue + "%";
                                     break;
                                 case NCrType.StartsWith:
+                                case NCrType.LikelyStart:
+                                case NCrType.DoesNotStartsWith:
                                     paramValue = paramValue + "%";
                                     break;
                                 case NCrType.EndsWith:
+                                case NCrType.LikelyEnd:
+                                case NCrType.DoesNotEndWith:
                                     paramValue = "%" + paramValue;
                                     break;
                             }
@@ -355,7 +361,13 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                 { NCrType.IsLessThanOrEqualTo, "<=" },
                 { NCrType.IsGreaterThanOrEqualTo, ">=" },
                 { NCrType.IsNotEqualTo, "<>" },
-                { NCrType.IsInsensitiveLike, "like" }
+                { NCrType.IsInsensitiveLike, "like" },
+                { NCrType.Likely,           "like" },
+                { NCrType.LikelyStart,      "like" },
+                { NCrType.LikelyEnd,        "like" },
+                { NCrType.DoesNotContain,   "not like" },
+                { NCrType.DoesNotStartsWith, "not like" },
+                { NCrType.DoesNotEndWith,   "not like" }
             };
         #endregion
 
