@@ -15,7 +15,7 @@ namespace Dorlevel.Tests.WebB
     // when its classes load).
     public class ModuleFormTests
     {
-        private static string[] Open(string controller, string action, string id, string property)
+        internal static string[] Open(string controller, string action, string id, string property, string query = "")
         {
             var setup = new AppDomainSetup
             {
@@ -28,7 +28,7 @@ namespace Dorlevel.Tests.WebB
             try
             {
                 var site = (ModuleFormRequest)domain.CreateInstanceAndUnwrap(typeof(ModuleFormRequest).Assembly.FullName, typeof(ModuleFormRequest).FullName);
-                return site.Open(controller, action, id, property);
+                return site.Open(controller, action, id, property, query);
             }
             finally
             {
@@ -51,6 +51,58 @@ namespace Dorlevel.Tests.WebB
         }
     }
 
+    // The cost of a training priced per participant and day, given in hours (039 EducationRealController.calculateCost,
+    // asked by the training's cost page): 16 hours are 2 days, 3 participants, 100 a participant a day.
+    public class TrainingCostTests
+    {
+        [Fact]
+        public void A_training_priced_per_participant_and_day_costs_the_days_times_the_participants()
+        {
+            Assert.Equal(new[] { typeof(ContentResult).Name, "", "600" },
+                ModuleFormTests.Open(typeof(Dorlevel.HR.Education.Controllers.EducationRealController).AssemblyQualifiedName, "calculateCost", "", "Content",
+                    "duration=16&durationType=Hour&cost=100&costUnit=PerManDay&noOfParticipant=3"));
+        }
+    }
+
+    // The start page of the survey module, the target groups of an employee's performance form, the start page of
+    // the absence administration and the details of an employee's earned/used/remaining leave in the self-service
+    // portal: each request reaches its module's controller and the action's view.
+    public class ModulePageTests
+    {
+        private static string[] Open(Type controller, string action, string id, string property, string query = "")
+        {
+            return ModuleFormTests.Open(controller.AssemblyQualifiedName, action, id, property, query);
+        }
+
+        [Fact]
+        public void The_survey_module_opens_on_the_tab_asked_for()
+        {
+            Assert.Equal(new[] { typeof(ViewResult).Name, "", "2" },
+                Open(typeof(Dorlevel.HR.SurveyTest.Controllers.HomeController), "Default", "", "ViewBag.SelectedIndex", "selectedIndex=2"));
+        }
+
+        [Fact]
+        public void The_target_groups_of_a_performance_form_list_in_the_forms_own_grid()
+        {
+            Assert.Equal(new[] { typeof(ViewResult).Name, "", "EmployeeTargetGroupsTransaction7" },
+                Open(typeof(Dorlevel.HR.Performance.Controllers.EmployeeTargetGroupsController), "ListEmployeeTargetGroups", "", "ViewBag.GridName", "InterimPeriodEmployeeId=7"));
+        }
+
+        [Fact]
+        public void The_absence_administration_opens_its_start_page()
+        {
+            Assert.Equal(new[] { typeof(ViewResult).Name, "", "-" },
+                Open(typeof(Dorlevel.HR.Absent.Controllers.HomeController), "Default", "", "-"));
+        }
+
+        [Fact]
+        public void The_leave_details_of_an_employee_open_for_the_employees_absence()
+        {
+            Assert.Equal(new[] { typeof(ViewResult).Name, "", "15" },
+                Open(typeof(Dorlevel.HR.B2E.Controllers.EarnedUsedRemainingListController), "Details", "15", "ViewBag.EmployeeAbsenteeId"));
+        }
+    }
+
     public class ModuleFormRequest : MarshalByRefObject
     {
         private class CapturingInvoker : ControllerActionInvoker
@@ -63,13 +115,14 @@ namespace Dorlevel.Tests.WebB
             }
         }
 
-        // returns the result's type, the model's type and the value of one property of the model
-        public string[] Open(string controllerType, string action, string id, string property)
+        // returns the result's type, the model's type and the value of one property of the model (or, for
+        // "ViewBag.Name", of one item the action put into the view's data; for "Content", the content the action answered)
+        public string[] Open(string controllerType, string action, string id, string property, string query)
         {
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
             var controller = (Controller)Activator.CreateInstance(Type.GetType(controllerType, true));
             string name = controller.GetType().Name.Replace("Controller", "");
-            var http = new HttpContext(new HttpRequest("", "http://localhost/" + name + "/" + action + "/" + id, ""), new HttpResponse(TextWriter.Null)) { User = signedOn };
+            var http = new HttpContext(new HttpRequest("", "http://localhost/" + name + "/" + action + "/" + id, query), new HttpResponse(TextWriter.Null)) { User = signedOn };
             var routeData = new RouteData();
             routeData.Values["controller"] = name;
             routeData.Values["action"] = action;
@@ -84,7 +137,9 @@ namespace Dorlevel.Tests.WebB
             {
                 invoker.Result == null ? "" : invoker.Result.GetType().Name,
                 view == null || view.Model == null ? "" : view.Model.GetType().Name,
-                model == null ? "-" : Convert.ToString(model.GetType().GetProperty(property).GetValue(model, null))
+                property == "Content" && invoker.Result is ContentResult ? ((ContentResult)invoker.Result).Content
+                    : property.StartsWith("ViewBag.") ? Convert.ToString(controller.ViewData[property.Substring(8)])
+                    : model == null ? "-" : Convert.ToString(model.GetType().GetProperty(property).GetValue(model, null))
             };
         }
     }

@@ -222,7 +222,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             if (entity.Education != null)
             {
-                if (entity.Education.ParticipantRating == ParticipantsRatingEnum.AfterEducation && entity.Education.ExamCode != null)
+                if (entity.Education.ParticipantRating == ParticipantsRatingEnum.Exam && entity.Education.ExamCode != null)
                 {
                     base.ViewBag.HasExam = true;
                 }

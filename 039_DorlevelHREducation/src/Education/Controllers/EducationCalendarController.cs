@@ -103,12 +103,12 @@ namespace Dorlevel.HR.Education.Controllers
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
                         eventItem.Id, eventItem.StartDate, eventItem.EndDate,TurkishConvertor.ConvertToTurkish(eventItem.Description),"edu_plan_style");
                 }
-                else if (eventItem.ItemType == CalendarItemTypeEnum.RealEducation)
+                else if (eventItem.ItemType == CalendarItemTypeEnum.EducationReal)
                 {
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
                         eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description), "edu_real_style");
                 }
-                else if (eventItem.ItemType == CalendarItemTypeEnum.PlanNotReal)
+                else if (eventItem.ItemType == CalendarItemTypeEnum.EducationPlanAndNotReal)
                 {
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
                         eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description), "edu_plannotreal_style");
@@ -181,11 +181,11 @@ namespace Dorlevel.HR.Education.Controllers
             if (list.Count > 0)
             {
                 PersonalSettingsEntity _PersonalSettingsEntity = list.First();
-                if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Day)
+                if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Daily)
                     return Json("day", JsonRequestBehavior.AllowGet);
-                else if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Week)
+                else if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Weekly)
                     return Json("week", JsonRequestBehavior.AllowGet);
-                else if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Month)
+                else if (_PersonalSettingsEntity.CalendarPeriodD.Value == CalendarDisplayEnum.Monthly)
                     return Json("month", JsonRequestBehavior.AllowGet);
                 else
                     return Json("week_agenda", JsonRequestBehavior.AllowGet);

@@ -68,19 +68,19 @@ namespace Dorlevel.HR.Performance.Controllers
                 case TargetGroupObjectTypeEnum.Education:
                     model.ObjectValue = model.TargetGroupEducation.Code;
                     break; 
-                case TargetGroupObjectTypeEnum.Certification:
+                case TargetGroupObjectTypeEnum.Certificate:
                     model.ObjectValue = model.TargetGroupCertificate.Code.ToString();
                     break;              
-                case TargetGroupObjectTypeEnum.ExamDefinition:
+                case TargetGroupObjectTypeEnum.Exam:
                     model.ObjectValue = model.TargetGroupExam.Code;
                     break;
-                case TargetGroupObjectTypeEnum.Quality:
+                case TargetGroupObjectTypeEnum.Competence:
                     model.ObjectValue = model.TargetGroupQuality.Code.ToString();
                     break;
                 case TargetGroupObjectTypeEnum.Language:
                     model.ObjectValue = model.TargetGroupLanguage.Code.ToString();
                     break;
-                case TargetGroupObjectTypeEnum.Sql:
+                case TargetGroupObjectTypeEnum.SqlText:
                     NSelectStatement sqlSt = NSelectStatement.Create(model.Sql);
                     sqlSt.ClearWhere();
                     sqlSt.AddWhere("", "1=2");
@@ -126,13 +126,13 @@ namespace Dorlevel.HR.Performance.Controllers
                 case TargetGroupObjectTypeEnum.Education:
                     mdl.TargetGroupEducation = BaseDAO.Get<EducationDefinitionEntity>(mdl.ObjectValue);
                     break;
-                case TargetGroupObjectTypeEnum.Certification:
+                case TargetGroupObjectTypeEnum.Certificate:
                     mdl.TargetGroupCertificate = BaseDAO.Get<CertificateEntity>(Convert.ToInt32(mdl.ObjectValue));
                     break;
-                case TargetGroupObjectTypeEnum.ExamDefinition:
+                case TargetGroupObjectTypeEnum.Exam:
                     mdl.TargetGroupExam = BaseDAO.Get<ExamDefinitionEntity>(mdl.ObjectValue);
                     break;
-                case TargetGroupObjectTypeEnum.Quality:
+                case TargetGroupObjectTypeEnum.Competence:
                     mdl.TargetGroupQuality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(mdl.ObjectValue));
                     break;
                 case TargetGroupObjectTypeEnum.Language:
@@ -232,48 +232,48 @@ namespace Dorlevel.HR.Performance.Controllers
                 {
                     case TargetGroupObjectTypeEnum.Education:
                         var education = BaseDAO.Get<EducationDefinitionEntity>(code);
-                        if (education.ParticipantRating.Equals(ParticipantsRatingEnum.NotRequired))
+                        if (education.ParticipantRating.Equals(ParticipantsRatingEnum.None))
                         {
                             result = new[] {
-                                new { id=TargetGroupCondEnum.Participated, name=NLanguageResource.Translate(TargetGroupCondEnum.Participated) }
+                                new { id=TargetGroupCondEnum.AttendEducation, name=NLanguageResource.Translate(TargetGroupCondEnum.AttendEducation) }
                             };
                         }
 
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.News))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Exam))
                         {
                             result = new[] {
-                                new { id=TargetGroupCondEnum.Passed, name=NLanguageResource.Translate(TargetGroupCondEnum.Passed)}
+                                new { id=TargetGroupCondEnum.TakeAScoreEducation, name=NLanguageResource.Translate(TargetGroupCondEnum.TakeAScoreEducation)}
                             };
                         }
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.AssignmentBased))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Score))
                         {
                             result = new[] { 
-                                new { id=TargetGroupCondEnum.Assigned, name=NLanguageResource.Translate(TargetGroupCondEnum.Assigned)}
+                                new { id=TargetGroupCondEnum.ScoreRangeEducation, name=NLanguageResource.Translate(TargetGroupCondEnum.ScoreRangeEducation)}
                             };
                         }
                         break;
-                    case TargetGroupObjectTypeEnum.Certification:
+                    case TargetGroupObjectTypeEnum.Certificate:
                         result = new[] {
-                            new{id=TargetGroupCondEnum.HasCertification, name=NLanguageResource.Translate(TargetGroupCondEnum.HasCertification) },
-                            new{id=TargetGroupCondEnum.HasCertificationWithEvaluation, name=NLanguageResource.Translate(TargetGroupCondEnum.HasCertificationWithEvaluation)}
+                            new{id=TargetGroupCondEnum.ObtainCertificate, name=NLanguageResource.Translate(TargetGroupCondEnum.ObtainCertificate) },
+                            new{id=TargetGroupCondEnum.TakeAScoreCertificate, name=NLanguageResource.Translate(TargetGroupCondEnum.TakeAScoreCertificate)}
                         }; 
                         break;
-                    case TargetGroupObjectTypeEnum.ExamDefinition:
+                    case TargetGroupObjectTypeEnum.Exam:
                         result = new[] {
-                            new{id=TargetGroupCondEnum.ExamParticipated, name=NLanguageResource.Translate(TargetGroupCondEnum.ExamParticipated)},
-                            new{id=TargetGroupCondEnum.HasEvaluationScore, name=NLanguageResource.Translate(TargetGroupCondEnum.HasEvaluationScore)},
-                            new{id=TargetGroupCondEnum.HasEvaluation, name=NLanguageResource.Translate(TargetGroupCondEnum.HasEvaluation)}
+                            new{id=TargetGroupCondEnum.AttendExam, name=NLanguageResource.Translate(TargetGroupCondEnum.AttendExam)},
+                            new{id=TargetGroupCondEnum.TakeAScoreExam, name=NLanguageResource.Translate(TargetGroupCondEnum.TakeAScoreExam)},
+                            new{id=TargetGroupCondEnum.ScoreRangeExam, name=NLanguageResource.Translate(TargetGroupCondEnum.ScoreRangeExam)}
                         };
                         break;
-                    case TargetGroupObjectTypeEnum.Quality:
+                    case TargetGroupObjectTypeEnum.Competence:
                         result = new[] {
-                            new{id=TargetGroupCondEnum.Possesses, name=NLanguageResource.Translate(TargetGroupCondEnum.Possesses) },
+                            new{id=TargetGroupCondEnum.ObtainCompetence, name=NLanguageResource.Translate(TargetGroupCondEnum.ObtainCompetence) },
                             new{id=TargetGroupCondEnum.NotPossesses, name=NLanguageResource.Translate(TargetGroupCondEnum.NotPossesses)}
                         };
                         break;
                     case TargetGroupObjectTypeEnum.Language:
                         result = new[] { 
-                            new{id=TargetGroupCondEnum.NoCondition, name=NLanguageResource.Translate(TargetGroupCondEnum.NoCondition) },
+                            new{id=TargetGroupCondEnum.SpeakLanguage, name=NLanguageResource.Translate(TargetGroupCondEnum.SpeakLanguage) },
                             new{id=TargetGroupCondEnum.Bigger, name=NLanguageResource.Translate(TargetGroupCondEnum.Bigger)},
                             new{id=TargetGroupCondEnum.Between, name=NLanguageResource.Translate(TargetGroupCondEnum.Between)},
                             new{id=TargetGroupCondEnum.Smaller, name=NLanguageResource.Translate(TargetGroupCondEnum.Smaller)}
@@ -294,7 +294,7 @@ namespace Dorlevel.HR.Performance.Controllers
             switch (objectType)
             {
                 case TargetGroupObjectTypeEnum.Education:
-                    if (condition.Equals(TargetGroupCondEnum.Assigned))
+                    if (condition.Equals(TargetGroupCondEnum.ScoreRangeEducation))
                     {
                         var entity = BaseDAO.Get<EducationDefinitionEntity>(code);
                         IList<ExamEvaluationEntity> examEvaluations = BaseDAO.GetByExpression<ExamEvaluationEntity>(i => i.ExamCode == entity.ExamCode, 0);
@@ -310,8 +310,8 @@ namespace Dorlevel.HR.Performance.Controllers
                         }
                     }                
                     break;
-                case TargetGroupObjectTypeEnum.ExamDefinition:
-                    if (condition.Equals(TargetGroupCondEnum.HasEvaluation))
+                case TargetGroupObjectTypeEnum.Exam:
+                    if (condition.Equals(TargetGroupCondEnum.ScoreRangeExam))
                     {                       
                         IList<ExamEvaluationEntity> examEvaluations = BaseDAO.GetByExpression<ExamEvaluationEntity>(i => i.ExamCode == code, 0);
                         foreach (ExamEvaluationEntity eval in examEvaluations)
@@ -327,7 +327,7 @@ namespace Dorlevel.HR.Performance.Controllers
                     }
 
                     break;
-                case TargetGroupObjectTypeEnum.Quality:
+                case TargetGroupObjectTypeEnum.Competence:
                     IList<CompetenceEntity> competences = BaseDAO.GetByExpression<CompetenceEntity>(i => i.QualityCode == Convert.ToInt32(code), 0);
                     foreach (CompetenceEntity q in competences)
                     {
@@ -382,48 +382,48 @@ namespace Dorlevel.HR.Performance.Controllers
                 {
                     case TargetGroupObjectTypeEnum.Education:
                         EducationDefinitionEntity education = BaseDAO.Get<EducationDefinitionEntity>(code);
-                        if (education.ParticipantRating.Equals(ParticipantsRatingEnum.NotRequired))
+                        if (education.ParticipantRating.Equals(ParticipantsRatingEnum.None))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.X_TrainingParticipation), education.Name);
                         }
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.News))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Exam))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.X_TrainingPassingEvaluationYX_1), education.Name, targetValue);
                         }
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.AssignmentBased))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Score))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.X_TrainingAttributedToTheParticipantsEvaluationYX_1), education.Name, targetValue);
                         }
                         break;
-                    case TargetGroupObjectTypeEnum.Certification:
+                    case TargetGroupObjectTypeEnum.Certificate:
                         var cert= BaseDAO.Get<CertificateEntity>(Convert.ToInt32(code));
-                        if (condition.Equals(TargetGroupCondEnum.HasCertificationWithEvaluation))
+                        if (condition.Equals(TargetGroupCondEnum.TakeAScoreCertificate))
                         {
                             result = String.Format(NLanguageResource.Translate(LangPerformance.CertificateXWithvalue), cert.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.HasCertification))
+                        else if (condition.Equals(TargetGroupCondEnum.ObtainCertificate))
                         {
                             result = String.Format(NLanguageResource.Translate(LangPerformance.YX_Certificate), cert.Description);
                         }                       
                             break;
-                    case TargetGroupObjectTypeEnum.ExamDefinition:
+                    case TargetGroupObjectTypeEnum.Exam:
                         ExamDefinitionEntity exam = BaseDAO.Get<ExamDefinitionEntity>(code);
-                        if (condition.Equals(TargetGroupCondEnum.HasEvaluationScore))
+                        if (condition.Equals(TargetGroupCondEnum.TakeAScoreExam))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.YeceScore), exam.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.ExamParticipated))
+                        else if (condition.Equals(TargetGroupCondEnum.AttendExam))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.YesiRatingObtainedTheExam), exam.Description);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.HasEvaluation))
+                        else if (condition.Equals(TargetGroupCondEnum.ScoreRangeExam))
                         {
                             result = string.Format(NLanguageResource.Translate(LangPerformance.X_ParticipationInTheExamYX_1), exam.Description, targetValue);
                         }
                         break;
-                    case TargetGroupObjectTypeEnum.Quality:
+                    case TargetGroupObjectTypeEnum.Competence:
                         QualityEntity quality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(code));
-                        if (condition.Equals(TargetGroupCondEnum.Possesses))
+                        if (condition.Equals(TargetGroupCondEnum.ObtainCompetence))
                         {
                             result = String.Format(NLanguageResource.Translate(LangPerformance.QualityValue_CertificateXScoreYX), quality.Description, targetValue);
                         }
@@ -434,7 +434,7 @@ namespace Dorlevel.HR.Performance.Controllers
                         break;
                     case TargetGroupObjectTypeEnum.Language:
                         LanguageEntity lang = BaseDAO.Get<LanguageEntity>(Convert.ToInt32(code));
-                        if (condition.Equals(TargetGroupCondEnum.NoCondition))
+                        if (condition.Equals(TargetGroupCondEnum.SpeakLanguage))
                         {
                             result = String.Format(NLanguageResource.Translate(LangPerformance.XLanguageFacility), lang.Description);
                         }

@@ -264,7 +264,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 //Expose sql part
                 foreach (var detail in item.targetGroupDetailList)
                 {
-                    if (detail.ObjectType == TargetGroupObjectTypeEnum.Expose && !string.IsNullOrWhiteSpace(detail.Sql))
+                    if (detail.ObjectType == TargetGroupObjectTypeEnum.SqlText && !string.IsNullOrWhiteSpace(detail.Sql))
                     {
                         var sql = detail.Sql;
                         var dbOperations = new DbOperations();
@@ -319,7 +319,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         case TargetGroupObjectTypeEnum.Exam:
                             target.TargetGroupExam = BaseDAO.Get<ExamDefinitionEntity>(target.ObjectValue);
                             break;
-                        case TargetGroupObjectTypeEnum.Qualification:
+                        case TargetGroupObjectTypeEnum.Competence:
                             target.TargetGroupQuality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(target.ObjectValue));
                             break;
                         case TargetGroupObjectTypeEnum.Language:

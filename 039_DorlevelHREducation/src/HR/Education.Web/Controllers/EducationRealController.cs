@@ -91,7 +91,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             var entity = BaseDAO.Get<EducationRealEntity>(code);
 
-            IList<CalendarEntity> calendars = BaseDAO.GetByExpression<CalendarEntity>(i => i.InternalItemType == CalendarTemplateTypeEnum.Education && i.ServerItemId == code && i.UserId == -1);
+            IList<CalendarEntity> calendars = BaseDAO.GetByExpression<CalendarEntity>(i => i.InternalItemType == (byte)Dorlevel.HR.Entity.Enums.Common.CalendarItemTypeEnum.EducationReal && i.ServerItemId == code && i.UserId == -1);
             if (calendars != null && calendars.Count > 0)
             {
                 CalendarDTO calendar = EducationRealDAO.GetCalendarDTO(calendars.First());
@@ -121,7 +121,7 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 if (SettingsHelper.Instance.EducationListOfPartipicantReportId > 0)
                 {
-                    using (var report = new HRCustomReporting(HRCustomReportTypeEnum.Education))
+                    using (var report = new HRCustomReporting(HRCustomReportTypeEnum.EDUCATION_LISTOFPARTICIPANT_REPORT))
                     {
                         var parameters = report.GetReportParameter(SettingsHelper.Instance.EducationListOfPartipicantReportId);
 
@@ -158,7 +158,7 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 return Redirect(Url.Action("Edit", "../Education/EducationReal", new { code = code, message = "Eğitim Katılımcı Formu Atanmamış" }));
             }
-            return Redirect(Url.Action("Print", "../HRMain/Printing", new { id = VoucherTypeEnum.EducationRealList, code = EducationRealEntity.Code, designCode = EducationRealEntity.DesignCode }));
+            return Redirect(Url.Action("Print", "../HRMain/Printing", new { id = VoucherTypeEnum.EducationForm, code = EducationRealEntity.Code, designCode = EducationRealEntity.DesignCode }));
         }
     }
 }

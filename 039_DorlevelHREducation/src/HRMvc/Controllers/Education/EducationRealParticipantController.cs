@@ -522,7 +522,7 @@ namespace Dorlevel.HR.Education.Controllers
         {
             try
             {
-                using (var reportHelper = new HRCustomReporting(HRCustomReportTypeEnum.EducationParticipants))
+                using (var reportHelper = new HRCustomReporting(HRCustomReportTypeEnum.EDUCATION_PARTICIPANT_REPORT))
                 {
                     var parameters = reportHelper.GetReportParameter(SettingsHelper.Instance.EducationPartipicantReportId);
                     Dictionary<string, object> dictParams = new Dictionary<string, object>();
@@ -538,7 +538,7 @@ namespace Dorlevel.HR.Education.Controllers
                     {
                         ReportID = SettingsHelper.Instance.EducationPartipicantReportId,
                         ReportExecuterType = ReportExecuterTypeEnum.HrSqlConnection,
-                        ReportRenderType = ReportRenderTypeEnum.PdfDocument,
+                        ReportRenderType = ReportRenderTypeEnum.Pdf,
                         ReportParameters = dictParams,
                     };
 

@@ -110,13 +110,13 @@ namespace Dorlevel.HR.Performance.Controllers
                     case TargetGroupObjectTypeEnum.Exam:
                         model.ObjectValue = model.TargetGroupExam.Code;
                         break;
-                    case TargetGroupObjectTypeEnum.Quality:
+                    case TargetGroupObjectTypeEnum.Competence:
                         model.ObjectValue = model.TargetGroupQuality.Code.ToString();
                         break;
                     case TargetGroupObjectTypeEnum.Language:
                         model.ObjectValue = model.TargetGroupLanguage.Code.ToString();
                         break;
-                    case TargetGroupObjectTypeEnum.UserDefinedQuery:
+                    case TargetGroupObjectTypeEnum.SqlText:
                         var sqlStatement = NSelectStatement.Create(model.Sql);
                         sqlStatement.ClearWhere();
                         sqlStatement.AddWhere("", "1=2");
@@ -202,7 +202,7 @@ namespace Dorlevel.HR.Performance.Controllers
                 case TargetGroupObjectTypeEnum.Exam:
                     model.TargetGroupExam = BaseDAO.Get<ExamDefinitionEntity>(model.ObjectValue);
                     break;
-                case TargetGroupObjectTypeEnum.Quality:
+                case TargetGroupObjectTypeEnum.Competence:
                     model.TargetGroupQuality = BaseDAO.Get<QualityEntity>(Convert.ToInt32(model.ObjectValue));
                     break;
                 case TargetGroupObjectTypeEnum.Language:

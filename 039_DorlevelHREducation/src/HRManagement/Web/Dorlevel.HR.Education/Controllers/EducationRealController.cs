@@ -98,7 +98,7 @@ namespace Dorlevel.HR.Education.Controllers
                                 model.RealStartTime.Value.Hour, model.RealStartTime.Value.Minute, model.RealStartTime.Value.Second);
                     calData.EndDate = new DateTime(model.RealEndDate.Value.Year, model.RealEndDate.Value.Month, model.RealEndDate.Value.Day,
                                    model.RealEndTime.Value.Hour, model.RealEndTime.Value.Minute, model.RealEndTime.Value.Second);
-                    calData.ItemType = CalendarItemTypeEnum.Education;
+                    calData.ItemType = CalendarItemTypeEnum.EducationReal;
                     calData.Description = model.Education.Name + " Eğitim Gerçekleşme " + "\n" + "<a href=\"" + Url.Action("Edit", "../Education/EducationReal", new { id = model.Code }) + "\"target=\"_blank\">Detay</a>";
                     calData.IsDefaultUserInfo = false;
                     calData.EmailList = null;

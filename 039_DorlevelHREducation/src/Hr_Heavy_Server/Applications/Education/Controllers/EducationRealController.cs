@@ -277,7 +277,7 @@ namespace Dorlevel.HR.Education.Controllers
                         {
                             EmployeeCertificate.BeginDate = DateTime.Now;
                         }
-                        EmployeeCertificate.DurationType = DurationTypeInfiniteEnum.Definite;
+                        EmployeeCertificate.DurationType = DurationTypeInfiniteEnum.GivenDate;
                         EmployeeCertificate.EndDate = EmployeeCertificate.BeginDate.Value.AddYears(2);
                         ControlAndSaveCertificate(EmployeeCertificate);
                     }

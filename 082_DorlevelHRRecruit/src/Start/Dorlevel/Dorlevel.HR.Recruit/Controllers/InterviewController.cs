@@ -796,7 +796,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 UserId = userId,
                 StartDate = Convert.ToDateTime(plan.InterviewStartDate),
                 EndDate = Convert.ToDateTime(plan.InterviewEndDate),
-                ItemType = CalendarItemTypeEnum.Meeting,
+                ItemType = CalendarItemTypeEnum.Interview,
                 Description = Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertToTurkish(plan.Cv.CvName + " " + plan.Cv.CvSurname + NLanguageResource.Translate(LangRecruit.IlaninaBasvuruGorusme) + "\n" + NLanguageResource.Translate(LangRecruit.Location) + ": " + plan.Location.Name + "\n" + NLanguageResource.Translate(LangRecruit.Date) + ": " + plan.InterviewStartDate.Value.ToShortDateString() + "\n" + NLanguageResource.Translate(LangRecruit.Time) + ": " + plan.InterviewStartDate.Value.ToShortTimeString() + "\n" + NLanguageResource.Translate(LangEducation.YeniEgitim_OncekiEgitimlerinYetmeyecegibilgisi_Katilimcilar) + ": " + attendantList),
             };
             return dto;

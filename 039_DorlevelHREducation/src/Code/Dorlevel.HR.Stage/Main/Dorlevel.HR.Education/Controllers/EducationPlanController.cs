@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Education.Controllers
         public ActionResult Add()
         {
             ViewBag.EducationPlanTabStrip = NLanguageResource.Translate(LangEducation.EducationModuleName);
-            ViewBag.planStatus = EducationPlanTypeEnum.Draft;
+            ViewBag.planStatus = EducationPlanTypeEnum.ActiveEducationPlan;
             if (HRWebConfiguration.IsPayrollOn)
                 ViewBag.CurrencyTypes = new EmployeeDebtAdvanceBusiness().GetCurrenciesAsSelectList(HRWebConfiguration.WorkArea);
             EducationPlanEntity entity = new EducationPlanEntity();
@@ -169,7 +169,7 @@ namespace Dorlevel.HR.Education.Controllers
             else if (model.EducationRequest.Code != null)
                 model.EducationRequestCode = Convert.ToInt32(model.EducationRequest.Code);
            
-            model.InternalPlanStatus = ((int)EducationPlanTypeEnum.Draft).ToInt();
+            model.InternalPlanStatus = ((int)EducationPlanTypeEnum.ActiveEducationPlan).ToInt();
 
             if (model.Name == null)
                 model.Name = model.Education.Code;
@@ -194,7 +194,7 @@ namespace Dorlevel.HR.Education.Controllers
                 dto1.StartDate = new DateTime(model.PlanBeginDate.Value.Year, model.PlanBeginDate.Value.Month, model.PlanBeginDate.Value.Day, model.PlanStartTime.Value.Hour, model.PlanStartTime.Value.Minute, model.PlanStartTime.Value.Second);      
                 dto1.EndDate = new DateTime(model.PlanEndDate.Value.Year, model.PlanEndDate.Value.Month, model.PlanEndDate.Value.Day, model.PlanEndTime.Value.Hour, model.PlanEndTime.Value.Minute, model.PlanEndTime.Value.Second);    
                 dto1.ServerItemId = model.Code;
-                dto1.ItemType = CalendarItemTypeEnum.Plan;   
+                dto1.ItemType = CalendarItemTypeEnum.EducationPlan;   
                 dto1.Description = model.Definition + " Eğitim Planı \n<a href=\"" + Url.Action("Edit", "../Education/EducationPlan", new { id = model.Code }) + "\"target=\"_blank\">Detay</a>";
                 dto1.IsDefaultUserInfo = false;
                 dto1.EmailList = null;
@@ -390,7 +390,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             if (planEntity != null)
             {
-                planEntity.PlanStatus = EducationPlanTypeEnum.Draft;
+                planEntity.PlanStatus = EducationPlanTypeEnum.ActiveEducationPlan;
                 planEntity.CancelReason = string.Empty;
                 BaseDAO.Update(planEntity);
             }
@@ -401,7 +401,7 @@ namespace Dorlevel.HR.Education.Controllers
             if (calendarList != null && calendarList.Count > 0)
             {
                 CalendarDTO calendarDto = EducationRealDAO.GetCalendarDTO(calendarList.First());
-                calendarDto.InternalItemType = (byte)CalendarItemTypeEnum.Plan;
+                calendarDto.InternalItemType = (byte)CalendarItemTypeEnum.EducationPlan;
                 CalendarBusiness.Update(calendarDto);
             }
             
@@ -418,13 +418,13 @@ namespace Dorlevel.HR.Education.Controllers
 
             if (planEntity != null)
             {
-                planEntity.PlanStatus = EducationPlanTypeEnum.Closed;
+                planEntity.PlanStatus = EducationPlanTypeEnum.CancelledEducationPlan;
                 planEntity.CancelReason = model.CancelReason;
                 BaseDAO.Update(planEntity);
             }
 
 
-            Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.Plan && i.ServerItemId == id && i.UserId == -1;
+            Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.EducationPlan && i.ServerItemId == id && i.UserId == -1;
             IList<CalendarEntity> calendarList = BaseDAO.GetByExpression<CalendarEntity>(eqCalendarCriteria);
             
             if (calendarList != null && calendarList.Count > 0)
@@ -507,7 +507,7 @@ namespace Dorlevel.HR.Education.Controllers
                     CalendarBusiness.Update(calendarTaskDto);
                 }
 
-                Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.Plan && i.ServerItemId == model.Code && i.UserId == -1;
+                Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.EducationPlan && i.ServerItemId == model.Code && i.UserId == -1;
                 IList<CalendarEntity> calendarPlanList = BaseDAO.GetByExpression<CalendarEntity>(eqCalendarCriteria);
 
                 if (calendarPlanList != null && calendarPlanList.Count > 0)
@@ -517,7 +517,7 @@ namespace Dorlevel.HR.Education.Controllers
                     CalendarPlanDto.UserId = -1;
                     CalendarPlanDto.StartDate = new DateTime(model.PlanBeginDate.Value.Year, model.PlanBeginDate.Value.Month, model.PlanBeginDate.Value.Day, model.PlanStartTime.Value.Hour, model.PlanStartTime.Value.Minute, model.PlanStartTime.Value.Second);     
                     CalendarPlanDto.EndDate = new DateTime(model.PlanEndDate.Value.Year, model.PlanEndDate.Value.Month, model.PlanEndDate.Value.Day, model.PlanEndTime.Value.Hour, model.PlanEndTime.Value.Minute, model.PlanEndTime.Value.Second);     
-                    CalendarPlanDto.ItemType = CalendarItemTypeEnum.Plan;   
+                    CalendarPlanDto.ItemType = CalendarItemTypeEnum.EducationPlan;   
                     CalendarPlanDto.Description = model.Definition + " Eğitim Planı \n<a href=\"" + Url.Action("Edit", "../Education/EducationPlan", new { id = model.Code }) + "\"target=\"_blank\">Detay</a>";
                     CalendarPlanDto.IsDefaultUserInfo = false;
                     CalendarPlanDto.EmailList = null;
@@ -1297,7 +1297,7 @@ namespace Dorlevel.HR.Education.Controllers
                     IList<EducationRealEntity> realList = BaseDAO.GetByExpression<EducationRealEntity>(i => i.EducationPlanCode == CommonExtension.ToInt(item.Code));
                     if (realList != null && realList.Count > 0)
                     {
-                        item.PlanStatus = EducationPlanTypeEnum.Maintenance;
+                        item.PlanStatus = EducationPlanTypeEnum.RealizedEducationPlan;
                     }
                 }
 
@@ -1305,7 +1305,7 @@ namespace Dorlevel.HR.Education.Controllers
             }
             
 
-            command.FilterDescriptors.Add(new FilterDescriptor("InternalPlanStatus", FilterOperator.IsEqualTo, ((int)EducationPlanTypeEnum.Draft).ToInt()));
+            command.FilterDescriptors.Add(new FilterDescriptor("InternalPlanStatus", FilterOperator.IsEqualTo, ((int)EducationPlanTypeEnum.ActiveEducationPlan).ToInt()));
 
             using (var persister = new Dorlevel.Framework.Persister.NPersister())
             {
@@ -1342,7 +1342,7 @@ namespace Dorlevel.HR.Education.Controllers
         [HttpPost]
         public ActionResult Delete(String code, FormCollection collection)
         {
-            Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.Plan && i.ServerItemId == code && i.UserId == -1;
+            Expression<Func<CalendarEntity, bool>> eqCalendarCriteria = i => i.InternalItemType == (int)CalendarItemTypeEnum.EducationPlan && i.ServerItemId == code && i.UserId == -1;
             IList<CalendarEntity> calendarList = BaseDAO.GetByExpression<CalendarEntity>(eqCalendarCriteria);
 
             if (calendarList != null && calendarList.Count > 0)

@@ -51,14 +51,14 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 ViewBag.CurrencyTypes = new EmployeeDebtAdvanceBusiness().GetCurrenciesAsSelectList(HRWebConfiguration.WorkArea);
                 if (entity.MaterialCurrencyTypeId == null)
-                    entity.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                    entity.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
             }
             else
             {
                 if (entity.MaterialCurrencyTypeEnum != null)
                     entity.MaterialCurrencyTypeId = (byte)entity.MaterialCurrencyTypeEnum;
                 else
-                    entity.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                    entity.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
             }
 
             if (ModelState.IsValid)
@@ -75,7 +75,7 @@ namespace Dorlevel.HR.Education.Controllers
                 if (materials.Count > 0)
                 {
                     if (materials[0].MaterialCurrencyTypeId == null)
-                        materials[0].MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                        materials[0].MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
                 }
                 if (materials.Count > 0 && materials[0].MaterialCurrencyTypeId != entity.MaterialCurrencyTypeId)
                 {
@@ -129,7 +129,7 @@ namespace Dorlevel.HR.Education.Controllers
                     entity.MaterialCurrencyTypeEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString);
                 }
                 else
-                    entity.MaterialCurrencyTypeEnum = CurrencyTypeEnum.Default;
+                    entity.MaterialCurrencyTypeEnum = CurrencyTypeEnum.TL;
             }
             return View(entity);
         }
@@ -146,14 +146,14 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 ViewBag.CurrencyTypes = new EmployeeDebtAdvanceBusiness().GetCurrenciesAsSelectList(HRWebConfiguration.WorkArea);
                 if (model.MaterialCurrencyTypeId == null)
-                    model.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                    model.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
             }
             else
             {
                 if (model.MaterialCurrencyTypeEnum != null)
                     model.MaterialCurrencyTypeId = (byte)model.MaterialCurrencyTypeEnum;
                 else
-                    model.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                    model.MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
             }
 
 
@@ -175,7 +175,7 @@ namespace Dorlevel.HR.Education.Controllers
                 IList<T> materials = BaseDAO.GetByExpression<T>(i => i.EducationCode == model.EducationCode, 0);
                 T te = materials[0];
                 if (te.MaterialCurrencyTypeId == null)
-                    materials[0].MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.Default;
+                    materials[0].MaterialCurrencyTypeId = (byte)CurrencyTypeEnum.TL;
                 if (materials.Count > 1 && materials[0].MaterialCurrencyTypeId != model.MaterialCurrencyTypeId)
                 {
                     if (!HRWebConfiguration.IsPayrollOn) //Payroll is not integrated
@@ -226,7 +226,7 @@ namespace Dorlevel.HR.Education.Controllers
                     material.CurrencyEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString);
                 }
                 else
-                    material.CurrencyEnum = CurrencyTypeEnum.Default;
+                    material.CurrencyEnum = CurrencyTypeEnum.TL;
             }
 
             return Json(material, JsonRequestBehavior.AllowGet);
