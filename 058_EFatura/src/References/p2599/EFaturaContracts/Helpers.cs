@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.Serialization.Formatters.Binary;
+using EFaturaContracts.Pkcs;
 
 namespace EFaturaContracts
 {
@@ -22,6 +23,20 @@ namespace EFaturaContracts
                 formatter.Serialize(stream, obj);
                 return stream.ToArray();
             }
+        }
+
+        /// <summary>
+        /// Kartı takılı slotlar içinden istenen numaralı slot; yoksa null
+        /// </summary>
+        public static Slot GetUsableSlot(NPkcs11 pkcs11, uint slotId)
+        {
+            foreach (Slot slot in pkcs11.GetSlotList(true))
+            {
+                if (slot.SlotId == slotId)
+                    return slot;
+            }
+
+            return null;
         }
 
         public static object ByteArrayToObject(byte[] bytes)
