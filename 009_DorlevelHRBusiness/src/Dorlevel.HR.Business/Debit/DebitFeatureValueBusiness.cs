@@ -20,12 +20,12 @@ namespace Dorlevel.HR.Business.Debit
 
         public bool IsExistsByFeature(int featureCode, int code)
         {
-            return ((IExpressionRepository<DebitFeatureValueEntity>)Repository).Get(i => i.FeatureCode == featureCode && i.Code == code).Assigned();
+            return Repository.Get(i => i.FeatureCode == featureCode && i.Code == code).Assigned();
         }
 
         public IList<DebitFeatureValueDTO> GetAllByFeatureCode(int featureCode)
         {
-            var entities = ((IExpressionRepository<DebitFeatureValueEntity>)Repository).GetAll(i => i.FeatureCode == featureCode);
+            var entities = Repository.GetAll(i => i.FeatureCode == featureCode);
             return entities.Any() ? entities.Select(source => source.InjectFrom<DebitFeatureValueDTO>()).ToList() : new List<DebitFeatureValueDTO>();
         }
 
@@ -35,7 +35,7 @@ namespace Dorlevel.HR.Business.Debit
             {
                 PageNo = 1,
                 PageSize = 10,
-                Criteria = new Framework.Core.DataAccess.Criteria.NCriteria("FeatureCode", Framework.Core.DataAccess.Criteria.NCrType.Number, featureCode, false),
+                Criteria = new Framework.Core.DataAccess.Criteria.NCriteria("FeatureCode", Framework.Core.DataAccess.Criteria.NCrType.IsEqualTo, featureCode, false),
                 Fields = new List<string> { "Code", "Name" },
                 Keyword = keyword,
                 KeywordSearchFields = new List<string> { "Code", "Name" }

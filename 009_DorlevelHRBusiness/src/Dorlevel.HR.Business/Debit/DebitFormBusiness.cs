@@ -33,12 +33,12 @@ namespace Dorlevel.HR.Business.Debit
 
         public DebitFormDTO GetByReceiverEmployeeId(int debitFormCode, int receiverEmployeeId, ExpandableFilterDTO filter)
         {
-            return Map(((IExpressionRepository<DebitFormEntity>)Repository).Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode), filter);
+            return Map(Repository.Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode), filter);
         }
 
         public bool IsExistsByReceiverEmployeeId(int debitFormCode, int receiverEmployeeId)
         {
-            return ((IExpressionRepository<DebitFormEntity>)Repository).Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode).Assigned();
+            return Repository.Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode).Assigned();
         }
 
         public DebitFormDTO CreateWithDebitTemplate(int debitTemplateCode, int receiverEmployeeId)

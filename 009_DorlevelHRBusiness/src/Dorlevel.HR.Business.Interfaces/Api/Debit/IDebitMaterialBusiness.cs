@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dorlevel.HR.DTO.Api.B2E.ViewData;
 using Dorlevel.HR.DTO.Api.Debit;
+using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Api.Debit;
 using Dorlevel.HR.Entity.Debit;

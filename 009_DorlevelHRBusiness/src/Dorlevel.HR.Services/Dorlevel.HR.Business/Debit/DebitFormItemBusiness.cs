@@ -11,6 +11,7 @@ using Dorlevel.HR.Business.Interfaces.Debit;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Aspect.Business;
+using Dorlevel.Framework.Core.DataAccess;
 
 namespace Dorlevel.HR.Business.Debit
 {

@@ -5,6 +5,7 @@ using Dorlevel.HR.DataAccess.Api.Debit;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Api.B2E.ViewData;
 using Dorlevel.HR.DTO.Api.Debit;
+using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Api.Debit;
 using Dorlevel.HR.Entity.Debit;

@@ -17,6 +17,7 @@ using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Business.Employee;
+using YesNoEnum = Dorlevel.HR.DTO.Enums.YesNoEnum;
 
 
 
@@ -55,7 +56,7 @@ namespace Dorlevel.HR.Business.Debit
         public static void Add(DebitMaterialDTO model)
         {
             DebitMaterialEntity entity = new DebitMaterialEntity { Name = model.Name, CodeValue = model.CodeValue };
-            if (model.AsGeneral == YesNoEnum.Evet)
+            if (model.AsGeneral == YesNoEnum.Yes)
             {
                 entity.EntityId = -1;
                 entity.NoAutoEntityId = true;
@@ -70,7 +71,7 @@ namespace Dorlevel.HR.Business.Debit
         public static void Edit(DebitMaterialDTO dto)
         {
             DebitMaterialEntity entity = DebitMaterialMapper.DtoToEntity(dto);
-            if (dto.AsGeneral == YesNoEnum.Evet)
+            if (dto.AsGeneral == YesNoEnum.Yes)
             {
                 entity.EntityId = -1;
             }
@@ -93,9 +94,9 @@ namespace Dorlevel.HR.Business.Debit
             DebitMaterialDTO dto = DebitMaterialMapper.EntityToDto(entity);
 
             if (entity.EntityId == -1)
-                dto.AsGeneral = YesNoEnum.Evet;
+                dto.AsGeneral = YesNoEnum.Yes;
             else
-                dto.AsGeneral = YesNoEnum.Hayir;
+                dto.AsGeneral = YesNoEnum.No;
 
             return dto;
         }
