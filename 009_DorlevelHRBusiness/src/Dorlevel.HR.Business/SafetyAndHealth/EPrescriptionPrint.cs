@@ -26,7 +26,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             pdfDoc.Open();
             //HEADER TITLE
             BaseFont baseFont = BaseFont.CreateFont(@"C:\WINDOWS\Fonts\cour.ttf", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            var titleFont = new Font(baseFont, 14.0f, Font.BOLD, Color.BLACK);
+            var titleFont = new Font(baseFont, 14.0f, Font.BOLD, BaseColor.Black);
             Paragraph pTitle = new Paragraph();
             pTitle.Alignment = Element.ALIGN_CENTER;
             pTitle.Add(new Chunk(strHeader.ToUpper(), titleFont));
@@ -34,17 +34,17 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
 
             //HEADER DATE
             Paragraph pDate = new Paragraph();
-            var dateFont = new Font(baseFont, 8.0f, Font.ITALIC, Color.BLACK);
+            var dateFont = new Font(baseFont, 8.0f, Font.ITALIC, BaseColor.Black);
             pDate.Alignment = Element.ALIGN_RIGHT;
             pDate.Add(new Chunk("\nTarih : " + System.DateTime.Now.ToShortDateString(), dateFont));
             pdfDoc.Add(pDate);
 
             //Line
-            Paragraph p = new Paragraph(new Chunk(new LineSeparator(0F, 100F, Color.BLACK, Element.ALIGN_LEFT, 1)));
+            Paragraph p = new Paragraph(new Chunk(new LineSeparator(0F, 100F, BaseColor.Black, Element.ALIGN_LEFT, 1)));
             pdfDoc.Add(p);
 
             //HEADER TABLE (EMPLOYEE - PRESCRIPTION)
-            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, Color.BLACK);
+            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, BaseColor.Black);
             //PdfPTable Class constructor takes the total no.of columns in
             //pdf table
             PdfPTable headerTableDTO = new PdfPTable(2);
@@ -54,17 +54,17 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             headerTableDTO.HorizontalAlignment = 1;
 
             PdfPCell _PdfPCellEmployee = new PdfPCell();
-            _PdfPCellEmployee.BackgroundColor = Color.WHITE;
+            _PdfPCellEmployee.BackgroundColor = BaseColor.White;
             _PdfPCellEmployee.AddElement(new Chunk("TC Kimlik No : " + employeeDT.Rows[0][0].ToString(), writeFont));
             _PdfPCellEmployee.AddElement(new Chunk("Adı Soyadı : " + employeeDT.Rows[0][1].ToString(), writeFont));
             _PdfPCellEmployee.AddElement(new Chunk("Cinsiyet: " + employeeDT.Rows[0][2].ToString(), writeFont));
             _PdfPCellEmployee.AddElement(new Chunk("Protokol No : " + prescirptionDT.Rows[0][3].ToString(), writeFont));
             _PdfPCellEmployee.AddElement(new Chunk("Takip No : " + prescirptionDT.Rows[0][4].ToString(), writeFont));
-            _PdfPCellEmployee.BorderColor = Color.WHITE;
+            _PdfPCellEmployee.BorderColor = BaseColor.White;
             headerTableDTO.AddCell(_PdfPCellEmployee);
 
             PdfPCell _PdfPCellEPrescription = new PdfPCell();
-            _PdfPCellEPrescription.BackgroundColor = Color.WHITE;
+            _PdfPCellEPrescription.BackgroundColor = BaseColor.White;
             _PdfPCellEPrescription.AddElement(new Chunk("E-Reçete No : " + prescirptionDT.Rows[0][0].ToString(), writeFont));
             _PdfPCellEPrescription.AddElement(new Chunk("Reçete Tarihi : " + ((System.DateTime)prescirptionDT.Rows[0][1]).ToShortDateString(), writeFont));
 
@@ -74,7 +74,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             _PdfPCellEPrescription.AddElement(new Chunk("Reçete Türü : " + NLanguageResource.Translate(prescType), writeFont));
             PrescriptionSubTypeEnum prescSubType = (PrescriptionSubTypeEnum)System.Enum.ToObject(typeof(PrescriptionSubTypeEnum), prescirptionDT.Rows[0][6]);
             _PdfPCellEPrescription.AddElement(new Chunk("Reçete Alt Türü : " + NLanguageResource.Translate(prescSubType), writeFont));
-            _PdfPCellEPrescription.BorderColor = Color.WHITE;
+            _PdfPCellEPrescription.BorderColor = BaseColor.White;
             headerTableDTO.AddCell(_PdfPCellEPrescription);
             pdfDoc.Add(headerTableDTO);
 
@@ -141,11 +141,11 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
         private static void AddTableColums(PdfPTable table, DataTable dataTable)
         {
             BaseFont baseFont = BaseFont.CreateFont(@"C:\WINDOWS\Fonts\cour.ttf", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, Color.BLACK);
+            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, BaseColor.Black);
             for (int j = 0; j < dataTable.Columns.Count; j++)
             {
                 PdfPCell cell = new PdfPCell();
-                cell.BackgroundColor = Color.WHITE;
+                cell.BackgroundColor = BaseColor.White;
                 cell.AddElement(new Chunk(dataTable.Columns[j].ColumnName.ToUpper(), writeFont));
                 table.AddCell(cell);
             }
@@ -153,13 +153,13 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
         private static void AddTableRows(PdfPTable table, DataTable dataTable)
         {
             BaseFont baseFont = BaseFont.CreateFont(@"C:\WINDOWS\Fonts\cour.ttf", BaseFont.IDENTITY_H, BaseFont.NOT_EMBEDDED);
-            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, Color.BLACK);
+            var writeFont = new Font(baseFont, 9.0f, Font.BOLD, BaseColor.Black);
             for (int i = 0; i < dataTable.Rows.Count; i++)
             {
                 for (int j = 0; j < dataTable.Columns.Count; j++)
                 {
                     PdfPCell cell = new PdfPCell();
-                    cell.BackgroundColor = Color.WHITE;
+                    cell.BackgroundColor = BaseColor.White;
                     cell.AddElement(new Chunk(dataTable.Rows[i][j].ToString(), writeFont));
                     table.AddCell(cell);
                 }
