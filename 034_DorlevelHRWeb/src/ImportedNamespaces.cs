@@ -34,3 +34,15 @@ namespace Dorlevel.Framework.Entity.Definition
 namespace Dorlevel.Framework.Web.Profile
 {
 }
+
+namespace TelerikGridNameSpace
+{
+}
+
+namespace HelperDev
+{
+}
+
+namespace Dorlevel.HR.DTO.Employee.Absentee
+{
+}

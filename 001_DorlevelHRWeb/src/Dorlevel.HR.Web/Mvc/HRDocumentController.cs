@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Web.Mvc
                         foreach (var temp in tempFilesDic)
                         {
                             string filepath = string.Format("{0}\\{1}", basePath, temp["tempFile"]);
-                            var fileContentInByte = File.ReadAllBytes(filepath);
+                            var fileContentInByte = System.IO.File.ReadAllBytes(filepath);
 
                             var newDocument = Activator.CreateInstance(typeof(TD)) as NDocumentEntity;
 
@@ -119,7 +119,7 @@ namespace Dorlevel.HR.Web.Mvc
                                 entity.Document = newDocument;
                             }
 
-                            File.Delete(filepath);
+                            System.IO.File.Delete(filepath);
                         }
 
                         p.Commit();
@@ -267,11 +267,11 @@ namespace Dorlevel.HR.Web.Mvc
                         {
                             try
                             {
-                                File.WriteAllText(Environment.CurrentDirectory + "\\hrdocument.txt", log + ex.ToString());
+                                System.IO.File.WriteAllText(Environment.CurrentDirectory + "\\hrdocument.txt", log + ex.ToString());
                             }
                             catch (Exception)
                             {
-                                File.WriteAllText(@"c:\hrdocument.txt", log + ex.ToString());
+                                System.IO.File.WriteAllText(@"c:\hrdocument.txt", log + ex.ToString());
                             }
                             AddNotification("Çalışanlara eposta gönderilemedi.", ControllerNotificationType.Failure, false);
                             return

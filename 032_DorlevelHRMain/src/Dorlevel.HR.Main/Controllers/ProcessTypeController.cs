@@ -145,7 +145,7 @@ namespace Dorlevel.HR.Main.Controllers
         }
 
         [HttpPost]
-        [NHrValidator(typeof(Dorlevel.HR.Business.Approval.ProcessTypeApprovalValidator), false)]
+        [NHrValidator(typeof(Dorlevel.HR.Business.Approval.ProcessTypeApprovalValidator))]
         public ActionResult AddProcessTypeApp(ProcessTypeApprovalDTO dto)
         {          
             using (ProcessTypeBusiness business = new ProcessTypeBusiness())

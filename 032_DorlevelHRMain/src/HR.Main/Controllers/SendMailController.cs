@@ -203,9 +203,9 @@ namespace Dorlevel.HR.Main.Controllers
                                 {
                                     Attachment attachment = new Attachment(new MemoryStream(documentEntity.Content), documentEntity.FileName.ToEnglish());
                                     ContentDisposition disposition = attachment.ContentDisposition;
-                                    disposition.CreationDate = File.GetCreationTime(documentEntity.FileName);
-                                    disposition.ModificationDate = File.GetLastWriteTime(documentEntity.FileName);
-                                    disposition.ReadDate = File.GetLastAccessTime(documentEntity.FileName);
+                                    disposition.CreationDate = System.IO.File.GetCreationTime(documentEntity.FileName);
+                                    disposition.ModificationDate = System.IO.File.GetLastWriteTime(documentEntity.FileName);
+                                    disposition.ReadDate = System.IO.File.GetLastAccessTime(documentEntity.FileName);
                                     disposition.FileName = Path.GetFileName(documentEntity.FileName).ToEnglish();
                                     disposition.Size = documentEntity.ContentLength;
                                     disposition.DispositionType = DispositionTypeNames.Attachment;
