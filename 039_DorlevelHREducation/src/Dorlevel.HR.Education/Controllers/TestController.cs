@@ -95,7 +95,7 @@ namespace Dorlevel.HR.Education.Controllers
                                            : ((HRReportManager)ReportEngine.ReportManager).GetDefaultHRReportInput(HRReportDesign.Test);// default parametreyi getirmek için 
                 input = new TestRID(input);
                 input.MapToRID();
-                input.File.OutputContentType = ReportContentTypeEnum.EXCEL;
+                input.File.OutputContentType = ReportContentTypeEnum.XLS;
 
                 byte[] buffer = ReportEngine.PrintReport<TestReport>(input);
 

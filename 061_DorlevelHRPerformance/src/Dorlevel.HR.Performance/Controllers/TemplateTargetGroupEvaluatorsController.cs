@@ -75,7 +75,7 @@ namespace Dorlevel.HR.Performance.Controllers
         [HttpPost]
         public ActionResult Add(int id, PerformanceTemplateTargetGroupEvaluatorDTO dto)
         {
-            if (dto.EvaluatorGroupType != Entity.Enums.Performance.EvaluatorTypeEnum.HigherSupervisor)
+            if (dto.EvaluatorGroupType != Entity.Enums.Performance.EvaluatorTypeEnum.UpperSupervisor)
             {
                 ModelState.Remove("OrgItemDTO.Position.Code");
             }
@@ -118,7 +118,7 @@ namespace Dorlevel.HR.Performance.Controllers
         [HttpPost]
         public ActionResult Edit(int id, PerformanceTemplateTargetGroupEvaluatorDTO dto)
         {
-            if (dto.EvaluatorGroupType != Entity.Enums.Performance.EvaluatorTypeEnum.HigherSupervisor)
+            if (dto.EvaluatorGroupType != Entity.Enums.Performance.EvaluatorTypeEnum.UpperSupervisor)
             {
                 ModelState.Remove("OrgItemDTO.Position.Code");
             }

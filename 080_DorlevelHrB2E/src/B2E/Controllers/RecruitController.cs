@@ -385,7 +385,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 PerRequestFormDTO dto = business.GetPerRequestFormById(id);
 
                 using (NPersister persister = new NPersister())
-                using (ApprovalBusiness appBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PerReqForm, id))
+                using (ApprovalBusiness appBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PER_REQ, id))
                 using (ApprovalInsBusiness AppInsBusiness = new ApprovalInsBusiness())
                 {
                     if (appBusiness.HasValidDef((int)PerReqApprovalDefs.ManagerApproval, dto.Employee.Code))

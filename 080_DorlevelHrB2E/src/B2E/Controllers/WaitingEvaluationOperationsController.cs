@@ -88,7 +88,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
             foreach (var item in values.PageOfResults)
             {
-                var ownItem = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorEmployeeCode == item.EmployeeCode && (int)i.EvaluatorGroupType == (int)PerfEvaluatorGroupTypeEnum.Own && i.InterimEmployeeCode == item.InterimPeriodEmployeeId, 0);
+                var ownItem = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorEmployeeCode == item.EmployeeCode && (int)i.EvaluatorGroupType == (int)EvaluatorTypeEnum.Himself && i.InterimEmployeeCode == item.InterimPeriodEmployeeId, 0);
                 if (ownItem.Count > 0)
                 {
                     var evaluatorItem = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorEmployeeCode == ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId && i.InterimEmployeeCode == item.InterimPeriodEmployeeId, 0);
@@ -101,7 +101,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         item.OnlineEvaluatorConfirm = PerfConfirmationEnum.None;
                     }
 
-                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)PerfProcessEnum.Review && i.InterimPeriodId == interimPeriodId, 0);
+                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.Evaluation && i.InterimPeriodId == interimPeriodId, 0);
                     if (process.Count > 0)
                     {
                         item.isInEvaluationProcess = true;
@@ -160,7 +160,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     item.OnlineEvaluatorConfirm = PerfConfirmationEnum.None;
                 }
 
-                var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)PerfProcessEnum.Review && i.InterimPeriodId == interimPeriodId, 0);
+                var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.Evaluation && i.InterimPeriodId == interimPeriodId, 0);
                 if (process.Count > 0)
                 {
                     item.isInEvaluationProcess = true;
@@ -170,7 +170,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     item.isInEvaluationProcess = false;
                 }
 
-                var ownItem = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => (int)i.EvaluatorGroupType == (int)PerfEvaluatorGroupTypeEnum.Own && i.InterimEmployeeCode == item.InterimPeriodEmployeeId, 0);
+                var ownItem = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => (int)i.EvaluatorGroupType == (int)EvaluatorTypeEnum.Himself && i.InterimEmployeeCode == item.InterimPeriodEmployeeId, 0);
                 if (ownItem.Count > 0)
                 {
                     item.selfConfirm = ownItem.ElementAt(0).Confirmation;
@@ -237,7 +237,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     item.OnlineEvaluatorConfirm = PerfConfirmationEnum.None;
                 }
 
-                var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)PerfProcessEnum.Review && i.InterimPeriodId == interimPeriodId, 0);
+                var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.Evaluation && i.InterimPeriodId == interimPeriodId, 0);
                 if (process.Count > 0)
                 {
                     item.isInEvaluationProcess = true;

@@ -251,7 +251,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 dto.DebitType = (int)dto.DebitTypeEnum;
 
                 int debtId = b.AddRequest(dto);
-                using (ApprovalBusiness appB = new ApprovalBusiness(ApprovalProcessTypeEnum.DebtRequest, debtId))
+                using (ApprovalBusiness appB = new ApprovalBusiness(ApprovalProcessTypeEnum.DEB_REQ, debtId))
                 {
 
                     bool stated = appB.StartApprovalProcess(((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId.Value);

@@ -1116,7 +1116,7 @@ namespace Dorlevel.HR.B2E.Controllers
         public ActionResult AbsenteeOperations(string id)
         {
             ViewBag.EmployeeId = id;
-            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absence);
+            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.ABS_REQ);
             try
             {
                 ViewBag.HasApprovalDef = approvalBusiness.HasApprovalDef(DateTime.Today);
@@ -1134,7 +1134,7 @@ namespace Dorlevel.HR.B2E.Controllers
         public ActionResult EmployeeAbsenteeOperations(string id)
         {
             ViewBag.EmployeeId = id;
-            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absence);
+            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.ABS_REQ);
             try
             {
                 ViewBag.HasApprovalDef = approvalBusiness.HasApprovalDef(DateTime.Today);
@@ -1375,7 +1375,7 @@ namespace Dorlevel.HR.B2E.Controllers
         {
             ViewBag.EmployeeId = id;
 
-            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.RealizedAbsence);
+            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.ABS_USG);
 
             try
             {
@@ -1402,7 +1402,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                new FilterDescriptor("InternalState", FilterOperator.IsEqualTo, (byte)3),
                            }
             };
-            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.RealizedAbsence);
+            ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.ABS_USG);
 
             try
             {

@@ -299,7 +299,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     model.RequestDate = DateTime.Now;
                     BaseDAO.Save(model);
 
-                    using (var approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PlanEducationRequest, Convert.ToInt32(model.Code)))
+                    using (var approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.EDU_REQ, Convert.ToInt32(model.Code)))
                     {
                         bool isTransactionValid = approvalBusiness.StartApprovalProcess(LogonDetail.Current.UserInfo.EmployeeId.Value);
                         if (isTransactionValid)
@@ -367,11 +367,11 @@ namespace Dorlevel.HR.B2E.Controllers
             var entity = BaseDAO.Get<B2EEducationRequestEntity>(code);
             using (NPersister persister = new NPersister())
             {
-                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PlanEducationRequest, Convert.ToInt32(code)))
+                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.EDU_REQ, Convert.ToInt32(code)))
                 {
                     using (ApprovalInsBusiness insBusiness = new ApprovalInsBusiness())
                     {
-                        bool hasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.PlanEducationRequest, entity.DemandantEmployeeId.Value);
+                        bool hasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.EDU_REQ, entity.DemandantEmployeeId.Value);
                         if (hasValidDef)
                         {
                             ViewBag.Approval = true;
@@ -392,14 +392,14 @@ namespace Dorlevel.HR.B2E.Controllers
                 BaseDAO.Delete(entity);
                 using (NPersister persister = new NPersister())
                 {
-                    using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PlanEducationRequest, Convert.ToInt32(code)))
+                    using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.EDU_REQ, Convert.ToInt32(code)))
                     {
                         using (ApprovalInsBusiness insBusiness = new ApprovalInsBusiness())
                         {
-                            bool hasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.PlanEducationRequest, entity.DemandantEmployeeId.Value);
+                            bool hasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.EDU_REQ, entity.DemandantEmployeeId.Value);
                             if (hasValidDef)
                             {
-                                var approvalInsMasterDto = insBusiness.GetApprovalIns((int)ApprovalProcessTypeEnum.PlanEducationRequest, Convert.ToInt32(code));
+                                var approvalInsMasterDto = insBusiness.GetApprovalIns((int)ApprovalProcessTypeEnum.EDU_REQ, Convert.ToInt32(code));
                                 if (approvalInsMasterDto != null)
                                 {
                                     approvalBusiness.CancelApprovalProcessByInsMasterId(false, approvalInsMasterDto);

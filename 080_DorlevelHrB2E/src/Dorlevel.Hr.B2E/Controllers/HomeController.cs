@@ -1211,7 +1211,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                 ViewBag.AbsenteeCount = absenteeCount.Count;
 
-                using (var business = new ApprovalBusiness(ApprovalProcessTypeEnum.IzinOnayi))
+                using (var business = new ApprovalBusiness(ApprovalProcessTypeEnum.ABS_REQ))
                 {
                     ViewBag.HasApprovalDef = business.HasApprovalDef(DateTime.Today);
                 }

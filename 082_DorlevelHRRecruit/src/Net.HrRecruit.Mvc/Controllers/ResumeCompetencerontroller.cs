@@ -56,14 +56,14 @@ namespace Dorlevel.HR.Recruit.Controllers
                 whereExpression = c => c.QualityCode == Convert.ToInt32(parentValue);
             }
 
-            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<CompetenceEntity>(text, new string[] { "Code", "Name" }, null, 1, 10, whereExpression, (byte)EnumCompareOperator.Like));
+            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<CompetenceEntity>(text, new string[] { "Code", "Name" }, null, 1, 10, whereExpression, (byte)Dorlevel.Framework.Persister.Utils.NMatchMode.Anywhere));
         }
 
         public ActionResult GetQualityByType(string text)
         {
             Expression<Func<QualityEntity, bool>> whereExpression = null;
-            whereExpression = c => c.BeQuestionedOnRecruit == ((int)YesNoEnum.Yes);
-            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<QualityEntity>(text, new string[] { "Code", "Name" }, null, 1, 10, whereExpression, (byte)EnumCompareOperator.Like));
+            whereExpression = c => c.BeQuestionedOnRecruit == YesNoEnum.Yes;
+            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<QualityEntity>(text, new string[] { "Code", "Name" }, null, 1, 10, whereExpression, (byte)Dorlevel.Framework.Persister.Utils.NMatchMode.Anywhere));
         }
         public ActionResult Add(int id)
         {

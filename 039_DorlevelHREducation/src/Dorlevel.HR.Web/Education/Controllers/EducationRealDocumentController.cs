@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Education.Controllers
 
 		protected override DocumentTableTypeEnum GetDocumentTableType(int matchId)
 		{
-			return DocumentTableTypeEnum.EducationRealDocument;
+			return DocumentTableTypeEnum.Education;
 		}
 
 		public ActionResult ListDocuments(int realEducationId)

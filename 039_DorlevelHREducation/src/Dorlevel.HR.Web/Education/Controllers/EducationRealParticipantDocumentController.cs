@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Education.Controllers
 
 		protected override DocumentTableTypeEnum GetDocumentTableType(int matchId)
 		{
-			return DocumentTableTypeEnum.EducationRealParticipantDocument;
+			return DocumentTableTypeEnum.Education;
 		}
 
 

@@ -51,15 +51,15 @@ namespace Dorlevel.HR.Performance.Controllers
             switch (processId)
             {
                 case 1:
-                    return ProcessEnum.Tanınma;
+                    return ProcessEnum.DefineTarget;
                 case 2:
-                    return ProcessEnum.Öğrenme;
+                    return ProcessEnum.SpecifyEvaluativePeople;
                 case 3:
-                    return ProcessEnum.Gelişme;
+                    return ProcessEnum.Evaluation;
                 case 4:
-                    return ProcessEnum.Yönetim;
+                    return ProcessEnum.Approval;
                 default:
-                    return ProcessEnum.Tanınma;
+                    return ProcessEnum.DefineTarget;
             }
         }
         
@@ -102,7 +102,7 @@ namespace Dorlevel.HR.Performance.Controllers
             try
             {
                 ProcessDetailRID reportRID = new ProcessDetailRID();
-                reportRID.File.OutputContentType = ReportContentTypeEnum.HTML;
+                reportRID.File.OutputContentType = ReportContentTypeEnum.Html40;
                 reportRID.InterimPeriodId = Convert.ToInt32(id);
                 reportRID.Report.FitToPage = true;
 
@@ -111,23 +111,23 @@ namespace Dorlevel.HR.Performance.Controllers
                 if (processId == 1)
                 {
 
-                    reportRID.Report.Caption =string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption),perEntity.InterimPeriodName,NLanguageResource.Translate(ProcessEnum.Tanınma));
+                    reportRID.Report.Caption =string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption),perEntity.InterimPeriodName,NLanguageResource.Translate(ProcessEnum.DefineTarget));
                     attachment = ReportEngine.PrintReport<Process1DetailReport>(reportRID);
                 }
 
                 else if (processId == 2)
                 {
-                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName,NLanguageResource.Translate(ProcessEnum.Öğrenme));
+                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName,NLanguageResource.Translate(ProcessEnum.SpecifyEvaluativePeople));
                     attachment = ReportEngine.PrintReport<Process2DetailReport>(reportRID);
                 }
                 else if (processId == 3)
                 {
-                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName, NLanguageResource.Translate(ProcessEnum.Gelişme));
+                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName, NLanguageResource.Translate(ProcessEnum.Evaluation));
                     attachment = ReportEngine.PrintReport<Process3DetailReport>(reportRID);
                 }
                 else
                 {
-                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName, NLanguageResource.Translate(ProcessEnum.Yönetim));
+                    reportRID.Report.Caption = string.Format(NLanguageResource.Translate(LangPerformance.PerformanceProcessCaption), perEntity.InterimPeriodName, NLanguageResource.Translate(ProcessEnum.Approval));
                     attachment = ReportEngine.PrintReport<Process4DetailReport>(reportRID);
                 }
 

@@ -20,7 +20,7 @@ namespace Dorlevel.HR.Performance.Controllers
     {
         public ActionResult ListEmployeeEvaluators(int InterimPeriodEmployeeId, int EvulatorConfirmation, int periodId)
         {
-            var processPeriod = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == periodId && p.ProcessId == ProcessType.EvaluatorList, 0).FirstOrDefault();
+            var processPeriod = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == periodId && p.ProcessId == ProcessEnum.SpecifyEvaluativePeople, 0).FirstOrDefault();
             this.ViewBag.GridName = "EmployeeEvaluatorTransaction" + InterimPeriodEmployeeId;
             this.ViewBag.InterimPeriodEmployeeId = InterimPeriodEmployeeId;
             if (DateTime.Now.Date > processPeriod.EndDate)
@@ -129,7 +129,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
                 if (BaseDAO.Count<PerformanceEmployeeEvaluatorEntity>(p => p.InterimEmployeeCode == interimPeriodEmployeeId) > 0)
                 {
-                    entity.EvulatorConfirmation = PerfConfirmationEnum.KesinOnaylandı;
+                    entity.EvulatorConfirmation = PerfConfirmationEnum.LastConfirmation;
                     BaseDAO.Update(entity);
 
                 }

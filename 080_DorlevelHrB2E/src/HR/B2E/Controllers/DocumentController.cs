@@ -10,6 +10,7 @@ using Dorlevel.HR.Web.Mvc;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Entity;
 using Dorlevel.HR.Employee.Controllers;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 #endregion
 

@@ -81,7 +81,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             ViewBag.InProgress = false;
 
             //İş ilanına daha önceden yapılmış ve devam eden anketler var mı?
-            int count = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus == ApplicationStatusEnum.InProgress);
+            int count = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus == ApplicationStatusEnum.ApplicationInProgress);
 
             if (count > 0)
                 ViewBag.InProgress = true;
@@ -92,7 +92,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult Apply(AdvertisementApplyModel model, FormCollection collection)
         {
-            int alreadyApplied = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus != ApplicationStatusEnum.InProgress);
+            int alreadyApplied = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus != ApplicationStatusEnum.ApplicationInProgress);
 
             if (alreadyApplied > 0)
             {
@@ -103,7 +103,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             }
 
             //İş ilanına daha önceden yapılmış ve devam eden anketler var mı?
-            int count = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus == ApplicationStatusEnum.InProgress);
+            int count = BaseDAO.Count<CvCandidateApplicationEntity>(m => m.AdvertisementCode == model.advertisementDetEntity.AdvertisementId && m.AccountId == AccountUserId && m.ApplicationStatus == ApplicationStatusEnum.ApplicationInProgress);
 
             if (count > 0)
                 ViewBag.InProgress = true;
@@ -146,7 +146,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                     {
                         if (model.advertisementDetEntity.IsSurveyAdvertisement == YesNoEnum.Yes)
                         {
-                            candidate.ApplicationStatus = ApplicationStatusEnum.InProgress;
+                            candidate.ApplicationStatus = ApplicationStatusEnum.ApplicationInProgress;
 
                             assignId = SurveyTestDAO.SaveAdvertisementAssignment(AccountUserId, model.advertisementDetEntity.SurveyTest.SurveyTestId, model.advertisementDetEntity.SurveyTest.EvaluationId);
                         }
@@ -156,13 +156,13 @@ namespace Dorlevel.HR.Recruit.Controllers
 
                         if (model.advertisementDetEntity.IsSurveyAdvertisement == YesNoEnum.Yes)
                         {
-                            candidate.MailApplication = MailSendStatusEnum.MailInWaiting;
+                            candidate.MailApplication = MailSendStatusEnum.NotSubmitted;
 
                         }
                         else
-                            candidate.MailApplication = MailSendStatusEnum.MailInSend;
+                            candidate.MailApplication = MailSendStatusEnum.Submitted;
 
-                        candidate.MailApplication = MailSendStatusEnum.MailInSend;
+                        candidate.MailApplication = MailSendStatusEnum.Submitted;
 
                         persister.Save(candidate);
 
@@ -171,12 +171,12 @@ namespace Dorlevel.HR.Recruit.Controllers
 
                         if (!(model.advertisementDetEntity.IsSurveyAdvertisement == YesNoEnum.Yes))
                         {
-                            RecruitDAO.createEventLog(LogTypeEnum.Mail, ObjectTypeEnum.Candidate, candidate.CvCode, model.advertisementDetEntity.AdvertisementCode + " nolu ilana başvuru yapıldı.");
+                            RecruitDAO.createEventLog(LogTypeEnum.MailOfApplicationWasSent, ObjectTypeEnum.Candidate, candidate.CvCode, model.advertisementDetEntity.AdvertisementCode + " nolu ilana başvuru yapıldı.");
 
                             try
                             {
-                                SendMailFirstApplication(MailTemplateTypeEnum.ApplicationMade, appUser, model.advertisementDetEntity.AdvertisementCode);
-                                RecruitDAO.createEventLog(LogTypeEnum.MailCreated, ObjectTypeEnum.Candidate, candidate.CvCode, model.advertisementDetEntity.AdvertisementCode + " ilan için Otomatik Cevap Maili gönderildi");
+                                SendMailFirstApplication(MailTemplateTypeEnum.Application, appUser, model.advertisementDetEntity.AdvertisementCode);
+                                RecruitDAO.createEventLog(LogTypeEnum.ApplicationRepliedMailWasSent, ObjectTypeEnum.Candidate, candidate.CvCode, model.advertisementDetEntity.AdvertisementCode + " ilan için Otomatik Cevap Maili gönderildi");
                             }
                             catch (Exception)
                             {
@@ -206,7 +206,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult CompleteSurveyInProgress(AdvertisementApplyModel model, FormCollection collection)
         {
-            model.candidateEntity = BaseDAO.GetByExpression<CvCandidateApplicationEntity>(i => i.AccountId == AccountUserId && i.Advertisement.AdvertisementId == model.advertisementDetEntity.AdvertisementId && i.ApplicationStatus == ApplicationStatusEnum.InProgress).First();
+            model.candidateEntity = BaseDAO.GetByExpression<CvCandidateApplicationEntity>(i => i.AccountId == AccountUserId && i.Advertisement.AdvertisementId == model.advertisementDetEntity.AdvertisementId && i.ApplicationStatus == ApplicationStatusEnum.ApplicationInProgress).First();
             int assignId = 0;
 
             assignId = SurveyTestDAO.GetAssignmentId(model.advertisementDetEntity.SurveyTest.SurveyTestId, AccountUserId, model.advertisementDetEntity.SurveyTest.EvaluationId);
@@ -300,7 +300,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
                 byte[] renderedBytes = ReportEngine.PrintReport<CvReport>(report);
 
-                if (contentType == ReportContentTypeEnum.HTML)
+                if (contentType == ReportContentTypeEnum.Html40)
                 {
                     //Gelen raporu browserda gösterir.
                     return File(renderedBytes, "application/html");

@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                     model.cvEntity.Active = YesNoEnum.Yes;
                     model.cvCandidateEntity.AccountId = null;
                     model.cvEntity.CvShortDesc = string.Format("{0} {1} {2} ", "Aday", NLanguageResource.Translate(LangRecruit.CV), count);
-                    model.cvCandidateEntity.CandidateStatus = CandidateStatusEnum.ACTIVE_CANDIDATE;
+                    model.cvCandidateEntity.CandidateStatus = CandidateStatusEnum.Candidate;
                 }
                 else
                 {
@@ -186,7 +186,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 model.cvEntity.AccountId = null;
                 model.cvCandidateEntity.AccountId = null;
                 model.cvEntity.CvShortDesc = string.Format("{0} {1} {2} ", "Aday", NLanguageResource.Translate(LangRecruit.CV), count);
-                model.cvCandidateEntity.CandidateStatus = CandidateStatusEnum.ACTIVE_CANDIDATE;
+                model.cvCandidateEntity.CandidateStatus = CandidateStatusEnum.Candidate;
             }
             else
             {

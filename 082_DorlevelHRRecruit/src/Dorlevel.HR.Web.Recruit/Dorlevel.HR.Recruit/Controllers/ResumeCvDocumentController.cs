@@ -18,6 +18,7 @@ using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using System.Web.Script.Serialization;
 using System.Data.Common;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 #endregion
 
 namespace Dorlevel.HR.Recruit.Controllers
@@ -111,7 +112,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         protected override DocumentTableTypeEnum GetDocumentTableType(int matchId)
         {
-            return DocumentTableTypeEnum.Recruit;
+            return DocumentTableTypeEnum.Cv;
         }
 
 

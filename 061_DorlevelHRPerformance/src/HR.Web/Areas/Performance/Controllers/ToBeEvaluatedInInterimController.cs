@@ -126,14 +126,14 @@ namespace Dorlevel.HR.Performance.Controllers
                 ModelState.AddModelError("",Dorlevel.Framework.Resource.NLanguageResource.Translate(LangPerformance._0703_NewEmployeeRequiredTemplate));
                 return View(entity);
             }
-            if (BaseDAO.Count<PerformanceEmployeeEntity>(m => m.EmployeeCode == entity.EmployeeCode && m.InterimPeriodId == entity.InterimPeriodId && m.Status == FormStatusEnum.Waiting) > 0)
+            if (BaseDAO.Count<PerformanceEmployeeEntity>(m => m.EmployeeCode == entity.EmployeeCode && m.InterimPeriodId == entity.InterimPeriodId && m.Status == FormStatusEnum.Active) > 0)
             {
                 ModelState.Clear();
                 ModelState.AddModelError("", Dorlevel.Framework.Resource.NLanguageResource.Translate(LangPerformance._0704_VerifyEmployeeEvaluate));
                 return View(entity);
             }
             int count = BaseDAO.Count<PerformanceEmployeeEntity>(m => m.EmployeeCode == entity.EmployeeCode && m.InterimPeriodId == entity.InterimPeriodId) + 1;
-            entity.Status = Dorlevel.HR.Entity.Enums.Performance.FormStatusEnum.Waiting;
+            entity.Status = Dorlevel.HR.Entity.Enums.Performance.FormStatusEnum.Active;
             entity.EvulatorConfirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting;
             entity.TargetInputConfirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting;
             entity.Confirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting;
@@ -237,7 +237,7 @@ namespace Dorlevel.HR.Performance.Controllers
                             EvulatorConfirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting,
                             TargetInputConfirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting,
                             Confirmation = Dorlevel.HR.Entity.Enums.Performance.PerfConfirmationEnum.Waiting,
-                            Status = Dorlevel.HR.Entity.Enums.Performance.FormStatusEnum.Waiting,
+                            Status = Dorlevel.HR.Entity.Enums.Performance.FormStatusEnum.Active,
                             FormNo = 1
                         };
                         BaseDAO.Save(entity);

@@ -74,7 +74,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
             PerformanceMainPeriodEntity viewObject = new PerformanceMainPeriodEntity()
             {
-                ScaleType = ScaleTypeEnum.Variable,
+                ScaleType = ScaleTypeEnum.List,
                 GradingType = GradingEvaluationEnum.ThreeLetters
             };
             return View(viewObject);
@@ -157,7 +157,7 @@ namespace Dorlevel.HR.Performance.Controllers
         /// </summary>
         private static void mainPeriodScaleListing(PerformanceMainPeriodEntity entity, NPersister persister)
         {
-            if (entity.ScaleType == ScaleTypeEnum.Variable && entity.scaleList != null)
+            if (entity.ScaleType == ScaleTypeEnum.List && entity.scaleList != null)
             {
                 string[] selectedRows = entity.scaleList.Split(',');
                 string[] rangeStarts = entity.ScaleListRangeStart.Split(',');

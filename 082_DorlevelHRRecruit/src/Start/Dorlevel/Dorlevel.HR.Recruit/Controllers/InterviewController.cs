@@ -584,7 +584,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
                 var cvEntityMessage = BaseDAO.Get<CvEntity>(employment.candidateCvId.Value);
 
-                SendMailController.SetCandidateApplicationStatus(cvEntityMessage.CandidateCode, ApplicationStatusEnum.Approved);
+                SendMailController.SetCandidateApplicationStatus(cvEntityMessage.CandidateCode, ApplicationStatusEnum.ApplicationAccepted);
 
                 AddSuccessNotification();
                 return this.JavaScript(string.Format("TransactionCompleted('{0}');", "CandidateLists"));
@@ -680,7 +680,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                     companyCode = LogonDetail.Current.CompanyId;
 
 
-                var maxEmployeeCode = BaseDAO.GetMaxThatStartsWith<EmployeeEntity>(m => m.EmployeeCode);
+                var maxEmployeeCode = BaseDAO.GetMaxThatStartsWith<EmployeeEntity>(m => m.EmployeeCode, "");
                
 
                 var lastChar = maxEmployeeCode.ElementAt(maxEmployeeCode.Length - 1);
@@ -711,7 +711,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 
                 var cvEntityMessage = BaseDAO.Get<CvEntity>(candidateCvId);
 
-                SendMailController.SetCandidateApplicationStatus(cvEntityMessage.CandidateCode, ApplicationStatusEnum.Approved);
+                SendMailController.SetCandidateApplicationStatus(cvEntityMessage.CandidateCode, ApplicationStatusEnum.ApplicationAccepted);
                  
                 RecruitDAO.employCandidate(candidateCvId, companyCode, maxEmployeeCode, LogonDetail.Current.UserInfo.UserName, DateTime.Now, annId, relOrgHisId);
 
@@ -736,7 +736,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             {
                 var info = new FilterDTO()
                 {
-                    Criteria = new NCriteria("AnnId", NCrType.Equals, annId) & command.FilterDescriptors.TransformEnumFilterDescriptors<PublishedEmptyPositionsDTO>().ToNCriteria(),
+                    Criteria = new NCriteria("AnnId", NCrType.IsEqualTo, annId) & command.FilterDescriptors.TransformEnumFilterDescriptors<PublishedEmptyPositionsDTO>().ToNCriteria(),
                     PageNo = command.Page,
                     PageSize = command.PageSize
                 };

@@ -11,6 +11,16 @@ namespace Dorlevel.HR.Recruit.Controllers
         public const int RecruitInterviewGeneral = 3;
     }
 
+    public static class LinkConstant
+    {
+        public const short LINK_MAN_RecruitmentProcess = 407;
+    }
+
+    public static class ModuleConstants
+    {
+        public const int RECRUITMENT_PROCESS_toplu_ozgecmis = 5;
+    }
+
     public static class EntityConstant
     {
         public const short Recruit = 407;

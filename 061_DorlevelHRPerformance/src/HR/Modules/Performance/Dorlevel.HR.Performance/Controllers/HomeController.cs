@@ -113,7 +113,7 @@ namespace Dorlevel.HR.Performance.Controllers
         {
             ViewBag.SelectedTabIndex = 0;
             ModelState.Clear();
-            return View(new PerformanceInterimPeriodEntity { MainPeriodId = id, Status = Entity.Enums.Performance.StatuEnum.Active });
+            return View(new PerformanceInterimPeriodEntity { MainPeriodId = id, Status = Entity.Enums.Performance.StatuEnum.InProgress });
         }
 
         [HttpPost]
@@ -213,25 +213,25 @@ namespace Dorlevel.HR.Performance.Controllers
             PerformanceProcessEntity processEntity = new PerformanceProcessEntity
             {
                 InterimPeriodId = interimPeriodId,
-                ProcessId = Entity.Enums.Performance.ProcessEnum.SELF
+                ProcessId = Entity.Enums.Performance.ProcessEnum.DefineTarget
             };
             BaseDAO.Save(processEntity);
             processEntity = new PerformanceProcessEntity
             {
                 InterimPeriodId = interimPeriodId,
-                ProcessId = Entity.Enums.Performance.ProcessEnum.ASSESSOR
+                ProcessId = Entity.Enums.Performance.ProcessEnum.SpecifyEvaluativePeople
             };
             BaseDAO.Save(processEntity);
             processEntity = new PerformanceProcessEntity
             {
                 InterimPeriodId = interimPeriodId,
-                ProcessId = Entity.Enums.Performance.ProcessEnum.COMRATER
+                ProcessId = Entity.Enums.Performance.ProcessEnum.Evaluation
             };
             BaseDAO.Save(processEntity);
             processEntity = new PerformanceProcessEntity
             {
                 InterimPeriodId = interimPeriodId,
-                ProcessId = Entity.Enums.Performance.ProcessEnum.APPRAISER
+                ProcessId = Entity.Enums.Performance.ProcessEnum.Approval
             };
             BaseDAO.Save(processEntity);
         }

@@ -151,7 +151,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 model.cvIdentityEntity = BaseDAO.Get<CvIdentitiyEntity>(id);
                 if (!model.cvIdentityEntity.Nationality.HasValue)
                 {
-                    model.cvIdentityEntity.Nationality = Entity.Enums.Recruit.NationalityEnum.Turkey;
+                    model.cvIdentityEntity.Nationality = Entity.Enums.Recruit.NationalityEnum.TC;
                 }
                 model.cvStudyEntity = new CvStudyEntity();
 
@@ -624,7 +624,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                     {
                         using (NPersister p = new NPersister())
                         {
-                            entity.MailApplication = MailSendStatusEnum.NotSent;
+                            entity.MailApplication = MailSendStatusEnum.NotSubmitted;
                             _CvCandidateApplicationEntity temp = new _CvCandidateApplicationEntity();
                             temp = (_CvCandidateApplicationEntity)MapperDAO.SimilarEntityMapper(entity, temp);
                             temp.AccountId = null;

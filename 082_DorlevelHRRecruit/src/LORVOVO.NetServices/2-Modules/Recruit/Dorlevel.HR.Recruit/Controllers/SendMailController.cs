@@ -30,8 +30,8 @@ namespace Dorlevel.HR.Recruit.Controllers
             switch (templateType)
             {
 
-                case MailTemplateTypeEnum.Recruit_IntSendInvitaion:
-                    interview.MailIntInvitation = MailSendStatusEnum.Sent;
+                case MailTemplateTypeEnum.InterviewInvitation:
+                    interview.MailIntInvitation = MailSendStatusEnum.Submitted;
                     break;
             }
             BaseDAO.Update(interview);
@@ -42,11 +42,11 @@ namespace Dorlevel.HR.Recruit.Controllers
             CvCandidateApplicationEntity application = BaseDAO.Get<CvCandidateApplicationEntity>(appTraId);
             switch (templateType)
             {
-                case MailTemplateTypeEnum.Recruit_ApplicationReceived:
-                    application.MailApplication = MailSendStatusEnum.Sent;
+                case MailTemplateTypeEnum.Application:
+                    application.MailApplication = MailSendStatusEnum.Submitted;
                     break;
-                case MailTemplateTypeEnum.Recruit_ApplReject:
-                    application.MailReject = MailSendStatusEnum.Sent;
+                case MailTemplateTypeEnum.ApplicationReject:
+                    application.MailReject = MailSendStatusEnum.Submitted;
                     break;
             }
             BaseDAO.Update(application);
@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             foreach (int appTraId in appTraIdArr)
             {
-                SendMailAccToTemplateType(MailTemplateTypeEnum.Recruit_ApplReject, appTraId);
+                SendMailAccToTemplateType(MailTemplateTypeEnum.ApplicationReject, appTraId);
             }
             AddSuccessNotification();
             return Json(Notifications);
@@ -113,12 +113,12 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             try
             {
-                RecruitDAO.createEventLog(LogTypeEnum.MailReceived, ObjectTypeEnum.Candidate, candidateId, LogTypeEnum.MailReceived.Translate()); // 4 maile cevap verildi - cv aktiviteleri lookup
-                SetApplicationMailStatus(MailTemplateTypeEnum.Recruit_ApplReject, Convert.ToInt32(appTraId));
+                RecruitDAO.createEventLog(LogTypeEnum.ApplicationRepliedMailWasSent, ObjectTypeEnum.Candidate, candidateId, LogTypeEnum.ApplicationRepliedMailWasSent.Translate()); // 4 maile cevap verildi - cv aktiviteleri lookup
+                SetApplicationMailStatus(MailTemplateTypeEnum.ApplicationReject, Convert.ToInt32(appTraId));
                 SetCandidateApplicationStatus(candidateId, ApplicationStatusEnum.Replied);
                 try
                 {
-                    SendMailAccToTemplateType(MailTemplateTypeEnum.Recruit_ApplReject, appTraId);
+                    SendMailAccToTemplateType(MailTemplateTypeEnum.ApplicationReject, appTraId);
                     AddSuccessNotification();
                 }
                 catch (Exception)

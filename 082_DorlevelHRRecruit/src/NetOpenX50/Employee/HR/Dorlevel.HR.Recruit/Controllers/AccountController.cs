@@ -253,7 +253,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             bool showIdentityNo = RecruitSettingsHelper.Instance(HRWebConfiguration.DefaultEntityId).ShowIdentityNoOnSignUp;
             bool identityNoRequired = RecruitSettingsHelper.Instance(HRWebConfiguration.DefaultEntityId).IdentityNoRequiredOnSignUp;
 
-            if (model.Nationality == NationalityEnum.Republic_of_Turkey)
+            if (model.Nationality == NationalityEnum.TC)
             {
                 model.UYRUGU = "TC";
             }
@@ -337,12 +337,12 @@ namespace Dorlevel.HR.Recruit.Controllers
                         candidate.CandidateName = model.Name;
                         candidate.CandidateSurname = model.Surname;
                         candidate.Email = account.Email;
-                        candidate.CandidateStatus = CandidateStatusEnum.Potential;
+                        candidate.CandidateStatus = CandidateStatusEnum.Candidate;
                         if (ModelState.IsValid)
                         {
                             BaseDAO.Save(candidate);
                         }
-                        RecruitDAO.createEventLog(LogTypeEnum.Create, ObjectTypeEnum.Candidate, candidate.CandidateId, NLanguageResource.Translate(LangRecruit.customer_signed));
+                        RecruitDAO.createEventLog(LogTypeEnum.AccountCreated, ObjectTypeEnum.Candidate, candidate.CandidateId, NLanguageResource.Translate(LangRecruit.customer_signed));
 
 
                         tx.Commit();
@@ -592,7 +592,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         }
         public static string GetUrl(string action, string controller, object routeValues)
         {
-            UrlHelper urlHelper = new UrlHelper(HttpContext.Current.Request.RequestContext);
+            UrlHelper urlHelper = new UrlHelper(System.Web.HttpContext.Current.Request.RequestContext);
             return urlHelper.Action(action, controller, routeValues, "http");
         }
 

@@ -291,7 +291,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                                     candidate.CandidateStatus = CandidateStatusEnum.OnayBekliyor;
                                     if (ModelState.IsValid)
                                         BaseDAO.Save(candidate);
-                                    RecruitDAO.createEventLog(LogTypeEnum.Action, ObjectTypeEnum.Candidate, candidate.CandidateId, NLanguageResource.Translate(LangRecruit.SignUpCompleted));//Aday Üyelik İşlemi Tamamlandı.
+                                    RecruitDAO.createEventLog(LogTypeEnum.AccountCreated, ObjectTypeEnum.Candidate, candidate.CandidateId, NLanguageResource.Translate(LangRecruit.SignUpCompleted));//Aday Üyelik İşlemi Tamamlandı.
                                     transaction.Commit();
                                 }
                                 catch
@@ -481,7 +481,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         public static string GetUrl(string action, string controller, object routeValues)
         {
-            var urlHelper = new UrlHelper(HttpContext.Current.Request.RequestContext);
+            var urlHelper = new UrlHelper(System.Web.HttpContext.Current.Request.RequestContext);
             var url = urlHelper.Action(action, controller, routeValues, "http");
 
             return url;
