@@ -5,6 +5,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Core.Extensions;
 using Dorlevel.Framework.Web.Configuration;
 using System.Collections.Generic;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.NRL.CustomReports
 {

@@ -10,5 +10,26 @@ namespace Dorlevel.HR.Lib.Helpers.General
             Array.Reverse(charArray);
             return new string(charArray);
         }
+
+        private static readonly object UniqueTimeLock = new object();
+        private static DateTime _lastUniqueTime = DateTime.MinValue;
+
+        /// <summary>
+        /// The current time as a number string (yyyyMMddHHmmssfff), one millisecond on from the last one it gave when
+        /// called twice within a millisecond, so that each call gives a different value (protocol numbers).
+        /// </summary>
+        public static string GetCurrentUniqueTimeStr()
+        {
+            lock (UniqueTimeLock)
+            {
+                DateTime now = DateTime.Now;
+                if (now <= _lastUniqueTime)
+                {
+                    now = _lastUniqueTime.AddMilliseconds(1);
+                }
+                _lastUniqueTime = now;
+                return now.ToString("yyyyMMddHHmmssfff", System.Globalization.CultureInfo.InvariantCulture);
+            }
+        }
     }
 }

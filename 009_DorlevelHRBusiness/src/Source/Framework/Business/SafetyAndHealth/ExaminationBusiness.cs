@@ -19,6 +19,7 @@ using Dorlevel.HR.Lib;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Lib.Helpers.General;
 using Dorlevel.HR.Entity.Mail;
+using Dorlevel.HR.Entity.Enums.Mail;
 
 namespace Dorlevel.HR.Business.SafetyAndHealth
 {
@@ -188,8 +189,8 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             IList<MailTemplateForAjmEntity> entitys =
                     BaseDAO.GetByExpression<MailTemplateForAjmEntity>(
                         e =>
-                            e.InternalModuleTypeId == (int)InternalModuleType.SafetyHealth &&
-                            e.GeneralMailTemplateTypeId == (int)GeneralMailTemplateType.MedicalTestExpirationTemplate);
+                            e.InternalModuleTypeId == (int)ModuleTypeEnum.SafetyAndHealth &&
+                            e.GeneralMailTemplateTypeId == (int)SafetyAndHealthMailTemplateTypeEnum.Examination);
             if (entitys.Count > 0)
             {
                 MailTemplateForAjmEntity entity = entitys[0];
