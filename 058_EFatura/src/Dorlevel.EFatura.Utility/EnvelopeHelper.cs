@@ -17,7 +17,7 @@ using Dorlevel.EFatura.Enums;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.EFatura.DataObjects.Entity;
 using Dorlevel.EFatura.Utility;
-using Dorlevel.EFatura.DataObjects.Extensions;
+using static Dorlevel.EFatura.DataObjects.Extensions;
 using Dorlevel.Framework.Data.Framework;
 
 namespace EFatura.Utility

@@ -35,6 +35,9 @@ namespace Dorlevel.EFatura.Envelope
         [XmlElement(Namespace = EnvelopeNamespaces.Ef)]
         public Package Package { get; set; }
 
+        [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
+        public string xsiSchemaLocation { get; set; }
+
         public XmlSerializerNamespaces GetNamespaces()
         {
             var namespaces = new XmlSerializerNamespaces();

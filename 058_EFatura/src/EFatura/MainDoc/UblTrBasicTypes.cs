@@ -84,6 +84,17 @@ namespace Dorlevel.EFatura.MainDoc
 
     [Serializable]
     [XmlType(Namespace = UblNamespaces.Udt)]
+    public partial class MeasureType
+    {
+        [XmlAttribute(DataType = "normalizedString")]
+        public string unitCode { get; set; }
+
+        [XmlText]
+        public decimal Value { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = UblNamespaces.Udt)]
     public partial class NumericType
     {
         [XmlText]

@@ -101,4 +101,17 @@ namespace Dorlevel.EFatura.MainDoc
             return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:DespatchAdvice-2");
         }
     }
+
+    public partial class InvoiceType : BaseElement
+    {
+        public override ElementType GetElementType()
+        {
+            return ElementType.etInvoice;
+        }
+
+        public override XmlSerializerNamespaces GetNamespaces()
+        {
+            return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:Invoice-2");
+        }
+    }
 }

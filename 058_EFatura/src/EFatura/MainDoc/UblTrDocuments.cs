@@ -808,4 +808,172 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("DocumentResponse", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public DocumentResponseType[] DocumentResponse { get; set; }
     }
+
+    // invoice lines and their taxes (InvoiceLine, TaxTotal, TaxSubtotal, TaxCategory): the members the envelope helper reads
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class CalculationSequenceNumericType : NumericType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class TransactionCurrencyTaxAmountType : AmountType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class BaseUnitMeasureType : MeasureType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class PerUnitAmountType : AmountType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class TaxExemptionReasonCodeType : CodeType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class TaxExemptionReasonType : TextType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+    public partial class TaxCategoryType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("TaxExemptionReasonCode", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TaxExemptionReasonCodeType TaxExemptionReasonCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxExemptionReason", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TaxExemptionReasonType TaxExemptionReason { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxScheme", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxSchemeType TaxScheme { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+    public partial class TaxSubtotalType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("TaxableAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TaxableAmountType TaxableAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TaxAmountType TaxAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("CalculationSequenceNumeric", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public CalculationSequenceNumericType CalculationSequenceNumeric { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TransactionCurrencyTaxAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TransactionCurrencyTaxAmountType TransactionCurrencyTaxAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Percent", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public PercentType Percent { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("BaseUnitMeasure", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public BaseUnitMeasureType BaseUnitMeasure { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("PerUnitAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public PerUnitAmountType PerUnitAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxCategory", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxCategoryType TaxCategory { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+    public partial class TaxTotalType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("TaxAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public TaxAmountType TaxAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxSubtotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxSubtotalType[] TaxSubtotal { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+    public partial class InvoiceLineType
+    {
+        [System.Xml.Serialization.XmlElementAttribute("ID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public IDType ID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Note", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public NoteType[] Note { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxTotalType TaxTotal { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("WithholdingTaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxTotalType[] WithholdingTaxTotal { get; set; }
+    }
+
+    // the e-invoice (Invoice-2): its header, parties, tax totals and lines
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:Invoice-2")]
+    [System.Xml.Serialization.XmlRootAttribute("Invoice", Namespace="urn:oasis:names:specification:ubl:schema:xsd:Invoice-2", IsNullable=false)]
+    public partial class InvoiceType
+    {
+        [System.Xml.Serialization.XmlArrayAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonExtensionComponents-2")]
+        [System.Xml.Serialization.XmlArrayItemAttribute("UBLExtension", IsNullable=false)]
+        public UBLExtensionType[] UBLExtensions { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("UBLVersionID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public UBLVersionIDType UBLVersionID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("CustomizationID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public CustomizationIDType CustomizationID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("ProfileID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public ProfileIDType ProfileID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("ID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public IDType ID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("CopyIndicator", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public CopyIndicatorType CopyIndicator { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("UUID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public UUIDType UUID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("IssueDate", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public IssueDateType IssueDate { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("IssueTime", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public IssueTimeType IssueTime { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("InvoiceTypeCode", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public InvoiceTypeCodeType InvoiceTypeCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Note", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public NoteType[] Note { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("DocumentCurrencyCode", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public DocumentCurrencyCodeType DocumentCurrencyCode { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("LineCountNumeric", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public LineCountNumericType LineCountNumeric { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("AccountingSupplierParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public SupplierPartyType AccountingSupplierParty { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("AccountingCustomerParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public CustomerPartyType AccountingCustomerParty { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("TaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxTotalType[] TaxTotal { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("InvoiceLine", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public InvoiceLineType[] InvoiceLine { get; set; }
+    }
 }

@@ -762,7 +762,7 @@ namespace SignatureVerifier
                 _verificationResults.Add(new VerificationResult { Status = VerificationStatus.Nok, Label = "İmza Sertifikası", Message = "İmza içeriğinde kullanılan sertifika dijital imza amacı taşımamaktadır" });
             }
 
-            if (_xadesSigner.getMatch().error != SignMatch.eerror.NO_ERROR || !_xadesSigner.getMatch().matchAttributes)
+            if (_xadesSigner.getMatch().error != SignMatch.Error.NONE || !_xadesSigner.getMatch().matchAttributes)
             {
                 _verificationResults.Add(new VerificationResult { Status = VerificationStatus.Nok, Label = "İmza Yapısı", Message = "Hatalı imza yapısı" });
             }

@@ -20,7 +20,6 @@ namespace EFatura.Utility
     /// <summary>
     ///     Zarf nesnesi ya da Zarf Id belli olan bir zarftan zip dosyasi cikartmak icin yazilmistir.
     /// </summary>
-    [System.Runtime.InteropServices.ComVisible(false)]
     public partial class EnvelopeHelper
     {
         /// <summary>
