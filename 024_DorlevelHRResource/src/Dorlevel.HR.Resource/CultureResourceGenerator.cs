@@ -5221,5 +5221,6 @@ namespace Dorlevel.HR.Resource
 		screenDebitReceiverPrintingEmployee = 15227,
 		vftPageTitle = 15228,
 		yeni_eğitim_bilgisi = 15229,
+		AdditionLeave = 15230,
     }
 }

@@ -1,5 +1,6 @@
 using Dorlevel.HR.Entity;
 using YesNoEnum = Dorlevel.HR.Entity.Enums.Absence.YesNoEnum;
+using DailyOrHourlyEnum = Dorlevel.HR.Entity.Enums.Absence.DailyOrHourlyEnum;
 using Xunit;
 
 namespace Dorlevel.Tests.HRData
@@ -12,6 +13,15 @@ namespace Dorlevel.Tests.HRData
             var type = new NEnumStringType<YesNoEnum>();
             Assert.Equal((byte)1, type.GetValue(YesNoEnum.Yes));
             Assert.Equal(YesNoEnum.No, type.GetInstance((byte)0));
+        }
+
+        [Fact]
+        public void An_hourly_and_minute_absence_type_reads_back_as_itself_not_as_daily_and_minute()
+        {
+            var type = new NEnumStringType<DailyOrHourlyEnum>();
+            Assert.Equal(7, type.GetValue(DailyOrHourlyEnum.HourlyMinute));
+            Assert.Equal(DailyOrHourlyEnum.HourlyMinute, type.GetInstance(7));
+            Assert.Equal(DailyOrHourlyEnum.DailyMinute, type.GetInstance(6));
         }
 
         [Fact]

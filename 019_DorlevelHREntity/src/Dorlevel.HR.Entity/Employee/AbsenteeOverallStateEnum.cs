@@ -36,6 +36,10 @@ namespace Dorlevel.HR.Entity.Employee
 
 		[NDBValue((byte)8)]
 		[HRDisplayName(LangEmployee.New)]
-		New = 8
+		New = 8,
+
+		[NDBValue((byte)9)]
+		[HRDisplayName(LangEmployee.AdditionLeave)]
+		AdditionLeave = 9
 	}
 }

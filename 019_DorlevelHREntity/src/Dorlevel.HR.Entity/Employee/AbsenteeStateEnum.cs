@@ -14,6 +14,9 @@ namespace Dorlevel.HR.Entity.Employee
 		Canceled = 73,
 		[NDBValue("B")]
 		[HRDisplayName(LangEmployee.Waiting)]
-		Waiting = 66
+		Waiting = 66,
+		[NDBValue("N")]
+		[HRDisplayName(LangEmployee.None)]
+		None = 78
 	}
 }

@@ -587,6 +587,8 @@ namespace Dorlevel.HR.Resource {
        lblPublishedDate = 581,
        screenAdvertisement = 582,
        screenCandidateCV = 583,
+       CvDatabase = 584,
+       Intranet = 585,
     }
     
     [global::Dorlevel.Framework.Resource.NLanguageResourceAttribute("Dorlevel.HR.Resource.Resx.SafetyAndHealthResx", typeof(global::Dorlevel.HR.Resource.Resx.SafetyAndHealthResx))]

@@ -7,6 +7,7 @@ namespace Dorlevel.HR.DTO.Notification
         public virtual string Sender { get; set; }
         public virtual List<string> Receivers { get; set; }
         public virtual List<string> CoReceivers { get; set; }
+        public virtual List<string> Bcc { get; set; }
         public virtual string Subject { get; set; }
         public virtual string Content { get; set; }
 

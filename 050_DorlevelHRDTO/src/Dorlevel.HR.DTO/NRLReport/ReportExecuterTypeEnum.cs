@@ -4,5 +4,9 @@ namespace Dorlevel.HR.DTO.NRLReport
     {
         Microsoft = 0,
         Fyi = 1,
+        Local = 2,
+        NActiveDirect = 3,
+        Slicer = 4,
+        HrSqlConnection = 5,
     }
 }

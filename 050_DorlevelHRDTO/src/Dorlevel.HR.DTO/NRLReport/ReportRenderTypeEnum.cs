@@ -6,5 +6,7 @@ namespace Dorlevel.HR.DTO.NRLReport
         Pdf = 1,
         Word = 9,
         Excel = 10,
+        File = 11,
+        Direct = 12,
     }
 }

@@ -10,6 +10,10 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         [HRDisplayName(LangPerformance.ConfirmationStatusWaiting)]//Onay Bekleniyor
         Waiting = 1,
 
+        [NDBValue((byte)2)]
+        [HRDisplayName(LangEmployee.Waiting)]//Beklemede
+        Stay = 2,
+
         [NDBValue((byte)3)]        
         [HRDisplayName(LangEmployee.Confirmed)]//Onaylandı
         Confirmed = 3,

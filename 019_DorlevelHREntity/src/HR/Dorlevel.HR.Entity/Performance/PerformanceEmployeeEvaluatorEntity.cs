@@ -37,6 +37,17 @@ namespace Dorlevel.HR.Entity.Performance
         /// </summary>
         [HRDisplayName(LangPerformance.Scale)]
         public virtual int? Scale { get; set; }
+
+        /// <summary>
+        /// Degerlendirme sirasi (ayni siradaki degerlendiriciler birlikte onaylar)
+        /// </summary>
+        public virtual int Order { get; set; }
+
+        /// <summary>
+        /// Degerlendirici agirligi
+        /// </summary>
+        [HRDisplayName(LangPerformance.Weight)]
+        public virtual double Weight { get; set; }
         
         [HRDisplayName(LangPerformance.EvaluatorGroupType)]
         public virtual string EvaluatorGroupTypeDisplay

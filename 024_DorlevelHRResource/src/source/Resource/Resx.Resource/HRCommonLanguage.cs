@@ -845,5 +845,6 @@ namespace Dorlevel.HR.Resource
         ppt_Months = 739,
         ppt_StartDate = 740,
         screenHeaderExtent = 741,
+        PartiallyApproved = 742,
     }
 }

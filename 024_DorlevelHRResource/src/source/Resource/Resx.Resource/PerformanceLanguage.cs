@@ -478,5 +478,9 @@ namespace Dorlevel.HR.Resource
         lblManagerConfirmation = 434,
         lblStatus = 435,
         performanceProcessName = 436,
+        InterimEvaluationProcess = 437,
+        GeneralEvaluator = 438,
+        MonitorEvaluator = 439,
+        PerformanceEvaluationRemainderTitle = 440,
     }
 }

@@ -37,6 +37,11 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         /// </summary>
         ADV_REQ = 7,
 
+        /// <summary>
+        /// Document request custom process type (009 DocumentApprovalProcess)
+        /// </summary>
+        DocumentRequest = 8,
+
         // the names the approval business code (009 ApprovalBusiness, ApprovalInsBusiness, EmployeeDebtAdvanceBusiness) uses
         AbsenceRequest = ABS_REQ,
         AbsenceUsage = ABS_USG,

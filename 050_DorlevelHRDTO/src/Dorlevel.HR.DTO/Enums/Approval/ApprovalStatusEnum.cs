@@ -31,6 +31,9 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         Expired = 7,
 
         [HRDisplayName(LangHRCommon.Num45)]
-        Canceled = 8
+        Canceled = 8,
+        // some of the approvers approved, the process goes on (009 AdvanceApprovalProcess)
+        [HRDisplayName(LangHRCommon.PartiallyApproved)]
+        PartiallyApproved = 9
     }
 }

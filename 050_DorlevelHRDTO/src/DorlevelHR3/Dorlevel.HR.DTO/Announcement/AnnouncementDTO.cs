@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Entity.Attributes;
@@ -73,6 +74,11 @@ namespace Dorlevel.HR.DTO.Announcement
         /// Personel alanından gelsin entityıd.
         /// </summary>
         public virtual Boolean NoAutoEntityId { get; set; }
+
+        /// <summary>
+        /// Duyurunun ekli dokümanları.
+        /// </summary>
+        public virtual List<AnnouncementDocumentDTO> DocumentList { get; set; }
 
 
         #endregion

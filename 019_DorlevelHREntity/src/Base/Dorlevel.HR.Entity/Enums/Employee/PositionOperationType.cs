@@ -5,6 +5,8 @@ namespace Dorlevel.HR.Entity.Enums.Employee
         Terminate = 1,
         Recruit = 2,
         Promote = 3,
-        Update = 4
+        Update = 4,
+        ONLY_POSITION = 5,
+        ChangeEmployee = 6
     }
 }

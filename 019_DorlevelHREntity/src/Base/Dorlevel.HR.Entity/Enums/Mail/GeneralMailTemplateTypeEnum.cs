@@ -13,6 +13,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
 
         [HRDisplayName(LangEmployee.NewUserPasswordTitle)]
         NewUserPassword,
+        // the reminder mail of the performance evaluation job (079 PerformanceEvaluationRemainder)
+        [HRDisplayName(LangPerformance.PerformanceEvaluationRemainderTitle)]
+        PerformanceEvaluationRemainder = 4,
 
         // the names the background jobs (079 AnnouncementNotification, DocumentNotification) use
         [HRDisplayName(LangEmployee.NewAnnouncementTitle)]

@@ -16,6 +16,24 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         College = 3,
 
         [NDBValueAttribute((byte)5), HRDisplayName(LangPerformance.Himself)]
-        Himself = 5
+        Himself = 5,
+
+        /// <summary>
+        /// Genel değerlendirici (grup dışından atanan)
+        /// </summary>
+        [NDBValueAttribute((byte)6), HRDisplayName(LangPerformance.GeneralEvaluator)]
+        General = 6,
+
+        /// <summary>
+        /// Ekibim (yöneticinin ekibini değerlendirdiği ekranlar)
+        /// </summary>
+        [NDBValueAttribute((byte)7), HRDisplayName(LangPerformance.MyTeam)]
+        MyTeam = 7,
+
+        /// <summary>
+        /// İzleyici (değerlendirmeyi yalnızca izleyen)
+        /// </summary>
+        [NDBValueAttribute((byte)8), HRDisplayName(LangPerformance.MonitorEvaluator)]
+        Monitor = 8
     }
 }

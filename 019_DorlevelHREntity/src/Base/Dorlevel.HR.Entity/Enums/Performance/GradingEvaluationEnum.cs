@@ -9,6 +9,12 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         PersonBased = 1,
 
         [HRDisplayName(LangPerformance.GoalGroupBased)]
-        GoalGroupBased
+        GoalGroupBased,
+
+        /// <summary>
+        /// İsimle derecelendirme (puan ve skala girilmez)
+        /// </summary>
+        [HRDisplayName(LangPerformance.Name)]
+        Name
     }
 }

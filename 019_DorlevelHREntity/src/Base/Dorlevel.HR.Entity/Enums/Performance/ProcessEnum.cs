@@ -16,6 +16,12 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Evaluation = 3,
 
         [HRDisplayName(LangPerformance.Approval), NDBValueAttribute(4)]
-        Approval = 4
+        Approval = 4,
+
+        /// <summary>
+        /// Ara değerlendirme
+        /// </summary>
+        [NDBValueAttribute(5), HRDisplayName(LangPerformance.InterimEvaluationProcess)]
+        InterimEvaluation = 5
     }
 }

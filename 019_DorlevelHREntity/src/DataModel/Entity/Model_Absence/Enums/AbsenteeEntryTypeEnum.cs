@@ -18,6 +18,16 @@ public enum AbsenteeEntryTypeEnum
 	/// <summary>
 	/// Gerçekleştirilen
 	/// </summary>
-    Realized = 3
+    Realized = 3,
+    
+	/// <summary>
+	/// Ek izin
+	/// </summary>
+    Addition = 4,
+    
+	/// <summary>
+	/// Devamsızlık (plan olmayan izin kaydı)
+	/// </summary>
+    Absence = 5
 }
 }

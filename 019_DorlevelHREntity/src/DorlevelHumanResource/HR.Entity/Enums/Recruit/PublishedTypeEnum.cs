@@ -30,5 +30,19 @@ namespace Dorlevel.HR.Entity.Enums.Recruit
         [NDBValue((byte)3)]
         [HRDisplayName(LangRecruit.Internet)]
         Internet = 3,
+
+        /// <summary>
+        /// Kurumun kendi CV veritabanı / kariyer portalı
+        /// </summary>
+        [NDBValue((byte)4)]
+        [HRDisplayName(LangRecruit.CvDatabase)]
+        CvDb = 4,
+
+        /// <summary>
+        /// Intranet
+        /// </summary>
+        [NDBValue((byte)5)]
+        [HRDisplayName(LangRecruit.Intranet)]
+        Intranet = 5,
     }
 }

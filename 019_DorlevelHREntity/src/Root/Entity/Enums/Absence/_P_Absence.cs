@@ -21,6 +21,9 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         [NDBValue("2")]
         [HRDisplayName(LangAbsence.Absence_Entity_Enum_Lbl_EarlyAccruedLeave)]
         EarlyEarnedLeave = 50,
+        [NDBValue("3")]
+        [HRDisplayName(LangAbsence.ClockTimeAbsenceAndEarlyLeave)]
+        ClockTimeAbsenceAndEarlyLeave = 51,
     }
     public enum DailyOrHourlyEnum
     {
@@ -42,7 +45,7 @@ namespace Dorlevel.HR.Entity.Enums.Absence
 		[NDBValue(0x6)]
 		[HRDisplayName(LangAbsence.Absence_Enum_DailyMinute)]
 		DailyMinute = 5,
-		[NDBValue(0x6)]
+		[NDBValue(0x7)]
 		[HRDisplayName(LangAbsence.Absence_Enum_HourlyMinute)]
 		HourlyMinute = 6,
 	}
@@ -99,5 +102,8 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         [NDBValue(17)]
         [HRDisplayName(LangEducation.Education_Entity_Enum_All)]
         All = 16,
+        [NDBValue(18)]
+        [HRDisplayName(LangAbsence.EmpNo)]
+        Employee = 17,
     }
 }

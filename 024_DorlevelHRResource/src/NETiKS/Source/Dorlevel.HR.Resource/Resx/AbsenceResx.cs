@@ -1060,5 +1060,7 @@ namespace Dorlevel.HR.Resource {
         ldSignedForm = 448,
         ldSubstituteEmployee = 449,
         rejectedForAbsenceLeave = 450,
+        TimeInLieu = 451,
+        ClockTimeAbsenceAndEarlyLeave = 452,
       }
 }

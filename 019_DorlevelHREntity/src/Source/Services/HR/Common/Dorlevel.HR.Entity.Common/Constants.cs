@@ -214,6 +214,13 @@ namespace Dorlevel.HR.Entity.Common
         [NDBValue("B")]
         [HRDisplayName(LangEmployee.Waiting)]
         Waiting = 'B',
+
+        /// <summary>
+        /// Henüz onaya sunulmamış
+        /// </summary>
+        [NDBValue("N")]
+        [HRDisplayName(LangEmployee.None)]
+        None = 'N',
     }
 
     /// <summary>

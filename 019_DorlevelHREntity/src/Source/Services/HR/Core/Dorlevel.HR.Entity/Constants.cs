@@ -420,7 +420,14 @@ namespace Dorlevel.HR.Entity
 
         [NDBValue((byte)6)]
         [HRDisplayName(LangSurveyTest.Survey)]
-        Survey = 6
+        Survey = 6,
+
+        /// <summary>
+        /// İK rapor tasarımcısında kullanıcının tasarladığı raporlar
+        /// </summary>
+        [NDBValue((byte)7)]
+        [HRDisplayName(LangHRCommon.HumanResources)]
+        Hr = 7
 
     }
 }

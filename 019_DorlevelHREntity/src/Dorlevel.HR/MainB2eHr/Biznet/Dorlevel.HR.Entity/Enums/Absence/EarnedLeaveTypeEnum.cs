@@ -31,6 +31,34 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         /// </summary>
         [NDBValue(2)]
         [HRDisplayName(LangAbsence.ClosedAbsense)]
-        ClosedAbsence
+        ClosedAbsence,
+
+        /// <summary>
+        /// Kullanım (izinler formunda kullanılan hakediş kayıtları)
+        /// </summary>
+        [NDBValue(3)]
+        [HRDisplayName(LangAbsence.Used)]
+        Used,
+
+        /// <summary>
+        /// İptal (silinen hakediş kayıtları)
+        /// </summary>
+        [NDBValue(4)]
+        [HRDisplayName(LangAbsence.Disappear)]
+        Delete,
+
+        /// <summary>
+        /// Kapama (izinler formundaki kapama kayıtları)
+        /// </summary>
+        [NDBValue(5)]
+        [HRDisplayName(LangAbsence.ClosedAbsense)]
+        Closed,
+
+        /// <summary>
+        /// Fazla mesai karşılığı izin hakedişi
+        /// </summary>
+        [NDBValue(6)]
+        [HRDisplayName(LangAbsence.TimeInLieu)]
+        TimeInLieu
     }
 }

@@ -33,5 +33,26 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         [NDBValue("ClosedAbsence")]
         [HRDisplayName(LangAbsence.ClosedAbsense)]
         ClosedAbsence,
+
+        /// <summary>
+        /// Kapama kaydı (izinler formundaki kapama listesi)
+        /// </summary>
+        [NDBValue("Closed")]
+        [HRDisplayName(LangAbsence.ClosedAbsense)]
+        Closed,
+
+        /// <summary>
+        /// İptal edilen hakediş
+        /// </summary>
+        [NDBValue("Delete")]
+        [HRDisplayName(LangAbsence.Disappear)]
+        Delete,
+
+        /// <summary>
+        /// Fazla mesai karşılığı izin
+        /// </summary>
+        [NDBValue("TimeInLieu")]
+        [HRDisplayName(LangAbsence.TimeInLieu)]
+        TimeInLieu,
     }
 }
