@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess.Result;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.DTO.Common;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Common.Models;

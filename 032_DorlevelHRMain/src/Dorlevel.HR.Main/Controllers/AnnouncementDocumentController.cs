@@ -35,7 +35,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         protected override DocumentTableTypeEnum GetDocumentTableType(int matchId)
         {
-            return DocumentTableTypeEnum.Duyuru;
+            return DocumentTableTypeEnum.Announcements;
         }
     }
 }

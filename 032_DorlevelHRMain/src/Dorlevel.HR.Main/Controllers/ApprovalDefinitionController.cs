@@ -206,7 +206,7 @@ namespace Dorlevel.HR.Main.Controllers
         [NHrValidator(typeof(ApprovalDefStepsValidator))]
         public ActionResult AddStep(ApprovalDefStepsDTO dto)
         {
-            if (dto.RoleId != ApprovalRoleEnum.OrgPosition)
+            if (dto.RoleId != ApprovalRoleEnum.OrgItem)
             {
                 ModelState.Remove("OrgItemDTO.Position.Code");
             }
@@ -269,7 +269,7 @@ namespace Dorlevel.HR.Main.Controllers
         [NHrValidator(typeof(ApprovalDefStepsValidator))]
         public ActionResult EditStep(ApprovalDefStepsDTO dto)
         {
-            if(dto.RoleId != ApprovalRoleEnum.OrgPosition)
+            if(dto.RoleId != ApprovalRoleEnum.OrgItem)
             {
                 ModelState.Remove("OrgItemDTO.Position.Code");
             }

@@ -210,11 +210,11 @@ namespace Dorlevel.HR.Main.Controllers
                 PersonalSettingsEntity entity = results.First();
 
 
-                if (entity.CalendarPeriodD == CalendarDisplayEnum.day)
+                if (entity.CalendarPeriodD == CalendarDisplayEnum.Daily)
                     return Json("day", JsonRequestBehavior.AllowGet);
-                else if (entity.CalendarPeriodD == CalendarDisplayEnum.week)
+                else if (entity.CalendarPeriodD == CalendarDisplayEnum.Weekly)
                     return Json("week", JsonRequestBehavior.AllowGet);
-                else if (entity.CalendarPeriodD == CalendarDisplayEnum.month)
+                else if (entity.CalendarPeriodD == CalendarDisplayEnum.Monthly)
                     return Json("month", JsonRequestBehavior.AllowGet);
                 else
                     return Json("week_agenda", JsonRequestBehavior.AllowGet);

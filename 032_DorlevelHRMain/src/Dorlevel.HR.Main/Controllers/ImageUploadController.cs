@@ -512,7 +512,7 @@ namespace Dorlevel.HR.Main.Controllers
             {
                 DocumentEntity documentEntity = new DocumentEntity()
                 {
-                    TableTypeId = (int)TableTypeEnum.CompanyDocument,
+                    TableTypeId = (int)DocumentTableTypeEnum.Company,
                     DocumentGroupId = null,
                     FileName = fileName,
                     FileType = fileType.StartsWith(".") ? fileType.Remove(0, 1) : fileType,

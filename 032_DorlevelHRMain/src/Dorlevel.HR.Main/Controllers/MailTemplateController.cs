@@ -100,9 +100,9 @@ namespace Dorlevel.HR.Main.Controllers
                     mailTemplate.SafetyAndHealthMailTemplateType = mailTemplate.GeneralMailTemplateTypeId;
                 else if (mailTemplate.ModuleTypeId == ModuleTypeEnum.SurveyTest)
                     mailTemplate.SurveyTestMailTemplateType = mailTemplate.GeneralMailTemplateTypeId;
-                else if (mailTemplate.ModuleTypeId == ModuleTypeEnum.Absentee)
+                else if (mailTemplate.ModuleTypeId == ModuleTypeEnum.Absence)
                     mailTemplate.AbsenteeMailTemplateType = mailTemplate.GeneralMailTemplateTypeId;
-                else if (mailTemplate.ModuleTypeId == ModuleTypeEnum.General)
+                else if (mailTemplate.ModuleTypeId == ModuleTypeEnum.GeneralOperations)
                     mailTemplate.GenMailTemplateType = mailTemplate.GeneralMailTemplateTypeId;
             }
             return GridViewModel(new NGridData<MailTemplateEntity>("MailTemplateList", result));
@@ -166,9 +166,9 @@ namespace Dorlevel.HR.Main.Controllers
                 current.GeneralMailTemplateTypeId = current.SafetyAndHealthMailTemplateType;
             else if (current.ModuleTypeId == ModuleTypeEnum.SurveyTest)
                 current.GeneralMailTemplateTypeId = current.SurveyTestMailTemplateType;
-            else if (current.ModuleTypeId == ModuleTypeEnum.Absentee)
+            else if (current.ModuleTypeId == ModuleTypeEnum.Absence)
                 current.GeneralMailTemplateTypeId = current.AbsenteeMailTemplateType;
-            else if (current.ModuleTypeId == ModuleTypeEnum.General)
+            else if (current.ModuleTypeId == ModuleTypeEnum.GeneralOperations)
                 current.GeneralMailTemplateTypeId = current.GenMailTemplateType;
         }
 
@@ -186,9 +186,9 @@ namespace Dorlevel.HR.Main.Controllers
                 current.SafetyAndHealthMailTemplateType= current.GeneralMailTemplateTypeId;
             else if (current.ModuleTypeId == ModuleTypeEnum.SurveyTest)
                 current.SurveyTestMailTemplateType=current.GeneralMailTemplateTypeId ;
-            else if (current.ModuleTypeId == ModuleTypeEnum.Absentee)
+            else if (current.ModuleTypeId == ModuleTypeEnum.Absence)
                 current.AbsenteeMailTemplateType=current.GeneralMailTemplateTypeId ;
-            else if (current.ModuleTypeId == ModuleTypeEnum.General)
+            else if (current.ModuleTypeId == ModuleTypeEnum.GeneralOperations)
                 current.GenMailTemplateType=current.GeneralMailTemplateTypeId ;
         }
 

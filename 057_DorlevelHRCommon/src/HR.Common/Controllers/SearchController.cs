@@ -69,7 +69,7 @@ namespace Dorlevel.HR.Common.Controllers
                 DocumentGroupId = groupId,
                 DocumentTableId = tableId,
                 DocumentCompanyId = documentCompanyId,
-                CompanyFilter = DocumentSearchCompanyFilterEnum.GivenCompanyOnly
+                CompanyFilter = DocumentSearchCompanyFilterEnum.CompanySpesific
             };
 
             var result = DependencyResolver.Current.GetService<ISearchEngineBusiness>().Search(criteria);

@@ -129,7 +129,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             ScenarioDifferenceScenarioParametersDTO parameterDto = new ScenarioDifferenceScenarioParametersDTO { Scenario1Id = scenario1Id, Scenario2Id = scenario2Id };
 
-            using (HRExportingBusiness hrExportingBusiness = new HRExportingBusiness(HRExportingTypeEnum.ScenarioDifferenceAllEmployees, parameterDto))
+            using (HRExportingBusiness hrExportingBusiness = new HRExportingBusiness(HRExportingTypeEnum.SCENARIO_DIFFERENCES_EMPLOYEE_LIST_EXCEL, parameterDto))
             {
                 HrExportingFileDTO exportingFile = hrExportingBusiness.GetExportingFile();
 
@@ -157,7 +157,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             }
 
 
-            using (HRExportingBusiness hrExportingBusiness = new HRExportingBusiness(HRExportingTypeEnum.ScenarioDifferenceAllOrgItems, parameterDto))
+            using (HRExportingBusiness hrExportingBusiness = new HRExportingBusiness(HRExportingTypeEnum.SCENARIO_DIFFERENCES_ORGITEM_LIST_EXCEL, parameterDto))
             {
                 HrExportingFileDTO exportingFile = hrExportingBusiness.GetExportingFile();
 

@@ -170,7 +170,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         protected override DocumentTableTypeEnum GetDocumentTableType(int matchId)
         {
-            return DocumentTableTypeEnum.CompanyDocument;
+            return DocumentTableTypeEnum.Company;
         }
 
         protected override string GetControllerName()

@@ -257,7 +257,7 @@ namespace Dorlevel.HR.Common.Controllers
                     return View("Add", entity);
                 }
 
-                entity.ExaminationType = Dorlevel.HR.Entity.Enums.SafetyAndHealth.ExaminationTypeEnum.WorkAccidentType;
+                entity.ExaminationType = Dorlevel.HR.Entity.Enums.SafetyAndHealth.ExaminationTypeEnum.IndustrialAccident;
 
                 if (entity.AsGeneral == Dorlevel.HR.Entity.YesNoEnum.Yes)
                 {

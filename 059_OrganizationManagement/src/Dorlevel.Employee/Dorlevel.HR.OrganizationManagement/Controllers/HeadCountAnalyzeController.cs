@@ -650,7 +650,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     pm = new HeadCountAnalyzeParametersDTO { HeadCountPeriodId = headCountPeriodId, ScenarioId = scenarioId, Name = NLanguageResource.Translate(LangEmployee.Position), ObjectType = ObjectTypeEnum.Position };
                     break;
             }
-            using (var bus = new HRExportingBusiness(HRExportingTypeEnum.HeadCountAnalyze, pm))
+            using (var bus = new HRExportingBusiness(HRExportingTypeEnum.HEADCOUNT_ANALYZE_ORGITEM_LIST_EXCEL, pm))
             {
                 var file = bus.GetExportingFile();
                 return File(file.FileContent, file.FileContentType, file.FileDownloadName);

@@ -313,7 +313,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 Id = scenarioId
             };
 
-            using (var _business = new HRExportingBusiness(HRExportingTypeEnum.OrgScenarioData, idNameParametersDTO))
+            using (var _business = new HRExportingBusiness(HRExportingTypeEnum.SCENARIO_EXCEL, idNameParametersDTO))
             {
                 var file = _business.GetExportingFile();
                 return File(file.FileContent, file.FileContentType, file.FileDownloadName);

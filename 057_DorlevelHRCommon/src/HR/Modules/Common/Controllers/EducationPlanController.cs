@@ -74,7 +74,7 @@ namespace Dorlevel.HR.Common.Controllers
                     Expression<Func<EducationRealEntity, bool>> eRealFilter = i => i.EducationPlanCode == (item.Code.ToInt());
                     var educationReal = BaseDAO.GetByExpression<EducationRealEntity>(eRealFilter);
                     if (educationReal != null && educationReal.Count > 0)
-                        item.PlanStatus = EducationPlanTypeEnum.Realized;
+                        item.PlanStatus = EducationPlanTypeEnum.RealizedEducationPlan;
                 }
 
             }

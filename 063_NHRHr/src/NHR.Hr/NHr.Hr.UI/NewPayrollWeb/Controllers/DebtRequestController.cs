@@ -17,6 +17,7 @@ using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.Entity.EmpDebit;
+using Dorlevel.HR.DTO.Enums;
 namespace Dorlevel.HR.NewPayroll.Controllers
 {
     public class DebtRequestController : NHrController

@@ -5,6 +5,7 @@ using Dorlevel.HR.DTO.Graph;
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.Business.Interfaces.Graph;
+using Dorlevel.HR.Business.Interfaces;
 using Dorlevel.HR.DTO.Employee;
 
 namespace Dorlevel.HR.Main.Controllers

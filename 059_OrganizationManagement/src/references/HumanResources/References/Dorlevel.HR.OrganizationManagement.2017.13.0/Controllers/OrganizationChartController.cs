@@ -76,7 +76,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             IdCodeNameParametersDTO parameters = new IdCodeNameParametersDTO { Id = scenarioId, Code = rootId };
 
-            using (var ebo = new HRExportingBusiness(HRExportingTypeEnum.VisioFile, parameters))
+            using (var ebo = new HRExportingBusiness(HRExportingTypeEnum.ORGSCHEMA_VISIO, parameters))
             {
                 HrExportingFileDTO file = ebo.GetExportingFile();
                 return File(file.FileContent, file.FileContentType, file.FileDownloadName);
@@ -109,7 +109,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 Style = style,
                 Script = "window.onload=function(){parent.executeWhenIframeLoaded();}"
             };
-            using (var ebo = new Dorlevel.HR.Business.HRExporting.HRExportingBusiness(HRExportingTypeEnum.OrgchartGradeHtml, parameters))
+            using (var ebo = new Dorlevel.HR.Business.HRExporting.HRExportingBusiness(HRExportingTypeEnum.ORGSCHEMA_ORDERED_BY_GRADE_HTML, parameters))
             {
                 HtmlFileDTO file = (HtmlFileDTO)ebo.GetExportingFile();
                 return Content(file.HTMLText);
@@ -145,7 +145,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     PaperWidth = width,
                 };
 
-                using (var ebo = new HRExportingBusiness(HRExportingTypeEnum.OrgChartLargeHtmlToPdf, parametersPdf))
+                using (var ebo = new HRExportingBusiness(HRExportingTypeEnum.ORGSCHEMA_HTML_TO_PDF, parametersPdf))
                 {
                     HrExportingFileDTO file = ebo.GetExportingFile();
 

@@ -55,7 +55,7 @@ namespace Dorlevel.HR.NewPayroll.Controllers
             model.Status = 0;
             model.DebitType = type;
             model.Amount = 0;
-            model.DebitTypeEnum = type == 0 ? DebitTypeEnum.Debt : DebitTypeEnum.Money;
+            model.DebitTypeEnum = type == 0 ? DebitTypeEnum.Debt : DebitTypeEnum.Advance;
             model.DebitDate = DateTime.Today;
             return View(model);
         }
@@ -77,7 +77,7 @@ namespace Dorlevel.HR.NewPayroll.Controllers
                 //butun Avanslar bugune atanir
                 model.DebitDate = DateTime.Today;
 
-                model.DebitTypeEnum = DebitTypeEnum.Money;
+                model.DebitTypeEnum = DebitTypeEnum.Advance;
                 if (model.Currency.NotAssigned()) { model.Currency=0; }
                 IList<string> l = ValidateAdvanceRecord(model, btb);
                 if (l.Count > 0)
