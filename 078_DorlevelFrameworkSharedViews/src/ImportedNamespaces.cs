@@ -34,3 +34,67 @@ namespace Dorlevel.Framework.SharedViews.Objects
 namespace Dorlevel.Framework.SharedViews.Views.Shared.Util
 {
 }
+
+namespace Dorlevel.Areas.Report.Controllers.Models
+{
+}
+
+namespace Dorlevel.Framework.AJM.Contracts.Model
+{
+}
+
+namespace DorlevelMarketplace.Web.UI.RazorParser
+{
+}
+
+namespace Dorlevel.Framework.Core.Attribute
+{
+}
+
+namespace Dorlevel.Framework.AJM.Filters
+{
+}
+
+namespace Dorlevel.Framework.Security.Environment.Web.Mvc.Helpers
+{
+}
+
+namespace Dorlevel.Framework.Security.Services.Proxies
+{
+}
+
+namespace Dorlevel.Framework.Security.Entity
+{
+}
+
+namespace Dorlevel.Framework.AJM.Contracts.Common
+{
+}
+
+namespace Dorlevel.Framework.Contracts.Kernel.Enum
+{
+}
+
+namespace Dorlevel.Reporting.Engine.Extensions
+{
+}
+
+namespace Dorlevel.Reporting.Entity
+{
+}
+
+namespace Dorlevel.Reporting.Web.UI
+{
+}
+
+namespace Dorlevel.Reporting.Engine.Entity.Module
+{
+}
+
+namespace Dorlevel.Reporting.Web.Reporting.Model
+{
+}
+
+namespace Dorlevel.Scripts
+{
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using System.Web.Routing;
 using Dorlevel.Framework.Core.Proxy.DTOProxy;
 using Telerik.Web.Mvc.UI.Fluent;
@@ -22,9 +23,9 @@ namespace Dorlevel.Framework.Web.UI
 
 	using Dorlevel.Framework.DTO;
 
-	using Resource;
+	using Dorlevel.Framework.Resource;
 
-	using Utils.Extensions;
+	using Dorlevel.Framework.Utils.Extensions;
 
 	using Telerik.Web.Mvc.UI;
 

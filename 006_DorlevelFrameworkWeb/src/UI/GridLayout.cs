@@ -1,5 +1,6 @@
 using System.Text;
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using Dorlevel.Framework.Utils.Extensions;
 
 namespace Dorlevel.Framework.Web.UI

@@ -489,3 +489,7 @@ namespace Dorlevel.Framework.HrWebsite.Web.Core.AttachedFile
 namespace Dorlevel.Framework.WebBase.Constants
 {
 }
+
+namespace Dorlevel.Framework.Core.Resources
+{
+}

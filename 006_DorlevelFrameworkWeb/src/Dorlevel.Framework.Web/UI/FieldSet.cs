@@ -310,13 +310,13 @@ namespace Dorlevel.Framework.Web.UI
 
         private void AppendLabel<TValue>(Expression<Func<TModel, TValue>> expression, string overrideLabelWith, bool isRequired = false)
         {
-            string replacable = _htmlFactory.Helper.LabelFor(expression, new { @class = "control-label" + (isRequired ? " control-label-required" : "") }, overrideLabelWith).ToString().Replace("</label>", ":</label>");
+            string replacable = _htmlFactory.Helper.LabelFor(expression, overrideLabelWith, new { @class = "control-label" + (isRequired ? " control-label-required" : "") }).ToString().Replace("</label>", ":</label>");
             _html.Append(new MvcHtmlString(replacable));
         }
 
         private void AppendLabelInGroup<TValue>(Expression<Func<TModel, TValue>> expression, string overrideLabelWith)
         {
-            _groupHtml.Append(overrideLabelWith.NotAssigned() ? new MvcHtmlString(_htmlFactory.Helper.LabelFor(expression, new { @class = "control-label" }, null).ToHtmlString()) : _htmlFactory.Helper.Label(overrideLabelWith));
+            _groupHtml.Append(overrideLabelWith.NotAssigned() ? new MvcHtmlString(_htmlFactory.Helper.LabelFor(expression, null, new { @class = "control-label" }).ToHtmlString()) : _htmlFactory.Helper.Label(overrideLabelWith));
         }
 
         public MvcHtmlString Render()

@@ -172,7 +172,7 @@ namespace Dorlevel.Framework.Web.Mvc
             if (!nds.HasValue || NController(page).NotAssigned())
                 return defaultNDS;
             
-            return Common.Products.NDS.NDS.Get().Value(nds.Value);
+            return Dorlevel.Common.Products.NDS.NDS.Get().Value(nds.Value);
         }
 
         public static string GetNumberGroupSeparator(this WebViewPage page)

@@ -68,7 +68,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
             {
                 case NAjmTaskSettingsBase.ExecType.Once:
                     {
-                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Once(StartDate), allowRetry: true, GetMisfire(Misfire)));
+                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Once(StartDate), requestRecovery: true, GetMisfire(Misfire)));
                         if (result.CallStatus != NServiceCallStatus.Ok)
                         {
                             AddWarningNotification(result.CallStatusText);
@@ -79,7 +79,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
                     }
                 case NAjmTaskSettingsBase.ExecType.Daily:
                     {
-                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Daily(StartDate, num, ExpireDate), allowRetry: true, GetMisfire(Misfire)));
+                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Daily(StartDate, num, ExpireDate), requestRecovery: true, GetMisfire(Misfire)));
                         if (result.CallStatus != NServiceCallStatus.Ok)
                         {
                             AddWarningNotification(result.CallStatusText);
@@ -90,7 +90,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
                     }
                 case NAjmTaskSettingsBase.ExecType.Weekly:
                     {
-                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Weekly(StartDate, SelectedDaysofWeek, num, ExpireDate), allowRetry: true, GetMisfire(Misfire)));
+                        result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Weekly(StartDate, SelectedDaysofWeek, num, ExpireDate), requestRecovery: true, GetMisfire(Misfire)));
                         if (result.CallStatus != NServiceCallStatus.Ok)
                         {
                             AddWarningNotification(result.CallStatusText);
@@ -104,7 +104,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
                         var dateType = DateType;
                         if (dateType.GetValueOrDefault() == NAjmTaskSettingsMonthly.DateType.ExactDates && dateType.HasValue)
                         {
-                            result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.MonthlyWithSpecificDays(StartDate, SelectedMonths, SelectedDays, ExpireDate), allowRetry: true, GetMisfire(Misfire)));
+                            result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.MonthlyWithSpecificDays(StartDate, SelectedMonths, SelectedDays, ExpireDate), requestRecovery: true, GetMisfire(Misfire)));
                             if (result.CallStatus != NServiceCallStatus.Ok)
                             {
                                 AddWarningNotification(result.CallStatusText);
@@ -113,7 +113,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
                             AddSuccessNotification();
                             return Json(Notifications);
                         }
-                        var ajmTaskSettingsBase = NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.MonthlyWithDayGroups(StartDate, SelectedMonths, SelectedDayGroup, SelectedDaysofWeek, ExpireDate), allowRetry: true, GetMisfire(Misfire), 0);
+                        var ajmTaskSettingsBase = NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.MonthlyWithDayGroups(StartDate, SelectedMonths, SelectedDayGroup, SelectedDaysofWeek, ExpireDate), requestRecovery: true, GetMisfire(Misfire), 0);
                         result = NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().AddAjmTask(GetAjmInfo(eventName), ajmTaskSettingsBase);
                         if (result.CallStatus != NServiceCallStatus.Ok)
                         {
