@@ -4,6 +4,7 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.DTO;
 using Dorlevel.Framework.Entity;
+using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Calculation.Interfaces.Absence;
@@ -53,11 +54,11 @@ namespace Dorlevel.HR.Business.Absentee
 
                     using (AbsenceBusiness absenceBusiness = new AbsenceBusiness())
                     {
-                        if (leave.AbsenceType.Mandatory==YesNoEnum.Active && absenceBusiness.CheckEarnedLeaveRecord(leave))
+                        if (leave.AbsenceType.Mandatory==YesNoEnum.Yes && absenceBusiness.CheckEarnedLeaveRecord(leave))
                         {
                             EarnedLeaveEntity entity = new EarnedLeaveMapper().DtoToEntity(leave);
                             BaseDAO.Save(entity);
-                            if (leave.AbsenceViewTypeId == 1 && leave.AbsenceType.AbsenteeRecordForSaturday == YesNoEnum.Active)
+                            if (leave.AbsenceViewTypeId == 1 && leave.AbsenceType.AbsenteeRecordForSaturday == YesNoEnum.Yes)
                             {
                                 new Leave().AddAbsenceForSaturdays(leave);
                             }
@@ -73,11 +74,11 @@ namespace Dorlevel.HR.Business.Absentee
             List<EmployeeLookUpDTO> employees = new List<EmployeeLookUpDTO>();
             if (SettingsHelper.Instance.CalculateEarnedLeaveForAll)
             {
-                employees = EmployeeBusiness.GetAllEmployeeList(Dorlevel.HR.Entity.YesNoEnum.Active);
+                employees = EmployeeBusiness.GetAllEmployeeList(Dorlevel.HR.Entity.YesNoEnum.Yes);
             }
             else
             {
-                employees = EmployeeBusiness.GetEmployeeList(entityId, Dorlevel.HR.Entity.YesNoEnum.Active);
+                employees = EmployeeBusiness.GetEmployeeList(entityId, Dorlevel.HR.Entity.YesNoEnum.Yes);
             }
             List<AbsenceTypeDTO> allAbsenceTypes = (new AbsenceType()).GetAllAbsenceTypes();
 
@@ -108,7 +109,7 @@ namespace Dorlevel.HR.Business.Absentee
             IAbsenceDateCalculation absenceDateCalculation = CalculationHelper.GetInstance<IAbsenceDateCalculation>(calculationDate);
             AbsenceCalculationDateDTO absenceCalculationDateDTO = new AbsenceCalculationDateDTO()
             {
-                ForMandatory = type.Mandatory == YesNoEnum.Active,
+                ForMandatory = type.Mandatory == YesNoEnum.Yes,
                 EmployeeDto = employee,
                 ReferenceDate = earnedDate,
             };
@@ -234,7 +235,7 @@ namespace Dorlevel.HR.Business.Absentee
                 EarnedDate = earnedDate,
                 EarnedDay = day,
                 EarnedHour = hour,
-                EarnedLeaveType = EarnedLeaveTypeEnum.Earned,
+                EarnedLeaveType = EarnedLeaveTypeEnum.EarnedLeave,
             };
 
             var dto = new EarnedLeaveMapper().EntityToDto(entity);
@@ -355,7 +356,7 @@ namespace Dorlevel.HR.Business.Absentee
             IAbsenceDateCalculation absenceDateCalculation = CalculationHelper.GetInstance<IAbsenceDateCalculation>(calculationDate);
             AbsenceCalculationDateDTO absenceCalculationDateDTO = new AbsenceCalculationDateDTO()
             {
-                ForMandatory = master.AbsenceType.Mandatory == YesNoEnum.Active,
+                ForMandatory = master.AbsenceType.Mandatory == YesNoEnum.Yes,
                 EmployeeDto = employee,
                 ReferenceDate = DateTime.Now,
             };
@@ -387,7 +388,7 @@ namespace Dorlevel.HR.Business.Absentee
                         EarnedDate = date,
                         EarnedDay = absenceDefValue.DayValue
                     };
-                    entity.EarnedLeaveType = EarnedLeaveTypeEnum.Earned;
+                    entity.EarnedLeaveType = EarnedLeaveTypeEnum.EarnedLeave;
                     return new EarnedLeaveMapper().EntityToDto(entity);
                 }
             }
@@ -403,7 +404,7 @@ namespace Dorlevel.HR.Business.Absentee
             int total = 0;
             IList<EarnedLeaveEntity> leaveList;
             var secondViewType = new AbsenceViewType().GetSecondWiewType();
-            var viewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.AnnualLeave.ValueToString()).AbsenceViewTypeId;
+            var viewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Legal.ValueToString()).AbsenceViewTypeId;
             if (secondViewType > 0)
             {
                 leaveList = BaseDAO.GetByExpression<EarnedLeaveEntity>(p => p.EmployeeId == employee.Code && p.AbsenceTypeId == annualAbsenceTypeId && p.EarnedDate <= date && p.AbsenceViewTypeId == secondViewType, 0);
@@ -466,7 +467,7 @@ namespace Dorlevel.HR.Business.Absentee
             IList<EarnedLeaveEntity> add;
             IList<EarnedLeaveEntity> all;
             add = LeaveDAO.GetLeaveList(employeeId, typeId, beginDate, endDate, EarnedLeaveTypeEnum.Used);
-            all = LeaveDAO.GetLeaveList(employeeId, typeId, beginDate, endDate, EarnedLeaveTypeEnum.Earned);
+            all = LeaveDAO.GetLeaveList(employeeId, typeId, beginDate, endDate, EarnedLeaveTypeEnum.EarnedLeave);
             foreach (var item in add)
             {
                 all.Add(item);

@@ -37,6 +37,7 @@ using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.Framework.Entity.IDto;
+using YesNoEnum = Dorlevel.HR.Entity.Enums.Absence.YesNoEnum;
 
 namespace Dorlevel.HR.Business.Absentee
 {
@@ -317,7 +318,7 @@ namespace Dorlevel.HR.Business.Absentee
                 }
                 else
                 {
-                    List<EmployeeLookUpDTO> employeeList = EmployeeBusiness.GetEmployeeList(entityId, true.ToYesNoEnum());
+                    List<EmployeeLookUpDTO> employeeList = EmployeeBusiness.GetEmployeeList(entityId, Dorlevel.HR.Entity.YesNoEnum.Yes);
                     foreach (var employee in employeeList)
                     {
                         Dictionary<int, List<AbsenceBookDetailDTO>> dic = GetAnnualAbsence(employee, absenceTypeId, beginDate, endDate);
@@ -625,7 +626,7 @@ namespace Dorlevel.HR.Business.Absentee
                 content += TableHelper.AddData(" ");
 
                 double dou = new EarnedLeave().GetAnnualEarnedLeaveDayByDate(employee, temp) -
-                 new Absentee().GetEmployeeAllUsedAbsentee(employee, new AbsenceType().GetDto(1), new DateTime(temp.Year, 1, 1).ToNullable(), false);
+                 new Absentee().GetEmployeeAllUsedAbsentee(employee, new AbsenceType().GetDto(1), new DateTime(temp.Year, 1, 1), false);
                 content += TableHelper.AddData(dou.ToString());
 
                 List<AbsenceBookDetailDTO> extendedList = item.Value;
@@ -800,7 +801,7 @@ namespace Dorlevel.HR.Business.Absentee
 
             foreach (var master in masterList)
             {
-                if (master.ViewTypeId == new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Day.ValueToString()).AbsenceViewTypeId)
+                if (master.ViewTypeId == new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Legal.ValueToString()).AbsenceViewTypeId)
                 {
 
                     var empLookUp = EmployeeBusiness.GetById(employeeId, false);

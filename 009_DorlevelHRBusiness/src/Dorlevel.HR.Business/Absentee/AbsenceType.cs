@@ -19,6 +19,7 @@ using Dorlevel.HR.Resource;
 using System.Web.Mvc;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
+using YesNoEnum = Dorlevel.HR.Entity.Enums.Absence.YesNoEnum;
 
 namespace Dorlevel.HR.Business.Absentee
 {
@@ -31,7 +32,7 @@ namespace Dorlevel.HR.Business.Absentee
              {
                  new SelectListItem{Value = "0" , Text = ""},
                  new SelectListItem{Value = PaidUnPaidEnum.Paid.ToString(), Text = NLanguageResource.Translate(PaidUnPaidEnum.Paid)},
-                 new SelectListItem{Value = PaidUnPaidEnum.Unpaid.ToString(), Text = NLanguageResource.Translate(PaidUnPaidEnum.Unpaid)}
+                 new SelectListItem{Value = PaidUnPaidEnum.UnPaid.ToString(), Text = NLanguageResource.Translate(PaidUnPaidEnum.UnPaid)}
              };
 
              return new SelectList(paidUnPaidType, "Value", "Text");
@@ -54,7 +55,7 @@ namespace Dorlevel.HR.Business.Absentee
                  dto.AbsenceTypeId = entity.AbsenceTypeId;
                  dto.Code = entity.Code;
                  dto.Name = entity.Name;
-                 dto.Mandatory = entity.Mandatory;
+                 dto.Mandatory = entity.Mandatory == Dorlevel.HR.Entity.YesNoEnum.Yes ? YesNoEnum.Yes : YesNoEnum.No;
                 dto.MaxUsageControl = entity.MaxUsageControl;
                 dto.PaidUnPaid = entity.PaidUnPaid;
                  list.Add(new AbsenceTypeMapper().AllEntityToDto(entity));
@@ -87,10 +88,10 @@ namespace Dorlevel.HR.Business.Absentee
                      {
                          if (item.Trim().ToLowerInvariant() != "false")
                          {
-                             if (item.Trim().Equals(UnitTypeEnum.Daily.ToString()))
+                             if (item.Trim().Equals(UnitTypeEnum.Day.ToString()))
                                  dailyCode = true;
 
-                             if (item.Trim().Equals(UnitTypeEnum.Hourly.ToString()))
+                             if (item.Trim().Equals(UnitTypeEnum.Hour.ToString()))
                                  hourlyCode = true;
 
                              if (item.Trim().Equals(UnitTypeEnum.Minute.ToString()))
@@ -100,37 +101,37 @@ namespace Dorlevel.HR.Business.Absentee
                  }
                  if (dailyCode && hourlyCode != false && minuteCode != false)
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.GunDakikaSaat;
+                     model.DailyOrHourly = DailyOrHourlyEnum.DailyHourlyMinute;
                  }
                  else if (dailyCode && hourlyCode != false)
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.GunSaat;
+                     model.DailyOrHourly = DailyOrHourlyEnum.DailyHourly;
                  }
                  else if (dailyCode && minuteCode != false)
                  {
                     
-                     model.DailyOrHourly = DailyOrHourlyEnum.GunDakika;
+                     model.DailyOrHourly = DailyOrHourlyEnum.DailyMinute;
                  }
                  else if (hourlyCode && minuteCode != false)
                  {
 
-                     model.DailyOrHourly = DailyOrHourlyEnum.DakikaSaat;
+                     model.DailyOrHourly = DailyOrHourlyEnum.HourlyMinute;
                  }
                  else if (dailyCode)
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.Gun;
+                     model.DailyOrHourly = DailyOrHourlyEnum.Daily;
                  }
                  else if (hourlyCode)
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.Saat;
+                     model.DailyOrHourly = DailyOrHourlyEnum.Hourly;
                  }
                  else if (minuteCode)
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.Dakika;
+                     model.DailyOrHourly = DailyOrHourlyEnum.Minute;
                  }
                  else
                  {
-                     model.DailyOrHourly = DailyOrHourlyEnum.GunSaat;
+                     model.DailyOrHourly = DailyOrHourlyEnum.DailyHourly;
                  }
                 
 
@@ -291,7 +292,7 @@ namespace Dorlevel.HR.Business.Absentee
          public bool CheckReasonCodeRequired(int Id)
          {
              var entity = BaseDAO.Get<AbsenceTypeEntity>(Id);
-             if (entity.ReasonCodeRequired == YesNoEnum.Yes)
+             if (entity.ReasonCodeRequired == Dorlevel.HR.Entity.YesNoEnum.Yes)
              {
                  return true;
              }

@@ -72,9 +72,9 @@ namespace Dorlevel.HR.Business.Absentee
                 entity.BackToWorkDate = leaveDTO.BackToWorkDate;
                 entity.AttainableAdress = leaveDTO.AddressDuringLeave;
                 entity.AttainableTel = leaveDTO.PhoneDuringLeave;
-                entity.RequestSupervisorConfirmation = ConfirmationEnum.Confirmed;
-                entity.RealisationState = AbsenteeStateEnum.Confirmed;
-                entity.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmed;
+                entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
+                entity.RealisationState = AbsenteeStateEnum.Used;
+                entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
                 entity.RequestDate = DateTime.Now;
                 entity.AbsenteeTypeId = leaveDTO.AbsenceTypeId > 0 ? leaveDTO.AbsenceTypeId : new AbsenceType().GetDtoByCode(leaveDTO.AbsenceType.Code).AbsenceTypeId;
 
@@ -228,7 +228,7 @@ namespace Dorlevel.HR.Business.Absentee
 
         public List<EarnedLeaveDTO> GetClosedAbsenceList(int? employeeId, string absenceTypeCode, DateTime beginDate, DateTime endDate)
         {
-            return GetLeaveList(employeeId, absenceTypeCode, beginDate, endDate, EarnedLeaveTypeEnum.Closed);
+            return GetLeaveList(employeeId, absenceTypeCode, beginDate, endDate, EarnedLeaveTypeEnum.ClosedAbsence);
         }
 
         private List<EarnedLeaveDTO> GetLeaveList(int? employeeId, string absenceTypeCode, DateTime beginDate, DateTime endDate, EarnedLeaveTypeEnum enumType)
@@ -268,7 +268,7 @@ namespace Dorlevel.HR.Business.Absentee
 
         public LeaveDTO GetDto(int id, EarnedUsedLeaveEnum type)
         {
-            if (type.Equals(EarnedUsedLeaveEnum.Used))
+            if (type.Equals(EarnedUsedLeaveEnum.UsedLeave))
             {
                 AbsenteeEntity_ entity = BaseDAO.Get<AbsenteeEntity_>(id);
                 if (!entity.Assigned())
@@ -278,7 +278,7 @@ namespace Dorlevel.HR.Business.Absentee
 
                 return new AbsenteeMapper().EntityToDto(entity);
             }
-            else if (type.Equals(EarnedUsedLeaveEnum.Closed))
+            else if (type.Equals(EarnedUsedLeaveEnum.ClosedAbsence))
             {
                 EarnedLeaveEntity entity = BaseDAO.Get<EarnedLeaveEntity>(id);
                 if (!entity.Assigned())
@@ -304,11 +304,11 @@ namespace Dorlevel.HR.Business.Absentee
 
         public void Delete(LeaveDTO model)
         {
-            if (model.Type.Equals(EarnedUsedLeaveEnum.Used))
+            if (model.Type.Equals(EarnedUsedLeaveEnum.UsedLeave))
             {
                 new Absentee().Delete(model.LeaveId);
             }
-            else if (model.Type.Equals(EarnedUsedLeaveEnum.Closed))
+            else if (model.Type.Equals(EarnedUsedLeaveEnum.ClosedAbsence))
             {
                 new EarnedLeave().Delete(model.LeaveId);
             }
@@ -366,7 +366,7 @@ namespace Dorlevel.HR.Business.Absentee
             BaseDAO.Save(entity);
 
 
-            using (ApprovalBusiness approval = new ApprovalBusiness(ApprovalProcessTypeEnum.UsedAbsenteeRequest, entity.AbsenteeId))
+            using (ApprovalBusiness approval = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest, entity.AbsenteeId))
             {
 
                 bool isStarted = approval.StartApprovalProcess(entity.EmployeeId);
@@ -474,8 +474,8 @@ namespace Dorlevel.HR.Business.Absentee
 
             }
 
-            AutoMapper.Mapper.CreateMap<AbsenteeSummaryEntity, LeaveSummaryDTO>();
-            return AutoMapper.Mapper.Map<AbsenteeSummaryEntity, LeaveSummaryDTO>(summaryEntity);
+            var mapper = new AutoMapper.MapperConfiguration(cfg => cfg.CreateMap<AbsenteeSummaryEntity, LeaveSummaryDTO>()).CreateMapper();
+            return mapper.Map<AbsenteeSummaryEntity, LeaveSummaryDTO>(summaryEntity);
         }
 
         public LeaveDTO GetById(int id)

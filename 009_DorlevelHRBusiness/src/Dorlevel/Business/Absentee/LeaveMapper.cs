@@ -22,7 +22,7 @@ namespace Dorlevel.HR.Business.Absentee
         /// <returns>leave dto</returns>
         public LeaveDTO EntityToDto(EarnedLeaveEntity entity)
         {
-            LeaveDTO dto = GeneralMapper.GetDto<EarnedLeaveEntity>(entity, new LeaveDTO());
+            LeaveDTO dto = (LeaveDTO)GeneralMapper.GetDto<EarnedLeaveEntity>(entity, new LeaveDTO());
             dto.Employee = EmployeeBusiness.GetById(dto.EmployeeId);
             dto.AbsenceType = new AbsenceType().GetDto(dto.AbsenceTypeId);
             dto.Duration = entity.EarnedDay;

@@ -114,8 +114,8 @@ namespace Dorlevel.HR.Business.Absentee
                    AbsenceTypeId = absenceTypeId,
                    CalculationDate = model.CalculationDate,
                    CalculationType = model.CalculationType,
-                   ViewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Manager.ValueToString()).AbsenceViewTypeId,
-                   ShowOnB2E=model.ShowOnB2E
+                   ViewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Legal.ValueToString()).AbsenceViewTypeId,
+                   ShowOnB2E = model.ShowOnB2E == YesNoEnum.Yes ? Dorlevel.HR.Entity.YesNoEnum.Yes : Dorlevel.HR.Entity.YesNoEnum.No
 
                };
                 BaseDAO.Save(masterEntity);
@@ -133,7 +133,7 @@ namespace Dorlevel.HR.Business.Absentee
 
             using (var transaction = NTransaction.BeginTransaction())
             {
-                if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.TwoView && model.AbsenceType.Mandatory == YesNoEnum.Yes)
+                if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.EarlyEarnedLeave && model.AbsenceType.Mandatory == YesNoEnum.Yes)
                 {
                     //Save the master definition
                     var masterEntity = new AbsenceDefMasterEntity()
@@ -142,8 +142,8 @@ namespace Dorlevel.HR.Business.Absentee
                        AbsenceTypeId = absenceTypeId,
                        CalculationDate = model.EarlyEarnedLeaveDate,
                        CalculationType = model.CalculationType,
-                       ViewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Employee.ValueToString()).AbsenceViewTypeId,
-                       ShowOnB2E=model.ShowOnB2E
+                       ViewTypeId = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.EarlyEarnedLeave.ValueToString()).AbsenceViewTypeId,
+                       ShowOnB2E = model.ShowOnB2E == YesNoEnum.Yes ? Dorlevel.HR.Entity.YesNoEnum.Yes : Dorlevel.HR.Entity.YesNoEnum.No
 
                    };
                     BaseDAO.Save(masterEntity);
@@ -177,7 +177,7 @@ namespace Dorlevel.HR.Business.Absentee
             
            UpdateMasterDefinition(model);
             model.AbsenceType = new AbsenceType().GetDtoByCode(model.AbsenceType.Code);
-            if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.TwoView && model.AbsenceType.Mandatory == YesNoEnum.Yes)
+            if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.EarlyEarnedLeave && model.AbsenceType.Mandatory == YesNoEnum.Yes)
             {
                UpdateMasterDefinitionForSecondeView(model);
             }        
@@ -188,7 +188,7 @@ namespace Dorlevel.HR.Business.Absentee
         {
             using (NPersister persister = new NPersister())
             {
-                AbsenceDefMasterDTO dto = GetDtoByAbsenceTypeAndViewType(model.AbsenceTypeId, new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Employee.ValueToString()).AbsenceViewTypeId);
+                AbsenceDefMasterDTO dto = GetDtoByAbsenceTypeAndViewType(model.AbsenceTypeId, new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.EarlyEarnedLeave.ValueToString()).AbsenceViewTypeId);
 
                 AbsenceDefMasterEntity entity = new AbsenceDefMasterMapper().DtoToEntity(dto);
                 if (entity.DefinitionType != model.DefinitionType)
@@ -198,7 +198,7 @@ namespace Dorlevel.HR.Business.Absentee
                 entity.DefinitionType = model.DefinitionType;
                 entity.CalculationType = model.CalculationType;
                 entity.CalculationDate = model.EarlyEarnedLeaveDate;
-                entity.ShowOnB2E = model.ShowOnB2E;
+                entity.ShowOnB2E = model.ShowOnB2E == YesNoEnum.Yes ? Dorlevel.HR.Entity.YesNoEnum.Yes : Dorlevel.HR.Entity.YesNoEnum.No;
 
                 persister.Update(entity);
 
@@ -257,9 +257,9 @@ namespace Dorlevel.HR.Business.Absentee
                 using (var transaction = NTransaction.BeginTransaction())
                 {
                     AbsenceParametersDAO.Delete(model.AbsenceDefMasterId);
-                    if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.TwoView && model.AbsenceType.Mandatory == YesNoEnum.Yes)
+                    if (SettingsHelper.Instance.AbsenteeCalcType == (int)AbsenteeCalcTypeEnum.EarlyEarnedLeave && model.AbsenceType.Mandatory == YesNoEnum.Yes)
                     {
-                        AbsenceDefMasterDTO dto = GetDtoByAbsenceTypeAndViewType(model.AbsenceTypeId, new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Employee.ValueToString()).AbsenceViewTypeId);
+                        AbsenceDefMasterDTO dto = GetDtoByAbsenceTypeAndViewType(model.AbsenceTypeId, new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.EarlyEarnedLeave.ValueToString()).AbsenceViewTypeId);
                         AbsenceParametersDAO.Delete(dto.AbsenceDefMasterId);
                     }
                     transaction.Commit();

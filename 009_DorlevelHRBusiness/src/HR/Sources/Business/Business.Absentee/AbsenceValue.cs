@@ -8,6 +8,7 @@ using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.HR.Entity.Enums.Absence;
+using Persister = Dorlevel.Framework.Persister;
 
 namespace Dorlevel.HR.Business.Absentee
 {

@@ -21,6 +21,7 @@ using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.DTO.Printing;
 using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Approval;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Absence;
@@ -118,7 +119,7 @@ namespace Dorlevel.HR.Business.Absentee
             foreach (var absentee in Absentees)
             {
                 #region A(A)
-                if (absentee.RealisationState.Equals(AbsenteeStateEnum.İstHak))
+                if (absentee.RealisationState.Equals(AbsenteeStateEnum.Waiting))
                 {
                     if (absentee.RequestedDays > 0 && absentee.RequestedDays != null)
                     {
@@ -135,7 +136,7 @@ namespace Dorlevel.HR.Business.Absentee
                 }
                 #endregion
                 #region R(G)
-                else if (absentee.RealisationState.Equals(AbsenteeStateEnum.Gerçek))
+                else if (absentee.RealisationState.Equals(AbsenteeStateEnum.Used))
                 {
                     if (absentee.RealisationDays > 0 && absentee.RealisationDays != null)
                     {
@@ -193,7 +194,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 #region R()
 
-                if (absentee.RealisationState.Equals(AbsenteeStateEnum.Gerçek))
+                if (absentee.RealisationState.Equals(AbsenteeStateEnum.Used))
                 {
                     if (absentee.RealisationDays != null)
                     {
@@ -213,7 +214,7 @@ namespace Dorlevel.HR.Business.Absentee
 
                 #region A()
 
-                if (includeRequested && absentee.RealisationState.Equals(AbsenteeStateEnum.İstHak))
+                if (includeRequested && absentee.RealisationState.Equals(AbsenteeStateEnum.Waiting))
                 {
                     if (absentee.RequestedDays != null)
                     {
@@ -415,15 +416,15 @@ namespace Dorlevel.HR.Business.Absentee
 
             IList<AbsenteeEntity_> absentees = AbsenceDAO.GetAbsenteeList(employeeId, absenteeTypeId, beginDate, endDate);
 
-            if (operationType.Equals(OperationTypeEnum.CreateAbsentee) || operationType.Equals(OperationTypeEnum.UpdateAbsentee))
+            if (operationType.Equals(OperationTypeEnum.Add) || operationType.Equals(OperationTypeEnum.Update))
             {
                 result += day;
             }
             foreach (var absentee in absentees)
             {
-                if (absentee.RequestSupervisorConfirmation.Equals(ConfirmationEnum.Onaylı) && absentee.RealisationState.Equals(AbsenteeStateEnum.Gerçek) && absentee.RealisationSupervisorConfirmation.Equals(ConfirmationEnum.Onaylı))
+                if (absentee.RequestSupervisorConfirmation.Equals(ConfirmationEnum.Accepted) && absentee.RealisationState.Equals(AbsenteeStateEnum.Used) && absentee.RealisationSupervisorConfirmation.Equals(ConfirmationEnum.Accepted))
                 {
-                    if (operationType.Equals(OperationTypeEnum.UpdateAbsentee) || operationType.Equals(OperationTypeEnum.DeleteAbsentee))
+                    if (operationType.Equals(OperationTypeEnum.Update) || operationType.Equals(OperationTypeEnum.Delete))
                     {
                         if (absenteeId != null && absentee.AbsenteeId != absenteeId)
                         {
@@ -457,7 +458,7 @@ namespace Dorlevel.HR.Business.Absentee
             try
             {
                 AbsenteeAllEntity entity = BaseDAO.Get<AbsenteeAllEntity>(requestId);
-                if (ApprovalProcessTypeEnum.InternalSuperAccept == processType)
+                if (ApprovalProcessTypeEnum.AbsenceRequest == processType)
                 {
                     if (accept)
                     {
@@ -472,11 +473,11 @@ namespace Dorlevel.HR.Business.Absentee
                         }
                     }
                 }
-                else if (ApprovalProcessTypeEnum.AccepLeave == processType)
+                else if (ApprovalProcessTypeEnum.AbsenceUsage == processType)
                 {
                     if (accept)
                     {
-                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Onaylı;
+                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
                         if (SettingsHelper.Instance.MigrateAbsenceAuto)
                         {
@@ -487,7 +488,7 @@ namespace Dorlevel.HR.Business.Absentee
                     }
                     else
                     {
-                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Reddedildi;
+                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Rejected;
                         if (steps.Count > 0)
                         {
                             entity.RejectionReason = steps.Last().Description;
