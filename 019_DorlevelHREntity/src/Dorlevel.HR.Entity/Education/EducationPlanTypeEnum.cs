@@ -13,6 +13,9 @@ namespace Dorlevel.HR.Entity.Education
 		RealizedEducationPlan,
 		// the older name the callers use (EducationPlanDAO): the plan still being planned, the active one
 		[HRDisplayName(LangEducation.ActiveEducationPlan)]
-		BeingPlanned = ActiveEducationPlan
+		BeingPlanned = ActiveEducationPlan,
+		// plans without a status (the list filter's "not set")
+		[HRDisplayName(LangHRCommon.NotSet)]
+		NotSet = 3
 	}
 }

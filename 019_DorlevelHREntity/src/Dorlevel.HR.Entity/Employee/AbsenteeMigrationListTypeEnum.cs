@@ -12,6 +12,9 @@ namespace Dorlevel.HR.Entity.Employee
 
 		[NDBValue((byte)2)]
 		[HRDisplayName(LangEmployee.BetweenDates)]
-		BetweenDates = 2
+		BetweenDates = 2,
+		[NDBValue((byte)3)]
+		[HRDisplayName(LangHRCommon.NotMigrated)]
+		NOTMIGRATED = 3
 	}
 }

@@ -40,6 +40,22 @@ namespace Dorlevel.HR.Entity.Employee
 
 		[NDBValue((byte)9)]
 		[HRDisplayName(LangEmployee.AdditionLeave)]
-		AdditionLeave = 9
+		AdditionLeave = 9,
+		// the history states of the absentee record (EmployeeAbsenteeDAO.CalculateState, kept by name in AbsenteeEntity.State)
+		[NDBValue((byte)10)]
+		[HRDisplayName(LangEmployee.GerceklesmeOnayi)]
+		GerceklesmeOnayi = 10,
+
+		[NDBValue((byte)11)]
+		[HRDisplayName(LangEmployee.Mazeretli)]
+		Mazeretli = 11,
+
+		[NDBValue((byte)12)]
+		[HRDisplayName(LangEmployee.MazeretliOnay)]
+		MazeretliOnay = 12,
+
+		[NDBValue((byte)13)]
+		[HRDisplayName(LangEmployee.TakipBekliyor)]
+		Gerceklesme = 13
 	}
 }

@@ -77,6 +77,30 @@ namespace Dorlevel.HR.DTO.Enums
         Role = 14,
         [NDBValue((byte) 15)]
         [HRDisplayName(LangRecruit.Num48)]
-        Advertisement = 15
+        Advertisement = 15,
+        [NDBValue((byte) 16)]
+        EconomicMainGroup = 16,
+        [NDBValue((byte) 17)]
+        EconomicSubGroup = 17,
+        [NDBValue((byte) 18)]
+        GroupOfLabor = 18,
+        [NDBValue((byte) 19)]
+        VacantPosition = 19,
+        [NDBValue((byte) 20)]
+        RegionalManager = 20,
+        [NDBValue((byte) 21)]
+        Area = 21,
+        [NDBValue((byte) 22)]
+        SubArea = 22,
+        [NDBValue((byte) 23)]
+        Job = 23,
+        [NDBValue((byte) 24)]
+        SubJob = 24,
+        [NDBValue((byte) 25)]
+        Branch = 25,
+        [NDBValue((byte) 26)]
+        Team = 26,
+        [NDBValue((byte) 27)]
+        Center = 27
     }
 }

@@ -12,6 +12,9 @@ namespace  Dorlevel.HR.DTO.Enums
 
         [NDBValue(1)]
         [HRDisplayName(LangPayroll.Num175)]
-        Advance = 1
+        Advance = 1,
+        [NDBValue(2)]
+        [HRDisplayName(LangHRCommon.PayrollIntegration)]
+        Integration = 2
     }
 }

@@ -15,6 +15,9 @@ namespace Dorlevel.HR.DTO.Enums
         Day = 2,
         [HRDisplayName(LangAbsence.Num126)]
         [NDBValue((byte) 3)]
-        Minute = 3
+        Minute = 3,
+        [HRDisplayName(LangHRCommon.DontUse)]
+        [NDBValue((byte) 4)]
+        DontUse = 4
     }
 }

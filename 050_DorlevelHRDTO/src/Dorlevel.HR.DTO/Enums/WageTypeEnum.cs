@@ -16,6 +16,9 @@ namespace Dorlevel.HR.DTO.Enums
 
         [HRDisplayName(LangPayroll.Num95)]
         [NDBValue(3)]
-        Deduction = 2
+        Deduction = 2,
+        [NDBValue(4)]
+        [HRDisplayName(LangHRCommon.WageAdvance)]
+        Advance = 3
     }
 }

@@ -47,6 +47,17 @@ namespace Dorlevel.HR.Entity.Employee
 
         public virtual int EntityId { get; set; }
 
+        /// <summary>
+        /// Çalışan aktif mi (YesNoEnum değeri)
+        /// </summary>
+        public virtual int Active { get; set; }
+
+        [HRDisplayNameAttribute(LangEmployee.Frm_Employee_Summary)]
+        public virtual string NameSurname
+        {
+            get { return string.Format("{0} {1}", Name, Surname); }
+        }
+
         public virtual bool NoAutoEntityId { get; set; }
     }
 }

@@ -36,5 +36,11 @@ namespace Dorlevel.HR.Entity.Enums.SafetyAndHealth
         [NDBValue("P")]
         [HRDisplayName(LangSafetyAndHealth.PeriodicExamination)]
         PRD = 'P',
+        /// <summary>
+        /// Sağlık muayenesi
+        /// </summary>
+        [NDBValue("S")]
+        [HRDisplayName(LangHRCommon.HealthExamination)]
+        Health = 'S',
     }
 }

@@ -482,5 +482,9 @@ namespace Dorlevel.HR.Resource
         GeneralEvaluator = 438,
         MonitorEvaluator = 439,
         PerformanceEvaluationRemainderTitle = 440,
+        NotPossesses = 441,
+        Bigger = 442,
+        Smaller = 443,
+        Between = 444,
     }
 }

@@ -156,9 +156,9 @@ namespace Dorlevel.HR.DataAccess.Employee
                             c.AbsenteeBeginDate < entity.RealisationBackToWorkDate && c.BackToWorkDate > entity.RealisationBeginDate)
 
                         &&
-                        (c.RejectionReason != NLanguageResource.Translate(LangEmployee.Block_2I) || c.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.I) 
+                        (c.RejectionReason != NLanguageResource.Translate(LangEmployee.Block_2I) || c.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.Rejected) 
                         && 
-                        (c.InternalRealisationState != (int)ConfirmationEnum.I || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.I || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.K));
+                        (c.InternalRealisationState != (int)ConfirmationEnum.Rejected || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Rejected || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Accepted));
 
 
                 var list = queryOver.List();
@@ -173,25 +173,25 @@ namespace Dorlevel.HR.DataAccess.Employee
             var realisationState = historyDao.RealisationState;
             var realisationSupervisorConfirmation = historyDao.RealisationSupervisorConfirmation;
 
-            if (requestSupervisorConfirmation == ConfirmationEnum.B)
-                historyDao.State = AbsenteeOverallStateEnum.OnayBekliyor.ToString();
-            else if (requestSupervisorConfirmation == ConfirmationEnum.I)
-                historyDao.State = AbsenteeOverallStateEnum.Iptal.ToString();
-            else if (realisationState == AbsenteeStateEnum.B)
+            if (requestSupervisorConfirmation == ConfirmationEnum.Waiting)
+                historyDao.State = AbsenteeOverallStateEnum.Requested.ToString();
+            else if (requestSupervisorConfirmation == ConfirmationEnum.Rejected)
+                historyDao.State = AbsenteeOverallStateEnum.Cancelled.ToString();
+            else if (realisationState == AbsenteeStateEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeOnayi.ToString();
-            else if (realisationState == AbsenteeStateEnum.I)
+            else if (realisationState == AbsenteeStateEnum.Canceled)
             {
-                if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+                if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
                     historyDao.State = AbsenteeOverallStateEnum.Mazeretli.ToString();
-                else if (realisationSupervisorConfirmation == ConfirmationEnum.K)
+                else if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
                     historyDao.State = AbsenteeOverallStateEnum.Gerceklesme.ToString();
             }
 
-            else if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+            else if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.MazeretliOnay.ToString();
 
-            else if (realisationSupervisorConfirmation == ConfirmationEnum.K)
-                historyDao.State = AbsenteeOverallStateEnum.Onaylandi.ToString();
+            else if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
+                historyDao.State = AbsenteeOverallStateEnum.Accepted.ToString();
 
             if (IsHrAdmin())
                 historyDao.PersonState = "HrAdmin";
@@ -210,9 +210,9 @@ namespace Dorlevel.HR.DataAccess.Employee
         /// <returns>Employee Id</returns>
         public static int EmployeeId()
         {
-            if (!LogonDetail.Current.IsAuthenticated) return -1;
+            if (!Dorlevel.HR.Lib.LogonDetail.Current.IsAuthenticated) return -1;
 
-            var employeeId = Convert.ToInt32(LogonDetail.Current.UserInfo.EmployeeId);
+            var employeeId = Convert.ToInt32(Dorlevel.HR.Lib.LogonDetail.Current.UserInfo.EmployeeId);
             return employeeId;
         }
 
@@ -222,9 +222,9 @@ namespace Dorlevel.HR.DataAccess.Employee
         /// <returns>Whether it's true that admin logged in</returns>
         public static bool IsHrAdmin()
         {
-            if (!LogonDetail.Current.IsAuthenticated) return false;
+            if (!Dorlevel.HR.Lib.LogonDetail.Current.IsAuthenticated) return false;
 
-            var value = LogonDetail.Current.UserInfo.HrAdmin;
+            var value = ((Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity)Dorlevel.HR.Lib.LogonDetail.Current.UserInfo).HrAdmin;
             return value == 1 && value != null;
         }
 
@@ -467,29 +467,29 @@ namespace Dorlevel.HR.DataAccess.Employee
 
 
 
-            if (requestSupervisorConfirmation.ToString() != ConfirmationEnum.K.ToString())
+            if (requestSupervisorConfirmation.ToString() != ConfirmationEnum.Accepted.ToString())
             {
                 description = GetDescription(historyDao);
                 return description;
             }
 
-            if (realisationState == AbsenteeStateEnum.B)
+            if (realisationState == AbsenteeStateEnum.Waiting)
             {
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeOnayi.ToString();
                 description = GetDescription(historyDao);
                 return description;
             }
 
-            if (realisationState == AbsenteeStateEnum.I)
+            if (realisationState == AbsenteeStateEnum.Canceled)
             {
-                if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+                if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
                 {
                     historyDao.State = AbsenteeOverallStateEnum.Mazeretli.ToString();
                     description = GetDescription(historyDao);
                     return description;
                 }
 
-                if (realisationSupervisorConfirmation == ConfirmationEnum.K)
+                if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
                 {
                     historyDao.State = AbsenteeOverallStateEnum.Gerceklesme.ToString();
                     description = GetDescription(historyDao);
@@ -497,21 +497,21 @@ namespace Dorlevel.HR.DataAccess.Employee
                 }
             }
 
-            if (realisationState == AbsenteeStateEnum.K)
+            if (realisationState == AbsenteeStateEnum.Used)
             {
                 if (addDescription)
                     description = GetDescription(historyDao);
             }
 
-            if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+            if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
             {
                 historyDao.State = AbsenteeOverallStateEnum.MazeretliOnay.ToString();
                 description = GetDescription(historyDao);
             }
 
-            if (realisationSupervisorConfirmation == ConfirmationEnum.K)
+            if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
             {
-                historyDao.State = AbsenteeOverallStateEnum.Onaylandi.ToString();
+                historyDao.State = AbsenteeOverallStateEnum.Accepted.ToString();
                 description = GetDescription(historyDao);
             }
 
@@ -573,10 +573,10 @@ namespace Dorlevel.HR.DataAccess.Employee
                 Enum.Parse(typeof(AbsenteeOverallStateEnum), absenteeRecord.State.ToString());
             switch (state)
             {
-                case AbsenteeOverallStateEnum.OnayBekliyor:
+                case AbsenteeOverallStateEnum.Requested:
                     description = NLanguageResource.Translate(LangEmployee.OnayBekliyor);
                     break;
-                case AbsenteeOverallStateEnum.Iptal:
+                case AbsenteeOverallStateEnum.Cancelled:
                     description = NLanguageResource.Translate(LangEmployee.Iptal);
                     break;
                 case AbsenteeOverallStateEnum.GerceklesmeOnayi:
@@ -613,7 +613,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                         durationType = absenteeRecord.RealisationDurationType.ToString();
                         break;
                     }
-                case AbsenteeOverallStateEnum.Onaylandi:
+                case AbsenteeOverallStateEnum.Accepted:
                     {
                         description = NLanguageResource.Translate(LangEmployee.Onaylandi);
                         beginDay = Convert.ToDateTime(absenteeRecord.RealisationBeginDate);
@@ -743,14 +743,14 @@ namespace Dorlevel.HR.DataAccess.Employee
                 entity.BackToWorkDate = endDate;
                 entity.AbsenteeTypeId = annualAbsenceTypeId;
                 entity.AbsenteeReason = reason;
-                entity.IsPaid = YesNoEnum.E;
+                entity.IsPaid = YesNoEnum.Yes;
                 entity.RequestedDays = summary;
                 entity.RequestedHours = 0;
-                entity.RequestSupervisorConfirmation = ConfirmationEnum.K;
+                entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
                 entity.RealisationBeginDate = startDate;
                 entity.RealisationBackToWorkDate = endDate;
                 entity.RejectionReason = NLanguageResource.Translate(LangEmployee.Block_2I);
-                entity.RealisationSupervisorConfirmation = ConfirmationEnum.K;
+                entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
                 entity.RealisationDays = summary;
                 entity.RealisationHours = 0;
                 entity.Temp1 = "1";
@@ -800,15 +800,15 @@ namespace Dorlevel.HR.DataAccess.Employee
                     entity.BackToWorkDate = endDate;
                     entity.AbsenteeTypeId = annualAbsenceTypeId;
                     entity.AbsenteeReason = reason;
-                    entity.IsPaid = YesNoEnum.E;
+                    entity.IsPaid = YesNoEnum.Yes;
                     entity.RequestedDays = (int)(days);
                     entity.RequestedHours = 0;
-                    entity.RequestSupervisorConfirmation = ConfirmationEnum.K;
+                    entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
                     entity.RealisationBeginDate = startDate;
                     entity.RealisationBackToWorkDate = endDate;
                     entity.RejectionReason = NLanguageResource.Translate(LangEmployee.Block_2I);
-                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.K;
-                    entity.RealisationState = AbsenteeStateEnum.K;
+                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
+                    entity.RealisationState = AbsenteeStateEnum.Used;
                     entity.RealisationDays = (int)(days);
                     entity.RealisationHours = 0;
                     entity.Temp1 = "1";
@@ -833,15 +833,15 @@ namespace Dorlevel.HR.DataAccess.Employee
                         entity.BackToWorkDate = result[0].AbsenteeBeginDate;
                         entity.AbsenteeTypeId = annualAbsenceTypeId;
                         entity.AbsenteeReason = reason;
-                        entity.IsPaid = YesNoEnum.E;
+                        entity.IsPaid = YesNoEnum.Yes;
                         entity.RequestedDays = 0;
                         entity.RequestedHours = (int)(summary);
-                        entity.RequestSupervisorConfirmation = ConfirmationEnum.K;
+                        entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
                         entity.RealisationBeginDate = result[0].RealisationBeginDate;
                         entity.RealisationBackToWorkDate = result[0].RealisationBeginDate;
                         entity.RejectionReason = NLanguageResource.Translate(LangEmployee.Block_2I);
-                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.K;
-                        entity.RealisationState = AbsenteeStateEnum.K;
+                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
+                        entity.RealisationState = AbsenteeStateEnum.Used;
                         entity.RealisationDays = 0;
                         entity.RealisationHours = (int)(summary);
                         entity.Temp1 = "1";
@@ -958,7 +958,7 @@ namespace Dorlevel.HR.DataAccess.Employee
         public static int CalculateAbsentee(int employeeId, DateTime beginDate, DateTime backToWorkDate)
         {
             CodeParamEntity codeParam = new CodeParamEntity();
-            string key = LogonDetail.Current.CompanyId.ToString() + "RCNIK";
+            string key = Dorlevel.HR.Lib.LogonDetail.Current.CompanyId.ToString() + "RCNIK";
             PayrollLastCompanyEntity result =
                 BaseDAO.GetByExpression<PayrollLastCompanyEntity>(p => p.EmployeeId == employeeId)
                     .FirstOrDefault();
@@ -1044,7 +1044,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                                 payload.StartDate = actualDay;
                                 payload.EndDate = finalDay;
                                 payload.Days = (int)days;
-                                payload.AbsenteeType = AbsenteeTypeEnum.Yillik;
+                                payload.AbsenteeType = AbsenteeTypeEnum.Annual;
                                 payload.AbsenteeId = absent.EmployeeAbsenteeId;
                                 persister.Save(payload);
                                 persister.Commit();
@@ -1071,7 +1071,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                         payload.StartDate = absent.RealisationBeginDate.Value;
                         payload.EndDate = absent.RealisationBackToWorkDate.Value;
                         payload.Days = (int)-absent.RealisationDays;
-                        payload.AbsenteeType = AbsenteeTypeEnum.Yillik;
+                        payload.AbsenteeType = AbsenteeTypeEnum.Annual;
                         payload.AbsenteeId = absent.EmployeeAbsenteeId;
                         BaseDAO.Save(payload);
                     }

@@ -50,6 +50,10 @@ namespace Dorlevel.HR.DTO.Enums
         ///Kademe Kodu (3)
         ///</summary>
         [HRDisplayName(Resx.LangEmployee._12251)]
-        ThirdUpperSupervisor = 10
+        ThirdUpperSupervisor = 10,
+        [HRDisplayName(LangHRCommon.MailRoleManager)]
+        Manager = 11,
+        [HRDisplayName(LangHRCommon.MailRoleManual)]
+        Manual = 12
     }
 }

@@ -42,6 +42,9 @@ namespace Dorlevel.HR.DTO.Enums
         /// </summary>
         [NDBValue(5)]
         [HRDisplayName(LEW._40)]
-        IsKazası = 5
+        IsKazası = 5,
+        [NDBValue(6)]
+        [HRDisplayName(Dorlevel.HR.Resource.LangHRCommon.GreenPrescription)]
+        GreenPrescription = 6
     }
 }

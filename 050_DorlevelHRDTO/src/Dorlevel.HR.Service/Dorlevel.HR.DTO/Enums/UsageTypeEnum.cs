@@ -196,6 +196,9 @@ namespace Dorlevel.HR.DTO.Enums
         /// </summary>
         [NDBValue(99)]
         [HRDisplayName(LEW._10)]
-        Bos = 99
+        Bos = 99,
+        [NDBValue(100)]
+        [HRDisplayName(Dorlevel.HR.Resource.LangHRCommon.UsageTablet)]
+        Tablet = 100
     }
 }

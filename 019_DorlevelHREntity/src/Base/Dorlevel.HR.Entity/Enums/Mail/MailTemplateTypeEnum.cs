@@ -12,6 +12,11 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         InterviewInvitation = 2,
 
         [HRDisplayName(LangEmployee.ApplicationReject)]
-        ApplicationReject = 4
+        ApplicationReject = 4,
+        /// <summary>
+        /// Çalışana izin bilgilendirme maili
+        /// </summary>
+        [HRDisplayName(LangHRCommon.LeaveInfoMail)]
+        LeaveInfo = 5
     }
 }

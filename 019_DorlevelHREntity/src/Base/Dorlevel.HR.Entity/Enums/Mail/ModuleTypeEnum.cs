@@ -44,6 +44,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         [HRDisplayName(LangEmployee.GeneralOperations)]
         Announcement = GeneralOperations,
         [HRDisplayName(LangEmployee.GeneralOperations)]
-        IsSaglikPaketi = GeneralOperations
+        IsSaglikPaketi = GeneralOperations,
+        // the HR administration module's templates
+        [HRDisplayName(LangHRCommon.HrAdministration)]
+        HrAdministration = 11
     }
 }

@@ -103,7 +103,27 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         /// Yöneticinin dönem sonu değerlendirmesi
         /// </summary>
         [NDBValueAttribute((byte) 18)]
-        SUPERVISOR_FINAL_TIME_PERIOD
+        SUPERVISOR_FINAL_TIME_PERIOD,
+        #endregion
+        #region Evaluation form modes
+
+        /// <summary>
+        /// Değerlendiricinin formu doldurması (varsayılan)
+        /// </summary>
+        [NDBValueAttribute((byte) 19)]
+        Evaluate,
+
+        /// <summary>
+        /// Formun düzenlenmesi (çalışanın öz değerlendirmesi yanında)
+        /// </summary>
+        [NDBValueAttribute((byte) 20)]
+        Edit,
+
+        /// <summary>
+        /// Formun son onayı
+        /// </summary>
+        [NDBValueAttribute((byte) 21)]
+        LastConfirmation
         #endregion
     }
 }

@@ -58,7 +58,21 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         QualityRangeCompentence,
         /// <summary>the older name of ObtainCompetence: to have the competence's degree (EvaluationDAO)</summary>
         [HRDisplayName(LangPerformance.ObtainCompetence), NDBValueAttribute((byte)13)]
-        Equals = ObtainCompetence
+        Equals = ObtainCompetence,
+        #endregion
+        #region Competence and language levels
+        /// <summary>yetkinliğe sahip olmamak</summary>
+        [HRDisplayName(LangPerformance.NotPossesses), NDBValueAttribute((byte)15)]
+        NotPossesses = 15,
+        /// <summary>dil seviyesi hedef seviyeden büyük</summary>
+        [HRDisplayName(LangPerformance.Bigger), NDBValueAttribute((byte)16)]
+        Bigger = 16,
+        /// <summary>dil seviyesi hedef seviyeden küçük</summary>
+        [HRDisplayName(LangPerformance.Smaller), NDBValueAttribute((byte)17)]
+        Smaller = 17,
+        /// <summary>dil seviyesi iki seviye arasında</summary>
+        [HRDisplayName(LangPerformance.Between), NDBValueAttribute((byte)18)]
+        Between = 18
         #endregion
     }
 }

@@ -48,16 +48,9 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         Delete,
 
         /// <summary>
-        /// Kapama (izinler formundaki kapama kayıtları)
-        /// </summary>
-        [NDBValue(5)]
-        [HRDisplayName(LangAbsence.ClosedAbsense)]
-        Closed,
-
-        /// <summary>
         /// Fazla mesai karşılığı izin hakedişi
         /// </summary>
-        [NDBValue(6)]
+        [NDBValue(5)]
         [HRDisplayName(LangAbsence.TimeInLieu)]
         TimeInLieu
     }

@@ -35,13 +35,6 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         ClosedAbsence,
 
         /// <summary>
-        /// Kapama kaydı (izinler formundaki kapama listesi)
-        /// </summary>
-        [NDBValue("Closed")]
-        [HRDisplayName(LangAbsence.ClosedAbsense)]
-        Closed,
-
-        /// <summary>
         /// İptal edilen hakediş
         /// </summary>
         [NDBValue("Delete")]

@@ -35,6 +35,21 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// Education Plan and Not Real
         /// </summary>
         [NDBValue((short)4)]
-        EducationPlanAndNotReal
+        EducationPlanAndNotReal,
+        /// <summary>
+        /// Planlayıcının yeni eğitim planı için kendi görevi
+        /// </summary>
+        [NDBValue((short)5)]
+        Task = 5,
+        /// <summary>
+        /// Kullanıcının takvime eklediği kendi kaydı
+        /// </summary>
+        [NDBValue((short)6)]
+        Personal = 6,
+        /// <summary>
+        /// İptal edilen eğitim planının takvim kaydı
+        /// </summary>
+        [NDBValue((short)7)]
+        ClosedPlan = 7
     }
 }

@@ -56,6 +56,36 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// </summary>
         [NDBValue((byte)28)]
         [HRDisplayName(LangEmployee.DefinitionsMenuId)]
-        Definitions = 28
+        Definitions = 28,
+        /// <summary>
+        /// Pozisyon geçmişi (kariyer) dokümanları
+        /// </summary>
+        [NDBValue((byte)29)]
+        [HRDisplayName(LangHRCommon.PositionHistoryDocument)]
+        Carrierty = 29,
+        /// <summary>
+        /// Çalışan zimmet dokümanları
+        /// </summary>
+        [NDBValue((byte)30)]
+        [HRDisplayName(LangHRCommon.EmployeeDebitDocument)]
+        EmployeeDebitDoc = 30,
+        /// <summary>
+        /// Pozisyon dokümanları
+        /// </summary>
+        [NDBValue((byte)31)]
+        [HRDisplayName(LangHRCommon.PositionDocument)]
+        PositionDocument = 31,
+        /// <summary>
+        /// Sertifika dokümanları
+        /// </summary>
+        [NDBValue((byte)32)]
+        [HRDisplayName(LangHRCommon.CertificateDocument)]
+        CertificateTra = 32,
+        /// <summary>
+        /// Zimmet şablonu dokümanları
+        /// </summary>
+        [NDBValue((byte)33)]
+        [HRDisplayName(LangHRCommon.DebitTemplateDocument)]
+        DebitTemplateDocTransation = 33
     }
 }

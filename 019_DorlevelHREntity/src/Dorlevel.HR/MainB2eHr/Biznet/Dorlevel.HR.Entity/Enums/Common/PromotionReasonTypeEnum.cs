@@ -20,6 +20,15 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// </summary>
         [NDBValue((short)2)]
         [HRDisplayName(LangEmployee.Compensation)]
-        Terminate = 2
+        Terminate = 2,
+        [NDBValue((short)3)]
+        [HRDisplayName(LangHRCommon.PositionCanceling)]
+        PositionCanceling = 3,
+        [NDBValue((short)4)]
+        [HRDisplayName(LangHRCommon.PositionCreated)]
+        PositionCreated = 4,
+        [NDBValue((short)5)]
+        [HRDisplayName(LangHRCommon.TransferAndPromotion)]
+        TransferAndPromotion = 5
     }
 }

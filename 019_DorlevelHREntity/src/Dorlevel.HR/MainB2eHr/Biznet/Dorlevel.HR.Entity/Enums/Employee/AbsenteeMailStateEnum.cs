@@ -98,6 +98,25 @@ namespace Dorlevel.HR.Entity.Enums.Employee
         /// <summary>
         /// State Update
         /// </summary>
-        Update
+        Update,
+        // the mail states of the absentee mails EmployeeAbsenteeDAO writes (each with its own LangEmployee text)
+        IzinIsteginiz = 20,
+        MazeretIsteginiz = 21,
+        MazeretiniziGeriCektiniz = 22,
+        IzninizuGeriCektiniz = 23,
+        MazeretIstegindeBulunduKabulAliniyoruz = 24,
+        MazeretGeriCektiginizKabulAliniyoruz = 25,
+        MazeretTalebiniz = 26,
+        IzinTalebiniz = 27,
+        MazeretTalebiGeriCektiniz = 28,
+        IzinTalebiGeriCektiniz = 29,
+        IzniGeriCektigindenDolayiKabulAliniyoruz = 30,
+        OnayladiginizMazeretiGeriCektiniz = 31,
+        MazeretiniziOnaylamadi = 32,
+        IzninizuOnaylamadi = 33,
+        OnayladiginizIzniGeriCektiniz = 34,
+        IzinTalebiOnaylanmadi = 35,
+        MazeretIstegindeBulunduReddediyoruz = 36,
+        BirAmiriniz = 37
     }
 }
