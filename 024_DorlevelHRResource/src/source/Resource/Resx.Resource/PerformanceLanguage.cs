@@ -478,5 +478,13 @@ namespace Dorlevel.HR.Resource
         lblManagerConfirmation = 434,
         lblStatus = 435,
         performanceProcessName = 436,
+        InterimEvaluationProcess = 437,
+        GeneralEvaluator = 438,
+        MonitorEvaluator = 439,
+        PerformanceEvaluationRemainderTitle = 440,
+        NotPossesses = 441,
+        Bigger = 442,
+        Smaller = 443,
+        Between = 444,
     }
 }

@@ -33,5 +33,19 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         [NDBValue("ClosedAbsence")]
         [HRDisplayName(LangAbsence.ClosedAbsense)]
         ClosedAbsence,
+
+        /// <summary>
+        /// İptal edilen hakediş
+        /// </summary>
+        [NDBValue("Delete")]
+        [HRDisplayName(LangAbsence.Disappear)]
+        Delete,
+
+        /// <summary>
+        /// Fazla mesai karşılığı izin
+        /// </summary>
+        [NDBValue("TimeInLieu")]
+        [HRDisplayName(LangAbsence.TimeInLieu)]
+        TimeInLieu,
     }
 }
