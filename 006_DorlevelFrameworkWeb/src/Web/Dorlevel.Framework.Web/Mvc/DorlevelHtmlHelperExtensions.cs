@@ -1,5 +1,6 @@
-// The entry points that the views and controllers call (Html.Dorlevel(), Url.NContent(...)); missing from the first commit, written from their callers.
+// The entry points that the views and controllers call (Html.Dorlevel(), Html.BeginAjaxForm(), Url.NContent(...)); missing from the first commit, written from their callers.
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using Dorlevel.Framework.Web.UI;
 
 namespace Dorlevel.Framework.Web.Mvc
@@ -12,6 +13,14 @@ namespace Dorlevel.Framework.Web.Mvc
         public static DorlevelHtmlFactory<TModel> Dorlevel<TModel>(this HtmlHelper<TModel> helper)
         {
             return new DorlevelHtmlFactory<TModel>(helper);
+        }
+
+        /// <summary>
+        /// Html.BeginAjaxForm(): the view's form, posted back to the current action; the framework's buttons (SaveButton, DeleteButton) send it by ajax.
+        /// </summary>
+        public static MvcForm BeginAjaxForm<TModel>(this HtmlHelper<TModel> helper)
+        {
+            return helper.BeginForm();
         }
 
         /// <summary>

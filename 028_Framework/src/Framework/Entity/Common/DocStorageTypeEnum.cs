@@ -25,6 +25,11 @@ namespace Dorlevel.Framework.Entity
         [NDBValue((byte)3)]
         Database = 3,
 
+        // a database column kept as a stream (SQL Server FILESTREAM); the content is kept in the database like Database
+        [NDisplayName(LangCommon.WINDOWS)]
+        [NDBValue((byte)4)]
+        SqlServerWithStream = 4,
+
         // the names other files give the same storages: a file on the server's disk, a WebDAV server reached by URL, the database
         [NDisplayName(LangCommon.WINDOWS)]
         [NDBValue((byte)0)]
