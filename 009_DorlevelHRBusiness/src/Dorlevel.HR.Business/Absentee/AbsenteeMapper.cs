@@ -4,9 +4,6 @@ using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Resource;
 using Dorlevel.Framework.Resource;
-using Dorlevel.HR.Entity.Enums.Absence;
-using Dorlevel.Framework.Utils.Extensions;
-using Dorlevel.Framework.Entity;
 
 
 namespace Dorlevel.HR.Business.Absentee
@@ -19,7 +16,7 @@ namespace Dorlevel.HR.Business.Absentee
             // Employee ve ABsenceType Id durumlarına göre dto lar setlenmesi gerekiyor
             leaveDTO.Employee = Employee.EmployeeBusiness.GetById(leaveDTO.EmployeeId);
             leaveDTO.AbsenceType = new AbsenceType().GetDto(entity.AbsenteeTypeId);
-            leaveDTO.AbsenceViewType = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Legal.ValueToString());
+            leaveDTO.AbsenceViewType = new AbsenceViewType().GetDto((int)AbsenceViewTypeEnum.StandartAbsence);
             if (entity.RequestedDays != null)
             {
                 leaveDTO.RequestedDurationType = NLanguageResource.Translate(LangHRCommon.Gün);
@@ -39,7 +36,7 @@ namespace Dorlevel.HR.Business.Absentee
         {
             LeaveDTO leaveDTO = GenericMapper<AbsenteeEntity_, LeaveDTO>.GetDto(entity);
             leaveDTO.AbsenceTypeId = entity.AbsenteeTypeId;
-            leaveDTO.AbsenceViewType = new AbsenceViewType().GetDtoByCode(AbsenteeViewTypeEnum.Legal.ValueToString());
+            leaveDTO.AbsenceViewType = new AbsenceViewType().GetDto((int)AbsenceViewTypeEnum.StandartAbsence);
             if (entity.RequestedDays != null && (entity.RequestedDays).Value !=0)
             {
                 leaveDTO.RequestedDurationType = NLanguageResource.Translate(LangHRCommon.Gün);
