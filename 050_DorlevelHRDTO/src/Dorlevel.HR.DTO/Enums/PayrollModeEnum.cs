@@ -9,6 +9,11 @@ namespace Dorlevel.HR.DTO.Enums
         DorlevelWithoutPayroll = 2,
         LogoWithoutPayroll = 3,
 
+        // the integration modes other callers name (049 CreateUserForEmployee, 034 Migrater, 059 Activation)
+        EntegreCalisan = 4,
+        REPNET = 5,
+        CalculationBusineeClasses = 6,
+
         // the names the web application's configuration (HRWebConfiguration) gives the same modes
         DorlevelPayroll = Dorlevel,
         LogoPayroll = Logo,
