@@ -18,6 +18,11 @@ namespace Dorlevel.HR.Entity.Common
         [HRDisplayName(LangEmployee.TableTypeCap)]
         public override int TableTypeId { get; set; }
 
+        /// <summary>
+        /// Doküman tipi (çalışanın yüklediği doküman: 1)
+        /// </summary>
+        public virtual int? DocumentTypeId { get; set; }
+
         [HRDisplayName(LangEmployee.FileNameCap)]
         [NStringLength(255)]
         public override string FileName { get; set; }

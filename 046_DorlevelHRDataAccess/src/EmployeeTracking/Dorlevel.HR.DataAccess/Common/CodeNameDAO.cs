@@ -10,7 +10,7 @@ namespace Dorlevel.HR.DataAccess.Common
         public static void Save<T>(T model) where T : NLookupEntity
         {
             var property = typeof(T).GetProperty("NameIK");
-            if (property != null && !ProductConf.IsDorlevelPayroll)
+            if (property != null && !(ProductConf.IsDorlevel && ProductConf.IsPayrollOn))
             {
                 property.SetValue(model, null, null);
             }
@@ -20,7 +20,7 @@ namespace Dorlevel.HR.DataAccess.Common
         public static void Update<T>(T model) where T : NLookupEntity
         {
             var ikProperty = typeof(T).GetProperty("NameIK");
-            if (ikProperty != null && ProductConf.IsDorlevelPayroll)
+            if (ikProperty != null && ProductConf.IsDorlevel && ProductConf.IsPayrollOn)
             {
                 ikProperty.SetValue(model, typeof(T).GetProperty("Name").GetValue(model, null), null);
             }

@@ -1,5 +1,6 @@
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
+using Dorlevel.HR.Entity.Enums.Common;
 
 namespace Dorlevel.HR.Entity.Employee
 {
@@ -12,5 +13,10 @@ namespace Dorlevel.HR.Entity.Employee
 
         [NRequired]
         public override NDocumentEntity Document { get; set; }
+
+        /// <summary>
+        /// Dokümanın onay durumu (onay süreci başlatılan çalışan dokümanları)
+        /// </summary>
+        public virtual DocumentApprovalStatusEnum? ApprovalStatus { get; set; }
     }
 }
