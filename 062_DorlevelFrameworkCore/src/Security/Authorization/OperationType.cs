@@ -50,6 +50,7 @@ namespace Dorlevel.Framework.Core.Security.Authorization
         Execute = Update,
         Confirm = Update,
         Save = Insert | Update,
+        Kayıt = Insert | Update,
         EditAndDetail = List | Update,
         Deletion = Delete,
         BUSINESS_DELETE = Delete,

@@ -335,6 +335,14 @@ namespace Dorlevel.Framework.Core.DataAccess
         /// <summary>
         /// Casts PageOf instance from one type to another.
         /// </summary>
+        /// <summary>
+        /// Saves the entity (BaseDAO.Save), as 057 CityController calls it on a new record.
+        /// </summary>
+        public static void Save<T>(this T entity) where T : NEntity
+        {
+            BaseDAO.Save(entity);
+        }
+
         public static PageOf<TN> CastTo<T, TN>(this PageOf<T> page) where T : NEntity
         {
             PageOf<TN> pageOf = new PageOf<TN>();

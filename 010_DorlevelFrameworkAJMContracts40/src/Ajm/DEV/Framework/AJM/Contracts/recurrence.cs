@@ -330,6 +330,8 @@ namespace Dorlevel.Framework.AJM.Contracts {
             ByMonthDays = Specific,
             SpecificDate = Specific,
             ExactDates = Specific,
+            // 032 SettingsController passes it with daily tasks (the AJM controller reads DateType only for monthly ones)
+            Interval = Specific,
             DayType = DayOfWeek
         }
         [DataContract]
