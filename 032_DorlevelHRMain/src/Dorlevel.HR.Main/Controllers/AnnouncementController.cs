@@ -118,7 +118,7 @@ namespace Dorlevel.HR.Main.Controllers
                 {
                     business.SaveAnnouncementWithOrgItem(dto);
                 }
-                if (dto.Announcement.PortalType == PortalTypeEnum.Staff)
+                if (dto.Announcement.PortalType == PortalTypeEnum.B2E)
                 {
                     SendMailToAllEmployees(dto.Announcement);
                 }
@@ -157,7 +157,7 @@ namespace Dorlevel.HR.Main.Controllers
                 {
                     business.SaveAnnouncementWithOrgItem(dto);
                 }
-                if (dto.Announcement.PortalType == PortalTypeEnum.Staff)
+                if (dto.Announcement.PortalType == PortalTypeEnum.B2E)
                 {
                     SendMailToAllEmployees(dto.Announcement);
                 }

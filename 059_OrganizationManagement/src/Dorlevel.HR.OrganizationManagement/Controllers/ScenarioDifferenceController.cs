@@ -81,7 +81,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             using (ScenarioDifferenceAnalyzeBusiness scenarioDifferenceAnalyzeBusiness = new ScenarioDifferenceAnalyzeBusiness())
             {
-                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario1Id, DemographicItemTypeEnum.IsSmoke).OrderBy(i => i.Name));
+                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario1Id, DemographicItemTypeEnum.Smoke).OrderBy(i => i.Name));
             }
         }
 
@@ -89,7 +89,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             using (ScenarioDifferenceAnalyzeBusiness scenarioDifferenceAnalyzeBusiness = new ScenarioDifferenceAnalyzeBusiness())
             {
-                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario2Id, DemographicItemTypeEnum.IsSmoke).OrderBy(i => i.Name));
+                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario2Id, DemographicItemTypeEnum.Smoke).OrderBy(i => i.Name));
             }
         }
         #endregion
@@ -110,7 +110,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             using (ScenarioDifferenceAnalyzeBusiness scenarioDifferenceAnalyzeBusiness = new ScenarioDifferenceAnalyzeBusiness())
             {
-                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario1Id, DemographicItemTypeEnum.AgeRange).OrderBy(i => i.Name));
+                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario1Id, DemographicItemTypeEnum.Age).OrderBy(i => i.Name));
             }
         }
 
@@ -118,7 +118,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             using (ScenarioDifferenceAnalyzeBusiness scenarioDifferenceAnalyzeBusiness = new ScenarioDifferenceAnalyzeBusiness())
             {
-                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario2Id, DemographicItemTypeEnum.AgeRange).OrderBy(i => i.Name));
+                return Json(scenarioDifferenceAnalyzeBusiness.GetDemographicProfileAnalyze(scenario2Id, DemographicItemTypeEnum.Age).OrderBy(i => i.Name));
             }
         }
         #endregion

@@ -530,8 +530,8 @@ namespace Dorlevel.HR.Employee.Controllers
         public IList<PromotionReasonEntity> _GetPromotionReasons(PositionOperationType opType)
         {
             PromotionReasonTypeEnum reasonType = (opType == PositionOperationType.Terminate
-                                                    ? PromotionReasonTypeEnum.Termination
-                                                    : PromotionReasonTypeEnum.TransferAndPromotion);
+                                                    ? PromotionReasonTypeEnum.Terminate
+                                                    : PromotionReasonTypeEnum.Promote);
 
             IList<PromotionReasonEntity> promReasons = PromotionReasonDAO.GetPromotionReasons(reasonType);
 

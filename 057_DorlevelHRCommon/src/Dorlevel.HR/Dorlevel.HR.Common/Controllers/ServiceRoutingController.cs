@@ -248,7 +248,7 @@ namespace Dorlevel.HR.Common.Controllers
 
             if (ModelState.IsValid)
             {
-                if (BaseDAO.Count<Dorlevel.HR.Entity.SafetyAndHealth.ExaminationDefinitionEntity>(e => e.Code == entity.Code && e.InternalExaminationType == Dorlevel.HR.Entity.Enums.SafetyAndHealth.ExaminationTypeEnum.WorkAccidentType) > 0)
+                if (BaseDAO.Count<Dorlevel.HR.Entity.SafetyAndHealth.ExaminationDefinitionEntity>(e => e.Code == entity.Code && e.InternalExaminationType == (char)Dorlevel.HR.Entity.Enums.SafetyAndHealth.ExaminationTypeEnum.IndustrialAccident) > 0)
                 {
                     ModelState.Remove("Code");
                     ModelState.AddModelError("Code",

@@ -89,13 +89,13 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             var i = 0;
             foreach (var item in conflict)
             {
-                if (item.ConflictResult == OrgConflictResultEnum.EmployeeStatus)
+                if (item.ConflictResult == OrgConflictResultEnum.HasPassiveEmployee)
                 {
                     var msg = string.Format("{0} {1} özlük durumu pasiftir.", item.EmployeeName, item.EmployeeSurname);
                     ModelState.AddModelError(string.Format("note_{0}", i), msg);
                     i += 1;
                 }
-                if (item.ConflictResult == OrgConflictResultEnum.FutureAssignment)
+                if (item.ConflictResult == OrgConflictResultEnum.LaterPositionAssignment)
                 {
                     var msg = string.Format("{0} {1} özlüğünün ileri tarihli bir ataması mevcuttur.", item.EmployeeName, item.EmployeeSurname);
                     ModelState.AddModelError(string.Format("note_{0}", i), msg);
@@ -254,7 +254,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         public ActionResult AddEmployeeToPosition(int id, int chartId)
         {
             ViewBag.chartId = chartId;
-            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Employment);
+            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Recruit);
 
             var entity = OrganizationChartDAO.GetItemById(id);
             var localUser = BaseDAO.GetByExpression<EmployeeAllEntity>(i => i.EmployeeId == entity.SupervisorInfoCode);
@@ -315,7 +315,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             }
 
             ViewBag.chartId = chartId;
-            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Employment);
+            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Recruit);
             ViewBag.PromotionListValues = new List<PositionHistoryReasonEntity>();
             var conflictAdded = false;
             if ((model.SecondSupervisorCode.GetValueOrDefault() == 0))
@@ -683,7 +683,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         {
             ViewBag.chartId = chartId;
             var entity = BaseDAO.Get<PositionHistoryAllEntity>(id);
-            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.EmploymentTermination);
+            ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Terminate);
 
             var model = (PositionHistoryEntity)MapperDAO.SimilarEntityMapper(entity, new PositionHistoryEntity());
             return View(model);
@@ -704,14 +704,14 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             if (entity.EndDate == null)
             {
                 ViewBag.chartId = chartId;
-                ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.EmploymentTermination);
+                ViewBag.PromotionReasonList = _GetPromotionReasons(PositionOperationType.Terminate);
                 epOld.ReasonDescription = entity.ReasonDescription;
                 epOld.JobDescription = entity.JobDescription;
                 epOld.EndDate = entity.EndDate;
                 ModelState.AddModelError("EndDate", "Bitiş Tarihi boş bırakılamaz.");
                 return View(epOld);
             }
-            if ((PositionOperationType) opType == PositionOperationType.EmploymentTermination)
+            if ((PositionOperationType) opType == PositionOperationType.Terminate)
             {
                 using (var persister = new NPersister())
                 {
@@ -869,7 +869,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
 
         public IList<PromotionReasonEntity> _GetPromotionReasons(PositionOperationType opType)
         {
-            var rsType = opType == PositionOperationType.EmploymentTermination
+            var rsType = opType == PositionOperationType.Terminate
                 ? PromotionReasonTypeEnum.PositionCanceling
                 : PromotionReasonTypeEnum.PositionCreated;
             var p = PromotionReasonDAO.GetPromotionReasons(rsType);

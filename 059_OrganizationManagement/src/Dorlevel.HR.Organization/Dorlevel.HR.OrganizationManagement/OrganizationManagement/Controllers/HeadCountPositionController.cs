@@ -99,7 +99,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
 
                 var Filter = new FilterDTO
                 {
-                    Criteria = new NCriteria("HeadCountPeriodId", NCrType.Equals, headCountPeriodId) & command.FilterDescriptors.TransformEnumFilterDescriptors<HeadCountPositionDetailDTO>().ToNCriteria(),
+                    Criteria = new NCriteria("HeadCountPeriodId", NCrType.IsEqualTo, headCountPeriodId) & command.FilterDescriptors.TransformEnumFilterDescriptors<HeadCountPositionDetailDTO>().ToNCriteria(),
                     PageNo = command.Page,
                     PageSize = command.PageSize,
                     OrderList = sorts.TransformEnumSortDescriptors<HeadCountPositionDetailDTO>().ToNOrderList()
