@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
@@ -64,6 +65,20 @@ namespace Dorlevel.Tests.WebB
         }
     }
 
+    // The conditions an HR user can set on a language target of a performance target group (061
+    // TargetGroupDetailsController.GetConditions, asked by the target-group detail form): speaking the language at all,
+    // or a level above, between or below the target level.
+    public class TargetGroupConditionTests
+    {
+        [Fact]
+        public void A_language_target_offers_the_level_conditions()
+        {
+            Assert.Equal(new[] { typeof(JsonResult).Name, "", "SpeakLanguage,Bigger,Between,Smaller" },
+                ModuleFormTests.Open(typeof(Dorlevel.HR.Performance.Controllers.TargetGroupDetailsController).AssemblyQualifiedName, "GetConditions", "", "Json.id",
+                    "objectType=Language&code=3"));
+        }
+    }
+
     // The start page of the survey module, the target groups of an employee's performance form, the start page of
     // the absence administration and the details of an employee's earned/used/remaining leave in the self-service
     // portal: each request reaches its module's controller and the action's view.
@@ -116,7 +131,8 @@ namespace Dorlevel.Tests.WebB
         }
 
         // returns the result's type, the model's type and the value of one property of the model (or, for
-        // "ViewBag.Name", of one item the action put into the view's data; for "Content", the content the action answered)
+        // "ViewBag.Name", of one item the action put into the view's data; for "Content", the content the action answered;
+        // for "Json.Name", that property of each item of the JSON list the action answered)
         public string[] Open(string controllerType, string action, string id, string property, string query)
         {
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
@@ -138,6 +154,8 @@ namespace Dorlevel.Tests.WebB
                 invoker.Result == null ? "" : invoker.Result.GetType().Name,
                 view == null || view.Model == null ? "" : view.Model.GetType().Name,
                 property == "Content" && invoker.Result is ContentResult ? ((ContentResult)invoker.Result).Content
+                    : property.StartsWith("Json.") && invoker.Result is JsonResult ? string.Join(",", ((System.Collections.IEnumerable)((JsonResult)invoker.Result).Data).Cast<object>()
+                        .Select(item => Convert.ToString(item.GetType().GetProperty(property.Substring(5)).GetValue(item, null))))
                     : property.StartsWith("ViewBag.") ? Convert.ToString(controller.ViewData[property.Substring(8)])
                     : model == null ? "-" : Convert.ToString(model.GetType().GetProperty(property).GetValue(model, null))
             };

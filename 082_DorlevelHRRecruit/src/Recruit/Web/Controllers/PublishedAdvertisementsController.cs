@@ -108,7 +108,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             Expression<Func<CvPublishedAdvertisementEntity, bool>> whereExpression = null;
 
-            var result = BaseDAO.GetPageOfEntitiesByKeyword<CvPublishedAdvertisementEntity>(text, new[] { "Code", "Name" }, pageNumber: 1, pageSize: 10, whereExpression: whereExpression);
+            var result = BaseDAO.GetPageOfEntitiesByKeyword<CvPublishedAdvertisementEntity>(text, new[] { "Code", "Name" }, page: 1, pageSize: 10, customFilter: whereExpression);
 
             return NJson(result);
         }
