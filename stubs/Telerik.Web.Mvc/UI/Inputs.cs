@@ -84,9 +84,12 @@ namespace Telerik.Web.Mvc.UI
         {
             this.cssClass = cssClass;
             Items = new List<SelectListItem>();
+            Enabled = true;
         }
 
         public IList<SelectListItem> Items { get; private set; }
+
+        public bool Enabled { get; set; }
 
         public string Value { get; set; }
 
@@ -100,6 +103,7 @@ namespace Telerik.Web.Mvc.UI
             ApplyAttributes(select, "t-widget " + cssClass, true);
             if (SelectUrl != null) select.MergeAttribute("data-select-url", SelectUrl);
             if (FilterMode.HasValue) select.MergeAttribute("data-filter", FilterMode.Value.ToString().ToLowerInvariant());
+            if (!Enabled) select.MergeAttribute("disabled", "disabled");
             bool valueGiven = Value != null;
             var options = new System.Text.StringBuilder();
             foreach (var item in Items)
@@ -319,6 +323,12 @@ namespace Telerik.Web.Mvc.UI.Fluent
         public TBuilder Value(string value)
         {
             Component.Value = value;
+            return (TBuilder)this;
+        }
+
+        public TBuilder Enable(bool value)
+        {
+            Component.Enabled = value;
             return (TBuilder)this;
         }
 
