@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Dorlevel.Framework.Core.DataAccess.Result;
-using Dorlevel.Framework.Web.Extension;
 using Dorlevel.HR.DataAccess.User;
 using Dorlevel.HR.DTO.Education;
 using Dorlevel.HR.Entity.Common;
