@@ -89,6 +89,10 @@ namespace Dorlevel.Framework.Web.Ext.Utils
 {
 }
 
+namespace Dorlevel.Framework.Web.Extension
+{
+}
+
 namespace Dorlevel.Framework.Web.Extensions
 {
 }
