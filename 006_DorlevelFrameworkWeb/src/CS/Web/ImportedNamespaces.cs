@@ -89,10 +89,6 @@ namespace Dorlevel.Framework.Web.Ext.Utils
 {
 }
 
-namespace Dorlevel.Framework.Web.Extension
-{
-}
-
 namespace Dorlevel.Framework.Web.Extensions
 {
 }
