@@ -271,6 +271,17 @@ namespace Dorlevel.HR.DataAccess.Employee
             return employeeDetails;
         }
 
+        /// <summary>
+        /// Çalışan (yoksa null)
+        /// </summary>
+        public static EmployeeEntity GetEmployeeByEmployeeId(int employeeId)
+        {
+            using (NPersister session = new NPersister())
+            {
+                return session.Get<EmployeeEntity>(employeeId);
+            }
+        }
+
         public static EmployeeSummaryEntity GetEmployeeSummaryDetails(string id)
         {
             var employeeId = Convert.ToInt32(id);
