@@ -5222,5 +5222,12 @@ namespace Dorlevel.HR.Resource
 		vftPageTitle = 15228,
 		yeni_eğitim_bilgisi = 15229,
 		AdditionLeave = 15230,
+		TalepReddedildi = 15231,
+		TalepOnaylandi = 15232,
+		GerceklesmeBildirildi = 15233,
+		GerceklesmeReddedildi = 15234,
+		Tamamlandi = 15235,
+		GerceklesmeTalebiReddedildi = 15236,
+		GerceklesmeTalebiOnaylandi = 15237,
     }
 }

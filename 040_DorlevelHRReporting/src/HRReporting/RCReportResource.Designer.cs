@@ -286,5 +286,85 @@ namespace Dorlevel.HR.Reporting
                 return ((byte[])(obj));
             }
         }
+
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEn {
+            get {
+                object obj = ResourceManager.GetObject("CvEn", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnEducationSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnEducationSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnCertificateSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnCertificateSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnReferenceSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnReferenceSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnExperienceSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnExperienceSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnExamSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnExamSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnDriversLicensesSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnDriversLicensesSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Byte[].
+        /// </summary>
+        internal static byte[] CvEnCompetenceSubReport {
+            get {
+                object obj = ResourceManager.GetObject("CvEnCompetenceSubReport", resourceCulture);
+                return ((byte[])(obj));
+            }
+        }
     }
 }

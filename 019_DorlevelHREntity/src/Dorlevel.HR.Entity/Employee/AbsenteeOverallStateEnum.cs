@@ -56,6 +56,28 @@ namespace Dorlevel.HR.Entity.Employee
 
 		[NDBValue((byte)13)]
 		[HRDisplayName(LangEmployee.TakipBekliyor)]
-		Gerceklesme = 13
+		Gerceklesme = 13,
+		// the history states as the B2E absentee DAO (046 Concrete/B2E/AbsenteeDAO.CalculateState) names them
+		[NDBValue((byte)14)]
+		[HRDisplayName(LangEmployee.TalepReddedildi)]
+		TalepReddedildi = 14,
+		[NDBValue((byte)15)]
+		[HRDisplayName(LangEmployee.TalepOnaylandi)]
+		TalepOnaylandi = 15,
+		[NDBValue((byte)16)]
+		[HRDisplayName(LangEmployee.GerceklesmeBildirildi)]
+		GerceklesmeBildirildi = 16,
+		[NDBValue((byte)17)]
+		[HRDisplayName(LangEmployee.GerceklesmeReddedildi)]
+		GerceklesmeReddedildi = 17,
+		[NDBValue((byte)18)]
+		[HRDisplayName(LangEmployee.Tamamlandi)]
+		Tamamlandi = 18,
+		[NDBValue((byte)19)]
+		[HRDisplayName(LangEmployee.GerceklesmeTalebiReddedildi)]
+		GerceklesmeTalebiReddedildi = 19,
+		[NDBValue((byte)20)]
+		[HRDisplayName(LangEmployee.GerceklesmeTalebiOnaylandi)]
+		GerceklesmeTalebiOnaylandi = 20
 	}
 }

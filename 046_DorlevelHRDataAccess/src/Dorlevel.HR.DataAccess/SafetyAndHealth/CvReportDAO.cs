@@ -21,6 +21,23 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
             }
         }
 
+        /// <summary>
+        /// İngilizce özgeçmiş raporunun (040 CvEnReport) aday bilgileri
+        /// </summary>
+        public static DataTable GetCvEn(int cvId)
+        {
+            using (NPersister p = new NPersister())
+            {
+                using (var adp = p.CreateDbDataAdapter())
+                {
+                    DataTable dt = new DataTable();
+                    adp.SelectCommand.CommandText = "SELECT * FROM CV_YAZ_EN WHERE CVID = " + cvId.ToString();
+                    dt = adp.LoadTable(true);
+                    return dt;
+                }
+            }
+        }
+
         public static DataTable GetCvEducation(int cvId)
         {
             using (NPersister p = new NPersister())

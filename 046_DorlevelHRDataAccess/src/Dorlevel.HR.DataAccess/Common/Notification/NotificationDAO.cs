@@ -244,11 +244,11 @@ namespace Dorlevel.HR.DataAccess.Common
                             {
                                 ntfService.BroadCast(notification.Message, "NotificationDAO", 1, false, DateTime.Now);                     
                             }
-                            else if (notificationTargetType == NotificationTargetTypeEnum.Personal)
+                            else if (notificationTargetType == NotificationTargetTypeEnum.ToUser)
                             {
                                 ntfService.SendToUser(notification.Message, "NotificationDAO", 1, CodeObfuscator.EncodeId(1).ToString(), false);
                             }
-                            else if (notificationTargetType == NotificationTargetTypeEnum.Group)
+                            else if (notificationTargetType == NotificationTargetTypeEnum.ToGroup)
                             {
                                 ntfService.SendToGroup(notification.Message, "NotificationDAO", 1, notification.GroupName, false, DateTime.Now);
                             }

@@ -57,22 +57,22 @@ namespace Dorlevel.HR.DataAccess.B2E
             var realisationState = historyDao.RealisationState;
             var realisationSupervisorConfirmation = historyDao.RealisationSupervisorConfirmation;
 
-            if (requestSupervisorConfirmation == ConfirmationEnum.B)
+            if (requestSupervisorConfirmation == ConfirmationEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.TalepReddedildi.ToString();
-            else if (requestSupervisorConfirmation == ConfirmationEnum.I)
+            else if (requestSupervisorConfirmation == ConfirmationEnum.Rejected)
                 historyDao.State = AbsenteeOverallStateEnum.TalepOnaylandi.ToString();
-            else if (realisationState == AbsenteeStateEnum.B)
+            else if (realisationState == AbsenteeStateEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeBildirildi.ToString();
-            else if (realisationState == AbsenteeStateEnum.I)
+            else if (realisationState == AbsenteeStateEnum.Canceled)
             {
-                if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+                if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
                     historyDao.State = AbsenteeOverallStateEnum.GerceklesmeReddedildi.ToString();
-                else if (realisationSupervisorConfirmation == ConfirmationEnum.K)
+                else if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
                     historyDao.State = AbsenteeOverallStateEnum.Tamamlandi.ToString();
             }
-            else if (realisationSupervisorConfirmation == ConfirmationEnum.B)
+            else if (realisationSupervisorConfirmation == ConfirmationEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeTalebiReddedildi.ToString();
-            else if (realisationSupervisorConfirmation == ConfirmationEnum.K)
+            else if (realisationSupervisorConfirmation == ConfirmationEnum.Accepted)
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeTalebiOnaylandi.ToString();
 
             if (IsHrAdmin())
@@ -96,7 +96,7 @@ namespace Dorlevel.HR.DataAccess.B2E
 
         public static bool IsHrAdmin()
         {
-            return LogonDetail.Current.IsAuthenticated && LogonDetail.Current.UserInfo.HrAdmin.GetValueOrDefault() == 1;
+            return LogonDetail.Current.IsAuthenticated && ((Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity)LogonDetail.Current.UserInfo).HrAdmin.GetValueOrDefault() == 1;
         }
 
         public static bool IsSupervisor(int employeeId)
