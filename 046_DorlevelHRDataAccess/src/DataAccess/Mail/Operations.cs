@@ -189,6 +189,28 @@ namespace Dorlevel.HR.DataAccess.Mail
             }
         }
 
+        /// <summary>
+        /// Gönderilen (sent) ya da gönderilemeyen maili, hatasıyla (description), maile sebep olan nesnenin id'si, modülü ve
+        /// mail şablonu tipiyle mail loguna (MailLogEntity) yazar.
+        /// </summary>
+        public static void AddMailLogToMsg(MailMessage msg, string description, string objectId, int moduleType, int mailTemplateType, bool sent)
+        {
+            var log = new MailLogEntity
+            {
+                ErrorMessage = description,
+                Content = msg.Body,
+                Subject = msg.Subject,
+                To = string.Join(";", msg.To.Select(a => a.Address)),
+                From = msg.From == null ? null : msg.From.Address,
+                Date = DateTime.Now,
+                ObjectId = objectId,
+                ModuleType = moduleType,
+                ModuleInternalType = mailTemplateType,
+                Status = sent ? 1 : 0
+            };
+            BaseDAO.Save(log);
+        }
+
         public static MailTemplateEntity GetMailTemplateContent(MailTemplateTypeEnum templateType, ModuleTypeEnum module)
         {
             Disjunction disjunction = Restrictions.Disjunction();
