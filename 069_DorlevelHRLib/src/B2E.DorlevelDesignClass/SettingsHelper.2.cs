@@ -183,5 +183,32 @@ namespace Dorlevel.HR.Lib
                 return result.Assigned() && Convert.ToBoolean(result);
             }
         }
+
+        public int TrialPeriodFirstStartProcessAfterDays
+        {
+            get
+            {
+                var result = Get("TrialPeriodFirstStartProcessAfterDays");
+                return result.Assigned() ? Convert.ToInt32(result) : 0;
+            }
+        }
+
+        public int TrialPeriodSecondStartProcessAfterDays
+        {
+            get
+            {
+                var result = Get("TrialPeriodSecondStartProcessAfterDays");
+                return result.Assigned() ? Convert.ToInt32(result) : 0;
+            }
+        }
+
+        public Dorlevel.HR.Entity.Enums.Performance.TargetApprovalEnum TargetApprovalStartPoint
+        {
+            get
+            {
+                var result = Get("TargetApprovalStartPoint");
+                return !result.Assigned() ? Dorlevel.HR.Entity.Enums.Performance.TargetApprovalEnum.ApprovalStartFromHimself : (Dorlevel.HR.Entity.Enums.Performance.TargetApprovalEnum)Convert.ToInt16(result);
+            }
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace Dorlevel.Tests.HRBusiness
 {
     // The web app registers the 018 validators in Autofac (IocBootstrapper.RegisterValidators) and validates
     // the employee identity tab with the IValidator<EmployeeIdentityDTO> it resolves; NHrApplication sets the Logo limits.
+    [Collection("ValidatorSettings")]
     public class EmployeeIdentityValidatorTests
     {
         private static IValidator<EmployeeIdentityDTO> Resolve()

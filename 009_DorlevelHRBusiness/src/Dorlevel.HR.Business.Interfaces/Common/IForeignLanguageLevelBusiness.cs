@@ -6,5 +6,6 @@ namespace Dorlevel.HR.Business.Interfaces.Common
 {
     public interface IForeignLanguageLevelBusiness : ICrudBusiness<ForeignLanguageLevelDTO, int>
     {
+        IList<ForeignLanguageLevelDTO> GetAll();
     }
 }

@@ -6,6 +6,7 @@ namespace Dorlevel.HR.Business.Interfaces.Criteria
 {
     public interface IPositionProfileTemplateResultBusiness : ICrudBusiness<PositionProfileTemplateResultDTO, int>
     {
+        List<PositionProfileTemplateResultDTO> GetResultsByTemplateId(int templateId);
         List<PositionProfileTemplateResultDTO> Execute(int templateId);
         void AyncExecuteWithAjm(int temlateId);
         PositionProfileTemplateResultDTO ExecuteByEmployeeId(int templateId, int employeeId);

@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Business.Recruit
             using (NPersister persister = new NPersister())
             {
                 PerRequestFormEntity entity = PerRequestFormMapper.GetEntity(dto);
-                entity.Status = ConfirmationEnum.Pending;
+                entity.Status = ConfirmationEnum.Waiting;
                 BaseDAO.Save(entity);
 
                 int perRequestFormId = entity.Id;
@@ -363,7 +363,7 @@ namespace Dorlevel.HR.Business.Recruit
                 if (ApprovalProcessTypeEnum.PerRequestForm == processType)
                 {
                     if (accept)
-                        entity.Status = ConfirmationEnum.Approved;
+                        entity.Status = ConfirmationEnum.Accepted;
                     else
                         entity.Status = ConfirmationEnum.Rejected;
                 }
@@ -421,7 +421,7 @@ namespace Dorlevel.HR.Business.Recruit
                 var empDemandant = BaseDAO.Get<EmployeeNameSurnameEntity>(perReqFormEnt.EmployeeId);
                 string empName = "";
                 if (empDemandant.Assigned()) empName = empDemandant.Name + empDemandant.Surname;
-                else empName = LogonDetail.Current.UserInfo.EmployeeNameSurname;
+                else empName = (LogonDetail.Current.UserInfo as HRUserPEntity).EmployeeNameSurname;
                 #endregion
 
                 summaryDTO = new PerRequestFormSummaryDTO

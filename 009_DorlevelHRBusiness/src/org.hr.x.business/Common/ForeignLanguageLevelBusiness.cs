@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Entity.Employee;
@@ -14,6 +16,11 @@ namespace Dorlevel.HR.Business.Common
         {
             this.ModuleNo = 400;
             this.ProgramNo = 56;
+        }
+
+        public IList<ForeignLanguageLevelDTO> GetAll()
+        {
+            return Repository.GetAll().Select(entity => Map(entity)).ToList();
         }
     }
 }

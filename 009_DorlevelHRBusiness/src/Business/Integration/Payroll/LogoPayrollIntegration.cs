@@ -114,7 +114,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             string key = "WarnPar_Settings";
             System.Collections.Generic.Dictionary<int, Entity.Logo.Common.WarnParEntity> cachedItem = System.Web.HttpRuntime.Cache[key] as System.Collections.Generic.Dictionary<int, Entity.Logo.Common.WarnParEntity>;
             if (cachedItem == null) {
-                System.Collections.Generic.IList<Entity.Logo.Common.WarnParEntity> warnParList = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetAll<Entity.Logo.Common.WarnParEntity>("LogicalRef", "ParamNumber", "FirmNumber", "LocNumber", "TransferType");
+                System.Collections.Generic.IList<Entity.Logo.Common.WarnParEntity> warnParList = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetAll<Entity.Logo.Common.WarnParEntity>(new string[] { "LogicalRef", "ParamNumber", "FirmNumber", "LocNumber", "TransferType" });
                 System.Collections.Generic.Dictionary<int, Entity.Logo.Common.WarnParEntity> cachedDictionary = System.Linq.Enumerable.ToDictionary(warnParList, i => i.LogicalRef, i => i);
                 System.Web.HttpRuntime.Cache.Insert(key, cachedDictionary, null, System.Web.Caching.Cache.NoAbsoluteExpiration, System.TimeSpan.FromMinutes(60));
                 cachedItem = System.Web.HttpRuntime.Cache[key] as System.Collections.Generic.Dictionary<int, Entity.Logo.Common.WarnParEntity>;
@@ -147,13 +147,13 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                                 return ((Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum)(System.Enum.ToObject(typeof(Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum), System.Linq.Enumerable.First(query).TransferType)));
                             }
                             else {
-                                return Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Warning;
+                                return Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Alert;
                             }
                         }
                     }
                 }
             }
-            return Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Warning;
+            return Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Alert;
         }
         /// <summary>
         /// Kullanıcının ilgili bordro alanına gidiş çıkış tarih bilgilerini verir.
@@ -663,139 +663,139 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             newPersonHistoryEnt.Education = logoEmp.Education;
             newPersonHistoryEnt.SupervisorRef = logoEmp.SupervisorRef;
             if (EnsureForChange(logoEmp.RegistrationNumber, ent.employeeEntity.EmployeeCode)) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.RegistrationNumber] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.CODE] = 1;
                 newPersonHistoryEnt.ChgFields1 = 1;
             }
             if (EnsureForChange(((Framework.Entity.NLookupEntity)logoEmp).Name, ((Framework.Entity.NLookupEntity)ent.employeeEntity).Name)) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.Name] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.NAME] = 1;
                 newPersonHistoryEnt.ChgFields2 = 1;
             }
             if (EnsureForChange(logoEmp.Surname, ent.employeeEntity.Surname)) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.Surname] = 1; newPersonHistoryEnt.ChgFields3 = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SURNAME] = 1; newPersonHistoryEnt.ChgFields3 = 1;
             }
             if (EnsureForChange(logoEmp.Prefix, ent.employeeEntity.AcademicalAppellation)) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.Prefix] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.PREFIX] = 1;
                 newPersonHistoryEnt.ChgFields4 = 1;
             }
             if (EnsureForChange(logoEmp.MidName, ent.employeeEntity.SecondName)) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MidName] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MIDNAME] = 1;
                 newPersonHistoryEnt.ChgFields5 = 1;
             }
-            if ((((logoEmp.Education == 1) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Uzmanligi))) || (((logoEmp.Education == 2) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.HazirliklinSifir))) || (((logoEmp.Education == 3) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Ortaokul))) || (((logoEmp.Education == 4) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.IlkOgretim))) || (((logoEmp.Education == 5) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.OnLisans))) || (((logoEmp.Education == 6) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Lisans))) || (((logoEmp.Education == 7) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Master))) || (((logoEmp.Education == 8) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Doktora))))
+            if ((((logoEmp.Education == 1) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Uzmanligi))) || (((logoEmp.Education == 2) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.HazirliklinSifir))) || (((logoEmp.Education == 3) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.MiddleSchool))) || (((logoEmp.Education == 4) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.PrimarySchool))) || (((logoEmp.Education == 5) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.VocationalSchool))) || (((logoEmp.Education == 6) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.University))) || (((logoEmp.Education == 7) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Master))) || (((logoEmp.Education == 8) && !ent.employeeEntity.GraduatedEducationLevel.Equals(Dorlevel.HR.Entity.Employee.EducationLevelEnum.Doctorate))))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.Education] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.EDUCATION] = 1;
                 newPersonHistoryEnt.ChgFields7 = 1;
             }
-            if ((((persIdentity.Status == 1) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Married))) || (((persIdentity.Status == 2) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Divorced))) || (((persIdentity.Status == 3) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Widowed))) || (((persIdentity.Status == 4) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.LeaveWithSalaryForPartner))))
+            if ((((persIdentity.Status == 1) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Married))) || (((persIdentity.Status == 2) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Divorced))) || (((persIdentity.Status == 3) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.Widow))) || (((persIdentity.Status == 4) && !ent.employeeEntity.CivilState.Equals(Dorlevel.HR.Entity.Employee.CivilStateEnum.LeaveWithSalaryForPartner))))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.CivilStatus] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.STATUS] = 1;
                 newPersonHistoryEnt.ChgFields10 = 1;
             }
             if (EnsureForChange(persIdentity.Exsurname, ent.employeeEntity.FirstSurname))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.OtherLastName] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.EXSURNAME] = 1;
                 newPersonHistoryEnt.ChgFields11 = 1;
             }
-            if ((((persIdentity.MiltStatus == 0) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Isaretsiz))) || (((persIdentity.MiltStatus == 1) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Tecilli))) || (((persIdentity.MiltStatus == 2) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Muaf))) || (((persIdentity.MiltStatus == 3) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Yapti))))
+            if ((((persIdentity.MiltStatus == 0) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Isaretsiz))) || (((persIdentity.MiltStatus == 1) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.PostPoned))) || (((persIdentity.MiltStatus == 2) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.Exempt))) || (((persIdentity.MiltStatus == 3) && !ent.employeeEntity.MilitaryState.Equals(Dorlevel.HR.Entity.Employee.ListMilitaryStatuEnum.DoneExemption))))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MilitaryState] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MILTSTATUS] = 1;
                 newPersonHistoryEnt.ChgFields12 = 1;
             }
             if (EnsureForChange(persIdentity.MiltTermDate, ent.employeeEntity.MilitaryStateDate))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MilitaryStateDate] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.MILTTERMDATE] = 1;
                 newPersonHistoryEnt.ChgFields13 = 1;
             }
             if (EnsureForChange(persIdentity.PassportNo, ent.employeeIdentityEntity.PassportNo))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.PassportNo] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.PASSPORTNO] = 1;
                 newPersonHistoryEnt.ChgFields16 = 1;
             }
             if (EnsureForChange(persIdentity.Profession, ent.employeeEntity.ProfessionDesc))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.Profession] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.PROFESSION] = 1;
                 newPersonHistoryEnt.ChgFields17 = 1;
             }
             if (EnsureForChange(persIdentity.IdTcNo, ent.employeeIdentityEntity.IdentityNo))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.TcNo] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.IDTCNO] = 1;
                 newPersonHistoryEnt.ChgFields18 = 1;
             }
             if (EnsureForChange(persIdentity.SerialNo, ent.employeeIdentityEntity.IdentitySerialNo))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SeriNo] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SERIALNO] = 1;
                 newPersonHistoryEnt.ChgFields19 = 1;
             }
             if (EnsureForChange(persIdentity.RegNo, ent.employeeIdentityEntity.IdentityRegistryNo))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.RegistrationNo] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.REGNO] = 1;
                 newPersonHistoryEnt.ChgFields29 = 1;
             }
             if (EnsureForChange(persIdentity.City, ent.employeeIdentityEntity.IdentityCity))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlaceCity] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.CITY] = 1;
                 newPersonHistoryEnt.ChgFields21 = 1;
             }
             if (EnsureForChange(persIdentity.Town, ent.employeeIdentityEntity.IdentityTown))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlaceDistrict] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.TOWN] = 1;
                 newPersonHistoryEnt.ChgFields22 = 1;
             }
             if (EnsureForChange(persIdentity.Village, ent.employeeIdentityEntity.IdentityLocality))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlaceVillage] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.VILLAGE] = 1;
                 newPersonHistoryEnt.ChgFields23 = 1;
             }
             if (EnsureForChange(persIdentity.Book, ent.employeeIdentityEntity.IdentityVolumeNo))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlaceVol] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BOOK] = 1;
                 newPersonHistoryEnt.ChgFields24 = 1;
             }
             if (EnsureForChange(persIdentity.Page, ent.employeeIdentityEntity.IdentityFamilyOrder))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlacePageNo] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.PAGE] = 1;
                 newPersonHistoryEnt.ChgFields25 = 1;
             }
             if (EnsureForChange(persIdentity.Row, ent.employeeIdentityEntity.IdentityOrder))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BirthPlaceRow] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.ROW_] = 1;
                 newPersonHistoryEnt.ChgFields26 = 1;
             }
             if (EnsureForChange(persIdentity.GivenPlace, ent.employeeIdentityEntity.IdentityGivenPlace))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.IssuePlace] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.GIVENPLACE] = 1;
                 newPersonHistoryEnt.ChgFields27 = 1;
             }
             if (EnsureForChange(persIdentity.GivenDate, ent.employeeIdentityEntity.IdentityGivenDate))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.IssueDate] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.GIVENDATE] = 1;
                 newPersonHistoryEnt.ChgFields30 = 1;
             }
             if (EnsureForChange(logoPerFinEmp.BankNo, ent.bankAccountEntity.Account1))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BankAccountNumber1] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BANKNO] = 1;
                 newPersonHistoryEnt.ChgFields32 = 1;
             }
             if (EnsureForChange(logoPerFinEmp.BankName, ent.bankAccountEntity.Bank1.Code))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BankCode1] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BANKNAME] = 1;
                 newPersonHistoryEnt.ChgFields33 = 1;
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BankName1] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BANKCODE] = 1;
                 newPersonHistoryEnt.ChgFields35 = 1;
             }
             if (EnsureForChange(logoPerFinEmp.BranchCode, ent.bankAccountEntity.Agency1Code))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BranchCode1] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.BANKBRANCH] = 1;
                 newPersonHistoryEnt.ChgFields34 = 1;
             }
             if (EnsureForChange(logoEmp.SpecialCode, ent.employeeEntity.Code1Code))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SpecialCode] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SPECIALCODE] = 1;
                 newPersonHistoryEnt.ChgFields74 = 1;
             }
             if (EnsureForChange(logoPerFinEmp.IBANNo, ent.bankAccountEntity.Iban1))
             {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.IBAN1] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.IBANNO] = 1;
                 newPersonHistoryEnt.ChgFields75 = 1;
             }
             Dorlevel.Framework.Core.DataAccess.BaseDAO.Save(newPersonHistoryEnt);
@@ -812,7 +812,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             int drivingClass = persIdentity.DrivingClass;
             if ((EnsureForChange(drivingClass.ToString(), ent.LicenseTypeCode.ToString()))) {
                 per.DrivingClass = persIdentity.DrivingClass;
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.DrivingClass] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.DRIVINGCLASS] = 1;
                 per.ChgFields15 = 1;
             }
             Dorlevel.Framework.Core.DataAccess.BaseDAO.Update(per);
@@ -868,7 +868,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             newPersonHistoryEnt.Education = logoEmp.Education;
             newPersonHistoryEnt.SupervisorRef = logoEmp.SupervisorRef;
             if ((EnsureForChange(persIdentity.DrivingClass.ToString(), ent.LicenseTypeCode.ToString()))) {
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.DrivingClass] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.DRIVINGCLASS] = 1;
                 newPersonHistoryEnt.ChgFields15 = 1;
             }
             Dorlevel.Framework.Core.DataAccess.BaseDAO.Save(newPersonHistoryEnt);
@@ -887,7 +887,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                     int currentSupervisorId = logoEmp.SupervisorRef;
                     if ((EnsureForChange(currentSupervisorId.ToString(), logoSupEmp.LogicalRef.ToString()))) {
                         per.SupervisorRef = logoEmp.SupervisorRef;
-                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SupervisorRef] = 1;
+                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SUPREF] = 1;
                         per.ChgFields76 = 1;
                     }
                     Dorlevel.Framework.Core.DataAccess.BaseDAO.Update(per);
@@ -896,7 +896,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             }
             if ((EnsureForChange(logoEmp.SupervisorRef.ToString(), "0"))) {
                 per.SupervisorRef = logoEmp.SupervisorRef;
-                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SupervisorRef] = 1;
+                Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SUPREF] = 1;
                 per.ChgFields76 = 1;
             }
             Dorlevel.Framework.Core.DataAccess.BaseDAO.Update(per);
@@ -957,20 +957,20 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                     Dorlevel.HR.Entity.Logo.Employee.PersonEntity logoSupEmp = System.Linq.Enumerable.First(Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Entity.Logo.Employee.PersonEntity>(p => p.EmployeeId == ent.SupervisorInfoCode));
                     int currentSupervisorId = logoEmp.SupervisorRef;
                     if ((EnsureForChange(currentSupervisorId.ToString(), logoSupEmp.LogicalRef.ToString()))) {
-                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SupervisorRef] = 1;
+                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SUPREF] = 1;
                         newPersonHistoryEnt.ChgFields76 = 1;
                     }
                 }
                 else {
                     if ((EnsureForChange(logoEmp.SupervisorRef.ToString(), "0"))) {
-                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SupervisorRef] = 1;
+                        Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SUPREF] = 1;
                         newPersonHistoryEnt.ChgFields76 = 1;
                     }
                 }
             }
             else {
                 if ((EnsureForChange(logoEmp.SupervisorRef.ToString(), "0"))) {
-                    Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SupervisorRef] = 1;
+                    Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryFields.ChangeSet[Dorlevel.HR.DTO.Enums.Logo.Person.PersonHistoryEnum.SUPREF] = 1;
                     newPersonHistoryEnt.ChgFields76 = 1;
                 }
             }
@@ -1296,16 +1296,16 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity firstActivity = System.Linq.Enumerable.First(activityList);
             if ((firstActivity.MinDay > duration)) {
                 result.Description = string.Format(Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.MaxUsageControlForDay), firstActivity.MinDay, firstActivity.MaxDay, ((durType == 1) ? Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.Hour) : Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.Day)));
-                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.BelowMin;
+                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Below;
                 return result;
             }
             if ((firstActivity.MaxDay < duration)) {
                 result.Description = string.Format(Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.MaxUsageControlForDay), firstActivity.MinDay, firstActivity.MaxDay, ((durType == 1) ? Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.Hour) : Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.Day)));
-                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.AboveMax;
+                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Over;
                 return result;
             }
             result.Description = "";
-            result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.OK;
+            result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
             return result;
         }
         /// <summary>
@@ -1373,12 +1373,12 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity firstActivity = System.Linq.Enumerable.First(Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Entity.Logo.Employee.ActivitiyEntity>(i => i.ActivityType == absenceTypeCode && i.ActivityTimeType == (requestedDurationType == Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangHRCommon.Day) ? 0 : 1)));
             double usedDays = GetAbsenceUsedDays(employeeId, absenteeBeginDate, firstActivity.MaxPeriodType, firstActivity.MaxPeriod, isHourly, requestedTime, absenceTypeCode.ToString(), true);
             if ((usedDays > firstActivity.MaxDayLimit)) {
-                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.AboveMax;
+                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Over;
                 result.Description = Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.AbsenceMaxUsageControlBeginningMsg) + " " + firstActivity.MaxDayLimit + " " + requestedDurationType + "\\n\\n" +
                                 Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.AddTheRequest);
             }
             else {
-                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.OK;
+                result.Type = Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
                 result.Description = "";
             }
             return result;

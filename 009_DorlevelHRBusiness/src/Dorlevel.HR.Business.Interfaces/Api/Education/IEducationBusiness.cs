@@ -5,5 +5,6 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Education
 {
     public interface IEducationBusiness
     {
+        Dorlevel.HR.DTO.Education.EducationDefinitionDTO GetEducationDefinitionById(string id);
     }
 }

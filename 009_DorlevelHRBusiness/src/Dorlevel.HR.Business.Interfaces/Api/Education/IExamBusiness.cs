@@ -9,6 +9,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Education
     public interface IExamBusiness
     {
         IList<ExamDefinitionDTO> GetExamDefinitionList();
+        ExamDefinitionDTO GetExamDefinitionById(string id);
         IList<SelectListItemDto> GetExamConditionList();
         IList<SelectListItemDto> GetExamSubconditionList(string examDefinitionCode, TargetGroupCondEnum? condition);
     }

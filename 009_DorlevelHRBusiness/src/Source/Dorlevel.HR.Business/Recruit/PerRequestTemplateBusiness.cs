@@ -13,6 +13,7 @@ using System.Collections.Generic;
 
 namespace Dorlevel.HR.Business.Recruit
 {
+    using DataAccess = Dorlevel.Framework;
     public class PerRequestTemplateBusiness : HrBaseBusiness
     {
         public PerRequestTemplateDTO GetEntitysPerRequestTemplate()

@@ -16,13 +16,13 @@ namespace Dorlevel.Printing.Render
         {
             switch (voucherType)
             {
-                case VoucherTypeEnum.Absentee:
+                case VoucherTypeEnum.AbsenteeForm:
                     return new AbsenteePrintingRender();
-                case VoucherTypeEnum.Debit:
+                case VoucherTypeEnum.DebitForm:
                     return new DebitPrintingRender();
                 case VoucherTypeEnum.EducationForm:
                     return new EducationFormPrintingRender();
-                case VoucherTypeEnum.Employee:
+                case VoucherTypeEnum.EmployeeForm:
                     return new EmployeePrintingRender();
                 default:
                     return null;

@@ -93,6 +93,28 @@ namespace Dorlevel.HR.Lib
             }
         }
 
+        /// <summary>
+        /// Execute sqlText on the given connection instead of the configured one
+        /// (e.g. a performance target's SQL on the database of its integration setting)
+        /// </summary>
+        public DataSet ExecuteWithCustomConnectionString(string sqlText, string connectionString)
+        {
+            var dataSet = new DataSet();
+            using (var connection = _sqlFactory.CreateConnection())
+            {
+                connection.ConnectionString = connectionString;
+                connection.Open();
+                var cmd = _sqlFactory.CreateCommand();
+                cmd.CommandText = sqlText;
+                cmd.Connection = connection;
+                var adapter = _sqlFactory.CreateDataAdapter();
+                adapter.SelectCommand = cmd;
+                adapter.Fill(dataSet);
+
+                return dataSet;
+            }
+        }
+
         public string GetCurrentCatalog()
         {
             if (string.IsNullOrEmpty(_currentCatalog))

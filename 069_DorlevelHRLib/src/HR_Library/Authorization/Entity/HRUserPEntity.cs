@@ -49,6 +49,7 @@ namespace Dorlevel.HR.Lib.Authorization.Entity
         public virtual string NewMethod { get; set; }
         public virtual string AccountUserName { get; set; }
         public virtual int? AccountUserId { get; set; }
+        public virtual string EmployeeNameSurname { get; set; }
 
         public HRUserPEntity()
             : base()

@@ -16,10 +16,11 @@ namespace Dorlevel.HR.AJM
     using Dorlevel.Framework.Resource;
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.Framework.Utils.Helpers;
-    using Dorlevel.HR.Business.Examination;
+    using Dorlevel.HR.Business.SafetyAndHealth;
     using Dorlevel.HR.Business.Mail;
     using Dorlevel.HR.Entity.Mail;
     using Dorlevel.HR.Lib;
+    using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
     using Dorlevel.HR.Lib.Helpers.General;
     using Dorlevel.HR.Resource;
 

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Dorlevel.HR.Business.Base;
 using Dorlevel.HR.Business.Employee;
 using Dorlevel.HR.Business.Interfaces.Employee;
@@ -36,6 +38,12 @@ namespace Dorlevel.HR.Business.Employee
         public bool IsExistsByEmployee(int employeeId, int id)
         {
             return Repository.Get(i => i.EmployeeId == employeeId && i.Id == id).Assigned();
+        }
+
+        [HrCrudMethod]
+        public IList<EmployeeDriverLicenseDTO> GetListByEmployeeId(int employeeId)
+        {
+            return Repository.GetAll(i => i.EmployeeId == employeeId).Select(entity => Map(entity)).ToList();
         }
     }
 }

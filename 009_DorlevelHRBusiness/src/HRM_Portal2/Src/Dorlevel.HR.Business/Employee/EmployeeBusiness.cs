@@ -489,5 +489,23 @@ namespace Dorlevel.HR.Business.Employee
             return EmployeeProfileDAO.GetEmployeeLevelProfileData(conditionSql, reportDate, companyCode);
         }
 
+        /// <summary>
+        /// The company changes of employees (one row per employment in a company), a page at a time.
+        /// Written from its caller (034 CompanyChangeController).
+        /// </summary>
+        public PageOf<CompanyChangeDTO> GetCompanyChangeEmployee(NCriteria nCriteria, int page, int pageSize, IList<NOrder> list)
+        {
+            List<CompanyChangeEntity> entities = BaseDAO.GetEntitiesByFilterAlias<CompanyChangeEntity>(nCriteria, page, pageSize, list);
+            List<CompanyChangeDTO> dtos = entities.Select(entity => Dorlevel.HR.Lib.Injector.InjectFrom<CompanyChangeDTO>(entity)).ToList();
+
+            return new PageOf<CompanyChangeDTO>
+            {
+                Total = dtos.Count < pageSize ? ((page - 1) * pageSize) + dtos.Count : ((page + 1) * pageSize) + 1,
+                PageNumber = page,
+                PageOfResults = dtos,
+                PageSize = pageSize
+            };
+        }
+
     }
 }
