@@ -155,7 +155,7 @@ namespace Dorlevel.HR.Business.Approval
             using (var businessObj = new PerformanceBusiness())
             {
                 businessObj.ChangeApprovalStatus(objectId, masterDto.Status == ApprovalStatusEnum.Approved,
-                    ApprovalProcessTypeEnum.PerformanceFinalEvaluation, masterDto.Id);
+                    ApprovalProcessTypeEnum.PERF_APP, masterDto.Id);
             }
         }
     }

@@ -24,6 +24,14 @@ namespace Dorlevel.HR.Business.Performance
             return pm.ScaleType.Value;
         }
 
+        public PerformanceMainPeriodEntity GetMainPeriodFromEmployeeTargetGroupId(int employeeTargetGroupId)
+        {
+            var employeeTargetGroup = BaseDAO.Get<PerformanceEmployeeTargetGroupEntity>(employeeTargetGroupId);
+            var interimEmployee = BaseDAO.Get<PerformanceEmployeeEntity>(employeeTargetGroup.InterimEmployeeCode);
+            var interimPeriod = BaseDAO.Get<PerformanceInterimPeriodEntity>(interimEmployee.InterimPeriodId);
+            return BaseDAO.Get<PerformanceMainPeriodEntity>(interimPeriod.MainPeriodId);
+        }
+
         public int roundScale(decimal scaleDetail, int mainPeriodId)
         {
             IList<PerformanceMainPeriodScaleEntity> scale = BaseDAO.GetByExpression<PerformanceMainPeriodScaleEntity>(x => x.MainPeriodId == mainPeriodId);

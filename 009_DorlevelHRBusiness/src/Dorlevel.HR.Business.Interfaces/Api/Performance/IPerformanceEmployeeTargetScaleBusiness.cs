@@ -8,6 +8,7 @@ namespace Dorlevel.HR.Business.Interfaces.Api.Performance
     {
         IPerformanceMainPeriodBusiness _performanceMainPeriodBusiness { get; set; }
         IPerformanceMainPeriodScaleBusiness _performanceMainPeriodScaleBusiness { get; set; }
+        IList<PerformanceEmployeeTargetScaleDTO> GetPerformanceEmployeeTargetScaleListByEmployeeTargetGroupDetId(int employeeTargetGroupDetId);
         IList<PerformanceEmployeeTargetScaleDTO> GetDefaultPerformanceEmployeeTargetScaleList(int employeeTargetGroupId);
         IList<PerformanceEmployeeTargetScaleDTO> GetPerformanceEmployeeTargetScaleList(int employeeTargetGroupId, int employeeTargetGroupDetId);
         void SavePerformanceEmployeeTargetScaleList(int employeeTargetGroupCode, IList<PerformanceEmployeeTargetScaleDTO> employeeTargetScaleList);

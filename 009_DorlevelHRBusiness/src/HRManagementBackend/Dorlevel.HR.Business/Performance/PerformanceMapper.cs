@@ -17,7 +17,7 @@ namespace Dorlevel.HR.Business.Performance
         public PerformanceEmployeeDTO PerformanceEmployeeEntityToDto(PerformanceEmployeeEntity employeeEntity)
         {
             var perfEmpl = GenericMapper<PerformanceEmployeeEntity, PerformanceEmployeeDTO>.GetDto(employeeEntity);
-            perfEmpl.Employee = GenericMapper<EmployeeAllEntity, EmployeeDTO>.GetDto(employeeEntity.Employee);
+            perfEmpl.Employee = GenericMapper<EmployeeEntity, EmployeeDTO>.GetDto(employeeEntity.Employee);
             perfEmpl.Template = GenericMapper<PerformanceTemplateEntity, PerformanceTemplateDTO>.GetDto(employeeEntity.Template);
             perfEmpl.InterimPeriod = GenericMapper<PerformanceInterimPeriodEntity, PerformanceInterimPeriodDTO>.GetDto(employeeEntity.InterimPeriod);
             return perfEmpl;
@@ -26,7 +26,7 @@ namespace Dorlevel.HR.Business.Performance
         public PerformanceEmployeeEvaluatorDTO PerformanceEmployeeEvaluatorEntityToDto(PerformanceEmployeeEvaluatorEntity entity)
         {
             var employeeEvaluatorDto = GenericMapper<PerformanceEmployeeEvaluatorEntity, PerformanceEmployeeEvaluatorDTO>.GetDto(entity);
-            employeeEvaluatorDto.EvaluatorEmployee = GenericMapper<EmployeeAllEntity, EmployeeDTO>.GetDto(entity.EvaluatorEmployee);
+            employeeEvaluatorDto.EvaluatorEmployee = GenericMapper<EmployeeEntity, EmployeeDTO>.GetDto(entity.EvaluatorEmployee);
             return employeeEvaluatorDto;
         }
 

@@ -76,12 +76,12 @@ namespace Dorlevel.HR.Business.Performance
         {
             return new List<SelectListItemDto>
             {
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.E), Value = ((int)TargetRealizationConditionOperatorEnum.E).ToString()},
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.NE), Value = ((int)TargetRealizationConditionOperatorEnum.NE).ToString()},
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.LT), Value = ((int)TargetRealizationConditionOperatorEnum.LT).ToString()},
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.GT), Value = ((int)TargetRealizationConditionOperatorEnum.GT).ToString()},
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.LTE), Value = ((int)TargetRealizationConditionOperatorEnum.LTE).ToString()},
-                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.GTE), Value = ((int)TargetRealizationConditionOperatorEnum.GTE).ToString()}
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.Equal), Value = ((int)TargetRealizationConditionOperatorEnum.Equal).ToString()},
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.NotEqual), Value = ((int)TargetRealizationConditionOperatorEnum.NotEqual).ToString()},
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.LessThan), Value = ((int)TargetRealizationConditionOperatorEnum.LessThan).ToString()},
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.GreaterThan), Value = ((int)TargetRealizationConditionOperatorEnum.GreaterThan).ToString()},
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.LessThanOrEqual), Value = ((int)TargetRealizationConditionOperatorEnum.LessThanOrEqual).ToString()},
+                new SelectListItemDto {Text = NLanguageResource.Translate(TargetRealizationConditionOperatorEnum.GreaterThanOrEqual), Value = ((int)TargetRealizationConditionOperatorEnum.GreaterThanOrEqual).ToString()}
 
             };
         }
@@ -89,10 +89,10 @@ namespace Dorlevel.HR.Business.Performance
 
         private readonly Dictionary<TargetRealizationConditionOperatorEnum, int> _operatorEnumOrder = new Dictionary<TargetRealizationConditionOperatorEnum, int>
         {
-            {TargetRealizationConditionOperatorEnum.LT, 1},
-            {TargetRealizationConditionOperatorEnum.LTE, 2},
-            {TargetRealizationConditionOperatorEnum.GT, 3},
-            {TargetRealizationConditionOperatorEnum.GTE, 4}
+            {TargetRealizationConditionOperatorEnum.LessThan, 1},
+            {TargetRealizationConditionOperatorEnum.LessThanOrEqual, 2},
+            {TargetRealizationConditionOperatorEnum.GreaterThan, 3},
+            {TargetRealizationConditionOperatorEnum.GreaterThanOrEqual, 4}
         };
 
 
@@ -177,7 +177,7 @@ namespace Dorlevel.HR.Business.Performance
             var rangeList = new List<PerformanceConditionRange>();
 
             var equalityConditions =
-                conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.E);
+                conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.Equal);
 
             foreach (var condition in equalityConditions)
             {
@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Business.Performance
             var rangeList = new List<PerformanceConditionRange>();
 
             var nonEqualityConditions =
-                conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.NE);
+                conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.NotEqual);
 
             foreach (var condition in nonEqualityConditions)
             {
@@ -234,8 +234,8 @@ namespace Dorlevel.HR.Business.Performance
         {
             var rangeList = new List<PerformanceConditionRange>();
 
-            var conditions = conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.LT ||
-                                                      i.Operator == TargetRealizationConditionOperatorEnum.LTE)
+            var conditions = conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.LessThan ||
+                                                      i.Operator == TargetRealizationConditionOperatorEnum.LessThanOrEqual)
                                           .OrderBy(i => i.RealizationValue)
                                           .ThenBy(i => _operatorEnumOrder[(i.Operator.Value)])
                                           .ToList();
@@ -248,7 +248,7 @@ namespace Dorlevel.HR.Business.Performance
                 {
                     LowerBound = new Bound(double.MinValue, true),
                     UpperBound = new Bound(firstCondition.RealizationValue.Value,
-                                           firstCondition.Operator.Value == TargetRealizationConditionOperatorEnum.LTE)
+                                           firstCondition.Operator.Value == TargetRealizationConditionOperatorEnum.LessThanOrEqual)
                 };
 
                 rangeList.Add(range);
@@ -262,9 +262,9 @@ namespace Dorlevel.HR.Business.Performance
                     innerRange.Range = new Range
                     {
                         LowerBound = new Bound(left.RealizationValue.Value,
-                                               left.Operator.Value == TargetRealizationConditionOperatorEnum.LT),
+                                               left.Operator.Value == TargetRealizationConditionOperatorEnum.LessThan),
                         UpperBound = new Bound(right.RealizationValue.Value,
-                                               right.Operator.Value == TargetRealizationConditionOperatorEnum.LTE)
+                                               right.Operator.Value == TargetRealizationConditionOperatorEnum.LessThanOrEqual)
                     };
 
                     rangeList.Add(innerRange);
@@ -277,8 +277,8 @@ namespace Dorlevel.HR.Business.Performance
         {
             var rangeList = new List<PerformanceConditionRange>();
 
-            var conditions = conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.GT ||
-                                                      i.Operator == TargetRealizationConditionOperatorEnum.GTE)
+            var conditions = conditionList.Where(i => i.Operator == TargetRealizationConditionOperatorEnum.GreaterThan ||
+                                                      i.Operator == TargetRealizationConditionOperatorEnum.GreaterThanOrEqual)
                                           .OrderByDescending(i => i.RealizationValue)
                                           .ThenByDescending(i => _operatorEnumOrder[(i.Operator.Value)])
                                           .ToList();
@@ -289,7 +289,7 @@ namespace Dorlevel.HR.Business.Performance
                 range.Range = new Range
                 {
                     LowerBound = new Bound(firstCondition.RealizationValue.Value,
-                                           firstCondition.Operator.Value == TargetRealizationConditionOperatorEnum.GTE),
+                                           firstCondition.Operator.Value == TargetRealizationConditionOperatorEnum.GreaterThanOrEqual),
                     UpperBound = new Bound(double.MaxValue, true)
                 };
 
@@ -304,9 +304,9 @@ namespace Dorlevel.HR.Business.Performance
                     innerRange.Range = new Range
                     {
                         LowerBound = new Bound(left.RealizationValue.Value,
-                                               left.Operator.Value == TargetRealizationConditionOperatorEnum.GTE),
+                                               left.Operator.Value == TargetRealizationConditionOperatorEnum.GreaterThanOrEqual),
                         UpperBound = new Bound(right.RealizationValue.Value,
-                                               right.Operator.Value == TargetRealizationConditionOperatorEnum.GT)
+                                               right.Operator.Value == TargetRealizationConditionOperatorEnum.GreaterThan)
                     };
 
                     rangeList.Add(innerRange);

@@ -62,9 +62,9 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
             PerformanceOperationsDTO performanceOperationsDto)
         {
             int interimPeriodId = performanceOperationsDto.PerfEmployee.InterimPeriodId;
-            if (performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.Approved)
+            if (performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.LastConfirmation)
             {
-                return PerformanceProcessEnum.Completed;
+                return PerformanceProcessEnum.EvaluationCompleted;
             }
 
             using (PerformanceOperationsBusiness performanceOperationsBusiness =
@@ -72,22 +72,22 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
             {
                 if (performanceOperationsBusiness.IsInDefineTargetProcess(interimPeriodId))
                 {
-                    return PerformanceProcessEnum.DefineTargetProcess;
+                    return PerformanceProcessEnum.DefineTarget;
                 }
                 if (performanceOperationsBusiness.IsInSpecifyEvaluativePeopleProcess(interimPeriodId))
                 {
-                    return PerformanceProcessEnum.SpecifyEvaluativePeopleProcess;
+                    return PerformanceProcessEnum.SpecifyEvaluativePeople;
                 }
                 if (performanceOperationsBusiness.IsInEvaluationProcess(interimPeriodId))
                 {
-                    return PerformanceProcessEnum.EvaluationProcess;
+                    return PerformanceProcessEnum.Evaluation;
                 }
                 else if (performanceOperationsBusiness.IsInLastConfirmProcess(interimPeriodId))
                 {
-                    return PerformanceProcessEnum.LastConfirmProcess;
+                    return PerformanceProcessEnum.Approval;
                 }
             }
-            return PerformanceProcessEnum.DefineTargetProcess;
+            return PerformanceProcessEnum.DefineTarget;
         }
 
         protected PagedResultDto<PerformanceGridDTO> CreatePerformanceGridPagedResult(

@@ -35,7 +35,7 @@ namespace Dorlevel.HR.Business.Performance
 
         public PerformanceProcessDTO GetInterimProcess(int interimId)
         {
-            var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interimId && i.ProcessId == PerfProcessEnum.AraDegerlendirme);
+            var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interimId && i.ProcessId == ProcessEnum.InterimEvaluation);
             if (processList.Count > 0)
             {
                 var dto = GenericMapper<PerformanceProcessEntity, PerformanceProcessDTO>.GetDto(processList.ElementAt(0));

@@ -115,7 +115,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
         public int AddPerformanceEmployeeTargetGroupDetailAndGetId(PerformanceEmployeeTargetGroupDetailDTO performanceEmployeeTargetGroupDetail)
         {
-            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SQLScript)
+            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SqlText)
             {
                 ValidateSql(performanceEmployeeTargetGroupDetail.Sql, performanceEmployeeTargetGroupDetail.IntegrationSettingsCode);
             }
@@ -128,7 +128,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
         public void UpdatePerformanceEmployeeTargetGroupDetail(PerformanceEmployeeTargetGroupDetailDTO performanceEmployeeTargetGroupDetail)
         {
-            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SQLScript)
+            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SqlText)
             {
                 ValidateSql(performanceEmployeeTargetGroupDetail.Sql, performanceEmployeeTargetGroupDetail.IntegrationSettingsCode);
             }
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                 switch (objectType)
                 {
-                    case TargetGroupObjectTypeEnum.Training:
+                    case TargetGroupObjectTypeEnum.Education:
                         Dorlevel.HR.DTO.Education.EducationDefinitionDTO education = _educationBusiness.GetEducationDefinitionById(code);
 
                         if (education.ParticipantRating.Equals(ParticipantsRatingEnum.CompulsoryCoursesRating))
@@ -201,7 +201,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheNumberOfCertificateRecordsTargetExplanation), certificate.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.IsCertificateObtainedCond))
+                        else if (condition.Equals(TargetGroupCondEnum.ObtainCertificate))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ObtainingTheCertificateTargetExplanation), certificate.Description);
                         }
@@ -209,11 +209,11 @@ namespace Dorlevel.HR.Business.Api.Performance
                     case TargetGroupObjectTypeEnum.Exam:
                         Dorlevel.HR.DTO.Api.Education.ExamDefinitionDTO exam = _examBusiness.GetExamDefinitionById(code);
 
-                        if (condition.Equals(TargetGroupCondEnum.ExamGradeCond))
+                        if (condition.Equals(TargetGroupCondEnum.TakeAScoreExam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheResultOfTheExamTargetExplanation), exam.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.IsExamHeldCond))
+                        else if (condition.Equals(TargetGroupCondEnum.AttendExam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheExamHasTakenPlaceTargetExplanation), exam.Description);
                         }
@@ -237,19 +237,19 @@ namespace Dorlevel.HR.Business.Api.Performance
                     case TargetGroupObjectTypeEnum.Language:
                         LanguageDTO language = _languageBusiness.GetById(Convert.ToInt32(code));
 
-                        if (condition.Equals(TargetGroupCondEnum.SpeakCond))
+                        if (condition.Equals(TargetGroupCondEnum.SpeakLanguage))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ForeignLanguageSpeakingTargetExplanation), language.Description);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.SpeakMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageSpeaking))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageSpeakingTargetExplanation), language.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.WriteMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageWriting))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageWritingTargetExplanation), language.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.ReadMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageReading))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageReadingTargetExplanation), language.Description, targetValue);
                         }

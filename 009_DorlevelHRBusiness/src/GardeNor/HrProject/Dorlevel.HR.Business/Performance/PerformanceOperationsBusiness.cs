@@ -85,12 +85,12 @@ namespace Dorlevel.HR.Business.Performance
 
         public bool IsInDefineTargetProcess(int interimPeriodId)
         {
-            return BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.DefineTargets && i.InterimPeriodId == interimPeriodId, 0).Count > 0;
+            return BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.DefineTarget && i.InterimPeriodId == interimPeriodId, 0).Count > 0;
         }
 
         public bool IsInSpecifyEvaluativePeopleProcess(int interimPeriodId)
         {
-            return BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.EvaluativePeopleSelection && i.InterimPeriodId == interimPeriodId, 0).Count > 0;
+            return BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.BeginDate <= DateTime.Today && i.EndDate >= DateTime.Today && (int)i.ProcessId == (int)ProcessEnum.SpecifyEvaluativePeople && i.InterimPeriodId == interimPeriodId, 0).Count > 0;
         }
 
         public bool IsInLastConfirmProcess(int interimPeriodId)
@@ -120,7 +120,7 @@ namespace Dorlevel.HR.Business.Performance
             var targetGroupList = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
             foreach (var entity in targetGroupList)
             {
-                if (entity.TargetSetterEmployeeCode == employeeId && entity.IsTargetSetCompleted == YesNoEnum.No && !BaseDAO.Get<PerformanceTargetGroupEntity>(entity.TargetGroupCode).UnchangeableByEvaluatedPerson)
+                if (entity.TargetSetterEmployeeCode == employeeId && entity.IsTargetSetCompleted == Framework.Entity.Common.YesNoEnum.No && !BaseDAO.Get<PerformanceTargetGroupEntity>(entity.TargetGroupCode).UnchangeableByEvaluatedPerson)
                 {
                     return true;
                 }
@@ -190,10 +190,10 @@ namespace Dorlevel.HR.Business.Performance
                     foreach (var evaluatorId in GetWaitingEvaluatorEmployeeIdListWithMinOrder(performanceEmployeeEntity.InterimPeriodEmployeeId))
                     {
 
-                        if (!_b2ENotificationBusiness.Exists(evaluatorId, performanceEmployeeEntity.InterimPeriodEmployeeId, NotificationTypeEnum.InterimPeriodUserToFillTheForm))
+                        if (!_b2ENotificationBusiness.Exists(evaluatorId, performanceEmployeeEntity.InterimPeriodEmployeeId, NotificationTypeEnum.PerformanceEvaluationAssign))
                         {
                             AddB2eNotification(ikwebActorId, evaluatorId, performanceEmployeeEntity.InterimPeriodEmployeeId,
-                                NotificationTypeEnum.InterimPeriodUserToFillTheForm);
+                                NotificationTypeEnum.PerformanceEvaluationAssign);
                         }
                     }
                 }
@@ -207,10 +207,10 @@ namespace Dorlevel.HR.Business.Performance
             {
                 foreach (var entity in BaseDAO.GetByExpression<PerformanceEmployeeEntity>(i => i.InterimPeriodId == interimPeriodId && (int)i.Confirmation == 3, 0))
                 {
-                    if (!_b2ENotificationBusiness.Exists(entity.EmployeeCode, entity.InterimPeriodEmployeeId, NotificationTypeEnum.PerformanceApproval))
+                    if (!_b2ENotificationBusiness.Exists(entity.EmployeeCode, entity.InterimPeriodEmployeeId, NotificationTypeEnum.PerformanceLastApproval))
                     {
                         AddB2eNotification(ikwebActorId, entity.EmployeeCode,
-                            entity.InterimPeriodEmployeeId, NotificationTypeEnum.PerformanceApproval);
+                            entity.InterimPeriodEmployeeId, NotificationTypeEnum.PerformanceLastApproval);
                     }
                 }
             }

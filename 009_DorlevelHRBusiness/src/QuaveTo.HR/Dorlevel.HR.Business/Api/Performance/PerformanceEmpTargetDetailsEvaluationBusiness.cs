@@ -71,7 +71,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                 _performanceEmployeeTargetGroupDetailBusiness.GetPerformanceEmployeeTargetGroupDetailByEmployeeTargetGroupDetId(
                     employeeTargetGroupDetId);
 
-            if (empTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.Database && !string.IsNullOrWhiteSpace(empTargetGroupDetail.Sql))
+            if (empTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SqlText && !string.IsNullOrWhiteSpace(empTargetGroupDetail.Sql))
             {
                 var realizationValue = GetRealizationValueFromSql(
                     empTargetGroupDetail.IntegrationSettingsCode,empTargetGroupDetail.Sql);
