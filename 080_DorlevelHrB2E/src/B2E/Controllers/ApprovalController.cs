@@ -195,7 +195,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     var processType = (ApprovalProcessTypeEnum)Enum.Parse(typeof(ApprovalProcessTypeEnum), appInsDetailDto.ProcessTypeId.ToString());
                     using (var approvalBl = new ApprovalBusiness(processType, appInsDetailDto.ProcessObjectId))
                     {
-                        ApprovalStatusEnum approvalStatus = type == 1 ? ApprovalStatusEnum.Approved : ApprovalStatusEnum.NotApproved;
+                        ApprovalStatusEnum approvalStatus = type == 1 ? ApprovalStatusEnum.Approved : ApprovalStatusEnum.Rejected;
                         approvalBl.UpdateStep(appInsDetailDto, approvalStatus);
                         persister.Flush();
                         approvalBl.ProcessNextStep();
@@ -239,7 +239,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     appInsDetailDto.ProcessTypeId.ToString());
                 using (var approvalBl = new ApprovalBusiness(processType, appInsDetailDto.ProcessObjectId))
                 {
-                    ApprovalStatusEnum approvalStatus = type == 1 ? ApprovalStatusEnum.Approved : ApprovalStatusEnum.NotApproved;
+                    ApprovalStatusEnum approvalStatus = type == 1 ? ApprovalStatusEnum.Approved : ApprovalStatusEnum.Rejected;
                     approvalBl.UpdateStep(appInsDetailDto, approvalStatus);
                     approvalBl.ProcessNextStep();
                 }

@@ -556,11 +556,11 @@ namespace Dorlevel.HR.B2E.Controllers
                     Criteria = new NCriteria("ScenarioId", NCrType.Equal, activeScenarioId) &
                          new NCriteria("PositionCode", NCrType.Equal, positionCode) &
                          new NCriteria("OrgMasterManagerId", NCrType.GreaterThan, 0) &
-                         new NCriteria("EmployeeId", NCrType.NotAssigned, "") &
+                         new NCriteria("EmployeeId", NCrType.IsNull, "") &
                          new NCriteria("Active", NCrType.Equal, (int)NBoolean.True) &
-                         (new NCriteria("PerRequestFormId", NCrType.NotAssigned, "") | new NCriteria("PerRequestFormId", NCrType.Equal, perReqFormId)) &
-                         new NCriteria("PlacedOrgHistoryId", NCrType.NotAssigned, "") &
-                         new NCriteria("AnnPublishId", NCrType.NotAssigned, "") &
+                         (new NCriteria("PerRequestFormId", NCrType.IsNull, "") | new NCriteria("PerRequestFormId", NCrType.Equal, perReqFormId)) &
+                         new NCriteria("PlacedOrgHistoryId", NCrType.IsNull, "") &
+                         new NCriteria("AnnPublishId", NCrType.IsNull, "") &
                          command.FilterDescriptors.TransformEnumFilterDescriptors<ScenarioItemDTO>().ToNCriteria(),
                     PageNo = command.Page,
                     PageSize = command.PageSize,

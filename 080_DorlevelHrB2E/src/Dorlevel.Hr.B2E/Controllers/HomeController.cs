@@ -231,7 +231,7 @@ namespace Dorlevel.HR.B2E.Controllers
             }
 
 
-            string userName = UserDAO.FetchEmpBySsoUserId(ssoUserId, serialNumber, ref entityId);
+            string userName = UserDAO.FetchEmpBySsoUserId(ssoUserId, serialNumber, out entityId);
 
 
 
@@ -267,7 +267,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 user = BaseDAO.Get<HRUserPEntity>(user);
                 logonDetail.UserName = user.UserName;
                 EmployeeEntity emp = BaseDAO.Get<EmployeeEntity>(user.EmployeeId);
-                if (emp.Active == YesNoEnum.No)
+                if (emp.Active == Dorlevel.HR.Entity.YesNoEnum.No)
                 {
                     ModelState.AddModelError("", "Giriş yapabilmek için aktif kullanıcı olmalısınız");
                 }
@@ -293,7 +293,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     LanguageHelper.SetSessionLanguage(LanguageTypeEnum.en);
                 }
 
-                if (response.ResultCode != ResultCodes.BasarıIslemYapıldı && response.ResultCode != ResultCodes.BasarıyaUlasılmadı)
+                if (response.ResultCode != ResultCodes.Success && response.ResultCode != ResultCodes.NoDorlevelUser)
                 {
                     ModelState.AddModelError("", response.ResultMessage);
                     return;
@@ -414,7 +414,7 @@ namespace Dorlevel.HR.B2E.Controllers
             {
                 empType = 1;
             }
-            else if (((HRUserPEntity)LogonDetail.Current.UserInfo).IsAdmin.ToString() == YesNoEnum.Yes.ToString())
+            else if (((HRUserPEntity)LogonDetail.Current.UserInfo).IsAdmin.ToString() == Dorlevel.Framework.Entity.Common.YesNoEnum.Yes.ToString())
             {
                 empType = 2;
             }
@@ -1169,7 +1169,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 {
                     empType = 1;
                 }
-                else if (((HRUserPEntity)LogonDetail.Current.UserInfo).IsAdmin.ToString() == YesNoEnum.Yes.ToString())
+                else if (((HRUserPEntity)LogonDetail.Current.UserInfo).IsAdmin.ToString() == Dorlevel.Framework.Entity.Common.YesNoEnum.Yes.ToString())
                 {
                     empType = 2;
                 }
@@ -1388,7 +1388,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     UserSid = ssoUserSid
                 });
 
-                if (response.ResultCode != ResultCodes.BasarıIslemYapıldı)
+                if (response.ResultCode != ResultCodes.Success)
                 {
                     throw new Exception(string.Format("Login Hatası.  Mesaj : {0}", response.ResultMessage));
                 }

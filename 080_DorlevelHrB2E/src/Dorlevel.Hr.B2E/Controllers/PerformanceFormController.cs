@@ -647,7 +647,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
 
                     decimal templatePerc = 0;
-                    var templetEvals = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(i => i.EvaluatorGroupType == (int)evaluator.EvaluatorGroupType && i.TemplateId == employee.TemplateCode);
+                    var templetEvals = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(i => (int)i.EvaluatorGroupType == (int)evaluator.EvaluatorGroupType && i.TemplateId == employee.TemplateCode);
                     if (templetEvals.Count > 0)
                     {
                         templatePerc = Convert.ToDecimal(templetEvals[0].Weight);
@@ -690,7 +690,7 @@ namespace Dorlevel.HR.B2E.Controllers
             decimal scoreEmp2 = 0;
             foreach (var evaluator in evals)
             {
-                var templetEvals = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(i => i.EvaluatorGroupType == (int)evaluator.EvaluatorGroupType && i.TemplateId == employee.TemplateCode);
+                var templetEvals = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(i => (int)i.EvaluatorGroupType == (int)evaluator.EvaluatorGroupType && i.TemplateId == employee.TemplateCode);
                 if (templetEvals.Count > 0)
                 {
                     var result = Convert.ToDecimal(templetEvals[0].Weight);
@@ -711,7 +711,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     scoreEmp2 = scoreEmp2 + score2;
                 }
             }
-            if (typeOfScale == ScaleTypeEnum.Scale)
+            if (typeOfScale == ScaleTypeEnum.List)
             {
                 using (var mainPeriodBO = new PerformanceMainPeriodBusiness())
                 {
@@ -730,7 +730,7 @@ namespace Dorlevel.HR.B2E.Controllers
         private void SendMailToEvaluators(int interimPeriodEmployeeId)
         {
             var template = BaseDAO.GetByExpression<MailTemplateEntity>(i => (i.InternalModuleTypeId == (int)ModuleTypeEnum.Performance
-            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.Evaluate
+            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.EvaluatorEvaluate
              ),0);
 
             if (template.Count > 0)
@@ -797,7 +797,7 @@ namespace Dorlevel.HR.B2E.Controllers
         private void SendMail(int interimPeriodEmployeeId)
         {
             var template = BaseDAO.GetByExpression<MailTemplateEntity>(i => (i.InternalModuleTypeId == (int)ModuleTypeEnum.Performance
-            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.CofirmForSupervisor
+            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.TargetConfirmByEvaluator
              ),0);
 
             
@@ -868,7 +868,7 @@ namespace Dorlevel.HR.B2E.Controllers
         private void SendEmailAsSuprevisor(int interimPeriodEmployeeId)
         {
             var template = BaseDAO.GetByExpression<MailTemplateEntity>(i => (i.InternalModuleTypeId == (int)ModuleTypeEnum.Performance
-            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.SendAndConfirm
+            && i.GeneralMailTemplateTypeId == (int)PerformanceMailTemplateTypeEnum.TargetConfirmByHimself
              ),0);
 
             if (template.Count > 0)

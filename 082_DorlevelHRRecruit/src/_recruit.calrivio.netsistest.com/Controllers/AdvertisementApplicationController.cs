@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             int? customerId = GetRecruitAccountId();
             _advertisementBusiness.SaveApplicationInformation(model, customerId.Value);
-            return Json(new { Status = model.AdvertisementDetails.IsSurveyAdvertisement == Dorlevel.HR.Entity.YesNoEnum.Yes ? ApplicationStatusEnum.Talep_Testde : ApplicationStatusEnum.Talep_Aday, ApplicationId = 1 });
+            return Json(new { Status = model.AdvertisementDetails.IsSurveyAdvertisement == Dorlevel.HR.Entity.YesNoEnum.Yes ? ApplicationStatusEnum.SurveyNotCompleted : ApplicationStatusEnum.ApplicationInProgress, ApplicationId = 1 });
         }
 
         [HttpPost]

@@ -54,7 +54,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
             string content = "";
             try
             {               
-                MailTemplateEntity mailTemplate = SendEmailDAO.GetMailTemplateContent(MailTemplateTypeEnum.Ozet, ModuleTypeEnum.SurveyEvaluation);
+                MailTemplateEntity mailTemplate = SendEmailDAO.GetMailTemplateContent(MailTemplateTypeEnum.Ozet, ModuleTypeEnum.SurveyTest);
                 content = mailTemplate.MailTemplateContent;
 
                 var employee = BaseDAO.Get<EmployeeEntity>(employeeId);

@@ -201,7 +201,7 @@ namespace Dorlevel.HR.Absent.Controllers
             list.Insert(0, new IdCodeNameDTO { Code = string.Empty, Name = string.Empty });
             calculationTypeList = new SelectList(list, "Code", "Name");
             ViewBag.listForRuleDefinition = calculationTypeList;
-            if (new AbsenceViewType().GetAllAbsenceViewType().Count == 2 && dto.AbsenceType.Mandatory == YesNoEnum.Yes)
+            if (new AbsenceViewType().GetAllAbsenceViewType().Count == 2 && dto.AbsenceType.Mandatory == Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes)
             {
                 ViewBag.ListView = true.ToString();
                 new AbsenceDefMaster().GetEarlyEarnedLeaveDate(dto);
