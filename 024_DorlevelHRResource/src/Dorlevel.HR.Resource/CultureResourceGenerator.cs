@@ -5222,5 +5222,10 @@ namespace Dorlevel.HR.Resource
 		vftPageTitle = 15228,
 		yeni_eğitim_bilgisi = 15229,
 		AdditionLeave = 15230,
+        DurationTypeCustom = 15231,
+        Employee_Entity_Enum_EducationLevel_Specialization = 15232,
+        Employee_Entity_Enum_EducationLevel_Preparatory = 15233,
+        Employee_Entity_Enum_LeaveWithSalaryForPartner = 15234,
+        Employee_Entity_Enum_Military_Unmarked = 15235,
     }
 }

@@ -589,6 +589,11 @@ namespace Dorlevel.HR.Resource {
        screenCandidateCV = 583,
        CvDatabase = 584,
        Intranet = 585,
+        ApplicationApplied = 586,
+        Public = 587,
+        ApplicationReplied = 588,
+        CvSourcePersonnel = 589,
+        CandidateWaitingApproval = 590,
     }
     
     [global::Dorlevel.Framework.Resource.NLanguageResourceAttribute("Dorlevel.HR.Resource.Resx.SafetyAndHealthResx", typeof(global::Dorlevel.HR.Resource.Resx.SafetyAndHealthResx))]

@@ -22,6 +22,8 @@ namespace Dorlevel.HR.DTO.Enums
 
         // the names 069 ProductConf gives them
         LogoOnly = Logo,
-        DorlevelPayrollOff = DorlevelWithoutPayroll
+        DorlevelPayrollOff = DorlevelWithoutPayroll,
+        /// <summary>the self-service portal edition</summary>
+        B2E = 7
     }
 }

@@ -20,6 +20,12 @@ namespace Dorlevel.HR.Entity.Enums.Performance
 
         [NDBValue((byte)4)]
         [HRDisplayName(LangPerformance.ConfirmationStatusLastConfirmation)]//Son Onayda
-        LastConfirmation = 4
+        LastConfirmation = 4,
+        /// <summary>değerlendirilen çalışan geri bildirimi onayladı</summary>
+        [NDBValueAttribute((byte)5), HRDisplayName(LangPerformance.ApproveFeedback)]
+        ApproveFeedback = 5,
+        /// <summary>henüz değerlendirilmiş geri bildirim yok</summary>
+        [NDBValueAttribute((byte)6), HRDisplayName(LangPerformance.NoEvaluatedFeedback)]
+        NoEvaluatedFeedback = 6
     }
 }

@@ -16,6 +16,9 @@ namespace Dorlevel.HR.Entity.Enums.Performance
 
         [NDBValue((byte)3)]
         [HRDisplayName(LangPerformance.TargetApprovalCase3)]//3.Durum: Kendi Kendine Onaylar - Yılbaşı Bonusu - Bayram Bonusu
-        ApprovedDirectly = 3
+        ApprovedDirectly = 3,
+        /// <summary>hedef onayı ikinci amirden başlar</summary>
+        [NDBValueAttribute((byte)4), HRDisplayName(LangPerformance.TargetApprovalCase4)]
+        SecondSupervisorSide = 4
     }
 }

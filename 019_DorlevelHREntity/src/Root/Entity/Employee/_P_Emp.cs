@@ -53,6 +53,9 @@ namespace Dorlevel.HR.Entity.Employee
         [NDBValue("O")]
         [HRDisplayName(LangEmployee.Employee_Entity_Enum_Divorced)]
         Divorced = (int)'O',
+        /// <summary>Logo medeni hal kodu 4</summary>
+        [NDBValueAttribute("A"), HRDisplayName(LangEmployee.Employee_Entity_Enum_LeaveWithSalaryForPartner)]
+        LeaveWithSalaryForPartner = (int)'A'
 
     }
     public enum EducationLevelEnum
@@ -81,6 +84,12 @@ namespace Dorlevel.HR.Entity.Employee
         [NDBValue("Y")]
         [HRDisplayName(LangEmployee.Employee_Entity_Enum_EducationLevel_VocationalSchool)]
         VocationalSchool = (int)'Y',
+        /// <summary>uzmanlık (Logo eğitim kodu 1)</summary>
+        [NDBValueAttribute("Z"), HRDisplayName(LangEmployee.Employee_Entity_Enum_EducationLevel_Specialization)]
+        Uzmanligi = (int)'Z',
+        /// <summary>hazırlık / sıfır düzeyi (Logo eğitim kodu 2)</summary>
+        [NDBValueAttribute("H"), HRDisplayName(LangEmployee.Employee_Entity_Enum_EducationLevel_Preparatory)]
+        HazirliklinSifir = (int)'H'
     }
     public enum EmployeeCollarTypeEnum
     {
@@ -201,6 +210,9 @@ namespace Dorlevel.HR.Entity.Employee
         [NDBValue("D")]
         [HRDisplayName(LangEmployee.Employee_Entity_Enum_Military_StateDoing)]
         Doing = (int)'D',
+        /// <summary>askerlik durumu işaretlenmemiş (Logo kodu 0)</summary>
+        [NDBValueAttribute("N"), HRDisplayName(LangEmployee.Employee_Entity_Enum_Military_Unmarked)]
+        Isaretsiz = (int)'N'
     }
     public enum NoteSystemTypeEnum
     {

@@ -866,5 +866,8 @@ namespace Dorlevel.HR.Resource
         PayrollIntegration = 763,
         GreenPrescription = 764,
         UsageTablet = 765,
+        AbsenteeDocument = 766,
+        SummaryMail = 767,
+        ApprovalRoleSurvey = 768,
     }
 }

@@ -33,6 +33,9 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         PayrollAdmin = 7,
 
         [HRDisplayName(LangEmployee.Num11737)]
-        OrgItem = 8
+        OrgItem = 8,
+        /// <summary>Talep edenin anketi olan onay adımı</summary>
+        [HRDisplayName(LangHRCommon.ApprovalRoleSurvey)]
+        Survey = 9
     }
 }

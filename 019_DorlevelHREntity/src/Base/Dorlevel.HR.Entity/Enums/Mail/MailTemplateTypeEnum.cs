@@ -17,6 +17,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         /// Çalışana izin bilgilendirme maili
         /// </summary>
         [HRDisplayName(LangHRCommon.LeaveInfoMail)]
-        LeaveInfo = 5
+        LeaveInfo = 5,
+        /// <summary>Özet maili: çalışana anket ataması bildirimi</summary>
+        [HRDisplayName(LangHRCommon.SummaryMail)]
+        Ozet = 6
     }
 }

@@ -13,6 +13,9 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         MeetExpectation = 2,
 
         [HRDisplayName(LangPerformance.AboveExpectations), NDBValueAttribute((byte)3)]
-        AboveExpectation = 3
+        AboveExpectation = 3,
+        /// <summary>performans formunu değerlendirilen çalışanın kendisi açtı</summary>
+        [NDBValueAttribute((byte)4), HRDisplayName(LangPerformance.Employee)]
+        Employee = 4
     }
 }

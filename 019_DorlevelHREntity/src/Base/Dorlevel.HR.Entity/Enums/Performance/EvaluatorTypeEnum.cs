@@ -34,6 +34,9 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         /// İzleyici (değerlendirmeyi yalnızca izleyen)
         /// </summary>
         [NDBValueAttribute((byte)8), HRDisplayName(LangPerformance.MonitorEvaluator)]
-        Monitor = 8
+        Monitor = 8,
+        /// <summary>çalışanın raporlama hattı dışındaki bir yönetici (değerlendirilenlerden biri olamaz)</summary>
+        [NDBValueAttribute((byte)9), HRDisplayName(LangPerformance.ExternalReportingManager)]
+        ExternalReportingManager = 9
     }
 }

@@ -15,6 +15,15 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         /// İsimle derecelendirme (puan ve skala girilmez)
         /// </summary>
         [HRDisplayName(LangPerformance.Name)]
-        Name
+        Name,
+        /// <summary>üç harf notuyla derecelendirilen ana dönem (yeni ana dönemin varsayılanı)</summary>
+        [HRDisplayName(LangPerformance.ThreeLetterGrading)]
+        ThreeLetters = 4,
+        /// <summary>derece (harf) kalemleriyle notlanan form</summary>
+        [HRDisplayName(LangPerformance.GradeBased)]
+        Grading = 5,
+        /// <summary>puanla notlanan form</summary>
+        [HRDisplayName(LangPerformance.Score)]
+        Score = 6
     }
 }

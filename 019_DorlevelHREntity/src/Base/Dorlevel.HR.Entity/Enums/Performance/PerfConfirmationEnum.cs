@@ -16,6 +16,42 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         ConfirmedbySupervisor,
 
         [HRDisplayName(LangPerformance.LastConfirmation), NDBValueAttribute((byte)4)]
-        LastConfirmation
+        LastConfirmation,
+        /// <summary>henüz onay verilmedi / hedefler çalışana geri gönderildi</summary>
+        [NDBValueAttribute((byte)0), HRDisplayName(LangPerformance.ConfirmationNone)]
+        None = 0,
+        /// <summary>onaylanmadı</summary>
+        [NDBValueAttribute((byte)5), HRDisplayName(LangPerformance.NotConfirm)]
+        NotConfirm = 5,
+        /// <summary>değerlendirme onaylayan tarafından reddedildi</summary>
+        [NDBValueAttribute((byte)6), HRDisplayName(LangPerformance.Unapproval)]
+        Unaprroval = 6,
+        /// <summary>çalışanın öz değerlendirmesi eksik</summary>
+        [NDBValueAttribute((byte)7), HRDisplayName(LangPerformance.NotSelfEvaluated)]
+        NotSelfEvaluated = 7,
+        /// <summary>değerlendirici güncelledikten sonra onaylandı</summary>
+        [NDBValueAttribute((byte)8), HRDisplayName(LangPerformance.ConfirmedAndUpdated)]
+        YesAndUpdated = 8,
+        /// <summary>onay</summary>
+        [NDBValueAttribute((byte)9), HRDisplayName(LangPerformance.Confirm)]
+        Confirm = 9,
+        /// <summary>onay iptal edildi</summary>
+        [NDBValueAttribute((byte)10), HRDisplayName(LangPerformance.ConfirmationCancelled)]
+        Cancel = 10,
+        /// <summary>değerlendiricinin formu reddedildi</summary>
+        [NDBValueAttribute((byte)11), HRDisplayName(LangPerformance.FormRejected)]
+        Rejected = 11,
+        /// <summary>onaylandı (değerlendirici onayı / çalışanın hedef girişi onayı)</summary>
+        [NDBValueAttribute((byte)12), HRDisplayName(LangPerformance.ConfirmationConfirmed)]
+        Confirmed = 12,
+        /// <summary>çalışan ve birinci amir onayı bekleniyor</summary>
+        [NDBValueAttribute((byte)13), HRDisplayName(LangPerformance.WaitingEmployeeAndSupervisor)]
+        EmployeeSupervisor = 13,
+        /// <summary>birinci amir onayı bekleniyor</summary>
+        [NDBValueAttribute((byte)14), HRDisplayName(LangPerformance.WaitingSupervisor)]
+        Supervisor = 14,
+        /// <summary>ikinci amir onayı bekleniyor</summary>
+        [NDBValueAttribute((byte)15), HRDisplayName(LangPerformance.WaitingSecondSupervisor)]
+        SecondSupervisor = 15
     }
 }

@@ -22,6 +22,15 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         /// Ara değerlendirme
         /// </summary>
         [NDBValueAttribute(5), HRDisplayName(LangPerformance.InterimEvaluationProcess)]
-        InterimEvaluation = 5
+        InterimEvaluation = 5,
+        /// <summary>ara dönemin geri bildirim onayı adımı</summary>
+        [NDBValueAttribute(6), HRDisplayName(LangPerformance.ApprovalOfFeedback)]
+        ApprovalOfFeedback = 6,
+        /// <summary>performans formu tanımlama adımı</summary>
+        [NDBValueAttribute(7), HRDisplayName(LangPerformance.PerformanceFormDefinitionProcess)]
+        PerformanceFormDefinition = 7,
+        /// <summary>form seçimi adımı</summary>
+        [NDBValueAttribute(8), HRDisplayName(LangPerformance.SelectingForm)]
+        SelectingForm = 8
     }
 }

@@ -9,6 +9,9 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Score = 1,
 
         [HRDisplayName(LangPerformance.List)]
-        List
+        List,
+        /// <summary>yalnızca skala ile değerlendirilen ana dönem (derece yok)</summary>
+        [HRDisplayName(LangPerformance.JustScaleEvaluation)]
+        JustScaleEvalation = 3
     }
 }

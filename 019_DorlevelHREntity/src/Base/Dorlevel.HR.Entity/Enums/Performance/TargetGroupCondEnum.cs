@@ -72,7 +72,22 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Smaller = 17,
         /// <summary>dil seviyesi iki seviye arasında</summary>
         [HRDisplayName(LangPerformance.Between), NDBValueAttribute((byte)18)]
-        Between = 18
+        Between = 18,
         #endregion
+        /// <summary>personel koşulu</summary>
+        [NDBValueAttribute((byte)19), HRDisplayName(LangPerformance.PersonnelCondition)]
+        Personelx = 19,
+        /// <summary>performans koşulu</summary>
+        [NDBValueAttribute((byte)20), HRDisplayName(LangPerformance.PerformanceCondition)]
+        Performans = 20,
+        /// <summary>formasyon (eğitim) koşulu</summary>
+        [NDBValueAttribute((byte)21), HRDisplayName(LangPerformance.FormationCondition)]
+        Formasyon = 21,
+        /// <summary>performans değerlendirme koşulu</summary>
+        [NDBValueAttribute((byte)22), HRDisplayName(LangPerformance.PerformanceEvaluationCondition)]
+        PerformansDegerlendirme = 22,
+        /// <summary>hedef gerçekleştirme koşulu</summary>
+        [NDBValueAttribute((byte)23), HRDisplayName(LangPerformance.TargetRealizationCondition)]
+        HedefGerceklestirme = 23
     }
 }

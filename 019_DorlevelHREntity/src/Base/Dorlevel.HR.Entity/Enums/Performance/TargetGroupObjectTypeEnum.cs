@@ -28,5 +28,26 @@ namespace Dorlevel.HR.Entity.Enums.Performance
 
         [NDBValueAttribute((byte)8), HRDisplayName(LangPerformance.SqlText)]
         SqlText,
+        /// <summary>HRMGRP001 - Hedef Grup Tanımları</summary>
+        [NDBValueAttribute((byte)9), HRDisplayName(LangPerformance.TargetGroup)]
+        TargetGroup = 9,
+        /// <summary>HRMGRP002 - Hedef Grup Detay Tanımları</summary>
+        [NDBValueAttribute((byte)10), HRDisplayName(LangPerformance.TargetGroupDetailDefinitions)]
+        TargetGroupDetail = 10,
+        /// <summary>HRMPRI002 - Hedef Oluşturma</summary>
+        [NDBValueAttribute((byte)11), HRDisplayName(LangPerformance.TargetCreation)]
+        TargetTarget = 11,
+        /// <summary>HRMSCO001 - Performans Değerlendirme Dönemi</summary>
+        [NDBValueAttribute((byte)12), HRDisplayName(LangPerformance.PerformanceAssessmentPeriod)]
+        PerformanceAssessment = 12,
+        /// <summary>HRMTRE004 - Hedef Gerçekleştirim Değerlendirme</summary>
+        [NDBValueAttribute((byte)13), HRDisplayName(LangPerformance.TargetRealizationEvaluation)]
+        TargetEvaluation = 13,
+        /// <summary>HRMPRI003 - Hedef Dağıtım</summary>
+        [NDBValueAttribute((byte)14), HRDisplayName(LangPerformance.TargetDistribution)]
+        TargetDistribution = 14,
+        /// <summary>HRMPRI005 - Hedef Departman Dağıtım</summary>
+        [NDBValueAttribute((byte)15), HRDisplayName(LangPerformance.TargetDepartmentDistribution)]
+        TargetDepartmentDistribution = 15
     }
 }

@@ -15,6 +15,15 @@ namespace Dorlevel.HR.Entity.Enums.Recruit
         ApplicationInProgress = 3,
 
         [HRDisplayName(LangRecruit.ApplicationInProgress)]
-        SurveyNotCompleted = 4
+        SurveyNotCompleted = 4,
+        /// <summary>aday ilana yeni başvurdu</summary>
+        [HRDisplayName(LangRecruit.ApplicationApplied)]
+        Applied = 5,
+        /// <summary>İK'nın bir aday için genel ilana girdiği başvuru</summary>
+        [HRDisplayName(LangRecruit.Public)]
+        Public = 6,
+        /// <summary>adaya e-posta ile yanıt verildi</summary>
+        [HRDisplayName(LangRecruit.ApplicationReplied)]
+        Replied = 7
     }
 }

@@ -186,7 +186,10 @@ namespace Dorlevel.HR.Entity.Common
         /// </summary>
         [HRDisplayName(LangEmployee.Year)]
         [NDBValue("Y")]
-        Year = 6
+        Year = 6,
+        /// <summary>serbest girilen süre (maliyet saat başına olmalı)</summary>
+        [NDBValueAttribute("O"), HRDisplayName(LangEmployee.DurationTypeCustom)]
+        Custom = 7
     }
 
     /// <summary>

@@ -97,6 +97,12 @@ namespace Dorlevel.HR.Entity
         [HRDisplayName(LangRecruit.CvSourceDocument)]
         [NDBValue((byte)3)]
         Document = 3,
+        /// <summary>ilana başvuru ile gelen özgeçmiş</summary>
+        [NDBValueAttribute((byte)4), HRDisplayName(LangRecruit.Advertisement)]
+        Advertisement = 4,
+        /// <summary>İK personelinin girdiği özgeçmiş</summary>
+        [NDBValueAttribute((byte)5), HRDisplayName(LangRecruit.CvSourcePersonnel)]
+        PERSONEL = 5
     }
 
     /// <summary>
@@ -123,7 +129,10 @@ namespace Dorlevel.HR.Entity
         /// </summary>
         [HRDisplayName(LangRecruit.BlacklistText)]
         [NDBValue((byte)3)]
-        BlackList = 3
+        BlackList = 3,
+        /// <summary>kayıt olmuş, onay bekleyen aday</summary>
+        [NDBValueAttribute((byte)4), HRDisplayName(LangRecruit.CandidateWaitingApproval)]
+        OnayBekliyor = 4
     }
 
     /// <summary>
@@ -189,7 +198,22 @@ namespace Dorlevel.HR.Entity
         /// The ikweb
         /// </summary>
         [NDBValue(0)]
-        IKWEB = 1
+        IKWEB = 1,
+        /// <summary>oturum açan çalışanın kendi formları (liste filtresi)</summary>
+        [NDBValueAttribute(2)]
+        ApprovedByMe = 2,
+        /// <summary>çalışanın kendisi için doldurduğu form</summary>
+        [NDBValueAttribute(3)]
+        Employee = 3,
+        /// <summary>personel talep ana listesi</summary>
+        [NDBValueAttribute(4)]
+        PerRequestMain = 4,
+        /// <summary>grup talebi</summary>
+        [NDBValueAttribute(5)]
+        Group = 5,
+        /// <summary>tekil talep</summary>
+        [NDBValueAttribute(6)]
+        Normal = 6
     }
 
     /// <summary>

@@ -86,6 +86,9 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// </summary>
         [NDBValue((byte)33)]
         [HRDisplayName(LangHRCommon.DebitTemplateDocument)]
-        DebitTemplateDocTransation = 33
+        DebitTemplateDocTransation = 33,
+        /// <summary>İzin dokümanları</summary>
+        [NDBValueAttribute((byte)34), HRDisplayName(LangHRCommon.AbsenteeDocument)]
+        Absentee = 34
     }
 }
