@@ -109,20 +109,20 @@ namespace Dorlevel.HR.Business.Api.Performance
             var tglist = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.InterimEmployeeCode == interimPeriodEmployeeId && i.TargetSetterEmployeeCode == employeeId, 0);
             foreach (var item in tglist)
             {
-                item.IsTargetSetCompleted = YesNoEnum.Yes;
+                item.IsTargetSetCompleted = Framework.Entity.Common.YesNoEnum.Yes;
                 BaseDAO.Update(item);
             }                
         }
         private bool IsAllTargetGroupsDefined(int interimPeriodEmployeeId)
         {
-            return BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.InterimEmployeeCode == interimPeriodEmployeeId && i.IsTargetSetCompleted == YesNoEnum.No, 0).Count == 0;
+            return BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.InterimEmployeeCode == interimPeriodEmployeeId && i.IsTargetSetCompleted == Framework.Entity.Common.YesNoEnum.No, 0).Count == 0;
         }
 
         private PerfConfirmationEnum? DeterminePerformanceEmployeeTargetInputConfirmationForTargetDefines()
         {
             if (SettingsHelper.Instance.TargetApprovalStartPoint == TargetApprovalEnum.SecondSupervisorSide)
                 return PerfConfirmationEnum.SecondSupervisor;
-            else if (SettingsHelper.Instance.TargetApprovalStartPoint == TargetApprovalEnum.FirstSupervisorSide)
+            else if (SettingsHelper.Instance.TargetApprovalStartPoint == TargetApprovalEnum.ApprovalStartFormSupervisor)
                 return PerfConfirmationEnum.Supervisor;
             
             return PerfConfirmationEnum.EmployeeSupervisor;
@@ -143,7 +143,7 @@ namespace Dorlevel.HR.Business.Api.Performance
             var templateSendTargetsToSupervisorList = BaseDAO.GetByExpression<MailTemplateEntity>(
                 i =>
                     i.InternalModuleTypeId == ((int)ModuleTypeEnum.Performance).ToInt() &&
-                    i.GeneralMailTemplateTypeId == ((byte)PerformanceMailTemplateTypeEnum.SendTargetsToSupervisor).ToByte()
+                    i.GeneralMailTemplateTypeId == ((byte)PerformanceMailTemplateTypeEnum.TargetConfirmByHimself).ToByte()
                 , 0);
 
             if (templateSendTargetsToSupervisorList.Count > 0)
@@ -152,19 +152,19 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                 if (performanceEmployee.Employee == null)
                 {
-                    performanceEmployee.Employee = BaseDAO.Get<EmployeeAllEntity>(performanceEmployee.EmployeeCode);
+                    performanceEmployee.Employee = BaseDAO.Get<EmployeeEntity>(performanceEmployee.EmployeeCode);
                 }
 
-                var peeList = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == PerformanceEvaluatorGroupTypeEnum.Supervisor1 && i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
+                var peeList = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor && i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
                 if (peeList.Count > 0)
                 {
                     var toEmployeeCommunication = BaseDAO.Get<EmployeeCommunicationEntity>(peeList[0].EvaluatorEmployeeCode);
 
                     if (peeList[0].EvaluatorEmployee == null)
-                        peeList[0].EvaluatorEmployee = BaseDAO.Get<EmployeeAllEntity>(peeList[0].EvaluatorEmployeeCode);
+                        peeList[0].EvaluatorEmployee = BaseDAO.Get<EmployeeEntity>(peeList[0].EvaluatorEmployeeCode);
 
                     var interim = BaseDAO.Get<PerformanceInterimPeriodEntity>(performanceEmployee.InterimPeriodId);
-                    var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == (byte)ProcessTypeEnum.Targeting1, 0);
+                    var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == ProcessEnum.DefineTarget, 0);
 
                     if (processList.Count > 0)
                     {
@@ -189,7 +189,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                                 {
                                     using (var business = new CcBccBusiness())
                                     {
-                                        business.AddCcBcc(mail, templateSendTargetsToSupervisorList[0].MailTemplateId, CcBccTypeEnum.Mail, toEmployeeCommunication.EmployeeId);
+                                        business.AddCcBcc(mail, templateSendTargetsToSupervisorList[0].MailTemplateId, CcBccTypeEnum.MailTemplate, toEmployeeCommunication.EmployeeId);
                                     }
                                 }
                                 catch (Exception) { }
@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                                     try
                                     {
-                                        SendEmailDAO.AddMailLogToMsg(mail, "", interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.SendTargetsToSupervisor).ToInt(), true);
+                                        SendEmailDAO.AddMailLogToMsg(mail, "", interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.TargetConfirmByHimself).ToInt(), true);
                                     }
                                     catch (Exception ex3) { }
                                 }
@@ -208,7 +208,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                                 {
                                     try
                                     {
-                                        SendEmailDAO.AddMailLogToMsg(mail, (ex.InnerException ?? ex).ToString(), interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.SendTargetsToSupervisor).ToInt(), false);
+                                        SendEmailDAO.AddMailLogToMsg(mail, (ex.InnerException ?? ex).ToString(), interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.TargetConfirmByHimself).ToInt(), false);
                                     }
                                     catch (Exception ex3) { }
                                 }
@@ -234,7 +234,7 @@ namespace Dorlevel.HR.Business.Api.Performance
             var templateSendTargetsToEmployeeList = BaseDAO.GetByExpression<MailTemplateEntity>(
                 i =>
                     i.InternalModuleTypeId == ((int)ModuleTypeEnum.Performance).ToInt() &&
-                    i.GeneralMailTemplateTypeId == ((byte)PerformanceMailTemplateTypeEnum.SendTargetsToEmployee).ToByte()
+                    i.GeneralMailTemplateTypeId == ((byte)PerformanceMailTemplateTypeEnum.TargetConfirmByEvaluator).ToByte()
                 , 0);
 
             if (templateSendTargetsToEmployeeList.Count > 0)
@@ -243,19 +243,19 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                 if (performanceEmployee.Employee == null)
                 {
-                    performanceEmployee.Employee = BaseDAO.Get<EmployeeAllEntity>(performanceEmployee.EmployeeCode);
+                    performanceEmployee.Employee = BaseDAO.Get<EmployeeEntity>(performanceEmployee.EmployeeCode);
                 }
 
-                var peeList = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == PerformanceEvaluatorGroupTypeEnum.Supervisor1 && i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
+                var peeList = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor && i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
                 if (peeList.Count > 0)
                 {
                     var toEmployeeCommunication = BaseDAO.Get<EmployeeCommunicationEntity>(peeList[0].EvaluatorEmployeeCode);
 
                     if (peeList[0].EvaluatorEmployee == null)
-                        peeList[0].EvaluatorEmployee = BaseDAO.Get<EmployeeAllEntity>(peeList[0].EvaluatorEmployeeCode);
+                        peeList[0].EvaluatorEmployee = BaseDAO.Get<EmployeeEntity>(peeList[0].EvaluatorEmployeeCode);
 
                     var interim = BaseDAO.Get<PerformanceInterimPeriodEntity>(performanceEmployee.InterimPeriodId);
-                    var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == (byte)ProcessTypeEnum.Targeting1, 0);
+                    var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == ProcessEnum.DefineTarget, 0);
 
                     if (processList.Count > 0)
                     {
@@ -279,7 +279,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                                 {
                                     using (var business = new CcBccBusiness())
                                     {
-                                        business.AddCcBcc(mail, templateSendTargetsToEmployeeList[0].MailTemplateId, CcBccTypeEnum.Mail, toEmployeeCommunication.EmployeeId);
+                                        business.AddCcBcc(mail, templateSendTargetsToEmployeeList[0].MailTemplateId, CcBccTypeEnum.MailTemplate, toEmployeeCommunication.EmployeeId);
                                     }
                                 }
                                 catch (Exception) { }
@@ -290,7 +290,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                                     try
                                     {
-                                        SendEmailDAO.AddMailLogToMsg(mail, "", interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.SendTargetsToEmployee).ToInt(), true);
+                                        SendEmailDAO.AddMailLogToMsg(mail, "", interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.TargetConfirmByEvaluator).ToInt(), true);
                                     }
                                     catch (Exception ex3) { }
                                 }
@@ -298,7 +298,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                                 {
                                     try
                                     {
-                                        SendEmailDAO.AddMailLogToMsg(mail, (ex.InnerException ?? ex).ToString(), interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.SendTargetsToEmployee).ToInt(), false);
+                                        SendEmailDAO.AddMailLogToMsg(mail, (ex.InnerException ?? ex).ToString(), interimPeriodEmployeeId.ToString(), ((int)ModuleTypeEnum.Performance).ToInt(), ((int)PerformanceMailTemplateTypeEnum.TargetConfirmByEvaluator).ToInt(), false);
                                     }
                                     catch (Exception ex3) { }
                                 }
@@ -323,7 +323,7 @@ namespace Dorlevel.HR.Business.Api.Performance
             var pegList = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.TargetSetterEmployeeCode == performanceEmployee.EmployeeCode, 0);
             foreach (var item in pegList)
             {
-                item.IsTargetSetCompleted = YesNoEnum.No;
+                item.IsTargetSetCompleted = Framework.Entity.Common.YesNoEnum.No;
                 BaseDAO.Update(item);
             }
         }
@@ -339,7 +339,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                 _performanceEmployeeRepository.UpdatePerformanceEmployee(performanceEmployee);
 
-                pe.Confirmation = EvaluationConfirmationEnum.Wait3;
+                pe.Confirmation = PerfConfirmationEnum.ConfirmedbySupervisor;
                 _performanceEmployeeRepository.UpdatePerformanceEmployee(pe);
             }
         }
@@ -348,7 +348,7 @@ namespace Dorlevel.HR.Business.Api.Performance
         {
             var pe = _performanceEmployeeRepository.GetPerformanceEmployeeByInterimPeriodEmployeeId(interimPeriodEmployeeId);
 
-            pe.Confirmation = EvaluationConfirmationEnum.Wait4;
+            pe.Confirmation = PerfConfirmationEnum.LastConfirmation;
             _performanceEmployeeRepository.UpdatePerformanceEmployee(pe);
         }
     }

@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
             {
                 if (performanceOperationsBusiness.IsInDefineTargetProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
                 {
-                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Waited &&
+                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Waiting &&
                         performanceOperationsBusiness.IsPerformanceEmployeeTargetsEditableByEmployee(
                             performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
                             performanceOperationsDto.PerfEmployeeEvaluator.EvaluatorEmployeeCode))

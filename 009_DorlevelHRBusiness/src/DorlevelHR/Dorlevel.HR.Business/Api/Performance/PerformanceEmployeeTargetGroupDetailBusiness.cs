@@ -189,7 +189,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheCourseParticipationRateTargetExplanation), education.Name, targetValue);
                         }
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.ExamResultConditionRating))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Exam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheScoreOfTheCourseOrderTargetExplanation), education.Name, targetValue);
                         }
@@ -199,11 +199,11 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                         if (condition.Equals(TargetGroupCondEnum.NumberOfCertificatesCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheNumberOfCertificateRecordsTargetExplanation), certificate.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheNumberOfCertificateRecordsTargetExplanation), certificate.Name, targetValue);
                         }
                         else if (condition.Equals(TargetGroupCondEnum.ObtainCertificate))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ObtainingTheCertificateTargetExplanation), certificate.Description);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ObtainingTheCertificateTargetExplanation), certificate.Name);
                         }
                         break;
                     case TargetGroupObjectTypeEnum.Exam:
@@ -222,16 +222,16 @@ namespace Dorlevel.HR.Business.Api.Performance
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheAVGUrlOfTheDetailByExamTargetExplanation), exam.Description, targetValue);
                         }
                         break;
-                    case TargetGroupObjectTypeEnum.Quality:
+                    case TargetGroupObjectTypeEnum.Competence:
                         QualityDTO employeeQuality = _qualityBusiness.GetById(Convert.ToInt32(code));
 
                         if (condition.Equals(TargetGroupCondEnum.MinQualityCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinQualityTargetExplanation), employeeQuality.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinQualityTargetExplanation), employeeQuality.Name, targetValue);
                         }
                         else if (condition.Equals(TargetGroupCondEnum.MaxQualityCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MaxQualityTargetExplanation), employeeQuality.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MaxQualityTargetExplanation), employeeQuality.Name, targetValue);
                         }
                         break;
                     case TargetGroupObjectTypeEnum.Language:
