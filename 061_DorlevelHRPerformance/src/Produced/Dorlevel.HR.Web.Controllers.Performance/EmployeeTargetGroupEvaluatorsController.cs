@@ -44,7 +44,7 @@ namespace Dorlevel.HR.Performance.Controllers
             ViewBag.InterimPeriodEmployeeId = interimPeriodEmployeeId;
 
             var perfEmployee = BaseDAO.Get<PerformanceEmployeeEntity>(interimPeriodEmployeeId);
-            var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == perfEmployee.InterimPeriodId && p.ProcessId == ProcessEnum.ApprovalOfFeedback, 0).FirstOrDefault();
+            var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == perfEmployee.InterimPeriodId && p.ProcessId == Entity.Enums.Performance.ProcessEnum.ApprovalOfFeedback, 0).FirstOrDefault();
             if (DateTime.Now.Date > process.EndDate)
                 ViewBag.visibleButtons = Boolean.FalseString;
             else ViewBag.visibleButtons = (perfEmployee.EvulatorConfirmation == Entity.Enums.Performance.EvaluationConfirmationEnum.ApproveFeedback) ? Boolean.FalseString : Boolean.TrueString;

@@ -231,7 +231,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         {
                             if (bus.HasValidDef((int)ApprovalProcessTypeEnum.EducationRequest, (int)req.DemandantEmployeeId))
                             {
-                                var appInsMaster = insBus.GetApprovalIns(ApprovalProcessTypeEnum.EducationRequest, Convert.ToInt32(code));
+                                var appInsMaster = insBus.GetApprovalIns((int)ApprovalProcessTypeEnum.EducationRequest, Convert.ToInt32(code));
                                 if (appInsMaster != null) { bus.CancelApprovalProcessByInsMasterId(false, appInsMaster); persister.Commit(); }
                             }
                         }

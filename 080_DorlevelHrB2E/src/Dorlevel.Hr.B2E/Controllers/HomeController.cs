@@ -688,7 +688,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                     ((i.AbsenteeBeginDate <= endDate) && (i.BackToWorkDate >= beginDate) && (i.RealisationBeginDate != null)
                                     && (i.RealisationBeginDate <= endDate) && (i.RealisationBackToWorkDate >= beginDate))
 
-                                    && (i.InternalRequestSupervisorConfirmation == (Int32)InternalRequestSupervisorConfirmationEnum.Negative)
+                                    && (i.InternalRequestSupervisorConfirmation == (Int32)ConfirmationEnum.Rejected)
                                     && (i.InternalRealisationState != (Int32)AbsenteeRealisationStateEnum.HROfficer)
                                     ));
             }
@@ -697,7 +697,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 xa = BaseDAO.GetByExpression<B2EEmployeeAbsenteeEntity>(i => (
                                 ((i.AbsenteeBeginDate <= endDate) && (i.BackToWorkDate >= beginDate) && (i.EntityId == entityId && i.RealisationBeginDate != null)
                                 && (i.RealisationBeginDate <= endDate) && (i.RealisationBackToWorkDate >= beginDate))
-                                && (i.InternalRequestSupervisorConfirmation == (Int32)InternalRequestSupervisorConfirmationEnum.Negative)
+                                && (i.InternalRequestSupervisorConfirmation == (Int32)ConfirmationEnum.Rejected)
                                 && (i.InternalRealisationState != (Int32)AbsenteeRealisationStateEnum.HROfficer)
                                 ));
             }
@@ -764,7 +764,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 else
                 {
                     xa = BaseDAO.GetByExpression<B2EPositionHistoryEntity>(
-                        i => (i.BeginDate <= end.Date && i.BeginDate >= begin.Date && i.PositionItemId > 0 && i.PositionOperationCode == Convert.ToString(((int)B2EPositionOperationCodeEnum.FirstJoin)))
+                        i => (i.BeginDate <= end.Date && i.BeginDate >= begin.Date && i.PositionItemId > 0 && i.PositionOperationCode == Convert.ToString(((int)Dorlevel.HR.Entity.Enums.Employee.PositionOperationType.Recruit)))
                         );
                 }
 
@@ -782,7 +782,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 else
                 {
                     xa = BaseDAO.GetByExpression<B2EPositionHistoryEntity>(
-                        i => (i.BeginDate <= end.Date && i.BeginDate >= begin.Date && i.EntityId == entityId && i.PositionItemId > 0 && i.PositionOperationCode == Convert.ToString(((int)B2EPositionOperationCodeEnum.FirstJoin)))
+                        i => (i.BeginDate <= end.Date && i.BeginDate >= begin.Date && i.EntityId == entityId && i.PositionItemId > 0 && i.PositionOperationCode == Convert.ToString(((int)Dorlevel.HR.Entity.Enums.Employee.PositionOperationType.Recruit)))
                         );
                 }
 

@@ -147,7 +147,7 @@ namespace Dorlevel.HR.B2E.Controllers
             var processList = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => 
             i.BeginDate <= DateTime.Today && 
             i.EndDate >= DateTime.Today
-            && i.ProcessId == (int)PerformanceProcessTypeEnum.IndividualEvaluationProcess && i.InterimPeriodId == perfModel.performanceEmployee.InterimPeriodId
+            && i.ProcessId == ProcessEnum.Evaluation && i.InterimPeriodId == perfModel.performanceEmployee.InterimPeriodId
             );
 
             if (processList.Count > 0)
@@ -574,9 +574,9 @@ namespace Dorlevel.HR.B2E.Controllers
                 //gerçek evaluatorun onayı 
                 evaluator.Confirmation = PerfConfirmationEnum.Confirmed;
 
-                if (evaluator.EvaluatorGroupType == EvaluatorTypeEnum.Manager)
+                if (evaluator.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor)
                 {
-                    employee.Confirmation = PerfConfirmationEnum.ConfirmedAsSuperVisor;
+                    employee.Confirmation = PerfConfirmationEnum.ConfirmedbySupervisor;
                 }
                 using (var mainPeriodBO = new PerformanceMainPeriodBusiness())
                 {
@@ -758,7 +758,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         var process =
                            BaseDAO.GetByExpression<PerformanceProcessEntity>(
                                i =>
-                               i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == (int)PerformanceProcessTypeEnum.IndividualEvaluationProcess);
+                               i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == ProcessEnum.Evaluation);
                         if (process.Count > 0 && !string.IsNullOrEmpty(evalComm.WorkEmail))
                         {
                             var body = template[0].MailTemplateContent;
@@ -808,7 +808,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 {
                     employee.Employee = BaseDAO.Get<EmployeeEntity>(employee.EmployeeCode);
                 }
-                var evaluators = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Manager && i.InterimEmployeeCode == interimPeriodEmployeeId,0);
+                var evaluators = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor && i.InterimEmployeeCode == interimPeriodEmployeeId,0);
                 if (evaluators.Count > 0)
                 {
                     var evalComm = BaseDAO.Get<EmployeeCommunicationEntity>(evaluators[0].EvaluatorEmployeeCode);
@@ -818,7 +818,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     }
                     var interim = BaseDAO.Get<PerformanceInterimPeriodEntity>(employee.InterimPeriodId);
 
-                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == (int)PerformanceProcessTypeEnum.TargetingProcess);
+                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == ProcessEnum.DefineTarget);
                     if (process.Count > 0)
                     {
                         var body = template[0].MailTemplateContent;
@@ -859,7 +859,7 @@ namespace Dorlevel.HR.B2E.Controllers
         public void ConfirmTargetsAsSupervisor(int interimPeriodEmployeeId)
         {
             var employee = BaseDAO.Get<PerformanceEmployeeEntity>(interimPeriodEmployeeId);
-            employee.TargetInputConfirmation = PerfConfirmationEnum.ConfirmedAsSuperVisor;
+            employee.TargetInputConfirmation = PerfConfirmationEnum.ConfirmedbySupervisor;
             BaseDAO.Update(employee);
 
             SendEmailAsSuprevisor(interimPeriodEmployeeId);
@@ -878,7 +878,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 {
                     employee.Employee = BaseDAO.Get<EmployeeEntity>(employee.EmployeeCode);
                 }
-                var evaluators = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Manager && i.InterimEmployeeCode == interimPeriodEmployeeId,0);
+                var evaluators = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor && i.InterimEmployeeCode == interimPeriodEmployeeId,0);
                 if (evaluators.Count > 0)
                 {
                     var evalComm = BaseDAO.Get<EmployeeCommunicationEntity>(evaluators[0].EvaluatorEmployeeCode);
@@ -888,7 +888,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     }
                     var interim = BaseDAO.Get<PerformanceInterimPeriodEntity>(employee.InterimPeriodId);
 
-                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == (int)PerformanceProcessTypeEnum.TargetingProcess);
+                    var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(i => i.InterimPeriodId == interim.InterimPeriodId && i.ProcessId == ProcessEnum.DefineTarget);
                     if (process.Count > 0)
                     {
                         var body = template[0].MailTemplateContent;

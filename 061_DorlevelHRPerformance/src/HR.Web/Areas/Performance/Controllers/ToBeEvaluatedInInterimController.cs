@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Performance.Controllers
         {
             ViewBag.interimId = interimId;
 
-            IList<PerformanceProcessEntity> processes = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessTypeEnum.PerformanceFormDefinition);
+            IList<PerformanceProcessEntity> processes = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessEnum.PerformanceFormDefinition);
             foreach (var process in processes)
             {
                 if (DateTime.Now > process.EndDate)
@@ -88,7 +88,7 @@ namespace Dorlevel.HR.Performance.Controllers
         {
             DateTime endDate = new DateTime();
 
-            IList<PerformanceProcessEntity> process = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessTypeEnum.SelectingForm);
+            IList<PerformanceProcessEntity> process = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessEnum.SelectingForm);
             foreach (var p in process)
             {
                 endDate = Convert.ToDateTime(p.EndDate);
@@ -177,7 +177,7 @@ namespace Dorlevel.HR.Performance.Controllers
         {
             DateTime? calisma = DateTime.Now;
             DateTime? endDate = calisma;
-            IList<PerformanceProcessEntity> process = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessTypeEnum.SelectingForm);
+            IList<PerformanceProcessEntity> process = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(interimId) && p.ProcessId == ProcessEnum.SelectingForm);
             foreach (var p in process)
             {
                 endDate = p.EndDate;
@@ -308,7 +308,7 @@ namespace Dorlevel.HR.Performance.Controllers
         #region Değerlendirici Girişlerini Onaylama
         public ActionResult ConfirmationEvaluators(int InterimPeriodId)
         {
-            IList<PerformanceProcessEntity> processes = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(InterimPeriodId) && p.ProcessId == ProcessTypeEnum.PerformanceFormDefinition);
+            IList<PerformanceProcessEntity> processes = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == Convert.ToInt32(InterimPeriodId) && p.ProcessId == ProcessEnum.PerformanceFormDefinition);
             foreach (var process in processes)
             {
                 if (DateTime.Now > process.EndDate)

@@ -79,7 +79,7 @@ namespace Dorlevel.HR.Absent.Controllers
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetAbsenceList(string myFilter, GridCommand command)
         {
-            EarnedUsedLeaveEnum earnedUsedLeaveEnum = EarnedUsedLeaveEnum.Used;
+            EarnedUsedLeaveEnum earnedUsedLeaveEnum = EarnedUsedLeaveEnum.UsedLeave;
             string myEmployeeIdFilter = string.Empty;
             string myAbsenceTypeCodeFilter = string.Empty;
             string myBeginDate = string.Empty;
@@ -320,7 +320,7 @@ namespace Dorlevel.HR.Absent.Controllers
 
                 if (SettingsHelper.Instance.AbsenteePayrollControl)
                 {
-                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Inserted, entity.BeginDate, entity.EmployeeId, entity.AbsenceTypeId, minute))
+                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.EmployeeId, entity.AbsenceTypeId, minute))
                     {
                         return JavaScript("if (confirm('" + NLanguageResource.Translate(LangEmployee.IsPayRollProcessClose) + "')) $." +
                                             "post('" + Url.Action("AddAbsenceAfterApproval", "../Absent/HRAbsenceOperations") + "',  " +
@@ -408,7 +408,7 @@ namespace Dorlevel.HR.Absent.Controllers
                 #region Payroll
                 if (SettingsHelper.Instance.AbsenteePayrollControl)
                 {
-                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Inserted, entity.BeginDate, entity.Employee.Code, entity.AbsenceTypeId, minute))
+                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.Employee.Code, entity.AbsenceTypeId, minute))
                     {
                         return JavaScript("if (confirm('" + NLanguageResource.Translate(LangAbsence.IsPayRollProcessClose) + "')) $." +
                                             "post('" + Url.Action("AddAbsenceAfterApprovalForPayroll", "../Absent/HRAbsenceOperations") + "',  " +
@@ -509,7 +509,7 @@ namespace Dorlevel.HR.Absent.Controllers
         [HttpPost]
         public ActionResult AddEarnedLeave(EarnedLeaveDTO dto, FormCollection collection)
         {
-            dto.EarnedLeaveType = EarnedLeaveTypeEnum.HR;
+            dto.EarnedLeaveType = EarnedLeaveTypeEnum.EarnedLeave;
             if (new EarnedLeave().CheckValues(dto))
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangAbsence.IsEarnedLeaveValueSelected));
@@ -553,7 +553,7 @@ namespace Dorlevel.HR.Absent.Controllers
         [HttpPost]
         public ActionResult CloseAbsence(CloseAbsenceDTO dto, FormCollection collection)
         {
-            dto.EarnedLeaveType = EarnedLeaveTypeEnum.System;
+            dto.EarnedLeaveType = EarnedLeaveTypeEnum.ClosedAbsence;
             if (new EarnedLeave().CheckValuesForCloseAbsence(dto))
             {
                 ModelState.Clear();
