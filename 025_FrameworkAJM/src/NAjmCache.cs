@@ -14,6 +14,7 @@ namespace Dorlevel.Framework.AJM {
     using Dorlevel.Framework.AJM.Contracts.DTO;
     using Dorlevel.Framework.Entity;
     using Dorlevel.Framework.Core.DataAccess;
+    using Dorlevel.Framework.Core.DataAccess.Criteria;
     using System.Data;
     using System.Threading;
 
@@ -455,6 +456,15 @@ namespace Dorlevel.Framework.AJM {
                     yield return entity.ToDTO();
 
             }
+        }
+
+        /// <summary>
+        /// One page of the task store that matches the criteria (members of AjmTaskStoreEntity), in the given order
+        /// </summary>
+        internal List<AjmTaskStoreDTO> GetTaskListWPaging(NCriteria criteria, out int currentPage, int page, int pageSize, IList<NOrder> sortingList)
+        {
+            return BaseDAO.GetEntitiesByFilterAlias<AjmTaskStoreEntity>(criteria, out currentPage, page, pageSize, sortingList)
+                          .Select(entity => entity.ToDTO()).ToList();
         }
 
         internal AjmTaskStoreDTO GetTask(int taskID)

@@ -1,5 +1,7 @@
 namespace Dorlevel.Framework.AJM.Contracts.Client {
     using System;
+    using System.Collections.Generic;
+    using Dorlevel.Framework.Core.DataAccess.Criteria;
     using Dorlevel.Framework.Service;
     using Dorlevel.Framework.Service.Client;
     using Dorlevel.Framework.AJM.Contracts.ServiceResults;
@@ -97,6 +99,22 @@ namespace Dorlevel.Framework.AJM.Contracts.Client {
             Call(proxy =>
             {
                 result = proxy.GetAjmTasks(userID, startDTFrom, execParamfilters);
+            },
+            error =>
+            {
+                result = new AjmTaskStoreListServiceResult(NServiceCallStatus.ExceptionOccured, error.Message);
+
+            });
+
+            return result;
+        }
+
+        public AjmTaskStoreListServiceResult GetAjmTaskListWPaging(NCriteria criteria, int page, int pageSize, IList<NOrder> sortingList) {
+            AjmTaskStoreListServiceResult result = null;
+
+            Call(proxy =>
+            {
+                result = proxy.GetAjmTaskListWPaging(criteria, page, pageSize, sortingList);
             },
             error =>
             {

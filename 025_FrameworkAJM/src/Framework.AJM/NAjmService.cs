@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Types;
@@ -6,6 +7,7 @@ using Dorlevel.Framework.AJM.Entity;
 using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM.Contracts.ServiceResults;
 using Dorlevel.Framework.AJM.Contracts.DTO;
+using Dorlevel.Framework.Core.DataAccess.Criteria;
 
 namespace Dorlevel.Framework.AJM
 {
@@ -20,6 +22,11 @@ namespace Dorlevel.Framework.AJM
         public AjmTaskStoreListServiceResult GetAjmTasks(int userID, DateTime? startDTFrom = null, NAjmTaskExecParamFilter[] execParamfilters = null)
         {
             return NSingleton<NAjmManager>.Instance().GetAjmTasks(userID, startDTFrom, execParamfilters);
+        }
+
+        public AjmTaskStoreListServiceResult GetAjmTaskListWPaging(NCriteria criteria, int page, int pageSize, IList<NOrder> sortingList)
+        {
+            return NSingleton<NAjmManager>.Instance().GetAjmTaskListWPaging(criteria, page, pageSize, sortingList);
         }
 
         public AjmTaskStoreServiceResult GetAjmTask(int taskID)

@@ -17,6 +17,17 @@ namespace Dorlevel.Framework.AJM.Contracts.ServiceResults {
 
         public AjmTaskStoreListServiceResult(NServiceCallStatus status, string message) : base(status, message) { }
 
+        public AjmTaskStoreListServiceResult(List<AjmTaskStoreDTO> ajmTaskStoreDTOList, int currentPage)
+            : this(ajmTaskStoreDTOList) {
+            CurrentPage = currentPage;
+        }
+
+        /// <summary>
+        /// The page that the paged list (GetAjmTaskListWPaging) answers: the asked one, or the last that holds tasks.
+        /// </summary>
+        [DataMember]
+        public int CurrentPage { get; set; }
+
         private AjmTaskStoreDTO[] fAjmTaskStoreDTOList;
 
         [DataMember]

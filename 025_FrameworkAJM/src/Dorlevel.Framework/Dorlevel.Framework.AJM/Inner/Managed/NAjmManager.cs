@@ -2,6 +2,7 @@ using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM.Contracts.DTO;
 using Dorlevel.Framework.AJM.Contracts.ServiceResults;
 using Dorlevel.Framework.AJM.Settings;
+using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Service;
@@ -268,6 +269,20 @@ namespace Dorlevel.Framework.AJM
             {
                 tasks = Cache.GetTasks(userID, startDTFrom, execParamfilters).ToList();
                 return new AjmTaskStoreListServiceResult(tasks);
+            }
+            catch (Exception ex)
+            {
+                return new AjmTaskStoreListServiceResult(NServiceCallStatus.TechnicalError, ex.Message);
+            }
+        }
+
+        internal AjmTaskStoreListServiceResult GetAjmTaskListWPaging(NCriteria criteria, int page, int pageSize, IList<NOrder> sortingList)
+        {
+            try
+            {
+                int currentPage;
+                List<AjmTaskStoreDTO> tasks = Cache.GetTaskListWPaging(criteria, out currentPage, page, pageSize, sortingList);
+                return new AjmTaskStoreListServiceResult(tasks, currentPage);
             }
             catch (Exception ex)
             {
