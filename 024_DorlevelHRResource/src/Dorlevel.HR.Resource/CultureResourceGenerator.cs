@@ -5227,5 +5227,7 @@ namespace Dorlevel.HR.Resource
         Employee_Entity_Enum_EducationLevel_Preparatory = 15233,
         Employee_Entity_Enum_LeaveWithSalaryForPartner = 15234,
         Employee_Entity_Enum_Military_Unmarked = 15235,
+        AbsenteePlanAbsenteeAdded = 15236,
+        ScenarioDifferenceTitle = 15237,
     }
 }

@@ -16,6 +16,12 @@ namespace Dorlevel.HR.Entity.Education
 
 		[NDBValue("P")]
 		[HRDisplayName(LangEducation.Score)]
-		Score = 2
+		Score = 2,
+        /// <summary>eğitim zorunlu: katılmak hedeftir</summary>
+        [NDBValueAttribute("Z"), HRDisplayName(LangEducation.CompulsoryCoursesRating)]
+        CompulsoryCoursesRating = 3,
+        /// <summary>katılım oranına göre değerlendirilir</summary>
+        [NDBValueAttribute("K"), HRDisplayName(LangEducation.ParticipationConditionRating)]
+        ParticipationConditionRating = 4
 	}
 }

@@ -16,6 +16,9 @@ namespace Dorlevel.HR.Entity.Employee
 
 		[NDBValue("2")]
 		[HRDisplayName(LangEmployee.Used)]
-		Used = 2
+		Used = 2,
+        /// <summary>planlanan izin, izin kaydına dönüştü</summary>
+        [NDBValueAttribute("3"), HRDisplayName(LangEmployee.AbsenteePlanAbsenteeAdded)]
+        AbsenteeAdded = 3
 	}
 }

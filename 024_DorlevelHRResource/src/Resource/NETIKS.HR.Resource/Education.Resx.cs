@@ -792,5 +792,8 @@ namespace Dorlevel.HR.Resource
         selectParticipant = 14784,
         selected = 14785,
         tarihleri_arasýnda = 14786,
+        CompulsoryCoursesRating = 14787,
+        ParticipationConditionRating = 14788,
+        PlanNotJoinParticipantInfoBefore = 14789,
     }
 }

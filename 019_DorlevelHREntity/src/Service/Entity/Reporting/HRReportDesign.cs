@@ -12,6 +12,16 @@ namespace Dorlevel.HR.Entity.Reporting
 {
     public class HRReportDesign : CodeNameEntity, IHaveStamp, IReportDesign, IHaveEntityId
     {
+        /// <summary>
+        /// Design code of the test report (TestReport, TestRID) that 039's report test page prints
+        /// </summary>
+        public const int Test = 233;
+
+        /// <summary>
+        /// Design code of the employee number report (EmployeeNumberOfReport): 034 EmployeeReportController loads the same default input as 232
+        /// </summary>
+        public const int TestReport = 232;
+
         public virtual long Id { get; set; }
 
         public override string Code

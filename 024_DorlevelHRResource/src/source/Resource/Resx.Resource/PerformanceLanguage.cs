@@ -518,5 +518,9 @@ namespace Dorlevel.HR.Resource
         ApproveFeedback = 474,
         NoEvaluatedFeedback = 475,
         TargetApprovalCase4 = 476,
+        NumberOfCertificatesCond = 477,
+        ExamAverageCond = 478,
+        MinQualityCond = 479,
+        MaxQualityCond = 480,
     }
 }

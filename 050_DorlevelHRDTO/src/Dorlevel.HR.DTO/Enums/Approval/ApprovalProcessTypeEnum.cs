@@ -54,6 +54,12 @@ namespace Dorlevel.HR.DTO.Enums.Approval
         PerformanceOrganizationGoal = PERF_APP,
 
         // the name the absence job (079 MakeAbsenceUsed) starts the approval of the absence's realised usage under
-        AbsenteeApproval = ABS_USG
+        AbsenteeApproval = ABS_USG,
+        /// <summary>Trial period first approval (079 TrialPeriodFirstExpirationApprovalJob, 009 TrialPeriodFirstProcess)</summary>
+        TrialPeriodFirst = 9,
+        /// <summary>Trial period second approval (079 TrialPeriodSecondExpirationApprovalJob, 009 TrialPeriodSecondProcess)</summary>
+        TrialPeriodSecond = 10,
+        /// <summary>Participation request to a planned education (009 EducationPartRequestApprovalProcess)</summary>
+        EducationPlanRequest = 11
     }
 }

@@ -10,6 +10,8 @@ namespace Dorlevel.HR.DTO.Enums
         _2 = 2,
         _3 = 3,
         _4 = 4,
-        _5 = 5
+        _5 = 5,
+        /// <summary>kimlik sağlayıcısız LFlow girişi (SSO kullanıcı adıyla anonim)</summary>
+        Anonymous = 6
     }
 }

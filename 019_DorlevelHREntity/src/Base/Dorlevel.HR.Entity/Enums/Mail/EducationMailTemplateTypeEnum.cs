@@ -20,6 +20,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         [HRDisplayName(LangEducation.EducationRequest)]
         Demand = EducationRequest,
         [HRDisplayName(LangEducation.PlanningEducationLeft)]
-        PlanProcess = EducationPlanning
+        PlanProcess = EducationPlanning,
+        /// <summary>planlanan eğitime katılmayacak katılımcı bilgilendirme maili (ModuleTypeEnum.Education)</summary>
+        [HRDisplayName(LangEducation.PlanNotJoinParticipantInfoBefore)]
+        PlanNotJoinParticipantInfoBefore = 5
     }
 }

@@ -88,6 +88,18 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         PerformansDegerlendirme = 22,
         /// <summary>hedef gerçekleştirme koşulu</summary>
         [NDBValueAttribute((byte)23), HRDisplayName(LangPerformance.TargetRealizationCondition)]
-        HedefGerceklestirme = 23
+        HedefGerceklestirme = 23,
+        /// <summary>sertifika kayıt sayısı X'e ulaşır</summary>
+        [NDBValueAttribute((byte)24), HRDisplayName(LangPerformance.NumberOfCertificatesCond)]
+        NumberOfCertificatesCond = 24,
+        /// <summary>sınav detaylarının ortalaması X'e ulaşır</summary>
+        [NDBValueAttribute((byte)25), HRDisplayName(LangPerformance.ExamAverageCond)]
+        ExamAverageCond = 25,
+        /// <summary>yetkinlik düzeyi en az X</summary>
+        [NDBValueAttribute((byte)26), HRDisplayName(LangPerformance.MinQualityCond)]
+        MinQualityCond = 26,
+        /// <summary>yetkinlik düzeyi en çok X</summary>
+        [NDBValueAttribute((byte)27), HRDisplayName(LangPerformance.MaxQualityCond)]
+        MaxQualityCond = 27
     }
 }

@@ -17,6 +17,9 @@ namespace Dorlevel.HR.DTO.Enums.Approval
             _businessClasses.Add(ApprovalProcessTypeEnum.EDU_REQ, "Dorlevel.HR.Business.Approval.EducationRequestApprovalProcess");
             _businessClasses.Add(ApprovalProcessTypeEnum.DEB_REQ, "Dorlevel.HR.Business.Approval.DeptApprovalProcess");
             _businessClasses.Add(ApprovalProcessTypeEnum.ADV_REQ, "Dorlevel.HR.Business.Approval.AdvanceApprovalProcess");
+            _businessClasses.Add(ApprovalProcessTypeEnum.TrialPeriodFirst, "Dorlevel.HR.Business.Approval.TrialPeriodFirstProcess");
+            _businessClasses.Add(ApprovalProcessTypeEnum.TrialPeriodSecond, "Dorlevel.HR.Business.Approval.TrialPeriodSecondProcess");
+            _businessClasses.Add(ApprovalProcessTypeEnum.EducationPlanRequest, "Dorlevel.HR.Business.Approval.EducationPartRequestApprovalProcess");
         }
 
         public static Dictionary<ApprovalProcessTypeEnum, String> BusineeClasses

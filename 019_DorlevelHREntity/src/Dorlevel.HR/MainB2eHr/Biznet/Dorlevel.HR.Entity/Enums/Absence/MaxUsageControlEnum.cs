@@ -32,6 +32,15 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         /// Uygun Devamsızlık Tipi Yok
         /// </summary>
         [NDBValue(3)]
-        NoAppropriateAbsenceType = 3
+        NoAppropriateAbsenceType = 3,
+        /// <summary>İzin tipinin azami gün sayısı aşıldı (uyarı)</summary>
+        [NDBValueAttribute(5)]
+        MaximumDayCount = 5,
+        /// <summary>İkinci kullanım sayısı sınırı (uyarı türüne göre uyarır ya da durdurur)</summary>
+        [NDBValueAttribute(6)]
+        MaxCount2 = 6,
+        /// <summary>Üçüncü kullanım sayısı sınırı (uyarı türüne göre uyarır ya da durdurur)</summary>
+        [NDBValueAttribute(7)]
+        MaxCount3 = 7
     }
 }

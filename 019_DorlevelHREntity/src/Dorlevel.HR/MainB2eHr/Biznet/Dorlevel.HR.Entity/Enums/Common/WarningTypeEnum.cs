@@ -18,6 +18,8 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// <summary>
         /// Uyarı verilir, işlem iptal edilir.
         /// </summary>
-        Cancel = 3
+        Cancel = 3,
+        /// <summary>Yalnızca azami gün kontrolü uygulanır.</summary>
+        MaximumDayCount = 4
     }
 }
