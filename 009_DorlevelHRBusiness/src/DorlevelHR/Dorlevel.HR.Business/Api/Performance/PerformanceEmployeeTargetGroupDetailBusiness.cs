@@ -115,7 +115,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
         public int AddPerformanceEmployeeTargetGroupDetailAndGetId(PerformanceEmployeeTargetGroupDetailDTO performanceEmployeeTargetGroupDetail)
         {
-            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SQLScript)
+            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SqlText)
             {
                 ValidateSql(performanceEmployeeTargetGroupDetail.Sql, performanceEmployeeTargetGroupDetail.IntegrationSettingsCode);
             }
@@ -128,7 +128,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
         public void UpdatePerformanceEmployeeTargetGroupDetail(PerformanceEmployeeTargetGroupDetailDTO performanceEmployeeTargetGroupDetail)
         {
-            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SQLScript)
+            if (performanceEmployeeTargetGroupDetail.ObjectType == TargetGroupObjectTypeEnum.SqlText)
             {
                 ValidateSql(performanceEmployeeTargetGroupDetail.Sql, performanceEmployeeTargetGroupDetail.IntegrationSettingsCode);
             }
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                 switch (objectType)
                 {
-                    case TargetGroupObjectTypeEnum.Training:
+                    case TargetGroupObjectTypeEnum.Education:
                         Dorlevel.HR.DTO.Education.EducationDefinitionDTO education = _educationBusiness.GetEducationDefinitionById(code);
 
                         if (education.ParticipantRating.Equals(ParticipantsRatingEnum.CompulsoryCoursesRating))
@@ -189,7 +189,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheCourseParticipationRateTargetExplanation), education.Name, targetValue);
                         }
-                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.ExamResultConditionRating))
+                        else if (education.ParticipantRating.Equals(ParticipantsRatingEnum.Exam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheScoreOfTheCourseOrderTargetExplanation), education.Name, targetValue);
                         }
@@ -199,21 +199,21 @@ namespace Dorlevel.HR.Business.Api.Performance
 
                         if (condition.Equals(TargetGroupCondEnum.NumberOfCertificatesCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheNumberOfCertificateRecordsTargetExplanation), certificate.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheNumberOfCertificateRecordsTargetExplanation), certificate.Name, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.IsCertificateObtainedCond))
+                        else if (condition.Equals(TargetGroupCondEnum.ObtainCertificate))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ObtainingTheCertificateTargetExplanation), certificate.Description);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ObtainingTheCertificateTargetExplanation), certificate.Name);
                         }
                         break;
                     case TargetGroupObjectTypeEnum.Exam:
                         Dorlevel.HR.DTO.Api.Education.ExamDefinitionDTO exam = _examBusiness.GetExamDefinitionById(code);
 
-                        if (condition.Equals(TargetGroupCondEnum.ExamGradeCond))
+                        if (condition.Equals(TargetGroupCondEnum.TakeAScoreExam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheResultOfTheExamTargetExplanation), exam.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.IsExamHeldCond))
+                        else if (condition.Equals(TargetGroupCondEnum.AttendExam))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheExamHasTakenPlaceTargetExplanation), exam.Description);
                         }
@@ -222,34 +222,34 @@ namespace Dorlevel.HR.Business.Api.Performance
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.TheAVGUrlOfTheDetailByExamTargetExplanation), exam.Description, targetValue);
                         }
                         break;
-                    case TargetGroupObjectTypeEnum.Quality:
+                    case TargetGroupObjectTypeEnum.Competence:
                         QualityDTO employeeQuality = _qualityBusiness.GetById(Convert.ToInt32(code));
 
                         if (condition.Equals(TargetGroupCondEnum.MinQualityCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinQualityTargetExplanation), employeeQuality.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinQualityTargetExplanation), employeeQuality.Name, targetValue);
                         }
                         else if (condition.Equals(TargetGroupCondEnum.MaxQualityCond))
                         {
-                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MaxQualityTargetExplanation), employeeQuality.Description, targetValue);
+                            targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MaxQualityTargetExplanation), employeeQuality.Name, targetValue);
                         }
                         break;
                     case TargetGroupObjectTypeEnum.Language:
                         LanguageDTO language = _languageBusiness.GetById(Convert.ToInt32(code));
 
-                        if (condition.Equals(TargetGroupCondEnum.SpeakCond))
+                        if (condition.Equals(TargetGroupCondEnum.SpeakLanguage))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.ForeignLanguageSpeakingTargetExplanation), language.Description);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.SpeakMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageSpeaking))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageSpeakingTargetExplanation), language.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.WriteMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageWriting))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageWritingTargetExplanation), language.Description, targetValue);
                         }
-                        else if (condition.Equals(TargetGroupCondEnum.ReadMinCond))
+                        else if (condition.Equals(TargetGroupCondEnum.LanguageReading))
                         {
                             targetGroupDetailExplanation = string.Format(NLanguageResource.Translate(LangPerformance.MinForeignLanguageReadingTargetExplanation), language.Description, targetValue);
                         }
