@@ -116,7 +116,7 @@ namespace Dorlevel.HR.Business.Approval
             {
                 AbsenceRequestDTO absDto = (AbsenceRequestDTO)processedObject;
                 string workMail = DataAccess.Employee.EmployeeDAO.GetWorkEmail(absDto.EmployeeId);
-                string content = status == DTO.Enums.Approval.ApprovalStatusEnum.APPROVED
+                string content = status == DTO.Enums.Approval.ApprovalStatusEnum.Approved
                                  ? string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsApproved_NEW), NLanguageResource.Translate(stepDto.RoleId))
                                 : string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsRepudiated_NEW), NLanguageResource.Translate(stepDto.RoleId));
 
@@ -140,8 +140,8 @@ namespace Dorlevel.HR.Business.Approval
              using (Absentee.Absentee absenteeBusiness = new Business.Absentee.Absentee())
             {
                  absenteeBusiness.ChangeApprovalStatus(objectId
-                                                     , masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.APPROVED
-                                                     , DTO.Enums.Approval.ApprovalProcessTypeEnum.TimeoffRequest
+                                                     , masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.Approved
+                                                     , DTO.Enums.Approval.ApprovalProcessTypeEnum.AbsenceRequest
                                                      , masterDto.Id);
              }
         }

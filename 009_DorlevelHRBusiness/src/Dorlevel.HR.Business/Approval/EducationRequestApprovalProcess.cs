@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Business.Approval
             {
                 DTO.Education.EducationRequestSummaryDTO datDto = (DTO.Education.EducationRequestSummaryDTO)processedObject;
                 string workMail = DataAccess.Employee.EmployeeDAO.GetWorkEmail(datDto.EmployeeId);
-                string content = status == DTO.Enums.Approval.ApprovalStatusEnum.APPROVED
+                string content = status == DTO.Enums.Approval.ApprovalStatusEnum.Approved
                                  ? string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsApproved_NEW), NLanguageResource.Translate(stepDto.RoleId))
                                 : string.Format(NLanguageResource.Translate((Enum)LangHRCommon.InformEmployee_RequestIsRepudiated_NEW), NLanguageResource.Translate(stepDto.RoleId));
                 content += "<br><b> Eğitim Talebi </b> ";
@@ -100,7 +100,7 @@ namespace Dorlevel.HR.Business.Approval
             using (EducationRequestBusiness educationReqBusiness = new EducationRequestBusiness())
             {
                 educationReqBusiness.ChangeApprovalStatus(objectId
-                                                    , masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.APPROVED
+                                                    , masterDto.Status == DTO.Enums.Approval.ApprovalStatusEnum.Approved
                                                     , DTO.Enums.Approval.ApprovalProcessTypeEnum.EducationRequest
                                                     , masterDto.Id);
             }

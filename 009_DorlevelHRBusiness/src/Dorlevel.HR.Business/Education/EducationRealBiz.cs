@@ -23,6 +23,9 @@ namespace Dorlevel.HR.Business.Education
 {
     public class EducationRealBiz : HrBaseBusiness
     {
+        // the real education's code carries no year prefix in this release (EmployeeEducationBusiness matches the educators by the code alone)
+        private readonly string systemActiveYear = string.Empty;
+
         #region printing
         public EducationGeneralInfoDTO GetGeneralInfo(string educationRealId)
         {

@@ -20,6 +20,12 @@ namespace Dorlevel.HR.Business.Education
 {
     public class EducationRequestBusiness : HrBaseBusiness
     {
+        // the request mail to the HR admins, written in the B2E EducationDAO (the API and B2E callers name it here)
+        public static void EduactionRequestMail(B2EEducationRequestEntity model)
+        {
+            Dorlevel.HR.DataAccess.B2E.EducationDAO.EduactionRequestMail(model);
+        }
+
         public EducationRequestSummaryDTO GetEducationRequest(int eduReqId)
         {
             EducationRequestSummaryDTO eduResDTO = new EducationRequestSummaryDTO();
@@ -74,7 +80,7 @@ namespace Dorlevel.HR.Business.Education
 
                     using (EmployeeBusiness empBiz = new EmployeeBusiness())
                     {
-                        if (processType == ApprovalProcessTypeEnum.EducationHrConfirm)
+                        if (processType == ApprovalProcessTypeEnum.EducationRequest)
                         {
                             string educationName;
 

@@ -110,7 +110,7 @@ namespace Dorlevel.HR.Business.Approval
                 AbsenceUsageDTO usageDTO = (AbsenceUsageDTO)processedObject;
                 string email = EmployeeDAO.GetWorkEmail(usageDTO.EmployeeId);
 
-                string content = status == ApprovalStatusEnum.Onaylandı
+                string content = status == ApprovalStatusEnum.Approved
                     ? string.Format(NLanguageResource.Translate(LangHRCommon.IzinKullanimi_OnaylandiBilgilendirme), NLanguageResource.Translate(stepDto.RoleId))
                     : string.Format(NLanguageResource.Translate(LangHRCommon.IzinKullanimi_ReddedildiBilgilendirme), NLanguageResource.Translate(stepDto.RoleId));
 
@@ -136,7 +136,7 @@ namespace Dorlevel.HR.Business.Approval
         {
             using (Absentee.Absentee absenceBusiness = new Absentee.Absentee())
             {
-                absenceBusiness.ChangeApprovalStatus(objectId, masterDto.Status == ApprovalStatusEnum.Onaylandı, ApprovalProcessTypeEnum.PersonelIzinKullanim, masterDto.Id);
+                absenceBusiness.ChangeApprovalStatus(objectId, masterDto.Status == ApprovalStatusEnum.Approved, ApprovalProcessTypeEnum.AbsenceUsage, masterDto.Id);
             }
         }
     }

@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Business.Approval
                 var educationRequest = (B2EEducationPlanRequestDTO)processedObject;
                 var educationPlan = BaseDAO.Get<EducationPlanEntity>(educationRequest.EducationPlanCode);
 
-                var mailTemplate = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Education.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationPlanRequest.ToByte());
+                var mailTemplate = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Education.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationParticipationRequest.ToByte());
                 if (mailTemplate.Count > 0)
                 {
                     var content = mailTemplate[0].MailTemplateContent;
@@ -69,7 +69,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var ccBccBusiness = new CcBccBusiness())
                         {
-                            ccBccBusiness.AddCcBccToNotifyDto(mailTemplateDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.ToCc, stepDto.EmployeeId);
+                            ccBccBusiness.AddCcBccToNotifyDto(mailTemplateDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.Approval, stepDto.EmployeeId);
                         }
                     }
                     catch
@@ -92,7 +92,7 @@ namespace Dorlevel.HR.Business.Approval
                 var educationPlan = BaseDAO.Get<EducationPlanEntity>(educationRequest.EducationPlanCode);
 
                 var mailTemplate = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Education.ToInt() &&
-                                                                                    i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationPlanRequestWaitingRemainder.ToByte());
+                                                                                    i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationParticipationRequestRemainder.ToByte());
                 if (mailTemplate.Count > 0)
                 {
                     var content = mailTemplate[0].MailTemplateContent;
@@ -101,7 +101,7 @@ namespace Dorlevel.HR.Business.Approval
                         content = content.Replace("##CalisanAdiSoyadi##", educationRequest.Employee != null ? educationRequest.Employee.NameSurname : string.Empty);
                         content = content.Replace("##EgitimAdi##", educationPlan.Name);
                         content = content.Replace("##HatirlatmaSuresi##", stepDto.RemainderDuration.ToString());
-                        content = content.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.RemainderDurationType));
+                        content = content.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.MaxDurationType));
                     }
                     else
                     {
@@ -122,7 +122,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var ccBccBusiness = new CcBccBusiness())
                         {
-                            ccBccBusiness.AddCcBccToNotifyDto(mailTemplateDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.ToCc, stepDto.EmployeeId);
+                            ccBccBusiness.AddCcBccToNotifyDto(mailTemplateDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.Approval, stepDto.EmployeeId);
                         }
                     }
                     catch
@@ -146,9 +146,9 @@ namespace Dorlevel.HR.Business.Approval
                 var mailTemplate =
                     status == ApprovalStatusEnum.Approved
                         ? BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Education.ToInt() &&
-                                                              i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationPlanRequestOwnerInfoMail.ToByte())
+                                                              i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationParticipationRequestApproved.ToByte())
                         : BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Education.ToInt() &&
-                                                              i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationPlanRequestReject.ToByte());
+                                                              i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.EducationParticipationRequestRejected.ToByte());
                 if (mailTemplate.Count > 0)
                 {
                     var content = mailTemplate[0].MailTemplateContent;
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var ccBccBusiness = new CcBccBusiness())
                         {
-                            ccBccBusiness.AddCcBccToNotifyDto(notifyDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.ToCc, epReqDto.EmployeeCode);
+                            ccBccBusiness.AddCcBccToNotifyDto(notifyDto, mailTemplate[0].MailTemplateId, CcBccTypeEnum.Approval, epReqDto.EmployeeCode);
                         }
                     }
                     catch

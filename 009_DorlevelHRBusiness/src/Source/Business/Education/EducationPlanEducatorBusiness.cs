@@ -99,7 +99,7 @@ namespace Dorlevel.HR.Business.Education
 
                         try
                         {
-                            SendEmailDAO.AddMailLogToMsg(mailMessage, string.Empty, plan.Code, (int)ModuleTypeEnum.Education, (int)EducationMailTemplateTypeEnum.EDUCATION_CREATE, true);
+                            SendEmailDAO.AddMailLogToMsg(mailMessage, string.Empty, plan.Code, (int)ModuleTypeEnum.Education, (int)EducationMailTemplateTypeEnum.EducationPlanning, true);
                         }
                         catch (Exception exception)
                         {
@@ -110,7 +110,7 @@ namespace Dorlevel.HR.Business.Education
                     {
                         try
                         {
-                            SendEmailDAO.AddMailLogToMsg(mailMessage, ex.Message.ToString(), plan.Code.ToString(), (int)ModuleTypeEnum.Education, (int)EducationMailTemplateTypeEnum.EDUCATION_CREATE, false);
+                            SendEmailDAO.AddMailLogToMsg(mailMessage, ex.Message.ToString(), plan.Code.ToString(), (int)ModuleTypeEnum.Education, (int)EducationMailTemplateTypeEnum.EducationPlanning, false);
                         }
                         catch (Exception exception)
                         {

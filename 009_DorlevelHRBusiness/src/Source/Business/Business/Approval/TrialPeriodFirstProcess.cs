@@ -52,7 +52,7 @@ namespace Dorlevel.HR.Business.Approval
 
                 var employee = BaseDAO.Get<EmployeeListEntity>(((TrialPeriodDTO)processedObject).EmployeeId);
 
-                var templateEntity = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.HRApproval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.HrTrialPeriodFirst.ToByte());
+                var templateEntity = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Approval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.TrialPeriodFirstApproval.ToByte());
 
                 if (templateEntity.Count > 0)
                 {
@@ -82,7 +82,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var mailBusiness = new CcBccBusiness())
                         {
-                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.HRApproval, stepDto.EmployeeId);
+                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.Approval, stepDto.EmployeeId);
                         }
                     }
                     catch (Exception)
@@ -123,7 +123,7 @@ namespace Dorlevel.HR.Business.Approval
 
                 var employee = BaseDAO.Get<EmployeeListEntity>(((TrialPeriodDTO)processedObject).EmployeeId);
 
-                var templateEntity = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.HRApproval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.HrReminderApprovalForTrialPeriodFirst.ToByte());
+                var templateEntity = BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Approval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.TrialPeriodFirstApprovalReminder.ToByte());
                 if (templateEntity.Count > 0)
                 {
                     string emailContent = templateEntity[0].MailTemplateContent;
@@ -131,7 +131,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         emailContent = emailContent.Replace("##CalisanAdiSoyadi##", employee.NameSurname);
                         emailContent = emailContent.Replace("##HatirlatmaSuresi##", stepDto.RemainderDuration.ToString());
-                        emailContent = emailContent.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.RemainderDurationType));
+                        emailContent = emailContent.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.MaxDurationType));
                         emailContent = emailContent.Replace("##IsYeri##", employee.Company);
                         emailContent = emailContent.Replace("##SicilNo##", employee.RegistrationNumber);
                         emailContent = emailContent.Replace("##B2ELink##", SettingsHelper.Instance.B2EUrl);
@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var mailBusiness = new CcBccBusiness())
                         {
-                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.HRApproval, stepDto.EmployeeId);
+                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.Approval, stepDto.EmployeeId);
                         }
                     }
                     catch (Exception)
@@ -162,7 +162,7 @@ namespace Dorlevel.HR.Business.Approval
                 }
                 else
                 {
-                    string content = string.Format(NLanguageResource.Translate(LangHRCommon.TXT_MAIL_APPROVAL_REMAIND_WAITING_APPROVAL), stepDto.RemainderDuration, NLanguageResource.Translate(stepDto.RemainderDurationType));
+                    string content = string.Format(NLanguageResource.Translate(LangHRCommon.TXT_MAIL_APPROVAL_REMAIND_WAITING_APPROVAL), stepDto.RemainderDuration, NLanguageResource.Translate(stepDto.MaxDurationType));
                     content += "<br><b> " + NLanguageResource.Translate(LangHRCommon.TXT_ENTERED_FRONT_APPROVAL) + " </b> ";
                     content += "<br>" + NLanguageResource.Translate(LangHRCommon.CMN_EMPLOYEE_DETAIL) + " : " + employee.NameSurname;
 
@@ -197,9 +197,9 @@ namespace Dorlevel.HR.Business.Approval
 
                 var employee = BaseDAO.Get<EmployeeNameSurnameEntity>(dto.EmployeeId);
 
-                var templateEntity = status == ApprovalStatusEnum.Accepted
-                    ? BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.HRApproval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.HrEmployeeApprovedMailForTrialPeriodFirst.ToByte())
-                    : BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.HRApproval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.HrEmployeeRejectedMailForTrialPeriodFirst.ToByte());
+                var templateEntity = status == ApprovalStatusEnum.Approved
+                    ? BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Approval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.TrialPeriodFirstApprovalApproved.ToByte())
+                    : BaseDAO.GetByExpression<MailTemplateEntity>(i => i.InternalModuleTypeId == ModuleTypeEnum.Approval.ToInt() && i.GeneralMailTemplateTypeId == ApprovalMailTemplateTypeEnum.TrialPeriodFirstApprovalRejected.ToByte());
 
                 if (templateEntity.Count > 0)
                 {
@@ -227,7 +227,7 @@ namespace Dorlevel.HR.Business.Approval
                     {
                         using (var mailBusiness = new CcBccBusiness())
                         {
-                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.HRApproval, dto.EmployeeId);
+                            mailBusiness.AddCcBccToNotifyDto(notificationDTO, templateEntity[0].MailTemplateId, CcBccTypeEnum.Approval, dto.EmployeeId);
                         }
                     }
                     catch (Exception)
@@ -236,7 +236,7 @@ namespace Dorlevel.HR.Business.Approval
                 }
                 else
                 {
-                    string content = status == ApprovalStatusEnum.Accepted
+                    string content = status == ApprovalStatusEnum.Approved
                         ? string.Format(NLanguageResource.Translate(LangHRCommon.TXT_MAIL_APPROVAL_STEP_ACCEPTED), NLanguageResource.Translate(stepDto.RoleId))
                         : string.Format(NLanguageResource.Translate(LangHRCommon.TXT_MAIL_APPROVAL_STEP_REJECTED), NLanguageResource.Translate(stepDto.RoleId));
                     notificationDTO = new HrNotificationDTO()
@@ -261,7 +261,7 @@ namespace Dorlevel.HR.Business.Approval
         {
             using (var busines = new TrialPeriodFirstBusiness())
             {
-                busines.ChangeApprovalStatus(objectId,(masterDto.Status == ApprovalStatusEnum.Accepted || masterDto.Status == ApprovalStatusEnum.EndedWithoutApproval), masterDto.Id);
+                busines.ChangeApprovalStatus(objectId,(masterDto.Status == ApprovalStatusEnum.Approved || masterDto.Status == ApprovalStatusEnum.AutoApproved), masterDto.Id);
             }
         }
     }

@@ -13,6 +13,12 @@ namespace Dorlevel.HR.Business.Education
 {
     public class EducationPlanRequestBiz
     {
+        // the plan request mail to the HR admins (B2E EducationDAO), under the name the callers use
+        public static void EducationPlanRequestMail(B2EEducationPlanRequestEntity entity)
+        {
+            EducationDAO.EducationPlanRequestMail(entity);
+        }
+
         public static PageOf<EduPlanRequestDTO> GetEducationPlans(NCriteria nCriteria, int page, int pageSize, IList<NOrder> list, int empCode)
         {
             var pageOf = BaseDAO.GetEntitiesByFilterAlias<EducationPlanEntity>(nCriteria, page, pageSize, list);

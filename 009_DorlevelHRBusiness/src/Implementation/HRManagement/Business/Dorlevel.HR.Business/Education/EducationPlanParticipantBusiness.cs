@@ -104,7 +104,7 @@ namespace Dorlevel.HR.Business.Education
                 {
                     using (var ccBccBuss = new Business.Mail.CcBccBusiness())
                     {
-                        ccBccBuss.AddCcBcc(objMail, mailTemplate.MailTemplateId, CcBccTypeEnum.General,
+                        ccBccBuss.AddCcBcc(objMail, mailTemplate.MailTemplateId, CcBccTypeEnum.MailTemplate,
                             employee.EmployeeId);
                     }
                 }
@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Business.Education
                 try
                 {
                     SendEmailDAO.AddMailLogToMsg(objMail, string.Empty,
-                        planParticipant.EmployeeCode.ToString(), ModuleTypeEnum.Upraise.ToInt(),
+                        planParticipant.EmployeeCode.ToString(), ModuleTypeEnum.Education.ToInt(),
                         EducationMailTemplateTypeEnum.PlanNotJoinParticipantInfoBefore.ToInt(), true);
                 }
                 catch (Sys.Exception)
@@ -130,7 +130,7 @@ namespace Dorlevel.HR.Business.Education
                 try
                 {
                     SendEmailDAO.AddMailLogToMsg(objMail, ex.Message.ToString(),
-                        planParticipant.EmployeeCode.ToString(), ModuleTypeEnum.Upraise.ToInt(),
+                        planParticipant.EmployeeCode.ToString(), ModuleTypeEnum.Education.ToInt(),
                         EducationMailTemplateTypeEnum.PlanNotJoinParticipantInfoBefore.ToInt(), false);
                 }
                 catch (Sys.Exception)
@@ -141,7 +141,7 @@ namespace Dorlevel.HR.Business.Education
 
         private MailTemplateEntity GetNotJoinInfoMailTemplateOrDefault()
         {
-            var mailTemplate = BaseDAO.GetByExpression<MailTemplateEntity>(e => e.InternalModuleTypeId == (byte)ModuleTypeEnum.Upraise
+            var mailTemplate = BaseDAO.GetByExpression<MailTemplateEntity>(e => e.InternalModuleTypeId == (byte)ModuleTypeEnum.Education
                                                             && e.GeneralMailTemplateTypeId ==
                                                             (byte)EducationMailTemplateTypeEnum
                                                                 .PlanNotJoinParticipantInfoBefore
