@@ -1,6 +1,7 @@
 using System;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess.Criteria.Notation;
+using Dorlevel.Framework.Utils.Common.Constant;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.DAO;
 using Dorlevel.Framework.Web.Mvc;

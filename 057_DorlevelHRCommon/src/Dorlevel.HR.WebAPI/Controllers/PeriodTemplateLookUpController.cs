@@ -1,6 +1,7 @@
 using Dorlevel.Framework.Web.Mvc;
 using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DTO.Payroll;
+using Dorlevel.Framework.Core.DataAccess.Result;
 using System.Collections.Generic;
 using System.Web;
 using System.Web.Mvc;
@@ -13,7 +14,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
             using (PeriodBusiness _business = new PeriodBusiness())
             {
-                IEnumerable<PeriodTemplateDTO> result = _business.GetPeriodTemplateList(text);
+                PageOf<PeriodTemplateDTO> result = _business.GetPeriodTemplateList(text);
                 return NJson(result);
             }
         }
@@ -22,7 +23,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
             using (PeriodBusiness _business = new PeriodBusiness())
             {
-                IEnumerable<PeriodDTO> result = _business.GetPeriodList(text);
+                PageOf<PeriodDTO> result = _business.GetPeriodList(text);
                 return NJson(result);
             }
         }

@@ -38,6 +38,7 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.Resource;
     using Dorlevel.HR.Web;
     using Dorlevel.HR.Web.Configuration;
+    using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
     using Dorlevel.HR.Web.Mvc;
     using Dorlevel.Framework.Web.Mvc;
     using Telerik.Web.Mvc;

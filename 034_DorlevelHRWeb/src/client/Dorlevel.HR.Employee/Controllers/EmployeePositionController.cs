@@ -46,6 +46,7 @@ using Dorlevel.HR.DTO.Validation;
 using Dorlevel.HR.DTO.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.Framework.Persister;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 
 namespace Dorlevel.HR.Employee.Controllers
@@ -141,7 +142,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 if (lastPositionData.GradeCode.Assigned()) { grade = BaseDAO.Get<GradeEntity>(lastPositionData.GradeCode); }
             }
 
-            if (Dorlevel.HR.Web.Configuration.HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Payroll)
+            if (Dorlevel.HR.Web.Configuration.HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
             {
 
                 int countOfHistifty = BaseDAO.GetByExpression<PositionHistoryEntity>(m => m.EmployeeId == id).Count();
@@ -178,7 +179,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     BeginDate = lastPositionData.BeginDate,
 
-                    HistoryOfEmployee = (SettingsHelper.Instance.KeepEmployeeHistory ? YesNoEnum.V : YesNoEnum.H),
+                    HistoryOfEmployee = (SettingsHelper.Instance.KeepEmployeeHistory ? YesNoEnum.Yes : YesNoEnum.No),
                     HistoryExpireDate = DateTime.Today
                 });
             }
@@ -195,7 +196,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     Unit = unit,
                     Grade = grade,
 
-                    HistoryOfEmployee = (SettingsHelper.Instance.KeepEmployeeHistory ? YesNoEnum.V : YesNoEnum.H),
+                    HistoryOfEmployee = (SettingsHelper.Instance.KeepEmployeeHistory ? YesNoEnum.Yes : YesNoEnum.No),
                     HistoryExpireDate = DateTime.Today
                 });
             }
@@ -231,13 +232,13 @@ namespace Dorlevel.HR.Employee.Controllers
 
             if (ModelState.IsValid)
             {
-                if ((model.HistoryOfEmployee).ToString().Equals(YesNoEnum.V.ToString()) && model.HistoryExpireDate.Assigned()
+                if ((model.HistoryOfEmployee).ToString().Equals(YesNoEnum.Yes.ToString()) && model.HistoryExpireDate.Assigned()
                     && payrollIntegration.CheckIntersectHistoryRecord(Convert.ToInt32(model.EmployeeId), ((DateTime)model.HistoryExpireDate)))
                 {
                     PersonHistoryEntity personHistory = payrollIntegration.GetIntersectHistoryRecord(Convert.ToInt32(model.EmployeeId), ((DateTime)model.HistoryExpireDate));
                     payrollIntegration.UpdateSupervisorForPersonHistory(model, personHistory);
                 }
-                else if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.V.ToString()) && Dorlevel.HR.Web.Configuration.HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Payroll)
+                else if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.Yes.ToString()) && Dorlevel.HR.Web.Configuration.HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
                 {
                     payrollIntegration.SetSupervisorForPersonHistory(model);
                 }
@@ -248,7 +249,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     EmployeeEntity employeeInfo = BaseDAO.Get<EmployeeEntity>(model.EmployeeId);
 
-                    employeeInfo.Active = YesNoEnum.V;
+                    employeeInfo.Active = YesNoEnum.Yes;
                     if (model.CompanyCode.Assigned() && type == 2)
                     {
                         CompanyEntity company = BaseDAO.Get<CompanyEntity>(model.CompanyCode);
@@ -374,12 +375,12 @@ namespace Dorlevel.HR.Employee.Controllers
                         if (employeeInfo == null && model.EmployeeId != null)
                         {
                             var emp = BaseDAO.Get<EmployeeAllEntity>(Convert.ToInt32(model.EmployeeId));
-                            emp.Active = YesNoEnum.H;
+                            emp.Active = YesNoEnum.No;
                             BaseDAO.Update(emp);
                         }
                         else
                         {
-                            employeeInfo.Active = YesNoEnum.H;
+                            employeeInfo.Active = YesNoEnum.No;
                             BaseDAO.Update(employeeInfo);
                         }
                     }
@@ -401,7 +402,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
         public ActionResult Delete(int id)
         {
-            if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Payroll)
+            if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
             {
                 PositionHistoryEntity tra = BaseDAO.Get<PositionHistoryEntity>(id);
                 IOrderedEnumerable<PositionHistoryEntity> actives = from i in BaseDAO.GetByExpression<PositionHistoryEntity>(i => i.EmployeeId == tra.EmployeeId && i.EndDate <= tra.BeginDate && i.EndDate != null)

@@ -195,7 +195,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
 
         public ActionResult GetConstraintSection(string text)
         {
-            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ConstraintDefinitionEntity>(text, size: 10));
+            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ConstraintDefinitionEntity>(text, pageSize: 10));
         }
 
     }

@@ -80,7 +80,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
         {
             if (ModelState.IsValid)
             {
-                if (BaseDAO.Count<ExaminationDefinitionEntity>(e => e.Code == model.Code && e.ExaminationType == ExaminationTypeEnum.ExaminationType) > 0)
+                if (BaseDAO.Count<ExaminationDefinitionEntity>(e => e.Code == model.Code && e.ExaminationType == ExaminationTypeEnum.Health) > 0)
                 {
                     ModelState.Remove("Code");
                     ModelState.AddModelError("Code", string.Format(LangHRCommon.CodeAlreadyExist.Translate(), model.Code));
@@ -88,7 +88,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                     return View(model);
 
                 }
-                model.ExaminationType = ExaminationTypeEnum.ExaminationType;
+                model.ExaminationType = ExaminationTypeEnum.Health;
                 BaseDAO.Save(model);
 
                 AddSuccessNotification();

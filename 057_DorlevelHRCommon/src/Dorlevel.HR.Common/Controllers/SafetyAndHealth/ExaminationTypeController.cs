@@ -103,7 +103,7 @@ namespace Dorlevel.HR.Common.Controllers
             command.FilterDescriptors.Add(cfd);
         }
 
-        command.FilterDescriptors.Add(new FilterDescriptor("InternalExaminationType", FilterOperator.IsEqualTo, (char)ExaminationTypeEnum.Saglik)); //Nesne Tarafinda Sorgulama yerine dogrudan sorgulama yapıldı.
+        command.FilterDescriptors.Add(new FilterDescriptor("InternalExaminationType", FilterOperator.IsEqualTo, (char)ExaminationTypeEnum.Health)); //Nesne Tarafinda Sorgulama yerine dogrudan sorgulama yapıldı.
 
         var query = CommonDAO.GetEntitiesByFilterAlias<ExaminationDefinitionEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortDescriptors);
 
@@ -129,7 +129,7 @@ namespace Dorlevel.HR.Common.Controllers
         }
         if (ModelState.IsValid)
         {
-            if (BaseDAO.Count<ExaminationDefinitionEntity>(e => e.Code == entity.Code && e.InternalExaminationType == (int)ExaminationTypeEnum.Saglik) > 0)
+            if (BaseDAO.Count<ExaminationDefinitionEntity>(e => e.Code == entity.Code && e.InternalExaminationType == (int)ExaminationTypeEnum.Health) > 0)
             {
                 ModelState.Remove("Code");
                 ModelState.AddModelError("Code", string.Format(NLanguageResource.Translate(LangHRCommon.CodeIsEarlierUsed), entity.Code));
@@ -137,7 +137,7 @@ namespace Dorlevel.HR.Common.Controllers
                 return View("Add", entity);
             }
             
-            entity.ExaminationType = ExaminationTypeEnum.Saglik; 
+            entity.ExaminationType = ExaminationTypeEnum.Health; 
             if (entity.AsGeneral == YesNoEnum.Yes)
             {
                 entity.EntityId = -1;

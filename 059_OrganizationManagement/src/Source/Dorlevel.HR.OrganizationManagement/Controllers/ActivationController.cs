@@ -55,6 +55,7 @@ using Exception = System.Exception;
 using Expression = System.Linq.Expressions.Expression;
 using FilterDescriptor = Telerik.Web.Mvc.FilterDescriptor;
 using OperationType = Dorlevel.Framework.Core.Security.Authorization.OperationType;
+using YesNoEnum = Dorlevel.HR.Entity.YesNoEnum;
 
 #endregion
 

@@ -47,6 +47,17 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
         IsNotNull = 101,
         [EnumMember]
         IsInsensitiveLike =  102,
+        // sonraki sürümlerin süzme türleri: alan boş (null); metnin tamamı eşit / eşit değil (büyük-küçük harf ayırmadan); kısıtsız bağlaçlar (veya / ve)
+        [EnumMember]
+        FilterNull = 103,
+        [EnumMember]
+        StringAllAsEquals = 104,
+        [EnumMember]
+        StringAllAsNotEquals = 105,
+        [EnumMember]
+        Disjunction = 106,
+        [EnumMember]
+        Conjunction = 107,
 
         // Sonraki sürümlerin adları
         Equal = IsEqualTo,

@@ -217,8 +217,8 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
         {
             return NJson(
                 BaseDAO.GetPageOfEntitiesByKeyword<DiagnosisEntity>(
-                    keywords: text,
-                    pageNumber: 1,
+                    keyword: text,
+                    page: 1,
                     pageSize: 10
                     )
                 );
@@ -230,8 +230,8 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
         {
             return NJson(
                 BaseDAO.GetPageOfEntitiesByKeyword<ReferralEntity>(
-                    keywords: text,
-                    pageNumber: 1,
+                    keyword: text,
+                    page: 1,
                     pageSize: 10
                     )
                 );

@@ -117,7 +117,20 @@ namespace Dorlevel.Framework.Core.DataAccess
                     where = criteria.Right is int[] ? Restrictions.In(prjLeft, (int[])criteria.Right) : Restrictions.In(prjLeft, (object[])criteria.Right);
                     break;
                 case NCrType.IsNull:
+                case NCrType.FilterNull:
                     where = Restrictions.IsNull(prjLeft);
+                    break;
+                case NCrType.StringAllAsEquals:
+                    where = Restrictions.EqProperty(Projections.SqlFunction("upper", NHibernateUtil.String, prjLeft), Projections.SqlFunction("upper", NHibernateUtil.String, prjRight));
+                    break;
+                case NCrType.StringAllAsNotEquals:
+                    where = Restrictions.Not(Restrictions.EqProperty(Projections.SqlFunction("upper", NHibernateUtil.String, prjLeft), Projections.SqlFunction("upper", NHibernateUtil.String, prjRight)));
+                    break;
+                case NCrType.Disjunction:
+                    where = Restrictions.Disjunction();
+                    break;
+                case NCrType.Conjunction:
+                    where = Restrictions.Conjunction();
                     break;
                 case NCrType.IsNotNull:
                     where = Restrictions.Not(Restrictions.IsNull(prjLeft));

@@ -114,14 +114,14 @@ namespace Dorlevel.HR.Employee.Controllers
                         payrollIntegration.UpdateDrivingClassForPersonHistory(model, personHistory);
                     }
                     else if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.Yes.ToString()) &&
-                             HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.WithPayroll)
+                             HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
                     {
                         payrollIntegration.SetDrivingClassForPersonHistory(model);
                     }
                 }
                 using (var model_Persister = new NPersister())
                 {
-                    if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.WithPayroll)
+                    if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
                     {
                         if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.No.ToString()))
                         {
@@ -221,7 +221,7 @@ namespace Dorlevel.HR.Employee.Controllers
             drivingEnt.HistoryExpireDate = model.HistoryExpireDate;
             drivingEnt.HistoryOfEmployee = model.HistoryOfEmployee;
 
-            if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.WithPayroll)
+            if (HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
             {
                 if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.Yes.ToString()) &&
                    payrollIntegration.CheckIntersectHistoryRecord(Convert.ToInt32(drivingEnt.EmployeeId), model.HistoryExpireDate.Value))
@@ -230,7 +230,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     payrollIntegration.UpdateDrivingClassForPersonHistory(model, personHistory);
                 }
                 else if (model.HistoryOfEmployee.ToString().Equals(YesNoEnum.Yes.ToString()) &&
-                         HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.WithPayroll)
+                         HRWebConfiguration.PayrollIntegrationMode == PayrollModeEnum.Dorlevel)
                 {
                     PersonEntity logoEmp = BaseDAO.GetByExpression<PersonEntity>(p => p.EmployeeId == drivingEnt.EmployeeId).First();
                     FamilyEntity  familyEnt = BaseDAO.GetByExpression<FamilyEntity>(p => p.PerRef == logoEmp.LogicalRef && p.Relation == 0).First();

@@ -297,7 +297,7 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                     condition = _criteriaToString[criteria.CriteriaType.Value];
                     left = criteria.Left.ToString();
 
-                    if (criteria.CriteriaType.Value != NCrType.IsNotNull && criteria.CriteriaType.Value != NCrType.IsNull)
+                    if (criteria.CriteriaType.Value != NCrType.IsNotNull && criteria.CriteriaType.Value != NCrType.IsNull && criteria.CriteriaType.Value != NCrType.FilterNull)
                     {
                         if (criteria.IsRightProjection)
                         {
@@ -367,7 +367,8 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                 { NCrType.LikelyEnd,        "like" },
                 { NCrType.DoesNotContain,   "not like" },
                 { NCrType.DoesNotStartsWith, "not like" },
-                { NCrType.DoesNotEndWith,   "not like" }
+                { NCrType.DoesNotEndWith,   "not like" },
+                { NCrType.FilterNull,       "is null" }
             };
         #endregion
 
