@@ -28,6 +28,31 @@ namespace Microsoft.Xades
         /// <summary>The Id written on the ds:SignatureValue element.</summary>
         public string SignatureValueId { get; set; }
 
+        /// <summary>The device's key handles (EFaturaContracts.NSignatureSettings: PrivateKeyHandle, PublicKeyHandle).</summary>
+        public object SignatureSettings { get; set; }
+
+        /// <summary>An open, logged-in PKCS#11 session: when set, the signature value is made by the device's private key.</summary>
+        public EFaturaContracts.Pkcs.Session PkcsSession { get; set; }
+
+        /// <summary>Sign through the e-invoice console instead of the session (not used by this stand-in's callers' path).</summary>
+        public bool UseConsole { get; set; }
+
+        /// <summary>Computes the signature; with a PKCS#11 session the SignedInfo is signed on the device.</summary>
+        public new void ComputeSignature()
+        {
+            if (PkcsSession != null)
+                SigningKey = new DeviceRsa(PkcsSession, KeyHandle("PrivateKeyHandle"), KeyHandle("PublicKeyHandle"));
+            base.ComputeSignature();
+        }
+
+        private uint KeyHandle(string name)
+        {
+            var property = SignatureSettings == null ? null : SignatureSettings.GetType().GetProperty(name);
+            if (property == null)
+                throw new InvalidOperationException("SignatureSettings." + name + " is not set.");
+            return Convert.ToUInt32(property.GetValue(SignatureSettings, null));
+        }
+
         /// <summary>Adds the qualifying properties as a ds:Object and a reference to their signed properties.</summary>
         public void AddXadesObject(XadesObject xadesObject)
         {

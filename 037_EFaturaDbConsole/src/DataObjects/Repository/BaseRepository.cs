@@ -183,6 +183,9 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                 case ProviderType.OracleDataAccessClient:
                     factoryString = "Oracle.DataAccess.Client";
                     break;
+                case ProviderType.OleDb:
+                    factoryString = "System.Data.OleDb";
+                    break;
             }
             _providerFactory = DbProviderFactories.GetFactory(factoryString);
             _schema = string.IsNullOrEmpty(schema) ? string.Empty : schema;

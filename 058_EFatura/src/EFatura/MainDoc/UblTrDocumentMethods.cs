@@ -83,6 +83,30 @@ namespace Dorlevel.EFatura.MainDoc
             return ElementType.etApplicationResponse;
         }
 
+        /// <summary>Yanitlanan belgenin (fatura / zarf) Id'si</summary>
+        public string GetReferenceId()
+        {
+            var documentResponse = (DocumentResponse ?? new DocumentResponseType[0]).FirstOrDefault();
+            return documentResponse == null || documentResponse.DocumentReference == null || documentResponse.DocumentReference.ID == null
+                ? null : documentResponse.DocumentReference.ID.Value;
+        }
+
+        /// <summary>Yanit kodu (KABUL, RED ...)</summary>
+        public string GetResponseCode()
+        {
+            var documentResponse = (DocumentResponse ?? new DocumentResponseType[0]).FirstOrDefault();
+            return documentResponse == null || documentResponse.Response == null || documentResponse.Response.ResponseCode == null
+                ? null : documentResponse.Response.ResponseCode.Value;
+        }
+
+        /// <summary>Yanit aciklamasi</summary>
+        public string GetResponseDesc()
+        {
+            var documentResponse = (DocumentResponse ?? new DocumentResponseType[0]).FirstOrDefault();
+            return documentResponse == null || documentResponse.Response == null || documentResponse.Response.Description == null
+                ? null : string.Join(" ", documentResponse.Response.Description.Where(t => t != null).Select(t => t.Value));
+        }
+
         public override XmlSerializerNamespaces GetNamespaces()
         {
             return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:ApplicationResponse-2");

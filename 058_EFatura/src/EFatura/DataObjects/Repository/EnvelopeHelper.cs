@@ -162,18 +162,18 @@ namespace EFatura.Utility
             {
                 builder["initial catalog"] = oldSchema;
                 BaseRepository.Configure(builder.ConnectionString, oldSchema,
-                    builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.OleDb);
+                    builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
             }
             else
                 BaseRepository.Configure(builder.ConnectionString, oldSchema,
-                builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.OleDb);
+                builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
         }
 
         public void RevertConnectionString(string connectionString, string schema)
         {
             var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
             BaseRepository.Configure(builder.ConnectionString, schema,
-                builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.OleDb);
+                builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
         }
 
         /// <summary>

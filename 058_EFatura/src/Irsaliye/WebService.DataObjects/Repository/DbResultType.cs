@@ -15,6 +15,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 
         SystemDataOracleClient = 1,
 
-        OracleDataAccessClient = 2
+        OracleDataAccessClient = 2,
+
+        OleDb = 3
     }
 }

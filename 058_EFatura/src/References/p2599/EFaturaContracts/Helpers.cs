@@ -39,6 +39,23 @@ namespace EFaturaContracts
             return null;
         }
 
+        /// <summary>
+        /// Uzak masaustu (terminal server) oturumunda mi calisiliyor
+        /// </summary>
+        public static bool IsRemoteSession()
+        {
+            return System.Windows.Forms.SystemInformation.TerminalServerSession;
+        }
+
+        /// <summary>
+        /// Uzak masaustu oturumunda baglanan bilgisayarin adi (CLIENTNAME), yoksa bu bilgisayarin adi
+        /// </summary>
+        public static string GetComputerName()
+        {
+            string clientName = Environment.GetEnvironmentVariable("CLIENTNAME");
+            return string.IsNullOrEmpty(clientName) ? Environment.MachineName : clientName;
+        }
+
         public static object ByteArrayToObject(byte[] bytes)
         {
             if (bytes == null || bytes.Length == 0)
