@@ -476,5 +476,42 @@ namespace Dorlevel.HR.Business.Absentee
             earnedList.Sort(new EarnedLeaveSortOnDateDescendig());
             return earnedList;
         }
+        /// <summary>
+        /// Ücretsiz izinler izin hesaplama baz tarihini öteler: işe dönüşü bugün olan (dün biten) gerçekleşmiş ücretsiz izinlerin
+        /// gün sayısı kadar, izin hesaplama baz tarihi olan çalışanın bu tarihi ileri alınır (günlük iş: 079 EarnedLeaveDateUpdate).
+        /// Ötelenen çalışanları yazar; yoksa boş döner.
+        /// </summary>
+        public static string DelayAbsenceBaseDateByUnpaid()
+        {
+            DateTime today = DateTime.Today;
+            DateTime tomorrow = today.AddDays(1);
+            char used = (char)Dorlevel.HR.Entity.Employee.AbsenteeStateEnum.Used;
+            var result = new System.Text.StringBuilder();
+            var absences = BaseDAO.GetByExpression<Dorlevel.HR.Entity.Employee.AbsenteeEntity_>(a => a.BackToWorkDate >= today && a.BackToWorkDate < tomorrow && a.InternalRealisationState == used, 0);
+            foreach (var absence in absences)
+            {
+                AbsenceTypeEntity absenceType = AbsenceTypeDAO.GetAbsenceType(absence.AbsenteeTypeId);
+                if (absenceType == null || absenceType.PaidUnPaid != PaidUnPaidEnum.UnPaid)
+                {
+                    continue;
+                }
+                var employee = BaseDAO.Get<Dorlevel.HR.Entity.Employee.EmployeeEntity>(absence.EmployeeId);
+                if (employee == null || !employee.AbsenceCalcBaseDate.HasValue)
+                {
+                    continue;
+                }
+                double days = absence.RealisationDays ?? absence.RequestedDays ?? (absence.BackToWorkDate.Date - absence.AbsenteeBeginDate.Date).TotalDays;
+                int delay = (int)Math.Ceiling(days);
+                if (delay <= 0)
+                {
+                    continue;
+                }
+                DateTime oldDate = employee.AbsenceCalcBaseDate.Value;
+                employee.AbsenceCalcBaseDate = oldDate.AddDays(delay);
+                BaseDAO.Update(employee);
+                result.AppendLine(string.Format("{0}: {1:d} -> {2:d}", absence.EmployeeId, oldDate, employee.AbsenceCalcBaseDate.Value));
+            }
+            return result.ToString();
+        }
     }
 }
