@@ -36,7 +36,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
             {
                 if (performanceOperationsBusiness.IsInDefineTargetProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
                 {
-                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Waiting &&
+                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.NotConfirm &&
                         performanceOperationsBusiness.IsPerformanceEmployeeTargetsEditableByEmployee(performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId,
                             performanceOperationsDto.PerfEmployeeEvaluator.EvaluatorEmployeeCode))
                     {

@@ -60,6 +60,42 @@ namespace Dorlevel.HR.Business.Performance
             }
         }
         /// <summary>
+        /// The employee's general score after an evaluator's evaluation: the sum of the evaluators' (weighted) scores;
+        /// in a main period scaled by list the scale is the main period's scale the scores fall in.
+        /// </summary>
+        public PerformanceEmployeeEntity CalculatePerformanceScore(int mainPeriodId, PerformanceEmployeeEvaluatorEntity evaluator, PerformanceEmployeeEntity employee)
+        {
+            decimal scaleTotal = 0;
+            decimal scoreTotal = 0;
+            using (var mainPeriodBusiness = new PerformanceMainPeriodBusiness())
+            {
+                var scaleType = mainPeriodBusiness.GetScaleType(mainPeriodId);
+                foreach (var item in BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.InterimEmployeeCode == employee.InterimPeriodEmployeeId, 0))
+                {
+                    var current = item.EvaluatorId == evaluator.EvaluatorId ? evaluator : item;
+                    if (scaleType == ScaleTypeEnum.Score)
+                    {
+                        scoreTotal += current.Score;
+                    }
+                    else
+                    {
+                        scaleTotal += current.Scale ?? 0;
+                        scoreTotal += current.ScoreDetail ?? 0;
+                    }
+                }
+
+                if (scaleType != ScaleTypeEnum.Score)
+                {
+                    employee.Scale = mainPeriodBusiness.roundScale(scaleTotal, mainPeriodId);
+                }
+            }
+
+            employee.Score = System.Convert.ToInt32(scoreTotal);
+            employee.ScoreDetail = scoreTotal;
+            return employee;
+        }
+
+        /// <summary>
         /// Hedef Gruplarındaki ağırlık toplamının,hedef grubun ağılığına uyup uymadığını kontrol yapıyoruz
         /// </summary>
         /// <returns>totalweight <= targetgroupweight</returns>
