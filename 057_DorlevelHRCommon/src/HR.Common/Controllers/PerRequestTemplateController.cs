@@ -144,7 +144,7 @@ namespace Dorlevel.HR.Common.Controllers
         }
 
         [HttpPost]
-        [NHrValidator(typeof(PerRequestTemplateAddValidator))]
+        [NHrValidator(typeof(PerRequestTemplateValidator))]
         public ActionResult Add(PerRequestTemplateDTO dto, FormCollection collection)
         {
             using (var business = new PerRequestTemplateBusiness())
@@ -185,7 +185,7 @@ namespace Dorlevel.HR.Common.Controllers
         }
 
         [HttpPost]
-        [NHrValidator(typeof(PerRequestTemplateEditValidator))]
+        [NHrValidator(typeof(PerRequestTemplateValidator))]
         public ActionResult Edit(PerRequestTemplateDTO dto, FormCollection collection)
         {
             using (var business = new PerRequestTemplateBusiness())

@@ -94,7 +94,7 @@ namespace Dorlevel.HR.Main.Controllers
             filter.FilterDescriptors.Add(new FilterDescriptor("Id", FilterOperator.IsEqualTo, entityId));
             filter.FilterDescriptors.Add(new FilterDescriptor("Id", FilterOperator.IsEqualTo, -1));
             command.FilterDescriptors.Add(filter);
-            command.FilterDescriptors.Add(new FilterDescriptor("CompanyDocumentType", FilterOperator.IsEqualTo, (int)CompanyDocumentType.Employee));
+            command.FilterDescriptors.Add(new FilterDescriptor("CompanyDocumentType", FilterOperator.IsEqualTo, (int)CompanyDocumentTypeEnum.CompanyDocument));
 
             IList<SortDescriptor> sortDescriptors = null;
             if (command.SortDescriptors.Count > 0)

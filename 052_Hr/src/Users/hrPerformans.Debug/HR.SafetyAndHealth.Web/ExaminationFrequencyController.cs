@@ -133,7 +133,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                         return View(model);
                     }
                 }
-                if (model.EmployeeCollarType == EmployeeCollarTypeEnum.AllEmployees)
+                if (model.EmployeeCollarType == EmployeeCollarTypeEnum.All)
                 {
                     model.AllEmployees = "E";
                 }
@@ -196,7 +196,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
 
             if (ModelState.IsValid)
             {
-                if (model.EmployeeCollarType == EmployeeCollarTypeEnum.AllEmployees)
+                if (model.EmployeeCollarType == EmployeeCollarTypeEnum.All)
                 {
                     model.AllEmployees = "E";
                 }
