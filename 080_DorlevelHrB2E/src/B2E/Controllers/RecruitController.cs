@@ -388,7 +388,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 using (ApprovalBusiness appBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.PER_REQ, id))
                 using (ApprovalInsBusiness AppInsBusiness = new ApprovalInsBusiness())
                 {
-                    if (appBusiness.HasValidDef((int)PerReqApprovalDefs.ManagerApproval, dto.Employee.Code))
+                    if (appBusiness.HasValidDef((int)ApprovalProcessTypeEnum.PER_REQ, dto.Employee.Code))
                     {
                         ViewBag.Approval = true;
                     }
@@ -456,7 +456,7 @@ namespace Dorlevel.HR.B2E.Controllers
             }
             if (fdto.TempLanguageInfo.Language.Assigned())
             {
-                string selected = fdto.TempLanguageInfo.Language.Code;
+                string selected = fdto.TempLanguageInfo.Language.Code.ToString();
 
                 int counter = 0;
                 if (Session["langCounter"].Assigned())

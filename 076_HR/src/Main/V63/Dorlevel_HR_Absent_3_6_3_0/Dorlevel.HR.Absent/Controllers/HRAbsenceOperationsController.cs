@@ -289,12 +289,12 @@ namespace Dorlevel.HR.Absent.Controllers
                         if (MaxUsageControlEnum.MaxCount2 == modelMax.Type
                             || MaxUsageControlEnum.MaxCount3 == modelMax.Type)
                         {
-                            if (payrollMigrationWarningType == WarningTypeEnum.Stop)
+                            if (payrollMigrationWarningType == WarningTypeEnum.Cancel)
                             {
                                 ModelState.AddModelError("BeginDate", modelMax.Description);
                                 return View(entity);
                             }
-                            else if (payrollMigrationWarningType == WarningTypeEnum.Warning)
+                            else if (payrollMigrationWarningType == WarningTypeEnum.Alert)
                             {
                                 return JavaScript("if (confirm('" + modelMax.Description + "')) $." +
                                     "post('" + Url.Action("AddAbsenceAfterApproval", "../Absent/HRAbsenceOperations") + "', " +
@@ -320,7 +320,7 @@ namespace Dorlevel.HR.Absent.Controllers
 
                 if (SettingsHelper.Instance.AbsenteePayrollControl)
                 {
-                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.EmployeeId, entity.AbsenceTypeId, minute))
+                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.EmployeeId, entity.AbsenceTypeId, minute, null))
                     {
                         return JavaScript("if (confirm('" + NLanguageResource.Translate(LangEmployee.IsPayRollProcessClose) + "')) $." +
                                             "post('" + Url.Action("AddAbsenceAfterApproval", "../Absent/HRAbsenceOperations") + "',  " +
@@ -408,7 +408,7 @@ namespace Dorlevel.HR.Absent.Controllers
                 #region Payroll
                 if (SettingsHelper.Instance.AbsenteePayrollControl)
                 {
-                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.Employee.Code, entity.AbsenceTypeId, minute))
+                    if (new Absentee().CheckCompletionOfTheAbsenteeProcess(OperationTypeEnum.Add, entity.BeginDate, entity.Employee.Code, entity.AbsenceTypeId, minute, null))
                     {
                         return JavaScript("if (confirm('" + NLanguageResource.Translate(LangAbsence.IsPayRollProcessClose) + "')) $." +
                                             "post('" + Url.Action("AddAbsenceAfterApprovalForPayroll", "../Absent/HRAbsenceOperations") + "',  " +
