@@ -430,6 +430,14 @@ namespace Dorlevel.Framework.Web.Mvc
             return builder.AsLink(NLanguageResource.Translate(LangCommon.Duzenle), action, true, width, additionalClass);
         }
 
+        /// <summary>
+        /// A column bound to a data member of the row (its title from the member's display name)
+        /// </summary>
+        public static GridBoundColumnBuilder<TModel> BoundData<TModel, TValue>(this GridColumnFactory<TModel> factory, Expression<Func<TModel, TValue>> expression) where TModel : class
+        {
+            return factory.Bound(expression);
+        }
+
         public static GridBoundColumnBuilder<TModel> AsDeleteLink<TModel>(this GridBoundColumnBuilder<TModel> builder, string action, int? width = 100, string additionalClass = "") where TModel : class
         {
             return builder.AsLink(NLanguageResource.Translate(LangCommon.Sil), action, true, width, additionalClass);

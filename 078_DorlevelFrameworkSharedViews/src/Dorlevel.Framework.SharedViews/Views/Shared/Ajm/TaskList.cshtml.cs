@@ -56,7 +56,7 @@ Write(Html.Dorlevel().Grid<AjmModel>("TaskList", Model, true)
     })
     .Columns(columns =>
     {
- columns.Bound(o => o.Id).AsDeleteLink(Url.Action("DeleteAjm", (string)ViewBag.Controller), new { Id="<#= Id #>" }, 100, "").Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4 / 100));
+ columns.Bound(o => o.Id).AsDeleteLink(Url.Action("DeleteAjm", (string)ViewBag.Controller, new { Id="<#= Id #>" }), 100, "").Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4 / 100));
  columns.BoundData(o => o.StartDateTime).Width(Convert.ToInt32((int)ViewBag.GridWidth * 25 / 100));
  columns.BoundData(o => o.ExpireDateTime).Width(Convert.ToInt32((int)ViewBag.GridWidth * 40 / 100));
  columns.BoundData(o => o.LastExecDateTime).Width(Convert.ToInt32((int)ViewBag.GridWidth * 40 / 100));

@@ -145,5 +145,14 @@ using System.ComponentModel;
         }
 
         #endregion Entity Pk
+
+        /// <summary>
+        /// Property names of the code/name entities (criteria, projections); derived entities extend it with their own
+        /// </summary>
+        public class Properties
+        {
+            public const string Code = "Code";
+            public const string Name = "Name";
+        }
     }
 }

@@ -6,7 +6,6 @@ using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.Framework.Web;
-using Dorlevel.Framework.SharedViews.Utils;
 
 namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
 {

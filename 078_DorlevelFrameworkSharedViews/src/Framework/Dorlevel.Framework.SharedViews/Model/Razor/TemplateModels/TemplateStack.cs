@@ -51,8 +51,8 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
                 propertyType: GetPropertyType<TProperty>(),
                 id: overrideNameWith.Replace('.', '_'),
                 name: overrideNameWith,
-                title: string.Empty,
-                value: GetModel(expression),
+                text: string.Empty,
+                model: GetModel(expression),
                 isVisible: isVisible,
                 cssClass: cssClass));
             return this;
@@ -244,7 +244,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
 
         public TemplateStack<TModel> ModalPopupOpenerButton(Enum label, string url, string requiredAccessRight = null, Enum popupName = null, bool isVisible = true, string cssClass = null, string dataContent = null, string dataContentTitle = null, string imageClass = null, string imageUrl = null, string imageUrlDeciderJs = null)
         {
-            var anchorModel = new TemplateModelAnchor(HtmlHelper, label: NLanguageResource.Translate(label), buttonType: ButtonType.ModalPopupOpener, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl, imageUrlDeciderJs: imageUrlDeciderJs)
+            var anchorModel = new TemplateModelAnchor(HtmlHelper, text: NLanguageResource.Translate(label), buttonType: ButtonType.ModalPopupOpener, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl, imageUrlDeciderJs: imageUrlDeciderJs)
             {
                 Url = url,
                 RequiredAccessRight = requiredAccessRight,
@@ -257,7 +257,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
 
         public TemplateStack<TModel> PopupOpenerButton(Enum label, string url, int popupWidth, int popupHeight, string requiredAccessRight = null, Enum popupName = null, bool isVisible = true, string cssClass = null, string imageClass = null, string imageUrl = null)
         {
-            var anchorModel = new TemplateModelAnchor(HtmlHelper, label: NLanguageResource.Translate(label), buttonType: ButtonType.PopupOpener, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
+            var anchorModel = new TemplateModelAnchor(HtmlHelper, text: NLanguageResource.Translate(label), buttonType: ButtonType.PopupOpener, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
             {
                 PopupHeight = popupHeight,
                 PopupWidth = popupWidth,
@@ -276,7 +276,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
             cssClass = (cssClass ?? string.Empty) + " btn btn-success";
             imageClass = (imageClass ?? string.Empty) + " icon-ok icon-white";
 
-            var anchorModel = new TemplateModelAnchor(HtmlHelper, label: NLanguageResource.Translate(label), buttonType: ButtonType.SubmitButton, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
+            var anchorModel = new TemplateModelAnchor(HtmlHelper, text: NLanguageResource.Translate(label), buttonType: ButtonType.SubmitButton, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
             {
                 Url = url,
                 RequiredAccessRight = requiredAccessRight
@@ -288,7 +288,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
 
         public TemplateStack<TModel> JavascriptExecuterButton(Enum label, string methodToExecuteOnClick, string requiredAccessRight = null, Enum popupName = null, bool isVisible = true, string cssClass = null, string imageClass = null, string imageUrl = null)
         {
-            var anchorModel = new TemplateModelAnchor(HtmlHelper, label: NLanguageResource.Translate(label), buttonType: ButtonType.JavascriptExecuter, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
+            var anchorModel = new TemplateModelAnchor(HtmlHelper, text: NLanguageResource.Translate(label), buttonType: ButtonType.JavascriptExecuter, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
             {
                 MethodToExecuteOnClick = methodToExecuteOnClick,
                 RequiredAccessRight = requiredAccessRight
@@ -305,7 +305,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
         public TemplateStack<TModel> Link(Enum label, string url, string requiredAccessRight = null, Enum popupName = null, string target = "", bool isVisible = true, string cssClass = null, string imageClass = null, string imageUrl = null)
         {
 
-            var anchorModel = new TemplateModelAnchor(HtmlHelper, label: NLanguageResource.Translate(label), buttonType: ButtonType.Link, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
+            var anchorModel = new TemplateModelAnchor(HtmlHelper, text: NLanguageResource.Translate(label), buttonType: ButtonType.Link, popupName: NLanguageResource.Translate(popupName), isVisible: isVisible, cssClass: cssClass, imageClass: imageClass, imageUrl: imageUrl)
             {
                 Url = url,
                 RequiredAccessRight = requiredAccessRight,

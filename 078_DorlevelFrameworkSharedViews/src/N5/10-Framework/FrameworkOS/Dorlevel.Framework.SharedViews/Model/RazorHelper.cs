@@ -45,6 +45,11 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor
             public HtmlHelper HtmlHelper;
             public string RequiredAccessRight;
 
+            protected TemplateModel(HtmlHelper helper, string name)
+                : this(helper, name, string.Empty)
+            {
+            }
+
             protected TemplateModel(HtmlHelper helper, string name, string text, bool isVisible = true, string cssClass = null)
             {
                 HtmlHelper = helper;

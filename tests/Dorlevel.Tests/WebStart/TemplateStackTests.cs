@@ -1,0 +1,72 @@
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using System.Web.WebPages;
+using Dorlevel.Framework.SharedViews.Model.Razor;
+using Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels;
+using RazorGenerator.Mvc;
+using Xunit;
+
+namespace Dorlevel.Tests.WebStart
+{
+    // A form of the shared views lays its fields out with a TemplateStack (078 RazorExtensions.Collection); each field renders
+    // through its precompiled editor template (Editor/<TemplateName>), named and valued from the form's model.
+    public class TemplateStackTests
+    {
+        public class Owner
+        {
+            public string Code { get; set; }
+        }
+
+        public class FormModel
+        {
+            public Owner Owner { get; set; }
+        }
+
+        private class FakeRequest : HttpRequestBase
+        {
+            public override bool IsLocal { get { return false; } }
+        }
+
+        private class FakeHttpContext : HttpContextBase
+        {
+            private readonly IDictionary items = new Hashtable();
+            private readonly HttpRequestBase request = new FakeRequest();
+            public override IDictionary Items { get { return items; } }
+            public override HttpRequestBase Request { get { return request; } }
+        }
+
+        private class EmptyController : Controller { }
+
+        private class EmptyView : IView
+        {
+            public void Render(ViewContext viewContext, TextWriter writer) { }
+        }
+
+        [Fact]
+        public void A_hidden_field_of_a_form_renders_with_the_shared_hidden_editor_template()
+        {
+            ViewEngines.Engines.Clear();
+            ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(TemplateModelHidden).Assembly) { ViewLocationCache = DefaultViewLocationCache.Null });
+            foreach (var mode in DisplayModeProvider.Instance.Modes.Where(m => m.DisplayModeId != DisplayModeProvider.DefaultDisplayModeId).ToList())
+                DisplayModeProvider.Instance.Modes.Remove(mode);
+
+            var routeData = new RouteData();
+            routeData.Values["controller"] = "Employee";
+            routeData.Values["action"] = "Edit";
+            var controllerContext = new ControllerContext(new RequestContext(new FakeHttpContext(), routeData), new EmptyController());
+            var viewData = new ViewDataDictionary<FormModel>(new FormModel { Owner = new Owner { Code = "P-17" } });
+            var viewContext = new ViewContext(controllerContext, new EmptyView(), viewData, new TempDataDictionary(), new StringWriter());
+            var html = new HtmlHelper<FormModel>(viewContext, new ViewPage { ViewData = viewData });
+
+            var stack = html.Collection().Hidden(m => m.Owner.Code, cssClass: "key");
+            string rendered = stack.Items.Single().RenderAsEditor().ToHtmlString();
+
+            Assert.Contains("<input type=\"hidden\" id=\"Owner_Code\" name=\"Owner.Code\" value=\"P-17\"", rendered);
+            Assert.Contains("class=key", rendered);
+        }
+    }
+}
