@@ -60,6 +60,59 @@ namespace Dorlevel.HR.Business.Performance
             }
         }
         /// <summary>
+        /// Saves a new evaluator of a template's target group with its organisation item and sets the dto's id.
+        /// </summary>
+        public int AddTemplateTargetGroupEvaluatorAndGetId(PerformanceTemplateTargetGroupEvaluatorDTO dto)
+        {
+            var entity = GenericMapper<PerformanceTemplateTargetGroupEvaluatorEntity, PerformanceTemplateTargetGroupEvaluatorDTO>.GetEntity(dto);
+            BaseDAO.Save(entity);
+            dto.Id = entity.Id;
+            SaveTemplateTargetGroupEvaluatorOrgItem(dto);
+            return dto.Id;
+        }
+
+        public PerformanceTemplateTargetGroupEvaluatorDTO GetTemplateTargetGroupEvaluative(int id)
+        {
+            var dto = GenericMapper<PerformanceTemplateTargetGroupEvaluatorEntity, PerformanceTemplateTargetGroupEvaluatorDTO>.GetDto(BaseDAO.Get<PerformanceTemplateTargetGroupEvaluatorEntity>(id));
+            dto.OrgItemDTO = PerformanceTemplateTargetGroupEvaluatorOrganizationItemBusiness.GetPerformanceTemplateTargetGroupEvaluatorOrgItem(id);
+            return dto;
+        }
+
+        public void EditTemplateTargetGroupEvaluative(PerformanceTemplateTargetGroupEvaluatorDTO dto)
+        {
+            var entity = BaseDAO.Get<PerformanceTemplateTargetGroupEvaluatorEntity>(dto.Id);
+            entity.TemplateId = dto.TemplateId;
+            entity.TargetGroupId = dto.TargetGroupId;
+            entity.TemplateTargetGroupId = dto.TemplateTargetGroupId;
+            entity.EvaluatorGroupType = dto.EvaluatorGroupType;
+            entity.Weight = dto.Weight;
+            BaseDAO.Update(entity);
+            SaveTemplateTargetGroupEvaluatorOrgItem(dto);
+        }
+
+        public void DeletePerformanceTemplateTargetGroupEvaluator(int id)
+        {
+            foreach (var orgItem in BaseDAO.GetByExpression<PerformanceTemplateTargetGroupEvaluatorOrgItemEntity>(i => i.EvaluatorTargetGroupId == id))
+            {
+                BaseDAO.Delete(orgItem);
+            }
+            BaseDAO.Delete(BaseDAO.Get<PerformanceTemplateTargetGroupEvaluatorEntity>(id));
+        }
+
+        private void SaveTemplateTargetGroupEvaluatorOrgItem(PerformanceTemplateTargetGroupEvaluatorDTO dto)
+        {
+            if (dto.OrgItemDTO == null)
+                return;
+
+            dto.OrgItemDTO.EvaluatorTargetGroupId = dto.Id;
+            var orgItem = PerformanceTemplateTargetGroupEvaluatorOrgItemMapper.GetEntity(dto.OrgItemDTO);
+            if (orgItem.Id == 0)
+                BaseDAO.Save(orgItem);
+            else
+                BaseDAO.Update(orgItem);
+        }
+
+        /// <summary>
         /// The employee's general score after an evaluator's evaluation: the sum of the evaluators' (weighted) scores;
         /// in a main period scaled by list the scale is the main period's scale the scores fall in.
         /// </summary>
