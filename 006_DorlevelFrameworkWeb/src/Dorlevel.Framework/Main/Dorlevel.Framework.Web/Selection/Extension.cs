@@ -10,7 +10,7 @@ namespace Dorlevel.Framework.Web
         /// <summary>
         /// The route values of a look-up definition as the plain dictionary that ISelectionDataProvider.GetList takes.
         /// </summary>
-        public static Dictionary<string, object> ToDictionary(RouteValueDictionary routeValues)
+        public static Dictionary<string, object> ToDictionary(this RouteValueDictionary routeValues)
         {
             if (routeValues == null)
                 return null;
