@@ -19,6 +19,7 @@ namespace UIBoilerplate.HtmlTags
         private string tagName;
         private string text;
         private string innerHtml;
+        private bool noClosingTag;
 
         public HtmlTag(string tag)
         {
@@ -126,6 +127,13 @@ namespace UIBoilerplate.HtmlTags
             return this;
         }
 
+        /// <summary>The tag is written as its opening tag only (e.g. "&lt;img src=..&gt;").</summary>
+        public HtmlTag NoClosingTag()
+        {
+            noClosingTag = true;
+            return this;
+        }
+
         protected virtual bool IsSelfClosing
         {
             get { return tagName == "input" || tagName == "br" || tagName == "hr" || tagName == "img" || tagName == "meta" || tagName == "link"; }
@@ -161,6 +169,11 @@ namespace UIBoilerplate.HtmlTags
                 sb.Append(" data-").Append(pair.Key).Append("=\"").Append(HttpUtility.HtmlAttributeEncode(value)).Append('"');
             }
             if (classes.Count > 0) sb.Append(" class=\"").Append(HttpUtility.HtmlAttributeEncode(string.Join(" ", classes))).Append('"');
+            if (noClosingTag)
+            {
+                sb.Append('>');
+                return;
+            }
             if (IsSelfClosing && text == null && children.Count == 0 && innerHtml == null)
             {
                 sb.Append(" />");

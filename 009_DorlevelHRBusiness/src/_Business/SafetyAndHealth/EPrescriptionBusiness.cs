@@ -91,7 +91,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             #endregion Doctor settings
 
             dto.PrescriptionType = DTO.Enums.PrescriptionTypeEnum.Normal;
-            dto.PrescriptionSubType = DTO.Enums.PrescriptionSubTypeEnum.Normal;
+            dto.PrescriptionSubType = DTO.Enums.PrescriptionSubTypeEnum.AyaktanRecetesi;
             dto.ProvisionType = DTO.Enums.ProvisionTypeEnum.GreenPrescription;
 
             return dto;

@@ -25,6 +25,7 @@ using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Business.Integration;
 using Dorlevel.HR.AJM;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Main.Controllers
 {
@@ -79,8 +80,8 @@ namespace Dorlevel.HR.Main.Controllers
 
             ajmModel.StartDateTime = DateTime.Now;
             ajmModel.ExpireDateTime = DateTime.Now.AddYears(1);
-            ajmModel.ExecType = NAjmTaskSettingsBase.ExecType.MinuteBased;
-            ajmModel.Misfire = NAjmTaskSettingsBase.MisFireInstruction.JobProcessError;
+            ajmModel.ExecType = NAjmTaskSettingsBase.ExecType.Periodic;
+            ajmModel.Misfire = NAjmTaskSettingsBase.MisFireInstruction.SkipAndLog;
 
             //Kontrol
             if (RecruitSettingsHelper.Instance(entityId).YBI_Connection)

@@ -467,6 +467,12 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dorlevel.HR.Business.YeniBirIs_Service.ErrorMessage Error { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Ticket { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -482,6 +488,12 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Value { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -542,6 +554,30 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ApplicationID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int AdvertisementID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int UserCvID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime ApplyDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool AutoApply { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> ResponseDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CoverLetter { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool IsCustomerDeleted { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -718,6 +754,18 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string School { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> EndYear { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> City { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string HighSchoolDepartmentText { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -733,6 +781,12 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int LanguageID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LanguagePlace { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -763,6 +817,21 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Type { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Name { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Company { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Phone { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -793,6 +862,9 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Text { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -823,6 +895,78 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FirstName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Gender { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> BirthDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> BirthPlaceCityID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<long> IDNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<char> MaritalStatus { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> EducationLevel { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> MilitaryStatus { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<System.DateTime> MilitaryDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MilitartDesc { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AddressLine1 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> City { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> Country { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> District { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> HomeAreaCode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string HomePhoneNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> MobileAreaCode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MobilePhoneNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Nullable<int> WorkAreaCode { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string WorkPhoneNumber { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dorlevel.HR.Business.YeniBirIs_Service.SpecialCondition[] SpecialConditions { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dorlevel.HR.Business.YeniBirIs_Service.OnlineCommunication[] OnlineCommunications { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -838,6 +982,9 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PositionTitleText { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -853,6 +1000,12 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int CityID { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CityName { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -868,6 +1021,83 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
             get { return this.extensionDataField; }
             set { this.extensionDataField = value; }
         }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="SpecialCondition", Namespace="http://schemas.datacontract.org/2004/07/Yenibiris.Sync.IsVeren.Library.Cv")]
+    [System.SerializableAttribute()]
+    public partial class SpecialCondition : System.Runtime.Serialization.IExtensibleDataObject {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get { return this.extensionDataField; }
+            set { this.extensionDataField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Engelli { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool Hukumlu { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public bool TerorMagduru { get; set; }
+    }
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OnlineCommunication", Namespace="http://schemas.datacontract.org/2004/07/Yenibiris.Sync.IsVeren.Library.Cv")]
+    [System.SerializableAttribute()]
+    public partial class OnlineCommunication : System.Runtime.Serialization.IExtensibleDataObject {
+        
+        [System.NonSerializedAttribute()]
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get { return this.extensionDataField; }
+            set { this.extensionDataField = value; }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dorlevel.HR.Business.YeniBirIs_Service.OnlineCommunicationType Type { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ContactInfo { get; set; }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="OnlineCommunicationType", Namespace="http://schemas.datacontract.org/2004/07/Yenibiris.Sync.IsVeren.Library.Cv")]
+    public enum OnlineCommunicationType : byte {
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Msn = 1,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Yahoo = 2,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Skype = 3,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Facebook = 4,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Twitter = 5,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Web = 6,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        Linkedin = 7,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        FriendFeed = 8,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        GooglePlus = 9,
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]

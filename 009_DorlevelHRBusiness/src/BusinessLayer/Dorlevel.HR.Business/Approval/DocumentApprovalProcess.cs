@@ -46,8 +46,8 @@ namespace Dorlevel.HR.Business.Approval
                 var dtoDocument = (DocumentRequestDTO)processedObject;
 
                 var mailTemplateList = BaseDAO.GetByExpression<MailTemplateEntity>(i =>
-                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.WorkFlowModule).ToInt() &&
-                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentAdd).ToByte()
+                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.Approval).ToInt() &&
+                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentRequest).ToByte()
                 );
 
                 if (mailTemplateList.Count > 0)
@@ -123,8 +123,8 @@ namespace Dorlevel.HR.Business.Approval
                 var dtoDocument = (DocumentRequestDTO)processedObject;
 
                 var mailTemplateList = BaseDAO.GetByExpression<MailTemplateEntity>(i =>
-                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.WorkFlowModule).ToInt() &&
-                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentAddRemainder).ToByte()
+                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.Approval).ToInt() &&
+                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentRequestApprovalRemainder).ToByte()
                 );
 
                 if (mailTemplateList.Count > 0)
@@ -137,7 +137,7 @@ namespace Dorlevel.HR.Business.Approval
                         content = content.Replace("##DokumanTarihi##", dtoDocument.DocumentDate != null ? dtoDocument.DocumentDate.Value.ToShortDateString() : string.Empty);
                         content = content.Replace("##Aciklama##", WebUtility.HtmlEncode(dtoDocument.Description));
                         content = content.Replace("##HatirlatmaSuresi##", stepDto.RemainderDuration.ToString());
-                        content = content.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.RemainderDurationType));
+                        content = content.Replace("##HatirlatmaSureTipi##", NLanguageResource.Translate(stepDto.MaxDurationType));
                         // -- begin link with routing
                         content = content.Replace("##B2ELink##", SettingsHelper.Instance.B2EUrl);
                         // -- end   link with routing
@@ -172,7 +172,7 @@ namespace Dorlevel.HR.Business.Approval
                 }
                 else
                 {
-                    var st = string.Format(NLanguageResource.Translate(LangHRCommon.RemainderPeriod), stepDto.RemainderDuration, NLanguageResource.Translate(stepDto.RemainderDurationType));
+                    var st = string.Format(NLanguageResource.Translate(LangHRCommon.RemainderPeriod), stepDto.RemainderDuration, NLanguageResource.Translate(stepDto.MaxDurationType));
                     st += "<br><b> Doküman Ekleme Talebi Onay Hatırlatma </b> ";
                     st += "<br>Talep Eden : " + WebUtility.HtmlEncode(dtoDocument.DemandantName);
                     st += "<br>Doküman İsmi : " + WebUtility.HtmlEncode(dtoDocument.FileName);
@@ -204,13 +204,13 @@ namespace Dorlevel.HR.Business.Approval
 
                 var mailTemplateList = status == ApprovalStatusEnum.Approved
                     ? BaseDAO.GetByExpression<MailTemplateEntity>(i =>
-                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.WorkFlowModule).ToInt() &&
-                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentAddResponse)
+                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.Approval).ToInt() &&
+                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentRequestApprovalInformApproved)
                             .ToByte()
                     )
                     : BaseDAO.GetByExpression<MailTemplateEntity>(i =>
-                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.WorkFlowModule).ToInt() &&
-                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentAddReject).ToByte()
+                        i.InternalModuleTypeId == ((int)ModuleTypeEnum.Approval).ToInt() &&
+                        i.GeneralMailTemplateTypeId == ((byte)ApprovalMailTemplateTypeEnum.DocumentRequestApprovalInformRejected).ToByte()
                     );
 
                 if (mailTemplateList.Count > 0)

@@ -884,6 +884,18 @@ namespace Dorlevel.HR.Business.Approval
 			return GetStepsByStatus(aib, appInsMasterId, ApprovalStatusEnum.Rejected);
 		}
 
+		/// <summary>
+		/// Onay sürecinin bütün adımları (sıra numarasına göre; onay grafiği için)
+		/// </summary>
+		public List<ApprovalInsStepsDTO> GetAllInsSteps(ApprovalInsBusiness aib, int appInsMasterId)
+		{
+			FilterDTO filter = new FilterDTO();
+			filter.Criteria = new NCriteria("AppInsMasterId", NCrType.Eq, appInsMasterId);
+			filter.OrderList = new List<NOrder> { new NOrder("OrderNo", NOrderDir.Asc) };
+
+			return aib.GetApprovalInsStepList(filter);
+		}
+
 		private List<ApprovalInsStepsDTO> GetStepsByStatus(ApprovalInsBusiness aib, int appInsMasterId, ApprovalStatusEnum status)
 		{
 			FilterDTO filter = new FilterDTO();

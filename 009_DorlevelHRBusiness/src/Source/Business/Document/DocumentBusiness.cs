@@ -70,7 +70,7 @@ namespace Dorlevel.HR.Business.Document
                 {
                     var status = empdoc.First();
 
-                    if (ApprovalProcessTypeEnum.Belge == processType)
+                    if (ApprovalProcessTypeEnum.DocumentRequest == processType)
                     {
                         if (accept)
                         {
@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Business.Document
                         }
                         else
                         {
-                            status.ApprovalStatus = DocumentApprovalStatusEnum.Reject;
+                            status.ApprovalStatus = DocumentApprovalStatusEnum.Rejected;
                         }
                     }
                     

@@ -49,6 +49,15 @@ namespace Dorlevel.HR.Lib
             set { SetProperty("TenantId", value); }
         }
 
+        /// <summary>
+        /// The portal the user signed in through (B2E or the recruit portal; not set for the HR application)
+        /// </summary>
+        public virtual Dorlevel.HR.Entity.Common.PortalTypeEnum PortalType
+        {
+            get { return GetProperty<Dorlevel.HR.Entity.Common.PortalTypeEnum>("PortalType"); }
+            set { SetProperty("PortalType", value); }
+        }
+
         public List<KeyValuePair<string, string>> KeyValuePairs
         {
             get { return GetProperty<List<KeyValuePair<string, string>>>("KeyValuePairs"); }

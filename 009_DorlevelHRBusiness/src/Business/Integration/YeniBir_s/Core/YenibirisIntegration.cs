@@ -99,7 +99,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
         {
             loginInformations = user;
             LoginStatus = Client.Login(user.UserName, user.Password);
-            if (LoginStatus.Error == SError.None)
+            if (LoginStatus.Error == ErrorMessage.NoError)
             {
                 Ticket = LoginStatus.Ticket;
                 return true;
@@ -294,13 +294,13 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 List<AdvertisementDTO> adList = new List<AdvertisementDTO>();
                 var tempResult = Client.GetActiveAdList(Ticket);
 
-                if (tempResult.Error == SError.None)
+                if (tempResult.Error == ErrorMessage.NoError)
                 {
                     int[] ids = tempResult.Value;
 
                     var resultList = Client.GetAdDetail(Ticket, ids);
 
-                    if (resultList.Error == SError.None)
+                    if (resultList.Error == ErrorMessage.NoError)
                     {
                         AddYBIAdvertisements(resultList.Value);
 
@@ -370,10 +370,10 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 switch (genderValue)
                 {
                     case "Erkek":
-                        ad.Gender = GenderEnum.Man;
+                        ad.Gender = GenderEnum.Male;
                         break;
                     case "Kadın":
-                        ad.Gender = GenderEnum.Women;
+                        ad.Gender = GenderEnum.Female;
                         break;
                     default:
                         break;
@@ -457,7 +457,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
 
                 var resultList = Client.GetApplicationList(Ticket, dtStart, dtEnd);
 
-                if (resultList.Error == SError.None)
+                if (resultList.Error == ErrorMessage.NoError)
                 {
                     var advId = Convert.ToInt32(advertisementId);
                     var keyValueUserCv = resultList.Value;
@@ -467,7 +467,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
 
                     var detailResultList = Client.GetApplicationDetail(Ticket, ids);
 
-                    if (detailResultList.Error == SError.None)
+                    if (detailResultList.Error == ErrorMessage.NoError)
                     {
                         AddYBIApplications(detailResultList.Value);
 
@@ -509,7 +509,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 if (application.IsCustomerDeleted)
                     app.ApplicationStatus = ApplicationStatusEnum.Disqualified;
                 else
-                    app.ApplicationStatus = ApplicationStatusEnum.New;
+                    app.ApplicationStatus = ApplicationStatusEnum.Applied;
 
                 app.ReferenceResumeCode = application.UserCvID;
                 app.ReferenceAdvertisementCode = application.AdvertisementID;
@@ -536,7 +536,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 EnsureClientAndTicket();
                 var resultList = Client.GetCvList(Ticket, new int[] { userCvId });
 
-                if (resultList.Error == SError.None)
+                if (resultList.Error == ErrorMessage.NoError)
                 {
 
                     foreach (var item in resultList.Value)
@@ -583,7 +583,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 string cvShortDesc = dto.Cv.CvName + "  " + dto.Cv.CvSurname + " Cv";
                 dto.Cv.CvShortDesc = STool.ToDb(STool.Truncate(cvShortDesc, 30));
                 dto.Cv.DeletedCv = YesNoEnum.No;
-                dto.Cv.CvSourceCode = CvSourceEnum._1_YB;
+                dto.Cv.CvSourceCode = CvSourceEnum.Web;
                 dto.Cv.TotalWorkExperience = userCv.WorkExperience;
                 dto.Cv.Objective = STool.ToDb(userCv.Purpose);
 
@@ -605,10 +605,10 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 switch (cinsiyetValue)
                 {
                     case "Erkek":
-                        dto.Cv.Gender = GenderEnum.Man;
+                        dto.Cv.Gender = GenderEnum.Male;
                         break;
                     case "Kadın":
-                        dto.Cv.Gender = GenderEnum.Women;
+                        dto.Cv.Gender = GenderEnum.Female;
                         break;
                 }
 
@@ -630,41 +630,41 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 switch (seviyeValue)
                 {
                     case "İlkokul": //0
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._I_IlkÖğretim;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.PrimarySchool;
                         break;
                     case "İlköğretim": //1
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._O_Ortaokul;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.MiddleSchool;
                         break;
                     case "Lise": //2
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._L_Lise;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.HighSchool;
                         break;
                     case "Yüksekokul": //3
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._Y_Yüksekokul;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.VocationalSchool;
                         break;
                     case "Yüksekokul Öğr.": //4
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._L_Lise;
-                        dto.Cv.CurrentEducationLevel = EducationLevelEnum._Y_Yüksekokul;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.HighSchool;
+                        dto.Cv.CurrentEducationLevel = EducationLevelEnum.VocationalSchool;
                         break;
                     case "Lisans Öğr.": //5
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._L_Lise;
-                        dto.Cv.CurrentEducationLevel = EducationLevelEnum._S_Lisans;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.HighSchool;
+                        dto.Cv.CurrentEducationLevel = EducationLevelEnum.University;
                         break;
                     case "Lisans": //6
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._S_Lisans;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.University;
                         break;
                     case "Yük. Lisans Öğr.": //7
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._S_Lisans;
-                        dto.Cv.CurrentEducationLevel = EducationLevelEnum._U_YüksekLisans;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.University;
+                        dto.Cv.CurrentEducationLevel = EducationLevelEnum.Master;
                         break;
                     case "Yüksek Lisans": //8
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._U_YüksekLisans;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.Master;
                         break;
                     case "Doktora Öğr.": //9
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._U_YüksekLisans;
-                        dto.Cv.CurrentEducationLevel = EducationLevelEnum._D_Doktora;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.Master;
+                        dto.Cv.CurrentEducationLevel = EducationLevelEnum.Doctorate;
                         break;
                     case "Doktora": //10
-                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum._D_Doktora;
+                        dto.Cv.GraduatedEducationLevel = EducationLevelEnum.Doctorate;
                         break;
                 }
 
@@ -674,16 +674,16 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 switch (askerlikValue)
                 {
                     case "Yapmış":
-                        dto.Cv.MilitaryState = ListMilitaryStatuEnum._M_Yapmış;
+                        dto.Cv.MilitaryState = ListMilitaryStatuEnum.DoneExemption;
                         break;
                     case "Tecilli":
-                        dto.Cv.MilitaryState = ListMilitaryStatuEnum._T_Tecilli;
+                        dto.Cv.MilitaryState = ListMilitaryStatuEnum.PostPoned;
                         break;
                     case "Muaf":
-                        dto.Cv.MilitaryState = ListMilitaryStatuEnum._E_Muaf;
+                        dto.Cv.MilitaryState = ListMilitaryStatuEnum.Exempt;
                         break;
                     case "Yapıyor":
-                        dto.Cv.MilitaryState = ListMilitaryStatuEnum._D_Yapıyor;
+                        dto.Cv.MilitaryState = ListMilitaryStatuEnum.Doing;
                         break;
                 }
 
@@ -698,10 +698,10 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 switch (workStatusAsString)
                 {
                     case "Çalışıyor":
-                        dto.Cv.WorkingType = WorkingStatusEnum._1_Varmı;
+                        dto.Cv.WorkingType = WorkingStatusEnum.Working;
                         break;
                     case "Çalışmıyor":
-                        dto.Cv.WorkingType = WorkingStatusEnum._2_Yokmu;
+                        dto.Cv.WorkingType = WorkingStatusEnum.NotWorking;
                         break;
                     default:
                         break;
@@ -738,9 +738,9 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                 if (userCv.Cigarette != null)
                 {
                     if (userCv.Cigarette.Value == true)
-                        dto.Cv.Smoke = SmokeEnum._E_Evet;
+                        dto.Cv.Smoke = SmokeEnum.Smoker;
                     else
-                        dto.Cv.Smoke = SmokeEnum._H_Hayır;
+                        dto.Cv.Smoke = SmokeEnum.NonSmoker;
                 }
 
                 //Medeni Durum::Marital Status
@@ -749,10 +749,10 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                     switch (userCv.User.MaritalStatus.Value)
                     {
                         case '1':
-                            dto.Cv.CivilState = CivilStateRecruitEnum._E_Evli;
+                            dto.Cv.CivilState = CivilStateRecruitEnum.Married;
                             break;
                         case '2':
-                            dto.Cv.CivilState = CivilStateRecruitEnum._B_Bekar;
+                            dto.Cv.CivilState = CivilStateRecruitEnum.Single;
                             break;
                     }
                 }
@@ -1010,7 +1010,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                                 dto.CvStudy.PrimarySchoolCityCode = schoolCityCode;
                                 dto.CvStudy.PrimarySchoolCountryCode = schoolCountryCode;
                             }
-                            dto.CvStudy.IsGraduatedFromPrimarySchool = GraduationStatuTypeEnum._1_Mezun;
+                            dto.CvStudy.IsGraduatedFromPrimarySchool = GraduationStatuTypeEnum.Yes;
                         }
                         else
                         {
@@ -1024,8 +1024,8 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                                 dto.CvStudy.HighSchoolCityCode = schoolCityCode;
                                 dto.CvStudy.HighSchoolCountryCode = schoolCountryCode;
                             }
-                            dto.CvStudy.IsGraduatedFromPrimarySchool = GraduationStatuTypeEnum._1_Mezun;
-                            dto.CvStudy.IsGraduatedFromHighSchool = GraduationStatuTypeEnum._1_Mezun;
+                            dto.CvStudy.IsGraduatedFromPrimarySchool = GraduationStatuTypeEnum.Yes;
+                            dto.CvStudy.IsGraduatedFromHighSchool = GraduationStatuTypeEnum.Yes;
                         }
                     }
                 }
@@ -1044,7 +1044,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                                 dto.CvStudy.FirstUniversityBeginYear = education1.StartYear;
                                 dto.CvStudy.FirstUniversityEndYear = education1.EndYear;
                                 dto.CvStudy.FirstUniversityGraduationGrade = GetUniversityEducationDegree(education1.EducationDegree);
-                                dto.CvStudy.IsGraduatedFromFirstUniversity = education1.EducationNotFinished ? GraduationStatuTypeEnum._2_Devam : GraduationStatuTypeEnum._1_Mezun;
+                                dto.CvStudy.IsGraduatedFromFirstUniversity = education1.EducationNotFinished ? GraduationStatuTypeEnum.No : GraduationStatuTypeEnum.Yes;
                                 dto.CvStudy.FirstUniversityCode = GetUniversityCode(education1.University);
                                 dto.CvStudy.FirstUniversitySectionCode = GetUniversitySectionCode(education1.DeparmentText);
 
@@ -1073,7 +1073,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                                 dto.CvStudy.SecondUniversityBeginYear = education2.StartYear;
                                 dto.CvStudy.SecondUniversityEndYear = education2.EndYear;
                                 dto.CvStudy.SecondUniversityGraduationGrade = GetUniversityEducationDegree(education2.EducationDegree);
-                                dto.CvStudy.IsGraduatedFromSecondUniversity = education2.EducationNotFinished ? GraduationStatuTypeEnum._2_Devam : GraduationStatuTypeEnum._1_Mezun;
+                                dto.CvStudy.IsGraduatedFromSecondUniversity = education2.EducationNotFinished ? GraduationStatuTypeEnum.No : GraduationStatuTypeEnum.Yes;
                                 dto.CvStudy.SecondUniversityCode = GetUniversityCode(education2.University);
                                 dto.CvStudy.SecondUniversitySectionCode = GetUniversitySectionCode(education2.DeparmentText);
 
@@ -1101,7 +1101,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                                 dto.CvStudy.ThirdUniversityBeginYear = education3.StartYear;
                                 dto.CvStudy.ThirdUniversityEndYear = education3.EndYear;
                                 dto.CvStudy.ThirdUniversityGraduationGrade = GetUniversityEducationDegree(education3.EducationDegree);
-                                dto.CvStudy.IsGraduatedFromThirdUniversity = education3.EducationNotFinished ? GraduationStatuTypeEnum._2_Devam : GraduationStatuTypeEnum._1_Mezun;
+                                dto.CvStudy.IsGraduatedFromThirdUniversity = education3.EducationNotFinished ? GraduationStatuTypeEnum.No : GraduationStatuTypeEnum.Yes;
                                 dto.CvStudy.ThirdUniversityCode = GetUniversityCode(education3.University);
                                 dto.CvStudy.ThirdUniversitySectionCode = GetUniversitySectionCode(education3.DeparmentText);
 

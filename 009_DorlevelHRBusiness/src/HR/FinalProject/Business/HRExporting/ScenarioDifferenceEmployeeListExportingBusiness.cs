@@ -23,22 +23,22 @@ namespace Dorlevel.HR.Business.HRExporting
 
             List<ScenarioDifferenceEmployeeSummariesDTO> differenceList = GetEmployeesList_Union(parametersDTO.Scenario1Id, parametersDTO.Scenario2Id);
 
-            excelDto.DocumentTitle = TurkishConvertor.ConvertToTurkish(Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee) + "_" +
+            excelDto.DocumentTitle = TurkishConvertor.ConvertToTurkish(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee) + "_" +
                                     TurkishConvertor.ConvertToTurkish(scenario1.Code) + "_vs_" +
                                     TurkishConvertor.ConvertToTurkish(scenario2.Code));
 
             excelDto.Worksheets = new List<WorksheetDTO>();
 
             WorksheetDTO worksheet = new WorksheetDTO();
-            worksheet.HeaderTitle = Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee);
-            worksheet.Name = Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee);
+            worksheet.HeaderTitle = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee);
+            worksheet.Name = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Employee);
 
             System.Data.DataTable table = new System.Data.DataTable();
 
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName));
 
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.ActiveView) + " : " + TurkishConvertor.ConvertToTurkish(scenario1.Name));
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.TargetView) + " : " + TurkishConvertor.ConvertToTurkish(scenario2.Name));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.ActiveView) + " : " + TurkishConvertor.ConvertToTurkish(scenario1.Name));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.TargetView) + " : " + TurkishConvertor.ConvertToTurkish(scenario2.Name));
 
             foreach (ScenarioDifferenceEmployeeSummariesDTO item in differenceList)
             {

@@ -34,20 +34,20 @@ namespace Dorlevel.HR.Business.HRExporting
             System.Data.DataTable table = new System.Data.DataTable();
 
             table.Columns.Add(parametersDTO.Name);
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Difference));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Difference));
 
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.ActiveView) + " : " + TurkishConvertor.ConvertToTurkish(scenario1.Name));
-            table.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.TargetView) + " : " + TurkishConvertor.ConvertToTurkish(scenario2.Name));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.ActiveView) + " : " + TurkishConvertor.ConvertToTurkish(scenario1.Name));
+            table.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.TargetView) + " : " + TurkishConvertor.ConvertToTurkish(scenario2.Name));
 
             var ilkSatir = table.NewRow();
             ilkSatir[0] = "";
             ilkSatir[1] = "";
-            ilkSatir[2] = Resource.NLanguageResource.Translate(Resource.LangEmployee.Filled) + " | " +
-                Resource.NLanguageResource.Translate(Resource.LangEmployee.Empty) + " | " +
-                Resource.NLanguageResource.Translate(Resource.LangEmployee.Total);
-            ilkSatir[3] = Resource.NLanguageResource.Translate(Resource.LangEmployee.Filled) + " | " +
-                Resource.NLanguageResource.Translate(Resource.LangEmployee.Empty) + " | " +
-                Resource.NLanguageResource.Translate(Resource.LangEmployee.Total);
+            ilkSatir[2] = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Filled) + " | " +
+                Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Empty) + " | " +
+                Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Total);
+            ilkSatir[3] = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Filled) + " | " +
+                Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Empty) + " | " +
+                Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Total);
 
             table.Rows.Add(ilkSatir);
 

@@ -21,7 +21,7 @@ namespace Dorlevel.HR.Business.HRExporting
             ScenarioDTO scenario = GetScenarioById(scenarioId);
 
             excelDto.DocumentTitle = TurkishConvertor.ConvertToTurkish(scenario.ActiveDisplay + "_" +
-                                    Resource.NLanguageResource.Translate(Resource.LangEmployee.Hierarchy) + "_" +
+                                    Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Hierarchy) + "_" +
                                     TurkishConvertor.ConvertToTurkish(scenario.Code) + "_" +
                                     System.DateTime.Today.ToShortDateString());
 
@@ -52,8 +52,8 @@ namespace Dorlevel.HR.Business.HRExporting
 
             //ilk sayfa - hiyerarşik yapı
             WorksheetDTO worksheet = new WorksheetDTO();
-            worksheet.HeaderTitle = Resource.NLanguageResource.Translate(Resource.LangEmployee.Organizasyon);
-            worksheet.Name = Resource.NLanguageResource.Translate(Resource.LangEmployee.Hierarchy);
+            worksheet.HeaderTitle = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Organizasyon);
+            worksheet.Name = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Hierarchy);
 
             System.Data.DataTable table = new System.Data.DataTable();
 
@@ -68,7 +68,7 @@ namespace Dorlevel.HR.Business.HRExporting
             {
                 var newRow = table.NewRow();
 
-                newRow[item.Level - 1] = string.IsNullOrEmpty(item.EmployeeNameSurname) ? Resource.NLanguageResource.Translate(Resource.LangEmployee.OpenPosition) : TurkishConvertor.ConvertToTurkish(item.EmployeeNameSurname);
+                newRow[item.Level - 1] = string.IsNullOrEmpty(item.EmployeeNameSurname) ? Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.OpenPosition) : TurkishConvertor.ConvertToTurkish(item.EmployeeNameSurname);
 
                 table.Rows.Add(newRow);
             }
@@ -82,27 +82,27 @@ namespace Dorlevel.HR.Business.HRExporting
             System.Data.DataTable tableData = new System.Data.DataTable();
 
             WorksheetDTO worksheet2 = new WorksheetDTO();
-            worksheet2.Name = Resource.NLanguageResource.Translate(Resource.LangEmployee.PositionInformation);
+            worksheet2.Name = Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.PositionInformation);
 
-            tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName));
-            tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Position));
+            tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName));
+            tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Position));
 
             if (SettingsHelper.Instance.ShowMainRegion)
-                tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.MainRegion));
+                tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.MainRegion));
 
             if (SettingsHelper.Instance.ShowSubRegion)
-                tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.SubRegion));
+                tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.SubRegion));
 
             if (SettingsHelper.Instance.ShowSection)
-                tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Section));
+                tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Section));
 
             if (SettingsHelper.Instance.ShowDepartmant)
-                tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Department));
+                tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Department));
 
             if (SettingsHelper.Instance.ShowUnit)
-                tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Unit));
+                tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Unit));
 
-            tableData.Columns.Add(Resource.NLanguageResource.Translate(Resource.LangEmployee.Grade));
+            tableData.Columns.Add(Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Grade));
 
 
             foreach (ScenarioItemDTO item in dtoOrdered)
@@ -110,25 +110,25 @@ namespace Dorlevel.HR.Business.HRExporting
 
                 var newRow = tableData.NewRow();
 
-                newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName)] = string.IsNullOrEmpty(item.EmployeeNameSurname) ? Resource.NLanguageResource.Translate(Resource.LangEmployee.OpenPosition) : TurkishConvertor.ConvertToTurkish(item.EmployeeNameSurname);
-                newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.Position)] = string.IsNullOrEmpty(item.PositionName) ? "" : TurkishConvertor.ConvertToTurkish(item.PositionName);
+                newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.FullName)] = string.IsNullOrEmpty(item.EmployeeNameSurname) ? Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.OpenPosition) : TurkishConvertor.ConvertToTurkish(item.EmployeeNameSurname);
+                newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Position)] = string.IsNullOrEmpty(item.PositionName) ? "" : TurkishConvertor.ConvertToTurkish(item.PositionName);
 
                 if (SettingsHelper.Instance.ShowMainRegion)
-                    newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.MainRegion)] = string.IsNullOrEmpty(item.MainRegionName) ? "" : TurkishConvertor.ConvertToTurkish(item.MainRegionName);
+                    newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.MainRegion)] = string.IsNullOrEmpty(item.MainRegionName) ? "" : TurkishConvertor.ConvertToTurkish(item.MainRegionName);
 
                 if (SettingsHelper.Instance.ShowSubRegion)
-                    newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.SubRegion)] = string.IsNullOrEmpty(item.SubRegionName) ? "" : TurkishConvertor.ConvertToTurkish(item.SubRegionName);
+                    newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.SubRegion)] = string.IsNullOrEmpty(item.SubRegionName) ? "" : TurkishConvertor.ConvertToTurkish(item.SubRegionName);
 
                 if (SettingsHelper.Instance.ShowSection)
-                    newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.Section)] = string.IsNullOrEmpty(item.SectionName) ? "" : TurkishConvertor.ConvertToTurkish(item.SectionName);
+                    newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Section)] = string.IsNullOrEmpty(item.SectionName) ? "" : TurkishConvertor.ConvertToTurkish(item.SectionName);
 
                 if (SettingsHelper.Instance.ShowDepartmant)
-                    newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.Department)] = string.IsNullOrEmpty(item.DepartmentName) ? "" : TurkishConvertor.ConvertToTurkish(item.DepartmentName);
+                    newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Department)] = string.IsNullOrEmpty(item.DepartmentName) ? "" : TurkishConvertor.ConvertToTurkish(item.DepartmentName);
 
                 if (SettingsHelper.Instance.ShowUnit)
-                    newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.Unit)] = string.IsNullOrEmpty(item.UnitName) ? "" : TurkishConvertor.ConvertToTurkish(item.UnitName);
+                    newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Unit)] = string.IsNullOrEmpty(item.UnitName) ? "" : TurkishConvertor.ConvertToTurkish(item.UnitName);
 
-                newRow[Resource.NLanguageResource.Translate(Resource.LangEmployee.Grade)] = string.IsNullOrEmpty(item.GradeName) ? "" : TurkishConvertor.ConvertToTurkish(item.GradeName);
+                newRow[Dorlevel.Framework.Resource.NLanguageResource.Translate(Resource.LangEmployee.Grade)] = string.IsNullOrEmpty(item.GradeName) ? "" : TurkishConvertor.ConvertToTurkish(item.GradeName);
 
                 tableData.Rows.Add(newRow);
             }

@@ -72,7 +72,7 @@ namespace Dorlevel.HR.Business.Api.Employee
             using (var npersist = new Dorlevel.Framework.Persister.NPersister())
             {
                 using (var approvalBusiness = new Dorlevel.HR.Business.Approval.ApprovalBusiness(
-                           ApprovalProcessTypeEnum.MengeneDocumentApproval,
+                           ApprovalProcessTypeEnum.DocumentRequest,
                            employeeDocumentEntity.IncKeyNo))
                 {
                     if (approvalBusiness.StartApprovalProcess(employeeDocumentEntity.Id))
@@ -88,7 +88,7 @@ namespace Dorlevel.HR.Business.Api.Employee
             using (var npersist = new Dorlevel.Framework.Persister.NPersister())
             {
                 employeeDocumentEntity.ApprovalStatus = isProcessStarted ?
-                    DocumentApprovalStatusEnum.Unconfirmed : DocumentApprovalStatusEnum.ConfirmedWithNoProcess;
+                    DocumentApprovalStatusEnum.Waiting : DocumentApprovalStatusEnum.ConfirmedWithNoProcess;
                 npersist.Update(employeeDocumentEntity);
                 npersist.Commit();
             }

@@ -36,7 +36,7 @@ namespace Dorlevel.HR.Business.Graph
             var approvalStepDtoList = GetApprovalSteps(dataProvider.ProcessType, dataProvider.ProcessObjectId);
             var nodeList = approvalInsStepsListToGraphNodeList(approvalStepDtoList, dataProvider.IsHtmlNodeContent);
             var graphProviderDto = groupGraphNodesByOrderNo(nodeList);
-            graphProviderDto.GraphType = GraphTypeEnum.TopDownGraph;
+            graphProviderDto.GraphType = GraphTypeEnum.TopDown;
             return getTemplateContent(graphProviderDto);
         }
 
@@ -55,7 +55,7 @@ namespace Dorlevel.HR.Business.Graph
                     Id = dto.Id,
                     OrderNo = (int) dto.OrderNo,
                     EmployeeId = dto.EmployeeId,
-                    NodeStatus = dto.StepStatus,
+                    NodeStatus = (GraphNodeStatusEnum)dto.StepStatus,
                     NodeContent = generateHtmlContentForGraphNode(dto, isHtmlNodeContent),
                 };
                 grapNodes.Add(node);
@@ -80,7 +80,7 @@ namespace Dorlevel.HR.Business.Graph
         private string generateHtmlContentForGraphNode(ApprovalInsStepsDTO dto, YesNoEnum isHtmlNodeContent)
         {
             var employeeNameSurname = EmployeeDAO.GetEmployeeByEmployeeId(dto.EmployeeId).NameSurname;          
-            var stepRole = dto.SubstitueRoleId == ApprovalRoleEnum.Unknown ? NLanguageResource.Translate(dto.RoleId) + "<br>" + NLanguageResource.Translate(HR.Resource.LangHRCommon.Employee) : NLanguageResource.Translate(dto.RoleId);
+            var stepRole = dto.SubstitueRoleId == ApprovalRoleEnum.None ? NLanguageResource.Translate(dto.RoleId) + "<br>" + NLanguageResource.Translate(HR.Resource.LangHRCommon.Employee) : NLanguageResource.Translate(dto.RoleId);
              
             var stepStatus = NLanguageResource.Translate(dto.StepStatus);
             return MermaidHelper.GetApprovalGraphContent(stepStatus, stepRole, employeeNameSurname, isHtmlNodeContent);                    

@@ -1,3 +1,4 @@
+using System;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Entity.Attributes;
 using Dorlevel.HR.Entity.Enums.Common;
@@ -18,5 +19,15 @@ namespace Dorlevel.HR.Entity.Employee
         /// Dokümanın onay durumu (onay süreci başlatılan çalışan dokümanları)
         /// </summary>
         public virtual DocumentApprovalStatusEnum? ApprovalStatus { get; set; }
+
+        /// <summary>
+        /// Çalışan doküman kaydının anahtarı (doküman onay sürecinin nesne kodu)
+        /// </summary>
+        public virtual int IncKeyNo { get; set; }
+
+        /// <summary>
+        /// Dokümanın geçerlilik tarihi
+        /// </summary>
+        public virtual DateTime? ValidityDate { get; set; }
     }
 }

@@ -20,6 +20,7 @@ namespace Dorlevel.HR.DTO.Enums.Approval
             _businessClasses.Add(ApprovalProcessTypeEnum.TrialPeriodFirst, "Dorlevel.HR.Business.Approval.TrialPeriodFirstProcess");
             _businessClasses.Add(ApprovalProcessTypeEnum.TrialPeriodSecond, "Dorlevel.HR.Business.Approval.TrialPeriodSecondProcess");
             _businessClasses.Add(ApprovalProcessTypeEnum.EducationPlanRequest, "Dorlevel.HR.Business.Approval.EducationPartRequestApprovalProcess");
+            _businessClasses.Add(ApprovalProcessTypeEnum.DocumentRequest, "Dorlevel.HR.Business.Approval.DocumentApprovalProcess");
         }
 
         public static Dictionary<ApprovalProcessTypeEnum, String> BusineeClasses
