@@ -5236,5 +5236,7 @@ namespace Dorlevel.HR.Resource
         Tamamlandi = 15242,
         GerceklesmeTalebiReddedildi = 15243,
         GerceklesmeTalebiOnaylandi = 15244,
+        İzin_Talep_Formu = 15245,
+        Ücret_Ödenen_alanı_Hayır_olamamaktadır = 15246,
     }
 }

@@ -43,5 +43,10 @@ namespace Dorlevel.Framework.Web.UI
         MoneyBiCurrency,
         Money,
         DateTime2,
+        TextBox,
+        ReadyOnlyTextBox,
+        Radio,
+        LabelFor,
+        QuickTable
     }
 }

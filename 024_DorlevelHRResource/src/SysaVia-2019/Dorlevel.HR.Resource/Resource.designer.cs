@@ -594,6 +594,8 @@ namespace Dorlevel.HR.Resource {
         ApplicationReplied = 588,
         CvSourcePersonnel = 589,
         CandidateWaitingApproval = 590,
+        ApplicationViewed = 591,
+        ApplicationDisqualified = 592,
     }
     
     [global::Dorlevel.Framework.Resource.NLanguageResourceAttribute("Dorlevel.HR.Resource.Resx.SafetyAndHealthResx", typeof(global::Dorlevel.HR.Resource.Resx.SafetyAndHealthResx))]

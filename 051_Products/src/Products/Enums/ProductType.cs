@@ -24,6 +24,8 @@ namespace Dorlevel.Common.Products.Enums
         POS                             = 80,
 
         // Sonraki sürümlerin adları
-        Enterprise                      = ERPEnterprise
+        Enterprise                      = ERPEnterprise,
+        /// <summary>2022 B ürün hattı (078 rapor düzeni buna göre dallanır)</summary>
+        B2022 = 100
     }
 }

@@ -62,7 +62,8 @@ namespace Dorlevel.HR.Main.Controllers
 
     public enum BaseSecurity
     {
-        Common = (int)HRModulItems.Utility
+        Common = (int)HRModulItems.Utility,
+        Absence = (int)HRModulItems.Absence
     }
 }
 

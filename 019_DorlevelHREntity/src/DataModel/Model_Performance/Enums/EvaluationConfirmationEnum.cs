@@ -26,6 +26,12 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         ApproveFeedback = 5,
         /// <summary>henüz değerlendirilmiş geri bildirim yok</summary>
         [NDBValueAttribute((byte)6), HRDisplayName(LangPerformance.NoEvaluatedFeedback)]
-        NoEvaluatedFeedback = 6
+        NoEvaluatedFeedback = 6,
+        /// <summary>değerlendirme değerlendiriciye geri reddedildi</summary>
+        [NDBValueAttribute((byte)7), HRDisplayName(LangPerformance.FormRejected)]
+        Rejected = 7,
+        /// <summary>değerlendirme iptal edildi</summary>
+        [NDBValueAttribute((byte)8), HRDisplayName(LangPerformance.ConfirmationCancelled)]
+        Cancelled = 8
     }
 }

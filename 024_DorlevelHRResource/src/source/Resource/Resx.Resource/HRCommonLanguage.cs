@@ -869,5 +869,9 @@ namespace Dorlevel.HR.Resource
         AbsenteeDocument = 766,
         SummaryMail = 767,
         ApprovalRoleSurvey = 768,
+        EmployeeAndSupervisor = 769,
+        ConfirmedWithNoProcess = 770,
+        Employee = 771,
+        Özel_Tasarım_Üzerinde_Hata_Verdi = 772,
     }
 }

@@ -522,5 +522,10 @@ namespace Dorlevel.HR.Resource
         ExamAverageCond = 478,
         MinQualityCond = 479,
         MaxQualityCond = 480,
+        ConfirmationNewForm = 481,
+        ConfirmationEditing = 482,
+        ConfirmationApproved = 483,
+        FormClosed = 484,
+        FormNotInitiated = 485,
     }
 }

@@ -21,6 +21,8 @@ namespace Dorlevel.Common.Products.Enums
         RUB = 36,
         // Sonraki sürümlerin adları (None: no currency chosen yet, Money takes TL)
         None = -1,
-        Tl = TL
+        Tl = TL,
+        /// <summary>diğer dövizler (bir döviz kodu değil, işaret)</summary>
+        OtherCurrencies = 100
     }
 }

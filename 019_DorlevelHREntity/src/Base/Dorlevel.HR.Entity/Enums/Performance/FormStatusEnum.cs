@@ -13,6 +13,12 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Active = 1,
         /// <summary>the older name of Active (EvaluationDAO)</summary>
         [NDBValueAttribute((byte)1), HRDisplayName(LangPerformance.Active)]
-        Current = Active
+        Current = Active,
+        /// <summary>performans formu kapandı</summary>
+        [NDBValueAttribute((byte)2), HRDisplayName(LangPerformance.FormClosed)]
+        Closed = 2,
+        /// <summary>form henüz başlatılmadı</summary>
+        [NDBValueAttribute((byte)3), HRDisplayName(LangPerformance.FormNotInitiated)]
+        NotInitiated = 3
     }
 }

@@ -52,6 +52,21 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         Supervisor = 14,
         /// <summary>ikinci amir onayı bekleniyor</summary>
         [NDBValueAttribute((byte)15), HRDisplayName(LangPerformance.WaitingSecondSupervisor)]
-        SecondSupervisor = 15
+        SecondSupervisor = 15,
+        /// <summary>yeni performans formu: henüz hedef girilmedi</summary>
+        [NDBValueAttribute((byte)16), HRDisplayName(LangPerformance.ConfirmationNewForm)]
+        NewForm = 16,
+        /// <summary>çalışan hedefleri düzenliyor, onaya gönderilmedi</summary>
+        [NDBValueAttribute((byte)17), HRDisplayName(LangPerformance.ConfirmationEditing)]
+        Editing = 17,
+        /// <summary>hedefler son olarak onaylandı, değerlendirme başlayabilir</summary>
+        [NDBValueAttribute((byte)18), HRDisplayName(LangPerformance.ConfirmationApproved)]
+        Approved = 18,
+        /// <summary>değerlendirilen çalışan geri bildirimi onayladı</summary>
+        [NDBValueAttribute((byte)19), HRDisplayName(LangPerformance.ApproveFeedback)]
+        ApproveFeedback = 19,
+        /// <summary>henüz değerlendirilmiş geri bildirim yok</summary>
+        [NDBValueAttribute((byte)20), HRDisplayName(LangPerformance.NoEvaluatedFeedback)]
+        NoEvaluatedFeedback = 20
     }
 }

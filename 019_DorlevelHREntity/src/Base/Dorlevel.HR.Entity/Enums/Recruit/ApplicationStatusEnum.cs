@@ -24,6 +24,12 @@ namespace Dorlevel.HR.Entity.Enums.Recruit
         Public = 6,
         /// <summary>adaya e-posta ile yanıt verildi</summary>
         [HRDisplayName(LangRecruit.ApplicationReplied)]
-        Replied = 7
+        Replied = 7,
+        /// <summary>işveren başvuruyu kariyer portalında gördü / yanıtladı</summary>
+        [HRDisplayName(LangRecruit.ApplicationViewed)]
+        Viewed = 8,
+        /// <summary>işveren başvuruyu kariyer portalında sildi / eledi</summary>
+        [HRDisplayName(LangRecruit.ApplicationDisqualified)]
+        Disqualified = 9
     }
 }

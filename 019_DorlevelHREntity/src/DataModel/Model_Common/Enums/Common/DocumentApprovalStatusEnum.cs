@@ -24,6 +24,9 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// Red
         /// </summary>
         [HRDisplayName(LangEmployee.Reject)]
-        Rejected = 3
+        Rejected = 3,
+        /// <summary>Onay süreci tanımlı olmadığı için onaylı sayılır</summary>
+        [HRDisplayName(LangHRCommon.ConfirmedWithNoProcess)]
+        ConfirmedWithNoProcess = 4
     }
 }

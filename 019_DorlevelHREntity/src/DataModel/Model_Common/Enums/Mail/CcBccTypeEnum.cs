@@ -20,5 +20,8 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         /// </summary>
         [HRDisplayName(LangCommon.Approve)]
         Approval = 2,
+        /// <summary>Çalışan ve amirine giden onay e-postaları</summary>
+        [HRDisplayName(LangHRCommon.EmployeeAndSupervisor)]
+        EmployeeAndSupervisor = 3
     }
 }

@@ -1062,5 +1062,6 @@ namespace Dorlevel.HR.Resource {
         rejectedForAbsenceLeave = 450,
         TimeInLieu = 451,
         ClockTimeAbsenceAndEarlyLeave = 452,
+        İzin_Talep_Formu = 453,
       }
 }

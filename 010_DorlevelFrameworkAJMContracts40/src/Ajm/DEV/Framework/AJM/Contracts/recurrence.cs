@@ -46,7 +46,19 @@ namespace Dorlevel.Framework.AJM.Contracts {
             // the happy-days list job (079 HappyDaysListNotification) picks its list by the name of its task's recurrence
             TodayHappyDays = Daily,
             WeeklyHappyDays = Weekly,
-            OnlyHappyDays = Monthly
+            OnlyHappyDays = Monthly,
+            /// <summary>Saatlik tekrar (078 AJM ekranları; bu sürümün ayar sınıfları bu türü kurmaz).</summary>
+            [EnumMember]
+            Hourly = 8,
+            /// <summary>Görev grubunun parçası olarak çalışır (Grup).</summary>
+            [EnumMember]
+            Group = 9,
+            /// <summary>Zamanlanmış görev (032 izin AJM ekranı).</summary>
+            [EnumMember]
+            Scheduled = 10,
+            /// <summary>Dakika aralıklı tekrar (032 Yenibiris AJM ekranı).</summary>
+            [EnumMember]
+            MinuteBased = 11
         }
 
         [DataContract]
@@ -61,7 +73,13 @@ namespace Dorlevel.Framework.AJM.Contracts {
             DoNow = ForceRestart,
             FireOnceNow = ForceRestart,
             FireOnce = ForceRestart,
-            MisFireReRun = ForceRestart
+            MisFireReRun = ForceRestart,
+            /// <summary>Kaçırılan çalışma iş hatası olarak kaydedilir.</summary>
+            [EnumMember]
+            JobProcessError = 2,
+            /// <summary>Kaçırılan çalışma yok sayılır.</summary>
+            [EnumMember]
+            MisFireIgnored = 3
         }
 
         [DataContract()]
@@ -79,7 +97,10 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Times,
             Hours = Hour,
             Days = Day,
-            ExecutionCount = Times
+            ExecutionCount = Times,
+            /// <summary>Saniye (032 AJM ekranları).</summary>
+            [EnumMember]
+            Seconds = 5
         }
 
         [DataMember]
@@ -345,7 +366,22 @@ namespace Dorlevel.Framework.AJM.Contracts {
             [EnumMember]
             Fourth,
             [EnumMember]
-            Last
+            Last,
+            /// <summary>hafta içi</summary>
+            [EnumMember]
+            WeekDay = 6,
+            /// <summary>hafta sonu</summary>
+            [EnumMember]
+            WeekEnd = 7,
+            /// <summary>resmi tatil (Resmi)</summary>
+            [EnumMember]
+            Regular = 8,
+            /// <summary>dini bayram (DiniResmi)</summary>
+            [EnumMember]
+            Religion = 9,
+            /// <summary>diğer (Diger)</summary>
+            [EnumMember]
+            Other = 10
         }
         [DataContract]
         public enum Day {
@@ -413,7 +449,10 @@ namespace Dorlevel.Framework.AJM.Contracts {
             Day31,
             [EnumMember]
             DayLast,
-            Last = DayLast
+            Last = DayLast,
+            /// <summary>numaralı günlerden başka bir gün (DigerGun)</summary>
+            [EnumMember]
+            Other = 33
         }
 
         [DataMember]

@@ -330,6 +330,28 @@ namespace Dorlevel.HR.Entity
         /// The education and meeting location
         /// </summary>
         EducationAndMeetingLocation,
+        Employee_DynamicFields,
+        Personel_DynamicFields,
+        Emplooyee_Assignment_DynamicFields,
+        Emplooyee_Card_DynamicFields,
+        Employee_Bank_Infos_DynamicFields,
+        Employee_Promotion_DynamicFields,
+        Employee_Birthday_DynamicFields,
+        Employee_DischargeHistory_DynamicFields,
+        Employee_Family_DynamicFields,
+        Recruit_CvList_DynamicFields,
+        CV_Involvements_DynamicFields,
+        CV_Experiences_DynamicFields,
+        CV_Location_DynamicFields,
+        CV_Diploma_DynamicFields,
+        EDUCATION_DynamicFields,
+        EMPLOYEE_EXPERIENCE_DYNAMICFIELDS,
+        EMPLOYEE_DRIVERSLICENSE_DYNAMICFIELDS,
+        POSITION_DYNAMICFIELDS,
+        INDUSTRIALACCIDENT_DYNAMICFIELDS,
+        LOCATION_DYNAMICFIELDS,
+        EDUCATION_INFO_DYNAMICFIELDS,
+        CV_INTERVIEW_DYNAMICFIELDS
     }
 
     /// <summary>

@@ -41,6 +41,27 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         MaxCount2 = 6,
         /// <summary>Üçüncü kullanım sayısı sınırı (uyarı türüne göre uyarır ya da durdurur)</summary>
         [NDBValueAttribute(7)]
-        MaxCount3 = 7
+        MaxCount3 = 7,
+        /// <summary>İzin hiç alınamaz: açıklama gösterilir, işlem durur</summary>
+        [NDBValueAttribute(8)]
+        Pass = 8,
+        /// <summary>Günlük / dönem azamisi aşıldı (uyarı türüne göre)</summary>
+        [NDBValueAttribute(9)]
+        Daily = 9,
+        /// <summary>Bu türden kullanım hakkı kalmadı</summary>
+        [NDBValueAttribute(10)]
+        AnyUsageLeft = 10,
+        /// <summary>Bakiyeden bağımsız azami aşıldı (uyarı türüne göre)</summary>
+        [NDBValueAttribute(11)]
+        RegardlessUsageLeft = 11,
+        /// <summary>Bakiye kalmışken azami aşıldı (uyarı türüne göre)</summary>
+        [NDBValueAttribute(12)]
+        HasLeftBalance = 12,
+        /// <summary>Toplu izin: çalışanın azami kullanımı talebi kısıtlar, onay istenir</summary>
+        [NDBValueAttribute(13)]
+        Restrict = 13,
+        /// <summary>Toplu izin: izin türü bu çalışana kapalı</summary>
+        [NDBValueAttribute(14)]
+        Closed = 14
     }
 }

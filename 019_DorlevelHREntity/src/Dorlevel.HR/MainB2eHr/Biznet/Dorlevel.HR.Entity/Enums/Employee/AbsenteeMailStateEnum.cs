@@ -117,6 +117,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
         OnayladiginizIzniGeriCektiniz = 34,
         IzinTalebiOnaylanmadi = 35,
         MazeretIstegindeBulunduReddediyoruz = 36,
-        BirAmiriniz = 37
+        BirAmiriniz = 37,
+        OnlyApprove = 38
     }
 }
