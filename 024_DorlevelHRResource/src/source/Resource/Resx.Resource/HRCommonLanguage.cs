@@ -873,5 +873,7 @@ namespace Dorlevel.HR.Resource
         ConfirmedWithNoProcess = 770,
         Employee = 771,
         Özel_Tasarım_Üzerinde_Hata_Verdi = 772,
+        ModuleOutputs = 773,
+        ModuleMain = 774,
     }
 }

@@ -47,6 +47,12 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         IsSaglikPaketi = GeneralOperations,
         // the HR administration module's templates
         [HRDisplayName(LangHRCommon.HrAdministration)]
-        HrAdministration = 11
+        HrAdministration = 11,
+        /// <summary>the outputs/printing module's templates, sent to an employee's work e-mail</summary>
+        [HRDisplayName(LangHRCommon.ModuleOutputs)]
+        Outputs = 12,
+        /// <summary>the main (HR administration) module's templates: position-change mails with the position's documents</summary>
+        [HRDisplayName(LangHRCommon.ModuleMain)]
+        MAIN = 13
     }
 }

@@ -29,6 +29,12 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// </summary>
         [NDBValue("K")]
         [HRDisplayName(LangEmployee.CompanyStatusClosed)]
-        Closed = 'K'
+        Closed = 'K',
+        /// <summary>Bordro kurumunda çalışıyor</summary>
+        [NDBValue("C"), HRDisplayName(LangEmployee.Calisiyor)]
+        Aktif = 'C',
+        /// <summary>Bordro kurumundan ayrılmış</summary>
+        [NDBValue("Y"), HRDisplayName(LangEmployee.Ayrilmis)]
+        Ayrilmis = 'Y'
     }
 }
