@@ -106,7 +106,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                 #region SÜREÇTE Mİ?
 
-                IList<PerformanceProcessEntity> _isInEvaluationProcess = BaseDAO.GetByExpression<PerformanceProcessEntity>(z => z.BeginDate <= DateTime.Today && z.EndDate >= DateTime.Today && z.ProcessId == 3 && z.InterimPeriodId == item.InterimPeriodId, 0);
+                IList<PerformanceProcessEntity> _isInEvaluationProcess = BaseDAO.GetByExpression<PerformanceProcessEntity>(z => z.BeginDate <= DateTime.Today && z.EndDate >= DateTime.Today && z.ProcessId == ProcessEnum.Evaluation && z.InterimPeriodId == item.InterimPeriodId, 0);
                 if (_isInEvaluationProcess.Count > 0)
                 {
                     employeePerformanceDTO.isInEvaluationProcess = true;
@@ -149,7 +149,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                 employeePerformanceDTO.Status = item.Status;
 
-                if (mainEntity.ScaleType == ScaleTypeEnum.Scale && mainEntity.ScaleType.HasValue)
+                if (mainEntity.ScaleType == ScaleTypeEnum.JustScaleEvalation && mainEntity.ScaleType.HasValue)
                 {
 
                     //Puan hangi skala da ise ondaki skala tipi bilgisi alınıyor...

@@ -161,6 +161,16 @@ namespace Dorlevel.HR.DataAccess.B2E
             
         }
 
+        /// <summary>
+        /// Runs a target's SQL on the given connection; throws when the SQL fails (the callers show the SQL error)
+        /// </summary>
+        public static void ValidateSql(string sql, string connectionString)
+        {
+            using (var dbOperations = new DbOperations())
+            {
+                dbOperations.ExecuteWithCustomConnectionString(sql, connectionString);
+            }
+        }
         
     }
 }

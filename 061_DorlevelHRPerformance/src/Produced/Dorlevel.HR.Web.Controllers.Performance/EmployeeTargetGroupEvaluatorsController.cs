@@ -47,7 +47,7 @@ namespace Dorlevel.HR.Performance.Controllers
             var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == perfEmployee.InterimPeriodId && p.ProcessId == Entity.Enums.Performance.ProcessEnum.ApprovalOfFeedback, 0).FirstOrDefault();
             if (DateTime.Now.Date > process.EndDate)
                 ViewBag.visibleButtons = Boolean.FalseString;
-            else ViewBag.visibleButtons = (perfEmployee.EvulatorConfirmation == Entity.Enums.Performance.EvaluationConfirmationEnum.ApproveFeedback) ? Boolean.FalseString : Boolean.TrueString;
+            else ViewBag.visibleButtons = (perfEmployee.EvulatorConfirmation == Entity.Enums.Performance.PerfConfirmationEnum.ApproveFeedback) ? Boolean.FalseString : Boolean.TrueString;
             return View();
         }
 
@@ -123,11 +123,11 @@ namespace Dorlevel.HR.Performance.Controllers
                 if (employeeEvaluator == null)
                 {
                     employeeEvaluator = new PerformanceEmployeeEvaluatorEntity();
-                    employeeEvaluator.EvaluatorEmployee = entity.EvaluatorEmployee;
+                    employeeEvaluator.EvaluatorEmployee = BaseDAO.Get<Entity.Employee.EmployeeEntity>(entity.EvaluatorEmployeeCode);
                     employeeEvaluator.EvaluatorEmployeeCode = entity.EvaluatorEmployeeCode;
                     employeeEvaluator.EvaluatorGroupType = entity.EvaluatorGroupType;
                     employeeEvaluator.InterimEmployeeCode = entity.InterimEmployeeCode;
-                    employeeEvaluator.Confirmation = Entity.Enums.Performance.EvaluationConfirmationEnum.NoEvaluatedFeedback;
+                    employeeEvaluator.Confirmation = Entity.Enums.Performance.PerfConfirmationEnum.NoEvaluatedFeedback;
                     BaseDAO.Save(employeeEvaluator);
                 }
 

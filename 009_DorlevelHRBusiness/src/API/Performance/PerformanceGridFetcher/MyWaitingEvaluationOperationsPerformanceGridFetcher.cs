@@ -74,7 +74,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                             FormEdit = true
                         };
                     }
-                    else if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.WaitingConfirm)
+                    else if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Waiting)
                     {
                         gridActions[PerformanceGridActionEnum.WaitingConfirm] = new PerformanceGridActionParametersDTO()
                         {
@@ -93,7 +93,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                             FormEdit = false
                         };
                     }
-                    else if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.LastConfirmed)
+                    else if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.LastConfirmation)
                     {
                         gridActions[PerformanceGridActionEnum.OpenForm] = new PerformanceGridActionParametersDTO()
                         {
@@ -107,9 +107,9 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                 }
                 else if(performanceOperationsBusiness.IsInEvaluationProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
                 {
-                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.LastConfirmed)
+                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.LastConfirmation)
                     {
-                        if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.WaitingEvaluation &&
+                        if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.Waiting &&
                             performanceOperationsBusiness.FindEvaluatorWithMinOrderNo(
                                 performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId
                             ) == performanceOperationsDto.PerfEmployeeEvaluator.Order)
@@ -131,7 +131,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                                 FormEdit = false
                             };
                         }
-                        else if (performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.WaitingEvaluation)
+                        else if (performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.Waiting)
                         {
                             gridActions[PerformanceGridActionEnum.OpenForm] = new PerformanceGridActionParametersDTO()
                             {
@@ -142,8 +142,8 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                                 FormEdit = false
                             };
                         }
-                        else if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.WaitingLastConfirm &&
-                            performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.WaitingLastConfirm)
+                        else if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.LastConfirmation &&
+                            performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.LastConfirmation)
                         {
                             gridActions[PerformanceGridActionEnum.OpenForm] = new PerformanceGridActionParametersDTO()
                             {
@@ -169,7 +169,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                 }
                 else if (performanceOperationsBusiness.IsInLastConfirmProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
                 {
-                    if (performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.WaitingLastConfirm)
+                    if (performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.LastConfirmation)
                     {
                         if (SettingsHelper.Instance.UseApprovalProcessOnPerf)
                         {

@@ -25,6 +25,9 @@ namespace Dorlevel.HR.Entity.Performance
         [HRDisplayName(LangPerformance.Score)]
         public virtual double? Score { get; set; }
 
+        /// <summary>the realization value of the target read by its Sql (scored by the realization conditions)</summary>
+        public virtual double? RealizationValue { get; set; }
+
         [HRDisplayName(LangPerformance.Comment)]
         [NStringLength(500)]
         public virtual string Comment { get; set; }

@@ -81,6 +81,9 @@ namespace Dorlevel.HR.Entity.Performance
         [HRDisplayName(Resource.LangPerformance.SqlCode)]
         public virtual string Sql { get; set; }
 
+        /// <summary>the integration setting (IntegrationSettings code) whose database the Sql runs on</summary>
+        public virtual string IntegrationSettingsCode { get; set; }
+
         [HRDisplayName(Resource.LangPerformance.DisplayOptions)]
         public virtual TargetDetailsDisplayOptionEnum? DisplayOption { get; set; }
 

@@ -45,6 +45,10 @@ namespace Dorlevel.HR.Entity.Performance
         [HRDisplayName(Resource.LangPerformance.GradingEvaluationType)]
         public virtual GradingEvaluationEnum? GradingType { get; set; }
 
+        /// <summary>the scale result is shown after the grade evaluation</summary>
+        [HRDisplayName(Resource.LangPerformance.MainPeriod_ScaleResultAfterGradeEval)]
+        public virtual bool ScaleResultAfterGradeEval { get; set; }
+
         [HRDisplayName(Resource.LangRecruit.ValueTypes)]
         public virtual string GradingTypeDisplay
         {

@@ -78,6 +78,9 @@ namespace Dorlevel.HR.Entity.Performance
         [HRDisplayName(LangPerformance._L_Sql)]
         public virtual string Sql { get; set; }
 
+        /// <summary>the integration setting (IntegrationSettings code) whose database the Sql runs on</summary>
+        public virtual string IntegrationSettingsCode { get; set; }
+
         [HRDisplayName(LangPerformance._L_TargetGroupDisplayOption)]
         public virtual TargetDetailsDisplayOptionEnum? DisplayOption { get; set; }
 

@@ -23,6 +23,16 @@ namespace Dorlevel.HR.DTO.Performance
         public virtual PerfConfirmationEnum? Confirmation { get; set; }
 
         public virtual EmployeeDTO Employee { get; set; }
+
+        [HRDisplayName(LangPerformance.EmployeeTargetConfirmation)]
+        public virtual PerfConfirmationEnum? TargetInputConfirmation { get; set; }
+
+        [HRDisplayName(LangPerformance.FormStatus)]
+        public virtual FormStatusEnum Status { get; set; }
+
+        public virtual PerformanceTemplateDTO Template { get; set; }
+
+        public virtual PerformanceInterimPeriodDTO InterimPeriod { get; set; }
         
     }
 }

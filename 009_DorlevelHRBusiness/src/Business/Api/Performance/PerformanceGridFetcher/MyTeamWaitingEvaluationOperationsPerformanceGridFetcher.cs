@@ -52,7 +52,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                 }
                 if (performanceOperationsBusiness.IsInDefineTargetProcess(performanceOperationsDto.PerfEmployee.InterimPeriodId))
                 {
-                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.NotConfirmed)
+                    if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.NotConfirm)
                     {
                         gridActionEnumInformationDictionary[PerformanceGridActionEnum.EditStatus] = new PerformanceGridActionParametersDTO()
                         {
@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                 {
                     if (performanceOperationsDto.PerfEmployee.TargetInputConfirmation == PerfConfirmationEnum.Approved)
                     {
-                        if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.NotConfirmed &&
+                        if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.Waiting &&
                             performanceOperationsBusiness.FindEvaluatorWithMinOrderNo(performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId) ==
                             performanceOperationsDto.PerfEmployeeEvaluator.Order)
                         {
@@ -138,7 +138,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                                 FormEdit = false
                             };
                         }
-                        else if (performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.NotConfirmed)
+                        else if (performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.NotConfirm)
                         {
                             gridActionEnumInformationDictionary[PerformanceGridActionEnum.EditStatus] = new PerformanceGridActionParametersDTO()
                             {
@@ -154,7 +154,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                             };
                         }
                         else if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation == EvaluationConfirmationEnum.Rejected &&
-                                 performanceOperationsDto.PerfEmployee.Confirmation == EvaluationConfirmationEnum.Rejected)
+                                 performanceOperationsDto.PerfEmployee.Confirmation == PerfConfirmationEnum.Rejected)
                         {
                             gridActionEnumInformationDictionary[PerformanceGridActionEnum.EditStatus] = new PerformanceGridActionParametersDTO()
                             {

@@ -33,7 +33,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
 
             using (PerformanceOperationsBusiness performanceOperationsBusiness = new PerformanceOperationsBusiness())
             {
-                if (performanceOperationsDto.PerfEmployee.Status == FormStatusEnum.Open)
+                if (performanceOperationsDto.PerfEmployee.Status == FormStatusEnum.Active)
                 {
                     performanceOperationsActionParameters[PerformanceGridActionEnum.ViewDefinedTargets] =
                         new PerformanceGridActionParametersDTO
@@ -81,7 +81,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                     PerfConfirmationEnum.Confirmed)
                 {
                     if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation ==
-                            EvaluationConfirmationEnum.Waited &&
+                            EvaluationConfirmationEnum.Waiting &&
                         performanceOperationsBusiness.FindEvaluatorWithMinOrderNo(performanceOperationsDto.PerfEmployee.InterimPeriodEmployeeId) ==
                             performanceOperationsDto.PerfEmployeeEvaluator.Order)
                     {
@@ -96,7 +96,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                             };
                     }
                     else if (performanceOperationsDto.PerfEmployee.Confirmation ==
-                             EvaluationConfirmationEnum.Waited)
+                             PerfConfirmationEnum.Waiting)
                     {
                         performanceOperationsActionParameters[PerformanceGridActionEnum.ViewDefinedTargets] =
                             new PerformanceGridActionParametersDTO
@@ -111,7 +111,7 @@ namespace Dorlevel.HR.Business.Api.Performance.PerformanceGridFetcher
                     else if (performanceOperationsDto.PerfEmployeeEvaluator.Confirmation ==
                              EvaluationConfirmationEnum.Cancelled &&
                              performanceOperationsDto.PerfEmployee.Confirmation ==
-                             EvaluationConfirmationEnum.Cancelled)
+                             PerfConfirmationEnum.Cancel)
                     {
                         performanceOperationsActionParameters[PerformanceGridActionEnum.ViewDefinedTargets] =
                             new PerformanceGridActionParametersDTO
