@@ -46,3 +46,12 @@ namespace HelperDev
 namespace Dorlevel.HR.DTO.Employee.Absentee
 {
 }
+
+// Targets of using-aliases in EmployeeAbsenteeController.2.cs that no line of it uses (EmployeeField, RsDataAccess); declared empty.
+namespace Dorlevel.HR.Fields.Employee.EmployeeField
+{
+}
+
+namespace Dorlevel.HR.DataAccess.Absentee.RaporSecDao
+{
+}

@@ -167,7 +167,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                         var absenceWarinigType = payrollIntegration.GetAbsenceWarningType(entity.EmployeeId);
 
-                        if (WarningTypeEnum.NoControl != absenceWarinigType)
+                        if (WarningTypeEnum.Continue != absenceWarinigType)
                         {
                             var aType = new AbsenceType().GetDtoByCode(entity.AbsenceType.Code);
                             AbsenteeMaxUsageModel model = new AbsenceBusiness().CheckMaxUsageControl(entity.EmployeeId, aType.AbsenceTypeId, entity.RequestedDurationType, durationInMin, (double)entity.RequestedDays.Value, entity.AbsenteeBeginDate, HRWebConfiguration.PayrollIntegrationMode);
@@ -238,9 +238,9 @@ namespace Dorlevel.HR.Employee.Controllers
                         entity.EmployeeId = Convert.ToInt32(liste);
                         AbsenceType absenseType = new AbsenceType();
                         entity.AbsenteeTypeId = absenseType.GetDtoByCode(entity.AbsenceType.Code).AbsenceTypeId;
-                        entity.RequestSupervisorConfirmation = ConfirmationEnum.Confirmed; //B-phase
-                        entity.RealisationState = AbsenteeStateEnum.Requested; //R-phase
-                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.WaitingForConfirm;//R-phase
+                        entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted; //B-phase
+                        entity.RealisationState = AbsenteeStateEnum.Waiting; //R-phase
+                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;//R-phase
 
                         if (entity.BackToWorkDate.CompareTo(entity.AbsenteeBeginDate) > 0)
                         {
@@ -256,7 +256,7 @@ namespace Dorlevel.HR.Employee.Controllers
                             entity.RequestedDurationType = "Saat";
                         }
                         entity.ReqHours = entity.RequestedHours;
-                        entity.AbsenteeSource = AbsenteeSourceEnum.SourceB2E;
+                        entity.AbsenteeSource = AbsenteeSourceEnum.B2E;
 
                         if (entity.AbsenteeBeginDate < DateTime.Now)
                         {
@@ -264,13 +264,13 @@ namespace Dorlevel.HR.Employee.Controllers
                             entity.RealisationBackToWorkDate = entity.BackToWorkDate;
                             entity.RealisationDays = entity.ReqDays;
                             entity.RealisationHours = entity.ReqHours;
-                            entity.RealisationState = AbsenteeStateEnum.Realised; //R-phase
-                            entity.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmed;//R-phase
+                            entity.RealisationState = AbsenteeStateEnum.Used; //R-phase
+                            entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;//R-phase
                         }
 
                         BaseDAO.Save(entity);
 
-                        controler.GetDescriptionAndMailIt(LangEmployee.IZIN_TALEBI_OLUSTURULDU, entity.AbsenteeId, MailTo.MailToSupervisor, entity);
+                        controler.GetDescriptionAndMailIt(LangEmployee.IZIN_TALEBI_OLUSTURULDU, entity.AbsenteeId, MailTo.Supervisor, entity);
                     }
                 }
                 AddSuccessNotification();
@@ -294,10 +294,10 @@ namespace Dorlevel.HR.Employee.Controllers
                     entity.RequestDate = DateTime.Now;
                     entity.EmployeeId = Convert.ToInt32(liste);
                     entity.AbsenteeTypeId = entity.AbsenteeTypeId;
-                    entity.IsPaid = YesNoEnum.Yes;
-                    entity.RequestSupervisorConfirmation = ConfirmationEnum.Confirmed; //B-phase
-                    entity.RealisationState = AbsenteeStateEnum.Requested; //R-phase
-                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.WaitingForConfirm;//R-phase
+                    entity.IsPaid = Dorlevel.HR.Entity.YesNoEnum.Yes;
+                    entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted; //B-phase
+                    entity.RealisationState = AbsenteeStateEnum.Waiting; //R-phase
+                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;//R-phase
 
                     if (entity.RequestedDurationType.Equals("Gün"))
                     {
@@ -308,7 +308,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     entity.ReqHours = entity.RequestedHours;
                     entity.ReqDays = entity.RequestedDays;
-                    entity.AbsenteeSource = AbsenteeSourceEnum.SourceB2E;
+                    entity.AbsenteeSource = AbsenteeSourceEnum.B2E;
 
                     if (entity.AbsenteeBeginDate < DateTime.Now)
                     {
@@ -316,13 +316,13 @@ namespace Dorlevel.HR.Employee.Controllers
                         entity.RealisationBackToWorkDate = entity.BackToWorkDate;
                         entity.RealisationDays = entity.ReqDays;
                         entity.RealisationHours = entity.ReqHours;
-                        entity.RealisationState = AbsenteeStateEnum.Realised; //R-phase
-                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmed;//R-phase
+                        entity.RealisationState = AbsenteeStateEnum.Used; //R-phase
+                        entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;//R-phase
                     }
 
 
                     BaseDAO.Save(entity);
-                    controler.GetDescriptionAndMailIt(LangEmployee.IZIN_TALEBI_OLUSTURULDU, entity.AbsenteeId, MailTo.MailToSupervisor, entity);
+                    controler.GetDescriptionAndMailIt(LangEmployee.IZIN_TALEBI_OLUSTURULDU, entity.AbsenteeId, MailTo.Supervisor, entity);
 
 
                 }

@@ -104,14 +104,14 @@ namespace Dorlevel.HR.Business.Employee
 
             switch (educationReal.DurationType)
             {
-                case DurationTypeEnum.G:
-                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.M;
+                case DayHourDurationTypeEnum.Day:
+                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.Day;
                     break;
-                case DurationTypeEnum.S:
-                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.G;
+                case DayHourDurationTypeEnum.Hour:
+                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.Hour;
                     break;
-                case DurationTypeEnum.D:
-                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.S;
+                case DayHourDurationTypeEnum.Minute:
+                    employeeEducation.DurationType = MonthDayHourDurationTypeEnum.Minute;
                     break;
             }
         }

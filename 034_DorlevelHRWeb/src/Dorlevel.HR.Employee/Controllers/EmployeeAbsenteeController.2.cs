@@ -115,7 +115,7 @@ namespace Dorlevel.HR.Employee.Controllers
             string strNotificationMessage;
             try
             {
-                if (mailTo == MailTo.Supervisor || mailTo == MailTo.BoolTh)
+                if (mailTo == MailTo.Supervisor || mailTo == MailTo.Both)
                 {
                     bool flag= true;
                     foreach (var item in supervisorhistory)
@@ -156,7 +156,7 @@ namespace Dorlevel.HR.Employee.Controllers
                         }
                     }
                 }
-                if (mailTo == MailTo.HrAdmin || mailTo == MailTo.BoolTh)
+                if (mailTo == MailTo.Employee || mailTo == MailTo.Both)
                 {
                     var updatedDescriptionToHrAdmin = NLanguageResource.Translate(LangEmployee.SaySomething) + " " + emp.NameSurname + ",<br>" + description + "<br>" + NLanguageResource.Translate(LangEmployee.WithSystemInformationAndAccount) + "<br>" + SettingsHelper.Instance.B2EUrl;
                     SendEmail(NLanguageResource.Translate(subject), updatedDescriptionToHrAdmin, Convert.ToInt32(absent.EmployeeId), "");
@@ -175,7 +175,7 @@ namespace Dorlevel.HR.Employee.Controllers
             AbsenteeEntity Absenteeentity)
         {
             string description = string.Empty;
-            AbsenteeEntity absent = EmployeeAbsenteeDAO.FetchSpecificAbsenteeItemWaitingForOperation(absenteeRequestId, ref description, Absenteeentity);
+            AbsenteeEntity absent = EmployeeAbsenteeDAO.FetchSpecificAbsenteeItemWaitingForOperation(absenteeRequestId, out description, Absenteeentity);
 
             EmployeeEntity emp = BaseDAO.Get<EmployeeEntity>(absent.EmployeeId);
 
@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Employee.Controllers
             string strNotificationMessage;
             try
             {
-                if (mailTo == MailTo.Supervisor || mailTo == MailTo.BoolTh)
+                if (mailTo == MailTo.Supervisor || mailTo == MailTo.Both)
                 {
                     foreach (var item in supervisorhistory)
                     {
@@ -209,7 +209,7 @@ namespace Dorlevel.HR.Employee.Controllers
                         SendEmail(NLanguageResource.Translate(subject), updatedDescription, Convert.ToInt32(emplEntity.EmployeeId));
                     }
                 }
-                if (mailTo == MailTo.HrAdmin || mailTo == MailTo.BoolTh)
+                if (mailTo == MailTo.Employee || mailTo == MailTo.Both)
                 {
                     var updatedDescriptionToHrAdmin = description + "<br>" + NLanguageResource.Translate(LangEmployee.WithSystemInformationAndAccount) + "<br>" + SettingsHelper.Instance.B2EUrl;
 

@@ -75,7 +75,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			else
 			{
 				// İzin talebinin durumu iptal edildi olarak belirleniyor.
-				entity.RealisationState = AbsenteeStateEnum.CanceledByRequestCanceledByEmployee;
+				entity.RealisationState = AbsenteeStateEnum.Canceled;
 
 				// Yapılacak olan değişklikler kaydediliyor.
 				EmployeeAbsenteeDAO.UpdateTransaction(entity);
@@ -98,7 +98,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				{
 					durationText += entity.RequestedMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 				}
-				var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.AbsenteeCancellationRequestCreationMail);
+				var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.Cancelled);
 				SendAbsenteeMail(LangEmployee.AbsenteeCancellationRequestCreationMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 				return this.JavaScript("TransactionInsertCompleted();");
 			}
@@ -118,7 +118,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			entity.AbsenteeId = id;
 
 			// İzin talebi durumu iptali geri alınıyor.
-			entity.RealisationState = AbsenteeStateEnum.Performed_cancellationRemoved2;
+			entity.RealisationState = AbsenteeStateEnum.Waiting;
 
 			// Yapılan değişiklileri kaydediliyor.
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
@@ -140,7 +140,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				durationText += entity.RequestedMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 			}
-			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.CancellationRequestDeletion);
+			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.RemoveCancellation);
 			SendAbsenteeMail(LangEmployee.CancellationRemoveMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 			return this.JavaScript("TransactionInsertCompleted();");
 		}
@@ -160,7 +160,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 
-			entity.RealisationSupervisorConfirmation = ConfirmationEnum.K;
+			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
 			//Mail gönderimi
@@ -179,7 +179,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				durationText += entity.RequestedMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 			}
-			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.LeaveRequestCancellationVerificationMail);
+			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.CancellationConfirmed);
 			SendAbsenteeMail(LangEmployee.AbsenteeCancellationRequestCancellationMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 			return this.JavaScript("TransactionInsertCompleted();");
 		}
@@ -204,7 +204,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 
-			entity.RealisationSupervisorConfirmation = ConfirmationEnum.B;
+			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
 			//Mail gönderimi
@@ -223,7 +223,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				durationText += entity.RequestedMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 			}
-			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.RemovingTheCancellationFromTheApprovedLeaveRequest);
+			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, durationMinute, durationText, AbsenteeMailStateEnum.RemoveCancellation);
 			SendAbsenteeMail(LangEmployee.RemoveCancellationConfirmationMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 			return this.JavaScript("TransactionInsertCompleted();");
 		}
@@ -254,7 +254,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
 			entity.AbsenteeId = id;
 			// İzin talebinin gerçekleşme durumuna kullanıldı atanıyor.
-			entity.RealisationState = AbsenteeStateEnum.SavedAsUsed;
+			entity.RealisationState = AbsenteeStateEnum.Used;
 
 
 			entity.RealisationBeginDate = RealisationBeginDate;
@@ -268,7 +268,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
 			if (entity.RealisationDays > 0)
 			{
-				NLanguageResource.Translate(DayHourDurationTypeEnum.Days);
+				NLanguageResource.Translate(DayHourDurationTypeEnum.Day);
 			}
 			else
 			{
@@ -319,10 +319,10 @@ namespace Dorlevel.HR.Employee.Controllers
 				durationText += entity.RealMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 			}
 
-			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate), durationMinute, durationText, AbsenteeMailStateEnum.DeleteUsedDate);
+			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate), durationMinute, durationText, AbsenteeMailStateEnum.RemoveRealisation);
 			SendAbsenteeMail(LangEmployee.RemoveRealisationMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 			//kullanılacak olarak set ediliyor.
-			entity.RealisationState = AbsenteeStateEnum.Performed_cancellationRemoved2;
+			entity.RealisationState = AbsenteeStateEnum.Waiting;
 			entity.RealisationBeginDate = null;
 			entity.RealisationBackToWorkDate = null;
 			entity.RealisationDays = null;
@@ -383,7 +383,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 			//kullanıldı olarak set ediliyor.
-			entity.RealisationState = AbsenteeStateEnum.SavedAsUsed;
+			entity.RealisationState = AbsenteeStateEnum.Used;
 
 			entity.RealisationBeginDate = RealisationBeginDate;
 			entity.RealisationBackToWorkDate = RealisationBackToWorkDate;
@@ -410,7 +410,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				durationText += entity.RealMinute.ToString() + " " + (NLanguageResource.Translate(LangEmployee.Minute));
 			}
-			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate), durationMinute, durationText, AbsenteeMailStateEnum.UpdateUsageChanges);
+			var subject = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate), durationMinute, durationText, AbsenteeMailStateEnum.UpdateRealisation);
 			SendAbsenteeMail(LangEmployee.UpdateRealisationMessage, subject, entity.AbsenteeId, MailTo.Employee, entity);
 			return this.JavaScript("TransactionInsertCompleted();");
 		}

@@ -124,7 +124,7 @@ namespace Dorlevel.HR.Employee.Controllers
             {
                 payrollIntegration = CalculationHelper.GetInstance<IPayrollIntegration>(DTO.Enums.PayrollMode.BusineeClasses[HRWebConfiguration.PayrollIntegrationMode]);
                 warning = payrollIntegration.GetAbsenceWarningType(entity.EmployeeId);
-                if (warning != Entity.Enums.Common.WarningTypeEnum.Pass)
+                if (warning != Entity.Enums.Common.WarningTypeEnum.Continue)
                 {
                     absenteeMaxModel = new DTO.Absentee.AbsenteeMaxUsageModel();
 
@@ -147,7 +147,7 @@ namespace Dorlevel.HR.Employee.Controllers
                         return this.JavaScript(script);
                     }
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Daily == absenteeMaxModel.Type ||
-                        Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.UpperLimit == absenteeMaxModel.Type)
+                        Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Over == absenteeMaxModel.Type)
                     {
                         if (warning == Entity.Enums.Common.WarningTypeEnum.Cancel)
                         {
@@ -155,7 +155,7 @@ namespace Dorlevel.HR.Employee.Controllers
                             return View(entity);
 
                         }
-                        else if (warning == Entity.Enums.Common.WarningTypeEnum.Warning)
+                        else if (warning == Entity.Enums.Common.WarningTypeEnum.Alert)
                         {
                             script2 = "if (confirm('" + NLanguageResource.Translate(LangAbsence.Asan_izin_kaydi_var_kayit_edilsin_mi) + " \\r\\n" + absenteeMaxModel.Description + "')) $.post('" +
                                       Url.Action("UpdateAbsence", "../Employee/EmployeeAbsentee") + "',  {AbsenteeTypeId:" + entity.AbsenteeTypeId + ",AbsenteeId:" + entity.AbsenteeId + ",EmployeeId:" + entity.EmployeeId + ",AbsenteeBeginDate:'" + entity.AbsenteeBeginDate.ToShortDateString() +
@@ -179,7 +179,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 }
 
                 warningMaxLimitControl = payrollIntegration.GetAbsenceMaxLimitWarningType(entity.EmployeeId);
-                if (warningMaxLimitControl != Entity.Enums.Common.WarningTypeEnum.Pass)
+                if (warningMaxLimitControl != Entity.Enums.Common.WarningTypeEnum.Continue)
                 {
                     isAHourlyAbsentee = entity.AbsenteeBeginDate.Equals(entity.BackToWorkDate) && entity.RequestedHours > 0 && entity.RequestedHours != null;
                     absenteeDuration = 0;
@@ -207,7 +207,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                             return View("Edit", entity);
                         }
-                        else if (warningMaxLimitControl == Entity.Enums.Common.WarningTypeEnum.Warning)
+                        else if (warningMaxLimitControl == Entity.Enums.Common.WarningTypeEnum.Alert)
                         {
                             script4 = "if (confirm('" + NLanguageResource.Translate(LangAbsence.Asan_izin_kaydi_var_kayit_edilsin_mi) + " \\r\\n" + absenteeMaxLimitModel.Description + "')) $.post('" +
                                 Url.Action("UpdateAbsence", "../Employee/EmployeeAbsentee") + "',  {AbsenteeTypeId:" + entity.AbsenteeTypeId + ",AbsenteeId:" + entity.AbsenteeId + ",EmployeeId:" + entity.EmployeeId + ",AbsenteeBeginDate:'" + entity.AbsenteeBeginDate.ToShortDateString() +
@@ -257,7 +257,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     sTime = sTime + entity.RequestedMinute + " " + NLanguageResource.Translate(LangEmployee.Dakika);
             }
             eventDescription = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, 
-                description, sTime, Dorlevel.HR.Entity.Enums.Employee.AbsenteeMailStateEnum.Updated);
+                description, sTime, Dorlevel.HR.Entity.Enums.Employee.AbsenteeMailStateEnum.Update);
             SendAbsenteeMail(LangEmployee.GuncellendigiAdlıDevScript, eventDescription, entity.AbsenteeId, Dorlevel.HR.Entity.Enums.Common.MailTo.Employee, entity);
             return JavaScript("TransactionInsertCompleted();");
         }
@@ -265,7 +265,7 @@ namespace Dorlevel.HR.Employee.Controllers
         #region SHOWSTOPPERS
         public void AbsenteeRequestHasToBeWaitingForSupervisorConfirmation(AbsenteeEntity entity)
         {
-            if (NLanguageResource.Translate(entity.RequestSupervisorConfirmation).ToString() != NLanguageResource.Translate(ConfirmationEnum.Pending).ToString())
+            if (NLanguageResource.Translate(entity.RequestSupervisorConfirmation).ToString() != NLanguageResource.Translate(ConfirmationEnum.Waiting).ToString())
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Iptal_edilmemis_izin_silemezsiniz));
             }
@@ -279,28 +279,28 @@ namespace Dorlevel.HR.Employee.Controllers
         }
         public void AbsenteeRequestHasToBeAccepted(AbsenteeEntity entity)
         {
-            if (NLanguageResource.Translate(entity.RequestSupervisorConfirmation).ToString() != NLanguageResource.Translate(ConfirmationEnum.Confirmed).ToString())
+            if (NLanguageResource.Translate(entity.RequestSupervisorConfirmation).ToString() != NLanguageResource.Translate(ConfirmationEnum.Accepted).ToString())
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Girilen_izin_talebi_yoneticiniz_tarafindan_onaylanmamistir));
             }
         }
         public void AbsenteeHasToBeUsed(AbsenteeEntity entity)
         {
-            if (entity.RealisationState.ToString() != AbsenteeStateEnum.Confirmed.ValueToString())
+            if (entity.RealisationState.ToString() != AbsenteeStateEnum.Used.ValueToString())
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Izin_gerceklesmemistir_bildirim_yapamazsiniz));
             }
         }
         public void AbsenteeRealisationInfoHasToBeConfirmedByTheSupervisor(AbsenteeEntity entity)
         {
-            if (entity.RealisationSupervisorConfirmation.ToString() != ConfirmationEnum.Confirmed.ValueToString())
+            if (entity.RealisationSupervisorConfirmation.ToString() != ConfirmationEnum.Accepted.ValueToString())
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Izin_girilmemis_veya_onaylanmamis_oldugundan_bildirim_yapamazsiniz));
             }
         }
         public void AbsenteeHasToBeCancelled(AbsenteeEntity entity)
         {
-            if (entity.RealisationState.ToString() != Dorlevel.HR.Entity.Employee.AbsenteeStateEnum.Cancelled.ValueToString())
+            if (entity.RealisationState.ToString() != Dorlevel.HR.Entity.Employee.AbsenteeStateEnum.Canceled.ValueToString())
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Iptal_edilmemis_izin_silemezsiniz));
             }
@@ -368,7 +368,7 @@ namespace Dorlevel.HR.Employee.Controllers
             }
 
             string eventDescription = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, 
-                entity.BackToWorkDate, description, sTime, Dorlevel.HR.Entity.Enums.Employee.AbsenteeMailStateEnum.Updated);
+                entity.BackToWorkDate, description, sTime, Dorlevel.HR.Entity.Enums.Employee.AbsenteeMailStateEnum.Update);
             SendAbsenteeMail(LangEmployee.GuncellendigiAdlıDevScript, eventDescription, entity.AbsenteeId, Entity.Enums.Common.MailTo.Employee, entity);
             
             return JavaScript("TransactionInsertCompleted();");

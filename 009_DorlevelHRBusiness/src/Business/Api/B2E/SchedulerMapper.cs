@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 Title = title,
                 Description = title,
             };
-            SetEducationDateTimeFields(schedulerEventModel, plan.PlanBeginDate, plan.PlanStartTime, plan.PlanEndDate, plan.PlanEndTime, plan.DurationType);
+            SetEducationDateTimeFields(schedulerEventModel, plan.PlanBeginDate, plan.PlanStartTime, plan.PlanEndDate, plan.PlanEndTime, (DurationTypeEnum?)plan.DurationType);
             return schedulerEventModel;
         }
 
@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 Title = title,
                 Description = title,
             };
-            SetEducationDateTimeFields(schedulerEventModel, plan.PlanBeginDate, plan.PlanStartTime, plan.PlanEndDate, plan.PlanEndTime, plan.DurationType);
+            SetEducationDateTimeFields(schedulerEventModel, plan.PlanBeginDate, plan.PlanStartTime, plan.PlanEndDate, plan.PlanEndTime, (DurationTypeEnum?)plan.DurationType);
             return schedulerEventModel;
         }
 
@@ -86,7 +86,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 Title = title,
                 Description = title
             };
-            SetEducationDateTimeFields(schedulerEventModel, real.RealBeginDate, real.RealStartTime, real.RealEndDate, real.RealEndTime, real.DurationType);
+            SetEducationDateTimeFields(schedulerEventModel, real.RealBeginDate, real.RealStartTime, real.RealEndDate, real.RealEndTime, (DurationTypeEnum?)real.DurationType);
             return schedulerEventModel;
         }
 
@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Business.Api.B2E
             }
 
             // eger isaretli durationType saatlik degilse event'in sadece bas ve bitis tarihini gosterecek sekilde IsAllDay eventleri bu sekilde gosterilmektedir
-            if (durationType.HasValue && !durationType.Value.isInList(DurationTypeEnum.Saat, DurationTypeEnum.SaatKadar))
+            if (durationType.HasValue && !durationType.Value.isInList(DurationTypeEnum.Hour, DurationTypeEnum.Minute))
             {
                 evnt.IsAllDay = true;
             }
@@ -162,7 +162,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 schedulerEventModel.Description = absentee.AbsenceTypeName;
             }
 
-            if (absentee.RealisationSupervisorConfirmation == ConfirmationEnum.Onaylandı)
+            if (absentee.RealisationSupervisorConfirmation == ConfirmationEnum.Accepted)
             {
                 SetLeaveDateTimeFields(schedulerEventModel,
                     absentee.RealisationBeginDate, absentee.RealBeginTime, absentee.RealisationBackToWorkDate, absentee.RealEndTime,
@@ -229,14 +229,14 @@ namespace Dorlevel.HR.Business.Api.B2E
                 {
                     cvInterviewSchedulerEventModel.DurationDisplay = interview.Duration + " " + NLanguageResource.Translate(interview.DurationType);
 
-                    if (interview.DurationType == DayHourDurationTypeEnum.Gün)
+                    if (interview.DurationType == DayHourDurationTypeEnum.Day)
                     {
                         cvInterviewSchedulerEventModel.IsAllDay = true;
                     }
                 }
                 else
                 {
-                    cvInterviewSchedulerEventModel.DurationDisplay = interview.Duration + " " + NLanguageResource.Translate(DayHourDurationTypeEnum.Saat);
+                    cvInterviewSchedulerEventModel.DurationDisplay = interview.Duration + " " + NLanguageResource.Translate(DayHourDurationTypeEnum.Hour);
                 }
             }
 

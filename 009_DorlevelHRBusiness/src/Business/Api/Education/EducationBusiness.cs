@@ -489,9 +489,9 @@ namespace Dorlevel.HR.Business.Api.Education
                             ApprovalInsStepsEntity appInsStep = BaseDAO.GetByExpression<ApprovalInsStepsEntity>(i => i.AppInsMasterId == appInsMaster.Id, 0).First();
 
                             var approvalInsDetail = new ApprovalInsBusiness().GetApprovalInsDetail(appInsStep.Id);
-                            if (approvalInsDetail.RoleId == ApprovalRoleEnum.Manager && approvalInsDetail.OrderNo == 1)
+                            if (approvalInsDetail.RoleId == ApprovalRoleEnum.Supervisor && approvalInsDetail.OrderNo == 1)
                             {
-                                approvalBusiness.UpdateStep(approvalInsDetail, ApprovalStatusEnum.Approve);
+                                approvalBusiness.UpdateStep(approvalInsDetail, ApprovalStatusEnum.Approved);
                                 persister.Flush();
 
                                 approvalBusiness.ProcessNextStep();

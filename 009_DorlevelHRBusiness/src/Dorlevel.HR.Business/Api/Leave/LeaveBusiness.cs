@@ -135,7 +135,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			}
 			else if (stateEnum == LeaveStateEnum.RequestRejected)
 			{
-				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Rejection);
+				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Rejected);
 				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionWaitingAsigned);
 				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
 			}
@@ -289,7 +289,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionWaitingAsigned) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.RequestRejected:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Rejection) &
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Rejected) &
 					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionWaitingAsigned) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.UsageOnApproval:
@@ -357,7 +357,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 			Edit(model);
 
-			SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.UsageByEmployeeUpdated : AbsenteeMailStateEnum.UsageBySupervisorUpdated, LangEmployee.Leave_Employee_Title_RealisationUpdate, byEmployee ? MailTo.Supervisors : MailTo.Employees, Convert.ToDateTime(model.RealisationBeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate));
+			SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.UsageByEmployeeUpdated : AbsenteeMailStateEnum.UsageBySupervisorUpdated, LangEmployee.Leave_Employee_Title_RealisationUpdate, byEmployee ? MailTo.Supervisor : MailTo.Employee, Convert.ToDateTime(model.RealisationBeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate));
 		}
 
 		private void StartApprovalProcess(ApprovalProcessTypeEnum approvalProcessType, AbsenteeMailStateEnum absenteeMailState, MailTo mailTo, LeaveApiDTO model)
@@ -390,7 +390,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealBeginTime = model.RequestBeginTime;
 			model.RealEndTime = model.RequestEndTime;
 
-			StartApprovalProcess(ApprovalProcessTypeEnum.AbsenceUsage, AbsenteeMailStateEnum.UsageBySupervisorUpdated, MailTo.Employees, model);
+			StartApprovalProcess(ApprovalProcessTypeEnum.AbsenceUsage, AbsenteeMailStateEnum.UsageBySupervisorUpdated, MailTo.Employee, model);
 			
 			Edit(model);
 		}
@@ -408,7 +408,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
 
 			Edit(model);
-			SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageSupervisorRemoved, LangEmployee.Leave_Employee_Title_RealisationRemove, MailTo.Supervisors, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
+			SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageSupervisorRemoved, LangEmployee.Leave_Employee_Title_RealisationRemove, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
 		}
 
         public void ApproveRealisationConfirmation(LeaveApiDTO model)
@@ -418,7 +418,7 @@ namespace Dorlevel.HR.Business.Api.Leave
             model.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmation;
 
             Edit(model);
-            SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageBySupervisorApproved, LangEmployee.Leave_Employee_Title_RealisationApprove, MailTo.Supervisors, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
+            SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageBySupervisorApproved, LangEmployee.Leave_Employee_Title_RealisationApprove, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
 
             if (SettingsHelper.Instance.MigrateAbsenceAuto)
             {
@@ -433,7 +433,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RequestSupervisorConfirmation = ConfirmationEnum.Confirmation;
 
 			Edit(model);
-			SendAbsenteeMail(model, AbsenteeMailStateEnum.EmployeeApproved, LangEmployee.Leave_Employee_Title_RequestApprove, MailTo.Employees, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
+			SendAbsenteeMail(model, AbsenteeMailStateEnum.EmployeeApproved, LangEmployee.Leave_Employee_Title_RequestApprove, MailTo.Employee, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
 		}
 
 		public void ApproveCancellation(LeaveApiDTO model)
@@ -441,7 +441,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmation;
 
 			Edit(model);
-			SendAbsenteeMail(model, AbsenteeMailStateEnum.CompanyApprovedBySupervisor, LangEmployee.Leave_Employee_Title_CancellationApprove, MailTo.Employees, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
+			SendAbsenteeMail(model, AbsenteeMailStateEnum.CompanyApprovedBySupervisor, LangEmployee.Leave_Employee_Title_CancellationApprove, MailTo.Employee, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
 		}
 
 		public void SaveAbsenteeAsUsed(LeaveApiDTO model)
@@ -460,7 +460,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 					}
 					else
 					{
-						SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageByEmployeeCreated, LangEmployee.Leave_Employee_Title_Usage, MailTo.Supervisors, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
+						SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageByEmployeeCreated, LangEmployee.Leave_Employee_Title_Usage, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
 					}
 				}
 			}
@@ -471,7 +471,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
 
 			Edit(model);
-			SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.UsageByEmployeeCancelled : AbsenteeMailStateEnum.UsageBySupervisorCancelled, LangEmployee.Leave_Employee_Title_UsageRemove, byEmployee ? MailTo.Supervisors : MailTo.Employees, model.BeginDate, model.BackToWorkDate);
+			SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.UsageByEmployeeCancelled : AbsenteeMailStateEnum.UsageBySupervisorCancelled, LangEmployee.Leave_Employee_Title_UsageRemove, byEmployee ? MailTo.Supervisor : MailTo.Employee, model.BeginDate, model.BackToWorkDate);
 		}
 
         /// <summary>
@@ -485,7 +485,7 @@ namespace Dorlevel.HR.Business.Api.Leave
                 model.RealisationState = AbsenteeStateEnum.WaitingForCancellation;
 
                 Edit(model);
-                SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.RequestByEmployeeCancelled : AbsenteeMailStateEnum.RequestBySupervisorCancelled, LangEmployee.Leave_Employee_Title_RequestCancel, byEmployee ? MailTo.Supervisors : MailTo.Employees, model.BeginDate, model.BackToWorkDate);
+                SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.RequestByEmployeeCancelled : AbsenteeMailStateEnum.RequestBySupervisorCancelled, LangEmployee.Leave_Employee_Title_RequestCancel, byEmployee ? MailTo.Supervisor : MailTo.Employee, model.BeginDate, model.BackToWorkDate);
                 return;
             }
 
@@ -536,16 +536,16 @@ namespace Dorlevel.HR.Business.Api.Leave
             }
             else
             {
-                SendAbsenteeMail(model, AbsenteeMailStateEnum.RequestByEmployeeCanceled, LangEmployee.Leave_Employee_Title_RequestConfirmationRemove, MailTo.Employees, model.BeginDate, model.BackToWorkDate);
+                SendAbsenteeMail(model, AbsenteeMailStateEnum.RequestByEmployeeCanceled, LangEmployee.Leave_Employee_Title_RequestConfirmationRemove, MailTo.Employee, model.BeginDate, model.BackToWorkDate);
             }
 		}
 
 		public void RejectRequestAsSupervisor(LeaveApiDTO model)
 		{
-			model.RequestSupervisorConfirmation = ConfirmationEnum.Rejection;
+			model.RequestSupervisorConfirmation = ConfirmationEnum.Rejected;
 
 			Edit(model);
-			SendAbsenteeMail(model, AbsenteeMailStateEnum.EmployeeRejected, LangEmployee.LEAVE_REJECTED_REQUEST_MAIL_TITLE, MailTo.Employees, model.BeginDate, model.BackToWorkDate);
+			SendAbsenteeMail(model, AbsenteeMailStateEnum.EmployeeRejected, LangEmployee.LEAVE_REJECTED_REQUEST_MAIL_TITLE, MailTo.Employee, model.BeginDate, model.BackToWorkDate);
 		}
 
 		public void RemoveCancellationConfirmation(LeaveApiDTO model)
@@ -553,7 +553,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
 
 			Edit(model);
-			SendAbsenteeMail(model, AbsenteeMailStateEnum.CompanyApprovedByEmployee, LangEmployee.LEAVE_REMOVE_CANCELLATION_CONFIRMATION_TITLE, MailTo.Employees, model.BeginDate, model.BackToWorkDate);
+			SendAbsenteeMail(model, AbsenteeMailStateEnum.CompanyApprovedByEmployee, LangEmployee.LEAVE_REMOVE_CANCELLATION_CONFIRMATION_TITLE, MailTo.Employee, model.BeginDate, model.BackToWorkDate);
 		}
 
         /// <summary>
@@ -587,7 +587,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			}
 			if (!approvalStarted)
 			{
-				SendAbsenteeMail(model, AbsenteeMailStateEnum.RequestApprovedByCompany, LangEmployee.LEAVE_ACCEPTED_REQUEST_MAIL_TITLE, MailTo.Supervisors, model.BeginDate, model.BackToWorkDate);
+				SendAbsenteeMail(model, AbsenteeMailStateEnum.RequestApprovedByCompany, LangEmployee.LEAVE_ACCEPTED_REQUEST_MAIL_TITLE, MailTo.Supervisor, model.BeginDate, model.BackToWorkDate);
 			}
 		}
 
@@ -950,8 +950,8 @@ namespace Dorlevel.HR.Business.Api.Leave
 		private IList<EmployeeAbsenteeEntity> GetSchedulerAbsenteeListByEmployeeId(int employeeId)
 		{
 			return BaseDAO.GetByExpression<EmployeeAbsenteeEntity>(i => i.EmployeeId == employeeId &&
-				i.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Rejection &&
-				i.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.Rejection &&
+				i.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Rejected &&
+				i.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.Rejected &&
 				i.InternalRealisationState != (int)AbsenteeStateEnum.Canceled && i.ConsolidatedRecordId == null &&
 				(i.RequestedDays > 0 || i.RequestedHours > 0 || i.RealisationDays > 0 || i.RealisationHours > 0));
 		}

@@ -39,6 +39,7 @@ using Dorlevel.HR.Calculation.Interfaces.Absence;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Business.Employee;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Business.Integration.Payroll
 {
@@ -154,7 +155,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
         public Entity.Enums.Common.WarningTypeEnum GetWarningType(int employeeId, int type)
         {
-            return Entity.Enums.Common.WarningTypeEnum.Stop;
+            return Entity.Enums.Common.WarningTypeEnum.Cancel;
         }
 
         public Dictionary<string, int> GetWageTypes()
@@ -518,7 +519,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         entity.StartDate = source.RealisationBeginDate.Value;
                         entity.EndDate = source.RealisationBackToWorkDate.Value;
                         entity.Days = -(int)source.RealisationDays;
-                        entity.AbsenteeType = AbsenteeTypeEnum.Yillik;
+                        entity.AbsenteeType = AbsenteeTypeEnum.Annual;
                         entity.AbsenteeId = source.EmployeeAbsenteeId;
                         BaseDAO.Save(entity);
                         continue;
@@ -540,7 +541,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                             payload.StartDate = date;
                             payload.EndDate = nextDate;
                             payload.Days = day;
-                            payload.AbsenteeType = Entity.Employee.AbsenteeTypeEnum.Yillik;
+                            payload.AbsenteeType = Entity.Employee.AbsenteeTypeEnum.Annual;
                             payload.AbsenteeId = source.EmployeeAbsenteeId;
                             dest.Save(payload);
                             dest.Commit();
@@ -865,9 +866,9 @@ namespace Dorlevel.HR.Business.Integration.Payroll
             double usedTime = 0;
             EmployeeLookUpDTO employeeDto = EmployeeBusiness.GetById(employeeId, false);
             AbsenceTypeDTO absenceTypeDto = new AbsenceType().GetDto(absenceTypeId);
-            if (absenceTypeDto.MaxUsageControl == Entity.Enums.Absence.ExistOrNotExistEnum.NotExist)
+            if (absenceTypeDto.MaxUsageControl == Entity.Enums.Absence.ExistOrNotExistEnum.Absent)
             {
-                dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Correct;
+                dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
                 dto.Description = "";
                 return dto;
             }
@@ -901,7 +902,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         }
                     }
                 }
-                usedTime = new Dorlevel.HR.Business.Absentee.Absentee().GetEmployeeAllUsedAbsentee(employeeDto, absenceTypeDto);
+                usedTime = new Dorlevel.HR.Business.Absentee.Absentee().GetEmployeeAllUsedAbsentee(employeeDto, absenceTypeDto, null);
                 usedTime = usedTime * 8 * 60;
                 #endregion
             }
@@ -923,11 +924,11 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         dtReferenceDt = calculation.GetDate(paramList);
                     }
                     Dorlevel.HR.Business.Absentee.EarnedLeave earnedLeaveBusiness = new Business.Absentee.EarnedLeave();
-                    List<EarnedLeaveDTO> earnedLeaveDto = earnedLeaveBusiness.GetEarnedLeaveDTO(employeeDto, absenceTypeDto, master, dtReferenceDt);
+                    List<EarnedLeaveDTO> earnedLeaveDto = earnedLeaveBusiness.GetEarnedLeaveDTO(employeeDto, absenceTypeDto, master, dtReferenceDt, null);
 
                     if (earnedLeaveDto == null)
                     {
-                        dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.EmployeeRecordNotFound;
+                        dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.NoAppropriateAbsenceType;
                         dto.Description = NLanguageResource.Translate(LangAbsence.AbsenceMaxUsageControl_EmployeeRecordNotFound);
                         return dto;
                     }
@@ -947,27 +948,27 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
             if ((earnedTime - (usedTime + minutes)) < 0)
             {
-                dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Wrong;
+                dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Below;
                 dto.Description = NLanguageResource.Translate(LangAbsence.AbsenceMaxUsageControl_EmployeeNotHaveEnoughLeave);
                 return dto;
             }
-            dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Correct;
+            dto.Type = Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
             dto.Description = "";
             return dto;
         }
         public AbsenteeMaxUsageModel CheckMaxLimitByPeriodControl(int employeeId, int absenceTypeCode, DateTime absenteeBeginDate, string requestedDurationType, bool isHourly, double? requestedTime)
         {
-            return new AbsenteeMaxUsageModel { Type = Entity.Enums.Absence.MaxUsageControlEnum.Correct, Description = "" };
+            return new AbsenteeMaxUsageModel { Type = Entity.Enums.Absence.MaxUsageControlEnum.Appropriate, Description = "" };
         }
 
         public Entity.Enums.Common.WarningTypeEnum GetAbsenceWarningType(int employeeId)
         {
-            return Entity.Enums.Common.WarningTypeEnum.Warning;
+            return Entity.Enums.Common.WarningTypeEnum.Alert;
         }
 
         public Entity.Enums.Common.WarningTypeEnum GetAbsenceMaxLimitWarningType(int employeeId)
         {
-            return Entity.Enums.Common.WarningTypeEnum.Warning;
+            return Entity.Enums.Common.WarningTypeEnum.Alert;
         }
 
         #region If Methods Is Null

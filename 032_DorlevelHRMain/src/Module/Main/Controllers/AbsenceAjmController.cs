@@ -27,6 +27,8 @@ namespace Dorlevel.HR.Main.Controllers
     using Dorlevel.HR.Web.Mvc;
     using Dorlevel.HR.Business.Common;
     using Dorlevel.HR.Business.Payroll;
+    using Dorlevel.Framework.Core.Security.Authorization;
+    using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
     using Telerik.Web.Mvc;
 

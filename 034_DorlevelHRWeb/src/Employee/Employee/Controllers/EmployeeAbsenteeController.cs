@@ -143,7 +143,7 @@ namespace Dorlevel.HR.Employee.Controllers
             {
                 var payrollIntegrationInstance = Dorlevel.HR.Lib.Helpers.Calculation.CalculationHelper.GetInstance<IPayrollIntegration>(PayrollMode.BusineeClasses[HRWebConfiguration.PayrollIntegrationMode]);
                 var warningResult = payrollIntegrationInstance.GetAbsenceWarningType(entity.EmployeeId);
-                if (warningResult != Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.None)
+                if (warningResult != Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Continue)
                 {
                     AbsenteeMaxUsageModel absenteeMaxUsage = new AbsenteeMaxUsageModel();
                     string maxUsageErrorMessage = "";
@@ -165,12 +165,12 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                     else if (absenteeMaxUsage.Type == MaxUsageControlEnum.RegardlessUsageLeft || absenteeMaxUsage.Type == MaxUsageControlEnum.HasLeftBalance)
                     {
-                        if (warningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Error)
+                        if (warningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Cancel)
                         {
                             ModelState.AddModelError("BeginDate", absenteeMaxUsage.Description);
                             return View(entity);
                         }
-                        else if (warningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Warning)
+                        else if (warningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Alert)
                         {
                             maxUsageErrorMessage = CreateMaxUsageAlertScript(entity, absenteeMaxUsage);
                             return JavaScript(maxUsageErrorMessage);
@@ -179,7 +179,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 }
 
                 var maxWarningResult = payrollIntegrationInstance.GetAbsenceMaxLimitWarningType(entity.EmployeeId);
-                if (maxWarningResult != Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.None)
+                if (maxWarningResult != Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Continue)
                 {
                     var avansIzniFromSaatlik = entity.AbsenteeBeginDate.Equals(entity.BackToWorkDate)
                         && entity.RequestedHours != null && entity.RequestedHours > 0;
@@ -200,12 +200,12 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                     else if (maxDurationUsageWarning.Type == MaxUsageControlEnum.HasLeftBalance)
                     {
-                        if (maxWarningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Error)
+                        if (maxWarningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Cancel)
                         {
                             ModelState.AddModelError("BeginDate", maxDurationUsageWarning.Description = maxDurationUsageWarning.Description.Replace("\\n", "<br />"));
                             return View(entity);
                         }
-                        else if (maxWarningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Warning)
+                        else if (maxWarningResult == Dorlevel.HR.Entity.Enums.Common.WarningTypeEnum.Alert)
                         {
                             string maxUsageErrorMessage = CreateMaxUsageAlertScript(entity, maxDurationUsageWarning);
                             return JavaScript(maxUsageErrorMessage);
@@ -224,9 +224,9 @@ namespace Dorlevel.HR.Employee.Controllers
                 using (var npersister = new NPersister())
                 {
                     entity.RequestDate = DateTime.Now;
-                    entity.RequestSupervisorConfirmation = ConfirmationEnum.Approved;
-                    entity.RealisationState = AbsenteeStateEnum.Approved;
-                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.Approved;
+                    entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
+                    entity.RealisationState = AbsenteeStateEnum.Used;
+                    entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
                     if (!string.IsNullOrWhiteSpace(entity.AbsenceTypeReason.Code))
                     {
                         entity.AbsenceTypeReasonId = new AbsenceTypeReason().GetDtoByCode(entity.AbsenceTypeReason.Code).AbsenceTypeReasonId;
@@ -249,7 +249,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     //INSERT ABSENTEE KAYIT
                     EmployeeAbsenteeDAO.Add(entity);
 
-                    using (ApprovalBusiness ApprovalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absence, entity.AbsenteeId))
+                    using (ApprovalBusiness ApprovalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest, entity.AbsenteeId))
                     {
                         if (ApprovalBusiness.StartApprovalProcess(entity.EmployeeId))
                         {
@@ -277,8 +277,8 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                     string descriptionEmp = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate,
                                                       entity.BackToWorkDate, mainSupervisorEmp,
-                                                      absenteeTimeEmp, AbsenteeMailStateEnum.New);
-                    SendAbsenteeMail(LangEmployee.AbsenteeNotificationFormatTitle, descriptionEmp, entity.AbsenteeId, MailTo.Employee, entity, true, AbsenteeMailStateEnum.New);
+                                                      absenteeTimeEmp, AbsenteeMailStateEnum.Requested);
+                    SendAbsenteeMail(LangEmployee.AbsenteeNotificationFormatTitle, descriptionEmp, entity.AbsenteeId, MailTo.Employee, entity, true, AbsenteeMailStateEnum.Requested);
                     entity.Employee = BaseDAO.Get<EmployeeEntity>(entity.EmployeeId);
                     npersister.Commit();
 
@@ -348,9 +348,9 @@ namespace Dorlevel.HR.Employee.Controllers
             using (var npersister = new NPersister())
             {
                 entity.RequestDate = DateTime.Now;
-                entity.RequestSupervisorConfirmation = ConfirmationEnum.Approved;
-                entity.RealisationState = AbsenteeStateEnum.Approved;
-                entity.RealisationSupervisorConfirmation = ConfirmationEnum.Approved;
+                entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
+                entity.RealisationState = AbsenteeStateEnum.Used;
+                entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
                 if (entity.AbsenceTypeReason != null && !string.IsNullOrWhiteSpace(entity.AbsenceTypeReason.Code))
                 {
@@ -376,7 +376,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 //INSERT ABSENTEE KAYIT
                 EmployeeAbsenteeDAO.Add(entity);
 
-                using (ApprovalBusiness ApprovalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absence, entity.AbsenteeId))
+                using (ApprovalBusiness ApprovalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest, entity.AbsenteeId))
                 {
                     if (ApprovalBusiness.StartApprovalProcess(entity.EmployeeId))
                     {
@@ -400,7 +400,7 @@ namespace Dorlevel.HR.Employee.Controllers
         public bool CheckReasonCodeRequired(int Id)
         {
             AbsenceTypeEntity absenceType = BaseDAO.Get<AbsenceTypeEntity>(Id);
-            if (absenceType.ReasonCodeRequired == Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes)
+            if (absenceType.ReasonCodeRequired == Dorlevel.HR.Entity.YesNoEnum.Yes)
             {
                 return true;
             }
@@ -427,7 +427,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// </summary>
         public bool ValidateDailyHourlyUsedAbsentee(AbsenteeEntity entity)
         {
-            if (entity.AbsenceType.DailyOrHourly == DailyOrHourlyEnum.OnlyDaily)
+            if (entity.AbsenceType.DailyOrHourly == DailyOrHourlyEnum.Daily)
             {
                 if (entity.AbsenteeBeginDate.CompareTo(entity.BackToWorkDate) != 0)
                 {
@@ -435,7 +435,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     return false;
                 }
             }
-            if (entity.AbsenceType.DailyOrHourly == DailyOrHourlyEnum.OnlyHourly)
+            if (entity.AbsenceType.DailyOrHourly == DailyOrHourlyEnum.Hourly)
             {
                 if (entity.AbsenteeBeginDate.CompareTo(entity.BackToWorkDate) == 0)
                 {

@@ -4,10 +4,11 @@ using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.DTO.Employee;
 using Newtonsoft.Json;
+using Dorlevel.HR.DTO.Approval;
 
 namespace Dorlevel.HR.DTO.Education
 {
-    public class B2EEducationPlanRequestDTO : IHRDTO
+    public class B2EEducationPlanRequestDTO : IHRDTO, IApprovalProcessObject
     {
         public virtual int Id
         {
@@ -37,5 +38,8 @@ namespace Dorlevel.HR.DTO.Education
 
         [HRDisplayName(LangEmployee.L10082)]
         public virtual EmployeeLookUpDTO Employee { get; set; }
+
+        // the participation request as the approval list shows it: who asks, for which planned education
+        public virtual string ProcessDescription => $"{(Employee != null ? Employee.NameSurname : string.Empty)} {EducationPlanCode} {Description}".Trim();
     }
 }

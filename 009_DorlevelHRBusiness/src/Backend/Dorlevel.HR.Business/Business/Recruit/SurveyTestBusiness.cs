@@ -983,13 +983,13 @@ namespace Dorlevel.HR.Business.Recruit
 
                 if (answers.Count() == 0)
                 {
-                    item.AnswerStatus = SurveyAnswerStatusEnum.Cevaplanmamış;
+                    item.AnswerStatus = SurveyAnswerStatusEnum.NotAnswered;
                     item.ProgressRate = 0;
                     item.AnsweredQuestion = 0;
                 }
                 else if (answers.Count() > 0 && survey.StatusId == (int)AssignmentStatusTypeEnum.Incomplete)
                 {
-                    item.AnswerStatus = SurveyAnswerStatusEnum.Incomplete;
+                    item.AnswerStatus = SurveyAnswerStatusEnum.HalfAnswered;
                     if (item.AnsweredQuestion == 0)
                     {
                         item.ProgressRate = 0;
@@ -1002,7 +1002,7 @@ namespace Dorlevel.HR.Business.Recruit
                 }
                 else if (survey.StatusId == (int)AssignmentStatusTypeEnum.Completed)
                 {
-                    item.AnswerStatus = SurveyAnswerStatusEnum.Completed;
+                    item.AnswerStatus = SurveyAnswerStatusEnum.AnswerCompleted;
                     item.ProgressRate = 100;
                 }
 
@@ -1510,7 +1510,7 @@ namespace Dorlevel.HR.Business.Recruit
                     {
                         using (CcBccBusiness ccBccBusiness = new CcBccBusiness())
                         {
-                            ccBccBusiness.AddCcBcc(msg, surveyTestMailTemplateEntity.MailTemplateId, CcBccTypeEnum.Approve, mailContent.EmployeeId);
+                            ccBccBusiness.AddCcBcc(msg, surveyTestMailTemplateEntity.MailTemplateId, CcBccTypeEnum.Approval, mailContent.EmployeeId);
                         }
                     }
                     catch (Exception)

@@ -59,7 +59,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
         public Entity.Enums.Common.WarningTypeEnum GetWarningType(int employeeId, int type)
         {
-            return Entity.Enums.Common.WarningTypeEnum.RowsFound;
+            return Entity.Enums.Common.WarningTypeEnum.Continue;
         }
         #region ChangingFields
 
@@ -370,9 +370,9 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
             var absenceTypeDto = absenceType.GetDto(absenceTypeId);
 
-            if (absenceTypeDto.MaxUsageControl == ExistOrNotExistEnum.NotExist)
+            if (absenceTypeDto.MaxUsageControl == ExistOrNotExistEnum.Absent)
             {
-                result.Type = Entity.Enums.Absence.MaxUsageControlEnum.OK;
+                result.Type = Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
                 result.Description = "";
                 return result;
             }
@@ -453,11 +453,11 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
                     var earnedLeave = new EarnedLeave();
                     var employeeEarnedLeaves = earnedLeave.
-                        GetEarnedLeaveDTO(employeeDto, absenceTypeDto, right, beginDate);
+                        GetEarnedLeaveDTO(employeeDto, absenceTypeDto, right, beginDate, null);
 
                     if (employeeEarnedLeaves == null)
                     {
-                        result.Type = MaxUsageControlEnum.Danger;
+                        result.Type = MaxUsageControlEnum.NoAppropriateAbsenceType;
                         result.Description =
                             NLanguageResource.Translate(LangAbsence.ThisLeaveIsNotDefinedForEmployeeError);
                         return result;
@@ -480,12 +480,12 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
             if (employeeAllLeaveTime - (employeeUsedLeaveTime + minutes) < 0)
             {
-                result.Type = Entity.Enums.Absence.MaxUsageControlEnum.RangeError;
+                result.Type = Entity.Enums.Absence.MaxUsageControlEnum.Over;
                 result.Description = NLanguageResource.Translate(LangAbsence.ExceedsTheLimitOfLeaveYear);
                 return result;
             }
 
-            result.Type = Entity.Enums.Absence.MaxUsageControlEnum.OK;
+            result.Type = Entity.Enums.Absence.MaxUsageControlEnum.Appropriate;
             result.Description = "";
             return result;
         }
@@ -495,7 +495,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
         {
             return new AbsenteeMaxUsageModel()
             {
-                Type = MaxUsageControlEnum.OK,
+                Type = MaxUsageControlEnum.Appropriate,
                 Description = ""
             };
         }
@@ -506,12 +506,12 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
         public Entity.Enums.Common.WarningTypeEnum GetAbsenceWarningType(int employeeId)
         {
-            return Entity.Enums.Common.WarningTypeEnum.NoWarning;
+            return Entity.Enums.Common.WarningTypeEnum.Continue;
         }
 
         public Entity.Enums.Common.WarningTypeEnum GetAbsenceMaxLimitWarningType(int employeeId)
         {
-            return Entity.Enums.Common.WarningTypeEnum.NoWarning;
+            return Entity.Enums.Common.WarningTypeEnum.Continue;
         }
 
         public PageOf<AbsenteeMigrationEntity> ShowAllMigratedRecords(int? employeeId, DateTime? startDate, DateTime? endDate,

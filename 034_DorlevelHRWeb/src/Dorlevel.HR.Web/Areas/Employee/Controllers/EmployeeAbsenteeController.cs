@@ -95,7 +95,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 
-			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmed;
+			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
@@ -125,7 +125,7 @@ namespace Dorlevel.HR.Employee.Controllers
 												Convert.ToDateTime(entity.RealisationBackToWorkDate),
 												oldAvailableLeaveId,
 												nowAvailableLeave
-												, AbsenteeMailStateEnum.Confirmed);
+												, AbsenteeMailStateEnum.Accepted);
 
 
 
@@ -174,7 +174,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 
-			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmed;
+			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 			entity.RealisationBeginDate = begin;
 			entity.RealisationBackToWorkDate = back;
 			entity.RealisationDays = realDay;
@@ -210,7 +210,7 @@ namespace Dorlevel.HR.Employee.Controllers
 				Convert.ToDateTime(entity.RealisationBeginDate),
 				Convert.ToDateTime(entity.RealisationBackToWorkDate),
 				oldAvailableLeaveId,
-				nowAvailableLeave, AbsenteeMailStateEnum.Confirmed);
+				nowAvailableLeave, AbsenteeMailStateEnum.Accepted);
 
 
 			SendAbsenteeMail(LangEmployee.Mail_Confirmation, description, entity.AbsenteeId, MailTo.Supervisor, entity);
@@ -247,8 +247,8 @@ namespace Dorlevel.HR.Employee.Controllers
 				return View("Accepted", entity);
 			}
 
-			entity.RealisationSupervisorConfirmation = ConfirmationEnum.NotConfirmed;
-			entity.RealisationState = AbsenteeStateEnum.Available;
+			entity.RealisationSupervisorConfirmation = ConfirmationEnum.Rejected;
+			entity.RealisationState = AbsenteeStateEnum.Waiting;
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
 			int oldAvailableLeaveId = 0;
@@ -267,7 +267,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			var description = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId,
 												Convert.ToDateTime(entity.RealisationBeginDate),
 												Convert.ToDateTime(entity.RealisationBackToWorkDate), 0,
-												nowAvailableLeave, AbsenteeMailStateEnum.NotConfirmed);
+												nowAvailableLeave, AbsenteeMailStateEnum.Rejected);
 
 			SendAbsenteeMail(LangEmployee.Mail_CancelConfirmation, description, entity.AbsenteeId, MailTo.Supervisor, entity);
 
@@ -299,7 +299,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			DateTime? backDate = entity.BackToWorkDate;
 			entity.AbsenteeTypeId = new AbsenceType().GetDtoByCode(entity.AbsenceType.Code).AbsenceTypeId;
 
-			if ((entity.AbsenteeTypeId == 1 || entity.AbsenteeTypeId == 4 || entity.AbsenteeTypeId == 5 || entity.AbsenteeTypeId == 6) && entity.IsPaid == YesNoEnum.Yes)
+			if ((entity.AbsenteeTypeId == 1 || entity.AbsenteeTypeId == 4 || entity.AbsenteeTypeId == 5 || entity.AbsenteeTypeId == 6) && entity.IsPaid == Dorlevel.HR.Entity.YesNoEnum.Yes)
 			{
 				ModelState.Clear();
 				ModelState.AddModelError(string.Empty, NLanguageResource.Translate(LangEmployee.Msg_SupervisorConfirmToRequestedWithISPaid));
@@ -343,7 +343,7 @@ namespace Dorlevel.HR.Employee.Controllers
 							entity.AbsenteeBeginDate,
 							entity.BackToWorkDate,
 							oldAvailableLeaveId,
-							nowAvailableLeave, AbsenteeMailStateEnum.RejectedAsSupervisor);
+							nowAvailableLeave, AbsenteeMailStateEnum.Rejected);
 
 			SendAbsenteeMail(LangEmployee.Mail_RejectAsSupervisor, description, entity.AbsenteeId, MailTo.Supervisor, entity);
 			return JavaScript("TransactionInsertCompleted();");
@@ -371,7 +371,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			DateTime? backDate = entity.BackToWorkDate;
 			entity.AbsenteeTypeId = new AbsenceType().GetDtoByCode(entity.AbsenceType.Code).AbsenceTypeId;
 
-			if ((entity.AbsenteeTypeId == 1 || entity.AbsenteeTypeId == 4 || entity.AbsenteeTypeId == 5 || entity.AbsenteeTypeId == 6) && entity.IsPaid == YesNoEnum.Yes)
+			if ((entity.AbsenteeTypeId == 1 || entity.AbsenteeTypeId == 4 || entity.AbsenteeTypeId == 5 || entity.AbsenteeTypeId == 6) && entity.IsPaid == Dorlevel.HR.Entity.YesNoEnum.Yes)
 			{
 				ModelState.Clear();
 				ModelState.AddModelError(string.Empty, NLanguageResource.Translate(LangEmployee.Msg_SupervisorConfirmToRequestedWithISPaid));
@@ -393,7 +393,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				entity.ReqHours = entity.RequestedHours;
 			}
-			entity.RequestSupervisorConfirmation = ConfirmationEnum.NotConfirmed;
+			entity.RequestSupervisorConfirmation = ConfirmationEnum.Rejected;
 
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
@@ -415,7 +415,7 @@ namespace Dorlevel.HR.Employee.Controllers
 							entity.AbsenteeBeginDate,
 							entity.BackToWorkDate,
 							oldAvailableLeaveId,
-							nowAvailableLeave, AbsenteeMailStateEnum.SupervisorReject);
+							nowAvailableLeave, AbsenteeMailStateEnum.Rejected);
 
 			SendAbsenteeMail(LangEmployee.Mail_SupervisorReject, description, entity.AbsenteeId, MailTo.Supervisor, entity);
 			return JavaScript("TransactionInsertCompleted();");

@@ -41,7 +41,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 entity.ReqDays = entity.RequestedDays;
                 entity.ReqHours = entity.RequestedHours;
             }
-            entity.RealisationSupervisorConfirmation = ConfirmationEnum.NotDecided;
+            entity.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
             EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
 
@@ -63,9 +63,9 @@ namespace Dorlevel.HR.Employee.Controllers
                         subInfo = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate),
                             Convert.ToDateTime(entity.RealisationBackToWorkDate),
                             realDay, description,
-                            AbsenteeMailStateEnum.NotApproved);
+                            AbsenteeMailStateEnum.Rejected);
 
-                        SendAbsenteeMail(LangEmployee.Gerçekleşen_İzin_Raporlamanız_Silindi, subInfo, entity.AbsenteeId, MailTo.EmployeeHierarchical, entity,false,null);
+                        SendAbsenteeMail(LangEmployee.Gerçekleşen_İzin_Raporlamanız_Silindi, subInfo, entity.AbsenteeId, MailTo.Both, entity,false,null);
 
             AddSuccessNotification();
             return Json(Notifications);
@@ -124,12 +124,12 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                 }
                 //Eğer Config dosyasından seçilmemiş ise
-                var design = Dorlevel.HR.DataAccess.Common.DesignDAO.GetByVoucherType(Entity.Enums.VoucherTypeEnum.Absence);
+                var design = Dorlevel.HR.DataAccess.Common.DesignDAO.GetByVoucherType(Entity.Enums.VoucherTypeEnum.AbsenteeForm);
                 if (design != null)
                 {
                     var request = new Dorlevel.HR.DTO.Printing.PrintingRequestDTO
                     {
-                        VoucherType = Entity.Enums.VoucherTypeEnum.Absence,
+                        VoucherType = Entity.Enums.VoucherTypeEnum.AbsenteeForm,
                         VoucherId = id,
                         DesignId = design.Code
                     };

@@ -46,7 +46,7 @@ namespace Dorlevel.HR.Business.Api.Education
 
         public IList<ExamDefinitionDTO> GetExamDefinitionList()
         {
-            List<ExamDefinitionEntity> examDefinitionEntityList = _examRepository.GetExamDefinitionList();
+            IList<ExamDefinitionEntity> examDefinitionEntityList = _examRepository.GetExamDefinitionList();
 
             var examDefinitionDtoList = examDefinitionEntityList.Select(e =>
             {

@@ -54,6 +54,11 @@ using Dorlevel.HR.Web.Controllers;
 using Dorlevel.HR.Web.Core.Helpers;
 using O2BUX = Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.Attendance.Lib.Entity.Account;
+using Dorlevel.HR.Resource;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.DTO.Enums.Approval;
+using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.Framework.Entity;
 #endregion
 
 namespace Dorlevel.HR.Employee.Controllers
@@ -87,7 +92,7 @@ namespace Dorlevel.HR.Employee.Controllers
             }
             else
             {
-                absentee.RealisationDurationType = (absentee.RealisationDays > 0) ? NLanguageResource.Translate(DayHourDurationTypeEnum.Gün) : NLanguageResource.Translate(DayHourDurationTypeEnum.Saat);
+                absentee.RealisationDurationType = (absentee.RealisationDays > 0) ? NLanguageResource.Translate(DayHourDurationTypeEnum.Day) : NLanguageResource.Translate(DayHourDurationTypeEnum.Hour);
             }
 
             EmployeeAbsenteeDAO.CalculateState(absentee);
@@ -150,11 +155,11 @@ namespace Dorlevel.HR.Employee.Controllers
 
             using (NPersister persister = new NPersister())
             {
-                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absentee, id))
+                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest, id))
                 {
                     using (ApprovalInsBusiness approvalInsBusiness = new ApprovalInsBusiness())
                     {
-                        var isHasValidDef = approvalBusiness.HasValidDef(CallerTypeEnum.Admin, absenteEntity.EmployeeId);
+                        var isHasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.AbsenceRequest, absenteEntity.EmployeeId);
 
                         //Onay tanimlari mevcut ise 
                         if (isHasValidDef)
@@ -197,11 +202,11 @@ namespace Dorlevel.HR.Employee.Controllers
 
             using (NPersister persister = new NPersister())
             {
-                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.Absentee, id))
+                using (ApprovalBusiness approvalBusiness = new ApprovalBusiness(ApprovalProcessTypeEnum.AbsenceRequest, id))
                 {
                     using (ApprovalInsBusiness approvalInsBusiness = new ApprovalInsBusiness())
                     {
-                        var isHasValidDef = approvalBusiness.HasValidDef(CallerTypeEnum.Admin, absentee.EmployeeId);
+                        var isHasValidDef = approvalBusiness.HasValidDef((int)ApprovalProcessTypeEnum.AbsenceRequest, absentee.EmployeeId);
 
                         //Onay tanimlari mevcut ise 
                         if (isHasValidDef)
@@ -217,7 +222,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                 }
 
-                var absenteePlanEntity = BaseDAO.GetByExpression<AbsenteePlanEntity>(p => p.AbsenteeId == id, 0, 1).FirstOrDefault();
+                var absenteePlanEntity = BaseDAO.GetByExpression<AbsenteePlanEntity>(p => p.AbsenteeId == id, 1).FirstOrDefault();
 
                 if (absenteePlanEntity != null)
                 {
@@ -296,7 +301,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 this.ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Employee_HourIsNotMoreThan8Hours));
 
 
-            if (entity.IsPaid.Equals(YesNoEnum.Yok.ValueToString()) && (entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Yillik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Dogum || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Evlilik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Olum))
+            if (entity.IsPaid.Equals(Dorlevel.HR.Entity.YesNoEnum.No.ValueToString()) && (entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Yillik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Dogum || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Evlilik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Olum))
             {
                 this.ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Employee_PaidAbsenceTypeNotPaid));
             }
@@ -352,7 +357,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             if ((entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Yillik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Dogum
                 || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Evlilik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Olum)
-                    && entity.IsPaid == YesNoEnum.Yok)
+                    && entity.IsPaid == Dorlevel.HR.Entity.YesNoEnum.No)
             {
                 ModelState.Clear();
                 this.ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Employee_PaidAbsenceTypeNotPaid));
@@ -361,7 +366,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 return View("Requested", entity);
             }
 
-            entity.RequestSupervisorConfirmation = ConfirmationEnum.Onaylandi;
+            entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
             EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
             #region Mail
@@ -386,8 +391,8 @@ namespace Dorlevel.HR.Employee.Controllers
                 description = description + entity.RequestedMinute.ToString() + " " + NLanguageResource.Translate(LangEmployee.Employee_Minute);
             }
 
-            var message = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, days, description, AbsenteeMailStateEnum.OnaylandiToPersonnel);
-            SendAbsenteeMail(LangEmployee.Employee_EmployeeAbsenteeAcceptedMail, message, entity.AbsenteeId, MailTo.EmployeeSupervisor, entity);
+            var message = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, days, description, AbsenteeMailStateEnum.Accepted);
+            SendAbsenteeMail(LangEmployee.Employee_EmployeeAbsenteeAcceptedMail, message, entity.AbsenteeId, MailTo.Both, entity);
 
             #endregion Mail
 
@@ -404,7 +409,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             entity.AbsenteeId = id;
 
-            entity.RequestSupervisorConfirmation = ConfirmationEnum.Cevaplanmadi;
+            entity.RequestSupervisorConfirmation = ConfirmationEnum.Waiting;
             EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
             #region Mail
@@ -428,8 +433,8 @@ namespace Dorlevel.HR.Employee.Controllers
                 description = description + entity.RequestedMinute.ToString() + " " + NLanguageResource.Translate(LangEmployee.Employee_Minute);
             }
 
-            var message = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, days, description, AbsenteeMailStateEnum.IptalEdilmistirToPersonnel);
-            SendAbsenteeMail(LangEmployee.Employee_EmployeeAbsenteeAcceptCancelled, message, entity.AbsenteeId, MailTo.EmployeeSupervisor, entity);
+            var message = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate, days, description, AbsenteeMailStateEnum.Cancelled);
+            SendAbsenteeMail(LangEmployee.Employee_EmployeeAbsenteeAcceptCancelled, message, entity.AbsenteeId, MailTo.Both, entity);
 
             #endregion Mail
 

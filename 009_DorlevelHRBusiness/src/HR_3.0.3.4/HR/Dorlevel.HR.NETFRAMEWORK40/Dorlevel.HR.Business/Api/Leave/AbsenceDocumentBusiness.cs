@@ -59,7 +59,7 @@ namespace Dorlevel.HR.Business.Api.Leave
                 if (SettingsHelper.Instance.AbsenteeRequestReportId > 0)
                 {                    
                     var report = CustomReportBusiness.GetCustomReport(SettingsHelper.Instance.AbsenteeRequestReportId,
-                        HRCustomReportTypeEnum.LeaveApplicationForm, SettingsHelper.Instance.AbsenteeRequestReportParameter, id.ToString());
+                        HRCustomReportTypeEnum.ABSENTEE_REQUEST_REPORT, SettingsHelper.Instance.AbsenteeRequestReportParameter, id.ToString());
                     var reportBytes = report.ReportOutput;
                     result = new AbsenteeDocumentFormDTO()
                     {
@@ -103,12 +103,12 @@ namespace Dorlevel.HR.Business.Api.Leave
                 }
                 else
                 {
-                    var design = DesignDAO.GetByVoucherType((int)VoucherTypeEnum.EmployeeAbsentee);
+                    var design = DesignDAO.GetByVoucherType(VoucherTypeEnum.AbsenteeForm);
                     if (design != null)
                     {
                         var parameter = new PrintingRequestDTO()
                         {
-                            VoucherType = VoucherTypeEnum.EmployeeAbsentee,
+                            VoucherType = VoucherTypeEnum.AbsenteeForm,
                             VoucherId = id,
                             DesignId = design.Code
                         };
@@ -118,11 +118,11 @@ namespace Dorlevel.HR.Business.Api.Leave
                             result = new AbsenteeDocumentFormDTO()
                             {
                                 Content = reportBytes,
-                                ContentType = Lib.Helpers.Printing.RenderingOptions.GetContentType(ReportContentTypeEnum.Pdf),
+                                ContentType = Lib.Helpers.Printing.RenderingOptions.GetContentType(Lib.Helpers.Printing.PrintingContentTypeEnum.PDF),
                                 HeaderName = "content-disposition",
                                 HeaderValue = Dorlevel.Reporting.Engine.Entity.Common.RenderingOptions.GetReportName(
                                 NLanguageResource.Translate(parameter.VoucherType
-                                ), Dorlevel.Reporting.Engine.Entity.Common.ReportContentTypeEnum.Pdf),
+                                ), Dorlevel.Reporting.Engine.Entity.Common.ReportContentTypeEnum.PDF),
                             };
                             return result;
                         }
@@ -130,12 +130,12 @@ namespace Dorlevel.HR.Business.Api.Leave
                     else
                     {
                         var rid = new EmployeeAbsenteeRID { employeeAbsenteeId = id };
-                        rid.File.OutputContentType = contentType;
+                        rid.File.OutputContentType = (Dorlevel.Reporting.Engine.Entity.Common.ReportContentTypeEnum)contentType;
                         var reportBytes = Dorlevel.Reporting.Engine.ReportEngine.PrintReport<EmployeeAbsenteeReport>(rid);
                         result = new AbsenteeDocumentFormDTO()
                         {
                             Content = reportBytes,
-                            ContentType = Lib.Helpers.Printing.RenderingOptions.GetContentType(rid.File.OutputContentType),
+                            ContentType = Lib.Helpers.Printing.RenderingOptions.GetContentType((Lib.Helpers.Printing.PrintingContentTypeEnum)rid.File.OutputContentType),
                             HeaderName = "content-disposition",
                             HeaderValue = Dorlevel.Reporting.Engine.Entity.Common.RenderingOptions.GetReportName(NLanguageResource.Translate(LangEmployee.AbsenteeNocForm), rid.File.OutputContentType)
                         };
