@@ -98,3 +98,19 @@ namespace Dorlevel.Reporting.Web.Reporting.Model
 namespace Dorlevel.Scripts
 {
 }
+
+namespace Dorlevel.Framework.Core.BLL.Framework
+{
+}
+
+namespace Dorlevel.Framework.AJM.Contracts.Message
+{
+}
+
+namespace Dorlevel.Script.Models.ScriptModel.Functions
+{
+}
+
+namespace Microsoft.Web.Mvc
+{
+}

@@ -92,6 +92,14 @@ namespace Dorlevel.Framework.Scripts
             return WebResourceUrl<T>(typeof(T).Assembly.RootNamespace() + "." + scriptURL.ToString());
         }
 
+        /// <summary>
+        /// Çerçevenin kendi betikleri (CatalogFW): betik, CatalogFW'nin bulunduğu assembly'nin gömülü kaynağıdır
+        /// </summary>
+        public static string NScript(this HtmlHelper helper, NJSString scriptURL)
+        {
+            return NScript<CatalogFW>(helper, scriptURL);
+        }
+
         public static NJSString GetCatalogStr(string jsName)
         {
             string minifiedStr = ".min.js";

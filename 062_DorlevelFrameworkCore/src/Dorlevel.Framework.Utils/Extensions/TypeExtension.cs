@@ -63,6 +63,14 @@ namespace Dorlevel.Framework.Utils.Extensions
         }
 
         /// <summary>
+        /// Nullable sarmalı açılmış tip (int? -> int, MyEnum? -> MyEnum); şablonlar modelin tipinin enum olup olmadığına buna bakar
+        /// </summary>
+        public static Type ToType(this Type type)
+        {
+            return type == null ? null : (Nullable.GetUnderlyingType(type) ?? type);
+        }
+
+        /// <summary>
         /// Tip verilen arayüzü uyguluyor mu (arayüzün kendisi sayılmaz)
         /// </summary>
         public static bool IsInterfaceSupported(this Type type, Type iface)

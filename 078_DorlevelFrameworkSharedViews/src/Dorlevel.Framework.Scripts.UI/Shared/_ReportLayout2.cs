@@ -453,7 +453,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 323 "..\..\Shared\_ReportLayout2.cshtml"
-Write(Html.Dorlevel().CustomButton("Rapor Al", _PrintUrl, "enable($(this));", target: "_blank", isAjax: true, id: "printBtn"));
+Write(Html.Dorlevel().CustomButton("Rapor Al", _PrintUrl, "enable($(this));", target: "_blank", imageClass: "printBtn"));
 
             
             #line default
@@ -462,7 +462,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 324 "..\..\Shared\_ReportLayout2.cshtml"
-Write(Html.Dorlevel().CustomButton("Raporu Hazırla", _PrintUrlAsync, id: "printBtn"));
+Write(Html.Dorlevel().CustomButton("Raporu Hazırla", _PrintUrlAsync, imageClass: "printBtn"));
 
             
             #line default

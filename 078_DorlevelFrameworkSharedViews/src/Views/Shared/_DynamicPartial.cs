@@ -56,23 +56,23 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared
 
                         switch (_m.DataType)
                         {
-                            case DynamicFieldType.Decimal:
+                            case DynamicFieldType.NUMBER:
                                 Write(Html.EditorFor(n => _field.DoubleValue, "", "Dynamic.Fields[" + _index + "].Value"));
                                 break;
 
-                            case DynamicFieldType.Int:
+                            case DynamicFieldType.INTEGER:
                                 Write(Html.EditorFor(n => _field.IntValue, "", "Dynamic.Fields[" + _index + "].Value"));
                                 break;
 
-                            case DynamicFieldType.String:
+                            case DynamicFieldType.STRING:
                                 Write(Html.EditorFor(n => _field.Value, "", "Dynamic.Fields[" + _index + "].Value", new { @class = "nInput nTextbox" }));
                                 break;
 
-                            case DynamicFieldType.Bool:
+                            case DynamicFieldType.BOOLEAN:
                                 Write(Html.EditorFor(n => _field.BoolValue, "", "Dynamic.Fields[" + _index + "].Value"));
                                 break;
 
-                            case DynamicFieldType.DateTime:
+                            case DynamicFieldType.DATETIME:
                                 Write(Html.EditorFor(n => _field.DateTimeValue, "", "Dynamic.Fields[" + _index + "].Value"));
                                 break;
 

@@ -167,7 +167,7 @@ WriteLiteral("\r\n    </div>  \r\n    <div class=\"clear\"></div>\r\n    <div cl
             #line hidden
             
             #line 31 "..\..\Views\Design\_ReportForm.cshtml"
-   Write(Html.Dorlevel().SaveButton(Url.Action("Add", "../Reporting/Design"), scope: null));
+   Write(Html.Dorlevel().SaveButton(Url.Action("Add", "../Reporting/Design")));
 
             
             #line default
@@ -184,7 +184,7 @@ else
             #line hidden
             
             #line 36 "..\..\Views\Design\_ReportForm.cshtml"
-   Write(Html.Dorlevel().SaveButton(Url.Action("Edit", "../Reporting/Design", new { id = Model.Id }), scope: null));
+   Write(Html.Dorlevel().SaveButton(Url.Action("Edit", "../Reporting/Design", new { id = Model.Id })));
 
             
             #line default

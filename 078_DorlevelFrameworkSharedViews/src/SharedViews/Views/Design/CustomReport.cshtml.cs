@@ -23,7 +23,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Design
     using Dorlevel.Framework.Web.UI;
     using Telerik.Web.Mvc.UI;
     using Dorlevel.Reporting.Engine.Entity.Module;
-    using Dorlevel.Resource.Extensions;
+    using Dorlevel.Framework.Resource.Extensions;
     using Dorlevel.Reporting.Engine.Entity.Common;
     using Dorlevel.Scripts;
     using Dorlevel.Framework.Scripts;

@@ -16,7 +16,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Design {
     using Dorlevel.Framework.Web.Mvc;
     using Dorlevel.Framework.Web.UI;
     using Dorlevel.Reporting.Engine.Entity.Module;
-    using Dorlevel.Resource.Extensions;
+    using Dorlevel.Framework.Resource.Extensions;
     using Dorlevel.Reporting.Engine.Entity.Common;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.5.0.0")]

@@ -89,7 +89,7 @@ WriteLiteral("\r\n");
   
     string cstyle = ViewData["style"] == null ? string.Empty : ViewData["style"].ToString();
     var width = (ViewData["width"].Assigned() && Convert.ToInt32(ViewData["width"]) > 0) ? Convert.ToInt32(ViewData["width"]) : 160;
-    var fieldId = ViewData.TemplateInfo.GetFullHtmlFieldId(String.Empty);
+    var fieldId = ViewData.TemplateInfo.GetFullHtmlFieldId(System.String.Empty);
 
             
             #line default
@@ -164,7 +164,7 @@ WriteLiteral("\'></a>\r\n        </td>\r\n   </tr>\r\n</table> \r\n\r\n\r\n\r\n\
   
     string langugage = "";
     switch (Model.Type) {
-        case CodeType.Sql :{
+        case CodeType.PlSql :{
             langugage = "text/x-plsql";
             break;
         }

@@ -62,7 +62,7 @@ WriteLiteral("\"\r\n        id=\"");
 
             
             #line 8 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-      Write(ViewData.TemplateInfo.GetFullHtmlFieldId(String.Empty));
+      Write(ViewData.TemplateInfo.GetFullHtmlFieldId(System.String.Empty));
 
             
             #line default
@@ -71,7 +71,7 @@ WriteLiteral("\"\r\n        placeholder=\"");
 
             
             #line 9 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-                Write(ViewData["placeholder"] ?? String.Empty);
+                Write(ViewData["placeholder"] ?? System.String.Empty);
 
             
             #line default
@@ -80,7 +80,7 @@ WriteLiteral("\"\r\n        name=\"");
 
             
             #line 10 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-         Write(ViewData.TemplateInfo.GetFullHtmlFieldName(String.Empty));
+         Write(ViewData.TemplateInfo.GetFullHtmlFieldName(System.String.Empty));
 
             
             #line default
@@ -89,7 +89,7 @@ WriteLiteral("\"\r\n        value=\"");
 
             
             #line 11 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-          Write(Model.Assigned() && Model.Value > SqlDateTime.MinValue ? Model.Value.ToShortDateString() : String.Empty);
+          Write(Model.Assigned() && Model.Value > SqlDateTime.MinValue ? Model.Value.ToShortDateString() : System.String.Empty);
 
             
             #line default
@@ -98,7 +98,7 @@ WriteLiteral("\"\r\n        onchangemethod=\"");
 
             
             #line 12 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-                  Write(ViewData["methodToExecuteOnChange"] ?? String.Empty);
+                  Write(ViewData["methodToExecuteOnChange"] ?? System.String.Empty);
 
             
             #line default

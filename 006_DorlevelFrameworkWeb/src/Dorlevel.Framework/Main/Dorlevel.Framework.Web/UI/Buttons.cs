@@ -79,6 +79,14 @@ namespace Dorlevel.Framework.Web.UI
 
 		}
 
+		/// <summary>
+		/// Koşul sağlanıyorsa verilen düğmeleri ekler (ör. kayıt varsa "Rapor Al"); sağlanmıyorsa çubuk olduğu gibi kalır
+		/// </summary>
+		public ActionButtonBuilder If(bool condition, System.Func<ActionButtonBuilder, ActionButtonBuilder> addButtons)
+		{
+			return condition ? addButtons(this) : this;
+		}
+
 		public System.Web.Mvc.MvcHtmlString Render()
 		{
 			var actionButtons = new System.Text.StringBuilder("<div class=\"actionBtContainer\">");

@@ -8,6 +8,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.Document
     using System.Web.Helpers;
     using System.Web.Mvc;
     using System.Web.Mvc.Ajax;
+    using System.Web.Mvc.Html;
     using System.Web.UI;
     
     #line 4 "..\..\..\Netsis.Framework.Scripts\Views\Shared\Document\EditDocument.cshtml"
@@ -182,8 +183,8 @@ Write(Html.HiddenFor(model => model.Document.FileName));
             #line 92 "..\..\..\Netsis.Framework.Scripts\Views\Shared\Document\EditDocument.cshtml"
 Write(Html.Dorlevel().FormLayout()
                 .EditorFor(model => model.Document.DocumentGroup, false, false, false, 1, 0, null, null, default(Template), null, null, true, true, null, null, null, null, "doc-group", "", null, null, true).NewLine()
-                .EditorFor(model=>model.Document.Description, false, false, false, 1, 0, null, null, Template.Text, null, null, true, true, null, null, null, null, "doc-description", "", null, null, true).NewLine()
-                .DisplayFor(model => model.Document.FileName, readOnly: true)
+                .EditorFor(model=>model.Document.Description, false, false, false, 1, 0, null, null, Template.TextBox, null, null, true, true, null, null, null, null, "doc-description", "", null, null, true).NewLine()
+                .DisplayFor(model => model.Document.FileName)
                 .EditorFor(model => model.Document.DocumentDate).NewLine()
                 .Render())
             
@@ -222,7 +223,7 @@ Write(Html.Dorlevel().SaveButton( Url.Action("EditDocument",(string)ViewBag.Cont
 
             
             #line 109 "..\..\..\Netsis.Framework.Scripts\Views\Shared\Document\EditDocument.cshtml"
-Write(Html.Dorlevel().CustomButton(NLanguageResource.Translate(LangCommon.Cancel),Url.Action("CloseDocument",(string)ViewBag.Controller),cssClass: "bigCancelBtn",id: "cancelBtn",disposeForm:true));
+Write(Html.Dorlevel().CustomButton(NLanguageResource.Translate(LangCommon.Cancel),Url.Action("CloseDocument",(string)ViewBag.Controller),additionalClass: "bigCancelBtn",imageClass: "cancelBtn"));
 
             
             #line default

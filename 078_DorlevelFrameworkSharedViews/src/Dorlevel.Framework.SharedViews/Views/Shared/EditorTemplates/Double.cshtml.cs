@@ -63,14 +63,14 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     //datasourced datadisplayed bindinglar hiçbir şekilde etkilenmez. 
     //Ayrıca PostFix parametresi verilerek manuel bir postfix verilebilir.
     if (newNdsType == NDSType.SistemParametreFiyat ||
-        newNdsType == NDSType.Fiyat ||
+        newNdsType == NDSType.Price ||
         newNdsType == NDSType.FiyatToplam ||
         newNdsType == NDSType.HareketDovizTutar ||
         newNdsType == NDSType.HareketTutar)
     {
         postfix = " " + (ViewData["currencyPostFix"] ?? this.GetCurrencySymbol());
     }
-    if (newNdsType == NDSType.Yuzde)
+    if (newNdsType == NDSType.Percentage)
     {
         prefix = "% ";
     }
@@ -82,11 +82,11 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     var id = idRaw + "_" + postFixHiddenInputName;
     var name = nameRaw + "." + postFixHiddenInputName;
     if (newNdsType == NDSType.SistemParametreFiyat ||
-        newNdsType == NDSType.Fiyat ||
+        newNdsType == NDSType.Price ||
         newNdsType == NDSType.FiyatToplam ||
         newNdsType == NDSType.HareketDovizTutar ||
         newNdsType == NDSType.HareketTutar ||
-        newNdsType == NDSType.Yuzde)
+        newNdsType == NDSType.Percentage)
     {
         WriteLiteral("    <input type=\"text\" class=\"nWidget nNumericBox ");
         Write(ViewData["class"]);

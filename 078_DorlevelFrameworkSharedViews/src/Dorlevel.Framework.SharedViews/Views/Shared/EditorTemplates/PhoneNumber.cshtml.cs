@@ -38,11 +38,11 @@ Write(ViewData["onchange"] ?? string.Empty);
 
 WriteLiteral("\"\r\n        name=\"");
 
-                          Write(ViewData.TemplateInfo.GetFullHtmlFieldName(String.Empty));
+                          Write(ViewData.TemplateInfo.GetFullHtmlFieldName(System.String.Empty));
 
 WriteLiteral("\"\r\n        id=\"");
 
-                        Write(ViewData.TemplateInfo.GetFullHtmlFieldId(String.Empty));
+                        Write(ViewData.TemplateInfo.GetFullHtmlFieldId(System.String.Empty));
 
 WriteLiteral("\"\r\n        ");
 

@@ -75,7 +75,7 @@ WriteLiteral("\"></script>\r\n<style type=\"text/css\">\r\n    .myTable\r\n    {
 WriteLiteral("\r\n    ");
 
 
-                 Write(Html.Dorlevel<ImportData>().ActionButton().AddButton("Yeni Excel\'den Aktarım", "ImportIndex", Url.NContent("~/Content/images/add.png"), WindowType.Dialog, 870, 500).AddButton("Excel Şablonu İndir", ViewBag.XlsTemplatePath, Url.NContent("~/Content/images/add.png")).Render());
+                 Write(Html.Dorlevel<ImportData>().ActionButton().AddButton("Yeni Excel\'den Aktarım", "ImportIndex", Url.NContent("~/Content/images/add.png"), WindowType.ModalPopup, 870, 500).AddButton("Excel Şablonu İndir", ViewBag.XlsTemplatePath, Url.NContent("~/Content/images/add.png")).Render());
 
 WriteLiteral("\r\n");
 

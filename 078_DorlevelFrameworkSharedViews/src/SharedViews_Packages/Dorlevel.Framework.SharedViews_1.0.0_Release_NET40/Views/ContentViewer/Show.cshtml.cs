@@ -14,7 +14,7 @@ using Dorlevel.Framework.Web.UI;
 using Dorlevel.Framework.Entity.NDS;
 
 #line 14 "..\..\Views\ContentViewer\Show.cshtml"
-using Dorlevel.Framework.Web.UI.Template;
+using static Dorlevel.Framework.Web.UI.Template;
 
 #line 17 "..\..\Views\ContentViewer\Show.cshtml"
 using Dorlevel.Framework.Web.Mvc;

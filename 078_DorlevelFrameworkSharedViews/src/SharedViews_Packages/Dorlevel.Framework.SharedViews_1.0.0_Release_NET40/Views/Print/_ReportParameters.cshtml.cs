@@ -14,7 +14,7 @@ using Dorlevel.Framework.Web.UI;
 using Dorlevel.Framework.Entity.NDS;
 
 #line 14 "..\..\Views\Print\_ReportParameters.cshtml"
-using Dorlevel.Framework.Web.UI.Template;
+using static Dorlevel.Framework.Web.UI.Template;
 
 #line 16 "..\..\Views\Print\_ReportParameters.cshtml"
 using Dorlevel.Reporting.Engine;
@@ -26,7 +26,7 @@ using Dorlevel.Reporting.Engine.Entity;
 using Dorlevel.Reporting.Engine.Entity.Common;
 
 #line 19 "..\..\Views\Print\_ReportParameters.cshtml"
-using Dorlevel.Reporting.Engine.ReportEngine;
+using static Dorlevel.Reporting.Engine.ReportEngine;
 
 #line 20 "..\..\Views\Print\_ReportParameters.cshtml"
 using Dorlevel.Framework.Web.Mvc;
@@ -43,10 +43,10 @@ using Telerik.Web.Mvc.UI.Fluent;
 using Dorlevel.Reporting.Engine.Entity.Common;
 
 #line 25 "..\..\Views\Print\_ReportParameters.cshtml"
-using Dorlevel.Reporting.Engine.ReportEngine;
+using static Dorlevel.Reporting.Engine.ReportEngine;
 
 #line 26 "..\..\Views\Print\_ReportParameters.cshtml"
-using Dorlevel.Reporting.Engine.ReportEngine.Helper;
+using Dorlevel.Reporting.Engine.RDL.Helper;
 
 #line 27 "..\..\Views\Print\_ReportParameters.cshtml"
 using Dorlevel.Framework.Web.Mvc.Data.DataManager.Utils;

@@ -14,7 +14,7 @@ using Dorlevel.Framework.Web.UI;
 using Dorlevel.Framework.Entity.NDS;
 
 #line 14 "..\..\Views\Shared\AjaxLayout.cshtml"
-using Dorlevel.Framework.Web.UI.Template;
+using static Dorlevel.Framework.Web.UI.Template;
 
 #line 15 "..\..\Views\Shared\AjaxLayout.cshtml"
 using Dorlevel.Framework.Resource.Mvc.Controllers;

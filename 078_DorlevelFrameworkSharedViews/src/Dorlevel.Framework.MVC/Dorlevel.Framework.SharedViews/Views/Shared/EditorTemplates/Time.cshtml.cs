@@ -36,7 +36,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
             #line 6 "..\..\Views\Shared\EditorTemplates\Time.cshtml"
  Write(Html.Telerik().TimePicker()
         .Name(ViewData.TemplateInfo.GetFullHtmlFieldName(string.Empty))
-        .Value(Model > DateTime.MinValue ? Model : DateTime.Today));
+        .Value(Model > System.DateTime.MinValue ? Model : System.DateTime.Today));
 
             
             #line default

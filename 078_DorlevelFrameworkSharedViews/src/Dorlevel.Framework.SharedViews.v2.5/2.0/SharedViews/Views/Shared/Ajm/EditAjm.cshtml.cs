@@ -51,15 +51,15 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.Ajm
  
 var ExecTypeSelectList = new SelectList(new List<SelectListItem>()
 {
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day1).ToString(), Text = NLanguageResource.Translate(LangCommon.L100190) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day2).ToString(), Text = NLanguageResource.Translate(LangCommon.L100191) },        
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day3).ToString(), Text = NLanguageResource.Translate(LangCommon.L100192) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day4).ToString(), Text = NLanguageResource.Translate(LangCommon.L100193)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day5).ToString(), Text = NLanguageResource.Translate(LangCommon.L100194)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day6).ToString(), Text = NLanguageResource.Translate(LangCommon.L100195)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day7).ToString(), Text = NLanguageResource.Translate(LangCommon.L100196)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day8).ToString(), Text = NLanguageResource.Translate(LangCommon.L100197)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day9).ToString(), Text = NLanguageResource.Translate(LangCommon.L100198)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day01).ToString(), Text = NLanguageResource.Translate(LangCommon.L100190) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day02).ToString(), Text = NLanguageResource.Translate(LangCommon.L100191) },        
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day03).ToString(), Text = NLanguageResource.Translate(LangCommon.L100192) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day04).ToString(), Text = NLanguageResource.Translate(LangCommon.L100193)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day05).ToString(), Text = NLanguageResource.Translate(LangCommon.L100194)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day06).ToString(), Text = NLanguageResource.Translate(LangCommon.L100195)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day07).ToString(), Text = NLanguageResource.Translate(LangCommon.L100196)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day08).ToString(), Text = NLanguageResource.Translate(LangCommon.L100197)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day09).ToString(), Text = NLanguageResource.Translate(LangCommon.L100198)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day10).ToString(), Text = NLanguageResource.Translate(LangCommon.L100199)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day11).ToString(), Text = NLanguageResource.Translate(LangCommon.L100200)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day12).ToString(), Text = NLanguageResource.Translate(LangCommon.L100201)},
@@ -81,23 +81,23 @@ var ExecTypeSelectList = new SelectList(new List<SelectListItem>()
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day29).ToString(), Text = NLanguageResource.Translate(LangCommon.L100217)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day30).ToString(), Text = NLanguageResource.Translate(LangCommon.L100218)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day31).ToString(), Text = NLanguageResource.Translate(LangCommon.L100219)}, 
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day32).ToString(), Text = NLanguageResource.Translate(LangCommon.L100221)}, 
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.DayLast).ToString(), Text = NLanguageResource.Translate(LangCommon.L100221)}, 
 }, "Value", "Text");   
     
 var ExecMonthSelectList = new SelectList(new List<SelectListItem>()
 {
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.January).ToString(), Text = NLanguageResource.Translate(LangCommon.L4460) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.February).ToString(), Text = NLanguageResource.Translate(LangCommon.L4461) },        
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.March).ToString(), Text = NLanguageResource.Translate(LangCommon.L4462) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.April).ToString(), Text = NLanguageResource.Translate(LangCommon.L4463) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.May).ToString(), Text = NLanguageResource.Translate(LangCommon.L4464) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.June).ToString(), Text = NLanguageResource.Translate(LangCommon.L4465) },
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.July).ToString(), Text = NLanguageResource.Translate(LangCommon.L4466)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.August).ToString(), Text = NLanguageResource.Translate(LangCommon.L4467)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.September).ToString(), Text = NLanguageResource.Translate(LangCommon.L4468)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.October).ToString(), Text = NLanguageResource.Translate(LangCommon.L4469)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.November).ToString(), Text = NLanguageResource.Translate(LangCommon.L4470)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.December).ToString(), Text = NLanguageResource.Translate(LangCommon.L4471)}
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month01).ToString(), Text = NLanguageResource.Translate(LangCommon.L4460) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month02).ToString(), Text = NLanguageResource.Translate(LangCommon.L4461) },        
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month03).ToString(), Text = NLanguageResource.Translate(LangCommon.L4462) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month04).ToString(), Text = NLanguageResource.Translate(LangCommon.L4463) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month05).ToString(), Text = NLanguageResource.Translate(LangCommon.L4464) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month06).ToString(), Text = NLanguageResource.Translate(LangCommon.L4465) },
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month07).ToString(), Text = NLanguageResource.Translate(LangCommon.L4466)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month08).ToString(), Text = NLanguageResource.Translate(LangCommon.L4467)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month09).ToString(), Text = NLanguageResource.Translate(LangCommon.L4468)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month10).ToString(), Text = NLanguageResource.Translate(LangCommon.L4469)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month11).ToString(), Text = NLanguageResource.Translate(LangCommon.L4470)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Month.Month12).ToString(), Text = NLanguageResource.Translate(LangCommon.L4471)}
    
 }, "Value", "Text");   
 
@@ -221,7 +221,7 @@ var DateType = new SelectList(new List<SelectListItem>()
          else if(type == ");
     
     #line 257 "..\..\Views\Shared\Ajm\EditAjm.cshtml"
-                   Write((int)NAjmTaskSettingsBase.ExecType.Montly);
+                   Write((int)NAjmTaskSettingsBase.ExecType.Monthly);
     
     #line default
     #line hidden
@@ -248,7 +248,7 @@ var DateType = new SelectList(new List<SelectListItem>()
          if( Datetype == ");
     
     #line 283 "..\..\Views\Shared\Ajm\EditAjm.cshtml"
-                   Write((int)NAjmTaskSettingsMonthly.DateType.Week);
+                   Write((int)NAjmTaskSettingsMonthly.DateType.DayOfWeek);
     
     #line default
     #line hidden
@@ -382,10 +382,10 @@ EditorFor(model => model.ExpireDateTime,false,false,false,1, 0 , null,null,Dorle
 EditorFor(model => model.Misfire,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.Radio,null, null,true,true,null,MisFire,null,null,"","",NLanguageResource.Translate(LangCommon.L100223)).
 EditorFor(model => model.ExecType,false,false,false,1, 0 , "ChangedTaskType()",null, Dorlevel.Framework.Web.UI.Template.Radio,null, null,true,true,null,ExecType,null,null,"","",NLanguageResource.Translate(LangCommon.L100224)).
 EditorFor(model => model.DateType,false,false,false,1, 0 , "changedDateType()",null, Dorlevel.Framework.Web.UI.Template.Radio,null, null,true,true,null,DateType,null,null,"","",null).
-EditorFor(model => model.Montly.SelectedMonths,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckList,null, null,true,true,null,ExecMonthSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100226)).
-EditorFor(model => model.Montly.SelectedDays,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckList,null, null,true,true,null,ExecTypeSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100227)).
+EditorFor(model => model.Montly.SelectedMonths,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckboxList,null, null,true,true,null,ExecMonthSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100226)).
+EditorFor(model => model.Montly.SelectedDays,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckboxList,null, null,true,true,null,ExecTypeSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100227)).
 EditorFor(model => model.Montly.SelectedDayGroup,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.Radio,null, null,true,true,null,ExecDayGroupSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100228)).
-EditorFor(model => model.Montly.SelectedDaysOfWeek,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckList,null, null,true,true,null,ExecWeekSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100225)).Render());
+EditorFor(model => model.Montly.SelectedDaysOfWeek,false,false,false,1, 0 , null,null,Dorlevel.Framework.Web.UI.Template.CheckboxList,null, null,true,true,null,ExecWeekSelectList,null,null,"","",NLanguageResource.Translate(LangCommon.L100225)).Render());
 
     
     #line default

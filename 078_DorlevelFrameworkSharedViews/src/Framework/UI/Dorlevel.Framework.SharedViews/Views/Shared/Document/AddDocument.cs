@@ -160,7 +160,7 @@ Write(Html.Dorlevel().FormLayout(1, "")
         .EditorFor(model => model.Document.DocumentGroup, false, false, false, 1, 0, null, null, Dorlevel.Framework.Web.UI.Template.LabelFor, null, null, true, true, null, null, null, null, "doc-group", "", null, null, true)
         .NewLine()
         //aciklama
-        .EditorFor(model => model.Document.Description, false, false, false, 1, 0, null, null, Dorlevel.Framework.Web.UI.Template.TextArea, null, null, true, true, null, null, null, null, "doc-description", "", null, null, true)
+        .EditorFor(model => model.Document.Description, false, false, false, 1, 0, null, null, Dorlevel.Framework.Web.UI.Template.MultilineText, null, null, true, true, null, null, null, null, "doc-description", "", null, null, true)
         //tarih
         .EditorFor(model => model.Document.DocumentDate, false, false, false, 1, 0, null, null, Dorlevel.Framework.Web.UI.Template.LabelFor, null, null, true, true, null, null, null, null, "", "")
         .NewLine().Render());

@@ -223,7 +223,7 @@ WriteLiteral(";\">\r\n");
                     int enumHelper = -1;
                     if (code != null)
                     {
-                        object enumHelperFromDbValue = EnumHelper.GetEnumFromDbValue((_type as ReportEnumType).EnumType, code);
+                        object enumHelperFromDbValue = Dorlevel.Framework.Entity.Attributes.EnumAnnotations.EnumHelper.GetEnumFromDbValue((_type as ReportEnumType).EnumType, code);
                         enumHelper = enumHelperFromDbValue == null ? -1 : Convert.ToInt32(enumHelperFromDbValue);
                     }
 

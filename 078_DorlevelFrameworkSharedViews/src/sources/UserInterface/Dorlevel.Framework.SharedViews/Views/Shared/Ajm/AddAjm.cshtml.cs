@@ -38,51 +38,51 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.Ajm
             #line 16 "..\..\Views\Shared\Ajm\AddAjm.cshtml"
   
     SelectList MonthDay = new SelectList(new List<SelectListItem>{
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.First.ToString(), Text = NLanguageResource.Translate(LangCommon.Birinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Second.ToString(), Text = NLanguageResource.Translate(LangCommon.Ikinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Third.ToString(), Text = NLanguageResource.Translate(LangCommon.Ucuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Fourth.ToString(), Text = NLanguageResource.Translate(LangCommon.Dorduncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Fifth.ToString(), Text = NLanguageResource.Translate(LangCommon.Besinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Sixth.ToString(), Text = NLanguageResource.Translate(LangCommon.Altinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Seventh.ToString(), Text = NLanguageResource.Translate(LangCommon.Yedinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Eighth.ToString(), Text = NLanguageResource.Translate(LangCommon.Sekizinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Ninth.ToString(), Text = NLanguageResource.Translate(LangCommon.Dokuzuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Tenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Eleventh.ToString(), Text = NLanguageResource.Translate(LangCommon.Onbirinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Twelfth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onikinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Thirteenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onucunci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Fourteenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Ondorduncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Fifteenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onbesinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Sixteenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onaltinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Seventeenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onyedinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Eighteenth.ToString(), Text = NLanguageResource.Translate(LangCommon.Onsekizinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Twentieth.ToString(), Text = NLanguageResource.Translate(LangCommon.Yirminci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyFirst.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiBirinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentySecond.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiIkinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyThird.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiUcuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyFourth.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiDorduncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyFifth.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiBesinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentySixth.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiAltinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentySeventh.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiYedinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyEighth.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiSekizinci) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.TwentyNinth.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiDokuzuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Thirtieth.ToString(), Text = NLanguageResource.Translate(LangCommon.Otuzuncu) },
-            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.ThirtyFirst.ToString(), Text = NLanguageResource.Translate(LangCommon.OtuzBirinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day01.ToString(), Text = NLanguageResource.Translate(LangCommon.Birinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day02.ToString(), Text = NLanguageResource.Translate(LangCommon.Ikinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day03.ToString(), Text = NLanguageResource.Translate(LangCommon.Ucuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day04.ToString(), Text = NLanguageResource.Translate(LangCommon.Dorduncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day05.ToString(), Text = NLanguageResource.Translate(LangCommon.Besinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day06.ToString(), Text = NLanguageResource.Translate(LangCommon.Altinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day07.ToString(), Text = NLanguageResource.Translate(LangCommon.Yedinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day08.ToString(), Text = NLanguageResource.Translate(LangCommon.Sekizinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day09.ToString(), Text = NLanguageResource.Translate(LangCommon.Dokuzuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day10.ToString(), Text = NLanguageResource.Translate(LangCommon.Onuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day11.ToString(), Text = NLanguageResource.Translate(LangCommon.Onbirinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day12.ToString(), Text = NLanguageResource.Translate(LangCommon.Onikinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day13.ToString(), Text = NLanguageResource.Translate(LangCommon.Onucunci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day14.ToString(), Text = NLanguageResource.Translate(LangCommon.Ondorduncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day15.ToString(), Text = NLanguageResource.Translate(LangCommon.Onbesinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day16.ToString(), Text = NLanguageResource.Translate(LangCommon.Onaltinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day17.ToString(), Text = NLanguageResource.Translate(LangCommon.Onyedinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day18.ToString(), Text = NLanguageResource.Translate(LangCommon.Onsekizinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day20.ToString(), Text = NLanguageResource.Translate(LangCommon.Yirminci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day21.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiBirinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day22.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiIkinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day23.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiUcuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day24.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiDorduncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day25.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiBesinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day26.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiAltinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day27.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiYedinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day28.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiSekizinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day29.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiDokuzuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day30.ToString(), Text = NLanguageResource.Translate(LangCommon.Otuzuncu) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day31.ToString(), Text = NLanguageResource.Translate(LangCommon.OtuzBirinci) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Other.ToString(), Text = NLanguageResource.Translate(LangCommon.DigerGun) }
         }, "Value", "Text");
     SelectList MonthName = new SelectList(new List<SelectListItem>{
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.January.ToString(), Text = NLanguageResource.Translate(LangCommon.ocak) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.February.ToString(), Text = NLanguageResource.Translate(LangCommon.subat) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.March.ToString(), Text = NLanguageResource.Translate(LangCommon.mart) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.April.ToString(), Text = NLanguageResource.Translate(LangCommon.nisan) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.May.ToString(), Text = NLanguageResource.Translate(LangCommon.mayis) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.June.ToString(), Text = NLanguageResource.Translate(LangCommon.haziran) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.July.ToString(), Text = NLanguageResource.Translate(LangCommon.temmuz) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.August.ToString(), Text = NLanguageResource.Translate(LangCommon.agustos) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.September.ToString(), Text = NLanguageResource.Translate(LangCommon.eylul) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.October.ToString(), Text = NLanguageResource.Translate(LangCommon.ekim) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.November.ToString(), Text = NLanguageResource.Translate(LangCommon.kasim) },
-                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.December.ToString(), Text = NLanguageResource.Translate(LangCommon.aralik) }
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month01.ToString(), Text = NLanguageResource.Translate(LangCommon.ocak) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month02.ToString(), Text = NLanguageResource.Translate(LangCommon.subat) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month03.ToString(), Text = NLanguageResource.Translate(LangCommon.mart) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month04.ToString(), Text = NLanguageResource.Translate(LangCommon.nisan) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month05.ToString(), Text = NLanguageResource.Translate(LangCommon.mayis) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month06.ToString(), Text = NLanguageResource.Translate(LangCommon.haziran) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month07.ToString(), Text = NLanguageResource.Translate(LangCommon.temmuz) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month08.ToString(), Text = NLanguageResource.Translate(LangCommon.agustos) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month09.ToString(), Text = NLanguageResource.Translate(LangCommon.eylul) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month10.ToString(), Text = NLanguageResource.Translate(LangCommon.ekim) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month11.ToString(), Text = NLanguageResource.Translate(LangCommon.kasim) },
+                new SelectListItem { Value = NAjmTaskSettingsMonthly.Month.Month12.ToString(), Text = NLanguageResource.Translate(LangCommon.aralik) }
 
         }, "Value", "Text");
     SelectList DayGroup = new SelectList(new List<SelectListItem>{
@@ -359,13 +359,13 @@ WriteLiteral(@"',
 Write(Html.Dorlevel<Dorlevel.Framework.SharedViews.Model.AjmModel>().FormLayout(col: 1)
                     .EditorFor(model => model.StartDateTime, inline: true, parentColSpan:1, validator: true, fullRowEditor: true, text:NLanguageResource.Translate(LangCommon.Tiket__Tarihi)  )
                     .EditorFor(model => model.ExpireDateTime,  inline: true, parentColSpan:1, validator: true, fullRowEditor: true, text:NLanguageResource.Translate(LangCommon.Biti__Tarihi)  )
-                    .EditorFor(model => model.Misfire, inline: true, parentColSpan:1, validator: true,  template: Template.RadioButtonList , fullRowEditor: true, dataSource: Misfire, text:NLanguageResource.Translate(LangCommon.Zamanlanan__Gorev_Tamamlaninca) )
-                    .EditorFor(model => model.ExecType, inline: true, parentColSpan:1, validator: true,  template: Template.RadioButtonList , fullRowEditor: true, dataSource: TaskType, text:NLanguageResource.Translate(LangCommon.Tekrarlanma__Tipi) , onChange: "ChangedTaskType()" )
-                    .EditorFor(model => model.DateType, inline: true, parentColSpan:1, validator: true,  template: Template.RadioButtonList , fullRowEditor: true, dataSource: DateTypeList, onChange: "changedDateType()")
-                    .EditorFor(model => model.Montly.SelectedMonths, inline: true, parentColSpan:1, validator: true,  template: Template.CheckList , fullRowEditor: true, dataSource: MonthName, text:NLanguageResource.Translate(LangCommon.Se_ilen_Aylar) )
-                    .EditorFor(model => model.Montly.SelectedDays, inline: true, parentColSpan:1, validator: true,  template: Template.CheckList , fullRowEditor: true, dataSource: MonthDay, text:NLanguageResource.Translate(LangCommon.Se_ilen_G_n) )
-                    .EditorFor(model => model.Montly.SelectedDayGroup, inline: true, parentColSpan:1, validator: true,  template: Template.RadioButtonList , fullRowEditor: true, dataSource: DayGroup, text:NLanguageResource.Translate(LangCommon.Se_ilen_Haftalar) )
-                    .EditorFor(model => model.Montly.SelectedDaysOfWeek, inline: true, parentColSpan:1, validator: true,  template: Template.CheckList , fullRowEditor: true, dataSource:DayWeek, text:NLanguageResource.Translate(LangCommon.Haftanin_Gunleri)  )
+                    .EditorFor(model => model.Misfire, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: Misfire, text:NLanguageResource.Translate(LangCommon.Zamanlanan__Gorev_Tamamlaninca) )
+                    .EditorFor(model => model.ExecType, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: TaskType, text:NLanguageResource.Translate(LangCommon.Tekrarlanma__Tipi) , onChange: "ChangedTaskType()" )
+                    .EditorFor(model => model.DateType, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: DateTypeList, onChange: "changedDateType()")
+                    .EditorFor(model => model.Montly.SelectedMonths, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource: MonthName, text:NLanguageResource.Translate(LangCommon.Se_ilen_Aylar) )
+                    .EditorFor(model => model.Montly.SelectedDays, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource: MonthDay, text:NLanguageResource.Translate(LangCommon.Se_ilen_G_n) )
+                    .EditorFor(model => model.Montly.SelectedDayGroup, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: DayGroup, text:NLanguageResource.Translate(LangCommon.Se_ilen_Haftalar) )
+                    .EditorFor(model => model.Montly.SelectedDaysOfWeek, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource:DayWeek, text:NLanguageResource.Translate(LangCommon.Haftanin_Gunleri)  )
                     .Render()
     );
 

@@ -44,7 +44,7 @@ using System;
 #line hidden
 
 #line 5 "..\..\Views\Shared\DisplayTemplates\String.cshtml"
-Write(NLanguageResource.Translate((Enum)Enum.Parse(ViewData.ModelMetadata.ModelType.ToType(), Model.ToString())));
+Write(NLanguageResource.Translate((System.Enum)System.Enum.Parse(ViewData.ModelMetadata.ModelType.ToType(), Model.ToString())));
 
 #line default
 #line hidden

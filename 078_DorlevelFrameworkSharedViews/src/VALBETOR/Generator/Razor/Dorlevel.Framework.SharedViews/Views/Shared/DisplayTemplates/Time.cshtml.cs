@@ -26,7 +26,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.DisplayTemplates
         {
             
             #line 50 "..\..\Views\Shared\DisplayTemplates\Time.cshtml"
-Write(((Model == null || Model.Value == DateTime.MinValue) ? " " : Model.Value.ToString(this.GetTimePattern())));
+Write(((Model == null || Model.Value == System.DateTime.MinValue) ? " " : Model.Value.ToString(this.GetTimePattern())));
 
 #line default
 #line hidden

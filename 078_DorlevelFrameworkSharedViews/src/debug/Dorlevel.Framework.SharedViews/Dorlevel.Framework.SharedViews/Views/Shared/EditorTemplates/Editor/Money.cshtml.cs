@@ -85,7 +85,7 @@ WriteLiteral(">\r\n\r\n    ");
 
             
             #line 25 "..\..\Views\Shared\EditorTemplates\Editor\Money.cshtml"
-Write(Html.EditorFor(x => value.Value, Template.textbox.ToString(),
+Write(Html.EditorFor(x => value.Value, Template.TextBox.ToString(),
         new
         {
             name       = model.Name + ".Value",

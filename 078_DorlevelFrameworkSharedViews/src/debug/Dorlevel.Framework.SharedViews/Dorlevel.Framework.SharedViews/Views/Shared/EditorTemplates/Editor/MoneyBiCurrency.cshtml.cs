@@ -152,7 +152,7 @@ WriteLiteral("        \r\n    ");
 
             
             #line 33 "..\..\Views\Shared\EditorTemplates\Editor\MoneyBiCurrency.cshtml"
-Write(Html.EditorFor(x => value.SecondValue, Template.textbox.ToString(),
+Write(Html.EditorFor(x => value.SecondValue, Template.TextBox.ToString(),
         new
         {
             name       = model.Name + ".SecondValue",
