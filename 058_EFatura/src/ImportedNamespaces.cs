@@ -3,3 +3,6 @@ namespace Dorlevel.EFatura.Certificate { }
 namespace Dorlevel.Framework.Data.Framework { }
 namespace Dorlevel.EFatura.Gib11 { }
 namespace Dorlevel.EFatura.Management.Rules { }
+namespace Dorlevel.EFatura.Advice { }
+namespace Dorlevel.EFatura.MainDetail.Eirsaliye { }
+namespace ProjectCommon.Processes { }
