@@ -15,7 +15,6 @@ using XmlDeserializer = Dorlevel.EFatura.Common.XmlDeserializer;
 
 namespace EFatura.Utility
 {
-    [ComVisible(false)]
     public partial class EnvelopeHelper
     {
         /// <summary>

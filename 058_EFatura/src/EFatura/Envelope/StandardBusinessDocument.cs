@@ -200,7 +200,11 @@ namespace Dorlevel.EFatura.Envelope
                 foreach (XmlElement element in elements.ElementList.Any)
                 {
                     using (var reader = new XmlNodeReader(element))
-                        result.Add((BaseElement)serializer.Deserialize(reader));
+                    {
+                        var document = (BaseElement)serializer.Deserialize(reader);
+                        document.XmlContent = element.OuterXml;
+                        result.Add(document);
+                    }
                 }
             }
             return result;

@@ -17,6 +17,10 @@ namespace Dorlevel.EFatura.MainDoc
         public abstract ElementType GetElementType();
 
         public abstract XmlSerializerNamespaces GetNamespaces();
+
+        /// <summary>The document's XML as it stood in the envelope's package (for its signature check).</summary>
+        [XmlIgnore]
+        public string XmlContent { get; set; }
     }
 
     internal static class ArrayAppend
@@ -36,6 +40,27 @@ namespace Dorlevel.EFatura.MainDoc
         public PartyIdentificationType(string value, string schemeID)
         {
             ID = new IDType { Value = value, schemeID = schemeID };
+        }
+    }
+
+    public partial class ProfileIDType
+    {
+        public ProfileIDType()
+        {
+        }
+
+        public ProfileIDType(string value)
+        {
+            Value = value;
+        }
+    }
+
+    public partial class QuantityType
+    {
+        [XmlIgnore]
+        public double DoubleValue
+        {
+            get { return (double)Value; }
         }
     }
 
@@ -99,6 +124,15 @@ namespace Dorlevel.EFatura.MainDoc
                 ? null : documentResponse.Response.ResponseCode.Value;
         }
 
+        /// <summary>Satir yanitinin kodu (belge yanitinin ilk satir yaniti; ihracat / sistem yanitlarinda)</summary>
+        public string GetApplicationResponseCode()
+        {
+            var documentResponse = (DocumentResponse ?? new DocumentResponseType[0]).FirstOrDefault();
+            var lineResponse = documentResponse == null ? null : (documentResponse.LineResponse ?? new LineResponseType[0]).FirstOrDefault();
+            var response = lineResponse == null ? null : (lineResponse.Response ?? new ResponseType[0]).FirstOrDefault();
+            return response == null || response.ResponseCode == null ? null : response.ResponseCode.Value;
+        }
+
         /// <summary>Yanit aciklamasi</summary>
         public string GetResponseDesc()
         {
@@ -123,6 +157,26 @@ namespace Dorlevel.EFatura.MainDoc
         public override XmlSerializerNamespaces GetNamespaces()
         {
             return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:DespatchAdvice-2");
+        }
+    }
+
+    public partial class ReceiptAdviceType : BaseElement
+    {
+        public override ElementType GetElementType()
+        {
+            return ElementType.etReceiptAdvice;
+        }
+
+        /// <summary>Yanitlanan irsaliyenin Id'si</summary>
+        public string GetReferenceId()
+        {
+            var despatchReference = (DespatchDocumentReference ?? new DocumentReferenceType[0]).FirstOrDefault();
+            return despatchReference == null || despatchReference.ID == null ? null : despatchReference.ID.Value;
+        }
+
+        public override XmlSerializerNamespaces GetNamespaces()
+        {
+            return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:ReceiptAdvice-2");
         }
     }
 

@@ -18,7 +18,6 @@ namespace EFatura.Utility
 	/// <summary>
 	/// A helper class for pre / post processing an Invoice
 	/// </summary>
-	[ComVisible(false)]
 	public partial class EnvelopeHelper
 	{
 		/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using EFatura.Enums;
-using EFatura.Utility.Partner;
 using Dorlevel.EFatura.Common;
 using Dorlevel.EFatura.DataObjects;
 using Dorlevel.EFatura.DataObjects.Repository;
