@@ -1,4 +1,3 @@
-using EFatura.Utility.Helpers;
 using EFaturaMigrater.Util;
 using Dorlevel.EFatura.Common;
 using Dorlevel.EFatura.Common.Enums;
@@ -214,7 +213,7 @@ namespace EFatura.Utility
                             if (property != null)
                             {
                                 if (kdv.Percent != null) property.SetValue(result, kdv.Percent.Value.ToDecimal(), null);
-                                else if (kdv.TaxableAmount != null && Math.Abs(kdv.TaxableAmount.Value) > 0.000000001) property.SetValue(result, Math.Round((kdv.TaxAmount.Value.ToDecimal() * 100) / kdv.TaxableAmount.Value.ToDecimal(), 0), null);
+                                else if (kdv.TaxableAmount != null && Math.Abs(kdv.TaxableAmount.Value) > 0.000000001M) property.SetValue(result, Math.Round((kdv.TaxAmount.Value.ToDecimal() * 100) / kdv.TaxableAmount.Value.ToDecimal(), 0), null);
                             }
 
                             var tutarProperty = result.GetType().GetProperty(string.Format("KDV{0}T", j + 1));

@@ -64,6 +64,15 @@ namespace Dorlevel.EFatura.MainDoc
         }
     }
 
+    public partial class NumericType
+    {
+        [XmlIgnore]
+        public double DoubleValue
+        {
+            get { return (double)Value; }
+        }
+    }
+
     public partial class PartyType
     {
         public void AddPartyIdentification(PartyIdentificationType partyIdentification)

@@ -398,6 +398,12 @@ namespace Dorlevel.EFatura.MainDoc
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
     public partial class PartyTaxSchemeType
     {
+        [System.Xml.Serialization.XmlElementAttribute("RegistrationName", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public RegistrationNameType RegistrationName { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("CompanyID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public CompanyIDType CompanyID { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("TaxScheme", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public TaxSchemeType TaxScheme { get; set; }
     }
@@ -574,11 +580,20 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("ID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public IDType ID { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("DeliveryAddress", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public AddressType DeliveryAddress { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("CarrierParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public PartyType CarrierParty { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("Despatch", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public DespatchType Despatch { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("DeliveryTerms", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public DeliveryTermsType[] DeliveryTerms { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Shipment", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public ShipmentType Shipment { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -623,6 +638,9 @@ namespace Dorlevel.EFatura.MainDoc
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
     public partial class TransportHandlingUnitType
     {
+        [System.Xml.Serialization.XmlElementAttribute("ActualPackage", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public PackageType[] ActualPackage { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("TransportEquipment", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public TransportEquipmentType[] TransportEquipment { get; set; }
     }
@@ -633,6 +651,9 @@ namespace Dorlevel.EFatura.MainDoc
     {
         [System.Xml.Serialization.XmlElementAttribute("ID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public IDType ID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("GoodsItem", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public GoodsItemType[] GoodsItem { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("ShipmentStage", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public ShipmentStageType[] ShipmentStage { get; set; }
@@ -662,8 +683,14 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("Name", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public NameType1 Name { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("BuyersItemIdentification", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public ItemIdentificationType BuyersItemIdentification { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("SellersItemIdentification", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public ItemIdentificationType SellersItemIdentification { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("ManufacturersItemIdentification", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public ItemIdentificationType ManufacturersItemIdentification { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -680,6 +707,9 @@ namespace Dorlevel.EFatura.MainDoc
     {
         [System.Xml.Serialization.XmlElementAttribute("LineID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public LineIDType LineID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("OrderReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public OrderReferenceType OrderReference { get; set; }
     }
 
     [System.SerializableAttribute()]
@@ -696,7 +726,7 @@ namespace Dorlevel.EFatura.MainDoc
         public DeliveredQuantityType DeliveredQuantity { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("OrderLineReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
-        public OrderLineReferenceType OrderLineReference { get; set; }
+        public OrderLineReferenceType[] OrderLineReference { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("Item", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public ItemType Item { get; set; }
@@ -911,11 +941,35 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("Note", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public NoteType[] Note { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("InvoicedQuantity", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public InvoicedQuantityType InvoicedQuantity { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("LineExtensionAmount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public LineExtensionAmountType LineExtensionAmount { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("OrderLineReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public OrderLineReferenceType[] OrderLineReference { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("DespatchLineReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public LineReferenceType[] DespatchLineReference { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Delivery", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public DeliveryType[] Delivery { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("AllowanceCharge", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public AllowanceChargeType[] AllowanceCharge { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("TaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public TaxTotalType TaxTotal { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("WithholdingTaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public TaxTotalType[] WithholdingTaxTotal { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Item", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public ItemType Item { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("Price", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public PriceType Price { get; set; }
     }
 
     // the e-invoice (Invoice-2): its header, parties, tax totals and lines
@@ -964,14 +1018,32 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("LineCountNumeric", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public LineCountNumericType LineCountNumeric { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("OrderReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public OrderReferenceType OrderReference { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("AccountingSupplierParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public SupplierPartyType AccountingSupplierParty { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("AccountingCustomerParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public CustomerPartyType AccountingCustomerParty { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("BuyerCustomerParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public CustomerPartyType BuyerCustomerParty { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("PaymentMeans", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public PaymentMeansType[] PaymentMeans { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("PricingExchangeRate", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public ExchangeRateType PricingExchangeRate { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("TaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public TaxTotalType[] TaxTotal { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("WithholdingTaxTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public TaxTotalType[] WithholdingTaxTotal { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("LegalMonetaryTotal", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public MonetaryTotalType LegalMonetaryTotal { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("InvoiceLine", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public InvoiceLineType[] InvoiceLine { get; set; }

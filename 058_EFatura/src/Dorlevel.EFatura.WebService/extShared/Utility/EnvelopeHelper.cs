@@ -10,6 +10,7 @@ using Dorlevel.EFatura.Variables;
 using Dorlevel.EFatura.DataObjects.Entity;
 using Dorlevel.Framework.Utils;
 using Dorlevel.Framework.Utils.Extensions;
+using Dorlevel.EFatura.MainDoc;
 using MainDoc = Dorlevel.EFatura.MainDoc;
 
 namespace EFatura.Utility
