@@ -146,6 +146,10 @@ namespace Dorlevel.HR.Entity.B2E
         [HRDisplayName(LangEmployee.EmployeePassportDate)]
         public virtual DateTime? PassportExpiryDate { get; set; }
 
+        [NDataType(DataType.Date)]
+        [HRDisplayName(LangEmployee.IdentityExpirationDate)]
+        public virtual DateTime? IdentityExpirationDate { get; set; }
+
         #region
 
         public override string EID

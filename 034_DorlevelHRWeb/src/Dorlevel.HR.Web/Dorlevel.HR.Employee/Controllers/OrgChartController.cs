@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Employee.Controllers
         // ajax
         public ActionResult GetSupervisorInOrg(string text)
         {
-            return NJson<PositionHistoryTempEntity>(BaseDAO.GetPageOfEntitiesByKeyword<PositionHistoryTempEntity>(text, new[] { "Code", "Name" }, null, pageSize: 10, includeXmlInfo: true), null, false);
+            return NJson<PositionHistoryTempEntity>(BaseDAO.GetPageOfEntitiesByKeyword<PositionHistoryTempEntity>(text, new[] { "Code", "Name" }, null, pageSize: 10), null, false);
         }
 
         public ActionResult GetSecondSupervisor(string text, string parentValue)

@@ -994,7 +994,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 r.Report.FitToPage = true;
 
                 var reportData = ReportEngine.PrintReport<EmployeeCvReport>(r);
-                if (contentType == ReportContentTypeEnum.RCT_HTML)
+                if (contentType == ReportContentTypeEnum.Html40)
                 {
                     return File(reportData, "application/html");
                 }
@@ -1167,7 +1167,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 sortDescriptors = new List<SortDescriptor>() { new SortDescriptor { Member = "Name", SortDirection = ListSortDirection.Ascending } };
             }
 
-            command.FilterDescriptors.Add(new FilterDescriptor("Active", FilterOperator.IsEqualTo, Dorlevel.HR.DTO.Enums.YesNoEnum.Yes));
+            command.FilterDescriptors.Add(new FilterDescriptor("Active", Telerik.Web.Mvc.FilterOperator.IsEqualTo, Dorlevel.HR.DTO.Enums.YesNoEnum.Yes));
             PageOf<EmployeeNameSurnameActiveEntity> pg = EmployeeDAO.GetPageByNameSurnameActive(keyword, searchPassive, command.Page, command.PageSize,
                 sortDescriptors.TransformEnumSortDescriptors<EmployeeNameSurnameActiveEntity>().ToNOrderList());
 

@@ -68,12 +68,12 @@ namespace Dorlevel.HR.Employee.Models.Employee
             {
                 String str = "";
 
-                if (employeeStudyEntity != null && employeeStudyEntity.FirstUniversitySection != null && employeeEntity.GraduatedEducationLevel == EducationLevelEnum.FirstDegree)
+                if (employeeStudyEntity != null && employeeStudyEntity.FirstUniversitySection != null && employeeEntity.GraduatedEducationLevel == EducationLevelEnum.University)
                 {
                     str = NLanguageResource.Translate(employeeEntity.GraduatedEducationLevel) + " / " +
                         employeeStudyEntity.FirstUniversitySection.Name;
                 }
-                else if (employeeStudyEntity != null && employeeStudyEntity.MasterUniversitySection != null && employeeEntity.GraduatedEducationLevel == EducationLevelEnum.MastersDegree)
+                else if (employeeStudyEntity != null && employeeStudyEntity.MasterUniversitySection != null && employeeEntity.GraduatedEducationLevel == EducationLevelEnum.Master)
                 {
                     str = NLanguageResource.Translate(employeeEntity.GraduatedEducationLevel) + " / " +
                         employeeStudyEntity.MasterUniversitySection.Name;

@@ -71,7 +71,7 @@ public ActionResult DismissNotification(long reminderTs, int employeeId)
     string message = "";
     var isSucceeded = InternalDismissNotification(reminderTs, employeeId, out message);
 
-    return Json(new ar<bool>(isSucceeded), JsonRequestBehavior.AllowGet);
+    return Json(new AjaxJsonResult<bool>(isSucceeded), JsonRequestBehavior.AllowGet);
 }
 
 private Boolean InternalDismissNotification(long reminderTs, int partyId, out string message)
@@ -84,7 +84,7 @@ public ActionResult SnoozeNotification(long reminderTs, string message, int dela
 {
     string message2="";
     var isSucceeded = InternalDismissNotification(reminderTs, partyId, out message2);
-    return Json(new ar<bool>(isSucceeded), JsonRequestBehavior.AllowGet);
+    return Json(new AjaxJsonResult<bool>(isSucceeded), JsonRequestBehavior.AllowGet);
 }
 
 /// <summary>

@@ -6,7 +6,9 @@ namespace Dorlevel.HR.Common.Controllers
     using System.Linq.Expressions;
     using System.Web.Mvc;
     using Dorlevel.Framework.Constant;
+    using Dorlevel.Framework.Core.DataAccess;
     using Dorlevel.Framework.Core.DataAccess.Result;
+    using Dorlevel.Framework.Resource;
     using Dorlevel.Framework.Utils.Extensions;
     using Dorlevel.Framework.Web.Behaviors;
     using Dorlevel.Framework.Web.DAO;

@@ -41,27 +41,27 @@ namespace Dorlevel.HR.Common.Controllers
             this.ViewBag.reportTypeId = id;
             switch ((ReportingTypeEnum)id)
             {
-                case ReportingTypeEnum.Employee:
-                    this.ViewBag.ModuleNo = HRModulItems.EmployeeSettings;
-                    this.ViewBag.ProgramNo = EmployeeProgramItems.ReportingSelectEmployee;
+                case ReportingTypeEnum.EmployeeReports:
+                    this.ViewBag.ModuleNo = HRModulItems.Employee;
+                    this.ViewBag.ProgramNo = EmployeeProgramItems.EmployeeReports;
                     break;
-                case ReportingTypeEnum.Education:
-                    this.ViewBag.ModuleNo = HRModulItems.EducationSettings;
-                    this.ViewBag.ProgramNo = EducationProgramItems.EducationReport;
+                case ReportingTypeEnum.EducationReports:
+                    this.ViewBag.ModuleNo = HRModulItems.Education;
+                    this.ViewBag.ProgramNo = EducationProgramItems.EducationReports;
                     break;
-                case ReportingTypeEnum.Safety:
-                    this.ViewBag.ModuleNo = HRModulItems.SafetyAndHealthSettings;
-                    this.ViewBag.ProgramNo = SafetyAndHealthProgramItems.SafetyAndHealthReportDefinations;
+                case ReportingTypeEnum.SafetyAndHealthReports:
+                    this.ViewBag.ModuleNo = HRModulItems.SafetyAndHealth;
+                    this.ViewBag.ProgramNo = SafetyAndHealthProgramItems.SafetyAndHealthReports;
                     break;
                 case ReportingTypeEnum.Performance:
-                    this.ViewBag.ModuleNo = HRModulItems.PerformanceManagement;
-                    this.ViewBag.ProgramNo = PerformanceProgramItems.PerformanceAppraisalAppointmentListReport;
+                    this.ViewBag.ModuleNo = HRModulItems.Performance;
+                    this.ViewBag.ProgramNo = PerformanceProgramItems.PerformanceReport;
                     break;
-                case ReportingTypeEnum.Test:
-                    this.ViewBag.ModuleNo = HRModulItems.SurveyAndTest;
+                case ReportingTypeEnum.Survey:
+                    this.ViewBag.ModuleNo = HRModulItems.SurveyTest;
                     this.ViewBag.ProgramNo = SurveyTestProgramItems.SurveyTestReport;
                     break;
-                case ReportingTypeEnum.Uzak:
+                case ReportingTypeEnum.Hr:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException("id", id, null);
@@ -102,11 +102,11 @@ namespace Dorlevel.HR.Common.Controllers
                     };
             }
 
-            command.FilterDescriptors.Add(new FilterDescriptor("ReportTypeId", FilterOperator.IsEqualTo, id));
+            command.FilterDescriptors.Add(new FilterDescriptor("ReportTypeId", Telerik.Web.Mvc.FilterOperator.IsEqualTo, id));
             command.FilterDescriptors.Add(new FilterDescriptor("ReportId",
                                                                reportId == -1
-                                                                   ? FilterOperator.IsEqualTo
-                                                                   : FilterOperator.IsNotEqualTo, -1));
+                                                                   ? Telerik.Web.Mvc.FilterOperator.IsEqualTo
+                                                                   : Telerik.Web.Mvc.FilterOperator.IsNotEqualTo, -1));
 
             PageOf<HRReportListEntity> pageOf = CommonDAO.GetEntitiesByFilterAlias<HRReportListEntity>(
                 command.FilterDescriptors, command.Page, command.PageSize, sortDescriptors);

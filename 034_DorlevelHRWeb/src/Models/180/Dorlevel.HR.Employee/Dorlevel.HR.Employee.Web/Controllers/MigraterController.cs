@@ -9,6 +9,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
     using HR.DTO.Enums;
     using HR.Entity;
+    using YesNoEnum = HR.Entity.YesNoEnum;
     using HR.Entity.Custom;
     using HR.Entity.Employee;
     using HR.Entity.Enums.Common;

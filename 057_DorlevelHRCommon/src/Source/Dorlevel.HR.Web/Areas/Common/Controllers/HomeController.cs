@@ -33,6 +33,7 @@ using Dorlevel.HR.Entity;
 using Dorlevel.Framework.Entity.Security.Constants;
 using Dorlevel.Reporting.Engine.DataAccess;
 using Dorlevel.Reporting.Engine.Entity;
+using Dorlevel.Framework.Record.Finder;
 #endregion
 namespace Dorlevel.HR.Common.Controllers
 {
@@ -63,7 +64,7 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var cities = BaseDAO.GetPageOfEntitiesByKeyword<CitiesEntity>(text,
-                new string[] { Reflection.GetProperty<CitiesEntity>(p => p.Code), Reflection.GetProperty<CitiesEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<CitiesEntity>(p => p.Code), ReflectionFinder.GetPropertyName<CitiesEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(cities);
         }
 
@@ -98,7 +99,7 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var towns = BaseDAO.GetPageOfEntitiesByKeyword<TownEntity>(text,
-                new string[] { Reflection.GetProperty<TownEntity>(p => p.Code), Reflection.GetProperty<TownEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<TownEntity>(p => p.Code), ReflectionFinder.GetPropertyName<TownEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(towns);
         }
 
@@ -120,7 +121,7 @@ namespace Dorlevel.HR.Common.Controllers
                 ex = c => c.TownCode == Convert.ToInt32(parentValue);
             }
 
-            var localities = BaseDAO.GetPageOfEntitiesByKeyword<LocalityEntity>(text, new string[] { Reflection.GetProperty<LocalityEntity>(p => p.Code), Reflection.GetProperty<LocalityEntity>(p => p.Name) }, partialFields: null, query: ex);
+            var localities = BaseDAO.GetPageOfEntitiesByKeyword<LocalityEntity>(text, new string[] { ReflectionFinder.GetPropertyName<LocalityEntity>(p => p.Code), ReflectionFinder.GetPropertyName<LocalityEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(localities);
         }
 
@@ -165,7 +166,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
             List<LanguageDTO> dtoList = new List<LanguageDTO>();
             PageOf<LanguageEntity> languages = BaseDAO.GetPageOfEntitiesByKeyword<LanguageEntity>(text,
-                new string[] { Reflection.GetProperty<LanguageEntity>(p => p.Code), Reflection.GetProperty<LanguageEntity>(p => p.Name) }, partialFields: null, query: null);
+                new string[] { ReflectionFinder.GetPropertyName<LanguageEntity>(p => p.Code), ReflectionFinder.GetPropertyName<LanguageEntity>(p => p.Name) }, searchColumns: null, customFilter: null);
             foreach (var item in languages.PageOfResults)
             {
                 dtoList.Add(GenericMapper<LanguageEntity, LanguageDTO>.GetDto(item));
@@ -178,7 +179,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
             List<LanguageLevelDTO> dtoList = new List<LanguageLevelDTO>();
             PageOf<ForeignLanguageLevelEntity> langLevel = BaseDAO.GetPageOfEntitiesByKeyword<ForeignLanguageLevelEntity>(text,
-                            new string[] { Reflection.GetProperty<ForeignLanguageLevelEntity>(p => p.Code), Reflection.GetProperty<ForeignLanguageLevelEntity>(p => p.Name) }, partialFields: null, query: null);
+                            new string[] { ReflectionFinder.GetPropertyName<ForeignLanguageLevelEntity>(p => p.Code), ReflectionFinder.GetPropertyName<ForeignLanguageLevelEntity>(p => p.Name) }, searchColumns: null, customFilter: null);
             foreach (ForeignLanguageLevelEntity item in langLevel.PageOfResults)
             {
                 dtoList.Add(GenericMapper<ForeignLanguageLevelEntity, LanguageLevelDTO>.GetDto(item));
@@ -197,9 +198,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var mainRegion = BaseDAO.GetPageOfEntitiesByKeyword<MainRegionEntity>(text,
-                               new string[]{ Reflection.GetProperty<MainRegionEntity>(p => p.Code),
-                                             Reflection.GetProperty<MainRegionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<MainRegionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<MainRegionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(mainRegion);
 
         }
@@ -220,9 +221,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var mainRegion = BaseDAO.GetPageOfEntitiesByKeyword<MainRegionEntity>(text,
-                               new string[]{ Reflection.GetProperty<MainRegionEntity>(p => p.Code),
-                                             Reflection.GetProperty<MainRegionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<MainRegionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<MainRegionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(mainRegion);
 
         }
@@ -237,9 +238,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var subRegion = BaseDAO.GetPageOfEntitiesByKeyword<SubRegionEntity>(text,
-                               new string[]{ Reflection.GetProperty<SubRegionEntity>(p => p.Code),
-                                             Reflection.GetProperty<SubRegionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<SubRegionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<SubRegionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(subRegion);
 
         }
@@ -253,7 +254,7 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var subRegion = BaseDAO.GetPageOfEntitiesByKeyword<SubRegionEntity>(text,
-                new string[] { Reflection.GetProperty<SubRegionEntity>(p => p.Code), Reflection.GetProperty<SubRegionEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<SubRegionEntity>(p => p.Code), ReflectionFinder.GetPropertyName<SubRegionEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(subRegion);
 
         }
@@ -274,9 +275,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var organizationalSection = BaseDAO.GetPageOfEntitiesByKeyword<OrganizationalSectionEntity>(text,
-                               new string[]{ Reflection.GetProperty<OrganizationalSectionEntity>(p => p.Code),
-                                             Reflection.GetProperty<OrganizationalSectionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<OrganizationalSectionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<OrganizationalSectionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(organizationalSection);
 
         }
@@ -290,7 +291,7 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var organizationalSection = BaseDAO.GetPageOfEntitiesByKeyword<OrganizationalSectionEntity>(text,
-                new string[] { Reflection.GetProperty<OrganizationalSectionEntity>(p => p.Code), Reflection.GetProperty<OrganizationalSectionEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<OrganizationalSectionEntity>(p => p.Code), ReflectionFinder.GetPropertyName<OrganizationalSectionEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(organizationalSection);
         }
 
@@ -309,9 +310,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var unit = BaseDAO.GetPageOfEntitiesByKeyword<UnitEntity>(text,
-                               new string[]{ Reflection.GetProperty<UnitEntity>(p => p.Code),
-                                             Reflection.GetProperty<UnitEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<UnitEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<UnitEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(unit);
 
         }
@@ -325,14 +326,14 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var unit = BaseDAO.GetPageOfEntitiesByKeyword<UnitEntity>(text,
-                new string[] { Reflection.GetProperty<UnitEntity>(p => p.Code), Reflection.GetProperty<UnitEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<UnitEntity>(p => p.Code), ReflectionFinder.GetPropertyName<UnitEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(unit);
         }
 
         public ActionResult GetDepartment(string text)
         {
             Expression<Func<DepartmentEntity, bool>> where = c => c.Status == (int)Status.Aktif;
-            var departments = BaseDAO.GetPageOfEntitiesByKeyword<DepartmentEntity>(text, query: where);
+            var departments = BaseDAO.GetPageOfEntitiesByKeyword<DepartmentEntity>(text, customFilter: where);
             return NJson(departments);
 
         }
@@ -345,9 +346,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var department = BaseDAO.GetPageOfEntitiesByKeyword<DepartmentEntity>(text,
-                               new string[]{ Reflection.GetProperty<DepartmentEntity>(p => p.Code),
-                                             Reflection.GetProperty<DepartmentEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<DepartmentEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<DepartmentEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(department);
 
         }
@@ -361,9 +362,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var department = BaseDAO.GetPageOfEntitiesByKeyword<DepartmentEntity>(text,
-               new string[]{ Reflection.GetProperty<DepartmentEntity>(p=>p.Code)
-                    ,Reflection.GetProperty<DepartmentEntity>(p=>p.Name) },
-                        partialFields: null, query: ex);
+               new string[]{ ReflectionFinder.GetPropertyName<DepartmentEntity>(p=>p.Code)
+                    ,ReflectionFinder.GetPropertyName<DepartmentEntity>(p=>p.Name) },
+                        searchColumns: null, customFilter: ex);
             return NJson(department);
 
         }
@@ -377,9 +378,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var grade = BaseDAO.GetPageOfEntitiesByKeyword<GradeEntity>(text,
-                               new string[]{ Reflection.GetProperty<GradeEntity>(p => p.Code),
-                                             Reflection.GetProperty<GradeEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<GradeEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<GradeEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(grade);
 
         }
@@ -393,9 +394,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var position = BaseDAO.GetPageOfEntitiesByKeyword<PositionEntity>(text,
-                               new string[]{ Reflection.GetProperty<PositionEntity>(p => p.Code),
-                                             Reflection.GetProperty<PositionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(position);
 
         }
@@ -409,7 +410,7 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var position = BaseDAO.GetPageOfEntitiesByKeyword<PositionEntity>(text,
-                new string[] { Reflection.GetProperty<PositionEntity>(p => p.Code), Reflection.GetProperty<PositionEntity>(p => p.Name) }, partialFields: null, query: ex);
+                new string[] { ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Code), ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Name) }, searchColumns: null, customFilter: ex);
             return NJson(position);
 
         }
@@ -423,9 +424,9 @@ namespace Dorlevel.HR.Common.Controllers
             }
 
             var position = BaseDAO.GetPageOfEntitiesByKeyword<PositionEntity>(text,
-                               new string[]{ Reflection.GetProperty<PositionEntity>(p => p.Code),
-                                             Reflection.GetProperty<PositionEntity>(p => p.Name) },
-                partialFields: null, query: ex);
+                               new string[]{ ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Code),
+                                             ReflectionFinder.GetPropertyName<PositionEntity>(p => p.Name) },
+                searchColumns: null, customFilter: ex);
             return NJson(position);
 
         }
