@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Entity.Common.Application;
 
@@ -21,6 +23,11 @@ namespace Dorlevel.HR.Lib
         public string GetByName(string name)
         {
             return Get(name);
+        }
+
+        public IList<MobileSettingsEntity> GetMobileFromDB()
+        {
+            return BaseDAO.GetAll<MobileSettingsEntity>();
         }
 
         public SettingsEntity GetB2EInitialLanguageSettingFromDB()

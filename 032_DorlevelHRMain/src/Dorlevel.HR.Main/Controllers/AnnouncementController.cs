@@ -324,7 +324,7 @@ namespace Dorlevel.HR.Main.Controllers
                         PerRequestFormDTO dto = Trbusiness.GetPerRequestFormById(AbusinessDto.PerRequestFormId.Value);
                         if (dto.Assigned() == true)
                         {
-                            if (dto.Status == ConfirmationEnum.Confirmed)
+                            if (dto.Status == ConfirmationEnum.Accepted)
                             {
                                 TempData["RelId"] = AbusinessDto.Id;
                             }
@@ -390,7 +390,7 @@ namespace Dorlevel.HR.Main.Controllers
                     int orgHisId = TempData["orgHisId"].Assigned() ? Convert.ToInt32(TempData["orgHisId"]) : -1;
 
                     if (TempData["RelId"].NotAssigned() == true)
-                        business.PublishAnnouncement(dto, orgHisId);
+                        business.PublishAnnouncement(dto, orgHisId, null);
                     else
                     {
                         business.UpdateRelation(dto, orgHisId, Convert.ToInt32(TempData["RelId"]));
@@ -466,7 +466,7 @@ namespace Dorlevel.HR.Main.Controllers
                                 posId = dto.Position.Code;
                             }
 
-                            if (dto.Status == ConfirmationEnum.Confirmed && dto.Position.Code == posId) { }
+                            if (dto.Status == ConfirmationEnum.Accepted && dto.Position.Code == posId) { }
                             else
                             {
                                 return false;

@@ -28,6 +28,7 @@ using System.Net.Mime;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Script.Serialization;
+using InternalModuleTypeEnum = Dorlevel.HR.Entity.Enums.Mail.ModuleTypeEnum;
 
 namespace Dorlevel.HR.Main.Controllers
 {
@@ -215,7 +216,7 @@ namespace Dorlevel.HR.Main.Controllers
                         }
                     }
 
-                    bool send = SendEmailDAO.SendEMail(mailMessage);
+                    SendEmailDAO.SendEMail(mailMessage);
                     AddSuccessNotification();
                     return JavaScript("PositionTransactionCompleted();");
                 }

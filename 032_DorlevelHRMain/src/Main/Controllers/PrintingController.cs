@@ -33,7 +33,7 @@ namespace Dorlevel.HR.Main.Controllers
             ViewBag.FullPage = fullpage;
             var model = new PrintingRequestDTO()
                             {
-                                VoucherType = voucherType ?? VoucherTypeEnum.EducationRequest,
+                                VoucherType = voucherType ?? VoucherTypeEnum.EducationForm,
                                 VoucherId = voucherId ?? 0
                             };
 
@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Main.Controllers
             {
                 lambda = c => c.VoucherType == (VoucherTypeEnum)number;
             }
-            return NJson(Dorlevel.Framework.Core.DataAccess.BaseDAO.GetPageOfEntitiesByKeyword<DesignEntity>(text, new[] { "Code", "Name" }, null, 1, 10, lambda), new[] { "VoucherType" });
+            return NJson(Dorlevel.Framework.Core.DataAccess.BaseDAO.GetPageOfEntitiesByKeyword<DesignEntity>(text, new[] { "Code", "Name" }, null, 1, 10, lambda), new List<string> { "VoucherType" });
         }
 
         public ActionResult UserParameters(VoucherTypeEnum voucherType, int designId)

@@ -39,6 +39,7 @@ using Dorlevel.Framework.AJM.Contracts.DTO;
 using Dorlevel.Framework.SharedViews.Controllers;
 using Dorlevel.Framework.SharedViews.Model;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.AJM;
 using Dorlevel.HR.Business.AJM;
 using Dorlevel.Framework.Core.Store;
@@ -377,7 +378,7 @@ namespace Dorlevel.HR.Main.Controllers
                     model.ExecType = taskStoreDTO.Settings.ExecutionType;
                     model.TaskInfo.AsmQualifiedTypeName = GetDescription(taskStoreDTO.TaskInfo.AsmQualifiedTypeName);
                     model.Status = taskStoreDTO.Status;
-                    model.Completed = taskStoreDTO.Completed ? YesNoEnum.EVET : YesNoEnum.HAYIR;
+                    model.Completed = taskStoreDTO.Completed ? YesNoEnum.Yes : YesNoEnum.No;
                     model.Misfire = taskStoreDTO.Settings.WhenMisfire;
                     model.Id = taskStoreDTO.Id;
                     model.UserId = taskStoreDTO.UserId;

@@ -15,6 +15,7 @@ using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.SearchEngine;
 using Dorlevel.HR.DTO.SearchEngine;
 using System.Net;

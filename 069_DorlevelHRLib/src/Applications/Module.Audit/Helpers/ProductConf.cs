@@ -17,6 +17,11 @@ namespace Dorlevel.HR.Lib
         public static bool UseLatin1Conversion { get; private set; }
         // Karşılaştırma modunda çalışan sınırlı (salt okunur) kullanıcılar
         public static bool IsReadOnly { get; private set; }
+        public static bool IsDorlevelPayroll { get; private set; }
+        public static bool IsNotDorlevelPayroll { get; private set; }
+        public static bool IsRecruitPortal { get { return System.Web.Security.FormsAuthentication.LoginUrl.Contains("Recruit"); } }
+        public static bool IsIKWEBPortal { get { return System.Web.Security.FormsAuthentication.LoginUrl.Contains("HRMain"); } }
+        public static string LFlowWas { get; private set; }
 
         static ProductConf()
         {
@@ -27,6 +32,9 @@ namespace Dorlevel.HR.Lib
             IsPayrollOn = PayrollIntegrationMode == PayrollModeEnum.LogoOnly || PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll;
             UseLatin1Conversion = NAppSettings.ReadSetting<bool>("UseLatin1Conversion", false);
             IsReadOnly = NAppSettings.ReadSetting<bool>("IsReadOnly", false);
+            IsDorlevelPayroll = PayrollIntegrationMode == PayrollModeEnum.DorlevelPayroll;
+            IsNotDorlevelPayroll = !IsDorlevelPayroll;
+            LFlowWas = NAppSettings.ReadSetting<string>("LFlowWas", null);
             DefaultEntityId= ConfigurationManager.AppSettings["DefaultEntityId"] != null
               ? Convert.ToInt32(ConfigurationManager.AppSettings["DefaultEntityId"])
               : 1;

@@ -53,6 +53,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Outputs = 12,
         /// <summary>the main (HR administration) module's templates: position-change mails with the position's documents</summary>
         [HRDisplayName(LangHRCommon.ModuleMain)]
-        MAIN = 13
+        MAIN = 13,
+        /// <summary>the name 032 SendMailController gives the employee templates</summary>
+        [HRDisplayName(LangEmployee.Employee)]
+        HREmployees = Employee
     }
 }

@@ -39,7 +39,7 @@ namespace Dorlevel.HR.Main.Controllers
             LFlowAccessTokenResultDTO accessToken = new LFlowAccessTokenResultDTO();
             accessToken.AccessToken = token;
 
-            var result = new IndependentFormClient().Logout(accessToken, lFlowHelper.getLFlowUrl());
+            new IndependentFormClient().Logout(accessToken, lFlowHelper.getLFlowUrl());
 
             return Json("success");
         }

@@ -5,6 +5,7 @@ using Dorlevel.HR.DTO.Api.B2E;
 using Dorlevel.HR.DTO.Api.Settings;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Customization.Portlet;
+using AbsenceInfoTab = Dorlevel.HR.DTO.Api.B2E.AbsenceInfoTab;
 
 namespace Dorlevel.HR.Business.Api.Organisation
 {
