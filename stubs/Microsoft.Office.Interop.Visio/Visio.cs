@@ -19,6 +19,7 @@ namespace Microsoft.Office.Interop.Visio
         Document ActiveDocument { get; }
         Page ActivePage { get; }
         Window ActiveWindow { get; }
+        bool AutoLayout { get; set; }
         void Quit();
     }
 
@@ -99,6 +100,7 @@ namespace Microsoft.Office.Interop.Visio
         CellsBySRC CellsSRC { get; }
         Cell get_Cells(string localeSpecificCellName);
         Cell get_CellsU(string localeIndependentCellName);
+        Cell this[short Section, short Row, short Column] { get; }
     }
 
     [ComImport, Guid("000D0717-0000-0000-C000-000000000046")]

@@ -43,7 +43,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 			{
 
 				advertisementApplication.AdvertisementDetails = persister.QueryOver<CvAdvertisementDetailsEntity>().
-					Where(c => c.AdvertisementId == id && c.publicationOrg == (int?)PublishedTypeEnum.Intranet).List().FirstOrDefault();
+					Where(c => c.AdvertisementId == id && c.publicationOrg == (PublishedTypeEnum?)PublishedTypeEnum.Intranet).List().FirstOrDefault();
 			}
 			return advertisementApplication;
 		}
@@ -140,7 +140,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 				{
 					var advertisements = persister
 					.QueryOver<CvAdvertisementDetailsEntity>()
-					.Where(i => i.publicationBeginDate <= DateTime.Today && i.publicationEndDate >= DateTime.Today && i.Active == YesNoEnum.Yes && i.publicationOrg == (int?)portalType)
+					.Where(i => i.publicationBeginDate <= DateTime.Today && i.publicationEndDate >= DateTime.Today && i.Active == YesNoEnum.Yes && i.publicationOrg == portalType)
 					.OrderBy(i => i.publicationBeginDate).Desc
 					.List();
 					return advertisements;

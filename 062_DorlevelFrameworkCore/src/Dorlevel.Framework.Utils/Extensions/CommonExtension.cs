@@ -11,6 +11,18 @@ namespace Dorlevel.Framework.Utils.Extensions
     /// </summary>
     public static class CommonExtension
     {
+        #region AddOrUpdate
+
+        /// <summary>
+        /// Anahtar sözlükte varsa değerini günceller, yoksa ekler.
+        /// </summary>
+        public static void AddOrUpdate<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
+        {
+            dictionary[key] = value;
+        }
+
+        #endregion
+
         #region Assigned
 
         /// <summary>

@@ -19,6 +19,12 @@ namespace Dorlevel.HR.Entity.Enums.Recruit
         /// Applicant applied the application and has been completed the related survey,
         /// But Applied application is waiting to approve (surely not approved at least one of the step).
         /// </summary>
-        IsAppliedButNotApproved = 3
+        IsAppliedButNotApproved = 3,
+
+        SecondStep = 4,
+
+        RejectedApp = 5,
+
+        Uncompleted = 6
     }
 }

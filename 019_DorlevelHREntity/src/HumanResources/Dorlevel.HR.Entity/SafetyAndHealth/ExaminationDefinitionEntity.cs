@@ -12,6 +12,12 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
 {
     public class ExaminationDefinitionEntity : IdStrCodeNameEntity, IHaveEntityId, IHaveStamp
     {
+        public enum EntityColumn
+        {
+            Code,
+            InternalExaminationType
+        }
+
         public override int Id { get; set; }
         
         public override string Description

@@ -15,6 +15,11 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
 {
     public class ExaminationFrequencyEntity : NEntity, IHaveEntityId, IHaveStamp
     {
+        public enum EntityColumn
+        {
+            ExaminationFrequencyId
+        }
+
         [HRDisplayName(Resource.LangSafetyAndHealth.ExaminationFrequencyCode)]
         public virtual int ExaminationFrequencyId { get; set; }
 

@@ -35,6 +35,8 @@ namespace Dorlevel.HR.Entity.SurveyTest
 
         public virtual string Description { get; set; }
 
+        public virtual string Details { get; set; }
+
         public virtual int SurveyTestId { get; set; }
 
         public virtual string ObjectId { get; set; }

@@ -7,7 +7,11 @@ namespace Dorlevel.HR.DTO.Enums
     {
         IsNull,
         IsNotNull,
-        IsInsensitiveLike
+        IsInsensitiveLike,
+        EQ,
+        CONTAINS,
+        NULL,
+        NOTNULL
     }
 
     /// <summary>

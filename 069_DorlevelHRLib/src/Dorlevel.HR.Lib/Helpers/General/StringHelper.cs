@@ -4,6 +4,11 @@ namespace Dorlevel.HR.Lib.Helpers.General
 {
     public static class StringHelper
     {
+        public static bool IsStringType(Type type)
+        {
+            return type == typeof(string);
+        }
+
         public static string ReverseString(string s)
         {
             char[] charArray = s.ToCharArray();

@@ -19,7 +19,7 @@ namespace Dorlevel.HR.Lib.Helpers.OrganizationMan {
         /// <param name="employeeId">User employeeId</param>
         /// <returns></returns>
         public static bool HasPersonOrganizationalAssignment(int employeeId) {
-            PageOf<PositionHistoryAllEntity> pgPosHistroy =
+            var pgPosHistroy =
                 BaseDAO.GetByExpression<PositionHistoryAllEntity>(i => i.EmployeeId == employeeId && i.EndDate == null, 0);
             if (pgPosHistroy.Count > 0) {
                 return true;

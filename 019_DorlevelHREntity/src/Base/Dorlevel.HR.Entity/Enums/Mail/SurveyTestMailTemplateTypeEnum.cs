@@ -6,6 +6,10 @@ namespace Dorlevel.HR.Entity.Enums.Mail
     public enum SurveyTestMailTemplateTypeEnum
     {
         [HRDisplayName(LangSurveyTest.ModuleTitle)]
-        Survey = 1
+        Survey = 1,
+
+        Assignment = 2,
+
+        AssignmentFill = 3
     }
 }

@@ -30,6 +30,14 @@ namespace Dorlevel.HR.Entity.Enums.Recruit
         Viewed = 8,
         /// <summary>işveren başvuruyu kariyer portalında sildi / eledi</summary>
         [HRDisplayName(LangRecruit.ApplicationDisqualified)]
-        Disqualified = 9
+        Disqualified = 9,
+
+        MEÇAKabul = 10,
+
+        Uncompleted = 11,
+
+        RejectedApp = 12,
+
+        AppReceived = 13
     }
 }
