@@ -84,6 +84,8 @@ namespace Dorlevel.HR.Entity.B2E
 
         public virtual string HrConfirmationReason { get; set; }
 
+        public virtual string NotJoinReason { get; set; }
+
         [HRDisplayName(LangEducation.Hrconfirmation)]
         public virtual string HrConfirmationDisplay
         {

@@ -8,6 +8,9 @@ namespace Dorlevel.HR.Entity.Education
         Planned = (int)'P',
 
         [NDBValue("I")]
-        Cancelled = (int)'I'
+        Cancelled = (int)'I',
+
+        [NDBValue("N")]
+        NotParticipant = (int)'N'
     }
 }

@@ -22,6 +22,15 @@ namespace Dorlevel.HR.Entity.Education
         CompulsoryCoursesRating = 3,
         /// <summary>katılım oranına göre değerlendirilir</summary>
         [NDBValueAttribute("K"), HRDisplayName(LangEducation.ParticipationConditionRating)]
-        ParticipationConditionRating = 4
+        ParticipationConditionRating = 4,
+        /// <summary>katılımcı değerlendirmesi gerekmez</summary>
+        [NDBValueAttribute("N")]
+        NotRequired = 5,
+        /// <summary>katılımcı değerlendirmesi zorunlu</summary>
+        [NDBValueAttribute("R")]
+        Required = 6,
+        /// <summary>katılımcı değerlendirmesi eğitim tanımında seçilir</summary>
+        [NDBValueAttribute("C")]
+        Configurable = 7
 	}
 }

@@ -8,6 +8,11 @@ namespace Dorlevel.HR.Entity.Employee
         /// <summary>
         /// Standart (ilk, yasal) görünüm: kullanılan izinler ve yıllık izin hakedişleri bu görünümdedir
         /// </summary>
-        StandartAbsence = 1
+        StandartAbsence = 1,
+
+        /// <summary>
+        /// Yıllık izin görünümü: yıllık izin hakedişleri (LogoWithoutPayrollIntegration)
+        /// </summary>
+        AnnualLeave = 2
     }
 }

@@ -37,5 +37,15 @@ namespace Dorlevel.HR.Entity.Education
         /// Oluşturulma ve değişiklik alanlarının otomatik atanıp atanmayacağı
         /// </summary>
         public virtual bool NoAutoStamp { get; set; }
+
+        /// <summary>
+        /// Katılımcının plana katılım durumu
+        /// </summary>
+        public virtual EducationPlanParticipantStatusEnum Status { get; set; }
+
+        /// <summary>
+        /// Katılmama nedeni
+        /// </summary>
+        public virtual string NotJoinReason { get; set; }
     }
 }

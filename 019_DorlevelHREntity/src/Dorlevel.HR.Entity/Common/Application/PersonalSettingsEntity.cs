@@ -14,6 +14,7 @@ namespace Dorlevel.HR.Entity.Common.Application
         public virtual int Id { get; set; }
         public virtual int UserId { get; set; }
         public virtual string Company { get; set; }
+        public virtual string Project { get; set; }
         public virtual string Email { get; set; }
         public virtual string Password { get; set; }
         public virtual CalendarDisplayEnum? CalendarPeriodD { get; set; }

@@ -11,6 +11,14 @@ namespace Dorlevel.HR.Entity.Absentee
 {
     public class AbsenceTypeEntity : CodeNameEntity, IHaveStamp
     {
+        /// <summary>
+        /// Property names of the absence types (criteria, projections)
+        /// </summary>
+        public new class Properties : CodeNameEntity.Properties
+        {
+            public const string AbsenceTypeId = "AbsenceTypeId";
+        }
+
         public virtual int AbsenceTypeId { get; set; }
 
         [NRequired]

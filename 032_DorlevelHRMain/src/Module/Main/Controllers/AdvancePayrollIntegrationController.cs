@@ -7,6 +7,7 @@ namespace Dorlevel.HR.Main.Controllers
     using System.Web.Mvc;
     using System.ComponentModel;
     using Dorlevel.Framework.Core.DataAccess;
+    using Dorlevel.Framework.Core.DataAccess.Result;
     using Dorlevel.Framework.Core.Logging;
     using Dorlevel.Framework.Core.Security.Account;
     using Dorlevel.Framework.Core.Security.Authorization;

@@ -296,7 +296,7 @@ namespace Dorlevel.HR.Education.Controllers
             if (plan != null)
             {
                 EducationDefinitionEntity edu = BaseDAO.Get<EducationDefinitionEntity>(EntityRealDeligation.Name);
-                IList<EducationPlanParticipantEmployee> resultPlanParticipants = BaseDAO.GetByExpression<EducationPlanParticipantEmployee>(i => i.EducationPlanCode == plan.Code , 0);
+                IList<EducationPlanParticipantEmployee> resultPlanParticipants = BaseDAO.GetByExpression<EducationPlanParticipantEmployee>(i => i.Code == plan.Code , 0);
 
                 foreach (EducationPlanParticipantEmployee emp in resultPlanParticipants)
                 {

@@ -351,5 +351,13 @@ using Dorlevel.HR.Entity.Api;
 									.List<int>().ToArray();
 			}
 		}
+
+		public IList<EmployeeProfilePhotoEntity> GetEmployeePhotoList()
+		{
+			using (var session = new NPersister())
+			{
+				return session.CreateQuery("from EmployeeProfilePhotoEntity").List<EmployeeProfilePhotoEntity>();
+			}
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Dorlevel.HR.DataAccess.Repository;
 using Dorlevel.HR.DTO.General;
 using Dorlevel.HR.Entity.Api;
@@ -38,5 +39,7 @@ namespace Dorlevel.HR.DataAccess.Employee
         void SetEmployeeAsPassive(int employeeId);
 
         int[] GetSupervises(int employeeId);
+
+        IList<EmployeeProfilePhotoEntity> GetEmployeePhotoList();
     }
 }

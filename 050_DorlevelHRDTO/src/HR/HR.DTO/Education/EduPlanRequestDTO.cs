@@ -1,6 +1,6 @@
 namespace Dorlevel.HR.DTO.Education
 {
-    public class EduPlanRequestDTO
+    public class EduPlanRequestDTO : IHRDTO
     {
         public virtual EducationPlanDTO EducationPlan { get; set; }
 

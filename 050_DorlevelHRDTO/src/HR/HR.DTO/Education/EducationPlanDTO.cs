@@ -42,6 +42,9 @@ namespace Dorlevel.HR.DTO.Education
         [NDataType(DataType.Time)]
         public virtual Nullable<DateTime> PlanEndTime { get; set; }
 
+        public virtual string EducationLocation { get; set; }
+
+
         #region Entity Objects
 
         [HRDisplayName(LangEmployee.lblDefinition)]

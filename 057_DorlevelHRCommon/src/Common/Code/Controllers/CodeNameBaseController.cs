@@ -34,6 +34,11 @@ namespace Dorlevel.HR.Common.Controllers {
 
         protected virtual string LookUpGridName { get { return "GridLookUp"; } }
 
+        /// <summary>
+        /// Anahtar kelimeyle aramanın sayfa boyutu (BaseDAO.GetPageOfEntitiesByKeyword'ün varsayılanı)
+        /// </summary>
+        protected virtual int PageSize { get { return 10; } }
+
         protected virtual String ParentFieldName { get { return String.Empty; } }
 
         protected virtual CodeNameSortingColumn CodeNameSortingColumn { get { return CodeNameSortingColumn.Code; } }

@@ -52,11 +52,12 @@ namespace Dorlevel.HR.Business.Education
         }
 
 
-        public static void SaveRequest(EduPlanRequestDTO model)
+        public static int SaveRequest(EduPlanRequestDTO model)
         {
             var entity = EducationPlanMapper.RequestDtoToEntity(model.Request);
             BaseDAO.Save(entity);
             EducationDAO.EducationPlanRequestMail(entity);
+            return entity.Id;
         }
 
         public static void CancelRequest(int requestId)

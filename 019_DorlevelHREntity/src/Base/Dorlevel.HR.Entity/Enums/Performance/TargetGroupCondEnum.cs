@@ -100,6 +100,24 @@ namespace Dorlevel.HR.Entity.Enums.Performance
         MinQualityCond = 26,
         /// <summary>yetkinlik düzeyi en çok X</summary>
         [NDBValueAttribute((byte)27), HRDisplayName(LangPerformance.MaxQualityCond)]
-        MaxQualityCond = 27
+        MaxQualityCond = 27,
+        /// <summary>eğitim koşulu: eğitime katılmak (katılım değerlendirmesi gerekmeyen eğitim)</summary>
+        [NDBValueAttribute((byte)28)]
+        FirstForcedFollow = 28,
+        /// <summary>eğitim koşulu: yönetici görüşü (değerlendirme zorunlu eğitim)</summary>
+        [NDBValueAttribute((byte)29)]
+        FirstControlOpinion = 29,
+        /// <summary>eğitim koşulu: sınav puanı</summary>
+        [NDBValueAttribute((byte)30)]
+        FirstExamScore = 30,
+        /// <summary>sınav koşulu: eğitim süresine katılım oranı</summary>
+        [NDBValueAttribute((byte)31)]
+        EducationTimeRate = 31,
+        /// <summary>sınav koşulu: sınav başarı oranı</summary>
+        [NDBValueAttribute((byte)32)]
+        ExamSuccessRate = 32,
+        /// <summary>sınav koşulu: sınav puanı</summary>
+        [NDBValueAttribute((byte)33)]
+        ExamScore = 33
     }
 }

@@ -286,6 +286,11 @@ namespace Dorlevel.HR.Entity.Employee
         [HRDisplayName(LangEmployee.RealMinute)]
         public virtual int? RealMinute { get; set; }
 
+        public virtual DateTime? RequestBeginTime { get; set; }
+        public virtual DateTime? RequestEndTime { get; set; }
+        public virtual DateTime? RealBeginTime { get; set; }
+        public virtual DateTime? RealEndTime { get; set; }
+
         [HRDisplayName(LangAbsence.durationInfo)]
         public virtual string DurationInfo
         {

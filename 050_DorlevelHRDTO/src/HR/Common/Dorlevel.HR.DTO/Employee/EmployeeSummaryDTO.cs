@@ -25,6 +25,8 @@ namespace Dorlevel.HR.DTO.Employee
         [HRDisplayName(Resource.LangEmployee.EmployeeActiveOrPassive)]
         public virtual string Active { get; set; }
 
+        public virtual string Image { get; set; }
+
         [HRDisplayName(Resource.LangEmployee.EmployeeActiveOrPassive)]
         [EnumFilterDescriptor("Active")]
         public virtual string ActiveType
