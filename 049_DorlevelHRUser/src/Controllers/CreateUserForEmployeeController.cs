@@ -112,7 +112,7 @@ namespace Dorlevel.HR.User.Controllers
             foreach (var user in ssoUsers)
             {
                 var count = 0;
-                var userName = UserDAO.FetchBySsoUserId(user.Id, CompanyHelper.GetCompanyName(), ref count);
+                var userName = UserDAO.FetchBySsoUserId(user.Id, CompanyHelper.GetCompanyName(), out count);
 
                 if (string.IsNullOrEmpty(userName))
                 {
@@ -179,7 +179,7 @@ namespace Dorlevel.HR.User.Controllers
                 user.EmployeeId = id;
                 user.HrAdmin = 0;
                 user.PayrollAdmin = 0;
-                user.IsAdmin = 0.ToEnum<YesNoEnum>();
+                user.IsAdmin = 0.ToEnum<Dorlevel.Framework.Entity.Common.YesNoEnum>();
                 user.UserName = UserDAO.GenerateUsername(company, empUserInfo);
                 user.GroupCode = -1;
                 var password = "";
@@ -198,7 +198,7 @@ namespace Dorlevel.HR.User.Controllers
                     password = string.Format("{0}{1}{2}", name, surname, identityNo);
                 }
 
-                user.Password = Security.DorlevelEncrypt(password);
+                user.Password = Dorlevel.Framework.Utils.NToolkit.Security.DorlevelEncrypt(password);
 
                 var beSave = true;
                 var beWS = true;
@@ -207,7 +207,7 @@ namespace Dorlevel.HR.User.Controllers
                 {
                     UserDAO.Save(user);
                     var kullanpDto = new KullanpDTO();
-                    kullanpDto.UserName = Security.DorlevelDecrypt(user.UserName);
+                    kullanpDto.UserName = Dorlevel.Framework.Utils.NToolkit.Security.DorlevelDecrypt(user.UserName);
                     kullanpDto.NameSurname = TurkishConvertor.ConvertToTurkish(user.NameSurname);
                     kullanpDto.DomainUsername = empUserInfo.DomainUserName;
                     kullanpDto.Company = company;

@@ -10,5 +10,6 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
         EmployeeDriverLicenseDTO GetByIdFromEmployee(int employeeId, int id, ExpandableFilterDTO filter);
         bool IsExistsByEmployee(int employeeId, int id);
         IList<EmployeeDriverLicenseDTO> GetListByEmployeeId(int employeeId);
+        EmployeeDriverLicenseDTO GetByLicenseTypeCodeFromEmployee(int employeeId, int licenseTypeCode);
     }
 }

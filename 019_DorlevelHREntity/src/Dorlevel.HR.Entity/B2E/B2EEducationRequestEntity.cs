@@ -64,6 +64,8 @@ namespace Dorlevel.HR.Entity.B2E
 
         [HRDisplayName(LangEducation.DemandantEmployeeId)]
         public virtual int? DemandantEmployeeId { get; set; }
+        /// <summary>the employee who entered the request in B2E (the demandant may be another employee)</summary>
+        public virtual int? RequestEmployeeId { get; set; }
 
         [NLookup("_EmployeeSummary")]
         [HRDisplayName(LangEmployee.Employee)]

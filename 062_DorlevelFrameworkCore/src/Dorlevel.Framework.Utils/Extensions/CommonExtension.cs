@@ -134,6 +134,11 @@ namespace Dorlevel.Framework.Utils.Extensions
             return 0;
         }
 
+        public static T ToEnum<T>(this int value) where T : struct
+        {
+            return (T)Enum.ToObject(typeof(T), value);
+        }
+
         public static double ToDouble(this object value)
         {
             decimal dec;

@@ -170,7 +170,7 @@ namespace Dorlevel.HR.B2E.Controllers
                             using (var logoService = new LogoPayrollIntegration())
                                 ((AbsenceRequestDTO) dto.ProcessObject).UsedDays =
                                     logoService.GetAbsenceUsedDays(employeeId, beginDate, activitiyEntityList.First().MaxPeriodType,
-                                        activitiyEntityList.First().MaxPeriod, isHourly, 0, absenceTypeCode)
+                                        activitiyEntityList.First().MaxPeriod, isHourly, 0, absenceTypeCode, false)
                                         .ToInt();
 
                             ((AbsenceRequestDTO)dto.ProcessObject).RemainingDays = (activitiyEntityList.First().MaxDayLimit - ((AbsenceRequestDTO)dto.ProcessObject).UsedDays).Value;

@@ -111,7 +111,9 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Enums
         // and a sign-in whose SSO user has no user of this product
         Failed = Fail,
         Successful = Success,
-        NoDorlevelUser = 22
+        NoDorlevelUser = 22,
+        // the name 049 CreateUserForEmployeeController reads for a call that succeeded
+        NoError = Success
     }
 
     public enum SsoLanguageEnum : byte

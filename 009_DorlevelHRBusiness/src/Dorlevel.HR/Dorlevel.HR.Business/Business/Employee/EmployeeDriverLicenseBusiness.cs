@@ -45,5 +45,13 @@ namespace Dorlevel.HR.Business.Employee
         {
             return Repository.GetAll(i => i.EmployeeId == employeeId).Select(entity => Map(entity)).ToList();
         }
+
+        [HrCrudMethod]
+        public EmployeeDriverLicenseDTO GetByLicenseTypeCodeFromEmployee(int employeeId, int licenseTypeCode)
+        {
+            var entity = Repository.Get(i => i.EmployeeId == employeeId && i.LicenseTypeCode == licenseTypeCode);
+
+            return entity.Assigned() ? Map(entity) : new EmployeeDriverLicenseDTO();
+        }
     }
 }

@@ -12,6 +12,8 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Position,
 
         [HRDisplayName(LangEmployee.HappyDaysList)]
-        HappyDaysList
+        HappyDaysList,
+        /// <summary>the mail to the HR admins when an employee changes personal information in B2E</summary>
+        PersonalInformationChange
     }
 }

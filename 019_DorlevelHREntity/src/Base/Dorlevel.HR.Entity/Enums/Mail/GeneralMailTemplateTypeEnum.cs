@@ -22,6 +22,9 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Insert = NewAnnouncement,
 
         [HRDisplayName(LangEmployee.NewDocumentTitle)]
-        DokumanGrupBildirimi = NewDocument
+        DokumanGrupBildirimi = NewDocument,
+        // the name the user module (CreateUserForEmployee) gives the new user's password mail
+        [HRDisplayName(LangEmployee.NewUserPasswordTitle)]
+        PasswordMailTemplate = NewUserPassword
     }
 }

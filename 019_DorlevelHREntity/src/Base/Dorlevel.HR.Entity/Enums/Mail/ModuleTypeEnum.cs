@@ -53,6 +53,11 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Outputs = 12,
         /// <summary>the main (HR administration) module's templates: position-change mails with the position's documents</summary>
         [HRDisplayName(LangHRCommon.ModuleMain)]
-        MAIN = 13
+        MAIN = 13,
+        /// <summary>the user module's templates (the password mail of a user made for an employee)</summary>
+        Users = 14,
+        // the name the B2E personal information change mail gives the general-operations templates
+        [HRDisplayName(LangEmployee.GeneralOperations)]
+        General = GeneralOperations
     }
 }

@@ -23,6 +23,7 @@ namespace Dorlevel.HR.Entity.Enums.B2E.Notification
         PerformanceLastApproval = 71,
         PerformanceEvaluationAssign = 73,
         TrialPeriodFirstRequest = 81,
-        TrialPeriodSecondRequest = 82
+        TrialPeriodSecondRequest = 82,
+        LeaveRequestNotification = 83
     }
 }

@@ -7,6 +7,7 @@ namespace Dorlevel.HR.Entity.Enums.B2E.Notification
     public enum SourceTypeEnum
     {
         Standard = 1,
-        Approval = 2
+        Approval = 2,
+        Annual = 3
     }
 }

@@ -22,6 +22,8 @@ namespace Dorlevel.HR.Entity.Enums.Mail
         Approval = 2,
         /// <summary>Çalışan ve amirine giden onay e-postaları</summary>
         [HRDisplayName(LangHRCommon.EmployeeAndSupervisor)]
-        EmployeeAndSupervisor = 3
+        EmployeeAndSupervisor = 3,
+        /// <summary>the employee's own B2E change mails</summary>
+        InsertEmployee = 4
     }
 }

@@ -308,6 +308,8 @@ namespace Dorlevel.HR.Entity.Employee
         [HRDisplayName(LangEmployee._10117)]
         public virtual EducationLevelEnum? GraduatedEducationLevel { get; set; }
 
+        public virtual int? GraduatedEducationLevelCode { get; set; }
+
 
 
         [NLookup("_OrganizationalSection_HR")]

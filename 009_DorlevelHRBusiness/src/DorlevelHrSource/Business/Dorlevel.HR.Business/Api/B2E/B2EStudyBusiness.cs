@@ -42,14 +42,14 @@ namespace Dorlevel.HR.Business.Api.B2E
             dest.InjectFrom(src.Additional.Temp);
         }
 
-        public void SetEmployeeValues(B2EStudyDTO dest, EmployeeAllEntity src)
+        public void SetEmployeeValues(B2EStudyDTO dest, EmployeeEntity src)
         {
             dest.CurrentEducationLevel = src.CurrentEducationLevel;
             dest.GraduatedEducationLevelCode = src.GraduatedEducationLevelCode;
             dest.GraduatedEducationLevel = src.GraduatedEducationLevel.InjectFrom<EducationLevelDTO>();
         }
 
-        public void SetRealEmployeeValuesFromVisibleTemp(EmployeeAllEntity dest, B2EStudyRootDTO src)
+        public void SetRealEmployeeValuesFromVisibleTemp(EmployeeEntity dest, B2EStudyRootDTO src)
         {
             dest.CurrentEducationLevel = src.Common.Temp.CurrentEducationLevel;
             dest.GraduatedEducationLevelCode = src.Common.Temp.GraduatedEducationLevelCode;

@@ -62,5 +62,12 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual string UpdatedBy { get; set; }
         public virtual DateTime? UpdateDate { get; set; }
         public virtual bool NoAutoStamp { get; set; }
+
+        /// <summary>the property names the grids sort and filter by</summary>
+        public static class PropertyNames
+        {
+            public const string EmployeeId = "EmployeeId";
+            public const string LicenseTypeCode = "LicenseTypeCode";
+        }
     }
 }

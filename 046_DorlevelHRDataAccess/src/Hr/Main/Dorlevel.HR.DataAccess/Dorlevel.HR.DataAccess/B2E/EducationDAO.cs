@@ -154,7 +154,7 @@ namespace Dorlevel.HR.DataAccess.B2E
             }
         }
 
-        private static void AddAllHrAdminToMailAsReceiver(MailMessage message, int companyId = 0)
+        public static void AddAllHrAdminToMailAsReceiver(MailMessage message, int companyId = 0)
         {
             var companyName = companyId != 0 ? companyId.ToString() + "RCNIK" : CompanyHelper.GetCompanyName();
             var admins = BaseDAO.GetByExpression<HRUserHrAdminEntity>(i => i.Company == companyName, 0);
