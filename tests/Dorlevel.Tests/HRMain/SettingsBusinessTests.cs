@@ -1,0 +1,83 @@
+using System;
+using System.Linq;
+using Dorlevel.HR.Business.Api.Configuration;
+using Dorlevel.HR.Business.Api.Organisation;
+using Dorlevel.HR.Entity.Common.Application;
+using Dorlevel.HR.Lib;
+using Dorlevel.Tests.Framework;
+using Xunit;
+
+namespace Dorlevel.Tests.HRMain
+{
+    // The settings screens save a setting with SettingsHelper.Set (the SETTINGS table, and the settings service's
+    // cache when it answers); the API's SettingsBusiness reads it back by name and in the full list. Here no settings
+    // service answers, so the reads come from the test PostgreSQL that build/test.sh starts.
+    [Collection("PostgreSQL")]
+    public class SettingsBusinessTests
+    {
+        [Fact]
+        public void A_saved_setting_is_read_back_by_name_and_in_the_list()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            string name = "WebcSetting" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            SettingsHelper.Instance.Set(new SettingsEntity { Name = name, Value = "mail.example.test" });
+
+            var business = new SettingsBusiness();
+            Assert.Equal("mail.example.test", business.GetValueByName(name));
+            Assert.Equal("mail.example.test", business.GetAll().Single(s => s.Name == name).Value);
+        }
+
+        [Fact]
+        public void A_setting_saved_again_keeps_one_row_with_the_new_value_and_an_unsaved_one_reads_empty()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            string name = "WebcSetting" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            SettingsHelper.Instance.Set(new SettingsEntity { Name = name, Value = "5" });
+            SettingsHelper.Instance.Set(new SettingsEntity { Name = name, Value = "7" });
+
+            var business = new SettingsBusiness();
+            Assert.Equal("7", business.GetValueByName(name));
+            Assert.Single(business.GetAll(), s => s.Name == name);
+            Assert.Equal(string.Empty, business.GetValueByName(name + "Unsaved"));
+        }
+
+        // The API's product configuration (ConfigurationBusiness) from the PayrollMode application setting; the tests'
+        // configuration has none, so the default: the Dorlevel edition with its own payroll. It runs in an application
+        // domain with the site's virtual path, as the site runs it (the portal flags read the sign-in page's address).
+        [Fact]
+        public void The_product_configuration_is_the_Dorlevel_edition_with_its_payroll_by_default()
+        {
+            var setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = typeof(SettingsBusinessTests).Assembly.Location + ".config"
+            };
+            AppDomain domain = AppDomain.CreateDomain("webc-conf", null, setup);
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            try
+            {
+                var site = (ProductConfRequest)domain.CreateInstanceAndUnwrap(typeof(ProductConfRequest).Assembly.FullName, typeof(ProductConfRequest).FullName);
+                Assert.Equal("Dorlevel:True Logo:False PayrollOn:True DorlevelPayroll:True NotDorlevelPayroll:False RecruitPortal:False IKWEBPortal:False Entity:1", site.Read());
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+    }
+
+    public class ProductConfRequest : MarshalByRefObject
+    {
+        public string Read()
+        {
+            var conf = new ConfigurationBusiness().GetWebApiProductConf();
+            return string.Format("Dorlevel:{0} Logo:{1} PayrollOn:{2} DorlevelPayroll:{3} NotDorlevelPayroll:{4} RecruitPortal:{5} IKWEBPortal:{6} Entity:{7}",
+                conf.IsDorlevel, conf.IsLogo, conf.IsPayrollOn, conf.IsDorlevelPayroll, conf.IsNotDorlevelPayroll, conf.IsRecruitPortal, conf.IsIKWEBPortal, conf.DefaultEntityId);
+        }
+    }
+}
