@@ -219,7 +219,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             DynFieldDefEntity entity = new DynFieldDefEntity()
             {
-                DataType = dataType ?? DynamicFieldType.Text,
+                DataType = dataType ?? DynamicFieldType.STRING,
                 FieldOrder = fieldOrder,
                 Label = label ?? LangCommon.New.Translate(),
                 MaxValue = maxVal ?? 0,
@@ -436,7 +436,7 @@ namespace Dorlevel.HR.Main.Controllers
             expr = expr.Trim();
             if (expr.Length > 0)
             {
-                Ciloci.Flee.ExpressionContext context = new Ciloci.Flee.ExpressionContext(Activator.CreateInstance(_type));
+                global::Flee.PublicTypes.ExpressionContext context = new global::Flee.PublicTypes.ExpressionContext(Activator.CreateInstance(_type));
 
                 context.Imports.AddType(typeof(System.DateTime), "DateTime");
 

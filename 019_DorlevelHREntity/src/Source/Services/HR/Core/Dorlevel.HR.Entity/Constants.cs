@@ -351,7 +351,30 @@ namespace Dorlevel.HR.Entity
         INDUSTRIALACCIDENT_DYNAMICFIELDS,
         LOCATION_DYNAMICFIELDS,
         EDUCATION_INFO_DYNAMICFIELDS,
-        CV_INTERVIEW_DYNAMICFIELDS
+        CV_INTERVIEW_DYNAMICFIELDS,
+
+        // the dynamic-field tabs of the settings screen (032 SettingsController.DynamicFields)
+        GiftDefinition,
+        SGKInfo,
+        EmployeeAppointmentHistory,
+        EmployeeBranchHistory,
+        EmployeeBrandHistory,
+        EmployeeEmploymentHistory,
+        EmployeeOtherHistory,
+        EmployeeWorkPositionHistory,
+        OtherInterviews,
+        About,
+        ForeignLanguages,
+        Languages,
+        InformationSources,
+        CandidateEducation,
+        EmployeeExpertise,
+        Diseases,
+        Allergies,
+        Disability,
+        EmployeeEducation,
+        References,
+        Certificate
     }
 
     /// <summary>
