@@ -55,10 +55,6 @@ namespace Dorlevel.Framework.AJM.Filters
 {
 }
 
-namespace Dorlevel.Framework.Security.Environment.Web.Mvc.Helpers
-{
-}
-
 namespace Dorlevel.Framework.Security.Services.Proxies
 {
 }

@@ -170,10 +170,10 @@ WriteLiteral("\r\n\r\n<div style=\"float:left\">\r\n\r\n    ");
 
             
             #line 54 "..\..\Views\Design\_CustomReport.cshtml"
-Write(Html.Dorlevel().FormLayout(2).EditorFor(m => m.Name, ngTemplate: NTemplate.NText, extradata: "", placeholder: "Tasarım Adı").NewLine().EditorFor(m => m.ReportDescription, ngTemplate: NTemplate.NText).NewLine()
+Write(Html.Dorlevel().FormLayout(2).EditorFor(m => m.Name).NewLine().EditorFor(m => m.ReportDescription).NewLine()
                .EditorFor(m => m.ReportMetadata.QueryType, false, false, false, 1, 258, "reportHandler.queryTypeChange")
-               .NewLine().EditorFor(m => m.ReportMetadata.View, false, false, false, 1, 250, null, null, 0, null, "Views", false, csscell: "viewcell")
-               .NewLine().EditorFor(m => m.ReportMetadata.Sql, csscell: "sqlcell")
+               .NewLine().EditorFor(m => m.ReportMetadata.View, false, false, false, 1, 250, null, null, 0, null, "Views", false, cellAdditionalClass: "viewcell")
+               .NewLine().EditorFor(m => m.ReportMetadata.Sql, cellAdditionalClass: "sqlcell")
                .NewLine().CustomCell("", 1, 0).CustomCell("<input type='button' value='Kolonları Getir' class='r-columnButton' onclick='reportHandler.parseCustomSource();'/>", 1, 0).Render());
             
             #line default

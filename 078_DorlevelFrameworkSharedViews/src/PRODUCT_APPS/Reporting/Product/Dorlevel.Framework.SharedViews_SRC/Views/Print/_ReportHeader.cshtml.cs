@@ -43,10 +43,10 @@ WriteLiteral("\r\n");
             
             #line 11 "../../Views/Print/_ReportHeader.cshtml"
 Write(Html.Dorlevel<RDLReportInput>().FormLayout()
-    .EditorFor(m => m.DesignName, isFullWidth: false, template: Template.QuickTable, Name: "Reports", OnValueChange: "reportPrintHandler.reportSelected()")
+    .EditorFor(m => m.DesignName, template: Template.QuickTable, lookUpKey: "Reports", onChange: "reportPrintHandler.reportSelected()")
     .EditorFor(m => m.Name)
     .NewLine()
-    .EditorFor(m => m.Description, columnSpan: 3)
+    .EditorFor(m => m.Description, colSpan: 3)
     .Render()
 
 );

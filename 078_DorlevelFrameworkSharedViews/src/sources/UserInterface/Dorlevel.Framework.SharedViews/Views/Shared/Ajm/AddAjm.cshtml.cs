@@ -356,16 +356,16 @@ WriteLiteral(@"',
 #line hidden
             
             #line 299 "..\..\Views\Shared\Ajm\AddAjm.cshtml"
-Write(Html.Dorlevel<Dorlevel.Framework.SharedViews.Model.AjmModel>().FormLayout(col: 1)
-                    .EditorFor(model => model.StartDateTime, inline: true, parentColSpan:1, validator: true, fullRowEditor: true, text:NLanguageResource.Translate(LangCommon.Tiket__Tarihi)  )
-                    .EditorFor(model => model.ExpireDateTime,  inline: true, parentColSpan:1, validator: true, fullRowEditor: true, text:NLanguageResource.Translate(LangCommon.Biti__Tarihi)  )
-                    .EditorFor(model => model.Misfire, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: Misfire, text:NLanguageResource.Translate(LangCommon.Zamanlanan__Gorev_Tamamlaninca) )
-                    .EditorFor(model => model.ExecType, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: TaskType, text:NLanguageResource.Translate(LangCommon.Tekrarlanma__Tipi) , onChange: "ChangedTaskType()" )
-                    .EditorFor(model => model.DateType, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: DateTypeList, onChange: "changedDateType()")
-                    .EditorFor(model => model.Montly.SelectedMonths, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource: MonthName, text:NLanguageResource.Translate(LangCommon.Se_ilen_Aylar) )
-                    .EditorFor(model => model.Montly.SelectedDays, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource: MonthDay, text:NLanguageResource.Translate(LangCommon.Se_ilen_G_n) )
-                    .EditorFor(model => model.Montly.SelectedDayGroup, inline: true, parentColSpan:1, validator: true,  template: Template.Radio , fullRowEditor: true, dataSource: DayGroup, text:NLanguageResource.Translate(LangCommon.Se_ilen_Haftalar) )
-                    .EditorFor(model => model.Montly.SelectedDaysOfWeek, inline: true, parentColSpan:1, validator: true,  template: Template.CheckboxList , fullRowEditor: true, dataSource:DayWeek, text:NLanguageResource.Translate(LangCommon.Haftanin_Gunleri)  )
+Write(Html.Dorlevel<Dorlevel.Framework.SharedViews.Model.AjmModel>().FormLayout(columnCount: 1)
+                    .EditorFor(model => model.StartDateTime, colSpan: 1, text:NLanguageResource.Translate(LangCommon.Tiket__Tarihi)  )
+                    .EditorFor(model => model.ExpireDateTime,  colSpan: 1, text:NLanguageResource.Translate(LangCommon.Biti__Tarihi)  )
+                    .EditorFor(model => model.Misfire, colSpan: 1,  template: Template.Radio , selectList: Misfire, text:NLanguageResource.Translate(LangCommon.Zamanlanan__Gorev_Tamamlaninca) )
+                    .EditorFor(model => model.ExecType, colSpan: 1,  template: Template.Radio , selectList: TaskType, text:NLanguageResource.Translate(LangCommon.Tekrarlanma__Tipi) , onChange: "ChangedTaskType()" )
+                    .EditorFor(model => model.DateType, colSpan: 1,  template: Template.Radio , selectList: DateTypeList, onChange: "changedDateType()")
+                    .EditorFor(model => model.Montly.SelectedMonths, colSpan: 1,  template: Template.CheckboxList , selectList: MonthName, text:NLanguageResource.Translate(LangCommon.Se_ilen_Aylar) )
+                    .EditorFor(model => model.Montly.SelectedDays, colSpan: 1,  template: Template.CheckboxList , selectList: MonthDay, text:NLanguageResource.Translate(LangCommon.Se_ilen_G_n) )
+                    .EditorFor(model => model.Montly.SelectedDayGroup, colSpan: 1,  template: Template.Radio , selectList: DayGroup, text:NLanguageResource.Translate(LangCommon.Se_ilen_Haftalar) )
+                    .EditorFor(model => model.Montly.SelectedDaysOfWeek, colSpan: 1,  template: Template.CheckboxList , selectList:DayWeek, text:NLanguageResource.Translate(LangCommon.Haftanin_Gunleri)  )
                     .Render()
     );
 
