@@ -555,6 +555,17 @@ namespace DevExpress.XtraEditors
         public StepProgressBarItem NewItem { get; }
     }
 
+    public class StepProgressBarItemAppearance
+    {
+        public Color ActiveIndicatorColor { get; set; }
+    }
+
+    public class StepProgressBarAppearances
+    {
+        public StepProgressBarItemAppearance ItemAppearance { get; } = new StepProgressBarItemAppearance();
+        public Color CommonActiveColor { get; set; }
+    }
+
     public delegate void StepProgressBarSelectedItemChangedEventHandler(object sender, StepProgressBarSelectedItemChangedEventArgs e);
 
     /// <summary>The steps of a wizard shown as labels; the selected step is bold.</summary>
@@ -565,6 +576,7 @@ namespace DevExpress.XtraEditors
         int selectedItemIndex = -1;
         public StepProgressBarItemCollection Items { get; } = new StepProgressBarItemCollection();
         public StepProgressBarItemOptions ItemOptions { get; } = new StepProgressBarItemOptions();
+        public StepProgressBarAppearances Appearances { get; } = new StepProgressBarAppearances();
         public int ConnectorLineThickness { get; set; }
         public int IndicatorLineThickness { get; set; }
         public int IndentBetweenItems { get; set; }
@@ -608,6 +620,13 @@ namespace DevExpress.XtraEditors.ViewInfo
     {
         public CheckState CheckState { get; set; }
         public Rectangle CheckInfoBounds { get; set; }
+        public bool Editable { get; set; } = true;
+        public CheckObjectInfoArgs CheckInfo { get; } = new CheckObjectInfoArgs();
+    }
+
+    public class CheckObjectInfoArgs
+    {
+        public DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 }
 

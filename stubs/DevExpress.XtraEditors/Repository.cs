@@ -113,6 +113,16 @@ namespace DevExpress.XtraEditors.Repository
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
         public bool SelectAllItemVisible { get; set; } = true;
+        public string NullValuePrompt { get; set; }
+
+        /// <summary>The values of the checked items, joined by the separator and a space (as DevExpress writes them).</summary>
+        public object GetCheckedItems()
+        {
+            var values = new System.Collections.Generic.List<string>();
+            foreach (CheckedListBoxItem item in Items)
+                if (item.CheckState == System.Windows.Forms.CheckState.Checked) values.Add(Convert.ToString(item.Value));
+            return string.Join(SeparatorChar + " ", values);
+        }
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
@@ -123,6 +133,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
+        public bool ShowClear { get; set; } = true;
     }
 
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
@@ -150,6 +161,9 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
+        public event EventHandler CheckedChanged;
+        /// <summary>Raised by the grid when a cell edited with this item changes (sender: a CheckEdit with the new state).</summary>
+        public void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);
 
         public override string GetDisplayText(object editValue)
         {

@@ -556,7 +556,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public GridHitInfo CalcHitInfo(int x, int y) => CalcHitInfo(new Point(x, y));
 
-        internal void RaiseCellValueChanged(int rowHandle, GridColumn column, object value) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        internal void RaiseCellValueChanged(int rowHandle, GridColumn column, object value)
+        {
+            if (column?.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit checkEdit)
+                checkEdit.RaiseCheckedChanged(new DevExpress.XtraEditors.CheckEdit { Checked = value is bool isChecked && isChecked });
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
         internal void RaiseKeyDown(KeyEventArgs e) => KeyDown?.Invoke(this, e);
         internal void RaiseMouseDown(MouseEventArgs e) => MouseDown?.Invoke(this, e);
     }
@@ -564,7 +569,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
-    public enum GridHitTest { None, RowCell, Row, RowIndicator, Column, ColumnButton, GroupPanel, EmptyRow }
+    public enum GridHitTest { None, RowCell, Row, RowIndicator, Column, ColumnButton, GroupPanel, EmptyRow, EditorButton }
+
+    /// <summary>A cell as the grid draws it: its editor's view info.</summary>
+    public class GridCellInfo
+    {
+        public int RowHandle { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        public DevExpress.XtraEditors.ViewInfo.BaseEditViewInfo ViewInfo { get; set; }
+    }
 
     public class GridHitInfo
     {

@@ -378,6 +378,7 @@ namespace DevExpress.XtraTreeList.Nodes
         public new TreeListNodes Nodes { get; }
         public TreeListNode ParentNode => Parent as TreeListNode;
         public bool HasChildren => Nodes.Count > 0;
+        public bool Selected => TreeList != null && TreeList.FocusedNode == this;
         public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
         public int SelectImageIndex { get => SelectedImageIndex; set => SelectedImageIndex = value; }
         public int StateImageIndex { get => ImageIndex; set => ImageIndex = value; }

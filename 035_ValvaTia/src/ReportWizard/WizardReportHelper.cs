@@ -124,7 +124,7 @@ namespace ValvaTia.WebReportWizard
             wizardReport.ReportTemplate = excelObject;
             wizardReport.CreatedBy = webReport.CreatedBy;
 
-            if (webReport.Template.WebSupportType == -1)
+            if ((int)webReport.Template.WebSupportType == -1)
             {
                 //Set web support type from excel template object 
                 wizardReport.ReportTemplate.WebSupportType = excelObject.WebSupportType;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace ValvaTia.Shared.Models
+namespace ValvaTia.Shared.Models.WrapperModels
 {
     /// <summary>
     /// Bir sayfalık kayıt ve toplam kayıt/sayfa bilgisi.

@@ -9,7 +9,6 @@ using ValvaTia.Shared.Enums;
 using ValvaTia.Shared.Models;
 using ValvaTia.Shared.Models.DTOs;
 using ValvaTia.Shared.Extensions;
-using ValvaTia.Shared.Services.Logging.Log4Net;
 
 namespace ValvaTia.WebReportWizard.FolderSelection
 {

@@ -1,6 +1,9 @@
 using System;
 using ValvaTia.Shared.DataAccess.Attributes;
 using ValvaTia.Shared.DataAccess.Contracts;
+using ValvaTia.Shared.Extensions;
+using ValvaTia.Shared.JsonConverters;
+using ValvaTia.Shared.Models.NavTemplates;
 
 namespace ValvaTia.Shared.DataAccess.Entities
 {
@@ -39,7 +42,7 @@ namespace ValvaTia.Shared.DataAccess.Entities
         public int? DataStatus { get; set; }
 
         [FieldName("WORKBOOK_ID")]
-        public int WorkbookId { get; set; }
+        public int? WorkbookId { get; set; }
 
         [FieldName("CREATED_BY")]
         [UpdateIgnoreField]
@@ -64,6 +67,12 @@ namespace ValvaTia.Shared.DataAccess.Entities
             get { return TemplateJson; }
             set { TemplateJson = value; }
         }
+
+        /// <summary>
+        /// REPORT_TEMPLATE'in açılmış hali (çalışma kitabındaki nesne).
+        /// </summary>
+        [IgnoreField]
+        public NavObjectTemplateBase Template => TemplateJson?.FromJson<NavObjectTemplateBase>(new NavObjectTemplateBaseConverter());
     }
 
     /// <summary>
@@ -168,6 +177,12 @@ namespace ValvaTia.Shared.DataAccess.Entities
 
         [FieldName("PATH")]
         public string Path { get; set; }
+
+        [IgnoreField]
+        public string FileName => Name;
+
+        [IgnoreField]
+        public string Folder => Path;
     }
 
     /// <summary>
@@ -183,6 +198,9 @@ namespace ValvaTia.Shared.DataAccess.Entities
 
         [FieldName("SQLTEXT")]
         public string SqlText { get; set; }
+
+        [IgnoreField]
+        public string ReportName => Name;
     }
 
     /// <summary>

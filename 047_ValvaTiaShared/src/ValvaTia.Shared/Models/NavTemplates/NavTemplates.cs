@@ -25,6 +25,11 @@ namespace ValvaTia.Shared.Models.NavTemplates
         public string ReportName { get; set; }
 
         public WebSupportType WebSupportType { get; set; }
+
+        /// <summary>
+        /// Nesneyi dolduran Navigator modeli (DORRANOR_XLSMART), biliniyorsa.
+        /// </summary>
+        public int? ReportId { get; set; }
     }
 
     public class NavTable : NavObjectTemplateBase

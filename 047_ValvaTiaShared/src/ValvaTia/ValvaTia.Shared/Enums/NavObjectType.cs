@@ -7,6 +7,7 @@ namespace ValvaTia.Shared.Enums
         QueryTable = 1,
         PivotTable = 2,
         PivotChart = 3,
-        Chart = 4
+        Chart = 4,
+        PowerChart = 5
     }
 }

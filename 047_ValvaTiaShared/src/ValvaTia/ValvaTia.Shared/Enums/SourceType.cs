@@ -4,6 +4,7 @@ namespace ValvaTia.Shared.Enums
     {
         None = -1,
         Navigator = 0,
-        Erp = 1
+        Erp = 1,
+        FromNavigator = 2
     }
 }

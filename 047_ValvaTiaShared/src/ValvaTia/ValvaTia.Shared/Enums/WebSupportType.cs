@@ -6,6 +6,8 @@ namespace ValvaTia.Shared.Enums
         Supported = 0,
         PartiallySupported = 1,
         UnSupportedDataSource = 2,
-        UnSupportedComponentType = 3
+        UnSupportedComponentType = 3,
+        Navigator = 4,
+        UnsupportedFunction = 5
     }
 }

@@ -293,9 +293,9 @@ namespace ValvaTia.WebReportWizard
         private void ConfigureSupportTypeRepItem()
         {
             var showIcons = new ImageCollection();
-            showIcons.AddImage(Resources.ok);
-            showIcons.AddImage(Resources.warning);
-            showIcons.AddImage(Resources.danger);
+            showIcons.AddImage(Properties.Resources.ok);
+            showIcons.AddImage(Properties.Resources.warning);
+            showIcons.AddImage(Properties.Resources.danger);
             repItemWebSupportType.SmallImages = showIcons;
             repItemWebSupportType.Items.Add(new ImageComboBoxItem(string.Empty, WebSupportType.Supported, 0));
             repItemWebSupportType.Items.Add(new ImageComboBoxItem(string.Empty, WebSupportType.UnsupportedFunction, 1));
@@ -793,7 +793,7 @@ namespace ValvaTia.WebReportWizard
             this.btnDeleteFolder.Appearance.BackColor = Color.Transparent;
             this.btnDeleteFolder.Appearance.Options.UseBackColor = true;
             this.btnDeleteFolder.ButtonStyle = BorderStyles.UltraFlat;
-            this.btnDeleteFolder.ImageOptions.Image = Resources.multiple_folder_delete;
+            this.btnDeleteFolder.ImageOptions.Image = Properties.Resources.multiple_folder_delete;
             this.btnDeleteFolder.ImageOptions.Location = ImageLocation.TopCenter;
             this.btnDeleteFolder.Location = new Point(50, 426);
             this.btnDeleteFolder.Margin = new Padding(2);
@@ -809,7 +809,7 @@ namespace ValvaTia.WebReportWizard
             this.btnSelectFolder.Appearance.BackColor = Color.Transparent;
             this.btnSelectFolder.Appearance.Options.UseBackColor = true;
             this.btnSelectFolder.ButtonStyle = BorderStyles.UltraFlat;
-            this.btnSelectFolder.ImageOptions.Image = Resources.multiple_folder_selection;
+            this.btnSelectFolder.ImageOptions.Image = Properties.Resources.multiple_folder_selection;
             this.btnSelectFolder.ImageOptions.Location = ImageLocation.TopCenter;
             this.btnSelectFolder.Location = new Point(4, 425);
             this.btnSelectFolder.Margin = new Padding(2);

@@ -28,5 +28,10 @@ namespace ValvaTia.Shared.Models.DTOs
         /// Tiger'da yönetici grubu (SUPERFLG = 1); yöneticiye ayrıca yetki yazılmaz.
         /// </summary>
         public int? SuperFlag { get; set; }
+
+        /// <summary>
+        /// Seçim ekranında işareti kaldırılamaz (raporu yayınlayan kullanıcı).
+        /// </summary>
+        public bool DisableCheck { get; set; }
     }
 }

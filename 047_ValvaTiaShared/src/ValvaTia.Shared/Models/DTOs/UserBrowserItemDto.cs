@@ -1,0 +1,6 @@
+namespace ValvaTia.Shared.Models.DTOs
+{
+    public class UserBrowserItemDto
+    {
+    }
+}

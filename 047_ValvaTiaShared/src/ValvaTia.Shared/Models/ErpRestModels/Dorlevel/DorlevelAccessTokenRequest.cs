@@ -1,0 +1,6 @@
+namespace ValvaTia.Shared.Models.ErpRestModels.Dorlevel
+{
+    public class DorlevelAccessTokenRequest
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace ValvaTia.Shared.Models.ErpRestModels.Tiger
+{
+    public class TigerAccessToken
+    {
+    }
+}
