@@ -4,6 +4,7 @@ namespace ValvaTia.Shared.Enums
     {
         None = -1,
         Group = 0,
-        User = 1
+        User = 1,
+        Branch = 2
     }
 }

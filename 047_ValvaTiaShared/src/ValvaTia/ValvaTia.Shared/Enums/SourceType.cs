@@ -5,6 +5,9 @@ namespace ValvaTia.Shared.Enums
         None = -1,
         Navigator = 0,
         Erp = 1,
-        FromNavigator = 2
+        FromNavigator = 2,
+        Dorlevel = 3,
+        Excel = Navigator,
+        ERP = Erp
     }
 }
