@@ -11,6 +11,18 @@ namespace Dorlevel.Framework.Utils.Extensions
     /// </summary>
     public static class CommonExtension
     {
+        #region AddOrUpdate
+
+        /// <summary>
+        /// Anahtar sözlükte varsa değerini günceller, yoksa ekler.
+        /// </summary>
+        public static void AddOrUpdate<TKey, TValue>(this IDictionary<TKey, TValue> dictionary, TKey key, TValue value)
+        {
+            dictionary[key] = value;
+        }
+
+        #endregion
+
         #region Assigned
 
         /// <summary>
@@ -132,6 +144,11 @@ namespace Dorlevel.Framework.Utils.Extensions
                 return result;
 
             return 0;
+        }
+
+        public static T ToEnum<T>(this int value) where T : struct
+        {
+            return (T)Enum.ToObject(typeof(T), value);
         }
 
         public static double ToDouble(this object value)
