@@ -12,6 +12,7 @@ using Dorlevel.HR.Business.Interfaces.Api.B2E;
 using Dorlevel.HR.Business.Interfaces.Common;
 using Dorlevel.HR.Business.Interfaces.Employee;
 using Dorlevel.HR.Business.B2E;
+using B2ENotificationBusiness = Dorlevel.HR.Business.B2E.B2ENotificationBusiness;
 using Dorlevel.HR.Common.Models;
 using Dorlevel.HR.DTO.Api.B2E;
 using Dorlevel.HR.DTO.Employee;
