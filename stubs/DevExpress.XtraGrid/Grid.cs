@@ -247,6 +247,7 @@ namespace DevExpress.XtraGrid.Views.Base
     public class FocusedRowObjectChangedEventArgs : EventArgs
     {
         public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int FocusedRowHandle => RowHandle;
         public int RowHandle { get; }
         public object Row { get; }
     }

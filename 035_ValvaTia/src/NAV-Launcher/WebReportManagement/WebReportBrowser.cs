@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Repository;
 using ValvaTia.Helper;
-using ValvaTia.Programs;
 using ValvaTia.Shared.Enums;
 using ValvaTia.Shared.Extensions;
 using ValvaTia.Shared.Models.DTOs.WebReports;

@@ -7,6 +7,12 @@ namespace ValvaTia.Shared.Enums
         NotCreated = 2,
         Updating = 3,
         NotUpdated = 4,
-        Updated = 5
+        Updated = 5,
+        None = Undefined,
+        DatabaseBackupUpdating = Creating,
+        ErrorDatabaseBackup = NotCreated,
+        DatabaseDataDetailsUpdating = Updating,
+        ErrorDatabaseDataDetails = NotUpdated,
+        DatabaseDataDetailsUpdated = Updated
     }
 }

@@ -8,6 +8,11 @@ namespace ValvaTia.Shared.Enums
         PivotTable = 2,
         PivotChart = 3,
         Chart = 4,
-        PowerChart = 5
+        PowerChart = 5,
+        TableReport = Table,
+        QueryTableReport = QueryTable,
+        PivotTableReport = PivotTable,
+        PivotChartReport = PivotChart,
+        ChartReport = Chart
     }
 }
