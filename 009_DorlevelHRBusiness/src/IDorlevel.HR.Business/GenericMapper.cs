@@ -29,6 +29,11 @@ namespace Dorlevel.HR.Business
                                 {
                                     info.SetValue(dto, Enum.Parse(info.PropertyType, value.ToString()), null);
                                 }
+                                else if (value is Enum && (Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType).IsEnum)
+                                {
+                                    // the DTO carries the value in its own enum type (e.g. PerfConfirmationEnum -> EvaluationConfirmationEnum)
+                                    info.SetValue(dto, Enum.ToObject(Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType, Convert.ToInt64(value)), null);
+                                }
                                 else
                                 {
                                     info.SetValue(dto, value, null);
