@@ -15,6 +15,7 @@ using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using Dorlevel.HR.Lib.SearchEngine;
 using Dorlevel.HR.DTO.SearchEngine;
 using System.Net;
@@ -218,7 +219,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             DynFieldDefEntity entity = new DynFieldDefEntity()
             {
-                DataType = dataType ?? DynamicFieldType.Text,
+                DataType = dataType ?? DynamicFieldType.STRING,
                 FieldOrder = fieldOrder,
                 Label = label ?? LangCommon.New.Translate(),
                 MaxValue = maxVal ?? 0,
@@ -435,7 +436,7 @@ namespace Dorlevel.HR.Main.Controllers
             expr = expr.Trim();
             if (expr.Length > 0)
             {
-                Ciloci.Flee.ExpressionContext context = new Ciloci.Flee.ExpressionContext(Activator.CreateInstance(_type));
+                global::Flee.PublicTypes.ExpressionContext context = new global::Flee.PublicTypes.ExpressionContext(Activator.CreateInstance(_type));
 
                 context.Imports.AddType(typeof(System.DateTime), "DateTime");
 
