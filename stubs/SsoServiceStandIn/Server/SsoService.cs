@@ -590,6 +590,12 @@ namespace SsoServiceStandIn
             return Refuse<GetLogoLicenseInfoResponse>();
         }
 
+        // no licence agreement document is on file here
+        public GetAppLicAgreementResponse GetAppLicAgreement(int appId)
+        {
+            return new GetAppLicAgreementResponse { ResultCode = ResultCodes.Success, AppLicAgreementDTO = new Dorlevel.Framework.SsoService.SsoContracts.DTO.AppLicAgreementDTO() };
+        }
+
         public GetLogoLicenseValueResponse GetLogoLicenseValue(GetLogoLicenseValueRequest request)
         {
             return Refuse<GetLogoLicenseValueResponse>();

@@ -201,6 +201,12 @@ namespace Dorlevel.HR.Web
             return response;
         }
 
+        public static GetAppLicAgreementResponse GetAppLicAgreement()
+        {
+            SsoWebProxy proxy = new SsoWebProxy();
+            return proxy.GetAppLicAgreement();
+        }
+
         public static Dorlevel.Framework.SsoService.SsoContracts.DTO.LicenseSummaryDTO GetLicenseValue()
         {
 

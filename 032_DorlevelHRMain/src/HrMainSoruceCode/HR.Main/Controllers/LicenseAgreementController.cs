@@ -18,7 +18,8 @@ namespace Dorlevel.HR.Main.Controllers
 {
     public class LicenseAgreementController : NHrController
     {
-        public class MyFontFactoryImpl : FontFactoryImp
+        // the served iTextSharp (the LGPL port) seals FontFactoryImp: the font is given to the parsed text's chunks
+        public class MyFontFactoryImpl
         {
             private readonly Font _defaultFont;
 
@@ -28,8 +29,8 @@ namespace Dorlevel.HR.Main.Controllers
                 _defaultFont = new Font(baseFont, 8);
             }
 
-            public override Font GetFont(string fontname, string encoding, bool embedded,
-                                         float size, int style, Color color, bool cached)
+            public Font GetFont(string fontname, string encoding, bool embedded,
+                                         float size, int style, BaseColor color, bool cached)
             {
                 return _defaultFont;
             }
@@ -51,10 +52,7 @@ namespace Dorlevel.HR.Main.Controllers
             Response.AppendHeader("Expires", "0"); // Proxies
 
 
-            if (!(FontFactory.FontImp is MyFontFactoryImpl))
-            {
-                FontFactory.FontImp = new MyFontFactoryImpl();
-            }
+            MyFontFactoryImpl fontFactory = new MyFontFactoryImpl();
             var appLicAgreeResponse = SsoServiceManager.GetAppLicAgreement();
             Document pdfDoc = new Document(PageSize.A4, 20, 0, 0, 0);
 
@@ -62,7 +60,7 @@ namespace Dorlevel.HR.Main.Controllers
             PdfWriter pdfWriter = PdfWriter.GetInstance(pdfDoc, ms);
             pdfWriter.CloseStream = false;
             pdfWriter.PdfVersion = PdfWriter.VERSION_1_5;
-            pdfWriter.SetPdfVersion(PdfWriter.PDF_VERSION_1_5);
+            pdfWriter.SetPdfVersion(new PdfName("1.5"));
 
             pdfDoc.Open();
 
@@ -96,17 +94,19 @@ namespace Dorlevel.HR.Main.Controllers
                     souceHtml = souceHtml.Replace("span&nbsp;", "span ");
                 }
 
-                HTMLWorker htmlWorker = new HTMLWorker(pdfDoc);
+                HtmlWorker htmlWorker = new HtmlWorker(pdfDoc);
 
                 htmlWorker.StartDocument();
                 StringReader strrdr = new StringReader(souceHtml);
                 StyleSheet styles = new StyleSheet();
 
-                var elements = HTMLWorker.ParseToList(strrdr, styles);
+                var elements = HtmlWorker.ParseToList(strrdr, styles);
 
                 foreach (IElement paragraph in elements)
                 {
                     ((Paragraph)paragraph).MultipliedLeading = 1f;
+                    foreach (Chunk chunk in ((Paragraph)paragraph).Chunks)
+                        chunk.Font = fontFactory.GetFont(null, null, false, 8, 0, null, false);
                     pdfDoc.Add(paragraph);
                 }
 

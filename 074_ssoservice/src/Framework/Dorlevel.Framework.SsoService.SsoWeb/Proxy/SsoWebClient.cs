@@ -730,6 +730,26 @@ namespace Dorlevel.Framework.SsoService.SsoWeb.Proxy
             return response;
         }
 
+        public GetAppLicAgreementResponse GetAppLicAgreement(int appId)
+        {
+            GetAppLicAgreementResponse response = null;
+
+            Call(proxy => { response = proxy.GetAppLicAgreement(appId); }, error =>
+            {
+                if (IsCommunicationException(error))
+                {
+                    Disconnect();
+                }
+
+                response = new GetAppLicAgreementResponse()
+                {
+                    ResultCode = ResultCodes.Error,
+                    ResultMessage = error.Message
+                };
+            });
+            return response;
+        }
+
         public GetLogoLicenseValueResponse GetLogoLicenseValue(GetLogoLicenseValueRequest request)
         {
             GetLogoLicenseValueResponse response = null;

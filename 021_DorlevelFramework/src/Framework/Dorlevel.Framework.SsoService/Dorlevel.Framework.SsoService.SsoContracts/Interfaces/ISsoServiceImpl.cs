@@ -361,5 +361,8 @@ namespace Dorlevel.Framework.SsoService.SsoContracts.Interfaces
 
         [OperationContract]
         RemoveLoginResponse RemoveLogoAppLogin(RemoveLogoAppLoginRequest request);
+
+        [OperationContract]
+        GetAppLicAgreementResponse GetAppLicAgreement(int appId);
     }
 }

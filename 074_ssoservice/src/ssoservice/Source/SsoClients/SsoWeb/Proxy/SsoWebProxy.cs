@@ -250,6 +250,11 @@ namespace Dorlevel.Framework.SsoService.SsoWeb.Proxy
             return response;
         }
 
+        public GetAppLicAgreementResponse GetAppLicAgreement()
+        {
+            return NWcfClientConnectBase<ISsoServiceImpl, SsoWebClient>.Instance().GetAppLicAgreement(_appId);
+        }
+
         public GetLogoLicenseValueResponse GetLogoLicenseValue(GetLogoLicenseValueRequest request)
         {
             var response = NWcfClientConnectBase<ISsoServiceImpl, SsoWebClient>.Instance().GetLogoLicenseValue(request);
