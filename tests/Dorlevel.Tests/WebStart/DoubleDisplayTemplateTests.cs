@@ -16,6 +16,8 @@ namespace Dorlevel.Tests.WebStart
 {
     // A number shown on a page goes through the precompiled DisplayTemplates/Double view (078): rounded half away from zero
     // to the display set's digits, with the currency after money and none after a quantity.
+    // MVC's view engines are one static list: the classes that swap it in do not run side by side
+    [Collection("ViewEngines")]
     public class DoubleDisplayTemplateTests
     {
         public class Line

@@ -14,6 +14,8 @@ namespace Dorlevel.Tests.WebStart
 {
     // A form of the shared views lays its fields out with a TemplateStack (078 RazorExtensions.Collection); each field renders
     // through its precompiled editor template (Editor/<TemplateName>), named and valued from the form's model.
+    // MVC's view engines are one static list: the classes that swap it in do not run side by side
+    [Collection("ViewEngines")]
     public class TemplateStackTests
     {
         public class Owner

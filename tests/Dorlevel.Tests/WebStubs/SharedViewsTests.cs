@@ -13,6 +13,8 @@ using Xunit;
 namespace Dorlevel.Tests.WebStubs
 {
     /// <summary>The shared editor/display templates precompiled into the library (078) are found and rendered by MVC.</summary>
+    // MVC's view engines are one static list: the classes that swap it in do not run side by side
+    [Collection("ViewEngines")]
     public class SharedViewsTests
     {
         public class SettingsModel
