@@ -29,6 +29,11 @@ namespace Dorlevel.HR.Lib.Integration
         /// <summary>
         /// Cancelled Mode
         /// </summary>
-        Cancelled = 3 
+        Cancelled = 3,
+
+        /// <summary>
+        /// The name 057 OrganizationItemController gives the waiting mode: the integration page opens while it waits
+        /// </summary>
+        OrgItemIntegrationModeEnumAppCentral = Waiting
     }
 }
