@@ -31,8 +31,9 @@ namespace Dorlevel.HR.Business
                                 }
                                 else if (value is Enum && (Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType).IsEnum)
                                 {
-                                    // the DTO carries the value in its own enum type (e.g. PerfConfirmationEnum -> EvaluationConfirmationEnum)
-                                    info.SetValue(dto, Enum.ToObject(Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType, Convert.ToInt64(value)), null);
+                                    // the DTO carries the value in its own enum type, under the same name (e.g. PerfConfirmationEnum.Waiting ->
+                                    // EvaluationConfirmationEnum.Waiting; the two number their members differently)
+                                    info.SetValue(dto, Enum.Parse(Nullable.GetUnderlyingType(info.PropertyType) ?? info.PropertyType, value.ToString()), null);
                                 }
                                 else
                                 {
