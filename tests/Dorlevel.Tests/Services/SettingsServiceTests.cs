@@ -7,6 +7,8 @@ using Xunit;
 
 namespace Dorlevel.Tests.Services
 {
+    // SettingsStore's address and channel factory are static, and SettingsHelper (HRMain tests, in this collection) calls it too
+    [Collection("PostgreSQL")]
     public class SettingsServiceTests
     {
         [Fact]
