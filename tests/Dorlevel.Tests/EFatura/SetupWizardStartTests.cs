@@ -8,6 +8,7 @@ namespace Dorlevel.Tests.EFatura
 {
     // The setup wizard's start (072 SetupProgram.Main: SetupHelper.Initialize, then the wizard form): on a machine where the
     // package is not installed, the initialization step opens the installer connection and the wizard greets with Install.
+    [Collection("GDI+")]
     public class SetupWizardStartTests
     {
         [Fact]

@@ -10,6 +10,7 @@ namespace Dorlevel.Tests.ValvaTia
 {
     // The Navigator tool's start (programs/ValvaTia) opens the model manager; on a machine without its SQL Server database
     // the form still opens, with an empty model tree and its placeholder shown (the failure goes to the log).
+    [Collection("GDI+")]
     public class ModelManagerStartTests
     {
         [Fact]

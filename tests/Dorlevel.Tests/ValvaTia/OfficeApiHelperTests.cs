@@ -9,6 +9,7 @@ using Xunit;
 namespace Dorlevel.Tests.ValvaTia
 {
     // Publishing a workbook to the web starts by reading the report objects of its stored copy (WizardReportHelper.GetReportContainer).
+    [Collection("GDI+")]
     public class OfficeApiHelperTests
     {
         [Fact]

@@ -12,6 +12,7 @@ namespace Dorlevel.Tests.ValvaTia
 {
     // The web-report publish wizard (035 WebReportWizard): its working copy, the folder choice for many reports at once
     // and the rule that every report to publish has someone allowed to see it.
+    [Collection("GDI+")]
     public class WebReportWizardTests
     {
         private static WizardReportItem Report(string name, WebSupportType supportType, WebReportFolderModel folder, bool selected = true)
