@@ -72,14 +72,16 @@ namespace Dorlevel.Database.Repository
             }
             _connectionString = connectionString.isAssigned() ? connectionString : UtiliyExtentions.GetSSOSettings()
                 .ConnectionString;
-            Builder  = new SqlConnectionStringBuilder(_connectionString);
             var connectionStringBuilder = new DbConnectionStringBuilder {ConnectionString = _connectionString};
             var arr = new string[connectionStringBuilder.Keys.Count];
             connectionStringBuilder.Keys.CopyTo(arr, 0);
             var isMSSQL=arr.Any(t => t.Equals("Initial Catalog", StringComparison.InvariantCultureIgnoreCase));
+            // PostgreSQL (Npgsql, "Host=...") stands in for SQL Server here; SqlConnectionStringBuilder does not take its keywords
+            var isPostgreSQL = arr.Any(t => t.Equals("Host", StringComparison.InvariantCultureIgnoreCase));
+            Builder = isPostgreSQL ? new SqlConnectionStringBuilder() : new SqlConnectionStringBuilder(_connectionString);
             var provideName = isMSSQL ?  "System.Data.SqlClient" :  "System.Data.OracleClient";
-            DbProvider = isMSSQL ?  DbProviderType.MSSQLServer : DbProviderType.Oracle;
-            _providerFactory = DbProviderFactories.GetFactory(provideName);
+            DbProvider = isMSSQL ?  DbProviderType.MSSQLServer : isPostgreSQL ? DbProviderType.PostgreSQL : DbProviderType.Oracle;
+            _providerFactory = isPostgreSQL ? Npgsql.NpgsqlFactory.Instance : DbProviderFactories.GetFactory(provideName);
             ChangeConnectionString();
             TurkishCollationSupported = HasTurkishCollationSupport();
 
@@ -103,11 +105,13 @@ namespace Dorlevel.Database.Repository
                     connectionStringBuilder["application name" ] =
                         $"{connectionStringBuilder["application name"]} {_DorlevelSessionInfo.BasisClassHandle}";
             }
+            if (DbProvider == DbProviderType.PostgreSQL)
+                connectionStringBuilder["Search Path"] = _schema;
             _connectionString = connectionStringBuilder.ConnectionString;
         }
         private bool HasTurkishCollationSupport()
         {
-            if (DbProvider == DbProviderType.Oracle)
+            if (DbProvider == DbProviderType.Oracle || DbProvider == DbProviderType.PostgreSQL)
             {
                 return true;
             }
@@ -155,6 +159,8 @@ namespace Dorlevel.Database.Repository
                     return " IsNull";
                 case DbProviderType.Oracle:
                     return " NVL";
+                case DbProviderType.PostgreSQL:
+                    return " COALESCE";
             }
             return " IsNull";
         }
@@ -192,6 +198,8 @@ namespace Dorlevel.Database.Repository
         }
         private void NetSessionAyarla()
         {
+            // the ERP's session registration (NETSESSION, its stored procedures) has no PostgreSQL counterpart
+            if (DbProvider == DbProviderType.PostgreSQL) return;
             if(DbProvider==DbProviderType.Oracle)
             { 
                 DbConnection.Open();

@@ -8,5 +8,6 @@ namespace Dorlevel.Common.Enum
         // Sonraki sürümlerin adları
         MSSQLServer = 1000,
         MSSQL = MSSQLServer,
+        PostgreSQL = 1001,
     }
 }

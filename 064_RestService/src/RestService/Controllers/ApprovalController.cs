@@ -10,6 +10,7 @@ using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Web.Http;
+using OnlineApproval = Dorlevel.OnlineApproval;
 
 namespace BrinoRio.RestService
 {

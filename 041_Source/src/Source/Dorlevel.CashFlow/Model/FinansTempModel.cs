@@ -47,7 +47,7 @@ namespace Dorlevel.CashFlow.Model
         [Key]
         public override int ID { get; set; }
 
-        /// <summary>CashFlowModel'in JSON'u.</summary>
+        /// <summary>Paylaşılan rapor adresi (GetReport bu adrese yönlendirir).</summary>
         public string Link { get; set; }
 
         public string Guid { get; set; }
