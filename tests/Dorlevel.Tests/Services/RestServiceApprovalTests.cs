@@ -81,5 +81,16 @@ namespace Dorlevel.Tests.Services
                 Assert.Equal(0, (int)stored["DURUM"]);
             }
         }
+
+        [Fact]
+        public void ATokenThatIsNotTheServicesFindsNoRecord()
+        {
+            using (var host = new RestServiceHost())
+            {
+                string page = host.Client.GetStringAsync("api/Approval/Process?EncryptedToken=" + Uri.EscapeDataString(Convert.ToBase64String(new byte[32]))).Result;
+
+                Assert.Contains("Onaylanacak / Red edilecek uygun kayıt bulunamadı.", page);
+            }
+        }
     }
 }
