@@ -4,6 +4,7 @@ namespace Dorlevel.Framework.Web.UI
     {
         Normal,
         ModalPopup,
-        Popup
+        Popup,
+        Standart = Normal
     }
 }

@@ -153,7 +153,7 @@ namespace Dorlevel.Framework.Web.UI
             return CustomButton((text ?? NLanguageResource.Translate(LangCommon.Degistir)), url, onClick, null, null, null, null, "changeBtn", false, null, null, true);
         }
 
-        public MvcHtmlString SaveButton(string url, string onClick = null, string onAjaxSuccess = null, string onAjaxError = null, string onBeforeClick = null, string text = null)
+        public MvcHtmlString SaveButton(string url = null, string onClick = null, string onAjaxSuccess = null, string onAjaxError = null, string onBeforeClick = null, string text = null)
         {
             return CustomButton(text ?? NLanguageResource.Translate(LangCommon.Kaydet), url, onClick, onAjaxSuccess, onAjaxError, onBeforeClick, null, "saveBtn", false, null, null, true);
         }
