@@ -1,10 +1,12 @@
+extern alias clrsecurity;
 using System;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Cryptography.Xml;
 using System.Xml;
 
-using CryptoConfig = Security.Cryptography.CryptoConfig2;
+using CryptoConfig = clrsecurity::Security.Cryptography.CryptoConfig2;
+using Security = clrsecurity::Security;
 using EFatura.Utility;
 
 namespace Dorlevel.EFatura.Utility
