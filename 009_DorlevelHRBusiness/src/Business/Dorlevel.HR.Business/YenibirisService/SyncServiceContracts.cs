@@ -1012,7 +1012,7 @@ namespace Dorlevel.HR.Business.YeniBirIs_Service {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="AdTemplate", Namespace="http://schemas.datacontract.org/2004/07/Yenibiris.Sync.IsVeren.Library.AdDetail")]
     [System.SerializableAttribute()]
-    public partial class AdTemplate : System.Runtime.Serialization.IExtensibleDataObject {
+    public partial struct AdTemplate : System.Runtime.Serialization.IExtensibleDataObject {
         
         [System.NonSerializedAttribute()]
         private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
