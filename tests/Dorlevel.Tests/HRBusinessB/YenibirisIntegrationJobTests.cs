@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Threading;
@@ -15,6 +16,7 @@ using Dorlevel.HR.AJM;
 using Dorlevel.HR.Business.YeniBirIs_Service;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common.Application;
+using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;
 using Dorlevel.HR.Business.Integration.YeniBirİs.Core;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
@@ -135,12 +137,21 @@ namespace Dorlevel.Tests.HRBusinessB
         // test domain switch its configuration system to the web's (Mono's System.Web), where that endpoint is not seen.
         public class SyncRun : MarshalByRefObject
         {
-            public string Run()
+            public override object InitializeLifetimeService()
+            {
+                return null;
+            }
+
+            public string Run(string scenario)
             {
                 try
                 {
-                    SyncAndCheck();
+                    typeof(YenibirisIntegrationJobTests).GetMethod(scenario, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
                     return null;
+                }
+                catch (TargetInvocationException ex)
+                {
+                    return ex.InnerException.ToString();
                 }
                 catch (Exception ex)
                 {
@@ -149,43 +160,32 @@ namespace Dorlevel.Tests.HRBusinessB
             }
         }
 
-        [Fact]
-        public void The_sync_job_files_the_active_advertisements_applications_and_cvs_of_yenibiris_into_recruitment()
+        // one domain for the runs of this class, left to the end of the test run: under Mono, Npgsql crashed the runtime when it
+        // opened its connections in a second domain made after the first was unloaded
+        private static readonly Lazy<SyncRun> Domain = new Lazy<SyncRun>(() =>
         {
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
-                return;
-
             var setup = new AppDomainSetup
             {
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
                 ConfigurationFile = typeof(YenibirisIntegrationJobTests).Assembly.Location + ".config"
             };
             AppDomain domain = AppDomain.CreateDomain("yenibiris-sync", null, setup);
-            try
-            {
-                var run = (SyncRun)domain.CreateInstanceAndUnwrap(typeof(SyncRun).Assembly.FullName, typeof(SyncRun).FullName);
-                string failure = run.Run();
-                Assert.True(failure == null, failure);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
-        }
+            return (SyncRun)domain.CreateInstanceAndUnwrap(typeof(SyncRun).Assembly.FullName, typeof(SyncRun).FullName);
+        });
 
-        private static void SyncAndCheck()
+        private static void InOwnDomain(string scenario)
         {
-            if (!NPersisterTests.ConfigureTestDatabase())
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            int seed = (int)(DateTime.Now.Ticks % 100000);
-            int companyId = 5000 + seed, adId = 700000 + seed, applicationId = 800000 + seed, cvId = 900000 + seed;
-            string user = "hr" + seed + "@example.com";
-            Lookup(YBILookUpEnum.CvLanguage, 1, "Türkçe");
-            Lookup(YBILookUpEnum.Genders, 2, "Kadın");
-            BaseDAO.Save(new RecruitSettingsEntity { EntityId = companyId, NoAutoEntityId = true, YBI_Connection = YesNoEnum.Yes, YBI_User = user, YBI_Password = "secret" });
+            string failure = Domain.Value.Run(scenario);
+            Assert.True(failure == null, failure);
+        }
 
-            var service = new SyncService(Portal(user, "secret", adId, applicationId, cvId));
+        // the company's Yenibiris account in its recruitment settings; the job run by the AJM engine against the stand-in
+        private static void Sync(SyncService service, int companyId, string user)
+        {
+            BaseDAO.Save(new RecruitSettingsEntity { EntityId = companyId, NoAutoEntityId = true, YBI_Connection = YesNoEnum.Yes, YBI_User = user, YBI_Password = "secret" });
             var host = YenibirisStandIn.Program.Host(service, SyncServiceAddress());
             OnOwnThread(host.Open);
 
@@ -229,8 +229,26 @@ namespace Dorlevel.Tests.HRBusinessB
                 System.IO.File.Delete(errorFile);
                 Assert.True(false, error);
             }
-
             Assert.Contains(user, service.SignIns);
+        }
+
+        [Fact]
+        public void The_sync_job_files_the_active_advertisements_applications_and_cvs_of_yenibiris_into_recruitment()
+        {
+            InOwnDomain("SyncAndCheck");
+        }
+
+        private static void SyncAndCheck()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            int seed = (int)(DateTime.Now.Ticks % 100000);
+            int companyId = 5000 + seed, adId = 700000 + seed, applicationId = 800000 + seed, cvId = 900000 + seed;
+            string user = "hr" + seed + "@example.com";
+            Lookup(YBILookUpEnum.CvLanguage, 1, "Türkçe");
+            Lookup(YBILookUpEnum.Genders, 2, "Kadın");
+            Sync(new SyncService(Portal(user, "secret", adId, applicationId, cvId)), companyId, user);
 
             var received = BaseDAO.Get<YBI_AdvertisementEntity>(adId);
             Assert.Equal("Published", received.Status);
@@ -255,6 +273,50 @@ namespace Dorlevel.Tests.HRBusinessB
             Assert.Equal(GenderEnum.Female, cv.Gender);
             Assert.Equal("Ayla", BaseDAO.Get<CvCandidateEntity>(application.CandidateCode).CandidateName);
             Assert.Equal("Example Soft", BaseDAO.GetByExpression<CvExperienceEntity>(e => e.CVId == cv.CvId).Single().CompanyName);
+        }
+
+        // The job names a new position by the initials of its title and numbers the next ones with the same initials
+        // (009 YenibirisIntegration.GetPositionCode): a third title with the same initials gets a code of its own too, and all
+        // the advertisements are filed (a repeated code broke the sync of every advertisement, at every run).
+        [Fact]
+        public void Advertisements_whose_positions_share_their_initials_are_each_filed_with_a_position_of_their_own()
+        {
+            InOwnDomain("SharedInitialsAndCheck");
+        }
+
+        private static void SharedInitialsAndCheck()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            int seed = (int)(DateTime.Now.Ticks % 100000);
+            string user = "hq" + seed + "@example.com";
+            var data = Portal(user, "secret", 710000 + seed, 810000 + seed, 910000 + seed);
+            data.Applications.Clear();
+            var titles = new[] { "Quality Xpert " + seed, "Query Xaminer " + seed, "Quota Xecutive " + seed };
+            var template = data.Advertisements[0];
+            data.Advertisements.Clear();
+            for (int i = 0; i < titles.Length; i++)
+            {
+                var ad = template;
+                ad.DisplayData = new SAdDisplayData
+                {
+                    AdID = 720000 + seed * 3 + i,
+                    Title = titles[i],
+                    Status = AdStatus.Published,
+                    LanguageID = 1,
+                    OrderDate = DateTime.Today,
+                    DisplayedApplicationDeadline = DateTime.Today.AddDays(30),
+                    LocationList = new SLocation[0],
+                    PositionList = new[] { new SAdPosition { PositionTitleText = titles[i] } }
+                };
+                data.Advertisements.Add(ad);
+            }
+            Sync(new SyncService(data), 6000 + seed, user);
+
+            var codes = data.Advertisements.Select(a => BaseDAO.GetByExpression<CvAdvertisementEntity>(e => e.AdvertisementShortCode == a.DisplayData.AdID.ToString()).Single().PositionCode).ToArray();
+            Assert.Equal(3, codes.Distinct().Count());
+            Assert.Equal(titles.Select(t => t + " "), codes.Select(c => BaseDAO.Get<PositionEntity>(c).Name));
         }
     }
 }

@@ -18,6 +18,7 @@ using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.DataAccess.RecruitAccount;
+using NHibernate.Criterion;
 
 namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
 {
@@ -1169,7 +1170,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
                     }
                 }
 
-                var sayi = BaseDAO.GetByExpression<PositionEntity>(i => i.Code == sb.ToString()).Count;
+                var sayi = BaseDAO.GetByExpression<PositionEntity>(i => i.Code.IsLike(sb.ToString(), MatchMode.Start)).Count;
                 if (sayi > 0)
                 {
                     sayi++;
