@@ -50,6 +50,11 @@ namespace Dorlevel.Tests.HRBusinessB
         // as the B2E approval screen posts it back (080 ApprovalController.Process)
         private static void Approve(ApprovalInsStepsEntity step, int documentId)
         {
+            Decide(step, documentId, ApprovalStatusEnum.Approved);
+        }
+
+        private static void Decide(ApprovalInsStepsEntity step, int documentId, ApprovalStatusEnum decision)
+        {
             var detail = new ApprovalInsDetailDTO
             {
                 Id = step.Id,
@@ -66,28 +71,27 @@ namespace Dorlevel.Tests.HRBusinessB
             using (var persister = new NPersister())
             using (var approval = new ApprovalBusiness(ApprovalProcessTypeEnum.DocumentRequest, documentId))
             {
-                approval.UpdateStep(detail, ApprovalStatusEnum.Approved);
+                approval.UpdateStep(detail, decision);
                 persister.Flush();
                 approval.ProcessNextStep();
                 persister.Commit();
             }
         }
 
-        [Fact]
-        public void The_steps_of_a_document_request_resolve_to_the_employees_approvers_and_open_in_order_until_the_last_approves_it()
+        // an employee with a supervisor and a second supervisor, the document requests' chain (supervisor, upper supervisor,
+        // second supervisor) and his document, whose approval is started as 009 DocumentBusiness (Api) starts it
+        private static ApprovalInsMasterEntity StartedRequest(out EmployeeDocumentEntity document, out int supervisorId, out int secondSupervisorId, out int employeeId)
         {
-            if (!NPersisterTests.ConfigureTestDatabase())
-                return;
             var section = new NAppConfigurationSection();
             section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
             NAppConfiguration.Configure(section);
             LogonDetail.SetCurrent(new LogonDetail());
 
             int seed = (int)(DateTime.Now.Ticks % 100000);
-            int supervisorId = 300000 + seed, secondSupervisorId = 400000 + seed;
+            supervisorId = 300000 + seed;
+            secondSupervisorId = 400000 + seed;
             int processTypeId = (int)ApprovalProcessTypeEnum.DocumentRequest;
             EmployeeEntity employee;
-            EmployeeDocumentEntity document;
             using (var persister = new NPersister())
             {
                 employee = new EmployeeEntity { EmployeeCode = "D" + seed, Name = "Selin", Surname = "Kaya", InternalInsuranceState = '1' };
@@ -122,8 +126,20 @@ namespace Dorlevel.Tests.HRBusinessB
                 approval.ProcessNextStep();
                 persister.Commit();
             }
-            var instance = BaseDAO.GetByExpression<ApprovalInsMasterEntity>(m => m.ProcessTypeId == processTypeId && m.ProcessObjectId == document.IncKeyNo).Single();
-            Assert.Equal(employee.EmployeeId, instance.ProcessEmployeeId);
+            employeeId = employee.EmployeeId;
+            int documentId = document.IncKeyNo;
+            return BaseDAO.GetByExpression<ApprovalInsMasterEntity>(m => m.ProcessTypeId == processTypeId && m.ProcessObjectId == documentId).Single();
+        }
+
+        [Fact]
+        public void The_steps_of_a_document_request_resolve_to_the_employees_approvers_and_open_in_order_until_the_last_approves_it()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            EmployeeDocumentEntity document;
+            int supervisorId, secondSupervisorId, employeeId;
+            var instance = StartedRequest(out document, out supervisorId, out secondSupervisorId, out employeeId);
+            Assert.Equal(employeeId, instance.ProcessEmployeeId);
 
             var steps = Steps(instance.Id);
             Assert.Equal(new[] { 1, 3 }, steps.Select(s => (int)s.OrderNo));
@@ -139,6 +155,22 @@ namespace Dorlevel.Tests.HRBusinessB
             Approve(steps[1], document.IncKeyNo);
             Assert.Equal((short)ApprovalStatusEnum.Approved, BaseDAO.Get<ApprovalInsMasterEntity>(instance.Id).Status);
             Assert.Equal(DocumentApprovalStatusEnum.Approved, BaseDAO.Get<EmployeeDocumentEntity>(document.IncKeyNo).ApprovalStatus);
+        }
+
+        // a rejected step ends the instance rejected: the later orders never open and the document is rejected
+        [Fact]
+        public void A_rejected_step_rejects_the_document_request_and_opens_no_later_step()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            EmployeeDocumentEntity document;
+            int supervisorId, secondSupervisorId, employeeId;
+            var instance = StartedRequest(out document, out supervisorId, out secondSupervisorId, out employeeId);
+
+            Decide(Steps(instance.Id)[0], document.IncKeyNo, ApprovalStatusEnum.Rejected);
+            Assert.Equal(new[] { (short)ApprovalStatusEnum.Rejected, (short)ApprovalStatusEnum.NotStarted }, Steps(instance.Id).Select(s => s.StepStatus));
+            Assert.Equal((short)ApprovalStatusEnum.Rejected, BaseDAO.Get<ApprovalInsMasterEntity>(instance.Id).Status);
+            Assert.Equal(DocumentApprovalStatusEnum.Rejected, BaseDAO.Get<EmployeeDocumentEntity>(document.IncKeyNo).ApprovalStatus);
         }
     }
 }
