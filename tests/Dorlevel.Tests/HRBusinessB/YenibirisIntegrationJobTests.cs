@@ -6,6 +6,7 @@ using System.Reflection;
 using System.ServiceModel;
 using System.ServiceModel.Configuration;
 using System.Threading;
+using System.Xml.Linq;
 using Dorlevel.Framework.AJM;
 using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM.Settings;
@@ -23,6 +24,7 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Entity.Recruit.YBI_Integration;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.Services;
 using Xunit;
 using YenibirisStandIn;
 
@@ -45,9 +47,12 @@ namespace Dorlevel.Tests.HRBusinessB
         // Mono's WCF leaves an ambient transaction on the thread that opens a host: open and close it on a thread of its own
         private static void OnOwnThread(Action action)
         {
-            var thread = new Thread(() => action());
+            Exception error = null;
+            var thread = new Thread(() => { try { action(); } catch (Exception ex) { error = ex; } });
             thread.Start();
             thread.Join();
+            if (error != null)
+                throw new AggregateException(error);
         }
 
         private static SyncServiceData Portal(string user, string password, int adId, int applicationId, int cvId)
@@ -162,12 +167,19 @@ namespace Dorlevel.Tests.HRBusinessB
 
         // one domain for the runs of this class, left to the end of the test run: under Mono, Npgsql crashed the runtime when it
         // opened its connections in a second domain made after the first was unloaded
+        // Its configuration is the tests' own with the endpoint's port changed to a free one (test runs side by side on one machine).
         private static readonly Lazy<SyncRun> Domain = new Lazy<SyncRun>(() =>
         {
+            var config = XDocument.Load(typeof(YenibirisIntegrationJobTests).Assembly.Location + ".config");
+            var endpoint = config.Descendants("endpoint").Single(e => (string)e.Attribute("contract") == "YeniBirIs_Service.ISyncService");
+            var address = new UriBuilder((string)endpoint.Attribute("address")) { Port = TestPorts.Next() };
+            endpoint.SetAttributeValue("address", address.Uri.ToString());
+            string configFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dorlevel-tests-yenibiris-" + Guid.NewGuid().ToString("N") + ".config");
+            config.Save(configFile);
             var setup = new AppDomainSetup
             {
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(YenibirisIntegrationJobTests).Assembly.Location + ".config"
+                ConfigurationFile = configFile
             };
             AppDomain domain = AppDomain.CreateDomain("yenibiris-sync", null, setup);
             return (SyncRun)domain.CreateInstanceAndUnwrap(typeof(SyncRun).Assembly.FullName, typeof(SyncRun).FullName);
