@@ -17,6 +17,10 @@ dotnet build stubs/WebHostStandIn/Server/WebHostStandIn.csproj -nologo -v q -clp
 # setup step: the database user and password that NHrApplication.ConfigureDAL reads (HKLM\Software\Dorlevel\9.0\Personel)
 csharp -e 'using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Dorlevel\9.0\Personel")) { key.SetValue("VeriTabaniKullanicisi", "dorlevel"); key.SetValue("VeriTabaniSifresi", "dorlevel"); }'
 
+# setup step: the Windows font that the PDF prints read (C:\WINDOWS\Fonts\cour.ttf, e.g. 052 EPrescriptionController's print);
+# under Mono that path names a file in the site's working directory (this folder): Debian's DejaVu Sans Mono stands in for Courier New
+[ -e 'C:\WINDOWS\Fonts\cour.ttf' ] || cp /usr/share/fonts/truetype/dejavu/DejaVuSansMono.ttf 'C:\WINDOWS\Fonts\cour.ttf' || true
+
 # the HR database: PostgreSQL (stands in for SQL Server), cluster kept in $state/pg
 pgbin=""
 for d in "$(dirname "$(command -v initdb 2>/dev/null || echo /none/initdb)")" /usr/lib/postgresql/*/bin; do

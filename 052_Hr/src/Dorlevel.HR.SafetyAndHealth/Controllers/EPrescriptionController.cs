@@ -110,7 +110,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                             dto.EPrescription.TrackingNo = "0";
                         }
 
-                        if (dto.EPrescription.Employee.Gender != Employee.GenderEnum.Erkek && dto.EPrescription.Employee.Gender != Employee.GenderEnum.Kadın)
+                        if (dto.EPrescription.Employee.Gender != HR.Entity.Employee.GenderEnum.Male && dto.EPrescription.Employee.Gender != HR.Entity.Employee.GenderEnum.Female)
                         {
                             AddWarningNotification(NLanguageResource.Translate(LangSafetyAndHealth.ERecDtGen));
                             Session["isRedirect"] = true;
@@ -403,7 +403,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             {
                 TempMedicine =
                 {
-                    UsagePeriodUnit = UsagePeriodUnitEnum.Gün,
+                    UsagePeriodUnit = UsagePeriodUnitEnum.Gunde,
                     UsageType = UsageTypeEnum.Tablet,
                     UsageDose1 = 1,
                     UsageDose2 = 1,
