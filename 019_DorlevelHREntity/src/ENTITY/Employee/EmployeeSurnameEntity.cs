@@ -44,5 +44,10 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual int EntityId { get; set; }
 
         public virtual bool NoAutoEntityId { get; set; }
+
+        /// <summary>
+        /// The employee's id (046 EmployeeDAO.GetEmployeeName/GetEmployeeSurname project it)
+        /// </summary>
+        public virtual int Id { get; set; }
     }
 }

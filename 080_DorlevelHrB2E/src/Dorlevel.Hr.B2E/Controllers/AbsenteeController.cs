@@ -367,7 +367,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     entity.EmployeeId = entity.Employee.EmployeeId == 0 ? entity.EmployeeId : entity.Employee.EmployeeId;
                     entity.RequestDate = DateTime.Now;
                     entity.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
-                    entity.RealisationState = AbsenteeStateEnum.Accepted;
+                    entity.RealisationState = AbsenteeStateEnum.Waiting;
                     entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
                     employeeAbsenteeController.ValidateAbsenteeDate(entity);
 
@@ -392,7 +392,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     }
                     string newRecord = string.Empty;
                     newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate,
-                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.ADD);
+                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.Requested);
 
 
                     employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_BEGIN, newRecord,
@@ -519,7 +519,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 ViewBag.EmployeeAbsenteeId = id;
 
                 entity.AbsenteeId = id;
-                entity.RealisationState = AbsenteeStateEnum.Cancelled;
+                entity.RealisationState = AbsenteeStateEnum.Canceled;
                 EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
                 int processId = 0;
@@ -542,7 +542,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
 
                 string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate,
-                                    processId, absenteeDuration, AbsenteeMailStateEnum.CANCEL);
+                                    processId, absenteeDuration, AbsenteeMailStateEnum.Cancelled);
                 employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_CANCEL, newRecord,
                entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -573,7 +573,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 ViewBag.EmployeeAbsenteeId = id;
 
                 entity.AbsenteeId = id;
-                entity.RealisationState = AbsenteeStateEnum.Accepted;
+                entity.RealisationState = AbsenteeStateEnum.Waiting;
                 EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
                 int processId = 0;
@@ -597,7 +597,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
 
                 string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate,
-                                    processId, absenteeDuration, AbsenteeMailStateEnum.REMOVE_CANCELLATION);
+                                    processId, absenteeDuration, AbsenteeMailStateEnum.RemoveCancellation);
                 employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_CANCEL, newRecord,
                entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -704,7 +704,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                 var maxUsageWarningType = payrollIntegrationSync.GetAbsenceWarningType(entity.EmployeeId);
 
-                if (maxUsageWarningType != WarningTypeEnum.Normal)
+                if (maxUsageWarningType != WarningTypeEnum.Continue)
                 {
                     AbsenteeMaxUsageModel maxUsageControl = new AbsenteeMaxUsageModel();
 
@@ -737,15 +737,15 @@ namespace Dorlevel.HR.B2E.Controllers
                         return this.JavaScript(script);
                     }
                     
-                    if (MaxUsageControlEnum.MaxUsageWarning == maxUsageControl.Type || MaxUsageControlEnum.EmployeeNoCompatiblePositionWarning == maxUsageControl.Type)
+                    if (MaxUsageControlEnum.Over == maxUsageControl.Type || MaxUsageControlEnum.EmployeeNoCompatiblePositionWarning == maxUsageControl.Type)
                     {
-                        if (maxUsageWarningType == WarningTypeEnum.Full)
+                        if (maxUsageWarningType == WarningTypeEnum.Cancel)
                         {
                             ModelState.AddModelError("BeginDate", maxUsageControl.Description);
                             return View("EditRequest", entity);
 
                         }
-                        else if (maxUsageWarningType == WarningTypeEnum.Warning)
+                        else if (maxUsageWarningType == WarningTypeEnum.Alert)
                         {
                             string script = "if (confirm('" + NLanguageResource.Translate(LangAbsence.WARNING_CONFIRM_OPERATION) + " \\r\\n" +
                                             maxUsageControl.Description +
@@ -812,7 +812,7 @@ namespace Dorlevel.HR.B2E.Controllers
             }
 
             string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, entity.AbsenteeBeginDate, entity.BackToWorkDate,
-                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.UPDATE);
+                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.Update);
             eac.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_UPDATE, newRecord,
            entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -864,7 +864,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 ViewBag.EmployeeAbsenteeId = id;
 
                 entity.AbsenteeId = id;
-                entity.RealisationState = AbsenteeStateEnum.RealizedInRealTime;
+                entity.RealisationState = AbsenteeStateEnum.Used;
                 entity.RealisationBeginDate = realisationBeginDate;
                 entity.RealisationBackToWorkDate = realisationBackToWorkDate;
                 entity.RealisationDays = realisationDays;
@@ -894,7 +894,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
 
                 string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate),
-                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.REALISATION_ADD);
+                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.Used);
                 employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_REALISATION, newRecord,
                entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -937,7 +937,7 @@ namespace Dorlevel.HR.B2E.Controllers
             ViewBag.EmployeeAbsenteeId = id;
 
             entity.AbsenteeId = id;
-            entity.RealisationState = AbsenteeStateEnum.RealizedInRealTime;
+            entity.RealisationState = AbsenteeStateEnum.Used;
             EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
             int processId = 0;
@@ -961,7 +961,7 @@ namespace Dorlevel.HR.B2E.Controllers
             }
 
             string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate),
-                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.REALISATION_ADD);
+                                                                                processId, absenteeDuration, AbsenteeMailStateEnum.Used);
             employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_REALISATION, newRecord,
            entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -1003,7 +1003,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 ViewBag.EmployeeAbsenteeId = id;
 
                 entity.AbsenteeId = id;
-                entity.RealisationState = AbsenteeStateEnum.RealizedInRealTime;
+                entity.RealisationState = AbsenteeStateEnum.Used;
                 entity.RealisationBeginDate = realisationBeginDate;
                 entity.RealisationBackToWorkDate = realisationBackToWorkDate;
                 entity.RealisationDays = realisationDays;
@@ -1033,7 +1033,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
 
                 string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate),
-                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.REALISATION_UPDATE);
+                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.UpdateRealisation);
                 employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_UPDATE_REALISATION, newRecord,
                entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
@@ -1093,12 +1093,12 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
 
                 string newRecord = EmployeeAbsenteeDAO.AddDescription(entity.AbsenteeId, Convert.ToDateTime(entity.RealisationBeginDate), Convert.ToDateTime(entity.RealisationBackToWorkDate),
-                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.REALISATION_DELETE);
+                                                                                    processId, absenteeDuration, AbsenteeMailStateEnum.RemoveRealisation);
                 employeeAbsenteeController.SendAbsenteeMail(LangEmployee.MAIL_ABSENTEETAKE_DELETE_REALISATION, newRecord,
                entity.AbsenteeId, MailTo.NETREPORTS, entity, false);
 
 
-                entity.RealisationState = AbsenteeStateEnum.Accepted;
+                entity.RealisationState = AbsenteeStateEnum.Waiting;
                 entity.RealisationBeginDate = null;
                 entity.RealisationBackToWorkDate = null;
                 entity.RealisationDays = null;
@@ -1472,7 +1472,7 @@ namespace Dorlevel.HR.B2E.Controllers
         {
             IList<AbsenceTypeEntity> I = BaseDAO.GetByExpression<AbsenceTypeEntity>(i => i.Code == code);
 
-            if (I[0].ReasonCodeRequired == YesNoEnum.Yes)
+            if (I[0].ReasonCodeRequired == Dorlevel.HR.Entity.YesNoEnum.Yes)
             {
                 return true;
             }

@@ -416,3 +416,20 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         public const short OrgChart = (short)HRModulItems.OrganizationChart;
     }
 }
+
+// 080 B2E AbsenteeController (the employee's leave requests): MenuItemId = HRModule.L2E followed by MenuItem.EMP_ABSENTEE
+namespace Dorlevel.HR.B2E.Controllers
+{
+    public enum HRModule
+    {
+        L2E = (int)HRModulItems.PersonalTab
+    }
+}
+
+namespace Dorlevel.HR.Entity.Authorization
+{
+    public enum MenuItem
+    {
+        EMP_ABSENTEE = (int)AbsenceProgramItems.HRAbsenceOperations
+    }
+}

@@ -64,5 +64,42 @@ namespace Dorlevel.HR.Entity.Employee
         {
             get { return EmployeeId.ToString(); }
         }
+
+        #region Fields 046 EmployeeDAO.EmployeeSearch projects (the employee search of another release)
+
+        /// <summary>
+        /// The employee's id under the name the search projects it with
+        /// </summary>
+        public virtual int Id
+        {
+            get { return EmployeeId; }
+            set { EmployeeId = value; }
+        }
+
+        public virtual byte[] Photo { get; set; }
+
+        public virtual string CardNumber { get; set; }
+
+        public virtual string LongCode { get; set; }
+
+        public virtual EmployeeCollarTypeEnum? WhiteCollarOrBlueCollar { get; set; }
+
+        public virtual string IdentityNumber { get; set; }
+
+        public virtual DateTime? StartDate { get; set; }
+
+        public virtual int EntityId { get; set; }
+
+        public virtual string EntityName { get; set; }
+
+        public virtual string MailAddress { get; set; }
+
+        public virtual string PhoneNumber { get; set; }
+
+        public virtual CivilStateEnum? EmployeeMaritalStatus { get; set; }
+
+        public virtual DateTime? CareerEntryDate { get; set; }
+
+        #endregion
     }
 }

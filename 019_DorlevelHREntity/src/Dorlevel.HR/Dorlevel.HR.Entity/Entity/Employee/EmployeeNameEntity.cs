@@ -56,5 +56,10 @@ namespace Dorlevel.HR.Entity.Employee
         /// EntityID değişikliği yapmak için auto'yu kapatır.
         /// </summary>
         public virtual bool NoAutoEntityId { get; set; }
+
+        /// <summary>
+        /// The employee's id (046 EmployeeDAO.GetEmployeeName/GetEmployeeSurname project it)
+        /// </summary>
+        public virtual int Id { get; set; }
     }
 }

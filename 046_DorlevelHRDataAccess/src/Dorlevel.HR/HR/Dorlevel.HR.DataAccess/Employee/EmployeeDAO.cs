@@ -26,6 +26,7 @@ using Dorlevel.HR.Entity.Enums;
 using Dorlevel.HR.Entity.Enums.Common;
 using Dorlevel.HR.Entity.Enums.Employee;
 using Dorlevel.HR.Lib;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 using NHibernate;
 using NHibernate.Criterion;
 using NHibernate.Linq;
@@ -112,17 +113,17 @@ namespace Dorlevel.HR.DataAccess.Employee
 
         public static PageOf<EmployeeEntity> GetEmployee(string keyword)
         {
-            return Search(keyword, false);
+            return Search(keyword, false, 1, 10);
         }
 
         public static PageOf<EmployeeEducationParticipantEntity> GetEmployeeEducationParticipant(string keyword)
         {
-            return SearchEmployeeEducationParticipant(keyword, false);
+            return SearchEmployeeEducationParticipant(keyword, false, 1, 10);
         }
 
         public static PageOf<EmployeeEntity> GetSupervisors(string keyword)
         {
-            return SearchSupervisor(keyword, false);
+            return SearchSupervisor(keyword, false, 1, 10);
         }
 
         public static PageOf<EmployeeEntity> GetEmployeeByKeyword(string text, string parentValue)
@@ -357,7 +358,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                                 var empCheckList = new EmployeeCheckListEntity();
                                 empCheckList.EmployeeId = employeeId;
                                 empCheckList.ItemCode = Convert.ToInt32(item.Code);
-                                empCheckList.ItemSituation = ExistOrNotExistEnum.NotExist;
+                                empCheckList.ItemSituation = ExistOrNotExistEnum.Absent;
                                 empCheckList.DebitTemplateCode = item.DebitTemplateCode;
                                 p.Save(empCheckList);
                             }
@@ -437,7 +438,7 @@ namespace Dorlevel.HR.DataAccess.Employee
 
         public static PageOf<EmployeeEntity> GetUnassignedEmployee(string keyword)
         {
-            return SearchUnassigned(keyword, false);
+            return SearchUnassigned(keyword, false, 1, 10);
         }
     }
 }

@@ -564,6 +564,33 @@ namespace Dorlevel.HR.Entity.Employee
 
         #endregion;
 
+        #region Fields 046 EmployeeDAO.GetAllEmployees projects (the employee list of another release)
+
+        public virtual string CardNumber { get; set; }
+
+        public virtual string LongCode { get; set; }
+
+        public virtual Nullable<EmployeeCollarTypeEnum> WhiteCollarOrBlueCollar { get; set; }
+
+        public virtual string IdentityNumber { get; set; }
+
+        public virtual Nullable<YesNoEnum> IsWorked { get; set; }
+
+        public virtual Nullable<DateTime> StartDate { get; set; }
+
+        public virtual Nullable<DateTime> EndDate { get; set; }
+
+        public virtual string EntityName { get; set; }
+
+        public virtual string MailAddress { get; set; }
+
+        public virtual string PhoneNumber { get; set; }
+
+        public virtual Nullable<CivilStateEnum> EmployeeMaritalStatus { get; set; }
+
+        public virtual Nullable<DateTime> CareerEntryDate { get; set; }
+
+        #endregion
 
     }
 }

@@ -62,6 +62,12 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         Restrict = 13,
         /// <summary>Toplu izin: izin türü bu çalışana kapalı</summary>
         [NDBValueAttribute(14)]
-        Closed = 14
+        Closed = 14,
+        /// <summary>080 B2E AbsenteeController: the check ended in a system error; its description is shown and the update stops</summary>
+        [NDBValueAttribute(15)]
+        SystemErrorClosedXMLMessage = 15,
+        /// <summary>080 B2E AbsenteeController: the employee has no position the absence type fits (warns or stops by the warning type)</summary>
+        [NDBValueAttribute(16)]
+        EmployeeNoCompatiblePositionWarning = 16
     }
 }

@@ -24,7 +24,12 @@ namespace Dorlevel.HR.Entity.Enums.Common
         /// Her ikiside
         /// </summary>
         [HRDisplayName(LangEmployee.Both)]
-        Both = 3
+        Both = 3,
+
+        /// <summary>
+        /// 080 B2E AbsenteeController's absence mails (another release's recipient; EmployeeAbsenteeController.SendAbsenteeMail sends it to neither the supervisors nor the employee)
+        /// </summary>
+        NETREPORTS = 4
 
     }
 }
