@@ -69,6 +69,8 @@ namespace Dorlevel.Tests.HRWeb
         [InlineData("/SafetyAndHealth/Examination/Index", typeof(Dorlevel.HR.SafetyAndHealth.Controllers.ExaminationController))]
         [InlineData("/NewPayroll/Period/Index", typeof(Dorlevel.HR.NewPayroll.Controllers.PeriodController))]
         [InlineData("/NDF/Home/Index", typeof(Dorlevel.HR.NDF.Controllers.HomeController))]
+        [InlineData("/Employee/Home/Search", typeof(Dorlevel.HR.Employee.Controllers.HomeController))]
+        [InlineData("/B2E/Absentee/AbsenteeRequests", typeof(Dorlevel.HR.B2E.Controllers.AbsenteeController))]
         public void A_modules_url_resolves_to_the_modules_controller(string path, Type controller)
         {
             var routeData = SiteRoutes().GetRouteData(new Context(path));
