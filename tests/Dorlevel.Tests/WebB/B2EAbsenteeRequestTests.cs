@@ -11,7 +11,8 @@ namespace Dorlevel.Tests.WebB
     // A manager enters a leave for one of his employees in the self-service portal (080 B2E
     // AbsenteeController.AddSubemployeeAbsentee); the request is saved only when ValidateAbsenteeRequestDate lets it
     // through: it is refused when it overlaps a leave of the same employee that is not cancelled, and a cancelled leave
-    // (realisation state Canceled) does not stand in its way; on the test PostgreSQL that build/test.sh starts.
+    // (realisation state Canceled) does not stand in its way (on the test PostgreSQL that build/test.sh starts); one that
+    // starts before now is refused on its begin date before any look-up.
     [Collection("PostgreSQL")]
     public class B2EAbsenteeRequestTests
     {
@@ -54,6 +55,15 @@ namespace Dorlevel.Tests.WebB
             var accepted = new AbsenteeController();
             Assert.True(accepted.ValidateAbsenteeRequestDate(Leave(employeeId, 11, 13)));
             Assert.True(accepted.ModelState.IsValid);
+        }
+
+        [Fact]
+        public void A_leave_that_starts_before_now_is_refused_on_its_begin_date()
+        {
+            var controller = new AbsenteeController();
+
+            Assert.False(controller.ValidateAbsenteeRequestDate(new AbsenteeEntity { EmployeeId = 1, AbsenteeBeginDate = DateTime.Today.AddDays(-1), BackToWorkDate = DateTime.Today.AddDays(2) }));
+            Assert.True(controller.ModelState.ContainsKey("BeginDate"));
         }
     }
 }
