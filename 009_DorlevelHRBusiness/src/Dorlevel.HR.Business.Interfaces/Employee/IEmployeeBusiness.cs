@@ -20,5 +20,6 @@ namespace Dorlevel.HR.Business.Interfaces.Employee
         bool IsExists(int employeeId);
         IPagedResult<EmployeePositionHistoryDTO> GetPositionHistories(int employeeId, FilterDTO filter);
         EmployeePositionHistoryDTO GetPositionHistoryByOrgHistoryId(int employeeId, int orgHistoryId, ExpandableFilterDTO filter);
+        IPagedResult<EmployeeCustomSearchDTO> GetEmployeeCustomSearchList(FilterDTO filter);
     }
 }

@@ -1015,5 +1015,74 @@ namespace Dorlevel.HR.Business.Absentee
         }
 
         #endregion
+
+        #region Web-API leave business (LeaveBusiness, ScenarioBusiness)
+
+        /// <summary>
+        /// The deepest organisation level of the leave tree, from which the levels below an employee are counted (as EarnedUsedRemainingBusiness.GetMaxLevel).
+        /// </summary>
+        public int GetMaxLevelConnectedToEmployee(int employeeId)
+        {
+            return new EarnedUsedRemainingBusiness().GetMaxLevel();
+        }
+
+        /// <summary>
+        /// The number of levels an employee may choose below himself (as EarnedUsedRemainingBusiness.GetDropDownLevel).
+        /// </summary>
+        public int GetDropDownLevel(int employeeId, int maxLevel)
+        {
+            return new EarnedUsedRemainingBusiness().GetDropDownLevel(employeeId, maxLevel);
+        }
+
+        /// <summary>
+        /// The levels 1..maxLevel of the team filters; a second manager has at least the first level (his second-line employees).
+        /// </summary>
+        public SelectList GetConnectedLevelList(int maxLevel, bool isSecondManager)
+        {
+            var levels = new List<SelectListItem>();
+            for (int level = 1; level <= Math.Max(maxLevel, isSecondManager ? 1 : 0); level++)
+            {
+                levels.Add(new SelectListItem { Value = level.ToString(), Text = level.ToString() });
+            }
+            return new SelectList(levels, "Value", "Text");
+        }
+
+        /// <summary>
+        /// Mails a leave's employee or supervisors about an operation of the Web-API leave business, as the absence screens do (sender AbsenteeInfoSenderEmail).
+        /// </summary>
+        public void SendAbsenteeMailForApi(Dorlevel.HR.DTO.Api.Leave.LeaveApiDTO model, Dorlevel.HR.Entity.Enums.Employee.AbsenteeMailStateEnum state, LangEmployee title, Dorlevel.HR.Entity.Enums.Common.MailTo mailTo, DateTime beginDate, DateTime endDate)
+        {
+            if (SettingsHelper.Instance.AbsenteeInfoSenderEmail.NotAssigned())
+                return;
+
+            var employee = BaseDAO.Get<EmployeeAllEntity>(model.EmployeeId);
+            var absenceType = new AbsenceType().GetDto(model.AbsenceTypeId);
+            var description = string.Format("{0}: {1} {2} - {3}", employee.Assigned() ? employee.NameSurname : string.Empty,
+                absenceType.Assigned() ? absenceType.Name : model.AbsenceTypeName, beginDate.ToShortDateString(), endDate.ToShortDateString());
+
+            var recipientIds = new List<int>();
+            if (mailTo == Dorlevel.HR.Entity.Enums.Common.MailTo.Supervisor || mailTo == Dorlevel.HR.Entity.Enums.Common.MailTo.Both)
+            {
+                recipientIds.AddRange(Dorlevel.HR.DataAccess.Organization.OrganizationChartDAO.GetOrgHistoryByDate(model.EmployeeId, DateTime.Today, DateTime.Today)
+                    .Where(i => i.SupervisorInfoCode != null).Select(i => (int)i.SupervisorInfoCode));
+            }
+            if (mailTo == Dorlevel.HR.Entity.Enums.Common.MailTo.Employee || mailTo == Dorlevel.HR.Entity.Enums.Common.MailTo.Both)
+            {
+                recipientIds.Add(model.EmployeeId);
+            }
+
+            foreach (var recipientId in recipientIds.Distinct())
+            {
+                var mailAddress = EmployeeDAO.GetWorkEmail(recipientId);
+                if (string.IsNullOrEmpty(mailAddress))
+                    continue;
+
+                var message = new MailMessage { From = new MailAddress(SettingsHelper.Instance.AbsenteeInfoSenderEmail), Subject = NLanguageResource.Translate(title), Body = description, IsBodyHtml = true };
+                message.To.Add(new MailAddress(mailAddress));
+                SendEmailDAO.SendEMail(message);
+            }
+        }
+
+        #endregion
     }
 }

@@ -65,6 +65,45 @@ namespace Dorlevel.HR.Business.Absentee
             return leaveDTO;
         }
 
+        /// <summary>
+        /// The absentee record of a leave of the Web-API leave business (LeaveBusiness).
+        /// </summary>
+        public AbsenteeEntity ApiDtoToEntity(Dorlevel.HR.DTO.Api.Leave.LeaveApiDTO dto)
+        {
+            return ApiDtoToEntity(dto, new AbsenteeEntity());
+        }
+
+        public AbsenteeEntity ApiDtoToEntity(Dorlevel.HR.DTO.Api.Leave.LeaveApiDTO dto, AbsenteeEntity entity)
+        {
+            entity.AbsenteeId = dto.LeaveId;
+            entity.EmployeeId = dto.EmployeeId;
+            entity.RequestDate = dto.RequestDate;
+            entity.AbsenteeBeginDate = dto.BeginDate;
+            entity.BackToWorkDate = dto.BackToWorkDate;
+            entity.AbsenteeTypeId = dto.AbsenceTypeId;
+            entity.AbsenceTypeReasonId = dto.AbsenceTypeReasonId;
+            entity.AbsenteeReason = dto.AbsenteeReason;
+            entity.IsPaid = dto.IsPaid.HasValue ? (Dorlevel.HR.Entity.YesNoEnum?)(dto.IsPaid.Value == Entity.Enums.Absence.YesNoEnum.Yes ? Dorlevel.HR.Entity.YesNoEnum.Yes : Dorlevel.HR.Entity.YesNoEnum.No) : null;
+            entity.RequestedDays = dto.RequestedDays;
+            entity.RequestedHours = dto.RequestedHours;
+            entity.RequestedMinute = dto.RequestedMinute;
+            entity.RequestedDurationType = dto.RequestedDurationType;
+            entity.AttainableAdress = dto.AddressDuringLeave;
+            entity.AttainableTel = dto.PhoneDuringLeave;
+            entity.ConsolidatedRecordId = dto.ConsolidatedRecordId;
+            entity.RequestSupervisorConfirmation = dto.RequestSupervisorConfirmation;
+            entity.RealisationState = dto.RealisationState;
+            entity.RealisationSupervisorConfirmation = dto.RealisationSupervisorConfirmation;
+            entity.RealisationBeginDate = dto.RealisationBeginDate;
+            entity.RealisationBackToWorkDate = dto.RealisationBackToWorkDate;
+            entity.RealisationDays = dto.RealisationDays;
+            entity.RealisationHours = dto.RealisationHours;
+            entity.RealMinute = dto.RealMinute;
+            entity.RejectionReason = dto.RejectionReason;
+            entity.LLogicalRef = dto.LLogicalRef;
+            return entity;
+        }
+
 
     }
 }

@@ -501,6 +501,39 @@ namespace Dorlevel.HR.Business.Absentee
             AbsenteeEntity_ entity = GenericMapper<AbsenteeEntity_, LeaveDTO>.GetEntity(dto);
             BaseDAO.Update(entity);
         }
+
+        /// <summary>
+        /// Saves a leave edited through the Web-API leave business (LeaveBusiness) over its absentee record.
+        /// </summary>
+        public void Edit(Dorlevel.HR.DTO.Api.Leave.LeaveApiDTO dto)
+        {
+            AbsenteeEntity entity = BaseDAO.Get<AbsenteeEntity>(dto.LeaveId);
+            BaseDAO.Update(new AbsenteeMapper().ApiDtoToEntity(dto, entity));
+        }
+
+        /// <summary>
+        /// The leave state the Web-API shows for an absentee's request confirmation, realisation state and realisation confirmation:
+        /// the one whose criteria (LeaveBusiness.DetermineLeaveStateCriteria) the three values meet.
+        /// </summary>
+        public Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum DetermineLeaveState(ConfirmationEnum requestSupervisorConfirmation, AbsenteeStateEnum realisationState, ConfirmationEnum realisationSupervisorConfirmation)
+        {
+            if ((char)realisationState == char.MinValue)
+                return Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.CancellationApproved;
+
+            if (requestSupervisorConfirmation == ConfirmationEnum.Rejected)
+                return Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.RequestRejected;
+
+            if (requestSupervisorConfirmation != ConfirmationEnum.Accepted)
+                return Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.RequestOnApproval;
+
+            if (realisationState == AbsenteeStateEnum.Used)
+                return realisationSupervisorConfirmation == ConfirmationEnum.Accepted ? Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.CancellationRejected : Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.CancellationOnApproval;
+
+            if (realisationState == AbsenteeStateEnum.Canceled)
+                return realisationSupervisorConfirmation == ConfirmationEnum.Accepted ? Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.UsageRejected : Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.Used;
+
+            return Dorlevel.HR.Entity.DTO.Api.LeaveStateEnum.UsageOnApproval;
+        }
     }
 
 }

@@ -10,6 +10,7 @@ namespace Dorlevel.HR.DTO.Integration
         public virtual System.DateTime BeginDate { get; set; }
         public virtual System.DateTime BackToWorkDate { get; set; }
         public virtual bool DayControl { get; set; }
+        public virtual double? Duration { get; set; }
     }
 
     /// <summary>

@@ -8,6 +8,7 @@ using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.Framework.Core.Security.Account;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Helpers;
@@ -42,6 +43,7 @@ using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.Lib.Helpers.Calculation;
 using Dorlevel.HR.Resource;
 using Telerik.Web.Mvc;
+using LogonDetail = Dorlevel.HR.Lib.LogonDetail;
 
 namespace Dorlevel.HR.Business.Api.Leave
 {
@@ -124,32 +126,32 @@ namespace Dorlevel.HR.Business.Api.Leave
 			if (stateEnum == LeaveStateEnum.RequestOnApproval)
 			{
 				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
-				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionWaitingAsigned);
+				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.Waiting);
 				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
 			}
 			else if (stateEnum == LeaveStateEnum.UsageOnApproval)
 			{
-				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Confirmation);
-				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionWaitingAsigned);
+				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Accepted);
+				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.Waiting);
 				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
 			}
 			else if (stateEnum == LeaveStateEnum.RequestRejected)
 			{
 				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Rejected);
-				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionWaitingAsigned);
+				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.Waiting);
 				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
 			}
 			else if (stateEnum == LeaveStateEnum.CancellationOnApproval)
 			{
-				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Confirmation);
-				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionEmployeeAsigned);
+				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Accepted);
+				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.Used);
 				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Waiting);
 			}
 			else if (stateEnum == LeaveStateEnum.CancellationRejected)
 			{
-				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Confirmation);
-				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.RealtionEmployeeAsigned);
-				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Confirmation);
+				filter.Criteria &= new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Accepted);
+				filter.Criteria &= new NCriteria("InternalRealisationState", NCrType.Equal, AbsenteeStateEnum.Used);
+				filter.Criteria &= new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, ConfirmationEnum.Accepted);
 			}
 			return filter;
 		}
@@ -286,34 +288,34 @@ namespace Dorlevel.HR.Business.Api.Leave
 			{
 				case LeaveStateEnum.RequestOnApproval:
 					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting) &
-					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionWaitingAsigned) &
+					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Waiting) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.RequestRejected:
 					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Rejected) &
-					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionWaitingAsigned) &
+					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Waiting) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.UsageOnApproval:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation) &
-					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionWaitingAsigned) &
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted) &
+					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Waiting) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.CancellationOnApproval:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation) &
-					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionEmployeeAsigned) &
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted) &
+					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Used) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.CancellationRejected:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation) &
-					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.RealtionEmployeeAsigned) &
-					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation);
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted) &
+					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Used) &
+					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted);
 				case LeaveStateEnum.Used:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation) &
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted) &
 					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Canceled) &
 					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Waiting);
 				case LeaveStateEnum.CancellationApproved:
 					return new NCriteria("InternalRealisationState", NCrType.Equal, char.MinValue);
 				case LeaveStateEnum.UsageRejected:
-					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation) &
+					return new NCriteria("InternalRequestSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted) &
 					       new NCriteria("InternalRealisationState", NCrType.Equal, (char)AbsenteeStateEnum.Canceled) &
-					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Confirmation);
+					       new NCriteria("InternalRealisationSupervisorConfirmation", NCrType.Equal, (char)ConfirmationEnum.Accepted);
 				default:
 					return null;
 			}
@@ -340,7 +342,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 		public string GetBacktoWorkDate(int absenceTypeId, DateTime beginDate, DateTime backToWorkDate, double duration, int employeeId, bool dayControl)
 		{
 			var service = CalculationHelper.GetInstance<IPayrollIntegration>(PayrollMode.BusineeClasses[ProductConf.PayrollIntegrationMode]);
-			var backToWorkDateInfo = service.GetDurationCalculationInfo(employeeId, absenceTypeId.ToString(), beginDate, backToWorkDate, dayControl, 0);
+			var backToWorkDateInfo = service.GetDurationCalculationInfo(employeeId, absenceTypeId.ToString(), beginDate, backToWorkDate, dayControl, duration);
 
 			return service.CalculateAbsenteeBacktoWorkDate(backToWorkDateInfo);
 		}
@@ -353,7 +355,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void UpdateRealisation(LeaveApiDTO model, bool byEmployee = true)
 		{
-			model.RealisationState = AbsenteeStateEnum.RealtionEmployeeAsigned;
+			model.RealisationState = AbsenteeStateEnum.Used;
 
 			Edit(model);
 
@@ -381,7 +383,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void SaveAbsenteeAsUsedBySupervisor(LeaveApiDTO model)
 		{
-			model.RealisationState = AbsenteeStateEnum.RealtionEmployeeAsigned;
+			model.RealisationState = AbsenteeStateEnum.Used;
 			model.RealisationBeginDate = model.BeginDate;
 			model.RealisationBackToWorkDate = model.BackToWorkDate;
 			model.RealisationDays = model.RequestedDays;
@@ -397,7 +399,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void RemoveRealisation(LeaveApiDTO model)
 		{
-			model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
+			model.RealisationState = AbsenteeStateEnum.Waiting;
 			model.RealisationBeginDate = null;
 			model.RealisationBackToWorkDate = null;
 			model.RealisationDays = null;
@@ -405,7 +407,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 			model.RealMinute = null;
 			model.RealBeginTime = null;
 			model.RealEndTime = null;
-			model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
+			model.RealisationState = AbsenteeStateEnum.Waiting;
 
 			Edit(model);
 			SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageSupervisorRemoved, LangEmployee.Leave_Employee_Title_RealisationRemove, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
@@ -415,7 +417,7 @@ namespace Dorlevel.HR.Business.Api.Leave
         {
             RealisationInfoHasToBeFilled(model);
             ValidateAbsenteeRequestDate(model);
-            model.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmation;
+            model.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
             Edit(model);
             SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageBySupervisorApproved, LangEmployee.Leave_Employee_Title_RealisationApprove, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
@@ -430,7 +432,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
         public void AcceptAsSupervisor(LeaveApiDTO model)
 		{
-			model.RequestSupervisorConfirmation = ConfirmationEnum.Confirmation;
+			model.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
 
 			Edit(model);
 			SendAbsenteeMail(model, AbsenteeMailStateEnum.EmployeeApproved, LangEmployee.Leave_Employee_Title_RequestApprove, MailTo.Employee, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
@@ -438,7 +440,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void ApproveCancellation(LeaveApiDTO model)
 		{
-			model.RealisationSupervisorConfirmation = ConfirmationEnum.Confirmation;
+			model.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
 			Edit(model);
 			SendAbsenteeMail(model, AbsenteeMailStateEnum.CompanyApprovedBySupervisor, LangEmployee.Leave_Employee_Title_CancellationApprove, MailTo.Employee, Convert.ToDateTime(model.BeginDate), Convert.ToDateTime(model.BackToWorkDate));
@@ -446,7 +448,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void SaveAbsenteeAsUsed(LeaveApiDTO model)
 		{
-			model.RealisationState = AbsenteeStateEnum.RealtionEmployeeAsigned;
+			model.RealisationState = AbsenteeStateEnum.Used;
 
 			Edit(model);
 			using (var persister = new NPersister())
@@ -468,7 +470,7 @@ namespace Dorlevel.HR.Business.Api.Leave
 
 		public void RemoveCancellation(LeaveApiDTO model, bool byEmployee = true)
 		{
-			model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
+			model.RealisationState = AbsenteeStateEnum.Waiting;
 
 			Edit(model);
 			SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.UsageByEmployeeCancelled : AbsenteeMailStateEnum.UsageBySupervisorCancelled, LangEmployee.Leave_Employee_Title_UsageRemove, byEmployee ? MailTo.Supervisor : MailTo.Employee, model.BeginDate, model.BackToWorkDate);
@@ -482,7 +484,7 @@ namespace Dorlevel.HR.Business.Api.Leave
         {
             if (!isUsedApproved)
             {
-                model.RealisationState = AbsenteeStateEnum.WaitingForCancellation;
+                model.RealisationState = AbsenteeStateEnum.Canceled;
 
                 Edit(model);
                 SendAbsenteeMail(model, byEmployee ? AbsenteeMailStateEnum.RequestByEmployeeCancelled : AbsenteeMailStateEnum.RequestBySupervisorCancelled, LangEmployee.Leave_Employee_Title_RequestCancel, byEmployee ? MailTo.Supervisor : MailTo.Employee, model.BeginDate, model.BackToWorkDate);
@@ -501,7 +503,7 @@ namespace Dorlevel.HR.Business.Api.Leave
             }
 
             model.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
-            model.RealisationState = AbsenteeStateEnum.RealtionWaitingAsigned;
+            model.RealisationState = AbsenteeStateEnum.Waiting;
 
             Edit(model);
             using (var persister = new NPersister())

@@ -169,5 +169,21 @@ namespace Dorlevel.HR.Business.Employee.Api
 
             return data.InjectFrom<EmployeePositionHistoryDTO>(filter);
         }
+
+        /// <summary>
+        /// A page of the employees' custom-search rows (EmployeeCustomSearchEntity) that meet the filter.
+        /// </summary>
+        public IPagedResult<EmployeeCustomSearchDTO> GetEmployeeCustomSearchList(FilterDTO filter)
+        {
+            var result = Dorlevel.HR.DataAccess.Filtering.FilterDao.GetPageOf<EmployeeCustomSearchEntity>(filter);
+
+            return new PagedResultDto<EmployeeCustomSearchDTO>
+            {
+                PageNo = result.PageNo,
+                PageSize = result.PageSize,
+                Items = result.Items.Select(e => new EmployeeCustomSearchDTO().InjectFrom(e, false)).ToList(),
+                TotalCount = result.TotalCount
+            };
+        }
     }
 }

@@ -928,5 +928,39 @@ namespace Dorlevel.HR.Business.Approval
 
 			return mail;
 		}
+
+		/// <summary>
+		/// Deletes the approval instance (with its steps) of an object of the given process type, so that its approval can start again.
+		/// </summary>
+		public void DeleteOldSteps(int processObjectId, int processTypeId)
+		{
+			using (ApprovalInsBusiness bus = new ApprovalInsBusiness())
+			{
+				ApprovalInsMasterDTO insMaster = bus.GetApprovalIns(processTypeId, processObjectId);
+				if (insMaster != null)
+				{
+					CancelApprovalProcessByInsMasterId(true, insMaster);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Starts the approval of an object again: its old instance goes, a new one starts from the first step.
+		/// </summary>
+		public void RestartApprovalProcess(int processObjectId, int employeeId, ApprovalProcessTypeEnum processType)
+		{
+			using (NPersister persister = new NPersister())
+			{
+				DeleteOldSteps(processObjectId, Convert.ToInt32(processType));
+				persister.Flush();
+
+				_processObjectId = processObjectId;
+				if (StartApprovalProcess(employeeId))
+				{
+					ProcessNextStep();
+				}
+				persister.Commit();
+			}
+		}
 	}
 }

@@ -1119,6 +1119,113 @@ namespace Dorlevel.HR.DataAccess.Employee
             }
         }
 
+        /// <summary>
+        /// The organisation-schema node (OrgMasterId) of the employee's current position in the active scenario.
+        /// </summary>
+        public static int? GetOrganizationSchemaMasterIdByEmployeeId(int employeeId)
+        {
+            var activeScenario = BaseDAO.GetByExpression<Dorlevel.HR.Entity.OrganizationChart.ScenarioEntity>(i => i.Active == Dorlevel.HR.Entity.Enums.Organization.ScenarioStateEnum.Active, 0).FirstOrDefault();
+            if (activeScenario == null)
+                return null;
+
+            var node = BaseDAO.GetByExpression<Dorlevel.HR.Entity.OrganizationChart.OrganizationHistoryDetailEntity>(i => i.ScenarioId == activeScenario.Id && i.EmployeeId == employeeId && i.EndDate == null, 0).FirstOrDefault();
+            return node == null ? null : node.OrgMasterId;
+        }
+
+        /// <summary>
+        /// The employees under the employee through the supervisors of the current positions, each with his level below the employee (1: direct).
+        /// </summary>
+        public static IList<Dorlevel.HR.DTO.Absentee.GantEmployeeDto> GetAllEmployeesForGant(int employeeId)
+        {
+            return GetSubEmployeesForGant(employeeId, false);
+        }
+
+        private static IList<Dorlevel.HR.DTO.Absentee.GantEmployeeDto> GetSubEmployeesForGant(int employeeId, bool searchPassive)
+        {
+            var result = new List<Dorlevel.HR.DTO.Absentee.GantEmployeeDto>();
+            var seen = new HashSet<int> { employeeId };
+            var supervisors = new List<int> { employeeId };
+            for (int level = 1; supervisors.Count > 0; level++)
+            {
+                var currentSupervisors = supervisors.ToArray();
+                supervisors = new List<int>();
+                var positions = BaseDAO.GetByExpression<Dorlevel.HR.Entity.OrganizationChart.PositionHistoryAllEntity>(i => i.SupervisorInfoCode != null && i.EmployeeId != null && currentSupervisors.Contains(i.SupervisorInfoCode.Value) && (searchPassive || i.EndDate == null), 0);
+                foreach (var position in positions)
+                {
+                    if (!seen.Add(position.EmployeeId.Value))
+                        continue;
+                    supervisors.Add(position.EmployeeId.Value);
+                    result.Add(new Dorlevel.HR.DTO.Absentee.GantEmployeeDto
+                    {
+                        EmployeeId = position.EmployeeId.Value,
+                        EmployeeName = position.EmployeeNameSurname,
+                        PositionCode = position.PositionCode,
+                        PositionName = position.Position != null ? position.Position.Name : null,
+                        DepartmentCode = position.DepartmentCode,
+                        DepartmentName = position.Department != null ? position.Department.Name : null,
+                        Level = level
+                    });
+                }
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The gantt bars of the employee (or of the employees under the authenticated employee, down to the level and in the department/position given):
+        /// plans (type 1), requests (type 2) and realisations (type 3) as asked; rejected requests and cancelled realisations are left out.
+        /// </summary>
+        public static IList<Dorlevel.HR.DTO.Absentee.GantLeaveDto> GetGanttDataByType(int? employeeId, int authenticatedEmployeeId, string departmentCode, string positionCode, bool searchPassive, string level, bool plan, bool request, bool real)
+        {
+            int maxLevel;
+            var employees = GetSubEmployeesForGant(authenticatedEmployeeId, searchPassive)
+                .Where(e => (!employeeId.HasValue || e.EmployeeId == employeeId.Value)
+                            && (string.IsNullOrEmpty(departmentCode) || e.DepartmentCode == departmentCode)
+                            && (string.IsNullOrEmpty(positionCode) || e.PositionCode == positionCode)
+                            && (!int.TryParse(level, out maxLevel) || maxLevel <= 0 || e.Level <= maxLevel))
+                .ToList();
+
+            var result = new List<Dorlevel.HR.DTO.Absentee.GantLeaveDto>();
+            foreach (var employee in employees)
+            {
+                var subEmployeeId = employee.EmployeeId;
+                var items = BaseDAO.GetByExpression<AbsenteeAndPlanAllPositionHistoryEntity>(i => i.EmployeeId == subEmployeeId
+                    && i.InternalRequestSupervisorConfirmation != (char)ConfirmationEnum.Rejected && i.InternalRealisationState != (char)AbsenteeStateEnum.Canceled, 0);
+                foreach (var item in items)
+                {
+                    if (item.IsPlan && plan)
+                        result.Add(GantLeave(employee, item, Dorlevel.HR.Entity.Enums.Absence.AbsenteeEntryTypeEnum.Planned, item.AbsenteeBeginDate, item.BackToWorkDate, item.RequestBeginTime, item.RequestEndTime, item.RequestedDays, item.RequestedHours));
+                    if (!item.IsPlan && request)
+                        result.Add(GantLeave(employee, item, Dorlevel.HR.Entity.Enums.Absence.AbsenteeEntryTypeEnum.Requested, item.AbsenteeBeginDate, item.BackToWorkDate, item.RequestBeginTime, item.RequestEndTime, item.RequestedDays, item.RequestedHours));
+                    if (!item.IsPlan && real && item.RealisationBeginDate.HasValue && item.RealisationBackToWorkDate.HasValue)
+                        result.Add(GantLeave(employee, item, Dorlevel.HR.Entity.Enums.Absence.AbsenteeEntryTypeEnum.Realized, item.RealisationBeginDate.Value, item.RealisationBackToWorkDate.Value, item.RealBeginTime, item.RealEndTime, item.RealisationDays, item.RealisationHours));
+                }
+            }
+            return result;
+        }
+
+        private static Dorlevel.HR.DTO.Absentee.GantLeaveDto GantLeave(Dorlevel.HR.DTO.Absentee.GantEmployeeDto employee, AbsenteeAndPlanAllPositionHistoryEntity item, Dorlevel.HR.Entity.Enums.Absence.AbsenteeEntryTypeEnum type, DateTime beginDate, DateTime returnDate, DateTime? beginTime, DateTime? returnTime, double? days, double? hours)
+        {
+            return new Dorlevel.HR.DTO.Absentee.GantLeaveDto
+            {
+                EmployeeId = employee.EmployeeId,
+                EmployeeName = employee.EmployeeName,
+                PositionCode = employee.PositionCode,
+                PositionName = employee.PositionName,
+                DepartmentCode = employee.DepartmentCode,
+                DepartmentName = employee.DepartmentName,
+                Level = employee.Level,
+                Type = ((int)type).ToString(),
+                Id = item.AbsenteeId,
+                AbsenceTypeName = item.AbsenceType != null ? item.AbsenceType.Name : null,
+                BeginDate = beginDate,
+                ReturnDate = returnDate,
+                BeginTime = beginTime ?? DateTime.MinValue,
+                ReturnTime = returnTime ?? DateTime.MinValue,
+                Day = (decimal)(days ?? 0),
+                Hour = (decimal)(hours ?? 0)
+            };
+        }
+
         public static DataTable GetEmployeeAbsentee(int employeeAbsenteeId)
         {
             using (NPersister persister = new NPersister())

@@ -80,6 +80,11 @@ namespace Dorlevel.HR.DataAccess.Filtering
                     criteria.WhereAllByAlias(filter.Criteria, aliases);
                 }
 
+                if (filter.FilterDescriptor.Assigned())
+                {
+                    criteria.WhereAllByAlias(Dorlevel.Framework.Web.Mvc.TelerikExtensions.ToNCriteria(filter.FilterDescriptor), aliases);
+                }
+
                 var future = !filter.WithCount ? null : ((ICriteria)criteria.Clone()).SetProjection(Projections.RowCount()).FutureValue<int>();
 
                 if (filter.OrderList.Assigned())

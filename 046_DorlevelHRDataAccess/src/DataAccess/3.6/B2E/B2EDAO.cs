@@ -175,6 +175,27 @@ namespace Dorlevel.HR.DataAccess.B2E
 
 		#endregion HasAdminLineEmployees
 
+		#region IsSecondManager
+
+		/// <summary>
+		/// Whether the employee is the second supervisor of a current position (as hasAdminLineEmployees for the first supervisor).
+		/// </summary>
+		public static bool IsSecondManager(int employeeId)
+		{
+			using (NPersister p = new NPersister())
+			{
+				var countCriteria = p.CreateCriteria<PositionHistoryAllEntity>("emp");
+				countCriteria.Add(Restrictions.Eq("emp.SecondSupervisorCode", employeeId));
+				countCriteria.Add(Restrictions.IsNull("emp.EndDate"));
+
+				var totalRowCount = Convert.ToInt32(countCriteria.SetProjection(Projections.RowCountInt64()).UniqueResult());
+
+				return totalRowCount > 0;
+			}
+		}
+
+		#endregion IsSecondManager
+
 		#region GetHeaderFromSettings
 
 		public static string GetB2EHeader()

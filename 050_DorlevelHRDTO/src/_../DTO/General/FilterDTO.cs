@@ -113,6 +113,11 @@ namespace Dorlevel.HR.DTO.General
         public MatchMode KeywordMatchMode { get; set; }
 
         /// <summary>
+        /// Telerik grid filters (the Web-API team lists put their employee filter here); FilterDao adds them to Criteria.
+        /// </summary>
+        public IList<Telerik.Web.Mvc.IFilterDescriptor> FilterDescriptor { get; set; }
+
+        /// <summary>
         /// Filtreler hangi şartlar altında geçerlidir..
         /// 
         /// First ve Last birlikte true değilse ve PageSize ile PageNo negatif değilse filtre geçerlidir, yoksa değildir

@@ -150,7 +150,7 @@ namespace Dorlevel.HR.Business.Api.Organisation
 
         public List<ScenarioDTO> FillPhotos(List<ScenarioDTO> list)
         {
-            var employeePhotoList = _employeeRepository.GetAllEmployeePhotoList();
+            var employeePhotoList = _employeeRepository.GetEmployeePhotoList();
             foreach (var item in list)
             {
                 var photo = employeePhotoList.FirstOrDefault(i => i.EmployeeId == item.EmployeeId);

@@ -25,6 +25,15 @@ namespace Dorlevel.HR.Entity.DTO.Api
         [HRDisplayName(LAB._12221)]
         Earned = 8,
         [HRDisplayName(LAB._12222)]
-        CancelledApproved = 9
+        CancelledApproved = 9,
+        // the states of the Web-API leave business (LeaveBusiness.DetermineLeaveStateCriteria / Leave.DetermineLeaveState)
+        Plan = 10,
+        RequestOnApproval = 11,
+        RequestRejected = 12,
+        UsageOnApproval = 13,
+        CancellationOnApproval = 14,
+        CancellationRejected = 15,
+        CancellationApproved = 16,
+        UsageRejected = 17
     }
 }

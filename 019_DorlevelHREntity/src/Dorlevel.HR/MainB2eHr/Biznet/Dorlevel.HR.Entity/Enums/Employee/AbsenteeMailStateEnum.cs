@@ -118,6 +118,22 @@ namespace Dorlevel.HR.Entity.Enums.Employee
         IzinTalebiOnaylanmadi = 35,
         MazeretIstegindeBulunduReddediyoruz = 36,
         BirAmiriniz = 37,
-        OnlyApprove = 38
+        OnlyApprove = 38,
+        // the mail states of the Web-API leave business (LeaveBusiness -> AbsenceBusiness.SendAbsenteeMailForApi)
+        UsageBySupervisorUpdated = 39,
+        UsageByEmployeeUpdated = 40,
+        UsageSupervisorRemoved = 41,
+        UsageBySupervisorApproved = 42,
+        UsageByEmployeeCreated = 43,
+        UsageBySupervisorCancelled = 44,
+        UsageByEmployeeCancelled = 45,
+        EmployeeApproved = 46,
+        EmployeeRejected = 47,
+        CompanyApprovedBySupervisor = 48,
+        CompanyApprovedByEmployee = 49,
+        RequestBySupervisorCancelled = 50,
+        RequestByEmployeeCancelled = 51,
+        RequestByEmployeeCanceled = 52,
+        RequestApprovedByCompany = 53
     }
 }
