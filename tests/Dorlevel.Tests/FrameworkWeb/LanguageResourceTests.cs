@@ -3,6 +3,7 @@ using Xunit;
 
 namespace Dorlevel.Tests.FrameworkWeb
 {
+    [Collection("UILanguage")]
     public class LanguageResourceTests
     {
         [Fact]

@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Dorlevel.Tests.HRData
 {
+    [Collection("UILanguage")]
     public class HRResourceTests
     {
         [Fact]

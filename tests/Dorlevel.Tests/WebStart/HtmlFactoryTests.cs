@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Dorlevel.Tests.WebStart
 {
+    [Collection("UILanguage")]
     public class HtmlFactoryTests
     {
         private class ViewDataContainer : IViewDataContainer

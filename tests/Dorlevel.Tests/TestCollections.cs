@@ -8,4 +8,11 @@ namespace Dorlevel.Tests
     public class GdiPlusCollection
     {
     }
+
+    // The current UI language is one setting for the whole test domain: the tests that switch it run apart from all
+    // others, so no test reads a text in the language another test has just set.
+    [CollectionDefinition("UILanguage", DisableParallelization = true)]
+    public class UILanguageCollection
+    {
+    }
 }
