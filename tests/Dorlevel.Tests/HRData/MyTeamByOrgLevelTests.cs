@@ -1,9 +1,15 @@
 using System;
 using System.Linq;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Business.Api.Leave;
 using Dorlevel.HR.Business.Api.Organisation;
 using Dorlevel.HR.DataAccess.Api.Organisation;
 using Dorlevel.HR.DTO.Api.Organisation;
+using Dorlevel.HR.DTO.General;
+using Dorlevel.HR.Entity.Absentee;
+using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.DTO.Api;
+using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Organization;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.Tests.Framework;
@@ -14,7 +20,8 @@ namespace Dorlevel.Tests.HRData
     // The team of a manager by organisation-chart level (the org-licence team lists of the Web-API leave business):
     // the manager's node in the active scenario, then the employees one level or up to two levels below it, through
     // the named queries EmployeesByOrgMasterAndLevelQuery / AllEmployeesSmallerThanLevelByOrgMasterQuery; ended nodes
-    // and nodes of a passive scenario are not in the team.
+    // and nodes of a passive scenario are not in the team. The team leave list of the first level holds the direct
+    // employee's leave and leave plan (one list over ABSENTEE and ABSENTEEPLAN), not the second level's leave.
     [Collection("PostgreSQL")]
     public class MyTeamByOrgLevelTests
     {
@@ -37,6 +44,9 @@ namespace Dorlevel.Tests.HRData
                 persister.Save(new OrganizationHistoryDetailEntity { ScenarioId = active.Id, OrgMasterId = seed + 2, OrgMasterManagerId = seed + 1, EmployeeId = second });
                 persister.Save(new OrganizationHistoryDetailEntity { ScenarioId = active.Id, OrgMasterId = seed + 3, OrgMasterManagerId = seed, EmployeeId = left, EndDate = DateTime.Today.AddDays(-1) });
                 persister.Save(new OrganizationHistoryDetailEntity { ScenarioId = passive.Id, OrgMasterId = seed + 4, OrgMasterManagerId = seed, EmployeeId = otherScenario });
+                persister.Save(new AbsenteeEntity { EmployeeId = direct, AbsenteeTypeId = 1, AbsenteeBeginDate = new DateTime(2026, 7, 6), BackToWorkDate = new DateTime(2026, 7, 8), RequestSupervisorConfirmation = ConfirmationEnum.Accepted, RealisationState = AbsenteeStateEnum.Waiting, RealisationSupervisorConfirmation = ConfirmationEnum.None });
+                persister.Save(new AbsenteeEntity { EmployeeId = second, AbsenteeTypeId = 1, AbsenteeBeginDate = new DateTime(2026, 7, 6), BackToWorkDate = new DateTime(2026, 7, 8), RequestSupervisorConfirmation = ConfirmationEnum.Accepted, RealisationState = AbsenteeStateEnum.Waiting, RealisationSupervisorConfirmation = ConfirmationEnum.None });
+                persister.Save(new AbsenteePlanEntity { EmployeeId = direct, PlanBeginDate = new DateTime(2026, 8, 3), PlanEndDate = new DateTime(2026, 8, 7), PlannedDays = 5, State = CharAbsenteePlanStateEnum.Planned });
                 persister.Commit();
             }
 
@@ -48,6 +58,10 @@ namespace Dorlevel.Tests.HRData
             Assert.Equal(new[] { direct }, firstLevel.ToArray());
             Assert.Equal(new[] { second }, secondLevel.ToArray());
             Assert.Equal(new[] { direct, second }, upToSecond.OrderBy(i => i).ToArray());
+
+            var teamLeaves = new LeaveBusiness(null, business, null).GetTeamLeaveList(manager, new FilterDTO(), 1).Items;
+            Assert.Equal(new[] { direct, direct }, teamLeaves.Select(i => i.EmployeeId).ToArray());
+            Assert.Equal(new[] { LeaveStateEnum.Plan }, teamLeaves.Where(i => i.State == LeaveStateEnum.Plan).Select(i => i.State).ToArray());
         }
     }
 }
