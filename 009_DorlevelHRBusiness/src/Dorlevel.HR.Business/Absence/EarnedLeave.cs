@@ -513,5 +513,57 @@ namespace Dorlevel.HR.Business.Absentee
             }
             return result.ToString();
         }
+        /// <summary>
+        /// Hesaplanan hak edişler ile, hak ediş alan her çalışanın o izin türündeki bir sonraki hak edişi (GetNextEarnedLeave)
+        /// (AJM işi CalculateEarnedLeavesAjmExecuter).
+        /// </summary>
+        public EarnedLeaveRootDTO GetEarnedLeaveRoot(List<EarnedLeaveDTO> earnedLeaves)
+        {
+            var root = new EarnedLeaveRootDTO { EarnedLeave = earnedLeaves, EarnedLeaveNext = new List<EarnedLeaveNextDTO>() };
+            foreach (var item in earnedLeaves.Select(p => new { p.EmployeeId, p.AbsenceTypeId }).Distinct())
+            {
+                EarnedLeaveDTO next = GetNextEarnedLeave(item.EmployeeId, new[] { item.AbsenceTypeId });
+                if (next != null)
+                {
+                    root.EarnedLeaveNext.Add(new EarnedLeaveNextDTO
+                    {
+                        EmployeeId = next.EmployeeId,
+                        AbsenceTypeId = next.AbsenceTypeId,
+                        AbsenceViewTypeId = next.AbsenceViewTypeId,
+                        EarnedDate = next.EarnedDate,
+                        EarnedDay = next.EarnedDay,
+                        EarnedLeaveType = next.EarnedLeaveType
+                    });
+                }
+            }
+            return root;
+        }
+        /// <summary>
+        /// Çalışanların bir sonraki hak edişlerini yazar: çalışanın o izin türü ve görünümündeki önceki kaydının yerine.
+        /// </summary>
+        public void AddEarnedLeavesNext(List<EarnedLeaveNextDTO> earnedLeavesNext)
+        {
+            using (NPersister persister = new NPersister())
+            {
+                foreach (var leave in earnedLeavesNext)
+                {
+                    var olds = BaseDAO.GetByExpression<EarnedLeaveNextEntity>(p => p.EmployeeId == leave.EmployeeId && p.AbsenceTypeId == leave.AbsenceTypeId && p.AbsenceViewTypeId == leave.AbsenceViewTypeId, 0);
+                    foreach (var old in olds)
+                    {
+                        BaseDAO.Delete(old);
+                    }
+                    BaseDAO.Save(new EarnedLeaveNextEntity
+                    {
+                        EmployeeId = leave.EmployeeId,
+                        AbsenceTypeId = leave.AbsenceTypeId,
+                        AbsenceViewTypeId = leave.AbsenceViewTypeId,
+                        EarnedDate = leave.EarnedDate,
+                        EarnedDay = leave.EarnedDay,
+                        EarnedLeaveType = leave.EarnedLeaveType
+                    });
+                }
+                persister.Commit();
+            }
+        }
     }
 }

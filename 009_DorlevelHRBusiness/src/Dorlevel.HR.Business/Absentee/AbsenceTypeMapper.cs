@@ -13,7 +13,11 @@ namespace Dorlevel.HR.Business.Absentee
 
         public AbsenceTypeDTO AllEntityToDto(AbsenceTypeAllEntity entity)
         {
-            return (AbsenceTypeDTO)GeneralMapper.GetDto<AbsenceTypeAllEntity>(entity, new AbsenceTypeDTO());
+            var dto = (AbsenceTypeDTO)GeneralMapper.GetDto<AbsenceTypeAllEntity>(entity, new AbsenceTypeDTO());
+            // the entity holds Dorlevel.HR.Entity.YesNoEnum (Yes 1, No 2), the DTO the absence copy (No 0, Yes 1): the mapper stops at them
+            dto.Mandatory = entity.Mandatory == Dorlevel.HR.Entity.YesNoEnum.Yes ? Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes : Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.No;
+            dto.AbsenteeRecordForSaturday = entity.AbsenteeRecordForSaturday == Dorlevel.HR.Entity.YesNoEnum.Yes ? Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes : Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.No;
+            return dto;
         }
 
         public AbsenceTypeAllEntity DtoToAllEntity(AbsenceTypeDTO dto)

@@ -1,4 +1,5 @@
 using Dorlevel.Framework.AJM.Contracts;
+using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Utils.Extensions;
 using Dorlevel.HR.Business.AJM;
@@ -14,25 +15,25 @@ namespace Dorlevel.HR.Business.Absentee
     {
         protected override void Executer(NAjmExecArgs args)
         {
-            NTrace.Info("CalculateEarnedLeavesAjmExecuter has been started");
+            NTrace.Instance().Info("CalculateEarnedLeavesAjmExecuter has been started");
 
             object executionTime = null;
             if (!args.TaskParams.TryGetValue("executionTime", out executionTime) || executionTime == null)
             {
-                NTrace.Warn("executionTime is null..");
+                NTrace.Instance().Warn("executionTime is null..");
             }
 
             object executionEndTime = null;
             if (!args.TaskParams.TryGetValue("executionEndTime", out executionEndTime) || executionEndTime == null)
             {
-                NTrace.Warn("executionEndTime is null..");
+                NTrace.Instance().Warn("executionEndTime is null..");
             }
 
             object isDailyTaskForEarnedLeavesObj = null;
 
             if (!args.TaskParams.TryGetValue("isDailyTaskForEarnedLeaves", out isDailyTaskForEarnedLeavesObj) || isDailyTaskForEarnedLeavesObj == null)
             {
-                NTrace.Warn("isDailyTaskForEarnedLeaves is null..");
+                NTrace.Instance().Warn("isDailyTaskForEarnedLeaves is null..");
             }
 
             var isDailyTaskForEarnedLeaves = Convert.ToBoolean(isDailyTaskForEarnedLeavesObj);
@@ -42,15 +43,15 @@ namespace Dorlevel.HR.Business.Absentee
             var earneLeave = new EarnedLeave();
             try
             {
-                var list = isDailyTaskForEarnedLeaves ? 
+                var list = earneLeave.GetEarnedLeaveRoot(isDailyTaskForEarnedLeaves ? 
                     earneLeave.CalculateEarnedLeaveForAllEmployee(ajmEntityId, DateTime.Today, DateTime.Today)
-                    : earneLeave.CalculateEarnedLeaveForAllEmployee(ajmEntityId, executionTime.ToDateTime(), executionEndTime.ToDateTime());
+                    : earneLeave.CalculateEarnedLeaveForAllEmployee(ajmEntityId, executionTime.ToDateTime(), executionEndTime.ToDateTime()));
 
-                NTrace.Info("List completed");
-                earneLeave.AddEarnedLeaves(list.EarnedLeave);
-                NTrace.Info("AddEarnedLeaves completed");
+                NTrace.Instance().Info("List completed");
+                earneLeave.Add(list.EarnedLeave);
+                NTrace.Instance().Info("AddEarnedLeaves completed");
                 earneLeave.AddEarnedLeavesNext(list.EarnedLeaveNext);
-                NTrace.Info("AddEarnedLeavesNext completed");
+                NTrace.Instance().Info("AddEarnedLeavesNext completed");
 
                 var earnedLeaveCalculationNotificationAddress = SettingsHelper.Instance.EarnedLeaveCalculationNotificationAdress;
                 if (SettingsHelper.Instance.EarnedLeaveCalculationNotification && !string.IsNullOrWhiteSpace(earnedLeaveCalculationNotificationAddress))
@@ -73,26 +74,26 @@ namespace Dorlevel.HR.Business.Absentee
                         }
                         catch (Exception ex)
                         {
-                            NTrace.Error("Unexpected error while adding succsess mail log to AddMailLogToMsg in CalculateEarnedLeavesAjmExecuter", ex);
+                            NTrace.Instance().Error("Unexpected error while adding succsess mail log to AddMailLogToMsg in CalculateEarnedLeavesAjmExecuter", ex);
                         }
                     }
                     catch (Exception ex)
                     {
-                        NTrace.Error("Unexpected error while sending Email in CalculateEarnedLeavesAjmExecuter", ex);
+                        NTrace.Instance().Error("Unexpected error while sending Email in CalculateEarnedLeavesAjmExecuter", ex);
                         try
                         {
                             SendEmailDAO.AddMailLogToMsg(msg, ex.InnerException != null ? ex.InnerException.ToString() : ex.ToString(), "", 0, 0, false);
                         }
                         catch (Exception exx)
                         {
-                            NTrace.Error("Unexpected error while adding failed mail log to AddMailLogToMsg in CalculateEarnedLeavesAjmExecuter", exx);
+                            NTrace.Instance().Error("Unexpected error while adding failed mail log to AddMailLogToMsg in CalculateEarnedLeavesAjmExecuter", exx);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                NTrace.Error("Unexpected error in CalculateEarnedLeavesAjmExecuter", ex);
+                NTrace.Instance().Error("Unexpected error in CalculateEarnedLeavesAjmExecuter", ex);
             }
         }
     }

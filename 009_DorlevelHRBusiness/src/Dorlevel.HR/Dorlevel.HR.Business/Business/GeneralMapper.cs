@@ -36,7 +36,7 @@ namespace Dorlevel.HR.Business
                     if (!property.PropertyType.BaseType.Name.Equals("CodeNameEntity"))
                     {
                         object propValue = property.GetValue(entity, null);
-                        if (dto.GetType().GetProperty(property.Name) != null)
+                        if (dto.GetType().GetProperty(property.Name) != null && dto.GetType().GetProperty(property.Name).CanWrite)
                         {
                             dto.GetType().GetProperty(property.Name).SetValue(dto, propValue, null);
                         }
