@@ -52,10 +52,20 @@ namespace Autofac.Integration.Mvc
                 {
                     scope = _container.BeginLifetimeScope("AutofacWebRequest");
                     context.Items[ScopeKey] = scope;
-                    context.DisposeOnPipelineCompleted(scope);
+                    DisposeAtEndRequest(context, scope);
                 }
                 return scope;
             }
+        }
+
+        // HttpContext.DisposeOnPipelineCompleted (4.5) is not in Mono's System.Web: the scope ends with the request's EndRequest
+        private static void DisposeAtEndRequest(HttpContext context, ILifetimeScope scope)
+        {
+            var application = context.ApplicationInstance;
+            if (application == null) return;
+            EventHandler endRequest = null;
+            endRequest = (sender, e) => { application.EndRequest -= endRequest; scope.Dispose(); };
+            application.EndRequest += endRequest;
         }
 
         public object GetService(Type serviceType)

@@ -110,7 +110,8 @@ namespace Dorlevel.HR.Web.Mvc
         private static IEnumerable<Assembly> GetControllerAssemblies()
         {
             var assemblies = BuildManager.GetReferencedAssemblies().Cast<Assembly>()
-                .Where(a => a.FullName.Contains("Dorlevel.HR.Common") || a.FullName.Contains("Dorlevel.HR.Recruit"));
+                .Where(a => a.FullName.Contains("Dorlevel.HR.Common") || a.FullName.Contains("Dorlevel.HR.Recruit")
+                    || a == typeof(global::Dorlevel.HR.Common.Controllers.UnitController).Assembly); // one library holds the modules' controllers here
 
             return assemblies;
         }
