@@ -24,3 +24,5 @@ namespace Dorlevel.EFatura.ServiceContract { }
 namespace Dorlevel.EFatura.Utility.ExtensionClasses { }
 namespace Dorlevel.EFatura.Utility.Helpers { }
 namespace Dorlevel.EFatura.Utility.Model { }
+namespace Dorlevel.Mikro.Dbp.DbpFunctions { }
+namespace Dorlevel.Mikro.Dbp.XmlEntity { }

@@ -107,6 +107,16 @@ namespace Dorlevel.EFatura.MainDoc
 
     public partial class ApplicationResponseType : BaseElement
     {
+        /// <summary>UBL-TR surum ve ozellestirme numarasi hazir (yanit olusturulurken UBLVersionID = { Value = ... } diye doldurulur)</summary>
+        public ApplicationResponseType()
+        {
+            UBLVersionID = new UBLVersionIDType { Value = "2.1" };
+            CustomizationID = new CustomizationIDType { Value = "TR1.2" };
+        }
+
+        [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
+        public string xsiSchemaLocation { get; set; }
+
         public void AddDocumentResponse(DocumentResponseType documentResponse)
         {
             DocumentResponse = ArrayAppend.Append(DocumentResponse, documentResponse);
