@@ -10,7 +10,8 @@ namespace Dorlevel.Tests.FrameworkWeb
 {
     // The site's start (NMvcApplication) maps its routes with NWebConfiguration.RegisterRoutes from the <dorlevel.web>
     // section of web/Web.config (NWebConfigurationSection): each <routing> with its <defaults> and controller namespaces,
-    // and the <ignoreRoutes> (with the .aspx pages) left to the other handlers. It runs in an application domain whose
+    // and the <ignoreRoutes> (with the .aspx pages) left to the other handlers; it reads <dorlevel.app> (NAppConfiguration),
+    // whose session provider keeps the signed-on user's details in the web session. It runs in an application domain whose
     // configuration is the site's Web.config, as the site's own domain reads it.
     public class NWebConfigurationTests
     {
@@ -36,6 +37,9 @@ namespace Dorlevel.Tests.FrameworkWeb
                 Assert.Equal("ignored", routes.Resolve("/WebResource.axd"));
                 Assert.Equal("ignored", routes.Resolve("/Reports/Viewer.aspx"));
                 Assert.Equal("none", routes.Resolve("/NoSuchModule/Home/Index"));
+
+                // <dorlevel.app>: the signed-on user's details (LogonDetail) live in the session provider the section names
+                Assert.Equal(typeof(Dorlevel.Common.Web.Context.WebSessionContextProvider).FullName, routes.SessionProvider());
             }
             finally
             {
@@ -61,6 +65,13 @@ namespace Dorlevel.Tests.FrameworkWeb
             private readonly HttpRequestBase _request;
             public Context(string path) { _request = new Request(path); }
             public override HttpRequestBase Request { get { return _request; } }
+        }
+
+        // the type of the session provider that NAppConfiguration (configured from the site's <dorlevel.app>) creates
+        public string SessionProvider()
+        {
+            Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure();
+            return Dorlevel.Framework.Core.Cfg.NAppConfiguration.CreateSessionProvider().GetType().FullName;
         }
 
         // "route controller action namespaces" of the route a URL takes, "ignored" when it is left to other handlers
