@@ -5,6 +5,7 @@ using Dorlevel.HR.Business.Api.Organisation;
 using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Lib;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.HRMain
@@ -51,23 +52,8 @@ namespace Dorlevel.Tests.HRMain
         [Fact]
         public void The_product_configuration_is_the_Dorlevel_edition_with_its_payroll_by_default()
         {
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(SettingsBusinessTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("webc-conf", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            try
-            {
-                var site = (ProductConfRequest)domain.CreateInstanceAndUnwrap(typeof(ProductConfRequest).Assembly.FullName, typeof(ProductConfRequest).FullName);
-                Assert.Equal("Dorlevel:True Logo:False PayrollOn:True DorlevelPayroll:True NotDorlevelPayroll:False RecruitPortal:False IKWEBPortal:False Entity:1", site.Read());
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            Assert.Equal("Dorlevel:True Logo:False PayrollOn:True DorlevelPayroll:True NotDorlevelPayroll:False RecruitPortal:False IKWEBPortal:False Entity:1",
+                SiteDomain.Run("webc-conf", (ProductConfRequest site) => site.Read()));
         }
     }
 

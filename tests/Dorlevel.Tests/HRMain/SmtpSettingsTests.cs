@@ -11,6 +11,7 @@ using Dorlevel.HR.DataAccess.Mail;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Lib;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.HRMain
@@ -28,39 +29,16 @@ namespace Dorlevel.Tests.HRMain
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            var setup = new AppDomainSetup
+            SiteDomain.Run("webc-smtp", (SmtpSettingsRequest site) =>
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(SmtpSettingsTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("webc-smtp", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            try
-            {
-                var site = (SmtpSettingsRequest)domain.CreateInstanceAndUnwrap(typeof(SmtpSettingsRequest).Assembly.FullName, typeof(SmtpSettingsRequest).FullName);
                 Assert.Equal("Save 1RCNIK", site.Open());
                 Assert.Equal("127.0.0.1|hr-mailer|s3cret|2525", site.SaveAndRead("127.0.0.1", "hr-mailer", "s3cret", "2525"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            });
         }
     }
 
     public class SmtpSettingsRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         // the form the administrator gets: the button ("Save" for a new record) and the record's key
         public string Open()
         {
@@ -103,7 +81,7 @@ namespace Dorlevel.Tests.HRMain
             var routeData = new RouteData();
             routeData.Values["controller"] = "Settings";
             routeData.Values["action"] = "EditSmtpSettings";
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(wrapper, routeData));
             return invoker.Result;

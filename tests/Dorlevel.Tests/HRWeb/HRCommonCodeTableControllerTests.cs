@@ -18,24 +18,7 @@ namespace Dorlevel.Tests.HRWeb
         [Fact]
         public void A_signed_on_user_opens_the_new_bank_form_with_an_empty_bank()
         {
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(HRCommonCodeTableControllerTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("hrcommon", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            string[] answer;
-            try
-            {
-                var site = (CodeTableRequest)domain.CreateInstanceAndUnwrap(typeof(CodeTableRequest).Assembly.FullName, typeof(CodeTableRequest).FullName);
-                answer = site.OpenNewBankForm();
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            string[] answer = SiteDomain.Run("hrcommon", (CodeTableRequest site) => site.OpenNewBankForm());
 
             Assert.Equal(new[] { typeof(ViewResult).Name, typeof(BanksEntity).Name, "", "../HRCommon/Bank", "BankGridLookUp" }, answer);
         }
@@ -43,16 +26,6 @@ namespace Dorlevel.Tests.HRWeb
 
     public class CodeTableRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         public string[] OpenNewBankForm()
         {
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
@@ -61,7 +34,7 @@ namespace Dorlevel.Tests.HRWeb
             routeData.Values["controller"] = "Bank";
             routeData.Values["action"] = "Add";
             var controller = new Dorlevel.HR.Common.Controllers.BankController();
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(http), routeData));
 

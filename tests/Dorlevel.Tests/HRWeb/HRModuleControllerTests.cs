@@ -14,23 +14,13 @@ namespace Dorlevel.Tests.HRWeb
     // anonymous request first; the NDF page hands the form server an encrypted token of the signed-on user.
     public class HRModuleControllerTests
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         private static ActionResult Request(IController controller, string module, string action, IPrincipal user)
         {
             var http = new HttpContext(new HttpRequest("", "http://localhost/" + module + "/Home/" + action, ""), new HttpResponse(TextWriter.Null)) { User = user };
             var routeData = new RouteData();
             routeData.Values["controller"] = "Home";
             routeData.Values["action"] = action;
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             ((Controller)controller).ActionInvoker = invoker;
             // the controller sets the request thread's culture to tr-TR: give the test thread its own back
             var culture = Thread.CurrentThread.CurrentCulture;

@@ -31,16 +31,6 @@ namespace Dorlevel.Tests.HRWeb
             }
         }
 
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         private static ActionResult Save(int userId, OperationType programRights, bool signedOn = true)
         {
             var section = new NAppConfigurationSection();
@@ -62,7 +52,7 @@ namespace Dorlevel.Tests.HRWeb
             routeData.Values["controller"] = "EmployeeRecord";
             routeData.Values["action"] = "Save";
             controller.ControllerContext = new ControllerContext(new HttpContextWrapper(http), routeData, controller);
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             try
             {
                 invoker.InvokeAction(controller.ControllerContext, "Save");

@@ -14,6 +14,7 @@ using Dorlevel.HR.Entity.B2E;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Telerik.Web.Mvc;
 using Xunit;
 
@@ -33,39 +34,16 @@ namespace Dorlevel.Tests.WebB
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            var setup = new AppDomainSetup
+            SiteDomain.Run("webb-eur", (EarnedUsedRemainingListRequest site) =>
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(EarnedUsedRemainingListTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("webb-eur", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            try
-            {
-                var site = (EarnedUsedRemainingListRequest)domain.CreateInstanceAndUnwrap(typeof(EarnedUsedRemainingListRequest).Assembly.FullName, typeof(EarnedUsedRemainingListRequest).FullName);
                 Assert.Equal("70101:12,70102:6", site.List(701,
                     "{\"EarnedDayBegin\":\"\",\"EarnedDayEnd\":\"\",\"UsedDayBegin\":\"\",\"UsedDayEnd\":\"\",\"RemainingDayBegin\":\"5\",\"RemainingDayEnd\":\"\",\"LevelList\":\"\"}"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            });
         }
     }
 
     public class EarnedUsedRemainingListRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         // the list the manager gets: "code:remaining days" of each row, in code order
         public string List(int managerId, string myFilter)
         {
@@ -99,7 +77,7 @@ namespace Dorlevel.Tests.WebB
             var routeData = new RouteData();
             routeData.Values["controller"] = "EarnedUsedRemainingList";
             routeData.Values["action"] = "_GetEarnedUsedRemainingList";
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(http), routeData));
 

@@ -5,6 +5,7 @@ using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.WebB
@@ -18,23 +19,7 @@ namespace Dorlevel.Tests.WebB
     {
         internal static string[] Open(string controller, string action, string id, string property, string query = "")
         {
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(ModuleFormTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("webb-" + action, null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            try
-            {
-                var site = (ModuleFormRequest)domain.CreateInstanceAndUnwrap(typeof(ModuleFormRequest).Assembly.FullName, typeof(ModuleFormRequest).FullName);
-                return site.Open(controller, action, id, property, query);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            return SiteDomain.Run("webb-" + action, (ModuleFormRequest site) => site.Open(controller, action, id, property, query));
         }
 
         [Fact]
@@ -120,16 +105,6 @@ namespace Dorlevel.Tests.WebB
 
     public class ModuleFormRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         // returns the result's type, the model's type and the value of one property of the model (or, for
         // "ViewBag.Name", of one item the action put into the view's data; for "Content", the content the action answered;
         // for "Json.Name", that property of each item of the JSON list the action answered)
@@ -143,7 +118,7 @@ namespace Dorlevel.Tests.WebB
             routeData.Values["controller"] = name;
             routeData.Values["action"] = action;
             routeData.Values["id"] = id;
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(http), routeData));
 

@@ -11,6 +11,7 @@ using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.WebB
@@ -29,42 +30,19 @@ namespace Dorlevel.Tests.WebB
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            var setup = new AppDomainSetup
+            SiteDomain.Run("webb-survey", (SurveyQuestionRequest site) =>
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(SurveyQuestionScoringTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("webb-survey", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
-            try
-            {
-                var site = (SurveyQuestionRequest)domain.CreateInstanceAndUnwrap(typeof(SurveyQuestionRequest).Assembly.FullName, typeof(SurveyQuestionRequest).FullName);
                 Assert.Equal("weight 9, max 5, min 1; Az:1,Orta:3,Çok:5", site.AddQuestion(
                     "surveyTestId=41&uid=4101&questionOrder=1&SurveyTestId=41&QuestionTypeId=1&HtmlDesc=" + HttpUtility.UrlEncode("Hizmetten memnun musunuz?")
                     + "&ChoiceArray=" + HttpUtility.UrlEncode("Az[@$_@_$@]Orta[@$_@_$@]Çok")
                     + "&ChoiceScoreArray=" + HttpUtility.UrlEncode("1[@$_@_$@]3[@$_@_$@]5")
                     + "&ChoiceComplaintArray=" + HttpUtility.UrlEncode("0[@$_@_$@]0[@$_@_$@]1")));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            });
         }
     }
 
     public class SurveyQuestionRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         // the designer posts its form
         private class PostedRequest : HttpRequestWrapper
         {
@@ -104,7 +82,7 @@ namespace Dorlevel.Tests.WebB
             var routeData = new RouteData();
             routeData.Values["controller"] = "Survey";
             routeData.Values["action"] = "AddQuestion";
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(new PostedContext(http), routeData));
 

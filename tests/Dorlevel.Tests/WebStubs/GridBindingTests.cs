@@ -10,6 +10,7 @@ using System.Web.Routing;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.WebStubs
@@ -27,17 +28,9 @@ namespace Dorlevel.Tests.WebStubs
             if (Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG") == null)
                 return;
 
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(GridBindingTests).Assembly.Location + ".config"
-            };
-            AppDomain domain = AppDomain.CreateDomain("grid", null, setup);
-            domain.SetData(".appVPath", "/");
-            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
             // the domain stays loaded: unloading a domain that opened Npgsql connections crashes Mono when the
             // next test opens one in the test runner's domain
-            var site = (BankLookUpRequest)domain.CreateInstanceAndUnwrap(typeof(BankLookUpRequest).Assembly.FullName, typeof(BankLookUpRequest).FullName);
+            var site = SiteDomain.Open<BankLookUpRequest>(SiteDomain.Create("grid"));
             string[] answer = site.PageTheBankLookUp();
 
             // three banks match; sorted by name descending, page 2 of size 2 holds the last one; the controller's total
@@ -48,16 +41,6 @@ namespace Dorlevel.Tests.WebStubs
 
     public class BankLookUpRequest : MarshalByRefObject
     {
-        private class CapturingInvoker : ControllerActionInvoker
-        {
-            public ActionResult Result { get; private set; }
-
-            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
-            {
-                Result = actionResult;
-            }
-        }
-
         public string[] PageTheBankLookUp()
         {
             NPersisterTests.ConfigureTestDatabase();
@@ -80,7 +63,7 @@ namespace Dorlevel.Tests.WebStubs
             routeData.Values["controller"] = "Bank";
             routeData.Values["action"] = "_GetLookUp";
             var controller = new Dorlevel.HR.Common.Controllers.BankController();
-            var invoker = new CapturingInvoker();
+            var invoker = new SiteDomain.CapturingInvoker();
             controller.ActionInvoker = invoker;
             ((IController)controller).Execute(new RequestContext(new HttpContextWrapper(http), routeData));
 

@@ -1,0 +1,66 @@
+using System;
+using System.Web.Mvc;
+
+namespace Dorlevel.Tests.HRWeb
+{
+    // An application domain with the tests' configuration and the site's virtual path, as a site's: the HR web
+    // configuration and the SSO client read their settings when their classes load. Each call makes a domain of its
+    // own; nothing is kept between calls.
+    // It stays out of the root namespace Dorlevel.Tests: there its MVC invoker was among the first types of the test
+    // assembly, System.Web.Mvc then loaded before Dorlevel in the Yenibiris job's domain, and Mono's WCF, looking the
+    // client's contract up in each loaded assembly in turn, failed on System.Web.Mvc's Razor types (not in bin).
+    internal static class SiteDomain
+    {
+        public static AppDomain Create(string name)
+        {
+            var setup = new AppDomainSetup
+            {
+                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationFile = typeof(SiteDomain).Assembly.Location + ".config"
+            };
+            AppDomain domain = AppDomain.CreateDomain(name, null, setup);
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            return domain;
+        }
+
+        public static TSite Open<TSite>(AppDomain domain) where TSite : MarshalByRefObject
+        {
+            return (TSite)domain.CreateInstanceAndUnwrap(typeof(TSite).Assembly.FullName, typeof(TSite).FullName);
+        }
+
+        // the request in a domain of its own, unloaded after it
+        public static TResult Run<TSite, TResult>(string name, Func<TSite, TResult> request) where TSite : MarshalByRefObject
+        {
+            AppDomain domain = Create(name);
+            try
+            {
+                return request(Open<TSite>(domain));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
+
+        public static void Run<TSite>(string name, Action<TSite> request) where TSite : MarshalByRefObject
+        {
+            Run(name, (TSite site) =>
+            {
+                request(site);
+                return true;
+            });
+        }
+
+        // MVC's action invoker that keeps the action's result instead of executing it
+        internal class CapturingInvoker : ControllerActionInvoker
+        {
+            public ActionResult Result { get; private set; }
+
+            protected override void InvokeActionResult(ControllerContext controllerContext, ActionResult actionResult)
+            {
+                Result = actionResult;
+            }
+        }
+    }
+}
