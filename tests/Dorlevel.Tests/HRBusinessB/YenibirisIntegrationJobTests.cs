@@ -218,7 +218,7 @@ namespace Dorlevel.Tests.HRBusinessB
                 Assert.True(result.CallStatus == NServiceCallStatus.Success, result.CallStatusText);
 
                 NAjmJobStatus status = NAjmJobStatus.NotStarted;
-                for (int i = 0; i < 600 && status != NAjmJobStatus.Finished && status != NAjmJobStatus.Error; i++)
+                for (int i = 0; i < 600 && status != NAjmJobStatus.Finished && status != NAjmJobStatus.Error && status != NAjmJobStatus.Failed; i++)
                 {
                     Thread.Sleep(200);
                     var history = NSingleton<NAjmManager>.Instance().GetAjmTaskHistory(result.TaskId.Value);

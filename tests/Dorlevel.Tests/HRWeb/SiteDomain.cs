@@ -6,9 +6,6 @@ namespace Dorlevel.Tests.HRWeb
     // An application domain with the tests' configuration and the site's virtual path, as a site's: the HR web
     // configuration and the SSO client read their settings when their classes load. Each call makes a domain of its
     // own; nothing is kept between calls.
-    // It stays out of the root namespace Dorlevel.Tests: there its MVC invoker was among the first types of the test
-    // assembly, System.Web.Mvc then loaded before Dorlevel in the Yenibiris job's domain, and Mono's WCF, looking the
-    // client's contract up in each loaded assembly in turn, failed on System.Web.Mvc's Razor types (not in bin).
     internal static class SiteDomain
     {
         public static AppDomain Create(string name)
