@@ -161,8 +161,17 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("AllowanceChargeReason", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public AllowanceChargeReasonType AllowanceChargeReason { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("MultiplierFactorNumeric", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public MultiplierFactorNumericType MultiplierFactorNumeric { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("Amount", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public AmountType1 Amount { get; set; }
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class MultiplierFactorNumericType : NumericType
+    {
     }
 
     [System.SerializableAttribute()]
