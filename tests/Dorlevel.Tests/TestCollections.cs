@@ -15,4 +15,11 @@ namespace Dorlevel.Tests
     public class UILanguageCollection
     {
     }
+
+    // MVC's controller factory keeps one controller type cache, filled from BuildManager's referenced assemblies, and
+    // the site's container is one resolver for the whole test domain: the tests that resolve controllers run apart.
+    [CollectionDefinition("MVC", DisableParallelization = true)]
+    public class MvcCollection
+    {
+    }
 }

@@ -9,8 +9,8 @@ namespace Dorlevel.Tests.HRWeb
     // The site's start (NHrApplication.OnApplicationStarted -> IocBootstrapper.Configure) registers the controllers with
     // Autofac, which gives the controllers that take their I*Business in the constructor (HR Common's UnitController,
     // Recruit's AdvertisementController, ...) their business; MVC's controller factory creates them through it.
-    // The site's container is one resolver for the whole test domain: the tests that set it (also WebB's RecruitUIBControllerTests) run one at a time.
-    [Collection("PostgreSQL")]
+    // The site's container is one resolver for the whole test domain: the tests that set it (also WebB's RecruitUIBControllerTests) run in the "MVC" collection.
+    [Collection("MVC")]
     public class HRControllerContainerTests
     {
         private class Context : HttpContextBase

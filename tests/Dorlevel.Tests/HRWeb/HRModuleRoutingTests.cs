@@ -12,6 +12,7 @@ namespace Dorlevel.Tests.HRWeb
     // The site's routes are the <routings> of web/Web.config (dorlevel.web), which NWebConfiguration.RegisterRoutes maps
     // with each module's controller namespace: a module's URL resolves to that module's controller, so the four
     // HomeControllers (and Employee's/SafetyAndHealth's ExaminationController) stay apart.
+    [Collection("MVC")]
     public class HRModuleRoutingTests
     {
         private class ModuleControllerFactory : DefaultControllerFactory

@@ -12,6 +12,7 @@ namespace Dorlevel.Tests.Reporting
     // The HR site hosts the reporting module (NHrApplication adds DesignController's views; the code's own URLs are
     // ../Reporting/Design and ../Reporting/Print): its URLs resolve, through the site's routings of web/Web.config, to 054's
     // Design and Print controllers (not to 036's PrintController that derives from it, nor to no route at all).
+    [Collection("MVC")]
     public class ReportingRoutesTests
     {
         private class ControllerFactory : DefaultControllerFactory

@@ -19,7 +19,7 @@ namespace Dorlevel.Tests.WebB
     // The career site's screens (082 AccountUIB, MyApplicationsUIB, ResumeDetail) take their recruit business
     // (IAccountBusiness, ICandidateApplicationBusiness, IResumeBusiness) in the constructor; the site's container
     // (IocBootstrapper) gives them the 009 recruit businesses, over the test PostgreSQL that build/test.sh starts.
-    [Collection("PostgreSQL")]
+    [Collection("MVC")]
     public class RecruitUIBControllerTests
     {
         private class Context : HttpContextBase
