@@ -22,6 +22,12 @@ namespace Dorlevel.Tests.HRWeb
         [InlineData("Dorlevel.HR.Recruit.Controllers", "Advertisement", typeof(Dorlevel.HR.Recruit.Controllers.AdvertisementController))]
         public void The_site_creates_a_controller_that_takes_its_business_in_the_constructor(string controllerNamespace, string name, System.Type controller)
         {
+            Assert.IsType(controller, Create(controllerNamespace, name));
+        }
+
+        // MVC's controller factory creating the named controller of the namespace through the site's container
+        internal static IController Create(string controllerNamespace, string name)
+        {
             var previous = DependencyResolver.Current;
             try
             {
@@ -33,7 +39,7 @@ namespace Dorlevel.Tests.HRWeb
                 routeData.Values["controller"] = name;
                 routeData.DataTokens["Namespaces"] = new[] { controllerNamespace };
 
-                Assert.IsType(controller, new DefaultControllerFactory().CreateController(new RequestContext(new Context(), routeData), name));
+                return new DefaultControllerFactory().CreateController(new RequestContext(new Context(), routeData), name);
             }
             finally
             {

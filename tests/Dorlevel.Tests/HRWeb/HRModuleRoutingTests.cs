@@ -72,6 +72,10 @@ namespace Dorlevel.Tests.HRWeb
         [InlineData("/NDF/Home/Index", typeof(Dorlevel.HR.NDF.Controllers.HomeController))]
         [InlineData("/Employee/Home/Search", typeof(Dorlevel.HR.Employee.Controllers.HomeController))]
         [InlineData("/B2E/Absentee/AbsenteeRequests", typeof(Dorlevel.HR.B2E.Controllers.AbsenteeController))]
+        // the reporting module's URLs (the code's own ../Reporting/Design and ../Reporting/Print) reach 054's controllers,
+        // not 036's PrintController that derives from it
+        [InlineData("/Reporting/Design/Add", typeof(Dorlevel.Reporting.Web.Controllers.DesignController))]
+        [InlineData("/Reporting/Print/Add", typeof(Dorlevel.Reporting.Web.Controllers.PrintController))]
         public void A_modules_url_resolves_to_the_modules_controller(string path, Type controller)
         {
             var routeData = SiteRoutes().GetRouteData(new Context(path));

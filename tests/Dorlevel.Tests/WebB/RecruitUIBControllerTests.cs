@@ -22,27 +22,9 @@ namespace Dorlevel.Tests.WebB
     [Collection("MVC")]
     public class RecruitUIBControllerTests
     {
-        private class Context : HttpContextBase
-        {
-        }
-
         private static T Create<T>(string name) where T : Controller
         {
-            var previous = DependencyResolver.Current;
-            try
-            {
-                System.Web.Compilation.BuildManager.AddReferencedAssembly(typeof(IocBootstrapper).Assembly);
-                IocBootstrapper.Configure();
-
-                var routeData = new RouteData();
-                routeData.Values["controller"] = name;
-                routeData.DataTokens["Namespaces"] = new[] { "Dorlevel.HR.Recruit.Controllers" };
-                return (T)new DefaultControllerFactory().CreateController(new RequestContext(new Context(), routeData), name);
-            }
-            finally
-            {
-                DependencyResolver.SetResolver(previous);
-            }
+            return (T)Dorlevel.Tests.HRWeb.HRControllerContainerTests.Create("Dorlevel.HR.Recruit.Controllers", name);
         }
 
         [Fact]
