@@ -205,7 +205,7 @@ namespace Dorlevel.EFatura
                     sqlConnectionStringBuilder["initial catalog"] = _company;
 
                 BaseRepository.Configure(sqlConnectionStringBuilder.ConnectionString, _company,
-                    result.RegistryInfo.DatabaseType.Equals("MSSQL", StringComparison.InvariantCultureIgnoreCase) ? ProviderType.SqlServer : ProviderType.Oledb);
+                    result.RegistryInfo.DatabaseType.Equals("MSSQL", StringComparison.InvariantCultureIgnoreCase) ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
 
                 _signatureSettings = EnvelopeHelper.Instance.GetSignatureSettings(_company, _entityId, result.RegistryInfo, BranchId);
 
@@ -402,7 +402,7 @@ namespace Dorlevel.EFatura
         {
             if (fObj.GetType() == typeof(InvoiceType))
             {
-                double lineTotal = 0;
+                decimal lineTotal = 0;
                 var invoice = (InvoiceType)fObj;
                 var IsIhracat = invoice.ProfileID.Value == "IHRACAT";
                 var group = invoice.InvoiceLine.GroupBy(line => new
@@ -1062,7 +1062,7 @@ namespace Dorlevel.EFatura
 
                 var tbefatyanits = new List<TBLEFATYANIT>();
                 var tbefaturas = new List<TBLEFATURA>();
-                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.Oledb);
+                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
 
                 var tbefatlog = new TBLEFATURALOG
                 {
@@ -1167,7 +1167,7 @@ namespace Dorlevel.EFatura
 
                 var tbefatyanits = new List<TBLEFATYANIT>();
                 var tbefaturas = new List<TBLEFATURA>();
-                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.Oledb);
+                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
 
                 var tbefatlog = new TBLEFATURALOG
                 {
@@ -1287,7 +1287,7 @@ namespace Dorlevel.EFatura
 
                 var eArshives = new List<TBLEARSIV>();
               
-                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SqlServer : ProviderType.Oledb);
+                BaseRepository.Configure(connectionString, builder.ContainsKey("initial catalog") ? string.Empty : builder["user id"].ToString(), builder.ContainsKey("initial catalog") ? ProviderType.SystemDataSqlClient : ProviderType.OleDb);
 
                 var tbefatlog = new TBLEFATURALOG
                 {

@@ -46,7 +46,7 @@ namespace Dorlevel.EFatura.Utility
       return bytes;
     }
 
-    public static string XmlByteArrayToString(byte[] bytes)
+    public static string XmlByteArrayToString(this byte[] bytes)
     {
       try
       {

@@ -46,4 +46,14 @@ namespace Dorlevel.EFatura.Enums
         [XmlEnum("CANCELUSERACCOUNT")]
         etCancelUserAccount
     }
+
+    /// <summary>
+    /// UBL ek dosya MIME kodlari (EmbeddedDocumentBinaryObject/@mimeCode)
+    /// </summary>
+    [Serializable]
+    public enum BinaryObjectMimeCodeContentType
+    {
+        [XmlEnum("application/zip")]
+        applicationzip
+    }
 }

@@ -201,6 +201,11 @@ namespace Dorlevel.EFatura.MainDoc
 
     public partial class InvoiceType : BaseElement
     {
+        public void AddAdditionalDocumentReference(DocumentReferenceType documentReference)
+        {
+            AdditionalDocumentReference = ArrayAppend.Append(AdditionalDocumentReference, documentReference);
+        }
+
         public override ElementType GetElementType()
         {
             return ElementType.etInvoice;

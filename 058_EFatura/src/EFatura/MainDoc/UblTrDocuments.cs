@@ -189,6 +189,18 @@ namespace Dorlevel.EFatura.MainDoc
 
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class BrandNameType : NameType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+    public partial class ModelNameType : NameType
+    {
+    }
+
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
     public partial class NationalityIDType : IdentifierType
     {
     }
@@ -683,6 +695,12 @@ namespace Dorlevel.EFatura.MainDoc
         [System.Xml.Serialization.XmlElementAttribute("Name", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public NameType1 Name { get; set; }
 
+        [System.Xml.Serialization.XmlElementAttribute("BrandName", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public BrandNameType BrandName { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("ModelName", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
+        public ModelNameType ModelName { get; set; }
+
         [System.Xml.Serialization.XmlElementAttribute("BuyersItemIdentification", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public ItemIdentificationType BuyersItemIdentification { get; set; }
 
@@ -1020,6 +1038,9 @@ namespace Dorlevel.EFatura.MainDoc
 
         [System.Xml.Serialization.XmlElementAttribute("OrderReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public OrderReferenceType OrderReference { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("AdditionalDocumentReference", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public DocumentReferenceType[] AdditionalDocumentReference { get; set; }
 
         [System.Xml.Serialization.XmlElementAttribute("AccountingSupplierParty", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
         public SupplierPartyType AccountingSupplierParty { get; set; }

@@ -191,6 +191,9 @@ namespace Dorlevel.EFatura.MainDoc
 
         [System.Xml.Serialization.XmlElementAttribute("RequiredCustomsID", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonBasicComponents-2")]
         public RequiredCustomsIDType RequiredCustomsID { get; set; }
+
+        [System.Xml.Serialization.XmlElementAttribute("InvoiceLine", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonAggregateComponents-2")]
+        public InvoiceLineType[] InvoiceLine { get; set; }
     }
 
     [System.SerializableAttribute()]

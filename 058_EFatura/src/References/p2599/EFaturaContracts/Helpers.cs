@@ -67,5 +67,35 @@ namespace EFaturaContracts
                 return formatter.Deserialize(stream);
             }
         }
+
+        /// <summary>
+        /// Yerel (unmanaged) DLL 64 bit mi: PE basligindaki makine tipinden (AMD64/IA64: true, I386: false); PE dosyasi degilse null
+        /// </summary>
+        public static bool? UnmanagedDllIs64Bit(string dllPath)
+        {
+            using (var stream = new FileStream(dllPath, FileMode.Open, FileAccess.Read))
+            using (var reader = new BinaryReader(stream))
+            {
+                if (stream.Length < 0x40)
+                    return null;
+                stream.Seek(0x3c, SeekOrigin.Begin);
+                int peOffset = reader.ReadInt32();
+                if (peOffset < 0 || peOffset + 6 > stream.Length)
+                    return null;
+                stream.Seek(peOffset, SeekOrigin.Begin);
+                if (reader.ReadUInt32() != 0x00004550) // "PE\0\0"
+                    return null;
+                switch (reader.ReadUInt16())
+                {
+                    case 0x8664:
+                    case 0x0200:
+                        return true;
+                    case 0x014c:
+                        return false;
+                    default:
+                        return null;
+                }
+            }
+        }
     }
 }
