@@ -172,6 +172,7 @@ namespace Dorlevel.EFatura.MainDoc
             namespaces.Add("ext", Ext);
             namespaces.Add("ds", Ds);
             namespaces.Add("xades", Xades);
+            namespaces.Add("xsi", "http://www.w3.org/2001/XMLSchema-instance");
             return namespaces;
         }
     }

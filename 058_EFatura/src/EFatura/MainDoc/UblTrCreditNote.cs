@@ -34,8 +34,13 @@ namespace Dorlevel.EFatura.MainDoc
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CreditNote-2")]
     [System.Xml.Serialization.XmlRootAttribute("CreditNote", Namespace="urn:oasis:names:specification:ubl:schema:xsd:CreditNote-2", IsNullable=false)]
-    public partial class CreditNoteType
+    public partial class CreditNoteType : Dorlevel.EFatura.Interface.IXmlSerializerNamespace
     {
+        public System.Xml.Serialization.XmlSerializerNamespaces GetNamespaces()
+        {
+            return UblNamespaces.Create("urn:oasis:names:specification:ubl:schema:xsd:CreditNote-2");
+        }
+
         [System.Xml.Serialization.XmlArrayAttribute(Namespace="urn:oasis:names:specification:ubl:schema:xsd:CommonExtensionComponents-2")]
         [System.Xml.Serialization.XmlArrayItemAttribute("UBLExtension", IsNullable=false)]
         public UBLExtensionType[] UBLExtensions { get; set; }

@@ -201,6 +201,15 @@ namespace Dorlevel.EFatura.MainDoc
 
     public partial class InvoiceType : BaseElement
     {
+        /// <summary>Fatura XSD'sinin yeri (e-fatura cephesi SerializeObject'te xsi:schemaLocation'i okuyup yeniden yazar)</summary>
+        public InvoiceType()
+        {
+            xsiSchemaLocation = "urn:oasis:names:specification:ubl:schema:xsd:Invoice-2 UBL-Invoice-2.1.xsd";
+        }
+
+        [XmlAttribute("schemaLocation", Namespace = "http://www.w3.org/2001/XMLSchema-instance")]
+        public string xsiSchemaLocation { get; set; }
+
         public void AddAdditionalDocumentReference(DocumentReferenceType documentReference)
         {
             AdditionalDocumentReference = ArrayAppend.Append(AdditionalDocumentReference, documentReference);
