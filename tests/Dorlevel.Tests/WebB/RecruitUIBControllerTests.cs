@@ -1,17 +1,26 @@
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.DTO.Announcement;
 using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.DTO.Recruit.Application;
+using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.Recruit.Controllers;
 using Dorlevel.HR.Web.Configuration;
 using Dorlevel.HR.Web.Mvc;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.WebB
@@ -19,6 +28,8 @@ namespace Dorlevel.Tests.WebB
     // The career site's screens (082 AccountUIB, MyApplicationsUIB, ResumeDetail) take their recruit business
     // (IAccountBusiness, ICandidateApplicationBusiness, IResumeBusiness) in the constructor; the site's container
     // (IocBootstrapper) gives them the 009 recruit businesses, over the test PostgreSQL that build/test.sh starts.
+    // The home screen (HomeUIB) lists the advertisements and announcements through the 046 api Recruit repositories;
+    // it reads the signed-on user (LogonDetail) when created, so it runs in an application domain of its own.
     [Collection("MVC")]
     public class RecruitUIBControllerTests
     {
@@ -77,6 +88,88 @@ namespace Dorlevel.Tests.WebB
 
             Create<MyApplicationsUIBController>("MyApplicationsUIB").Delete(application.ApplicationTraId);
             Assert.Null(BaseDAO.Get<CvCandidateApplicationEntity>(application.ApplicationTraId));
+        }
+
+        // Under Mono, Npgsql crashes (SIGSEGV in its type handlers) when the test domain first opens the database after a domain
+        // of its own has opened it and was unloaded: the test domain opens it first.
+        private static bool TestDatabaseOpened()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return false;
+
+            using (new NPersister())
+            {
+            }
+            return true;
+        }
+
+        [Fact]
+        public void The_home_screen_lists_a_published_advertisement()
+        {
+            if (!TestDatabaseOpened())
+                return;
+
+            SiteDomain.Run("webb-home", (HomeUIBRequest site) => Assert.Equal("HU1 Yazılım Uzmanı", site.ListedAdvertisement()));
+        }
+
+        [Fact]
+        public void The_home_screen_shows_only_the_announcements_in_force()
+        {
+            if (!TestDatabaseOpened())
+                return;
+
+            SiteDomain.Run("webb-home", (HomeUIBRequest site) => Assert.Equal(new[] { "Kariyer günü: Herkes davetlidir" }, site.ListedAnnouncements()));
+        }
+    }
+
+    public class HomeUIBRequest : MarshalByRefObject
+    {
+        public HomeUIBRequest()
+        {
+            // the site's start configures the application (the signed-on user's session; no one is signed on here)
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            NPersisterTests.ConfigureTestDatabase();
+        }
+
+        private static HomeUIBController Create()
+        {
+            return (HomeUIBController)HRControllerContainerTests.Create("Dorlevel.HR.Recruit.Controllers", "HomeUIB");
+        }
+
+        // writes an advertisement published on the career site; the name and position the home screen lists it with
+        public string ListedAdvertisement()
+        {
+            var advertisement = new CvAdvertisementDetailsEntity { Name = "HU1", PositionName = "Yazılım Uzmanı", AdvertisementType = 1, Active = YesNoEnum.Yes,
+                publicationOrg = PublishedTypeEnum.CvDb, publicationBeginDate = DateTime.Today.AddDays(-1), publicationEndDate = DateTime.Today.AddDays(10) };
+            using (var persister = new NPersister())
+            {
+                persister.Save(advertisement);
+                persister.Commit();
+            }
+
+            var home = (ViewResult)Create().Advertisements();
+            return string.Join(",", ((IEnumerable<CvAdvertisementDetailsDTO>)home.Model).Where(a => a.AdvertisementId == advertisement.AdvertisementId).Select(a => a.Name + " " + a.PositionName));
+        }
+
+        // writes an announcement of the career site in force and one that ended; the ones of them the home screen lists
+        public string[] ListedAnnouncements()
+        {
+            var current = new AnnouncementEntity { Description = "Kariyer günü", AnnouncementText = "<b>Herkes</b> davetlidir", PortalType = PortalTypeEnum.Recruit,
+                BeginDate = DateTime.Today.AddDays(-2), EndDate = DateTime.Today.AddDays(5), EntityId = HRWebConfiguration.DefaultEntityId, NoAutoEntityId = true };
+            var ended = new AnnouncementEntity { Description = "Geçen yılın kariyer günü", AnnouncementText = "Bitti", PortalType = PortalTypeEnum.Recruit,
+                BeginDate = DateTime.Today.AddDays(-40), EndDate = DateTime.Today.AddDays(-30), EntityId = HRWebConfiguration.DefaultEntityId, NoAutoEntityId = true };
+            using (var persister = new NPersister())
+            {
+                persister.Save(current);
+                persister.Save(ended);
+                persister.Commit();
+            }
+
+            var home = (ViewResult)Create().Announcements((int)PortalTypeEnum.Recruit);
+            return ((AnnouncementRootDTO)home.Model).announcements.Where(a => a.AnnouncementId == current.AnnouncementId || a.AnnouncementId == ended.AnnouncementId)
+                .Select(a => a.Description + ": " + a.AnnouncementText).ToArray();
         }
     }
 }
