@@ -26,3 +26,4 @@ namespace Dorlevel.EFatura.Utility.Helpers { }
 namespace Dorlevel.EFatura.Utility.Model { }
 namespace Dorlevel.Mikro.Dbp.DbpFunctions { }
 namespace Dorlevel.Mikro.Dbp.XmlEntity { }
+namespace Dorlevel.EFatura.EnvelopeOperations { }

@@ -298,7 +298,7 @@ namespace EFatura.Utility
 																		branchCode,
 																		oldData,
 																		documentRequest.currentDate,
-																		EFatura.Enums.StateCodeType.stEnvelopeHandledSuccessfully,ENTEGRASYONTIPI.EnFatura);
+																		EFatura.Enums.StateCodeType.stEnvelopeHandledSuccessfully,2);
 			}
 			catch (Exception ex)
 			{
@@ -353,6 +353,133 @@ namespace EFatura.Utility
 		{
 			_fClient.receiveDone(fileId, _sessionId);
 		}
+
+		#region EFaturaServiceBase members
+
+		public override getAppRespResponseType GetApplicationResponse(string instanceIdentifier)
+		{
+			DocumentType documentTypeResponse;
+			if (!_fClient.getApplicationResponse(out documentTypeResponse, instanceIdentifier, _sessionId) || documentTypeResponse == null)
+				return null;
+
+			byte[] data = ZipOperations.Extract(documentTypeResponse.binaryData);
+			StandardBusinessDocument document = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
+			if (EnumExtensions.GetXmlEnumFromString<ElementType>(document.Package.Elements[0].ElementType) != ElementType.etApplicationResponse)
+				return null;
+
+			return new getAppRespResponseType { applicationResponse = document.Package.Elements[0].ElementList.Any[0].OuterXml };
+		}
+
+		public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
+		{
+			for (int i = 0; i < envelopeParams.Count; i++)
+			{
+				string responseCode = string.Empty;
+				string responseDesc = string.Empty;
+				try
+				{
+					GetApplicationResponseEnvelope(envelopeParams[i].InstanceIdentifier, envelopeParams[i].Inckeyno, downloadEnvelopesDevir && !onlyResponse, ref responseCode, ref responseDesc);
+
+					if (!string.IsNullOrEmpty(responseCode) && responseCode != "-1")
+					{
+						EFaturaRepository.UpdateZarfDurum(responseCode, responseDesc, envelopeParams[i].InstanceIdentifier);
+						if (string.Equals(responseCode, "1300", StringComparison.InvariantCultureIgnoreCase) || string.Equals(responseCode, "1220", StringComparison.InvariantCultureIgnoreCase))
+						{
+							EFaturaRepository.UpdateZarfGuncellemeTarihi(envelopeParams[i].InstanceIdentifier);
+						}
+					}
+				}
+				catch (Exception ex)
+				{
+					EFaturaRepository.UpdateZarfDurum("1141", ex.Message, envelopeParams[i].InstanceIdentifier);
+				}
+			}
+		}
+
+		public override void GetDownloadDocuments(int BelgeTip)
+		{
+			if (BelgeTip == 1)
+				throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye alma (GetDownloadDocuments) islemi yoktur");
+
+			ReceiveFirst(-1);
+		}
+
+		public override void GetApplicationResponseDespatch(string instanceIdentifier, int inckeyno, bool downloadEnvelopes, ref string responseCode, ref string responseDesc)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye yaniti sorgulama (GetApplicationResponseDespatch) islemi yoktur");
+		}
+
+		public override void GetApplicationResponseDespatchByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye yanitlarini liste ile sorgulama (GetApplicationResponseDespatchByList) islemi yoktur");
+		}
+
+		public override documentReturnType SendDespatch(string fileName, string alias, bool sealUsage, bool receipt)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye gonderimi (SendDespatch) islemi yoktur");
+		}
+
+		public override documentReturnType SendDespatchEnvelope(string fileName, bool receipt)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye zarfi gonderimi (SendDespatchEnvelope) islemi yoktur");
+		}
+
+		public override long SendEArchiveDocument(string fileName, byte[] bytes)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-arsiv gonderimi (SendEArchiveDocument) islemi yoktur");
+		}
+
+		public override long SendGIBEArchiveDocument(string fileName, byte[] bytes, string TFACode)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde GIB e-arsiv gonderimi (SendGIBEArchiveDocument) islemi yoktur");
+		}
+
+		public override void Get2FACode(out int responseCode, out string responseDesc)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde iki faktorlu dogrulama kodu (Get2FACode) islemi yoktur");
+		}
+
+		public override void GetDocumentStatus(long id, string uuid, out string envelopeId, out int responseCode, out string responseDesc)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde belge durumu sorgulama (GetDocumentStatus) islemi yoktur");
+		}
+
+		public override void GetGIBDocumentStatus(string uuid, out int responseCode, out string responseDesc, out string GIBDocNo)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde GIB e-arsiv belge durumu (GetGIBDocumentStatus) islemi yoktur");
+		}
+
+		public override bool RetractCanceledEArchiveBase(string fileName, byte[] bytes, string UUID)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde iptal edilen e-arsivi geri alma (RetractCanceledEArchiveBase) islemi yoktur");
+		}
+
+		public override int SendEMustahsilDocument(string fileName, byte[] bytes)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil gonderimi (SendEMustahsilDocument) islemi yoktur");
+		}
+
+		public override int SendEMustahsilCancelDocument(string fileName, string UUID, string elementID, byte[] bytes)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil iptali (SendEMustahsilCancelDocument) islemi yoktur");
+		}
+
+		public override void GetMustahsilStatus(string uuID, out int responseCode, out string responseDesc)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil durumu (GetMustahsilStatus) islemi yoktur");
+		}
+
+		public override bool RetractCanceledEMustBase(string fileName, byte[] bytes, string UUID, string elementID)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde iptal edilen e-mustahsili geri alma (RetractCanceledEMustBase) islemi yoktur");
+		}
+
+		public override void GetDocumentList(DateTime startDate, DateTime endDate, int dateBy, int userId)
+		{
+			throw new NotSupportedException("Veriban entegrator servisinde belge listesi (GetDocumentList) islemi yoktur");
+		}
+
+		#endregion EFaturaServiceBase members
 
         public void Dispose()
         {

@@ -250,6 +250,8 @@ namespace EFatura.EFaturaVakifBankService {
         public byte[] binaryData { get; set; }
         
         public string hash { get; set; }
+        
+        public string currentDate { get; set; }
     }
     
     [System.SerializableAttribute()]
@@ -277,6 +279,8 @@ namespace EFatura.EFaturaVeribanService {
         public byte[] binaryData { get; set; }
         
         public string hash { get; set; }
+        
+        public System.DateTime currentDate { get; set; }
     }
     
     [System.SerializableAttribute()]
@@ -285,7 +289,7 @@ namespace EFatura.EFaturaVeribanService {
         
         public string userName { get; set; }
         
-        public string passWord { get; set; }
+        public string password { get; set; }
         
         public string version { get; set; }
     }

@@ -1,10 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Security.Principal;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
 using System.Xml;
 using EFaturaContracts;
 using EFatura.Base;
@@ -295,7 +297,7 @@ namespace EFatura.Utility;
                         },
                         fileName = documentRequest.fileNameField, hash = documentRequest.hashField
                     }, branchCode, oldData, documentRequest.currentDateField,
-                    Enums.StateCodeType.stEnvelopeHandledSuccessfully, (short)Enums.EnvelopeSenderReceiver.er);
+                    Enums.StateCodeType.stEnvelopeHandledSuccessfully, (byte)Enums.EnvelopeSenderReceiver.er);
             }
             catch (Exception ex)
             {
@@ -346,6 +348,184 @@ namespace EFatura.Utility;
         {
             _fClient.receiveDone(out _, fileId, _sessionId);
         }
+
+        #region EFaturaServiceBase members
+
+        public override getAppRespResponseType GetApplicationResponse(string instanceIdentifier)
+        {
+            DocumentType fileContent;
+            if (!_fClient.getApplicationResponse(out _, out fileContent, instanceIdentifier.ToUpperInvariant(), _sessionId))
+                return null;
+            if (fileContent == null)
+                return null;
+
+            var serializedDoc =
+                (StandardBusinessDocument)Serialization.DeSerializeObject(fileContent.binaryDataField.valueField,
+                    typeof(StandardBusinessDocument));
+            if (serializedDoc.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() !=
+                Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
+                return null;
+
+            return new getAppRespResponseType { applicationResponse = serializedDoc.Package.Elements[0].ElementList.Any[0].OuterXml };
+        }
+
+        public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
+        {
+            for (int i = 0; i < envelopeParams.Count; i++)
+            {
+                string responseCode = string.Empty;
+                string responseDesc = string.Empty;
+                try
+                {
+                    GetApplicationResponseEnvelope(envelopeParams[i].InstanceIdentifier, envelopeParams[i].Inckeyno, downloadEnvelopesDevir && !onlyResponse, ref responseCode, ref responseDesc);
+
+                    if (!string.IsNullOrEmpty(responseCode) && responseCode != "-1")
+                    {
+                        EFaturaRepository.UpdateZarfDurum(responseCode, responseDesc, envelopeParams[i].InstanceIdentifier);
+                        if (string.Equals(responseCode, "1300", StringComparison.InvariantCultureIgnoreCase) || string.Equals(responseCode, "1220", StringComparison.InvariantCultureIgnoreCase))
+                        {
+                            EFaturaRepository.UpdateZarfGuncellemeTarihi(envelopeParams[i].InstanceIdentifier);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    EFaturaRepository.UpdateZarfDurum("1141", ex.Message, envelopeParams[i].InstanceIdentifier);
+                }
+            }
+        }
+
+        public override void GetDownloadDocuments(int BelgeTip)
+        {
+            if (BelgeTip == 1)
+                throw new NotSupportedException("Welveto entegrator servisinde e-irsaliye alma (GetDownloadDocuments) islemi yoktur");
+
+            ReceiveFirst(-1);
+        }
+
+        public override void GetDocumentStatus(long id, string uuid, out string envelopeId, out int responseCode, out string responseDesc)
+        {
+            envelopeId = string.Empty;
+            responseCode = 0;
+            responseDesc = string.Empty;
+            try
+            {
+                _fClient.getDocumentStatus(out _, out responseCode, out _, out responseDesc, out envelopeId, 5, true, uuid, (int)id, true, _sessionId);
+            }
+            catch (FaultException ex)
+            {
+                if (ex.Code != null && ex.Code.Name != null && ex.Code.Name.Equals("LoginExpired"))
+                {
+                    EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+                    Login();
+                    GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
+                }
+            }
+            catch (Exception ex)
+            {
+                EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+                throw;
+            }
+        }
+
+        public override long SendEArchiveDocument(string fileName, byte[] bytes)
+        {
+            try
+            {
+                var newId = _fClient.sendEArchiveDocument(out _,
+                    new DocumentType
+                    {
+                        binaryDataField = new base64BinaryData { valueField = bytes, contentTypeField = CONTENTTYPE },
+                        fileNameField = Path.GetFileName(fileName),
+                        hashField = MD5Hash.GetMD5Hash(bytes)
+                    }, EArchiveDocumentTypes.INVOICE, true, false, true, _sessionId);
+
+                return newId;
+            }
+            catch (FaultException ex)
+            {
+                if (ex.Code != null && ex.Code.Name != null && ex.Code.Name.Equals("LoginExpired"))
+                {
+                    Login();
+                    return SendEArchiveDocument(fileName, bytes);
+                }
+
+                EFaturaRepository.InsertLog(string.Format("SendEArchiveDocument:{0}, sessionID:{1}", ex, SessionId));
+                throw;
+            }
+            catch (Exception ex)
+            {
+                EFaturaRepository.InsertLog(string.Format("SendEArchiveDocument:{0}, sessionID:{1}", ex, SessionId));
+                throw;
+            }
+        }
+
+        public override void GetApplicationResponseDespatch(string instanceIdentifier, int inckeyno, bool downloadEnvelopes, ref string responseCode, ref string responseDesc)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-irsaliye yaniti sorgulama (GetApplicationResponseDespatch) islemi yoktur");
+        }
+
+        public override void GetApplicationResponseDespatchByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-irsaliye yanitlarini liste ile sorgulama (GetApplicationResponseDespatchByList) islemi yoktur");
+        }
+
+        public override documentReturnType SendDespatch(string fileName, string alias, bool sealUsage, bool receipt)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-irsaliye gonderimi (SendDespatch) islemi yoktur");
+        }
+
+        public override documentReturnType SendDespatchEnvelope(string fileName, bool receipt)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-irsaliye zarfi gonderimi (SendDespatchEnvelope) islemi yoktur");
+        }
+
+        public override long SendGIBEArchiveDocument(string fileName, byte[] bytes, string TFACode)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde GIB e-arsiv gonderimi (SendGIBEArchiveDocument) islemi yoktur");
+        }
+
+        public override void Get2FACode(out int responseCode, out string responseDesc)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde iki faktorlu dogrulama kodu (Get2FACode) islemi yoktur");
+        }
+
+        public override void GetGIBDocumentStatus(string uuid, out int responseCode, out string responseDesc, out string GIBDocNo)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde GIB e-arsiv belge durumu (GetGIBDocumentStatus) islemi yoktur");
+        }
+
+        public override bool RetractCanceledEArchiveBase(string fileName, byte[] bytes, string UUID)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde iptal edilen e-arsivi geri alma (RetractCanceledEArchiveBase) islemi yoktur");
+        }
+
+        public override int SendEMustahsilDocument(string fileName, byte[] bytes)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-mustahsil gonderimi (SendEMustahsilDocument) islemi yoktur");
+        }
+
+        public override int SendEMustahsilCancelDocument(string fileName, string UUID, string elementID, byte[] bytes)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-mustahsil iptali (SendEMustahsilCancelDocument) islemi yoktur");
+        }
+
+        public override void GetMustahsilStatus(string uuID, out int responseCode, out string responseDesc)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde e-mustahsil durumu (GetMustahsilStatus) islemi yoktur");
+        }
+
+        public override bool RetractCanceledEMustBase(string fileName, byte[] bytes, string UUID, string elementID)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde iptal edilen e-mustahsili geri alma (RetractCanceledEMustBase) islemi yoktur");
+        }
+
+        public override void GetDocumentList(DateTime startDate, DateTime endDate, int dateBy, int userId)
+        {
+            throw new NotSupportedException("Welveto entegrator servisinde belge listesi (GetDocumentList) islemi yoktur");
+        }
+
+        #endregion EFaturaServiceBase members
 
         public void Dispose()
         {

@@ -74,6 +74,9 @@ namespace EFatura.EFaturaCyberService {
         
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=2)]
         public string hash { get; set; }
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, Order=3)]
+        public System.DateTime currentDate { get; set; }
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
