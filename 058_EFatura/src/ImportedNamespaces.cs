@@ -6,6 +6,7 @@ namespace Dorlevel.EFatura.Management.Rules { }
 namespace Dorlevel.EFatura.Advice { }
 namespace Dorlevel.EFatura.MainDetail.Eirsaliye { }
 namespace ProjectCommon.Processes { }
+namespace Dorlevel.EFatura.EnvelopeOperations { }
 namespace Dorlevel.EFatura.ExchangedDocuments { }
 namespace Dorlevel.EFatura.Common.Variables { }
 namespace Dorlevel.EFatura.Variables { }
@@ -26,4 +27,3 @@ namespace Dorlevel.EFatura.Utility.Helpers { }
 namespace Dorlevel.EFatura.Utility.Model { }
 namespace Dorlevel.Mikro.Dbp.DbpFunctions { }
 namespace Dorlevel.Mikro.Dbp.XmlEntity { }
-namespace Dorlevel.EFatura.EnvelopeOperations { }

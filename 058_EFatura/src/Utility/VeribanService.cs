@@ -360,12 +360,12 @@ namespace EFatura.Utility
 		{
 			DocumentType documentTypeResponse;
 			if (!_fClient.getApplicationResponse(out documentTypeResponse, instanceIdentifier, _sessionId) || documentTypeResponse == null)
-				return null;
+				return new getAppRespResponseType();
 
 			byte[] data = ZipOperations.Extract(documentTypeResponse.binaryData);
 			StandardBusinessDocument document = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
 			if (EnumExtensions.GetXmlEnumFromString<ElementType>(document.Package.Elements[0].ElementType) != ElementType.etApplicationResponse)
-				return null;
+				return new getAppRespResponseType();
 
 			return new getAppRespResponseType { applicationResponse = document.Package.Elements[0].ElementList.Any[0].OuterXml };
 		}

@@ -355,16 +355,16 @@ namespace EFatura.Utility;
         {
             DocumentType fileContent;
             if (!_fClient.getApplicationResponse(out _, out fileContent, instanceIdentifier.ToUpperInvariant(), _sessionId))
-                return null;
+                return new getAppRespResponseType();
             if (fileContent == null)
-                return null;
+                return new getAppRespResponseType();
 
             var serializedDoc =
                 (StandardBusinessDocument)Serialization.DeSerializeObject(fileContent.binaryDataField.valueField,
                     typeof(StandardBusinessDocument));
             if (serializedDoc.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() !=
                 Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
-                return null;
+                return new getAppRespResponseType();
 
             return new getAppRespResponseType { applicationResponse = serializedDoc.Package.Elements[0].ElementList.Any[0].OuterXml };
         }

@@ -354,10 +354,10 @@ namespace EFatura.Utility
         {
             EFaturaIsisService.DocumentType documentResponse;
             if (!_fClient.getApplicationResponse(out documentResponse, instanceIdentifier, _sessionId))
-                return null;
+                return new EFaturaWebService.getAppRespResponseType();
 
             if (documentResponse == null)
-                return null;
+                return new EFaturaWebService.getAppRespResponseType();
 
             byte[] xmlDocument = ZipOperations.Extract(documentResponse.binaryData);
             ApplicationResponseType response = (ApplicationResponseType)Serialization.DeSerializeObject(xmlDocument, typeof(ApplicationResponseType));
