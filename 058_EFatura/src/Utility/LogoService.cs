@@ -24,6 +24,7 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Security.Principal;
 using System.Security.Authentication;
+using InvoiceType = Dorlevel.EFatura.MainDoc.InvoiceType;
 
 namespace EFatura.Utility
 {
@@ -264,6 +265,22 @@ namespace EFatura.Utility
 				responseCode = response.GetResponseCode();
 				responseDesc = response.GetResponseDesc();
 			}
+		}
+
+		public override EFatura.EFaturaWebService.getAppRespResponseType GetApplicationResponse(string instanceIdentifier)
+		{
+			DocumentType appResponse = null;
+			if (_fClient.getApplicationResponse(out appResponse, instanceIdentifier, _sessionId) == false || appResponse == null)
+				return new EFatura.EFaturaWebService.getAppRespResponseType();
+
+			var data = ZipOperations.Extract(appResponse.binaryData.Value);
+			var zarf = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
+
+			//Ok it is an ApplicationResponse
+			if (zarf.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() != Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
+				return new EFatura.EFaturaWebService.getAppRespResponseType();
+
+			return new EFatura.EFaturaWebService.getAppRespResponseType { applicationResponse = zarf.Package.Elements[0].ElementList.Any[0].OuterXml };
 		}
 
 		public sealed override void Login()

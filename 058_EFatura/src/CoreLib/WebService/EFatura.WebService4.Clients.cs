@@ -222,12 +222,24 @@ namespace EFatura.EFaturaLogoService {
             return base.Channel.GetDocumentStatus1(request);
         }
         
+        public eFaturaWebServiceResultType GetDocumentStatus1(string sessionID, string uuid, string[] paramList, out DocumentStatusType status) {
+            GetDocumentStatusResponse retVal = GetDocumentStatus1(new GetDocumentStatusRequest { sessionID = sessionID, uuid = uuid, paramList = paramList });
+            status = retVal.status;
+            return retVal.GetDocumentStatusResult;
+        }
+        
         public eFaturaWebServiceResultType GetDocumentStatusBatch(out DocumentStatusBatchType[] statusInfoList, string sessionID, string[] uuidList, string[] paramList) {
             return base.Channel.GetDocumentStatusBatch(out statusInfoList, sessionID, uuidList, paramList);
         }
         
         public GetDocumentDataResponse GetDocumentData1(GetDocumentDataRequest request) {
             return base.Channel.GetDocumentData1(request);
+        }
+        
+        public eFaturaWebServiceResultType GetDocumentData1(string sessionID, string uuid, string[] paramList, out DocumentType document) {
+            GetDocumentDataResponse retVal = GetDocumentData1(new GetDocumentDataRequest { sessionID = sessionID, uuid = uuid, paramList = paramList });
+            document = retVal.document;
+            return retVal.GetDocumentDataResult;
         }
         
         public eFaturaWebServiceResultType GetDocumentList(out Document[] docList, string sessionID, string[] paramList) {

@@ -82,6 +82,17 @@ namespace EFatura.EFaturaLogoService {
     
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/eFaturaCoreLib.Common")]
+    public partial class DocumentStatusType {
+        
+        public int code { get; set; }
+        
+        public string description { get; set; }
+        
+        public string[] statusDetail { get; set; }
+    }
+    
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/eFaturaCoreLib.Common")]
     public partial class GibUserType {
         
         public string Identifier { get; set; }
@@ -155,13 +166,7 @@ namespace EFatura.EFaturaLogoService {
         public eFaturaWebServiceResultType GetDocumentStatusResult;
         
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=1)]
-        public int status;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=2)]
-        public int statusCode;
-        
-        [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://tempuri.org/", Order=3)]
-        public string statusDesc;
+        public DocumentStatusType status;
     }
     
     [System.ServiceModel.MessageContractAttribute(WrapperName="GetDocumentData", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]

@@ -49,7 +49,7 @@ namespace EFatura.Utility
             return 255;
         }
 
-        public static T GetXmlEnumFromString<T>(string enumStringValue)
+        public static T GetXmlEnumFromString<T>(this string enumStringValue)
         {
             Array xmlenumTypes = Enum.GetValues(typeof(T));
 
