@@ -1,4 +1,3 @@
-// Pending (efgib): rename to EFaturaServiceTests.cs when the e-invoice knot (058 Dorlevel.EFatura.WebService/Class1.cs, EFaturaServiceBase, Utility/EFaturaService.cs) joins the build.
 using System;
 using System.IO;
 using System.ServiceModel;
