@@ -67,13 +67,6 @@ namespace ActiveQueryBuilder.View.WinForms.ExpressionEditor
         public TextEditorOptions TextEditorOptions { get; } = new TextEditorOptions();
         public TextEditorSqlOptions TextEditorSqlOptions { get; } = new TextEditorSqlOptions();
         public event ActiveQueryBuilder.View.ExpressionEditor.AddCustomFunctionsEventHandler CustomizeFunctions;
-        /// <summary>The functions the editor offers, with those its handlers add.</summary>
-        public Dictionary<string, ActiveQueryBuilder.View.ExpressionEditor.AdvancedKeywordInfo> GetFunctions()
-        {
-            var functions = new Dictionary<string, ActiveQueryBuilder.View.ExpressionEditor.AdvancedKeywordInfo>();
-            CustomizeFunctions?.Invoke(functions);
-            return functions;
-        }
     }
 }
 

@@ -34,8 +34,6 @@ namespace Autofac.Integration.Mvc
             _container = container;
         }
 
-        public ILifetimeScope ApplicationContainer { get { return _container; } }
-
         public static AutofacDependencyResolver Current
         {
             get { return DependencyResolver.Current.GetService<AutofacDependencyResolver>() ?? DependencyResolver.Current as AutofacDependencyResolver; }

@@ -14,7 +14,6 @@ namespace DevExpress.Utils
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     public class FormatInfo
     {
@@ -36,8 +35,6 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
-        public bool UseBorderColor { get; set; }
-        public bool UseImage { get; set; }
     }
 
     public class TextOptions
@@ -109,10 +106,6 @@ namespace DevExpress.Utils
         {
             Images.Insert(Math.Min(index, Images.Count), image, key);
         }
-        public void InsertGalleryImage(string key, string galleryName, Image image, int index)
-        {
-            Images.Insert(Math.Min(index, Images.Count), image, key);
-        }
     }
 
     public class ToolTipControlInfo
@@ -145,29 +138,12 @@ namespace DevExpress.Utils
         readonly ToolTip toolTip = new ToolTip();
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-        public bool AllowHtmlText { get; set; }
         public void SetToolTip(Control control, string text) => toolTip.SetToolTip(control, text);
-
-        /// <summary>Asks the handlers for the tool tip of the object under the mouse and shows it.</summary>
-        public void ShowHintFor(Control control, object selectedObject, Point position)
-        {
-            var e = new ToolTipControllerGetActiveObjectInfoEventArgs(control, selectedObject, position);
-            GetActiveObjectInfo?.Invoke(this, e);
-            if (e.Info != null) toolTip.Show(e.Info.Text, control, position);
-        }
     }
 
     public static class ResourceImageHelper
     {
-        public static ImageCollection CreateImageCollectionFromResources(string name, System.Reflection.Assembly asm, Size size)
-        {
-            var c = new ImageCollection { ImageSize = size };
-            using (var s = asm.GetManifestResourceStream(name))
-                if (s != null) c.AddImage(Image.FromStream(s));
-            return c;
-        }
     }
 }
 
@@ -242,9 +218,6 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "DevExpress Style";
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
-        public string ActiveSkinName => UseDefaultLookAndFeel && this != Default ? Default.SkinName : SkinName;
     }
 }

@@ -148,7 +148,6 @@ namespace DevExpress.XtraBars
         public BarItems Items { get; } = new BarItems();
         public BarDockControls DockControls { get; } = new BarDockControls();
         public int MaxItemId { get; set; }
-        public int GetNewItemId() => MaxItemId++;
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginInit() { }
@@ -168,8 +167,6 @@ namespace DevExpress.XtraBars
         public event CancelEventHandler BeforePopup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
-        public void ClearLinks() => ItemLinks.Clear();
         public void BeginInit() { }
         public void EndInit() { }
 
@@ -184,7 +181,6 @@ namespace DevExpress.XtraBars
             menu.Show(screenPosition);
         }
         public void ShowPopup(BarManager manager, Point screenPosition) { Manager = manager; ShowPopup(screenPosition); }
-        public void HidePopup() { }
     }
 }
 
@@ -195,7 +191,6 @@ namespace DevExpress.XtraBars.Navigation
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public string Caption { get; set; } = string.Empty;
-        public string PageText { get => Caption; set => Caption = value; }
     }
 
     public class NavigationPage : NavigationPageBase { }
@@ -223,7 +218,6 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPageCollection Pages { get; } = new NavigationPageCollection();
         public event EventHandler SelectedPageIndexChanged;
         public event QueryControlEventHandler QueryControl;
-        public bool AllowTransitionAnimation { get; set; }
 
         IList<NavigationPageBase> AllPages => Pages.Count > 0 ? (IList<NavigationPageBase>)Pages : Controls.OfType<NavigationPageBase>().Reverse().ToList();
 

@@ -148,7 +148,6 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(ImageComboBoxItem item) => List.Add(item);
         public void AddRange(ImageComboBoxItem[] items) { foreach (var i in items) List.Add(i); }
         public ImageComboBoxItem GetItem(object value) => List.Cast<ImageComboBoxItem>().FirstOrDefault(i => Equals(i.Value, value) || (i.Value != null && value != null && i.Value.ToString() == value.ToString()));
-        public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) List.Add(new ImageComboBoxItem(v.ToString(), v)); }
     }
 
     public class CheckedListBoxItemCollection : CollectionBase

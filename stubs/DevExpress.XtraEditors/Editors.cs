@@ -78,7 +78,6 @@ namespace DevExpress.XtraEditors
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; } = LabelAutoSizeMode.Default;
-        public bool AllowHtmlString { get; set; }
         protected override void OnHandleCreated(EventArgs e) { Look.Apply(this, Appearance); base.OnHandleCreated(e); }
     }
 
@@ -95,7 +94,6 @@ namespace DevExpress.XtraEditors
     public class GroupControl : PanelControl
     {
         public bool ShowCaption { get; set; } = true;
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
     }
 
     public class SimpleButtonImageOptions
@@ -136,7 +134,6 @@ namespace DevExpress.XtraEditors
     {
         bool isChecked;
         public int GroupIndex { get; set; } = -1;
-        public bool AllowAllUnchecked { get; set; }
         public event EventHandler CheckedChanged;
         public bool Checked
         {
@@ -350,7 +347,6 @@ namespace DevExpress.XtraEditors
             base.EditValue = string.Join(Properties.SeparatorChar + " ", Properties.Items.GetCheckedValues());
         }
 
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
         public void SetEditValue(object value) => EditValue = value;
 
         protected override void OnButtonPressed(EditorButton button)
@@ -501,7 +497,6 @@ namespace DevExpress.XtraEditors
         public string Caption { get; set; } = string.Empty;
         public string Description { get; set; } = string.Empty;
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
     }
 
     // The wizard's step bar.
@@ -515,10 +510,8 @@ namespace DevExpress.XtraEditors
     public class StepProgressBarIndicatorOptions
     {
         public int Width { get; set; }
-        public IndicatorDrawMode ActiveStateDrawMode { get; set; }
         public IndicatorDrawMode InactiveStateDrawMode { get; set; }
         public StepProgressBarIndicatorImageOptions ActiveStateImageOptions { get; } = new StepProgressBarIndicatorImageOptions();
-        public StepProgressBarIndicatorImageOptions InactiveStateImageOptions { get; } = new StepProgressBarIndicatorImageOptions();
     }
 
     public class StepProgressBarItemOptions
@@ -538,7 +531,6 @@ namespace DevExpress.XtraEditors
         public string Name { get; set; } = string.Empty;
         public object Tag { get; set; }
         public StepProgressBarItemState State { get; set; }
-        public StepProgressBarItemContentBlock ContentBlock1 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemContentBlock ContentBlock2 { get; } = new StepProgressBarItemContentBlock();
         public StepProgressBarItemOptions Options { get; } = new StepProgressBarItemOptions();
     }
@@ -619,7 +611,6 @@ namespace DevExpress.XtraEditors.ViewInfo
     public class CheckEditViewInfo : BaseEditViewInfo
     {
         public CheckState CheckState { get; set; }
-        public Rectangle CheckInfoBounds { get; set; }
         public bool Editable { get; set; } = true;
         public CheckObjectInfoArgs CheckInfo { get; } = new CheckObjectInfoArgs();
     }
@@ -698,7 +689,6 @@ namespace DevExpress.XtraTab
         TabAppearance Appearance2 { set => base.Appearance = value; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public XtraTabPage SelectedTabPage { get => SelectedTab as XtraTabPage; set => SelectedTab = value; }
-        public int SelectedTabPageIndex { get => SelectedIndex; set => SelectedIndex = value; }
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
@@ -715,7 +705,6 @@ namespace DevExpress.XtraWaitForm
     {
         public virtual void SetCaption(string caption) { Text = caption; }
         public virtual void SetDescription(string description) { }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }
 
@@ -732,12 +721,6 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Control parent, Type formType, bool useFadeIn, bool useFadeOut, ParentType parentType) { this.formType = formType; }
         public SplashScreenManager(Form parent, Type formType, bool useFadeIn, bool useFadeOut) { this.formType = formType; }
         public static SplashScreenManager Default { get; private set; }
-        public bool IsSplashFormVisible => shown != null;
-        public string ActiveGlyphSkinName { get; set; }
-        public void ShowWaitForm() { Show(formType); Default = this; }
-        public void CloseWaitForm() { CloseForm(); Default = null; }
-        public void SetWaitFormCaption(string caption) { if (shown != null) shown.Text = caption; }
-        public void SetWaitFormDescription(string description) { (shown as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
         public static void ShowForm(Type type) => Show(type);
         public static void ShowForm(Type type, bool useFadeIn, bool useFadeOut) => Show(type);
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened) => Show(type);

@@ -20,23 +20,15 @@ namespace DevExpress.XtraEditors.Repository
         public string NullText { get; set; } = string.Empty;
         public BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
-        public virtual string EditorTypeName => GetType().Name.Replace("RepositoryItem", string.Empty);
 
         /// <summary>The text this editor shows for a value.</summary>
         public virtual string GetDisplayText(object editValue) => DisplayFormat.GetDisplayText(editValue);
 
         public void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
-        public bool RaiseEditValueChanging(object sender, object oldValue, object newValue)
-        {
-            var e = new ChangingEventArgs(oldValue, newValue);
-            EditValueChanging?.Invoke(sender, e);
-            return !e.Cancel;
-        }
     }
 
     public class RepositoryItemCollection : Collection<RepositoryItem>
@@ -91,14 +83,12 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
-        public bool Sorted { get; set; }
     }
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public new ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
 
         public override string GetDisplayText(object editValue) => Items.GetItem(editValue)?.Description ?? base.GetDisplayText(editValue);
@@ -112,7 +102,6 @@ namespace DevExpress.XtraEditors.Repository
         public object DataSource { get; set; }
         public string DisplayMember { get; set; }
         public string ValueMember { get; set; }
-        public bool SelectAllItemVisible { get; set; } = true;
         public string NullValuePrompt { get; set; }
 
         /// <summary>The values of the checked items, joined by the separator and a space (as DevExpress writes them).</summary>
@@ -156,11 +145,8 @@ namespace DevExpress.XtraEditors.Repository
         public string Caption { get; set; } = string.Empty;
         public object DisplayValueChecked { get; set; }
         public object DisplayValueUnchecked { get; set; }
-        public object DisplayValueGrayed { get; set; }
         public object ValueChecked { get; set; } = true;
         public object ValueUnchecked { get; set; } = false;
-        public object ValueGrayed { get; set; }
-        public bool AllowGrayed { get; set; }
         public event EventHandler CheckedChanged;
         /// <summary>Raised by the grid when a cell edited with this item changes (sender: a CheckEdit with the new state).</summary>
         public void RaiseCheckedChanged(object sender) => CheckedChanged?.Invoke(sender, EventArgs.Empty);

@@ -23,7 +23,6 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public GridLevelNodeCollection Nodes { get; } = new GridLevelNodeCollection();
     }
 
@@ -41,7 +40,6 @@ namespace DevExpress.XtraGrid
     public class GridControl : DataGridView
     {
         public const int InvalidRowHandle = int.MinValue;
-        public const int NewItemRowHandle = int.MinValue + 1;
         BaseView mainView;
         object dataSource;
         int updating;
@@ -62,7 +60,6 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView => mainView;
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
-        public PersistentRepository ExternalRepository { get; set; }
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public ToolTipController ToolTipController { get; set; }
@@ -142,7 +139,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSort { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public bool ShowCaption { get; set; } = true;
-        public bool FixedWidth { get; set; }
     }
 
     public class GridColumn : Component, System.ComponentModel.ISupportInitialize
@@ -162,11 +158,9 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public ColumnSortOrder SortOrder { get; set; }
-        public int SortIndex { get; set; } = -1;
         public int GroupIndex { get; set; } = -1;
         public GridView View { get; internal set; }
         public int AbsoluteIndex => View == null ? -1 : View.Columns.IndexOf(this);
@@ -212,7 +206,6 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnSortInfoCollection : Collection<GridColumnSortInfo>
     {
         public void AddRange(GridColumnSortInfo[] infos) { foreach (var i in infos) { i.Column.SortOrder = i.SortOrder; Add(i); } }
-        public void ClearAndAddRange(GridColumnSortInfo[] infos) { Clear(); AddRange(infos); }
     }
 }
 
@@ -231,8 +224,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual void RefreshData() => GridControl?.Rebind();
         public void BeginUpdate() => GridControl?.BeginUpdate();
         public void EndUpdate() => GridControl?.EndUpdate();
-        public void BeginDataUpdate() => BeginUpdate();
-        public void EndDataUpdate() => EndUpdate();
         public virtual object DataSource => GridControl?.DataSource;
     }
 
@@ -267,7 +258,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumn Column { get; set; }
         public object Value { get; set; }
         public string DisplayText { get; set; }
-        public int ListSourceRowIndex { get; set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -311,10 +301,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowHorizontalLines { get; set; } = true;
-        public bool ShowVerticalLines { get; set; } = true;
         public bool ShowAutoFilterRow { get; set; }
-        public bool ColumnAutoWidth { get; set; } = true;
         public NewItemRowPosition NewItemRowPosition { get; set; }
     }
     public class GridViewAppearances
@@ -338,7 +325,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class IndicatorObjectInfoArgs
     {
         public string DisplayText { get; set; }
-        public bool IsRowIndicator { get; set; } = true;
         public int ImageIndex { get; set; } = -1;
     }
 
@@ -378,12 +364,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         int groupCount;
         /// <summary>How many columns the rows are grouped by (the columns with a group index).</summary>
         public int GroupCount { get => Math.Max(groupCount, Columns.Count(c => c.GroupIndex >= 0)); set => groupCount = value; }
-        public RepositoryItem ActiveEditor => focusedColumn?.RealColumnEdit;
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
         public event CellValueChangedEventHandler CellValueChanged;
-        public event CellValueChangedEventHandler CellValueChanging;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
         public event CustomRowCellEditEventHandler CustomRowCellEdit;
@@ -419,11 +403,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int RowCount => Rows.Count;
         public bool IsValidRowHandle(int rowHandle) => rowHandle >= 0 && rowHandle < Rows.Count;
         public int GetRowHandle(int dataSourceIndex) => dataSourceIndex >= 0 && dataSourceIndex < Rows.Count ? dataSourceIndex : GridControl.InvalidRowHandle;
-        public int GetDataSourceRowIndex(int rowHandle) => IsValidRowHandle(rowHandle) ? rowHandle : -1;
         public object GetRow(int rowHandle) => IsValidRowHandle(rowHandle) ? Rows[rowHandle] : null;
         public DataRow GetDataRow(int rowHandle) => (GetRow(rowHandle) as DataRowView)?.Row;
         public object GetFocusedRow() => GetRow(focusedRowHandle);
-        public DataRow GetFocusedDataRow() => GetDataRow(focusedRowHandle);
 
         public object GetRowCellValue(int rowHandle, string fieldName)
         {
@@ -435,11 +417,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column?.FieldName);
         public object GetFocusedRowCellValue(string fieldName) => GetRowCellValue(focusedRowHandle, fieldName);
         public object GetFocusedRowCellValue(GridColumn column) => GetRowCellValue(focusedRowHandle, column);
-        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
-        {
-            var value = GetRowCellValue(rowHandle, column);
-            return column?.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(value) : column?.DisplayFormat.GetDisplayText(value) ?? Convert.ToString(value);
-        }
 
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
         {
@@ -465,15 +442,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!IsValidRowHandle(rowHandle)) return;
             if (rows[rowHandle] is DataRowView v) v.Delete(); else if (!rows.IsReadOnly && !rows.IsFixedSize) rows.RemoveAt(rowHandle);
             RefreshData();
-        }
-        public void DeleteSelectedRows() { foreach (var h in selected.Reverse().ToList()) DeleteRow(h); selected.Clear(); }
-        public void AddNewRow()
-        {
-            var rows = Rows;
-            if (rows is DataView dv) dv.AddNew().EndEdit();
-            else if (rows is IBindingList bl && bl.AllowNew) bl.AddNew();
-            RefreshData();
-            FocusedRowHandle = Rows.Count - 1;
         }
 
         // --- focus and selection ---
@@ -503,10 +471,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void ColumnsChanged() => GridControl?.Rebind();
 
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle)); }
-        public void UnselectRow(int rowHandle) { if (selected.Remove(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle)); }
         public void SelectAll() { for (int i = 0; i < Rows.Count; i++) selected.Add(i); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); }
         public void ClearSelection() { selected.Clear(); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs()); }
-        public bool IsRowSelected(int rowHandle) => selected.Contains(rowHandle);
         public int[] GetSelectedRows() => selected.ToArray();
         public int SelectedRowsCount => selected.Count;
 
@@ -531,18 +497,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             return true;
         }
         public void CloseEditor() => GridControl?.EndEdit();
-        public void HideEditor() => GridControl?.CancelEdit();
         public void RefreshEditor(bool updateEditorValue) => GridControl?.Refresh();
-        public void RefreshRow(int rowHandle) => GridControl?.InvalidateRow(rowHandle);
-        public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
-        public void BestFitColumns() => GridControl?.AutoResizeColumns();
-        public RepositoryItem GetRowCellRepositoryItem(int rowHandle, GridColumn column)
-        {
-            var e = new CustomRowCellEditEventArgs(rowHandle, column, column?.RealColumnEdit);
-            CustomRowCellEdit?.Invoke(this, e);
-            return e.RepositoryItem;
-        }
 
         public GridHitInfo CalcHitInfo(Point point)
         {
@@ -588,9 +543,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridHitTest HitTest { get; set; }
         public bool InRow => RowHandle >= 0;
         public bool InRowCell => InRow && Column != null;
-        public bool InColumn => HitTest == GridHitTest.Column;
-        public bool InColumnPanel => HitTest == GridHitTest.Column;
-        public bool InGroupPanel => HitTest == GridHitTest.GroupPanel;
         public bool IsValid => true;
     }
 }
@@ -620,12 +572,5 @@ namespace DevExpress.XtraEditors
     {
         protected override RepositoryItem CreateProperties() => new RepositoryItemSearchLookUpEdit();
         public new RepositoryItemSearchLookUpEdit Properties => (RepositoryItemSearchLookUpEdit)PropertiesCore;
-        public object GetSelectedDataRow()
-        {
-            if (EditValue == null || !(Properties.DataSource is IEnumerable rows)) return null;
-            foreach (var row in rows)
-                if (Equals(TypeDescriptor.GetProperties(row).Find(Properties.ValueMember ?? string.Empty, true)?.GetValue(row), EditValue)) return row;
-            return null;
-        }
     }
 }

@@ -22,6 +22,5 @@ namespace DevExpress.XtraNavBar
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         public NavBarGroupCollection Groups { get; } = new NavBarGroupCollection();
-        public NavBarGroup ActiveGroup { get; set; }
     }
 }

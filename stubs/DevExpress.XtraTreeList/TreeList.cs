@@ -44,8 +44,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowHorzLines { get; set; } = true;
         public bool ShowVertLines { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
-        public bool ShowColumns { get; set; } = true;
-        public bool ShowCheckBoxes { get; set; }
     }
     public class TreeListAppearanceCollection
     {
@@ -122,7 +120,6 @@ namespace DevExpress.XtraTreeList
         public VirtualTreeGetCellValueInfo(object node, TreeListColumn column) { Node = node; Column = column; }
         public object Node { get; }
         public TreeListColumn Column { get; }
-        public object CellData { get; set; }
     }
 
     public class TreeListHitInfo
@@ -153,7 +150,6 @@ namespace DevExpress.XtraTreeList
         public new TreeListNodes Nodes { get; }
         public string KeyFieldName { get; set; } = "ID";
         public string ParentFieldName { get; set; } = "ParentID";
-        public object RootValue { get; set; } = 0;
         public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
         public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
         public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
@@ -297,26 +293,11 @@ namespace DevExpress.XtraTreeList
         public int GetVisibleIndexByNode(TreeListNode node) => node == null ? -1 : VisibleNodes(Nodes).ToList().IndexOf(node);
         public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => visibleIndex < 0 ? null : VisibleNodes(Nodes).Skip(visibleIndex).FirstOrDefault();
         public TreeListNode FindNodeByKeyID(object keyID) => GetNodeList().FirstOrDefault(n => Equals(Convert.ToString(FieldValue(n.Record, KeyFieldName)), Convert.ToString(keyID)));
-        public TreeListNode FindNodeByFieldValue(string fieldName, object value) => GetNodeList().FirstOrDefault(n => Equals(Convert.ToString(FieldValue(n.Record, fieldName)), Convert.ToString(value)));
-        public TreeListNode FindNodeByID(int nodeID) => GetNodeList().FirstOrDefault(n => n.Id == nodeID);
         public void PostEditor() { }
         public void CloseEditor() { }
         public void ShowEditor() { }
-        public void RefreshNode(TreeListNode node) => RefreshNodeLook(node);
         public void ForceInitialize() { }
 
-        public RepositoryItem GetNodeCellEdit(TreeListNode node, TreeListColumn column)
-        {
-            var e = new GetCustomNodeCellEditEventArgs(node, column, column?.ColumnEdit);
-            CustomNodeCellEdit?.Invoke(this, e);
-            return e.RepositoryItem;
-        }
-        public AppearanceObject GetNodeCellStyle(TreeListNode node, TreeListColumn column)
-        {
-            var e = new GetCustomNodeCellStyleEventArgs(node, column);
-            NodeCellStyle?.Invoke(this, e);
-            return e.Appearance;
-        }
         internal void RaiseCellValueChanged(TreeListNode node, TreeListColumn column, object value) => CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(node, column, value));
 
         public TreeListHitInfo CalcHitInfo(Point point)
@@ -354,7 +335,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count => Inner.Count;
         public TreeListNode this[int index] => (TreeListNode)Inner[index];
         public TreeListNode FirstNode => Count > 0 ? this[0] : null;
-        public TreeListNode LastNode => Count > 0 ? this[Count - 1] : null;
         public void Add(TreeListNode node) => Inner.Add(node);
         public void Remove(TreeListNode node) => Inner.Remove(node);
         public void Clear() => Inner.Clear();
@@ -381,7 +361,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool Selected => TreeList != null && TreeList.FocusedNode == this;
         public bool Expanded { get => IsExpanded; set { if (value) Expand(); else Collapse(); } }
         public int SelectImageIndex { get => SelectedImageIndex; set => SelectedImageIndex = value; }
-        public int StateImageIndex { get => ImageIndex; set => ImageIndex = value; }
         public CheckState CheckState { get => Checked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public bool Visible { get; set; } = true;
         public object GetValue(object column)

@@ -192,8 +192,6 @@ namespace Elmah
             if (handler != null) handler(this, new ErrorSignalEventArgs(e, context));
         }
 
-        public static ErrorSignal FromCurrentContext() { return FromContext(HttpContext.Current); }
-
         public static ErrorSignal FromContext(HttpContext context)
         {
             if (context == null) throw new ArgumentNullException("context");
@@ -228,8 +226,6 @@ namespace Elmah
         public void Dismiss() { Dismissed = true; }
     }
 
-    public delegate void ExceptionFilterEventHandler(object sender, ExceptionFilterEventArgs args);
-
     namespace Assertions
     {
         public interface IAssertion
@@ -263,7 +259,6 @@ namespace Elmah
             }
 
             public Exception Exception { get; private set; }
-            public Exception BaseException { get { return Exception.GetBaseException(); } }
             public object Context { get; private set; }
             public int HttpStatusCode { get; private set; }
         }

@@ -27,8 +27,6 @@ namespace Microsoft.Reporting
 
         public bool IsVisible { get { return m_isVisible; } }
 
-        public bool IsExposedExternally { get { return m_isExposedExternally; } }
-
         public Type ExtensionType { get { return m_type; } }
     }
 

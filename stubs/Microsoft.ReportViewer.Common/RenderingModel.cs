@@ -23,11 +23,6 @@ namespace Microsoft.ReportingServices.ReportRendering
             return _points;
         }
 
-        public double ToMillimeters()
-        {
-            return _points * 25.4 / 72.0;
-        }
-
         public override string ToString()
         {
             return Size;

@@ -17,8 +17,6 @@ namespace Microsoft.SqlServer.Management.Common
             _sqlConnection = sqlConnection ?? throw new ArgumentNullException(nameof(sqlConnection));
         }
 
-        public SqlConnection SqlConnectionObject => _sqlConnection;
-
         /// <summary>Runs a script that may hold several batches separated by GO lines; returns the rows affected.</summary>
         public int ExecuteNonQuery(string sqlCommand)
         {

@@ -10,12 +10,6 @@ namespace PostSharp.Extensibility
     public abstract class MulticastAttribute : Attribute
     {
         public bool AttributeExclude { get; set; }
-
-        public int AttributePriority { get; set; }
-
-        public string AttributeTargetMembers { get; set; }
-
-        public string AttributeTargetTypes { get; set; }
     }
 }
 

@@ -21,10 +21,5 @@ namespace SharpSetup.Base
                 return (T)value;
             return default(T);
         }
-
-        public static bool HasVariable(string name)
-        {
-            return _variables.ContainsKey(name);
-        }
     }
 }

@@ -24,26 +24,6 @@ namespace SharpSetup.Prerequisites.Base
         public PrerequisiteStatusType Type { get; set; }
 
         public string Description { get; set; }
-
-        /// <summary>True when the host may go on without installing the prerequisite.</summary>
-        public bool IsSatisfied
-        {
-            get
-            {
-                switch (Type)
-                {
-                    case PrerequisiteStatusType.Installed:
-                    case PrerequisiteStatusType.AlreadyInstalled:
-                    case PrerequisiteStatusType.Found:
-                    case PrerequisiteStatusType.Good:
-                    case PrerequisiteStatusType.NotNeeded:
-                    case PrerequisiteStatusType.Skip:
-                        return true;
-                    default:
-                        return false;
-                }
-            }
-        }
     }
 
     /// <summary>Marks a prerequisite class with the id and display name the setup host knows it by.</summary>

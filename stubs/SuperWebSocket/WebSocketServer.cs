@@ -32,11 +32,6 @@ namespace SuperWebSocket
 
         public bool IsRunning { get; private set; }
 
-        public int SessionCount
-        {
-            get { return sessions.Count; }
-        }
-
         public bool Setup(ServerConfig config)
         {
             if (config == null || config.Port <= 0 || config.Port > 65535)
@@ -82,12 +77,6 @@ namespace SuperWebSocket
         public IEnumerable<TWebSocketSession> GetSessions(Func<TWebSocketSession, bool> critera)
         {
             return sessions.Values.Where(critera).ToList();
-        }
-
-        public TWebSocketSession GetSessionByID(string sessionID)
-        {
-            TWebSocketSession session;
-            return sessions.TryGetValue(sessionID, out session) ? session : null;
         }
 
         protected virtual bool RegisterSession(string sessionID, TWebSocketSession appSession)

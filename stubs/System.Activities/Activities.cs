@@ -20,8 +20,6 @@ namespace System.Activities
 
     public class ActivityContext
     {
-        public string ActivityInstanceId { get; internal set; }
-        public Guid WorkflowInstanceId { get; internal set; }
     }
 
     public class NativeActivityContext : ActivityContext { }

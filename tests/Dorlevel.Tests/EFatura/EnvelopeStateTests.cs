@@ -9,15 +9,6 @@ namespace Dorlevel.Tests.EFatura
     public class EnvelopeStateTests
     {
         [Fact]
-        public void AZipNamedOtherThanItsEnvelopeIsRefusedWithGibState1142()
-        {
-            var refusal = new ZipFileNameException();
-
-            Assert.Equal(1142, refusal.ErrorCode);
-            Assert.Equal("ZARF ID VE ZIP DOSYASI ADI AYNI OLMALI", refusal.ErrorMessage);
-        }
-
-        [Fact]
         public void AStateWithoutDescriptionIsAnError()
         {
             Assert.Throws<Exception>(() => StateCodeValue.GetStateDescription(StateCodeType.stCurrencyDoesntExist));

@@ -7,7 +7,8 @@ using Xunit;
 
 namespace Dorlevel.Tests.FrameworkWeb
 {
-    // Every framework controller needs a signed-on user unless it is marked [NHttpAuthorization(true)].
+    // Every framework controller needs a signed-on user unless it is marked [NHttpAuthorization(true)] (the refusal of an
+    // anonymous request: HRWeb/HRModuleControllerTests, through the HRMain home page).
     public class NHttpAuthorizationTests
     {
         private class Context : HttpContextBase
@@ -31,16 +32,6 @@ namespace Dorlevel.Tests.FrameworkWeb
             var context = new AuthorizationContext(controllerContext, action);
             attribute.OnAuthorization(context);
             return context;
-        }
-
-        [Fact]
-        public void An_anonymous_request_is_refused_and_a_signed_on_one_passes()
-        {
-            var anonymous = new GenericPrincipal(new GenericIdentity(""), new string[0]);
-            var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
-
-            Assert.IsType<HttpUnauthorizedResult>(Authorize(new NHttpAuthorizationAttribute(), anonymous).Result);
-            Assert.Null(Authorize(new NHttpAuthorizationAttribute(), signedOn).Result);
         }
 
         [Fact]

@@ -17,16 +17,12 @@ namespace Dorlevel.Tests.HRBusiness
             Assert.Equal(new DateTime(2026, 11, 30), days.First());
             Assert.Equal(new DateTime(2027, 1, 3), days.Last());
             Assert.Equal(35, days.Count);
-        }
 
-        [Fact]
-        public void AMonthStartingOnMondayAndEndingOnSundayIsNotPadded()
-        {
-            // February 2021: Monday 1st to Sunday 28th
-            var days = CalendarHelper.AllDatesInMonthlyCalendar(2021, 2);
+            // February 2021 (Monday 1st to Sunday 28th) is not padded
+            var february = CalendarHelper.AllDatesInMonthlyCalendar(2021, 2);
 
-            Assert.Equal(new DateTime(2021, 2, 1), days.First());
-            Assert.Equal(new DateTime(2021, 2, 28), days.Last());
+            Assert.Equal(new DateTime(2021, 2, 1), february.First());
+            Assert.Equal(new DateTime(2021, 2, 28), february.Last());
         }
 
         [Fact]

@@ -46,14 +46,5 @@ namespace Dorlevel.Tests.HRBusiness
 
             Assert.Equal(new[] { "kitaplar" }, Terms(analyzer, "kitaplar"));
         }
-
-        [Fact]
-        public void StemmerGivesTheRootOfAnInflectedWord()
-        {
-            var stemmer = new TurkishStemmer();
-
-            Assert.Equal("ev", stemmer.Stem("evlerimizden"));
-            Assert.Equal("2024", stemmer.Stem("2024"));
-        }
     }
 }

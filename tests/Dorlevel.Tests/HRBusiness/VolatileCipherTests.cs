@@ -15,15 +15,9 @@ namespace Dorlevel.Tests.HRBusiness
             string privateKey;
             Assert.True(VolatileCipher.CheckEncryptedStringValid("HR", word, out privateKey));
             Assert.Equal("PRIVATE42", privateKey);
-        }
 
-        [Fact]
-        public void AWordIsNotValidForAnotherAppKey()
-        {
-            var word = VolatileCipher.EncryptString("HR");
-
-            string privateKey;
-            Assert.False(VolatileCipher.CheckEncryptedStringValid("CRM", word, out privateKey));
+            // and not for another app key
+            Assert.False(VolatileCipher.CheckEncryptedStringValid("CRM", VolatileCipher.EncryptString("HR"), out privateKey));
             Assert.Equal(string.Empty, privateKey);
         }
     }

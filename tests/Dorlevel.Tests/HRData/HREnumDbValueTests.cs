@@ -8,16 +8,13 @@ namespace Dorlevel.Tests.HRData
     public class HREnumDbValueTests
     {
         [Fact]
-        public void An_enum_is_written_and_read_through_its_database_value()
+        public void An_enum_is_written_and_read_through_its_database_value_and_hourly_minute_reads_back_as_itself()
         {
-            var type = new NEnumStringType<YesNoEnum>();
-            Assert.Equal((byte)1, type.GetValue(YesNoEnum.Yes));
-            Assert.Equal(YesNoEnum.No, type.GetInstance((byte)0));
-        }
+            var yesNo = new NEnumStringType<YesNoEnum>();
+            Assert.Equal((byte)1, yesNo.GetValue(YesNoEnum.Yes));
+            Assert.Equal(YesNoEnum.No, yesNo.GetInstance((byte)0));
 
-        [Fact]
-        public void An_hourly_and_minute_absence_type_reads_back_as_itself_not_as_daily_and_minute()
-        {
+            // an hourly and minute absence type reads back as itself, not as daily and minute
             var type = new NEnumStringType<DailyOrHourlyEnum>();
             Assert.Equal(7, type.GetValue(DailyOrHourlyEnum.HourlyMinute));
             Assert.Equal(DailyOrHourlyEnum.HourlyMinute, type.GetInstance(7));

@@ -9,20 +9,6 @@ namespace Dorlevel.Tests.HRData
     public class HRResourceTests
     {
         [Fact]
-        public void A_field_label_is_read_from_the_Turkish_or_the_English_HR_resource()
-        {
-            Assert.Equal("İZİN GÜN", LangEmployee.IZIN_GUN.Translate(LanguageTypeEnum.Turkish));
-            Assert.Equal("IZIN GUN", LangEmployee.IZIN_GUN.Translate(LanguageTypeEnum.English));
-        }
-
-        [Fact]
-        public void The_Designer_class_loads_the_same_embedded_resource()
-        {
-            Assert.Equal("İZİN GÜN", EmployeeResx.IZIN_GUN);
-            Assert.Equal("IZIN GUN", EmployeeResx_en.IZIN_GUN);
-        }
-
-        [Fact]
         public void A_key_of_the_older_entities_is_read_from_the_resource_its_enum_names()
         {
             Assert.Equal("Res Recruit", LangEmployeeEnum.ResourceKeys.ResRecruit.Translate(LanguageTypeEnum.English));

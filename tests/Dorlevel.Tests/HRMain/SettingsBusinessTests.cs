@@ -17,20 +17,6 @@ namespace Dorlevel.Tests.HRMain
     public class SettingsBusinessTests
     {
         [Fact]
-        public void A_saved_setting_is_read_back_by_name_and_in_the_list()
-        {
-            if (!NPersisterTests.ConfigureTestDatabase())
-                return;
-
-            string name = "WebcSetting" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            SettingsHelper.Instance.Set(new SettingsEntity { Name = name, Value = "mail.example.test" });
-
-            var business = new SettingsBusiness();
-            Assert.Equal("mail.example.test", business.GetValueByName(name));
-            Assert.Equal("mail.example.test", business.GetAll().Single(s => s.Name == name).Value);
-        }
-
-        [Fact]
         public void A_setting_saved_again_keeps_one_row_with_the_new_value_and_an_unsaved_one_reads_empty()
         {
             if (!NPersisterTests.ConfigureTestDatabase())
@@ -42,7 +28,7 @@ namespace Dorlevel.Tests.HRMain
 
             var business = new SettingsBusiness();
             Assert.Equal("7", business.GetValueByName(name));
-            Assert.Single(business.GetAll(), s => s.Name == name);
+            Assert.Equal("7", business.GetAll().Single(s => s.Name == name).Value);
             Assert.Equal(string.Empty, business.GetValueByName(name + "Unsaved"));
         }
 

@@ -58,29 +58,22 @@ namespace Dorlevel.Tests.HRPerf
         }
 
         [Fact]
-        public void Overlapping_condition_ranges_are_refused()
+        public void Overlapping_condition_ranges_are_refused_and_adjacent_ones_at_the_same_value_pass()
         {
             var business = new ConditionsOfDetail();
-            var conditions = new List<PerformanceConditionBaseDTO>
+            var overlapping = new List<PerformanceConditionBaseDTO>
             {
                 Condition(TargetRealizationConditionOperatorEnum.LessThan, 50, 1),
                 Condition(TargetRealizationConditionOperatorEnum.GreaterThan, 30, 5)
             };
-
-            Assert.Throws<TargetGroupDetailConditionOverlapException>(() => business.Validate(conditions));
-        }
-
-        [Fact]
-        public void Adjacent_ranges_at_the_same_value_do_not_overlap()
-        {
-            var business = new ConditionsOfDetail();
-            var conditions = new List<PerformanceConditionBaseDTO>
+            var adjacent = new List<PerformanceConditionBaseDTO>
             {
                 Condition(TargetRealizationConditionOperatorEnum.LessThan, 50, 1),
                 Condition(TargetRealizationConditionOperatorEnum.GreaterThanOrEqual, 50, 5)
             };
 
-            business.Validate(conditions);
+            Assert.Throws<TargetGroupDetailConditionOverlapException>(() => business.Validate(overlapping));
+            business.Validate(adjacent);
         }
 
         [Fact]

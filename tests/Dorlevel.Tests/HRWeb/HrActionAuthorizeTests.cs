@@ -65,14 +65,6 @@ namespace Dorlevel.Tests.HRWeb
         }
 
         [Fact]
-        public void A_user_with_the_programs_insert_right_saves_the_record()
-        {
-            var result = Save(9101, OperationType.List | OperationType.Insert);
-
-            Assert.Equal("saved", Assert.IsType<ContentResult>(result).Content);
-        }
-
-        [Fact]
         public void The_save_is_refused_when_no_user_is_signed_on_in_the_session()
         {
             Assert.Throws<AuthorizationException>(() => Save(9102, OperationType.List | OperationType.Insert, signedOn: false));

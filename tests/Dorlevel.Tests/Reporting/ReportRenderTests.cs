@@ -12,8 +12,8 @@ using Xunit;
 
 namespace Dorlevel.Tests.Reporting
 {
-    // The reporting engine's print job without the Aspose extensions: a standard report (its fields and its data table)
-    // is turned into RDL by the engine and rendered by FyiReportExecuter into a PDF file holding its rows.
+    // The reporting engine turns a standard report (its fields and its data table) into RDL; a field marked hidden stays
+    // out of the report's table. (Rendering a standard report to a PDF with its rows: HRData/SafetyAndHealthReportTests.)
     public class ReportRenderTests
     {
         public class EmployeeListReport : RCStandardReport
@@ -41,31 +41,6 @@ namespace Dorlevel.Tests.Reporting
                 table.Rows.Add("Mehmet", "Demir", "Satis");
                 return table;
             }
-        }
-
-        [Fact]
-        public void AStandardReportIsRenderedToAPdfFileWithItsRows()
-        {
-            // a dorlevel.app section as a background program has it: the session lives in the running thread
-            var section = new NAppConfigurationSection();
-            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
-            NAppConfiguration.Configure(section);
-            var input = new ReportInputData();
-            input.Report.Caption = "Personel Listesi";
-            input.File.OutputContentType = ReportContentTypeEnum.PDF;
-
-            byte[] pdf;
-            using (var executer = new FyiReportExecuter())
-            {
-                pdf = executer.Execute(typeof(EmployeeListReport).AssemblyQualifiedName, input);
-            }
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".pdf");
-            File.WriteAllBytes(file, pdf);
-
-            string text = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(file));
-            Assert.StartsWith("%PDF", text);
-            Assert.Contains("Yilmaz", text);
-            Assert.Contains("Demir", text);
         }
 
         [Fact]

@@ -79,18 +79,12 @@ namespace Dorlevel.Tests.WebStubs
             Assert.Contains("id=\"IsActive\"", rendered);
             Assert.Contains("checked", rendered);
             Assert.Contains("width:30px;", rendered);
-        }
 
-        [Fact]
-        public void An_unset_boolean_field_renders_unchecked_with_the_width_the_view_asks_for()
-        {
-            var writer = new StringWriter();
-            var html = Helper(new SettingsModel { IsActive = false }, writer);
+            // unset, with the width the view asks for
+            string unset = Helper(new SettingsModel { IsActive = false }, new StringWriter()).EditorFor(m => m.IsActive, new { width = 55 }).ToHtmlString();
 
-            string rendered = html.EditorFor(m => m.IsActive, new { width = 55 }).ToHtmlString();
-
-            Assert.DoesNotContain("checked", rendered);
-            Assert.Contains("width:55px;", rendered);
+            Assert.DoesNotContain("checked", unset);
+            Assert.Contains("width:55px;", unset);
         }
 
         [Fact]
