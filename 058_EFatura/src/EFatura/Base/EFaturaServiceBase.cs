@@ -104,6 +104,36 @@ namespace EFatura.Base
                                                 bool onlyResponse);
 
         /// <summary>
+        /// Zarf listesinin yanitlarini entegratorun kendi zarf sorgusu (GetApplicationResponseEnvelope) ile alir ve zarf durumlarini yazar;
+        /// 1300/1220 yanitinda guncelleme tarihini de yazar, sorgu hata verirse zarfi 1141 ile isaretler (eski entegratorlerin liste sorgusu)
+        /// </summary>
+        protected void UpdateEnvelopeStatesByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopes)
+        {
+            for (int i = 0; i < envelopeParams.Count; i++)
+            {
+                string responseCode = string.Empty;
+                string responseDesc = string.Empty;
+                try
+                {
+                    GetApplicationResponseEnvelope(envelopeParams[i].InstanceIdentifier, envelopeParams[i].Inckeyno, downloadEnvelopes, ref responseCode, ref responseDesc);
+
+                    if (!string.IsNullOrEmpty(responseCode) && responseCode != "-1")
+                    {
+                        Dorlevel.EFatura.DataObjects.Repository.EFaturaRepository.UpdateZarfDurum(responseCode, responseDesc, envelopeParams[i].InstanceIdentifier);
+                        if (string.Equals(responseCode, "1300", StringComparison.InvariantCultureIgnoreCase) || string.Equals(responseCode, "1220", StringComparison.InvariantCultureIgnoreCase))
+                        {
+                            Dorlevel.EFatura.DataObjects.Repository.EFaturaRepository.UpdateZarfGuncellemeTarihi(envelopeParams[i].InstanceIdentifier);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    Dorlevel.EFatura.DataObjects.Repository.EFaturaRepository.UpdateZarfDurum("1141", ex.Message, envelopeParams[i].InstanceIdentifier);
+                }
+            }
+        }
+
+        /// <summary>
         /// Retract canceled earchive base
         /// </summary>
         /// <param name="fileName">File Name</param>

@@ -366,28 +366,7 @@ namespace EFatura.Utility
 
         public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
         {
-            for (int i = 0; i < envelopeParams.Count; i++)
-            {
-                string responseCode = string.Empty;
-                string responseDesc = string.Empty;
-                try
-                {
-                    GetApplicationResponseEnvelope(envelopeParams[i].InstanceIdentifier, envelopeParams[i].Inckeyno, downloadEnvelopesDevir && !onlyResponse, ref responseCode, ref responseDesc);
-
-                    if (!string.IsNullOrEmpty(responseCode) && responseCode != "-1")
-                    {
-                        EFaturaRepository.UpdateZarfDurum(responseCode, responseDesc, envelopeParams[i].InstanceIdentifier);
-                        if (string.Equals(responseCode, "1300", StringComparison.InvariantCultureIgnoreCase) || string.Equals(responseCode, "1220", StringComparison.InvariantCultureIgnoreCase))
-                        {
-                            EFaturaRepository.UpdateZarfGuncellemeTarihi(envelopeParams[i].InstanceIdentifier);
-                        }
-                    }
-                }
-                catch (Exception ex)
-                {
-                    EFaturaRepository.UpdateZarfDurum("1141", ex.Message, envelopeParams[i].InstanceIdentifier);
-                }
-            }
+            UpdateEnvelopeStatesByList(envelopeParams, downloadEnvelopesDevir && !onlyResponse);
         }
 
         public override void GetDownloadDocuments(int BelgeTip)
