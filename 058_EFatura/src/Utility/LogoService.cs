@@ -273,14 +273,7 @@ namespace EFatura.Utility
 			if (_fClient.getApplicationResponse(out appResponse, instanceIdentifier, _sessionId) == false || appResponse == null)
 				return new EFatura.EFaturaWebService.getAppRespResponseType();
 
-			var data = ZipOperations.Extract(appResponse.binaryData.Value);
-			var zarf = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
-
-			//Ok it is an ApplicationResponse
-			if (zarf.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() != Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
-				return new EFatura.EFaturaWebService.getAppRespResponseType();
-
-			return new EFatura.EFaturaWebService.getAppRespResponseType { applicationResponse = zarf.Package.Elements[0].ElementList.Any[0].OuterXml };
+			return ApplicationResponseOf(ZipOperations.Extract(appResponse.binaryData.Value));
 		}
 
 		public sealed override void Login()

@@ -362,12 +362,7 @@ namespace EFatura.Utility
 			if (!_fClient.getApplicationResponse(out documentTypeResponse, instanceIdentifier, _sessionId) || documentTypeResponse == null)
 				return new getAppRespResponseType();
 
-			byte[] data = ZipOperations.Extract(documentTypeResponse.binaryData);
-			StandardBusinessDocument document = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
-			if (EnumExtensions.GetXmlEnumFromString<ElementType>(document.Package.Elements[0].ElementType) != ElementType.etApplicationResponse)
-				return new getAppRespResponseType();
-
-			return new getAppRespResponseType { applicationResponse = document.Package.Elements[0].ElementList.Any[0].OuterXml };
+			return ApplicationResponseOf(ZipOperations.Extract(documentTypeResponse.binaryData));
 		}
 
 		public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)

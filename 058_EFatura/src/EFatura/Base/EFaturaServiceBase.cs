@@ -104,6 +104,18 @@ namespace EFatura.Base
                                                 bool onlyResponse);
 
         /// <summary>
+        /// Entegratorden gelen zarfin (StandardBusinessDocument) ilk elemani bir uygulama yaniti ise onu, degilse bos yanit dondurur
+        /// </summary>
+        protected static getAppRespResponseType ApplicationResponseOf(byte[] envelope)
+        {
+            var zarf = (StandardBusinessDocument)Dorlevel.EFatura.Utility.Serialization.DeSerializeObject(envelope, typeof(StandardBusinessDocument));
+            if (zarf.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() != Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
+                return new getAppRespResponseType();
+
+            return new getAppRespResponseType { applicationResponse = zarf.Package.Elements[0].ElementList.Any[0].OuterXml };
+        }
+
+        /// <summary>
         /// Zarf listesinin yanitlarini entegratorun kendi zarf sorgusu (GetApplicationResponseEnvelope) ile alir ve zarf durumlarini yazar;
         /// 1300/1220 yanitinda guncelleme tarihini de yazar, sorgu hata verirse zarfi 1141 ile isaretler (eski entegratorlerin liste sorgusu)
         /// </summary>

@@ -343,12 +343,7 @@ namespace EFatura.Utility
             if (!_fClient.getApplicationResponse(out doc, instanceIdentifier, _sessionId) || doc == null)
                 return new getAppRespResponseType();
 
-            byte[] data = ZipOperations.Extract(doc.binaryData);
-            StandardBusinessDocument document = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
-            if (EnumExtensions.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>(document.Package.Elements[0].ElementType) != Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
-                return new getAppRespResponseType();
-
-            return new getAppRespResponseType { applicationResponse = document.Package.Elements[0].ElementList.Any[0].OuterXml };
+            return ApplicationResponseOf(ZipOperations.Extract(doc.binaryData));
         }
 
         public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)

@@ -359,14 +359,7 @@ namespace EFatura.Utility;
             if (fileContent == null)
                 return new getAppRespResponseType();
 
-            var serializedDoc =
-                (StandardBusinessDocument)Serialization.DeSerializeObject(fileContent.binaryDataField.valueField,
-                    typeof(StandardBusinessDocument));
-            if (serializedDoc.Package.Elements[0].ElementType.GetXmlEnumFromString<Dorlevel.EFatura.Enums.ElementType>() !=
-                Dorlevel.EFatura.Enums.ElementType.etApplicationResponse)
-                return new getAppRespResponseType();
-
-            return new getAppRespResponseType { applicationResponse = serializedDoc.Package.Elements[0].ElementList.Any[0].OuterXml };
+            return ApplicationResponseOf(fileContent.binaryDataField.valueField);
         }
 
         public override void GetApplicationResponseInvoiceByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
