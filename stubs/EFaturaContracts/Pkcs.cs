@@ -90,9 +90,6 @@ namespace EFaturaContracts.Pkcs
 
         public uint Type { get; private set; }
 
-        /// <summary>The token has no value of this attribute for the object</summary>
-        public bool CannotBeRead { get { return _value == null; } }
-
         public byte[] GetValueAsByteArray()
         {
             return _value;
@@ -101,13 +98,6 @@ namespace EFaturaContracts.Pkcs
         public string GetValueAsString()
         {
             return _value == null ? null : Encoding.UTF8.GetString(_value);
-        }
-
-        public uint GetValueAsUint()
-        {
-            if (_value == null || _value.Length < 4)
-                throw new Pkcs11Exception("C_GetAttributeValue", CKR.CKR_ATTRIBUTE_TYPE_INVALID);
-            return BitConverter.ToUInt32(_value, 0);
         }
 
         internal bool SameValue(ObjectAttribute other)

@@ -1,13 +1,14 @@
 using System;
-using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Business.Absentee;
 using Dorlevel.HR.Calculation.Implementation.Absence;
-using Dorlevel.HR.DataAccess.Absentee;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.DTO.Absentee;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Resource;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
@@ -46,19 +47,15 @@ namespace Dorlevel.Tests.HRData
                 return;
 
             int employeeId = NewEmployeeId();
-            var accepted = Absentee(employeeId, new DateTime(2026, 7, 6), new DateTime(2026, 7, 13), ConfirmationEnum.Accepted);
-            EmployeeAbsenteeDAO.Add(accepted);
+            EmployeeAbsenteeDAO.Add(Absentee(employeeId, new DateTime(2026, 7, 6), new DateTime(2026, 7, 13), ConfirmationEnum.Accepted));
             EmployeeAbsenteeDAO.Add(Absentee(employeeId, new DateTime(2026, 8, 3), new DateTime(2026, 8, 10), ConfirmationEnum.Rejected));
 
-            var overlapping = new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 7, 9), BackToWorkDate = new DateTime(2026, 7, 15) };
-            var overRejected = new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 8, 4), BackToWorkDate = new DateTime(2026, 8, 6) };
-            var afterwards = new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 7, 13), BackToWorkDate = new DateTime(2026, 7, 15) };
-
-            Assert.True(LeaveDAO.GetIntersectingAbsenteeRequest(overlapping));
-            Assert.False(LeaveDAO.GetIntersectingAbsenteeRequest(overRejected));
-            Assert.False(LeaveDAO.GetIntersectingAbsenteeRequest(afterwards));
-            Assert.Equal(2, AbsenceDAO.GetAbsenteeList(employeeId, 0, new DateTime(2026, 1, 1), new DateTime(2026, 12, 31)).Count);
-            Assert.Equal(employeeId, BaseDAO.Get<EmployeeAbsenteeEntity>(accepted.AbsenteeId).EmployeeId);
+            // the absence operations screen (076 HRAbsenceOperationsController) checks a new leave through 009 Leave
+            var leave = new Leave();
+            string intersection = NLanguageResource.Translate(LangEmployee.INTERSECTION);
+            Assert.Equal(intersection, leave.ValidateAbsenteeRequestDate(new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 7, 9), BackToWorkDate = new DateTime(2026, 7, 15) }));
+            Assert.Equal("", leave.ValidateAbsenteeRequestDate(new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 8, 4), BackToWorkDate = new DateTime(2026, 8, 6) }));
+            Assert.Equal("", leave.ValidateAbsenteeRequestDate(new LeaveDTO { EmployeeId = employeeId, BeginDate = new DateTime(2026, 7, 13), BackToWorkDate = new DateTime(2026, 7, 15) }));
         }
 
         [Fact]

@@ -1,15 +1,18 @@
 using System;
-using Dorlevel.Framework.Persister;
-using Dorlevel.HR.DataAccess.Employee;
+using System.Linq;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.HR.Business.Debit;
+using Dorlevel.HR.DTO.Debit;
+using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Entity.Debit;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
 namespace Dorlevel.Tests.HRData
 {
-    // The HR administrator defines a debit (zimmet) template for part of the organisation: DebitDAO saves the
-    // template and its organisation item in one unit of work and links the item to the template's new code,
-    // on the test PostgreSQL that build/test.sh starts.
+    // The HR administrator defines a debit (zimmet) template for part of the organisation: 009 DebitTemplate.AddAndGetCode
+    // saves the template and its organisation item in one unit of work (DebitDAO) and links the item to the template's
+    // new code, on the test PostgreSQL that build/test.sh starts.
     [Collection("PostgreSQL")]
     public class DebitDAOTests
     {
@@ -19,28 +22,24 @@ namespace Dorlevel.Tests.HRData
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
 
-            var template = new DebitTemplateEntity
+            var template = new DebitTemplateDTO
             {
                 Name = "Yeni başlayan yazılımcı",
                 TemplateDescription = "Dizüstü bilgisayar, telefon, kart",
-                BeginDate = new DateTime(2026, 1, 1)
+                BeginDate = new DateTime(2026, 1, 1),
+                DebitTemplateOrgItem = new DebitTemplateOrgItemDTO
+                {
+                    MainRegion = new MainRegionDTO(), SubRegion = new SubRegionDTO(), OrgSection = new OrgSectionDTO(),
+                    OrgDepartment = new OrgDepartmentDTO { Code = "BT" }, OrgUnit = new OrgUnitDTO { Code = "YAZILIM" }, Position = new PositionDTO()
+                }
             };
-            var orgItem = new DebitTemplateOrgItemEntity { DepartmentCode = "BT", UnitCode = "YAZILIM" };
 
-            DebitDAO.SaveTemplateWithOrgItem(template, orgItem);
+            int code = DebitTemplate.AddAndGetCode(template);
 
-            Assert.NotEqual(0, template.Code);
-            Assert.Equal(template.Code, orgItem.DebitTemplateId);
-
-            using (var persister = new NPersister())
-            {
-                var loaded = persister.Get<DebitTemplateEntity>(template.Code);
-                Assert.Equal("Yeni başlayan yazılımcı", loaded.Name);
-
-                var loadedItem = persister.Get<DebitTemplateOrgItemEntity>(orgItem.Id);
-                Assert.Equal(template.Code, loadedItem.DebitTemplateId);
-                Assert.Equal("YAZILIM", loadedItem.UnitCode);
-            }
+            Assert.NotEqual(0, code);
+            Assert.Equal("Yeni başlayan yazılımcı", BaseDAO.Get<DebitTemplateEntity>(code).Name);
+            var item = BaseDAO.GetByExpression<DebitTemplateOrgItemEntity>(i => i.DebitTemplateId == code).Single();
+            Assert.Equal("YAZILIM", item.UnitCode);
         }
     }
 }

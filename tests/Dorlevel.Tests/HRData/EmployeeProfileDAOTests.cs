@@ -1,16 +1,17 @@
 using System;
 using System.Linq;
 using Dorlevel.Framework.Persister;
-using Dorlevel.Framework.Persister.Database.Provider;
-using Dorlevel.HR.DataAccess.Employee;
+using Dorlevel.HR.Business.Employee;
+using Dorlevel.HR.DTO.Enums;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
 namespace Dorlevel.Tests.HRData
 {
-    // The sign-in page (032 AccountController.LogOn) counts the group's companies through EmployeeProfileDAO, and the HR
-    // dashboard shows the employees' distributions from the payroll integration's query, on the test PostgreSQL.
+    // The sign-in page (032 AccountController.GetGroupCompanyCount, through GroupCompanyBusiness and EmployeeProfileDAO)
+    // counts the group's companies, and the HR dashboard (034 EmployeeProfileController through EmployeeBusiness) shows
+    // the employees' distributions from the payroll integration's query, on the test PostgreSQL.
     [Collection("PostgreSQL")]
     public class EmployeeProfileDAOTests
     {
@@ -20,17 +21,15 @@ namespace Dorlevel.Tests.HRData
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
 
-            string code = "T" + (DateTime.Now.Ticks % 1000000);
+            var account = new Dorlevel.HR.Main.Controllers.AccountController();
+            int before = account.GetGroupCompanyCount();
             using (var persister = new NPersister())
             {
-                persister.Save(new GroupCompanyEntity { Code = code, Name = "Merkez İşletme" });
+                persister.Save(new GroupCompanyEntity { Code = "T" + (DateTime.Now.Ticks % 1000000), Name = "Merkez İşletme" });
                 persister.Commit();
             }
 
-            var companies = EmployeeProfileDAO.GetGroupCompany();
-
-            Assert.Equal("Merkez İşletme", companies.Single(c => c.Code == code).Name);
-            Assert.Equal(companies.Count, EmployeeProfileDAO.GetGroupCompanyCount());
+            Assert.Equal(before + 1, account.GetGroupCompanyCount());
         }
 
         [Fact]
@@ -39,25 +38,29 @@ namespace Dorlevel.Tests.HRData
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
 
+            // Logo's person history (the table the Logo payroll integration's query reads): four employees of work place 1
+            // on the report date, one of work place 2
             using (var persister = new NPersister())
             {
                 using (var dap = persister.CreateDbDataAdapter())
                 {
-                    dap.SelectCommand.CommandText = "DROP TABLE IF EXISTS TEST_KISI; CREATE TABLE TEST_KISI (OZLUKID INT, CINSIYET CHAR(1), ISYERIKOD VARCHAR(8)); " +
-                        "INSERT INTO TEST_KISI VALUES (1, 'E', '1'), (2, 'K', '1'), (3, 'K', '1'), (4, 'K', '1'), (5, 'E', '2')";
+                    dap.SelectCommand.CommandText = "DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
+                        "ISYERI INT, ISYERIKOD VARCHAR(8), SICILNO VARCHAR(8), CINSIYET CHAR(1), GIRISTAR TIMESTAMP, CIKISTAR TIMESTAMP, BASTAR TIMESTAMP, BITTAR TIMESTAMP); " +
+                        "INSERT INTO RP_KISI_GECMIS SELECT ID, 'A', 'B', 1, KOD, 'S' || ID, CINSIYET, '2020-01-01', '2099-01-01', '2020-01-01', '2099-01-01' FROM " +
+                        "(VALUES (1, 'E', '1'), (2, 'K', '1'), (3, 'K', '1'), (4, 'K', '1'), (5, 'E', '2')) V (ID, CINSIYET, KOD)";
                     dap.SelectCommand.ExecuteNonQuery();
                 }
                 persister.Commit();
             }
 
-            // the form of the payroll integration's query (009 LogoPayrollIntegration.GetEmployeeGenderProfileSql)
-            string sql = string.Format("SELECT CINSIYET, COUNT(*) KISISAY, 0 TOTAL FROM TEST_KISI WHERE ISYERIKOD = {0} GROUP BY CINSIYET", NDbUtil.GetParam("COMPANYCODE"));
+            using (var business = new EmployeeBusiness())
+            {
+                var shares = business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.Logo);
 
-            var shares = EmployeeProfileDAO.GetEmployeeGenderProfileData(sql, DateTime.Today, "1");
-
-            Assert.Equal(25, shares.Single(s => s.Source == "E").Percentage);
-            Assert.Equal(75, shares.Single(s => s.Source == "K").Percentage);
-            Assert.Empty(EmployeeProfileDAO.GetEmployeeGenderProfileData(string.Empty, DateTime.Today, "1"));
+                Assert.Equal(25, shares.Single(s => s.Source == "E").Percentage);
+                Assert.Equal(75, shares.Single(s => s.Source == "K").Percentage);
+                Assert.Empty(business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.DorlevelWithoutPayroll));
+            }
         }
     }
 }
