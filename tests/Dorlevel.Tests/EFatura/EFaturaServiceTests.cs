@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.ServiceModel;
 using System.Threading;
 using System.Xml;
@@ -22,13 +24,20 @@ namespace Dorlevel.Tests.EFatura
     // not its own is refused. Run in an application domain with the tests' configuration, where the client reads its setting.
     public class EFaturaServiceTests
     {
-        // one domain for the class, not unloaded: the GIB stand-in stays open in it (see GibSend)
+        // one domain for the class, not unloaded: the GIB stand-in stays open in it (see GibSend). Its configuration is the
+        // tests' with the stand-in's port made a free one, so that two test runs on this machine do not meet.
         private static readonly Lazy<GibSend> Domain = new Lazy<GibSend>(() =>
         {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            string config = Path.Combine(Path.GetTempPath(), "gib-efatura-" + Guid.NewGuid().ToString("N") + ".config");
+            File.WriteAllText(config, File.ReadAllText(typeof(EFaturaServiceTests).Assembly.Location + ".config").Replace("127.0.0.1:2043/", "127.0.0.1:" + port + "/"));
             var setup = new AppDomainSetup
             {
                 ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = typeof(EFaturaServiceTests).Assembly.Location + ".config"
+                ConfigurationFile = config
             };
             AppDomain domain = AppDomain.CreateDomain("gib-efatura", null, setup);
             return (GibSend)domain.CreateInstanceAndUnwrap(typeof(GibSend).Assembly.FullName, typeof(GibSend).FullName);
