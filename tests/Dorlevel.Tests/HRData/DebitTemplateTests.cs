@@ -1,20 +1,23 @@
 using System;
 using System.Linq;
 using Dorlevel.Framework.Core.DataAccess;
-using Dorlevel.HR.Business.Debit;
+using Dorlevel.HR.Business.Interfaces.Debit;
 using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.DTO.Organization;
 using Dorlevel.HR.Entity.Debit;
+using Dorlevel.HR.Web.Mvc;
 using Dorlevel.Tests.Framework;
+using System.Web.Mvc;
 using Xunit;
 
 namespace Dorlevel.Tests.HRData
 {
-    // The HR administrator defines a debit (zimmet) template for part of the organisation: 009 DebitTemplate.AddAndGetCode
-    // saves the template and its organisation item in one unit of work (DebitDAO) and links the item to the template's
-    // new code, on the test PostgreSQL that build/test.sh starts.
-    [Collection("PostgreSQL")]
-    public class DebitDAOTests
+    // The HR administrator adds a debit (zimmet) template for part of the organisation on 057's DebitTemplate screen: the
+    // screen's business, as the site's container gives it (009 DebitTemplateBusiness), saves the template and its
+    // organisation item in one transaction and links the item to the template's new code, on the test PostgreSQL that
+    // build/test.sh starts. The site's container is one resolver for the test domain: collection "MVC".
+    [Collection("MVC")]
+    public class DebitTemplateTests
     {
         [Fact]
         public void A_debit_template_is_saved_with_its_organisation_item()
@@ -34,7 +37,17 @@ namespace Dorlevel.Tests.HRData
                 }
             };
 
-            int code = DebitTemplate.AddAndGetCode(template);
+            var previous = DependencyResolver.Current;
+            int code;
+            try
+            {
+                IocBootstrapper.Configure();
+                code = DependencyResolver.Current.GetService<IDebitTemplateBusiness>().CreateAndGetId(template);
+            }
+            finally
+            {
+                DependencyResolver.SetResolver(previous);
+            }
 
             Assert.NotEqual(0, code);
             Assert.Equal("Yeni başlayan yazılımcı", BaseDAO.Get<DebitTemplateEntity>(code).Name);
