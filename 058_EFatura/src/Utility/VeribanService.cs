@@ -20,7 +20,7 @@ using Dorlevel.EFatura.Utility;
 namespace EFatura.Utility
 {
 	[System.Runtime.InteropServices.ComVisible(false)]
-	class VeribanService : EFaturaServiceBase, IDisposable
+	class VeribanService : InvoiceIntegratorServiceBase, IDisposable
 	{
 		private const string Contenttype = "application/zip";
 		private readonly DorlevelServiceClient _fClient;
@@ -373,84 +373,14 @@ namespace EFatura.Utility
 		public override void GetDownloadDocuments(int BelgeTip)
 		{
 			if (BelgeTip == 1)
-				throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye alma (GetDownloadDocuments) islemi yoktur");
+				throw NotOffered("e-irsaliye alma (GetDownloadDocuments)");
 
 			ReceiveFirst(-1);
 		}
 
-		public override void GetApplicationResponseDespatch(string instanceIdentifier, int inckeyno, bool downloadEnvelopes, ref string responseCode, ref string responseDesc)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye yaniti sorgulama (GetApplicationResponseDespatch) islemi yoktur");
-		}
-
-		public override void GetApplicationResponseDespatchByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye yanitlarini liste ile sorgulama (GetApplicationResponseDespatchByList) islemi yoktur");
-		}
-
-		public override documentReturnType SendDespatch(string fileName, string alias, bool sealUsage, bool receipt)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye gonderimi (SendDespatch) islemi yoktur");
-		}
-
-		public override documentReturnType SendDespatchEnvelope(string fileName, bool receipt)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-irsaliye zarfi gonderimi (SendDespatchEnvelope) islemi yoktur");
-		}
-
-		public override long SendEArchiveDocument(string fileName, byte[] bytes)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-arsiv gonderimi (SendEArchiveDocument) islemi yoktur");
-		}
-
-		public override long SendGIBEArchiveDocument(string fileName, byte[] bytes, string TFACode)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde GIB e-arsiv gonderimi (SendGIBEArchiveDocument) islemi yoktur");
-		}
-
-		public override void Get2FACode(out int responseCode, out string responseDesc)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde iki faktorlu dogrulama kodu (Get2FACode) islemi yoktur");
-		}
-
 		public override void GetDocumentStatus(long id, string uuid, out string envelopeId, out int responseCode, out string responseDesc)
 		{
-			throw new NotSupportedException("Veriban entegrator servisinde belge durumu sorgulama (GetDocumentStatus) islemi yoktur");
-		}
-
-		public override void GetGIBDocumentStatus(string uuid, out int responseCode, out string responseDesc, out string GIBDocNo)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde GIB e-arsiv belge durumu (GetGIBDocumentStatus) islemi yoktur");
-		}
-
-		public override bool RetractCanceledEArchiveBase(string fileName, byte[] bytes, string UUID)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde iptal edilen e-arsivi geri alma (RetractCanceledEArchiveBase) islemi yoktur");
-		}
-
-		public override int SendEMustahsilDocument(string fileName, byte[] bytes)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil gonderimi (SendEMustahsilDocument) islemi yoktur");
-		}
-
-		public override int SendEMustahsilCancelDocument(string fileName, string UUID, string elementID, byte[] bytes)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil iptali (SendEMustahsilCancelDocument) islemi yoktur");
-		}
-
-		public override void GetMustahsilStatus(string uuID, out int responseCode, out string responseDesc)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde e-mustahsil durumu (GetMustahsilStatus) islemi yoktur");
-		}
-
-		public override bool RetractCanceledEMustBase(string fileName, byte[] bytes, string UUID, string elementID)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde iptal edilen e-mustahsili geri alma (RetractCanceledEMustBase) islemi yoktur");
-		}
-
-		public override void GetDocumentList(DateTime startDate, DateTime endDate, int dateBy, int userId)
-		{
-			throw new NotSupportedException("Veriban entegrator servisinde belge listesi (GetDocumentList) islemi yoktur");
+			throw NotOffered("belge durumu sorgulama (GetDocumentStatus)");
 		}
 
 		#endregion EFaturaServiceBase members

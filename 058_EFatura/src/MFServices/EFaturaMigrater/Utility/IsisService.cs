@@ -15,7 +15,7 @@ using System.Runtime.InteropServices;
 namespace EFatura.Utility
 {
     [ComVisible(false)]
-    class IsisService : EFatura.Base.EFaturaServiceBase, IDisposable
+    class IsisService : EFatura.Base.InvoiceIntegratorServiceBase, IDisposable
     {
         #region privates
 
@@ -372,7 +372,7 @@ namespace EFatura.Utility
         public override void GetDownloadDocuments(int BelgeTip)
         {
             if (BelgeTip == 1)
-                throw new NotSupportedException("Isis entegrator servisinde e-irsaliye alma (GetDownloadDocuments) islemi yoktur");
+                throw NotOffered("e-irsaliye alma (GetDownloadDocuments)");
 
             ReceiveFirst(-1);
         }
@@ -400,76 +400,6 @@ namespace EFatura.Utility
                 EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
                 throw;
             }
-        }
-
-        public override void GetApplicationResponseDespatch(string instanceIdentifier, int inckeyno, bool downloadEnvelopes, ref string responseCode, ref string responseDesc)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-irsaliye yaniti sorgulama (GetApplicationResponseDespatch) islemi yoktur");
-        }
-
-        public override void GetApplicationResponseDespatchByList(List<EnvelopeParams> envelopeParams, bool downloadEnvelopesDevir, bool onlyResponse)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-irsaliye yanitlarini liste ile sorgulama (GetApplicationResponseDespatchByList) islemi yoktur");
-        }
-
-        public override EFaturaWebService.documentReturnType SendDespatch(string fileName, string alias, bool sealUsage, bool receipt)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-irsaliye gonderimi (SendDespatch) islemi yoktur");
-        }
-
-        public override EFaturaWebService.documentReturnType SendDespatchEnvelope(string fileName, bool receipt)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-irsaliye zarfi gonderimi (SendDespatchEnvelope) islemi yoktur");
-        }
-
-        public override long SendEArchiveDocument(string fileName, byte[] bytes)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-arsiv gonderimi (SendEArchiveDocument) islemi yoktur");
-        }
-
-        public override long SendGIBEArchiveDocument(string fileName, byte[] bytes, string TFACode)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde GIB e-arsiv gonderimi (SendGIBEArchiveDocument) islemi yoktur");
-        }
-
-        public override void Get2FACode(out int responseCode, out string responseDesc)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde iki faktorlu dogrulama kodu (Get2FACode) islemi yoktur");
-        }
-
-        public override void GetGIBDocumentStatus(string uuid, out int responseCode, out string responseDesc, out string GIBDocNo)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde GIB e-arsiv belge durumu (GetGIBDocumentStatus) islemi yoktur");
-        }
-
-        public override bool RetractCanceledEArchiveBase(string fileName, byte[] bytes, string UUID)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde iptal edilen e-arsivi geri alma (RetractCanceledEArchiveBase) islemi yoktur");
-        }
-
-        public override int SendEMustahsilDocument(string fileName, byte[] bytes)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-mustahsil gonderimi (SendEMustahsilDocument) islemi yoktur");
-        }
-
-        public override int SendEMustahsilCancelDocument(string fileName, string UUID, string elementID, byte[] bytes)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-mustahsil iptali (SendEMustahsilCancelDocument) islemi yoktur");
-        }
-
-        public override void GetMustahsilStatus(string uuID, out int responseCode, out string responseDesc)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde e-mustahsil durumu (GetMustahsilStatus) islemi yoktur");
-        }
-
-        public override bool RetractCanceledEMustBase(string fileName, byte[] bytes, string UUID, string elementID)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde iptal edilen e-mustahsili geri alma (RetractCanceledEMustBase) islemi yoktur");
-        }
-
-        public override void GetDocumentList(DateTime startDate, DateTime endDate, int dateBy, int userId)
-        {
-            throw new NotSupportedException("Isis entegrator servisinde belge listesi (GetDocumentList) islemi yoktur");
         }
 
         #endregion EFaturaServiceBase members
