@@ -57,7 +57,10 @@ namespace SsoServiceStandIn
 
         public AddLoginResponse AddLogin(AddLoginRequest request)
         {
-            return _store.AddLogin(request.AddLoginDTO);
+            // the web application's logon check (001 LogoLicenseAttribute) reads the licence result of this answer: refused
+            var response = _store.AddLogin(request.AddLoginDTO);
+            response.LogoLicenseResult = new Dorlevel.Framework.SsoService.SsoContracts.DTO.LogoLicenseResultDTO { ExpireResult = LogoLicenseExpireResult.LicenseNotFound, ExpireDate = DateTime.Today };
+            return response;
         }
 
         public AddLoginResponse AuthenticateUser(AddLoginRequest request)

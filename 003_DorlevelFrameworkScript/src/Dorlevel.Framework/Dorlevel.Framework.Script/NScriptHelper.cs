@@ -81,6 +81,9 @@ namespace Dorlevel.Framework.Scripts
                 }
             }
 
+            if (webresUrlMethod.NotAssigned()) // Mono's System.Web has GetResourceUrl(Assembly, string, bool) in its place
+                return (string)typeof(AssemblyResourceLoader).GetMethod("GetResourceUrl", BindingFlags.NonPublic | BindingFlags.Static, null, new[] { typeof(Assembly), typeof(string), typeof(bool) }, null).Invoke(null, new object[] { typeof(T).Assembly, resourceName, false });
+
             return (string)webresUrlMethod.Invoke(null, new object[] { typeof(T).Assembly, resourceName, false, false, null });
 
         }

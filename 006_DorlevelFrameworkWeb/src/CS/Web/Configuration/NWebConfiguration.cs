@@ -68,6 +68,7 @@ namespace Dorlevel.Framework.Web.Configuration
 
                     if (!UseIdInRouting) routes.MapRoute(routing.Name, routing.Url, new { controller = controllerName, action }, namespaces);
                     else routes.MapRoute(routing.Name, routing.Url, new { controller = controllerName, action, id = UrlParameter.Optional }, namespaces);
+                    ((Route)routes[routing.Name]).DataTokens["area"] = routing.Name; // each module's views: ~/Areas/{module}/Views (the site's build puts them there)
                 }
             }
         }

@@ -13,14 +13,9 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared
     using Dorlevel.Framework.DTO.Paging;
     using Dorlevel.Framework.AJM.Contracts;
     using Dorlevel.Framework.AJM.Filters;
-    using Dorlevel.Framework.Environment.Web;
-    using Dorlevel.Framework.Environment.Web.Mvc.Attributes;
-    using Dorlevel.Framework.Environment.Reporting.Utils;
     using Dorlevel.Framework.SharedServices.Proxy;
     using Dorlevel.Framework.SharedViews.Models;
     using Dorlevel.Framework.Core.Security.Account;
-    using Dorlevel.Framework.Environment.Assets.Enums;
-    using Dorlevel.Framework.Security.Environment.Web.Mvc;
     using Dorlevel.Framework.Security.Services.Proxies;
     using Dorlevel.Framework.Security.Entity;
     using Dorlevel.Framework.Resource;
