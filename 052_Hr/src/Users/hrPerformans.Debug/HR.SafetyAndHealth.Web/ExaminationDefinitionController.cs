@@ -60,7 +60,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             {
                 sortList = new List<SortDescriptor>() { new SortDescriptor { Member = ExaminationDefinitionEntity.EntityColumn.Code.ToString(), SortDirection = System.ComponentModel.ListSortDirection.Ascending } };
             }
-            command.FilterDescriptors.Add(new FilterDescriptor(ExaminationDefinitionEntity.EntityColumn.InternalExaminationType.ToString(), FilterOperator.IsEqualTo, 'H'));
+            command.FilterDescriptors.Add(new FilterDescriptor(ExaminationDefinitionEntity.EntityColumn.InternalExaminationType.ToString(), FilterOperator.IsEqualTo, (char)ExaminationTypeEnum.Health));
             var result = CommonDAO.GetEntitiesByFilterAlias<ExaminationDefinitionEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortList);
 
             return GridViewModel(new NGridData<ExaminationDefinitionEntity>("ExaminationDefinitionList", result));

@@ -70,7 +70,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                 sortDescriptors = new List<SortDescriptor>() { new SortDescriptor() { Member = "ExaminationDate", SortDirection = ListSortDirection.Descending } };
             }
 
-            command.FilterDescriptors.Add(new FilterDescriptor("ExaminationDefinition.InternalExaminationType", FilterOperator.IsEqualTo, 'H'));
+            command.FilterDescriptors.Add(new FilterDescriptor("ExaminationDefinition.InternalExaminationType", FilterOperator.IsEqualTo, (char)Dorlevel.HR.Entity.Enums.SafetyAndHealth.ExaminationTypeEnum.Health));
             var examinations = Dorlevel.Framework.Web.DAO.CommonDAO.GetEntitiesByFilterAlias<ExaminationEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortDescriptors);
 
             return GridViewModel(new NGridData<ExaminationEntity>("ExaminationList", examinations));
