@@ -41,6 +41,9 @@ if ! "${pgrun[@]}" "$pgbin/pg_ctl" -D "$state/pg/data" status >/dev/null 2>&1; t
     -o "-p 55432 -k $state/pg -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 
+# setup step: the payroll program's data that the sign-on reads (its users, the company, its session procedure): web/App_Data/setup.sql
+psql -q -h 127.0.0.1 -p 55432 -U dorlevel -d dorlevel_hr -v ON_ERROR_STOP=1 -f web/App_Data/setup.sql >"$state/setup.log"
+
 # the SSO service: the stand-in, signing in the users of its users.txt
 (cd stubs/SsoServiceStandIn/Server/bin/Debug/net48 && exec mono SsoServiceStandIn.exe </dev/null >"$state/sso.log" 2>&1) &
 sso=$!

@@ -41,6 +41,15 @@ namespace SsoServiceStandIn
 
             Console.WriteLine("SSO stand-in listening on {0} ({1} users)", address, users.Users.Count);
 
+            // the web sign-in page of the federated sign-in (the applications' SsoLoginAddress)
+            StsSignInPage signInPage = null;
+            if (!string.IsNullOrEmpty(settings.GlobalSettings.SsoLoginAddress))
+            {
+                signInPage = new StsSignInPage(users, settings.GlobalSettings.SsoLoginAddress);
+                signInPage.Start();
+                Console.WriteLine("SSO sign-in page on {0}", settings.GlobalSettings.SsoLoginAddress);
+            }
+
             var stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             if (Console.IsInputRedirected)
@@ -49,6 +58,7 @@ namespace SsoServiceStandIn
                 new Thread(() => { Console.ReadLine(); stop.Set(); }) { IsBackground = true }.Start();
             stop.WaitOne();
 
+            signInPage?.Stop();
             host.Close();
             return 0;
         }

@@ -256,7 +256,8 @@ namespace SsoServiceStandIn
 
         public GetLicensesResponse GetLicences(string packages)
         {
-            return Refuse<GetLicensesResponse>();
+            // the licences held for the packages asked: none (every caller reads an empty list as no licence)
+            return new GetLicensesResponse { ResultCode = ResultCodes.Success, LicenseSummaries = new Dorlevel.Framework.SsoService.SsoContracts.DTO.LicenseSummaryDTO[0] };
         }
 
         public bool CheckService()

@@ -82,7 +82,12 @@ namespace SsoServiceStandIn
             var user = Find(login.Username);
             if (user == null)
                 return new AddLoginResponse { ResultCode = ResultCodes.UserNotFound, ResultMessage = "Kullanıcı bulunamadı." };
-            if (user.Password != login.Password)
+            // an application's log-on with the UId of the user's sign-in at the sign-in page carries that sign-in on
+            LoginDTO signedIn = null;
+            if (!string.IsNullOrEmpty(login.UId))
+                lock (_logins)
+                    _logins.TryGetValue(login.UId, out signedIn);
+            if ((signedIn == null || signedIn.UserId != user.Id) && user.Password != login.Password)
                 return new AddLoginResponse { ResultCode = ResultCodes.PasswordInvalid, ResultMessage = "Şifre hatalı." };
 
             var now = DateTime.Now;

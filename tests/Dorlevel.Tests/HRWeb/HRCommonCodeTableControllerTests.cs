@@ -28,6 +28,7 @@ namespace Dorlevel.Tests.HRWeb
     {
         public string[] OpenNewBankForm()
         {
+            SiteDomain.SignOn();
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
             var http = new HttpContext(new HttpRequest("", "http://localhost/HRCommon/Bank/Add", ""), new HttpResponse(TextWriter.Null)) { User = signedOn };
             var routeData = new RouteData();

@@ -41,6 +41,7 @@ namespace Dorlevel.Tests.HRWeb
         public void The_HRMain_home_page_answers_an_anonymous_request_with_the_sign_on_gate()
         {
             var anonymous = new GenericPrincipal(new GenericIdentity(""), new string[0]);
+            SiteDomain.SignOn(false);
             Assert.IsType<HttpUnauthorizedResult>(Request(new Dorlevel.HR.Main.Controllers.HomeController(), "HRMain", "Index", anonymous));
         }
 

@@ -1,5 +1,7 @@
 using System;
 using System.Web.Mvc;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cfg;
 
 namespace Dorlevel.Tests.HRWeb
 {
@@ -47,6 +49,15 @@ namespace Dorlevel.Tests.HRWeb
                 request(site);
                 return true;
             });
+        }
+
+        // the user of the requests made on this thread, signed on or not: the logon details (in the thread's session here) say so
+        public static void SignOn(bool signedOn = true)
+        {
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            Dorlevel.HR.Lib.LogonDetail.Current.IsAuthenticated = signedOn;
         }
 
         // MVC's action invoker that keeps the action's result instead of executing it

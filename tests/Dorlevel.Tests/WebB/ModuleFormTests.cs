@@ -110,6 +110,7 @@ namespace Dorlevel.Tests.WebB
         // for "Json.Name", that property of each item of the JSON list the action answered)
         public string[] Open(string controllerType, string action, string id, string property, string query)
         {
+            SiteDomain.SignOn();
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
             var controller = (Controller)Activator.CreateInstance(Type.GetType(controllerType, true));
             string name = controller.GetType().Name.Replace("Controller", "");

@@ -70,6 +70,7 @@ namespace Dorlevel.Tests.WebB
             section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
             NAppConfiguration.Configure(section);
             NPersisterTests.ConfigureTestDatabase();
+            Dorlevel.HR.Lib.LogonDetail.Current.IsAuthenticated = true;
 
             var controller = new Dorlevel.HR.SurveyTest.Controllers.SurveyController();
             var http = new HttpContext(new HttpRequest("", "http://localhost/SurveyTest/Survey/AddQuestion", form), new HttpResponse(TextWriter.Null))

@@ -56,6 +56,7 @@ namespace Dorlevel.Tests.WebStubs
 
             // the grid's ajax call (jQuery marks it with X-Requested-With)
             string query = "keyword=" + mark + "&page=2&size=2&orderBy=Name-desc&X-Requested-With=XMLHttpRequest";
+            Dorlevel.Tests.HRWeb.SiteDomain.SignOn();
             var signedOn = new GenericPrincipal(new GenericIdentity("admin"), new string[0]);
             var http = new HttpContext(new HttpRequest("", "http://localhost/HRCommon/Bank/_GetLookUp", query), new HttpResponse(TextWriter.Null)) { User = signedOn };
             HttpContext.Current = http;

@@ -103,6 +103,9 @@ namespace Dorlevel.HR.Web.Mvc
 
             HRLookUpConfigurator.Initialize();
 
+            // the framework's validation attributes (NRequired, NStringLength, ...) of the models reach MVC's validation as data annotations
+            System.ComponentModel.TypeDescriptor.AddProvider(new HRDTOTypeDescriptionProvider(System.ComponentModel.TypeDescriptor.GetProvider(typeof(object))), typeof(object));
+
             NPersister.OnPersisterCreated += NPersister_OnPersisterCreated;
 
             Dorlevel.Framework.Core.Proxy.DTOProxy.DTOProxyHelper.OnPrepareUpdateCommandEventHandler += new Framework.Core.Proxy.DTOProxy.OnPrepareUpdateCommandHandler(DTOProxyHelper_OnPrepareUpdateCommandEventHandler);

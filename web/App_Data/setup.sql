@@ -1,0 +1,34 @@
+-- The setup step's data for the HR site on this machine (PostgreSQL stands in for the payroll program's SQL Server database, where
+SET client_min_messages = warning;
+-- these come from the payroll program and its setup). web/start.sh runs it on each start; it only adds what is missing. The site's
+-- mappings (hbm2ddl update) add the other columns of these tables.
+
+-- the payroll program's users (TBLKULLANP): the SSO user 1 (admin of the SSO stand-in's users.txt) is user 1 of workplace 1, an
+-- administrator; the user name is kept encrypted (Security.DorlevelEncrypt('admin'))
+CREATE TABLE IF NOT EXISTS tblkullanp (kullanici_no int2 NOT NULL, isyeri varchar(20) NOT NULL, kullanici_isim varchar(255), sube_kodu int4,
+                                       grupkodu int2, ssouserid int4, isadmin int4, PRIMARY KEY (kullanici_no, isyeri));
+ALTER TABLE tblkullanp ADD COLUMN IF NOT EXISTS sube_kodu int4;
+INSERT INTO tblkullanp (kullanici_no, isyeri, kullanici_isim, sube_kodu, grupkodu, ssouserid, isadmin)
+SELECT 1, '1RCNIK', 'T0VHAPato48J4K1z/DjY8g==', 0, 0, 1, 1
+WHERE NOT EXISTS (SELECT 1 FROM tblkullanp WHERE kullanici_no = 1 AND isyeri = '1RCNIK');
+
+-- the group's company 1 (GroupCompanyEntity, SIRKETISLETMELER): the sign-on's default workplace (HRWebConfiguration.DefaultEntityId)
+CREATE TABLE IF NOT EXISTS sirketisletmeler (isletme_kodu varchar(8) NOT NULL PRIMARY KEY, isletme_adi varchar(60));
+INSERT INTO sirketisletmeler (isletme_kodu, isletme_adi) SELECT '1', 'Merkez' WHERE NOT EXISTS (SELECT 1 FROM sirketisletmeler WHERE isletme_kodu = '1');
+
+-- the payroll program's session of a signed-on web user (084 HRBridge.UpdateNetSession*: NSP_FRNETSESGUNCELLE, keyed by the process id
+-- that BridgeBase.SetProcessId puts into the connection's application_name)
+CREATE TABLE IF NOT EXISTS netsession (processid varchar(127), isletme_kodu int4, disletme_kodu varchar(20), netuserid int4, netusername varchar(255),
+                                       logtutulacak varchar(1), ileriguvenliksistemi varchar(1), netusergrpid int4, workplacevarmi varchar(1),
+                                       merkezmi varchar(1), netkey varchar(255), usesicilex int4, useisyeriex int4);
+-- (Npgsql names each argument as the code does: "PNETUSERID" => ...)
+DROP FUNCTION IF EXISTS nsp_frnetsesguncelle(int4, text, text, int4, text, text, int4, text, text, text, int4, int4);
+CREATE FUNCTION nsp_frnetsesguncelle("PNETUSERID" int4, "PNETUSERNAME" text, "PDISLETME_KODU" text, "PISLETME_KODU" int4, "PLOGTUTULACAK" text,
+                                     "PILERIGUVENLIKSISTEMI" text, "PNETUSERGRPID" int4, "PWORKPLACEVARMI" text, "PMERKEZMI" text, "PNETKEY" text,
+                                     "PUSESICILEX" int4, "PUSEISYERIEX" int4) RETURNS void AS $$
+BEGIN
+  DELETE FROM netsession WHERE processid = current_setting('application_name');
+  INSERT INTO netsession VALUES (current_setting('application_name'), "PISLETME_KODU", "PDISLETME_KODU", "PNETUSERID", "PNETUSERNAME", "PLOGTUTULACAK",
+                                 "PILERIGUVENLIKSISTEMI", "PNETUSERGRPID", "PWORKPLACEVARMI", "PMERKEZMI", "PNETKEY", "PUSESICILEX", "PUSEISYERIEX");
+END
+$$ LANGUAGE plpgsql;
