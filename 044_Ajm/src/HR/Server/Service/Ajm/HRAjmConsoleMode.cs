@@ -9,6 +9,7 @@ using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM;
 using Dorlevel.Framework.Persister.Cfg;
 using Dorlevel.HR.Web.Configuration;
+using Dorlevel.Framework.Core.Cfg;
 using DorlevelRegistry = Dorlevel.Framework.Utils.NToolkit.DorlevelRegistry;
 
 namespace Dorlevel.HR.AjmService
@@ -19,6 +20,8 @@ namespace Dorlevel.HR.AjmService
 
         internal static void Execute()
         {
+            NAppConfiguration.Configure();
+
             var settings = HRAjmSettingsProvider.GetSettings();
 
             NSingleton<NAjmManager>.Instance().Initialize(settings);
