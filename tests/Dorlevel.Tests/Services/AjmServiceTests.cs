@@ -46,7 +46,7 @@ namespace Dorlevel.Tests.Services
         // Under Mono, WCF (ServiceHost.Open, client calls) leaves an ambient System.Transactions transaction on the calling
         // thread, and Npgsql enlists that thread's later connections in it. The host and the client work on a thread of
         // their own here (a pooled or the test's thread would carry it into the engine's timers and the next tests).
-        private static T OnWcfThread<T>(Func<T> call)
+        internal static T OnWcfThread<T>(Func<T> call)
         {
             T result = default(T);
             Exception error = null;

@@ -1,0 +1,198 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+using Dorlevel.Framework.AJM.Contracts;
+using Dorlevel.Framework.AJM.Contracts.Client;
+using Dorlevel.Framework.AJM.Contracts.ServiceResults;
+using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Service;
+using Dorlevel.HR.Entity.Common.Application;
+using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.Services;
+using SsoServiceStandIn;
+using Xunit;
+
+namespace Dorlevel.Tests.AjmService
+{
+    // The HR AJM service as programs/HRAjmService/start.sh runs it: `mono HRAjmService.exe /console` (044 HRAjmService.Main ->
+    // HrAjmConsoleMode.Execute) with the program's App.config and the setup step's registry values; here from a folder of links
+    // to the program's bin whose config points at the test database, an SSO stand-in and ports of the test's own. The HR jobs
+    // are added through NAjmServiceClient as 009 HRAjm adds them (once, now); each job's own messages are in the program's log.
+    [Collection("PostgreSQL")]
+    public class HrAjmConsoleStartTests : IClassFixture<HrAjmConsoleStartTests.Service>
+    {
+        public class Service : IDisposable
+        {
+            private readonly StringBuilder _log = new StringBuilder();
+            private readonly string _folder = Path.Combine(Path.GetTempPath(), "dorlevel-ajm-" + Guid.NewGuid().ToString("N"));
+            private readonly Process _program;
+            private readonly ServiceHost _sso;
+            private readonly string _address;
+
+            public bool Started { get { return _program != null; } }
+
+            public Service()
+            {
+                if (!NPersisterTests.ConfigureTestDatabase())
+                    return;
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (root != null && !Directory.Exists(Path.Combine(root, "programs", "HRAjmService")))
+                    root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                string bin = Path.Combine(root, "programs", "HRAjmService", "bin", "Debug", "net48");
+                Assert.True(File.Exists(Path.Combine(bin, "HRAjmService.exe")), "build programs/HRAjmService first");
+
+                string program = Path.Combine(_folder, "program");
+                Directory.CreateDirectory(program);
+                Process.Start("cp", string.Format("-rs \"{0}/.\" \"{1}\"", bin, program)).WaitForExit();
+                // the program itself copied (Mono reads the config beside the program's real path), its config the test's
+                File.Delete(Path.Combine(program, "HRAjmService.exe"));
+                File.Copy(Path.Combine(bin, "HRAjmService.exe"), Path.Combine(program, "HRAjmService.exe"));
+                File.Delete(Path.Combine(program, "HRAjmService.exe.config"));
+                var config = XDocument.Load(Path.Combine(bin, "HRAjmService.exe.config"));
+                Func<string, XElement> setting = key => config.Root.Element("appSettings").Elements("add").Single(e => (string)e.Attribute("key") == key);
+                _address = string.Format("//127.0.0.1:{0}/HRAJMService/", TestPorts.Next());
+                string ssoAddress = string.Format("//127.0.0.1:{0}/DorlevelSsoService", TestPorts.Next());
+                setting("ConnectionAddr").SetAttributeValue("value", _address);
+                setting("SsoServiceAddr").SetAttributeValue("value", ssoAddress);
+                config.Descendants("connectionStrings").Elements("add").Single().SetAttributeValue("connectionString",
+                    Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG") + ";Enlist=false");
+                config.Save(Path.Combine(program, "HRAjmService.exe.config"));
+
+                // the setup step's registry values (HKLM\Software\Dorlevel\9.0\INT), in a Mono registry folder of the test's own
+                string key = Path.Combine(_folder, "registry", "LocalMachine", "software", "dorlevel", "9.0", "int");
+                Directory.CreateDirectory(key);
+                File.WriteAllText(Path.Combine(key, "values.xml"), "<values>\n<value name=\"VeriTabaniKullanicisi\"\ntype=\"string\">dorlevel</value>\n"
+                    + "<value name=\"VeriTabaniSifresi\"\ntype=\"string\">dorlevel</value>\n</values>\n");
+
+                _sso = new ServiceHost(new SsoService(new UserStore(), new AppSettingsStore(_folder)), new Uri("net.tcp:" + ssoAddress));
+                _sso.AddServiceEndpoint(typeof(Dorlevel.Framework.SsoService.SsoContracts.Interfaces.ISsoServiceImpl),
+                    new NetTcpBinding(SecurityMode.None) { MaxReceivedMessageSize = int.MaxValue }, "");
+                AjmServiceTests.OnWcfThread(() => { _sso.Open(); return true; });
+
+                var start = new ProcessStartInfo("mono", "HRAjmService.exe /console")
+                {
+                    WorkingDirectory = program,
+                    UseShellExecute = false,
+                    RedirectStandardInput = true,
+                    RedirectStandardOutput = true,
+                    RedirectStandardError = true,
+                    StandardOutputEncoding = Encoding.UTF8
+                };
+                start.EnvironmentVariables["MONO_REGISTRY_PATH"] = Path.Combine(_folder, "registry");
+                start.EnvironmentVariables["LANG"] = "C.UTF-8";
+                _program = Process.Start(start);
+                _program.OutputDataReceived += (s, e) => { lock (_log) _log.AppendLine(e.Data); };
+                _program.ErrorDataReceived += (s, e) => { lock (_log) _log.AppendLine(e.Data); };
+                _program.BeginOutputReadLine();
+                _program.BeginErrorReadLine();
+                Assert.True(WaitFor(0, new Regex("Host opened, waiting for connections")), "the service did not open its host:\n" + _log);
+            }
+
+            private bool WaitFor(int from, Regex line)
+            {
+                for (int i = 0; i < 600; i++)
+                {
+                    lock (_log)
+                        if (line.IsMatch(_log.ToString(from, _log.Length - from)))
+                            return true;
+                    if (_program.HasExited)
+                        return false;
+                    Thread.Sleep(200);
+                }
+                return false;
+            }
+
+            // adds the job as a task that runs once, now, and answers the service's log from the task's start to its end
+            public string Run(string typeName, Dictionary<string, object> parameters)
+            {
+                int from;
+                lock (_log)
+                    from = _log.Length;
+                var taskInfo = new NAjmTaskInfo { AsmQualifiedTypeName = typeName, UserID = 1, ExecutionParams = parameters };
+                var settings = NAjmTaskRecurrence.ExSettings(NAjmTaskRecurrence.Once(DateTime.Now.AddSeconds(1)), true,
+                    NAjmTaskSettingsBase.MisFireInstruction.DoNow, 1, NAjmTaskSettingsBase.TaskExecutionLimitUnit.Times);
+                NAjmServiceClient.SetServiceEndpointAddress("net.tcp:" + _address);
+                var result = (NTaskServiceCallResult)AjmServiceTests.OnWcfThread(() =>
+                {
+                    var client = new NAjmServiceClient();
+                    try { return client.AddAjmTask(taskInfo, settings); }
+                    finally { client.Disconnect(); }
+                });
+                Assert.True(result.CallStatus == NServiceCallStatus.Success, result.CallStatusText);
+
+                Assert.True(WaitFor(from, new Regex(string.Format(@"Job#\d+ for Task#{0} execution completed", result.TaskId))), "the job did not run:\n" + _log);
+                lock (_log)
+                {
+                    string log = _log.ToString(from, _log.Length - from);
+                    return log.Substring(Regex.Match(log, string.Format(@"Task#{0} :: .* Preparing arguments & executing", result.TaskId)).Index);
+                }
+            }
+
+            public void Dispose()
+            {
+                if (_program != null)
+                {
+                    // Enter ends the host, Enter again the program
+                    _program.StandardInput.WriteLine();
+                    _program.StandardInput.WriteLine();
+                    if (!_program.WaitForExit(30000))
+                        _program.Kill();
+                    AjmServiceTests.OnWcfThread(() => { _sso.Abort(); return true; });
+                }
+                if (Directory.Exists(_folder))
+                    Directory.Delete(_folder, true);
+            }
+        }
+
+        private readonly Service _service;
+
+        public HrAjmConsoleStartTests(Service service)
+        {
+            _service = service;
+        }
+
+        // HrBaseAJMExecuter signs the task's user on before the job's own steps: the session provider of the program's
+        // <dorlevel.app> holds the logon details, and the payroll bridge loads the HR licence from the SSO service, which refuses it.
+        [Fact]
+        public void The_earned_leave_job_stops_at_its_sign_on_with_the_refused_licence()
+        {
+            if (!_service.Started)
+                return;
+
+            string log = _service.Run("Dorlevel.HR.Business.Absentee.CalculateEarnedLeavesAjmExecuter, Dorlevel", new Dictionary<string, object>
+            {
+                { "_AjmEntityId", 1 }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" }, { "isDailyTaskForEarnedLeaves", true }
+            });
+
+            Assert.Contains("Oturum açma başarısız: Login Hatası. Sonuç: Could not get licenses from SSO Service : Lisans bulunamadı.", log);
+            Assert.DoesNotContain("CalculateEarnedLeavesAjmExecuter has been started", log);
+        }
+
+        // The e-prescription job asks SGK's helper service for the active medicines (appSetting SaglikTesisiYardimciIslemleri)
+        // with the doctor and institution of the HR settings; no SGK server is reached from here, and the job logs the failed call.
+        [Fact]
+        public void The_e_prescription_job_reaches_its_call_to_the_configured_service()
+        {
+            if (!_service.Started)
+                return;
+            using (var persister = new NPersister())
+            {
+                persister.Merge(new SettingsEntity { Name = "DoctorMernisNo", Value = "99999999990" });
+                persister.Merge(new SettingsEntity { Name = "InstitutionCode", Value = "11069903" });
+                persister.Commit();
+            }
+
+            string log = _service.Run("Dorlevel.HR.AJM.EPrescriptionMedicineUpdate, Dorlevel", new Dictionary<string, object>());
+
+            Assert.Contains("Unexpected error in Executer", log);
+            Assert.Contains("SaglikTesisiYardimciIslemleriClient.aktifIlacListesiSorgula", log);
+        }
+    }
+}
