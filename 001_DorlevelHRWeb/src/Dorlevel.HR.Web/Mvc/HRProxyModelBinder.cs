@@ -97,7 +97,24 @@ namespace Dorlevel.HR.Web.Mvc
             }
 
             //DTO proxy değil ise yine önce ki hali ile bind işlemi default olarak devam etsin
-            return base.CreateModel(controllerContext, bindingContext, modelType);
+            var model = base.CreateModel(controllerContext, bindingContext, modelType);
+            // an entity in a property marked [SkipValidation] (a lookup) is not validated either, as the DTO proxies above
+            var containerType = bindingContext.ModelMetadata.ContainerType;
+            if (model is IValidatable && bindingContext.ModelName.Assigned() && containerType.Assigned())
+            {
+                var propertyMetaData = MetaDataCache.GetPropertyMetaData(containerType, bindingContext.ModelName.Split('.').Last());
+                if (propertyMetaData.Assigned() && propertyMetaData.SkipValidation)
+                    ((IValidatable)model).SkipValidation = true;
+            }
+            return model;
+        }
+
+        protected override void OnModelUpdated(ControllerContext controllerContext, ModelBindingContext bindingContext)
+        {
+            var validatable = bindingContext.Model as IValidatable;
+            if (validatable != null && validatable.SkipValidation)
+                return;
+            base.OnModelUpdated(controllerContext, bindingContext);
         }
 
         public override object BindModel(ControllerContext controllerContext, ModelBindingContext bindingContext)
