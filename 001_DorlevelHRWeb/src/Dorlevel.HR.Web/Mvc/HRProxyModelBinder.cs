@@ -97,18 +97,10 @@ namespace Dorlevel.HR.Web.Mvc
             }
 
             //DTO proxy değil ise yine önce ki hali ile bind işlemi default olarak devam etsin
-            var model = base.CreateModel(controllerContext, bindingContext, modelType);
-            // an entity in a property marked [SkipValidation] (a lookup) is not validated either, as the DTO proxies above
-            var containerType = bindingContext.ModelMetadata.ContainerType;
-            if (model is IValidatable && bindingContext.ModelName.Assigned() && containerType.Assigned())
-            {
-                var propertyMetaData = MetaDataCache.GetPropertyMetaData(containerType, bindingContext.ModelName.Split('.').Last());
-                if (propertyMetaData.Assigned() && propertyMetaData.SkipValidation)
-                    ((IValidatable)model).SkipValidation = true;
-            }
-            return model;
+            return base.CreateModel(controllerContext, bindingContext, modelType);
         }
 
+        // a model marked SkipValidation above (bound into a property marked [SkipValidation], a lookup) is not validated
         protected override void OnModelUpdated(ControllerContext controllerContext, ModelBindingContext bindingContext)
         {
             var validatable = bindingContext.Model as IValidatable;
