@@ -180,7 +180,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
                 using (NDbDataAdapter dataAdapter = persister.CreateDbDataAdapter())
                 {
                     System.Data.DataTable dt = new System.Data.DataTable();
-                    dataAdapter.SelectCommand.CommandText = "SELECT TBLTETKIKTANIM.TANIM AS \"TANIM\", COUNT(*) AS \"SAYI\" from TBLTETKIK INNER JOIN TBLISKAZASI ON TBLTETKIK.TETKIKID = TBLISKAZASI.TETKIKID INNER JOIN TBLTETKIKTANIM ON TBLTETKIK.TETKIKTANIMID = TBLTETKIKTANIM.TETKIKTANIMID where TBLTETKIK.TARIH < ' " + endDate.ToString("yyyy.MM.dd") + "' and TBLTETKIK.TARIH > '" + startDate.ToString("yyyy.MM.dd") + "' GROUP BY TBLTETKIKTANIM.TANIM ORDER BY SAYI DESC";
+                    dataAdapter.SelectCommand.CommandText = "SELECT TBLTETKIKTANIM.TANIM AS \"TANIM\", COUNT(*) AS \"SAYI\" from TBLTETKIK INNER JOIN TBLISKAZASI ON TBLTETKIK.TETKIKID = TBLISKAZASI.TETKIKID INNER JOIN TBLTETKIKTANIM ON TBLTETKIK.TETKIKTANIMID = TBLTETKIKTANIM.TETKIKTANIMID where TBLTETKIK.TARIH < ' " + endDate.ToString("yyyy.MM.dd") + "' and TBLTETKIK.TARIH > '" + startDate.ToString("yyyy.MM.dd") + "' GROUP BY TBLTETKIKTANIM.TANIM ORDER BY \"SAYI\" DESC";
                     dt = dataAdapter.LoadTable(false);
                     return dt;
                 }
