@@ -21,7 +21,8 @@ namespace Dorlevel.Tests.OrgSafety
 {
     // Organisation scenarios and headcount planning (059): a copied scenario holds the nodes of the one it was copied from,
     // and the comparison of the two lists their positions side by side; a headcount period's planned positions that the
-    // scenario does not hold are listed by the headcount analysis. On the test PostgreSQL of build/test.sh.
+    // scenario does not hold are listed by the headcount analysis; a scenario's Excel file lists its nodes and reaches the browser
+    // as written. On the test PostgreSQL of build/test.sh.
     [Collection("PostgreSQL")]
     public class ScenarioComparisonTests
     {
@@ -117,6 +118,42 @@ namespace Dorlevel.Tests.OrgSafety
             var row = Assert.Single(onlyPlanned);
             Assert.Equal("TEK" + code, row.Code);
             Assert.Equal(2, row.TotalCount);
+        }
+
+        [Fact]
+        public void The_scenario_Excel_file_lists_its_nodes_and_reaches_the_browser_unchanged()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var scenario = ScenarioWithNodes("XL" + DateTime.Now.Ticks % 1000000, "MUH" + DateTime.Now.Ticks % 100000);
+
+            var file = (FileContentResult)Controller(new ScenarioAnalyzeController(), "ScenarioAnalyze/GetScenarioAnalyzeExcelDocument").GetScenarioAnalyzeExcelDocument(scenario.Id);
+
+            // the site's text filter (ConvertTurkishFilter, on every action) leaves a file that is not text as it is
+            var http = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            http.Response.ContentType = file.ContentType;
+            var sent = new MemoryStream();
+            HttpContext.Current = http;
+            try
+            {
+                var filter = new Dorlevel.Framework.Web.Mvc.ConvertTurkishFilter(sent, text => System.Web.HttpUtility.HtmlDecode(text));
+                filter.Write(file.FileContents, 0, file.FileContents.Length);
+                filter.Close();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+            Assert.Equal(file.FileContents, sent.ToArray());
+
+            // the hierarchy sheet: its title, then one row a node below the root (the two nodes of the scenario)
+            using (var workbook = new OfficeOpenXml.ExcelPackage(new MemoryStream(sent.ToArray())))
+            {
+                var sheet = workbook.Workbook.Worksheets[1];
+                Assert.NotEqual("", sheet.Cells[2, 1].Text);
+                Assert.NotEqual("", sheet.Cells[3, 1].Text);
+                Assert.Equal("", sheet.Cells[4, 1].Text);
+            }
         }
     }
 }

@@ -7,6 +7,7 @@ namespace Dorlevel.Framework.Web.Mvc
     /// <summary>
     /// Response filter of the HR site's text filters (HTML decoding, Latin-1 to Turkish letters): it collects the
     /// page the action writes and, when the response is closed, writes the converted text to the response stream.
+    /// A response that is not text (a file the action sends: Excel, PDF, ...) is written unchanged.
     /// </summary>
     public class ConvertTurkishFilter : Stream
     {
@@ -14,6 +15,7 @@ namespace Dorlevel.Framework.Web.Mvc
         private readonly Func<string, string> _convert;
         private readonly Encoding _encoding;
         private readonly MemoryStream _page = new MemoryStream();
+        private readonly System.Web.HttpContext _context = System.Web.HttpContext.Current;
         private bool _closed;
 
         public ConvertTurkishFilter(Stream sink, Func<string, string> convert)
@@ -55,6 +57,14 @@ namespace Dorlevel.Framework.Web.Mvc
             if (!_closed)
             {
                 _closed = true;
+                if (!IsText())
+                {
+                    _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
+                    _sink.Flush();
+                    _sink.Close();
+                    base.Close();
+                    return;
+                }
                 var text = _encoding.GetString(_page.GetBuffer(), 0, (int)_page.Length);
                 var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
                 _sink.Write(converted, 0, converted.Length);
@@ -62,6 +72,18 @@ namespace Dorlevel.Framework.Web.Mvc
                 _sink.Close();
             }
             base.Close();
+        }
+
+        private bool IsText()
+        {
+            var contentType = _context == null ? null : _context.Response.ContentType;
+            if (string.IsNullOrEmpty(contentType))
+            {
+                return true;
+            }
+            contentType = contentType.Split(';')[0].Trim().ToLowerInvariant();
+            return contentType.StartsWith("text/") || contentType == "application/json" || contentType == "application/javascript"
+                || contentType == "application/x-javascript" || contentType == "application/xml" || contentType == "application/xhtml+xml";
         }
 
         public override int Read(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
