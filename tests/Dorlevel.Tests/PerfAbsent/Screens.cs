@@ -1,0 +1,23 @@
+using System.IO;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace Dorlevel.Tests.PerfAbsent
+{
+    // A performance or absence screen's controller with the request context its actions use (Url.Action for the
+    // redirects, ModelState).
+    internal static class Screens
+    {
+        public static T Controller<T>(T controller, string url) where T : Controller
+        {
+            var http = new HttpContext(new HttpRequest("", "http://localhost" + url, ""), new HttpResponse(TextWriter.Null));
+            var requestContext = new RequestContext(new HttpContextWrapper(http), new RouteData());
+            var routes = new RouteCollection();
+            routes.MapRoute("Default", "{controller}/{action}/{id}", new { id = UrlParameter.Optional });
+            controller.ControllerContext = new ControllerContext(requestContext, controller);
+            controller.Url = new UrlHelper(requestContext, routes);
+            return controller;
+        }
+    }
+}
