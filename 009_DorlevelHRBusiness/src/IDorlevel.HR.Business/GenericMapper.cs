@@ -80,6 +80,12 @@ namespace Dorlevel.HR.Business
                                     Convert.ChangeType(Convert.ChangeType(value, Enum.GetUnderlyingType(value.GetType())),
                                         entityProperty.PropertyType), null);
                             }
+                            else if (value is Enum && (Nullable.GetUnderlyingType(entityProperty.PropertyType) ?? entityProperty.PropertyType).IsEnum
+                                     && value.GetType() != (Nullable.GetUnderlyingType(entityProperty.PropertyType) ?? entityProperty.PropertyType))
+                            {
+                                // the entity carries the value in its own enum type, under the same name (as GetDto reads it back)
+                                entityProperty.SetValue(entity, Enum.Parse(Nullable.GetUnderlyingType(entityProperty.PropertyType) ?? entityProperty.PropertyType, value.ToString()), null);
+                            }
                             else
                             {
                                 entityProperty.SetValue(entity, value, null);

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Web;
 using System.Web.Mvc;
@@ -18,6 +19,20 @@ namespace Dorlevel.Tests.PerfAbsent
             controller.ControllerContext = new ControllerContext(requestContext, controller);
             controller.Url = new UrlHelper(requestContext, routes);
             return controller;
+        }
+
+        // an action that reads the current request (HttpContext.Current: the grids' enum filters keep their type data in its items)
+        public static TResult AsCurrentRequest<TResult>(Func<TResult> action)
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
         }
     }
 }
