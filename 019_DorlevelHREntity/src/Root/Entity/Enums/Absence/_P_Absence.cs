@@ -21,7 +21,8 @@ namespace Dorlevel.HR.Entity.Enums.Absence
         [NDBValue("2")]
         [HRDisplayName(LangAbsence.Absence_Entity_Enum_Lbl_EarlyAccruedLeave)]
         EarlyEarnedLeave = 50,
-        [NDBValue("3")]
+        /// <summary>the view type of the absence parameters listed (076 AbsenceParameterController._GetAbsenceParameterList): the legal one, which AddMasterDefinition saves</summary>
+        [NDBValue("1")]
         [HRDisplayName(LangAbsence.ClockTimeAbsenceAndEarlyLeave)]
         ClockTimeAbsenceAndEarlyLeave = 51,
     }
