@@ -623,6 +623,17 @@ namespace Dorlevel.HR.Absent.Controllers
             var dto = new Leave().GetDto(id, type);
             return View(dto);
         }
+
+        /// <summary>
+        /// İzin sil popup ekranından silme
+        /// </summary>
+        [HttpPost]
+        public ActionResult Delete(int id, EarnedUsedLeaveEnum type, FormCollection collection)
+        {
+            new Leave().Delete(new LeaveDTO { LeaveId = id, Type = type });
+            AddSuccessNotification();
+            return JavaScript(string.Format("TransactionCompleted('{0}');", "LeaveList"));
+        }
         #endregion
 
         #region Control
