@@ -99,5 +99,13 @@ namespace Dorlevel.HR.Absent.Controllers
             var model = new EarnedLeave().GetDto(id);
             return View(model);
         }
+
+        [HttpPost]
+        public ActionResult Delete(int id, FormCollection collection)
+        {
+            new EarnedLeave().Delete(id);
+            AddSuccessNotification();
+            return JavaScript(string.Format("TransactionCompleted('{0}');", "EarnedLeaveList"));
+        }
     }
 }
