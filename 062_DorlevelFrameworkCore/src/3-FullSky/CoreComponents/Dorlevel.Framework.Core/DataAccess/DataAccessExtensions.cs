@@ -41,6 +41,25 @@ namespace Dorlevel.Framework.Core.DataAccess
             }
             return mbr;
         }
+        /// <summary>
+        /// A filter value given as text (a grid's filter, an action's id) for a number property of the criteria's entity, as that
+        /// number: PostgreSQL, which stands in for SQL Server here, compares no text with a number column.
+        /// </summary>
+        private static object NumberOfProperty(ICriteria c, string member, object value)
+        {
+            var root = c as NHibernate.Impl.CriteriaImpl;
+            if (!(value is string) || root == null || member.IndexOf('.') > -1)
+                return value;
+            var metadata = SessionManager.SessionFactory.GetClassMetadata(root.EntityOrClassName);
+            if (metadata == null || !metadata.PropertyNames.Contains(member))
+                return value;
+            Type type = Nullable.GetUnderlyingType(metadata.GetPropertyType(member).ReturnedClass) ?? metadata.GetPropertyType(member).ReturnedClass;
+            decimal number;
+            if ((!type.IsPrimitive && type != typeof(decimal)) || type == typeof(char) || type == typeof(bool) || !decimal.TryParse((string)value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
+                return value;
+            return Convert.ChangeType(number, type, System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         private static void WhereOneByAlias(this Junction junction, ICriteria c, NCriteria criteria, OrderedDictionary aliasBag, bool useUnlocalizedLike = true)
         {
             string left = RenameMemberByAlias(c, aliasBag, criteria.Left.ToString());
@@ -55,7 +74,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                 }
                 else
                 {
-                    prjRight = Projections.Constant(criteria.Right is Enum ? EnumHelper.GetDbValueFromEnum(criteria.Right as Enum) : criteria.Right);
+                    prjRight = Projections.Constant(criteria.Right is Enum ? EnumHelper.GetDbValueFromEnum(criteria.Right as Enum) : NumberOfProperty(c, left, criteria.Right));
                 }
             }
 
