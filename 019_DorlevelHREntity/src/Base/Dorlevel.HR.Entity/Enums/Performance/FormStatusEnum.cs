@@ -11,9 +11,10 @@ namespace Dorlevel.HR.Entity.Enums.Performance
 
         [NDBValueAttribute((byte)1), HRDisplayName(LangPerformance.Active)]
         Active = 1,
-        /// <summary>the older name of Active (EvaluationDAO)</summary>
-        [NDBValueAttribute((byte)1), HRDisplayName(LangPerformance.Active)]
-        Current = Active,
+        /// <summary>the older name of Cancelled: 046 EvaluationDAO.CancelForm sets it on the form it cancels (with the reason), after which
+        /// 061 ToBeEvaluatedInInterimController, which refuses a second active form, lets the employee's next form in (FormNo + 1)</summary>
+        [NDBValueAttribute((byte)0), HRDisplayName(LangPerformance.FormCanceled)]
+        Current = Cancelled,
         /// <summary>performans formu kapandı</summary>
         [NDBValueAttribute((byte)2), HRDisplayName(LangPerformance.FormClosed)]
         Closed = 2,
