@@ -34,5 +34,8 @@ if ! "${pgrun[@]}" "$pgbin/pg_ctl" -D "$state/pg/data" status >/dev/null 2>&1; t
     -o "-p 55432 -k $state/pg -c listen_addresses=127.0.0.1" start >/dev/null
 fi
 
+# setup step: the payroll program's data that the jobs' sign-on reads (its users, the session procedure), as web/start.sh
+psql -q -h 127.0.0.1 -p 55432 -U dorlevel -d dorlevel_hr -v ON_ERROR_STOP=1 -f web/App_Data/setup.sql >"$state/setup.log"
+
 cd programs/HRAjmService/bin/Debug/net48
 exec mono HRAjmService.exe /console

@@ -45,6 +45,10 @@ namespace Dorlevel.Tests.AjmService
                 string root = AppDomain.CurrentDomain.BaseDirectory;
                 while (root != null && !Directory.Exists(Path.Combine(root, "programs", "HRAjmService")))
                     root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+                // the setup step's data, as start.sh runs it (the payroll users the jobs sign on as, the session procedure)
+                var psql = Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false });
+                psql.WaitForExit();
+                Assert.Equal(0, psql.ExitCode);
                 string bin = Path.Combine(root, "programs", "HRAjmService", "bin", "Debug", "net48");
                 Assert.True(File.Exists(Path.Combine(bin, "HRAjmService.exe")), "build programs/HRAjmService first");
 
@@ -159,9 +163,10 @@ namespace Dorlevel.Tests.AjmService
         }
 
         // HrBaseAJMExecuter signs the task's user on before the job's own steps: the session provider of the program's
-        // <dorlevel.app> holds the logon details, and the payroll bridge loads the HR licence from the SSO service, which refuses it.
+        // <dorlevel.app> holds the logon details, and the payroll bridge (which reads the HR licence from the SSO service: none is
+        // held) writes the payroll session of the task's user; then the job calculates the earned leaves.
         [Fact]
-        public void The_earned_leave_job_stops_at_its_sign_on_with_the_refused_licence()
+        public void The_earned_leave_job_signs_its_user_on_and_runs_its_steps()
         {
             if (!_service.Started)
                 return;
@@ -171,8 +176,9 @@ namespace Dorlevel.Tests.AjmService
                 { "_AjmEntityId", 1 }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" }, { "isDailyTaskForEarnedLeaves", true }
             });
 
-            Assert.Contains("Oturum açma başarısız: Login Hatası. Sonuç: Could not get licenses from SSO Service : Lisans bulunamadı.", log);
-            Assert.DoesNotContain("CalculateEarnedLeavesAjmExecuter has been started", log);
+            Assert.DoesNotContain("Oturum açma başarısız", log);
+            Assert.Contains("CalculateEarnedLeavesAjmExecuter has been started", log);
+            Assert.Contains("AddEarnedLeavesNext completed", log);
         }
 
         // The e-prescription job asks SGK's helper service for the active medicines (appSetting SaglikTesisiYardimciIslemleri)
