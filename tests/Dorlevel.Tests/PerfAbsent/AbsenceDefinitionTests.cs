@@ -19,7 +19,7 @@ using YesNoEnum = Dorlevel.HR.Entity.Enums.Absence.YesNoEnum;
 namespace Dorlevel.Tests.PerfAbsent
 {
     // Absence definitions (076 AbsenceTypeController, AbsenceParameterController): an absence type is saved once per
-    // code, gets its reasons, and a changed code is asked about before it is saved; an absence parameter of a type is
+    // code, gets its reasons, and a changed code is asked about before it is saved (and then saved); an absence parameter of a type is
     // listed with the parameters and takes its values, whose seniority ranges may not overlap.
     [Collection("PostgreSQL")]
     public class AbsenceDefinitionTests
@@ -58,6 +58,11 @@ namespace Dorlevel.Tests.PerfAbsent
             approval = Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/AbsenceTypeCodeChangeApproval");
             approval.AbsenceTypeCodeChangeApproval(new AbsenceTypeDTO { AbsenceTypeId = type.AbsenceTypeId, Code = code, Name = type.Name }, new FormCollection());
             Assert.Equal(false, approval.ViewBag.ShowFlag);
+
+            // the approved change is saved
+            Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/SaveOperation").SaveOperation(type.AbsenceTypeId, code + "X", "Mazeret izni", YesNoEnum.No, ExistOrNotExistEnum.Absent, PaidUnPaidEnum.Paid, YesNoEnum.No, YesNoEnum.No, DailyOrHourlyEnum.DailyHourly, "[]");
+            var saved = BaseDAO.Get<AbsenceTypeEntity>(type.AbsenceTypeId);
+            Assert.Equal(new[] { code + "X", "Mazeret izni", "No" }, new[] { saved.Code, saved.Name, saved.Mandatory.ToString() });
         }
 
         [Fact]
