@@ -21,11 +21,26 @@ namespace Dorlevel.Tests.PerfAbsent
 {
     // HR absence operations and the earned leave (076 HRAbsenceOperationsController, EarnedLeaveController): of an
     // employee's ten closable days HR closes four; the closing is listed with the employee's leaves, six days are left
-    // (the remaining-days check), and the listed closing is deleted; the earned leave calculation of the company writes
+    // (the remaining-days check), and the listed closing is deleted; an absence HR adds is listed with its employee and type; the earned leave calculation of the company writes
     // each employee's earned leave of the dates.
     [Collection("PostgreSQL")]
     public class AbsenceOperationTests
     {
+        public class AbsenceScreen : MarshalByRefObject
+        {
+            public string AddAbsence(int employeeId, string typeCode)
+            {
+                NPersisterTests.ConfigureTestDatabase();
+                var section = new NAppConfigurationSection();
+                section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+                NAppConfiguration.Configure(section);
+                var add = Screens.Controller(new HRAbsenceOperationsController(), "/Absent/HRAbsenceOperations/AddAbsence?DurationHidden=2&RequestedDurationTypeHidden=G%C3%BCn");
+                foreach (var key in new[] { "EmployeeId", "AbsenceTypeId" })
+                    add.ModelState.SetModelValue(key, new ValueProviderResult("", "", null));
+                return add.AddAbsence(new LeaveDTO { Employee = new EmployeeLookUpDTO { Code = employeeId }, AbsenceType = new AbsenceTypeDTO { Code = typeCode }, AbsenceTypeReason = new AbsenceTypeReasonDTO(), BeginDate = DateTime.Today.AddDays(7), BackToWorkDate = DateTime.Today.AddDays(9) }, new FormCollection(), null).GetType().Name;
+            }
+        }
+
         private static EmployeeEntity SaveEmployee(int entityId, DateTime entrance, string groupCode)
         {
             var employee = new EmployeeEntity { EmployeeCode = "E" + AbsenceDefinitionTests.Stamp(), Name = "Ayşe", Surname = "Demir", InternalInsuranceState = '1', EntityId = entityId, Active = Dorlevel.HR.Entity.YesNoEnum.Yes, StructureEntranceDate = entrance, GroupCode = groupCode };
@@ -62,6 +77,12 @@ namespace Dorlevel.Tests.PerfAbsent
 
             Assert.IsAssignableFrom<JavaScriptResult>(Screens.Controller(new HRAbsenceOperationsController(), "/Absent/HRAbsenceOperations/Delete").Delete(closed.EarnedLeaveId, EarnedUsedLeaveEnum.ClosedAbsence, new FormCollection()));
             Assert.Equal(new[] { closable.EarnedLeaveId }, Leaves(employee.EmployeeId, type.Code).Select(l => l.LeaveId).ToArray());
+
+            // an absence HR adds (the day counter's two days) is listed with the employee's and the type's names; the action
+            // reads the site's configuration (the payroll integration), so it runs in a domain of the site
+            Assert.Equal("NRedirectResult", HRWeb.SiteDomain.Run("addabsence", (AbsenceScreen site) => site.AddAbsence(employee.EmployeeId, type.Code)));
+            var used = Leaves(employee.EmployeeId, type.Code).Single(l => l.Type == EarnedUsedLeaveEnum.UsedLeave);
+            Assert.Equal(new object[] { 2d, "Ayşe Demir", type.Name }, new object[] { used.Duration, used.DemandantName, used.AbsenceTypeName });
         }
 
         [Fact]

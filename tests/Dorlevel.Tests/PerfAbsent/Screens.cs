@@ -12,7 +12,8 @@ namespace Dorlevel.Tests.PerfAbsent
     {
         public static T Controller<T>(T controller, string url) where T : Controller
         {
-            var http = new HttpContext(new HttpRequest("", "http://localhost" + url, ""), new HttpResponse(TextWriter.Null));
+            int q = url.IndexOf('?');
+            var http = new HttpContext(new HttpRequest("", "http://localhost" + url, q < 0 ? "" : url.Substring(q + 1)), new HttpResponse(TextWriter.Null));
             var requestContext = new RequestContext(new HttpContextWrapper(http), new RouteData());
             var routes = new RouteCollection();
             routes.MapRoute("Default", "{controller}/{action}/{id}", new { id = UrlParameter.Optional });
