@@ -66,7 +66,7 @@ namespace Dorlevel.Tests.HRWeb
             section.Auhorization.IsActive = true;
             NAppConfiguration.Configure(section);
 
-            LogonDetail.SetCurrent(new LogonDetail { UserId = userId, UserInfo = new UserPEntity { UserId = (short)userId } });
+            SiteDomain.SetLogon(userId);
             NCache.Current.Put("UserRights" + userId, new UserAccessInfo
             {
                 UserId = userId,
@@ -90,7 +90,7 @@ namespace Dorlevel.Tests.HRWeb
             }
             finally
             {
-                LogonDetail.SetCurrent(null);
+                SiteDomain.SetLogon(null);
             }
         }
     }

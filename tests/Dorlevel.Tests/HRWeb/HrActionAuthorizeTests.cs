@@ -38,7 +38,7 @@ namespace Dorlevel.Tests.HRWeb
             section.Auhorization.IsActive = true;
             NAppConfiguration.Configure(section);
 
-            LogonDetail.SetCurrent(signedOn ? new LogonDetail { UserId = userId, UserInfo = new UserPEntity { UserId = (short)userId } } : null);
+            SiteDomain.SetLogon(signedOn ? userId : (int?)null);
             NCache.Current.Put("UserRights" + userId, new UserAccessInfo
             {
                 UserId = userId,
@@ -59,7 +59,7 @@ namespace Dorlevel.Tests.HRWeb
             }
             finally
             {
-                LogonDetail.SetCurrent(null);
+                SiteDomain.SetLogon(null);
             }
             return invoker.Result;
         }

@@ -60,6 +60,17 @@ namespace Dorlevel.Tests.HRWeb
             Dorlevel.HR.Lib.LogonDetail.Current.IsAuthenticated = signedOn;
         }
 
+        // the application's logon detail in this thread's session: the user's (its id and user info), or none
+        public static void SetLogon(int? userId)
+        {
+            new ThreadStaticContextProvider().Set("_logondetailobject_", null);
+            if (userId.HasValue)
+            {
+                Dorlevel.HR.Lib.LogonDetail.Current.UserId = userId.Value;
+                Dorlevel.HR.Lib.LogonDetail.Current.UserInfo = new Dorlevel.Framework.Entity.Common.UserPEntity { UserId = (short)userId.Value };
+            }
+        }
+
         // MVC's action invoker that keeps the action's result instead of executing it
         internal class CapturingInvoker : ControllerActionInvoker
         {
