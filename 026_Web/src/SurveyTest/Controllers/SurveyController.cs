@@ -136,7 +136,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                     int result = new SurveyTestBusiness().CopySurveyTest(current);
                     if (result > 0)
                     {
-                        return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyTestId = result }));
+                        return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyId = result }));
                     }
                     else ModelState.AddModelError("", NLanguageResource.Translate(LangSurveyTest.SaveSurveyError));
                 }
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                     int result = new SurveyTestBusiness().Save(dto);
                     if (result > 0)
                     {
-                        return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyTestId = result }));
+                        return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyId = result }));
                     }
                     else ModelState.AddModelError("", NLanguageResource.Translate(LangSurveyTest.SaveSurveyError));
                 }
@@ -230,7 +230,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
             {
                 BaseDAO.SaveOrUpdate(dbObject);
                 AddSuccessNotification();
-                return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyTestId = current.SurveyTestId }));
+                return Redirect(Url.Action("AddEditQuestions", "../SurveyTest/Survey", new { surveyId = current.SurveyTestId }));
             }
             else
                 return JavaScript("return false;");

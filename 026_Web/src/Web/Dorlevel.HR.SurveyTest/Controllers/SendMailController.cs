@@ -137,7 +137,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
             string result = string.Format("{0}://{1}{2}", 
                                             originalUri.Scheme, 
                                             originalUri.Authority, 
-                                            Url.Action("SurveyExternalEval", "../SurveyTest/Survey", new { param = Dorlevel.HR.Lib.Encryption.GetAes(assignmentId.ToString(), true) }));
+                                            Url.Action("SurveyExternalEval", "../SurveyTest/Survey", new { sid = Dorlevel.HR.Lib.Encryption.GetAes(assignmentId.ToString(), true) }));
 
           
 

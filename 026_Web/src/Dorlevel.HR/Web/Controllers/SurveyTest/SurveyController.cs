@@ -95,8 +95,8 @@ namespace Dorlevel.HR.SurveyTest.Controllers
 
                     if (surveyTest.Status.StatusId != 1)
                     {
-                        surveyTest.EvaluateLink = "<a href=\"" + Url.Action("EvaluateSurvey", "../SurveyTest/Survey", new { assignmentId = surveyTest.SurveyTestId, SelectedId = surveyTest.AssignmentId, showResult = false }) + "\">" + NLanguageResource.Translate(LangSurveyTest.Evaluation) + "</a>";
-                        surveyTest.SendAsEmailLink = "<a href=\"" + Url.Action("SendMail", "../SurveyTest/SendMail", new { SurveyTestId = surveyTest.SurveyTestId, RelatedEvalId = surveyTest.RelatedEvalId, surveyAssignId = surveyTest.AssignmentId }) + "\">" + NLanguageResource.Translate(LangSurveyTest.SendMail) + "</a>";
+                        surveyTest.EvaluateLink = "<a href=\"" + Url.Action("EvaluateSurvey", "../SurveyTest/Survey", new { surveyTestId = surveyTest.SurveyTestId, assignmentId = surveyTest.AssignmentId, showResult = false }) + "\">" + NLanguageResource.Translate(LangSurveyTest.Evaluation) + "</a>";
+                        surveyTest.SendAsEmailLink = "<a href=\"" + Url.Action("SendMail", "../SurveyTest/SendMail", new { SurveyTestId = surveyTest.SurveyTestId, evaluationId = surveyTest.RelatedEvalId, assignmentId = surveyTest.AssignmentId }) + "\">" + NLanguageResource.Translate(LangSurveyTest.SendMail) + "</a>";
                         surveyTest.UpdateLink = "<a href=\"javascript:Update('" + surveyTest.AssignmentId + "');\">" + NLanguageResource.Translate(LangHRCommon.Update) + "</a>";
                     }
                     else

@@ -529,7 +529,7 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
             ArrayList debugArrayList;
             using (NPersister persist = new NPersister())
             {
-                debugArrayList = (ArrayList)persist.GetNamedQuery("DELETESURVEYTESTQUESTION").SetInt64("QUESTIONID", questionId).List();
+                debugArrayList = new ArrayList(persist.GetNamedQuery("DELETESURVEYTESTQUESTION").SetInt64("QUESTIONID", questionId).List());
                 persist.Commit();
             }
 
@@ -644,7 +644,7 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
             ArrayList debugArrayList;
             using (NPersister persist = new NPersister())
             {
-                debugArrayList = (ArrayList)persist.GetNamedQuery("DELETESURVEYTESTCHOICE").SetInt64("CHOICEID", choiceId).List();
+                debugArrayList = new ArrayList(persist.GetNamedQuery("DELETESURVEYTESTCHOICE").SetInt64("CHOICEID", choiceId).List());
                 persist.Commit();
             }
 
@@ -1261,7 +1261,7 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
             ArrayList choiceIdList = new ArrayList();
             using (NPersister persist = new NPersister())
             {
-                choiceIdList = (ArrayList)persist.GetNamedQuery("GETCHOICEIDSWITHSUBQUESTION").SetInt32("SURVEYTESTID", surveyTestId).List();
+                choiceIdList = new ArrayList(persist.GetNamedQuery("GETCHOICEIDSWITHSUBQUESTION").SetInt32("SURVEYTESTID", surveyTestId).List());
                 persist.Commit();
             }
 
@@ -1283,7 +1283,7 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
                     ArrayList debugArrayList;
                     using (NPersister persist = new NPersister())
                     {
-                        debugArrayList = (ArrayList)persist.GetNamedQuery("DELETESURVEYTESTANSWERSOFASSIGN").SetInt64("ASSIGNMENTID", currentAssign.AssignmentId).List();
+                        debugArrayList = new ArrayList(persist.GetNamedQuery("DELETESURVEYTESTANSWERSOFASSIGN").SetInt64("ASSIGNMENTID", currentAssign.AssignmentId).List());
                         persist.Commit();
                     }
 

@@ -184,7 +184,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
 
 					return
 						Redirect(Url.Action("EvaluateSurvey", "../SurveyTest/Survey",
-															 new { surveyId = ent.SurveyTestId, assignmentId = ent.AssignmentId, AnonClsfApp = true}));
+															 new { surveyTestId = ent.SurveyTestId, assignmentId = ent.AssignmentId, AnonClsfApp = true}));
 				}
 				catch { return View(); }
 			}
