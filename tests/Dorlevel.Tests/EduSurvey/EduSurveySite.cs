@@ -90,6 +90,9 @@ namespace Dorlevel.Tests.EduSurvey
             HttpContext.Current = http;
             LogonDetail.Current.IsAuthenticated = true;
             LogonDetail.Current.IsAdmin = true;
+            LogonDetail.Current.UserId = 1;
+            LogonDetail.Current.CompanyId = 1;
+            LogonDetail.Current.UserInfo = new Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity { UserId = 1, Company = "1" };
             Dorlevel.Framework.Core.Security.Account.LogonDetail.SetCurrent(new Dorlevel.Framework.Core.Security.Account.LogonDetail
             {
                 UserId = 1,

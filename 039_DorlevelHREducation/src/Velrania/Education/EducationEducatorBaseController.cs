@@ -107,6 +107,52 @@ namespace Dorlevel.HR.Education.Controllers
             return View(model);
         }
 
+        // the add and edit screens post here (the location and material screens' bases save theirs the same way)
+        [HttpPost]
+        public ActionResult Add(T entity)
+        {
+            SetCurrencyTypes(entity);
+
+            if (ModelState.IsValid)
+            {
+                BaseDAO.Save(entity);
+                AddSuccessNotification();
+                return this.JavaScript(string.Format("TransactionCompleted('{0}');", "EducationEducatorTransaction"));
+            }
+
+            return View(entity);
+        }
+
+        [HttpPost]
+        public ActionResult Edit(string code, T model)
+        {
+            SetCurrencyTypes(model);
+
+            if (ModelState.IsValid)
+            {
+                BaseDAO.Update(model);
+                AddSuccessNotification();
+                return this.JavaScript(string.Format("TransactionCompleted('{0}');", "EducationEducatorTransaction"));
+            }
+
+            return View(model);
+        }
+
+        // without the payroll the screen gives the currencies as CurrencyTypeEnum, with it as the payroll's ids
+        private void SetCurrencyTypes(T entity)
+        {
+            if (HRWebConfiguration.IsPayrollOn)
+            {
+                ViewBag.CurrencyTypes = new EmployeeDebtAdvanceBusiness().GetCurrenciesAsSelectList(HRWebConfiguration.WorkArea);
+                return;
+            }
+
+            entity.EducatorCurrencyTypeId = (byte)(entity.EducatorCurrencyTypeEnum ?? CurrencyTypeEnum.TL);
+            entity.AccommodationCurrencyTypeId = (byte)(entity.AccommodationCurrencyTypeEnum ?? CurrencyTypeEnum.TL);
+            entity.TripCurrencyTypeId = (byte)(entity.TripCurrencyTypeEnum ?? CurrencyTypeEnum.TL);
+            entity.OfferingCurrencyTypeId = (byte)(entity.OfferingCurrencyTypeEnum ?? CurrencyTypeEnum.TL);
+        }
+
         public ActionResult Delete(string code)
         {
             var model = Activator.CreateInstance(typeof(T));
