@@ -93,7 +93,7 @@ namespace Dorlevel.Tests.EduSurvey
         private long AddQuestion(int surveyId, string text, string choices, string scores)
         {
             var result = Request(new SurveyController(), "SurveyTest", "Survey", "AddQuestion",
-                "surveyTestId=" + surveyId + "&uid=1&questionOrder=1&SurveyTestId=" + surveyId + "&QuestionTypeId=1&HtmlDesc=" + HttpUtility.UrlEncode(text)
+                "SurveyTestId=" + surveyId + "&uid=1&QuestionOrder=1" + "&QuestionTypeId=1&HtmlDesc=" + HttpUtility.UrlEncode(text)
                 + "&ChoiceArray=" + HttpUtility.UrlEncode(choices) + "&ChoiceScoreArray=" + HttpUtility.UrlEncode(scores)
                 + "&ChoiceComplaintArray=" + HttpUtility.UrlEncode(string.Join(Sep, choices.Split(new[] { Sep }, StringSplitOptions.None).Select(c => "0"))), true);
             return Convert.ToInt64(((JsonResult)result).Data);
