@@ -64,6 +64,9 @@ namespace Dorlevel.Tests.EduSurvey
             NAppConfiguration.Configure(section);
             NPersisterTests.ConfigureTestDatabase();
 
+            // the site's model binder (NHrApplication's: entities bound as DTO proxies)
+            ModelBinders.Binders.DefaultBinder = new Dorlevel.HR.Web.Mvc.HrProxyModelBinder();
+
             // the site's routes (web/Web.config's dorlevel.web routings), with which the actions make their links
             if (RouteTable.Routes.Count > 0)
                 return;
