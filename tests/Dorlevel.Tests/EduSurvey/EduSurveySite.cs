@@ -64,12 +64,14 @@ namespace Dorlevel.Tests.EduSurvey
             NAppConfiguration.Configure(section);
             NPersisterTests.ConfigureTestDatabase();
 
-            // the site's model binder (NHrApplication's: entities bound as DTO proxies)
-            ModelBinders.Binders.DefaultBinder = new Dorlevel.HR.Web.Mvc.HrProxyModelBinder();
-
-            // the site's routes (web/Web.config's dorlevel.web routings), with which the actions make their links
+            // the site's model binder and validation rules (NHrApplication's: entities bound as DTO proxies; the models'
+            // NRequired/NStringLength reach MVC's validation)
             if (RouteTable.Routes.Count > 0)
                 return;
+            ModelBinders.Binders.DefaultBinder = new Dorlevel.HR.Web.Mvc.HrProxyModelBinder();
+            System.ComponentModel.TypeDescriptor.AddProvider(new Dorlevel.HR.Web.Attribute.HRDTOTypeDescriptionProvider(System.ComponentModel.TypeDescriptor.GetProvider(typeof(object))), typeof(object));
+
+            // the site's routes (web/Web.config's dorlevel.web routings), with which the actions make their links
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (root != null && !File.Exists(Path.Combine(root, "web", "Web.config")))
                 root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));

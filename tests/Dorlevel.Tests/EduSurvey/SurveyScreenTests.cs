@@ -114,7 +114,7 @@ namespace Dorlevel.Tests.EduSurvey
         {
             var controller = new SurveyController();
             var result = Request(controller, "SurveyTest", "Survey", "AssignSurvey",
-                "SurveyTest.Code=" + surveyId + "&Description=" + HttpUtility.UrlEncode("Ekim memnuniyeti") + "&ObjectTypeByte=3&ObjectId=" + employeeId
+                "SurveyTest.Code=" + surveyId + "&SurveyTest.Name=" + HttpUtility.UrlEncode("Ekim anketi") + "&Description=" + HttpUtility.UrlEncode("Ekim memnuniyeti") + "&ObjectTypeByte=3&ObjectId=" + employeeId
                 + "&StartDate=" + HttpUtility.UrlEncode(DateTime.Today.ToString("yyyy-MM-dd")) + "&EndDate=" + HttpUtility.UrlEncode(DateTime.Today.AddDays(7).ToString("yyyy-MM-dd")), true);
             if (!(result is RedirectResult))
                 throw new InvalidOperationException("not assigned: " + string.Join("|", controller.ModelState.Where(v => v.Value.Errors.Count > 0).Select(v => v.Key + ": " + v.Value.Errors[0].ErrorMessage + v.Value.Errors[0].Exception)));

@@ -15,7 +15,7 @@ namespace Dorlevel.Framework.Web.DTO.Attributes
         {
             if (attribute is NRequiredAttribute)
             {
-                return new RequiredAttribute();
+                return new DTORequiredAttribute();
             }
 
             var stringLength = attribute as NStringLengthAttribute;
