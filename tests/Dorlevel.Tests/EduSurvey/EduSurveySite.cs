@@ -64,6 +64,12 @@ namespace Dorlevel.Tests.EduSurvey
             NAppConfiguration.Configure(section);
             NPersisterTests.ConfigureTestDatabase();
 
+            // the mappings are read, as the site's sign-on has read them before any form comes (the model binder's DTO
+            // proxies are built from them)
+            using (new Dorlevel.Framework.Persister.NPersister())
+            {
+            }
+
             // the site's model binder and validation rules (NHrApplication's: entities bound as DTO proxies; the models'
             // NRequired/NStringLength reach MVC's validation)
             if (RouteTable.Routes.Count > 0)
