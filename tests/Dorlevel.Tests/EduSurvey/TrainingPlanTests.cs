@@ -76,3 +76,68 @@ namespace Dorlevel.Tests.EduSurvey
         }
     }
 }
+
+namespace Dorlevel.Tests.EduSurvey
+{
+    // The employees' education requests of 039 Education (EducationRequestController): a rejected request leaves the
+    // waiting list for the evaluated one with HR's reason; a plan made from a request confirms it and takes its
+    // employee as a participant (046 EducationPlanDAO.saveEducationPlan).
+    [Collection("PostgreSQL")]
+    public class TrainingRequestTests
+    {
+        [Fact]
+        public void A_rejected_request_is_evaluated_with_its_reason_and_a_planned_one_brings_its_employee()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            EduSurveyDomain.Run((TrainingRequestRequests site) =>
+            {
+                Assert.Equal("rejected: Bütçe yok (evaluated, not waiting); planned: confirmed, participant Zeynep", site.RejectAndPlan());
+            });
+        }
+    }
+
+    public class TrainingRequestRequests : EduSurveySite
+    {
+        private static int[] Codes(ActionResult grid)
+        {
+            return ((Telerik.Web.Mvc.GridModel)((ViewResult)grid).Model).Data.Cast<Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity>().Select(r => Convert.ToInt32(r.Code)).ToArray();
+        }
+
+        public string RejectAndPlan()
+        {
+            int employeeId;
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { Name = "Zeynep", Surname = "Ak", InternalInsuranceState = '1' };
+                persister.Save(employee);
+                persister.Commit();
+                employeeId = employee.EmployeeId;
+            }
+            string educationCode = "RQ" + (DateTime.Now.Ticks % 100000000);
+            BaseDAO.Save(new EducationDefinitionEntity { Code = educationCode, Name = "Excel", EntityId = -1 });
+            var rejected = new Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity { Name = "Excel ileri", DemandantEmployeeId = employeeId, HrConfirmation = 0, RequestDate = DateTime.Today };
+            var planned = new Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity { EducationCode = educationCode, DemandantEmployeeId = employeeId, HrConfirmation = 0, RequestDate = DateTime.Today };
+            BaseDAO.Save(rejected);
+            BaseDAO.Save(planned);
+
+            Request(new EducationRequestController(), "Education", "EducationRequest", "RejectEducationRequest", "code=" + rejected.Code + "&HrConfirmationReason=" + HttpUtility.UrlEncode("Bütçe yok"), true);
+            bool waiting = Codes(Request(new EducationRequestController(), "Education", "EducationRequest", "_GetEducationRequestList", "page=1&size=500")).Contains(Convert.ToInt32(rejected.Code));
+            bool evaluated = Codes(Request(new EducationRequestController(), "Education", "EducationRequest", "_GetEvaluatedRequestList", "page=1&size=500")).Contains(Convert.ToInt32(rejected.Code));
+            string reason = BaseDAO.Get<Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity>(rejected.Code).HrConfirmationReason;
+
+            var saved = Request(new EducationPlanController(), "Education", "EducationPlan", "Add",
+                "selectedRequests=" + planned.Code + HttpUtility.UrlEncode("|Uygun") + "&Education.Code=" + educationCode + "&EducationRequest.Code=" + planned.Code
+                + "&PlanBeginDate=2030-10-01&PlanStartTime=" + HttpUtility.UrlEncode("2030-10-01 09:00") + "&PlanEndDate=2030-10-01&PlanEndTime=" + HttpUtility.UrlEncode("2030-10-01 17:00")
+                + "&DurationType=Day&Duration=1&PlanCostUnit=PerDay&CurrencyTypeId=0&OfferingCurrencyTypeId=0", true);
+            string planCode = ((RedirectResult)saved).Url.Split('=').Last();
+            int confirmation = BaseDAO.Get<Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity>(planned.Code).HrConfirmation ?? -1;
+            var participant = BaseDAO.GetByExpression<EducationPlanParticipantEntity>(p => p.EducationCode == planCode, 0).Single();
+            string participantName = BaseDAO.Get<EmployeeEntity>(participant.EmployeeCode).Name;
+
+            return "rejected: " + reason + " (" + (evaluated ? "evaluated" : "not evaluated") + ", " + (waiting ? "waiting" : "not waiting") + "); planned: "
+                + (confirmation == 1 ? "confirmed" : "not confirmed") + ", participant " + participantName;
+        }
+    }
+}
