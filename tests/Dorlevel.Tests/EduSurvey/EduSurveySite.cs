@@ -43,6 +43,9 @@ namespace Dorlevel.Tests.EduSurvey
             }
 
             public override string HttpMethod { get { return _method; } }
+
+            // a POST's values are its form as well (FormCollection parameters read only the form)
+            public override System.Collections.Specialized.NameValueCollection Form { get { return _method == "POST" ? QueryString : base.Form; } }
         }
 
         private class MethodContext : HttpContextWrapper
