@@ -156,7 +156,7 @@ namespace Dorlevel.HR.Education.Controllers
             var EducationRealEntity = BaseDAO.Get<EducationRealEntity>(code);
             if (EducationRealEntity.DesignCode == null)
             {
-                return Redirect(Url.Action("Edit", "../Education/EducationReal", new { code = code, message = "Eğitim Katılımcı Formu Atanmamış" }));
+                return Redirect(Url.Action("Edit", "../Education/EducationReal", new { id = code, modelStateError = "Eğitim Katılımcı Formu Atanmamış" }));
             }
             return Redirect(Url.Action("Print", "../HRMain/Printing", new { id = VoucherTypeEnum.EducationForm, code = EducationRealEntity.Code, designCode = EducationRealEntity.DesignCode }));
         }

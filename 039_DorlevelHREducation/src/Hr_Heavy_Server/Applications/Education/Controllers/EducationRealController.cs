@@ -293,11 +293,11 @@ namespace Dorlevel.HR.Education.Controllers
                     AddExamDetailsToEmployee(ent);
                 }
                 AddSuccessNotification();
-                return Redirect(Url.Action("Edit", "../Education/EducationReal", new { code = model.Code }));
+                return Redirect(Url.Action("Edit", "../Education/EducationReal", new { id = model.Code }));
                 #endregion
             }
 
-            return Redirect(Url.Action("Edit", "../Education/EducationReal", new { code = model.Code }));
+            return Redirect(Url.Action("Edit", "../Education/EducationReal", new { id = model.Code }));
         }
         #endregion
     }
