@@ -493,8 +493,8 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 using (var loader = persister.CreateDbDataAdapter())
                 {
                     var d = new System.Data.DataTable();
-                    loader.SelectCommand.CommandText = "select * from TBLORGGECMIS where ORGMASTERID="
-                        + masterId + " AND BASTAR=(select MAX(BASTAR) from TBLORGGECMIS where ORGMASTERID=" + masterId + ") ORDER BY ORGGECMISID DESC";
+                    loader.SelectCommand.CommandText = "select * from POSITIONHISTORY where MASTERID="
+                        + masterId + " AND BEGINDATE=(select MAX(BEGINDATE) from POSITIONHISTORY where MASTERID=" + masterId + ") ORDER BY POSITIONITEMID DESC";
                     d = loader.LoadTable(true);
                     if (d != null && d.Rows.Count > 0)
                     {

@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Organization;
+using Dorlevel.HR.Entity.OrganizationChart;
+using Dorlevel.HR.OrganizationManagement.Controllers;
+using Dorlevel.Tests.Framework;
+using Xunit;
+
+namespace Dorlevel.Tests.OrgSafety
+{
+    // Organisation chart design and activation (059 OrganizationChart, Activation): a node put on a scenario that is not applied
+    // holds its employee in ORGANIZATIONDETAIL; applying the scenario is refused while that employee's record is passive,
+    // and once it is active the scenario becomes the applied one and its nodes become position history rows. On the test
+    // PostgreSQL of build/test.sh.
+    [Collection("PostgreSQL")]
+    public class OrgChartActivationTests
+    {
+        private static T Controller<T>(T controller, string url) where T : Controller
+        {
+            var http = new HttpContext(new HttpRequest("", "http://localhost/OrganizationManagement/" + url, ""), new HttpResponse(TextWriter.Null));
+            var requestContext = new RequestContext(new HttpContextWrapper(http), new RouteData());
+            var routes = new RouteCollection();
+            routes.MapRoute("OrganizationManagement", "OrganizationManagement/{controller}/{action}");
+            controller.ControllerContext = new ControllerContext(requestContext, controller);
+            controller.Url = new UrlHelper(requestContext, routes);
+            return controller;
+        }
+
+        [Fact]
+        public void A_scenario_with_a_passive_employee_is_not_applied_until_the_employee_is_active()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string code = "AC" + DateTime.Now.Ticks % 100000;
+            var employee = new EmployeeEntity { EmployeeCode = "E" + code, Name = "Deniz", Surname = "Şemacı", InternalInsuranceState = '1', Active = Dorlevel.HR.Entity.YesNoEnum.No };
+            Controller(new ScenarioController(), "Scenario/Add").Add(new ScenarioEntity { Code = code, Name = "Şema " + code });
+            int originalId, copyId, root;
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Commit();
+                originalId = persister.CreateQuery("from ScenarioEntity s where s.Code = :code").SetString("code", code).List<ScenarioEntity>().Single().Id;
+            }
+            Controller(new ScenarioController(), "Scenario/Copy").Copy(new ScenarioEntity { Id = originalId, Code = code + "K", Description = "Taslak " + code });
+            using (var persister = new NPersister())
+            {
+                copyId = persister.CreateQuery("from ScenarioEntity s where s.Code = :code").SetString("code", code + "K").List<ScenarioEntity>().Single().Id;
+                root = persister.CreateQuery("from OrganizationMasterEntity m where m.ScenarioCode = :id and m.ManagerId = 0").SetInt32("id", copyId).List<OrganizationMasterEntity>().Single().Id;
+            }
+            Controller(new OrganizationChartController(), "OrganizationChart/AddNode")
+                .AddNode(new OrganizationDetailEntity { PositionCode = "MUH" + code, DepartmentCode = "MUH", EmployeeCode = employee.EmployeeId }, root, copyId, new FormCollection());
+
+            var activation = Controller(new ActivationController(), "Activation/Activate");
+            var refused = activation.Activate(new ScenarioEntity { ApplicationDate = new DateTime(2090, 1, 1) }, copyId, new FormCollection());
+
+            Assert.IsType<ViewResult>(refused);
+            Assert.Contains(activation.ModelState.Values.SelectMany(v => v.Errors), e => e.ErrorMessage.Contains("Deniz Şemacı özlük durumu pasiftir"));
+
+            using (var persister = new NPersister())
+            {
+                employee.Active = Dorlevel.HR.Entity.YesNoEnum.Yes;
+                persister.Update(employee);
+                persister.Commit();
+            }
+            var applied = Controller(new ActivationController(), "Activation/Activate").Activate(new ScenarioEntity { ApplicationDate = new DateTime(2090, 1, 1) }, copyId, new FormCollection());
+
+            Assert.IsAssignableFrom<RedirectResult>(applied);
+            using (var persister = new NPersister())
+            {
+                Assert.Equal(ScenarioStateEnum.Active, persister.Get<ScenarioEntity>(copyId).Active);
+                var node = persister.CreateQuery("from PositionHistoryEntity p where p.PositionCode = :code").SetString("code", "MUH" + code).List<PositionHistoryEntity>().Single();
+                Assert.Equal(employee.EmployeeId, node.EmployeeId);
+                Assert.Equal(new DateTime(2090, 1, 1), node.BeginDate);
+                Assert.Null(node.EndDate);
+            }
+        }
+    }
+}
