@@ -62,7 +62,7 @@ namespace Dorlevel.Tests.EduSurvey
             string planCode = redirect.Url.Substring(redirect.Url.IndexOf("id=") + 3);
 
             var location = BaseDAO.GetByExpression<EducationPlanLocationEntity>(l => l.EducationCode == planCode, 0).Single();
-            int calendar = BaseDAO.GetByExpression<CalendarEntity>(c => c.ServerItemId == planCode && c.UserId == -1, 0).Count;
+            int calendar = BaseDAO.GetByExpression<CalendarEntity>(c => c.ServerItemId == planCode && c.UserId == -1 && c.StartDate == new DateTime(2030, 10, 1, 9, 0, 0), 0).Count;
 
             Request(new EducationPlanParticipantController(), "Education", "EducationPlanParticipant", "SaveEmployeeParticipants",
                 "educationCode=" + planCode + "&clickedEmployeeCodes=" + NewEmployee("Ali"), true);
