@@ -202,7 +202,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
             command.FilterDescriptors.Add(new FilterDescriptor("InterimPeriodId", Telerik.Web.Mvc.FilterOperator.IsEqualTo, interimPeriodId));
             command.FilterDescriptors.Add(new FilterDescriptor("EmployeeCode", Telerik.Web.Mvc.FilterOperator.IsNotEqualTo, employeeId));
-            command.FilterDescriptors.Add(new FilterDescriptor("Employee.SupervisorId", Telerik.Web.Mvc.FilterOperator.IsNotEqualTo, employeeId));
+            command.FilterDescriptors.Add(new FilterDescriptor("Employee.SupervisorId", Telerik.Web.Mvc.FilterOperator.IsNotEqualTo, employeeId.ToString()));
 
             foreach (var item in idList)
             {
