@@ -205,6 +205,9 @@ namespace Dorlevel.Infrastructure.Web.Client.Common
         {
             int bufferSize = 2048;
             string errorMsgBuffer = new string('\0', bufferSize);
+            // the native licence client is not loaded (the gate has not initialized it): the module is not licensed
+            if (_mCheckModuleLicense == null)
+                return false;
             int checkFirst = _mCheckModuleLicense(moduleId, bufferSize, ref errorMsgBuffer);
             if (checkFirst != 0)
             {
