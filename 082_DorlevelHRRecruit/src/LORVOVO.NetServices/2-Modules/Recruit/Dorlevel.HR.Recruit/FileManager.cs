@@ -13,13 +13,13 @@ namespace Dorlevel.HR.Recruit
             switch (type)
             {
                 case EmailTypes.AccountActivation:
-                    path = "~\\Content\\Email\\{0}\\AccountActivation.htm";
+                    path = "~/Content/Email/{0}/AccountActivation.htm";
                     break;
                 case EmailTypes.ActivateAccountCompleted:
-                    path = "~\\Content\\Email\\{0}\\ActivateAccountCompleted.htm";
+                    path = "~/Content/Email/{0}/ActivateAccountCompleted.htm";
                     break;
                 case EmailTypes.ResetPassword:
-                    path = "~\\Content\\Email\\{0}\\ResetPassword.htm";
+                    path = "~/Content/Email/{0}/ResetPassword.htm";
                     break;
             }
             if (HRWebConfiguration.IsLogo)
