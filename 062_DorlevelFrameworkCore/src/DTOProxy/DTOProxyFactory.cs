@@ -152,7 +152,7 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
                     generator.Emit(OpCodes.Dup);
                     generator.Emit(OpCodes.Call,field.Property.GetGetMethod());
                     generator.Emit(OpCodes.Castclass, typeof(IDTOProxy));
-                    generator.Emit(OpCodes.Call, UnProxyMethod);
+                    generator.Emit(OpCodes.Callvirt, UnProxyMethod);
                     generator.Emit(OpCodes.Castclass,propertyType);
                     generator.Emit(OpCodes.Call, field.Property.GetSetMethod());
 
@@ -497,14 +497,15 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
             ILGenerator generator = method.GetILGenerator();
             method.SetImplementationFlags(MethodImplAttributes.IL);
 
-            // Call base constructor
-            generator.Emit(OpCodes.Ldarg_0);
-            generator.Emit(OpCodes.Call, baseConstructor);
-
+            // the base instance first: the base constructor may set virtual properties, which the proxy hands on to it
             generator.Emit(OpCodes.Ldarg_0);
 
             generator.Emit(OpCodes.Newobj, baseType.GetConstructor(new Type[] { }));
             generator.Emit(OpCodes.Stfld, proxyContext.BaseInstance);
+
+            // Call base constructor
+            generator.Emit(OpCodes.Ldarg_0);
+            generator.Emit(OpCodes.Call, baseConstructor);
             generator.Emit(OpCodes.Ret);
             return method;
         }
