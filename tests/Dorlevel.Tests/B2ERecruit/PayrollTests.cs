@@ -24,7 +24,7 @@ namespace Dorlevel.Tests.B2ERecruit
     // An employee opens his payslips in the self-service portal (080 PayrollController.Payroll, in the site's payroll
     // mode, Dorlevel): the integration that PayrollIntegrationMode picks lists his payroll periods up to his company's
     // current payroll month, newest first, with the company and registration number encrypted for the PDF link
-    // (on the test PostgreSQL of build/test.sh; the request runs by MVC's invoker in a domain with the site's path).
+    // (on the test PostgreSQL of build/test.sh; the request runs by MVC's invoker in the site's domain of these tests).
     [Collection("PostgreSQL")]
     public class PayrollTests
     {
@@ -34,11 +34,11 @@ namespace Dorlevel.Tests.B2ERecruit
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            Assert.Equal("2024-3 K91/P91-7,2024-2 K91/P91-7,2023-12 K91/P91-7", SiteDomain.Run("b2e-payroll", (PayrollRequest site) => site.Periods()));
+            Assert.Equal("2024-3 K91/P91-7,2024-2 K91/P91-7,2023-12 K91/P91-7", ScreenRequest.Run((PayrollRequest site) => site.Periods()));
         }
     }
 
-    public class PayrollRequest : MarshalByRefObject
+    public class PayrollRequest : ScreenRequest
     {
         // "year-month company/registration number" of each period listed, decrypted
         public string Periods()

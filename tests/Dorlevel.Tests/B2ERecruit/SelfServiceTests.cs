@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.B2E.Controllers;
+using Dorlevel.HR.DTO.EmpDebit;
+using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Entity.Absentee;
+using Dorlevel.HR.Entity.B2E;
+using Dorlevel.HR.Entity.EmpDebit;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Resource;
+using Dorlevel.Tests.HRWeb;
+using Xunit;
+
+namespace Dorlevel.Tests.B2ERecruit
+{
+    // The employee self-service portal (080) as its screens run: the home page's happy-days widget (the month's birthdays, the
+    // default setting), the leave plans and the
+    // advance requests (on the test PostgreSQL of build/test.sh, the requests in a site's domain).
+    [Collection("PostgreSQL")]
+    public class SelfServiceTests
+    {
+        private static bool HasDatabase => !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG"));
+
+        [Fact]
+        public void The_happy_days_widget_lists_the_employees_born_this_month_and_not_others()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("this month", ScreenRequest.Run((SelfServiceRequest site) => site.HappyDays()));
+        }
+
+        [Fact]
+        public void A_leave_plan_is_saved_for_the_employee_and_one_beginning_before_today_is_refused()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("saved 1; refused: True", ScreenRequest.Run((SelfServiceRequest site) => site.LeavePlans()));
+        }
+
+        [Fact]
+        public void An_advance_request_waits_for_approval_and_one_without_an_amount_is_refused()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("1500/1; refused: True", ScreenRequest.Run((SelfServiceRequest site) => site.Advances()));
+        }
+    }
+
+    public class SelfServiceRequest : ScreenRequest
+    {
+        private static int NewEmployee(DateTime birthDate)
+        {
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { EmployeeCode = "B" + DateTime.Now.Ticks % 10000000, Name = "Deniz", Surname = "Kara", InternalInsuranceState = '1' };
+                persister.Save(employee);
+                persister.Save(new EmployeeIdentityEntity { EmployeeId = employee.EmployeeId, DateOfBirth = birthDate });
+                persister.Commit();
+                return employee.EmployeeId;
+            }
+        }
+
+        public string HappyDays()
+        {
+            SignOn(0);
+            int thisMonth = NewEmployee(DateTime.Today.AddYears(-30));
+            int nextMonth = NewEmployee(DateTime.Today.AddMonths(1).AddYears(-30));
+            var controller = Controller<HomeController>("B2E", "Home", "HappyDays");
+            var listed = ((IList<HappyDaysEntity>)((ViewResult)controller.HappyDays(null)).Model).Select(h => h.EmployeeId).ToList();
+            return (listed.Contains(thisMonth) ? "this month" : "") + (listed.Contains(nextMonth) ? " next month" : "");
+        }
+
+        public string LeavePlans()
+        {
+            int employeeId = (int)(DateTime.Now.Ticks % 10000000) + 500000;
+            SignOn(employeeId);
+            var controller = Controller<AbsenteeController>("B2E", "Absentee", "AddAbsenteePlan");
+            controller.AddAbsenteePlan(new AbsenteePlanEntity { EmployeeId = employeeId, PlanBeginDate = DateTime.Today.AddDays(40), PlanEndDate = DateTime.Today.AddDays(45), PlannedDays = 5 });
+            int saved = BaseDAO.GetByExpression<AbsenteePlanEntity>(p => p.EmployeeId == employeeId).Count;
+
+            var refused = Controller<AbsenteeController>("B2E", "Absentee", "AddAbsenteePlan");
+            var result = refused.AddAbsenteePlan(new AbsenteePlanEntity { EmployeeId = employeeId, PlanBeginDate = DateTime.Today.AddDays(-3), PlanEndDate = DateTime.Today.AddDays(2), PlannedDays = 5 });
+            return "saved " + saved + "; refused: " + (result is ViewResult && Errors(refused).Contains(NLanguageResource.Translate(LangEmployee.BEGIN_BIGGER_THAN_TODAY)));
+        }
+
+        public string Advances()
+        {
+            SignOn(0);
+            int employeeId = NewEmployee(DateTime.Today.AddYears(-40));
+            SignOn(employeeId);
+            var controller = Controller<DebtAdvanceController>("B2E", "DebtAdvance", "AddAdvance");
+            controller.AddAdvance(new EmployeeDebitRequestDTO { EmployeeId = employeeId, RequestedAmount = 1500, RequestedInstallmentCount = 1 }, new FormCollection());
+            var saved = BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(r => r.EmployeeId == employeeId).Single();
+
+            var refused = Controller<DebtAdvanceController>("B2E", "DebtAdvance", "AddAdvance");
+            var result = refused.AddAdvance(new EmployeeDebitRequestDTO { EmployeeId = employeeId, RequestedAmount = 0, RequestedInstallmentCount = 1 }, new FormCollection());
+            return (int)saved.RequestedAmount + "/" + saved.Status + "; refused: " + (result is ViewResult && Errors(refused).Contains(NLanguageResource.Translate(LangEmployee.INFO_ADVANCE_AMOUNT_ERROR)));
+        }
+    }
+}
