@@ -1,0 +1,105 @@
+using System;
+using System.Linq;
+using System.Web.Mvc;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Recruit;
+using Dorlevel.HR.Recruit.Controllers;
+using Telerik.Web.Mvc;
+using Xunit;
+
+namespace Dorlevel.Tests.B2ERecruit
+{
+    // Recruiting (082) as its screens run: the candidate's CV certificates, HR's advertisements and CV list (on the test
+    // PostgreSQL of build/test.sh, the requests in the site's domain of these tests).
+    [Collection("PostgreSQL")]
+    public class RecruitTests
+    {
+        private static bool HasDatabase => !string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG"));
+
+        [Fact]
+        public void A_candidate_adds_a_certificate_to_his_cv_once_and_the_same_certificate_again_is_refused()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("1 certificate; again: View", ScreenRequest.Run((RecruitRequest site) => site.Certificates()));
+        }
+
+        [Fact]
+        public void An_advertisement_saved_on_the_first_tab_opens_on_its_publication_tab()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("Edit 1: YAZ-T", ScreenRequest.Run((RecruitRequest site) => site.Advertisement()));
+        }
+
+        [Fact]
+        public void The_cv_list_leaves_the_deleted_cvs_out()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("kept", ScreenRequest.Run((RecruitRequest site) => site.CvList()));
+        }
+    }
+
+    public class RecruitRequest : ScreenRequest
+    {
+        private static CvEntity NewCv(int accountId, string name, YesNoEnum deleted)
+        {
+            var cv = new CvEntity { AccountId = accountId, CvShortDesc = name, LanguageCode = 'T', DeletedCv = deleted, InsertDate = DateTime.Now };
+            using (var persister = new NPersister())
+            {
+                persister.Save(cv);
+                persister.Commit();
+            }
+            return cv;
+        }
+
+        public string Certificates()
+        {
+            int accountId = (int)(DateTime.Now.Ticks % 10000000) + 700000;
+            SignOn(0, accountId);
+            var certificate = new CertificateEntity { Type = 'S', Name = "İş güvenliği" };
+            using (var persister = new NPersister())
+            {
+                persister.Save(certificate);
+                persister.Commit();
+            }
+            int cvId = NewCv(accountId, "Aday CV", YesNoEnum.No).CvId;
+
+            Controller<ResumeCertificateController>("Recruit", "ResumeCertificate", "CertificateAdd")
+                .CertificateAdd(new CvCertificateEntity { CvId = cvId, Certificate = new CertificateEntity { Code = certificate.Code }, BeginDate = DateTime.Today.AddYears(-1) });
+            var again = Controller<ResumeCertificateController>("Recruit", "ResumeCertificate", "CertificateAdd")
+                .CertificateAdd(new CvCertificateEntity { CvId = cvId, Certificate = new CertificateEntity { Code = certificate.Code }, BeginDate = DateTime.Today });
+
+            int saved = BaseDAO.GetByExpression<CvCertificateEntity>(c => c.CvId == cvId && c.CertificateCode == certificate.Code).Count;
+            return saved + " certificate; again: " + (again is ViewResult ? "View" : again.GetType().Name);
+        }
+
+        public string Advertisement()
+        {
+            SignOn(0);
+            string code = "YAZ-T";
+            var model = new AnnouncementReleaseMap();
+            model.Initialize();
+            model.cvAdvertisementEntity.AdvertisementShortCode = code;
+            model.cvAdvertisementEntity.JobDescription = "Yazılım geliştirici";
+            var result = (RedirectToRouteResult)Controller<AnnouncementController>("Recruit", "Announcement", "Add").Add(model, 0);
+
+            var saved = BaseDAO.Get<CvAdvertisementEntity>((int)result.RouteValues["id"]);
+            return result.RouteValues["action"] + " " + result.RouteValues["selectedTabIndex"] + ": " + saved.AdvertisementShortCode;
+        }
+
+        public string CvList()
+        {
+            int accountId = (int)(DateTime.Now.Ticks % 10000000) + 800000;
+            SignOn(0);
+            NewCv(accountId, "kept", YesNoEnum.No);
+            NewCv(accountId, "deleted", YesNoEnum.Yes);
+
+            var command = new GridCommand { Page = 1, PageSize = 20 };
+            command.FilterDescriptors.Add(new FilterDescriptor("AccountId", FilterOperator.IsEqualTo, accountId));
+            var grid = (GridModel)((ViewResult)Controller<ResumeController>("Recruit", "Resume", "_GetMainResumes")._GetMainResumes(null, command)).Model;
+            return string.Join(",", grid.Data.Cast<CvEntity>().Select(c => c.CvShortDesc));
+        }
+    }
+}
