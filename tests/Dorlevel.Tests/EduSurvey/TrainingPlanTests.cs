@@ -52,6 +52,7 @@ namespace Dorlevel.Tests.EduSurvey
             BaseDAO.Save(new EducationDefinitionEntity { Code = educationCode, Name = "Yangın eğitimi", EntityId = -1 });
             BaseDAO.Save(new EducationLocationEntity { EducationCode = educationCode, LocationCode = locationCode, Cost = 100 });
 
+            int lastCalendarItem = BaseDAO.GetAll<CalendarEntity>().Select(c => c.Id).DefaultIfEmpty(0).Max();
             var saved = Request(new EducationPlanController(), "Education", "EducationPlan", "Add",
                 "Education.Code=" + educationCode + "&EducationRequest.Code=&Definition=" + HttpUtility.UrlEncode("Yangın eğitimi Ekim")
                 + "&PlanBeginDate=2030-10-01&PlanStartTime=" + HttpUtility.UrlEncode("2030-10-01 09:00") + "&PlanEndDate=2030-10-01&PlanEndTime=" + HttpUtility.UrlEncode("2030-10-01 17:00")
@@ -62,7 +63,7 @@ namespace Dorlevel.Tests.EduSurvey
             string planCode = redirect.Url.Substring(redirect.Url.IndexOf("id=") + 3);
 
             var location = BaseDAO.GetByExpression<EducationPlanLocationEntity>(l => l.EducationCode == planCode, 0).Single();
-            int calendar = BaseDAO.GetByExpression<CalendarEntity>(c => c.ServerItemId == planCode && c.UserId == -1 && c.StartDate == new DateTime(2030, 10, 1, 9, 0, 0), 0).Count;
+            int calendar = BaseDAO.GetByExpression<CalendarEntity>(c => c.ServerItemId == planCode && c.UserId == -1 && c.Id > lastCalendarItem, 0).Count;
 
             Request(new EducationPlanParticipantController(), "Education", "EducationPlanParticipant", "SaveEmployeeParticipants",
                 "educationCode=" + planCode + "&clickedEmployeeCodes=" + NewEmployee("Ali"), true);
@@ -127,6 +128,7 @@ namespace Dorlevel.Tests.EduSurvey
             bool evaluated = Codes(Request(new EducationRequestController(), "Education", "EducationRequest", "_GetEvaluatedRequestList", "page=1&size=500")).Contains(Convert.ToInt32(rejected.Code));
             string reason = BaseDAO.Get<Dorlevel.HR.Entity.B2E.B2EEducationRequestEntity>(rejected.Code).HrConfirmationReason;
 
+            int lastCalendarItem = BaseDAO.GetAll<CalendarEntity>().Select(c => c.Id).DefaultIfEmpty(0).Max();
             var saved = Request(new EducationPlanController(), "Education", "EducationPlan", "Add",
                 "selectedRequests=" + planned.Code + HttpUtility.UrlEncode("|Uygun") + "&Education.Code=" + educationCode + "&EducationRequest.Code=" + planned.Code
                 + "&PlanBeginDate=2030-10-01&PlanStartTime=" + HttpUtility.UrlEncode("2030-10-01 09:00") + "&PlanEndDate=2030-10-01&PlanEndTime=" + HttpUtility.UrlEncode("2030-10-01 17:00")
