@@ -32,3 +32,33 @@ BEGIN
                                  "PILERIGUVENLIKSISTEMI", "PNETUSERGRPID", "PWORKPLACEVARMI", "PMERKEZMI", "PNETKEY", "PUSESICILEX", "PUSEISYERIEX");
 END
 $$ LANGUAGE plpgsql;
+
+-- the HR database's personnel summary view OZLUK_OZET, which the smart filter's queries read (057 SmartFilterController and 009
+-- SmartFilterBusiness build "Select * from OZLUK_OZET where AKTIF='E' and DEPARTMAN_KOD=..."; 046 SmartFilterDAO reads the rows by column
+-- position): one row an employee with his open position row (POSITIONHISTORY without an end date) and the names of its org items. It is
+-- made over the tables that the site's mappings make (hbm2ddl update, on the site's first request), so from the start after that one.
+DO $$
+BEGIN
+  IF to_regclass('employee') IS NOT NULL AND to_regclass('positionhistory') IS NOT NULL AND to_regclass('organizationalsection') IS NOT NULL
+     AND to_regclass('department') IS NOT NULL AND to_regclass('position') IS NOT NULL AND to_regclass('unit') IS NOT NULL
+     AND to_regclass('grade') IS NOT NULL AND to_regclass('mainregion') IS NOT NULL AND to_regclass('subregion') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW ozluk_ozet AS
+    SELECT (coalesce(e.name, '') || ' ' || coalesce(e.surname, ''))::varchar AS adsoyad, e.employeeid AS ozlukid, e.employeecode AS kod,
+           e.name AS adi, e.surname AS soyadi, e.company AS sirket, e.structureentrancedate AS giristarihi, e.gender AS cinsiyet,
+           ph.countrycode AS ulke_kod, ph.citycode AS il_kod, ph.towncode AS ilce_kod, ph.localitycode AS semt_kod,
+           ph.sectioncode AS bolum_kod, ph.departmentcode AS departman_kod, ph.positioncode AS pozisyon_kod,
+           s.name AS bolum_ad, d.name AS departman_ad, p.name AS pozisyon_ad, ph.unitcode AS birim_kod, u.name AS birim_ad,
+           ph.gradecode AS kademe_kod, g.name AS kademe_ad, (CASE WHEN e.active = 1 THEN 'E' ELSE 'H' END)::varchar AS aktif,
+           ph.mainregioncode AS anabolge_kod, ph.subregioncode AS altbolge_kod, mr.name AS anabolge_ad, sr.name AS altbolge_ad
+    FROM employee e
+    LEFT JOIN positionhistory ph ON ph.employeeid = e.employeeid AND ph.enddate IS NULL
+    LEFT JOIN organizationalsection s ON s.code = ph.sectioncode
+    LEFT JOIN department d ON d.code = ph.departmentcode
+    LEFT JOIN position p ON p.code = ph.positioncode
+    LEFT JOIN unit u ON u.code = ph.unitcode
+    LEFT JOIN grade g ON g.code = ph.gradecode
+    LEFT JOIN mainregion mr ON mr.code = ph.mainregioncode
+    LEFT JOIN subregion sr ON sr.code = ph.subregioncode;
+  END IF;
+END
+$$;
