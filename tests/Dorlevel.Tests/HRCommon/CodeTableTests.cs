@@ -70,3 +70,35 @@ namespace Dorlevel.Tests.HRCommon
         }
     }
 }
+
+namespace Dorlevel.Tests.HRCommon
+{
+    // An organisation item of the HRCommon code tables (057 DepartmentController.AddDepartment hands the form's DTO to 009 DepartmentBusiness,
+    // as the site's container gives it): the department is saved under the code typed in the form. On the test PostgreSQL; the site's
+    // container is one resolver for the test domain: collection "MVC".
+    [Collection("MVC")]
+    public class OrganisationItemTests
+    {
+        [Fact]
+        public void A_department_is_saved_under_its_code()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string code = "D" + new Random().Next(10000, 99999);
+
+            var previous = DependencyResolver.Current;
+            try
+            {
+                Dorlevel.HR.Web.Mvc.IocBootstrapper.Configure();
+                DependencyResolver.Current.GetService<Dorlevel.HR.Business.Interfaces.Organization.IDepartmentBusiness>()
+                    .CreateAndGetId(new Dorlevel.HR.DTO.Organization.OrgDepartmentDTO { Code = code, Name = "İnsan Kaynakları", Status = 1 });
+            }
+            finally
+            {
+                DependencyResolver.SetResolver(previous);
+            }
+
+            Assert.Equal("İnsan Kaynakları", Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<Dorlevel.HR.Entity.Common.OrganizationalDefinitions.DepartmentEntity>(code).Name);
+        }
+    }
+}

@@ -49,6 +49,13 @@ namespace Dorlevel.HR.Lib.ValueInjecter
                 if (!sourceProps.TryGetValue(tp.Name, out sp))
                     continue;
 
+                // a value typed object (a DTO's or an entity's key, Pk) is the source's value itself, not a new object
+                if (tp.PropertyType == typeof(object))
+                {
+                    tp.SetValue(target, sp.GetValue(source, null), null);
+                    continue;
+                }
+
                 if (IsSimple(tp.PropertyType))
                 {
                     object converted;
