@@ -45,6 +45,7 @@ namespace Dorlevel.Tests.HRCommon
             new Dorlevel.HR.Common.Controllers.TownController().Add(new TownEntity { CityCode = city, Name = "Üsküdar" });
             var towns = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<TownEntity>(t => t.CityCode == city).OrderBy(t => t.Name).ToList();
 
+            SiteDomain.SignOn(); // the site lets only a signed-on user's requests through (NHttpAuthorization)
             string json = Run(new Dorlevel.HR.Common.Controllers.HomeController(), "Home", "GetTownByCity", "text=&parentValue=" + city);
             return new[]
             {

@@ -72,5 +72,15 @@ namespace Dorlevel.HR.DTO.Debit
         }
         [HRDisplayName(LangEmployee.L11628)]
         public int FeatureCode { get; set; }
+
+        /// <summary>
+        /// The value as a look-up shows it (its name, as DebitMaterialDTO's): DebitFeatureValueController.GetDebitFeatureValues answers
+        /// with Code, Name and Description.
+        /// </summary>
+        [JsonIgnore]
+        public string Description
+        {
+            get { return Name; }
+        }
     }
 }
