@@ -123,7 +123,10 @@ namespace Dorlevel.HR.Web.Mvc
 
             if (configuration.IndexLanguage == HR.DTO.SearchEngine.DocumentSearchIndexLanguageEnum.Turkish)
             {
+                // the analyzer made with the version only (its own stop words): the container would otherwise find two constructors
+                // it can fill (the version and an empty params array or set of stop words) and take neither
                 builder.RegisterType<Dorlevel.HR.Business.SearchEngine.Analyze.TurkishAnalyzer>()
+                    .UsingConstructor(typeof(global::Lucene.Net.Util.LuceneVersion))
                     .As<global::Lucene.Net.Analysis.Analyzer>()
                     .WithParameter("matchVersion", global::Lucene.Net.Util.LuceneVersion.LUCENE_30)
                     .SingleInstance();
@@ -157,7 +160,10 @@ namespace Dorlevel.HR.Web.Mvc
 
 
 
+            // the search engine's businesses stay as registered above, one for the site (the index's writer holds the index's lock): here
+            // one library holds them too, and its scan would register them again, a new one for each request (Lock obtain timed out)
             builder.RegisterAssemblyTypes(Assembly.GetAssembly(typeof(GeneralMapper)), Assembly.GetAssembly(typeof(IBusiness)))
+                                                                           .Where(t => t != typeof(SearchEngineBusiness) && t != typeof(IndexingBusiness))
                                                                            .AsImplementedInterfaces();
         }
 

@@ -79,7 +79,8 @@ namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation
             {
                 while (true)
                 {
-                    var filter = new NCriteria("Id", NCrType.IsNotNull);
+                    // every document: the kind given as the criteria's type (NCriteria(member, value) would compare the id with it)
+                    var filter = new NCriteria("Id", NCrType.IsNotNull, null);
                     documents = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetEntitiesByFilterAlias<DocumentEntity>(filter, out totalCount, pageIndex, 500);
                     if (pageIndex == totalCount)
                     {
