@@ -37,7 +37,7 @@ namespace Dorlevel.Tests.HRCommon
                     var item = new DebitMaterialInstanceEntity { MaterialCode = laptop.Code, UniqueKey = holder + stamp };
                     p.Save(item);
                     p.Save(new DebitMaterialInstanceValueEntity { InstanceCode = item.Code, DebitFeatureCode = serial.Code, Name = "SN-" + holder + stamp });
-                    var form = new DebitFormEntity { ReceiverEmployeeCode = (int)employee.Id, FormTitle = "Zimmet" };
+                    var form = new DebitFormEntity { ReceiverEmployeeCode = employee.EmployeeId, FormTitle = "Zimmet" };
                     p.Save(form);
                     p.Save(new DebitFormItemEntity { DebitFormCode = form.Code, DebitMaterialInstanceCode = item.Code, Name = "Dizüstü", Quantity = 1 });
                 }

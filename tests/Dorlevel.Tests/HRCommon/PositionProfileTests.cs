@@ -52,8 +52,8 @@ namespace Dorlevel.Tests.HRCommon
             }
 
             var repository = new PositionProfileTemplateRepository();
-            Assert.Equal(40, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, (int)she.Id).TotalWeight);
-            Assert.Equal(0, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, (int)he.Id).TotalWeight);
+            Assert.Equal(40, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, she.EmployeeId).TotalWeight);
+            Assert.Equal(0, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, he.EmployeeId).TotalWeight);
         }
     }
 }
