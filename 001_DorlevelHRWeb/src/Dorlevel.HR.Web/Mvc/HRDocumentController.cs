@@ -77,7 +77,8 @@ namespace Dorlevel.HR.Web.Mvc
 
                         foreach (var temp in tempFilesDic)
                         {
-                            string filepath = string.Format("{0}\\{1}", basePath, temp["tempFile"]);
+                            // the temp file beside the others (a backslash joins no path here; as 078 DocumentBaseController finds them)
+                            string filepath = Path.Combine(basePath, (string)temp["tempFile"]);
                             var fileContentInByte = System.IO.File.ReadAllBytes(filepath);
 
                             var newDocument = Activator.CreateInstance(typeof(TD)) as NDocumentEntity;
