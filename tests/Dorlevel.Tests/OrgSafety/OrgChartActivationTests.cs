@@ -79,6 +79,7 @@ namespace Dorlevel.Tests.OrgSafety
                 Assert.Equal(new DateTime(2090, 1, 1), node.BeginDate);
                 Assert.Null(node.EndDate);
             }
+            ScenarioComparisonTests.Close(originalId, copyId);
         }
     }
 }

@@ -42,6 +42,16 @@ namespace Dorlevel.Tests.OrgSafety
             return ((GridModel)((ViewResult)result).Model).Data.Cast<T>().ToArray();
         }
 
+        // the scenarios a test made are closed at its end (ScenarioStateEnum.Closed): the code reads "the" applied scenario as the first one it finds
+        internal static void Close(params int[] scenarioIds)
+        {
+            using (var persister = new NPersister())
+            {
+                persister.CreateQuery("update ScenarioEntity s set s.InternalActive = 3 where s.Id in (:ids)").SetParameterList("ids", scenarioIds).ExecuteUpdate();
+                persister.Commit();
+            }
+        }
+
         // a new scenario with two nodes under its root: an engineer's position held by an employee, and an empty one
         private static ScenarioEntity ScenarioWithNodes(string code, string position)
         {
@@ -83,6 +93,7 @@ namespace Dorlevel.Tests.OrgSafety
             Assert.Equal(2, row.Scenario2.TotalCount);
             Assert.Equal(1, row.Scenario1.FullCount);
             Assert.Equal(0, row.TotalDifference);
+            Close(original.Id, copyId);
         }
 
         [Fact]
@@ -118,6 +129,7 @@ namespace Dorlevel.Tests.OrgSafety
             var row = Assert.Single(onlyPlanned);
             Assert.Equal("TEK" + code, row.Code);
             Assert.Equal(2, row.TotalCount);
+            Close(scenario.Id);
         }
 
         [Fact]
@@ -154,6 +166,7 @@ namespace Dorlevel.Tests.OrgSafety
                 Assert.NotEqual("", sheet.Cells[3, 1].Text);
                 Assert.Equal("", sheet.Cells[4, 1].Text);
             }
+            Close(scenario.Id);
         }
     }
 }
