@@ -129,17 +129,17 @@ namespace Microsoft.IdentityModel.Web
         private static void SignInFromResponse(HttpContext context)
         {
             var request = context.Request;
-            if (request.HttpMethod != "POST" || request.Form["wa"] != WSFederationConstants.Actions.SignIn || string.IsNullOrEmpty(request.Form["wresult"]))
+            if (request.HttpMethod != "POST" || request.Unvalidated.Form["wa"] != WSFederationConstants.Actions.SignIn || string.IsNullOrEmpty(request.Unvalidated.Form["wresult"]))
                 return;
 
-            var principal = SessionAuthenticationModule.ReadToken(request.Form["wresult"]);
+            var principal = SessionAuthenticationModule.ReadToken(request.Unvalidated.Form["wresult"]);
             if (principal == null)
                 return;
 
             context.User = principal;
-            FederatedAuthentication.SessionAuthenticationModule.CookieHandler.Write(request.Form["wresult"]);
+            FederatedAuthentication.SessionAuthenticationModule.CookieHandler.Write(request.Unvalidated.Form["wresult"]);
 
-            string ctx = request.Form["wctx"] ?? string.Empty;
+            string ctx = request.Unvalidated.Form["wctx"] ?? string.Empty;
             string returnUrl = ctx.StartsWith("ru=") ? HttpUtility.UrlDecode(ctx.Substring(3)) : request.RawUrl;
             context.Response.Redirect(returnUrl, false);
             context.ApplicationInstance.CompleteRequest();
