@@ -35,7 +35,9 @@ namespace Dorlevel.Tests.HRWeb
             {
                 var form = new DebitFormEntity { ReceiverEmployeeCode = 42, DelivererEmployeeCode = 7, FormTitle = "Yeni başlayan yazılımcı", Status = 0 };
                 persister.Save(form);
-                var instance = new DebitMaterialInstanceEntity { MaterialCode = 1, Status = instanceStatus };
+                var material = new DebitMaterialEntity { Name = "Dizüstü bilgisayar" };
+                persister.Save(material);
+                var instance = new DebitMaterialInstanceEntity { MaterialCode = material.Code, Status = instanceStatus };
                 persister.Save(instance);
                 persister.Save(new DebitFormItemEntity { Name = "Dizüstü bilgisayar", DebitFormCode = form.Code, DebitMaterialInstanceCode = instance.Code, Quantity = 1 });
                 persister.Commit();
