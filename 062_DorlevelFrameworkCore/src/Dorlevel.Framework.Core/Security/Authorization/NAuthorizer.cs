@@ -51,17 +51,17 @@ namespace Dorlevel.Framework.Core.Security.Authorization
         {
             message = null;
 
-            if (LogonDetail.Current.NotAssigned())
+            if (LogonDetailBase.Current().NotAssigned())
             {
                 NTrace.Instance().Verbose("Yetkilendirme işleminde 'LogonDetail.Current' nesnesi boş", false);
                 return false;
             }
 
-            NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkilendirme yapılıyor"), false);
+            NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için yetkilendirme yapılıyor"), false);
 
-            if (LogonDetail.Current.IsAdmin)
+            if (LogonDetailBase.Current().IsAdmin)
             {
-                NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için admin. Yetkilendirme yapılmıyor"), false);
+                NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için admin. Yetkilendirme yapılmıyor"), false);
                 return true;
             }
 
@@ -71,8 +71,8 @@ namespace Dorlevel.Framework.Core.Security.Authorization
                 return true;
             }
 
-            NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
-            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.UserInfo);
+            NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
+            UserAccessInfo userAccessInfo = GetUserRights(LogonDetailBase.Current().GetProperty<IUserInfo>("UserInfo"));
             return authorizationProvider.AuthorizeUser(moduleNo, userAccessInfo, out message);
         }
 
@@ -87,17 +87,17 @@ namespace Dorlevel.Framework.Core.Security.Authorization
         {
             message = null;
 
-            if (LogonDetail.Current.NotAssigned())
+            if (LogonDetailBase.Current().NotAssigned())
             {
                 NTrace.Instance().Verbose("Yetkilendirme işleminde 'LogonDetail.Current' nesnesi boş", false);
                 return false;
             }
 
-            NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkilendirme yapılıyor"), false);
+            NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için yetkilendirme yapılıyor"), false);
 
-            if (LogonDetail.Current.IsAdmin)
+            if (LogonDetailBase.Current().IsAdmin)
             {
-                NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için admin. Yetkilendirme yapılmıyor"), false);
+                NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için admin. Yetkilendirme yapılmıyor"), false);
                 return true;
             }
 
@@ -107,8 +107,8 @@ namespace Dorlevel.Framework.Core.Security.Authorization
                 return true;
             }
 
-            NTrace.Instance().Verbose(string.Concat(LogonDetail.Current.UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
-            UserAccessInfo userAccessInfo = GetUserRights(LogonDetail.Current.UserInfo);
+            NTrace.Instance().Verbose(string.Concat(LogonDetailBase.Current().UserId, " kullanıcısı için yetkileri sorgulanıyor"), false);
+            UserAccessInfo userAccessInfo = GetUserRights(LogonDetailBase.Current().GetProperty<IUserInfo>("UserInfo"));
             return authorizationProvider.AuthorizeUser(moduleNo, programNo, operation, userAccessInfo, out message);
         }
 
