@@ -152,7 +152,7 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
                     generator.Emit(OpCodes.Dup);
                     generator.Emit(OpCodes.Call,field.Property.GetGetMethod());
                     generator.Emit(OpCodes.Castclass, typeof(IDTOProxy));
-                    generator.Emit(OpCodes.Call, UnProxyMethod);
+                    generator.Emit(OpCodes.Callvirt, UnProxyMethod);
                     generator.Emit(OpCodes.Castclass,propertyType);
                     generator.Emit(OpCodes.Call, field.Property.GetSetMethod());
 
