@@ -497,14 +497,15 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
             ILGenerator generator = method.GetILGenerator();
             method.SetImplementationFlags(MethodImplAttributes.IL);
 
-            // Call base constructor
-            generator.Emit(OpCodes.Ldarg_0);
-            generator.Emit(OpCodes.Call, baseConstructor);
-
+            // the base instance first: the base constructor may set virtual properties, which the proxy hands on to it
             generator.Emit(OpCodes.Ldarg_0);
 
             generator.Emit(OpCodes.Newobj, baseType.GetConstructor(new Type[] { }));
             generator.Emit(OpCodes.Stfld, proxyContext.BaseInstance);
+
+            // Call base constructor
+            generator.Emit(OpCodes.Ldarg_0);
+            generator.Emit(OpCodes.Call, baseConstructor);
             generator.Emit(OpCodes.Ret);
             return method;
         }
