@@ -131,7 +131,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 DebitFormItemDTO DebitItem = debit.GetFormItem(itemCode);
                 DebitForm.DeleteItem(DebitItem);
                 AddSuccessNotification();
-                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { id = model.DebitFormCode }));
+                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { debitFormCode = model.DebitFormCode }));
             }
         }
 
@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 }
 
                 AddSuccessNotification();
-                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { id = model.DebitFormCode }));
+                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { debitFormCode = model.DebitFormCode }));
             }
             else
             {
@@ -229,7 +229,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     DebitItem.EndDate = model.EndDate;
                     DebitForm.UpdateItem(DebitItem);
                     AddSuccessNotification();
-                    return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { id = model.DebitFormCode }));
+                    return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { debitFormCode = model.DebitFormCode }));
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace Dorlevel.HR.Employee.Controllers
             {
                 DebitForm.TakeAllBack(model.EndDate, model.DebitFormCode);
                 AddSuccessNotification();
-                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { id = model.DebitFormCode }));
+                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { debitFormCode = model.DebitFormCode }));
             }
             else
             {
@@ -310,7 +310,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     return View(modelItem);
                 }
                 AddSuccessNotification();
-                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { id = model.DebitFormCode }));
+                return Redirect(Url.Action("EditForm", "../Employee/DebitForm", new { debitFormCode = model.DebitFormCode }));
             }
             else
             {
