@@ -174,7 +174,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
                 file.SaveAs(tempFile);
                 JavaScriptSerializer ser = new JavaScriptSerializer();
                 var deserializedTempFiles = ser.Deserialize<dynamic>(tempFiles);
-                return Json(new { fileName = fileName, tempFileName = Path.GetFileName(tempFile), order = deserializedTempFiles.Length }, "text/plain");
+                return Json(new { fileName = fileName, tempFileName = Path.GetFileName(tempFile), order = ((System.Collections.ICollection)deserializedTempFiles).Count }, "text/plain");
             }
 
             // Return an empty string to signify success
@@ -197,10 +197,10 @@ namespace Dorlevel.Framework.SharedViews.Controllers
                 JavaScriptSerializer ser = new JavaScriptSerializer();
                 var deserializedTempFiles = ser.Deserialize<dynamic>(tempFiles);
 
-                if (deserializedTempFiles.Length > 0)
+                if (((System.Collections.ICollection)deserializedTempFiles).Count > 0)
                 {
                     var tempPath = Path.GetTempPath();
-                    var oldTempFile = string.Format("{0}\\{1}", tempPath, deserializedTempFiles[0]["tempFile"]);
+                    var oldTempFile = Path.Combine(tempPath, (string)deserializedTempFiles[0]["tempFile"]);
                     System.IO.File.Delete(oldTempFile);
                 }
 
@@ -221,7 +221,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
             var tempPath = Path.GetTempPath();
 
             var fileName = deserializedTempFiles[index]["fileName"];
-            var oldTempFile = string.Format("{0}\\{1}", tempPath, deserializedTempFiles[index]["tempFile"]);
+            var oldTempFile = Path.Combine(tempPath, (string)deserializedTempFiles[index]["tempFile"]);
             System.IO.File.Delete(oldTempFile);
             return Json(new { fileName = fileName, tempFileName = Path.GetFileName(oldTempFile), order = index }, "text/plain");
         }
@@ -242,7 +242,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
             {
                 foreach (var file in deserializedTempFiles)
                 {
-                    var oldTempFile = string.Format("{0}\\{1}", tempPath, file["tempFile"]);
+                    var oldTempFile = Path.Combine(tempPath, (string)file["tempFile"]);
                     System.IO.File.Delete(oldTempFile);
                 }
             }
