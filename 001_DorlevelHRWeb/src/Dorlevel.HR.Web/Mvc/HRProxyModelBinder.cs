@@ -100,6 +100,15 @@ namespace Dorlevel.HR.Web.Mvc
             return base.CreateModel(controllerContext, bindingContext, modelType);
         }
 
+        // a model marked SkipValidation above (bound into a property marked [SkipValidation], a lookup) is not validated
+        protected override void OnModelUpdated(ControllerContext controllerContext, ModelBindingContext bindingContext)
+        {
+            var validatable = bindingContext.Model as IValidatable;
+            if (validatable != null && validatable.SkipValidation)
+                return;
+            base.OnModelUpdated(controllerContext, bindingContext);
+        }
+
         public override object BindModel(ControllerContext controllerContext, ModelBindingContext bindingContext)
         {
             object bindValue = null;
