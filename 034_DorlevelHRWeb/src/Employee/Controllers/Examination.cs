@@ -71,7 +71,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 new FilterDescriptor("ExaminationDefinition.InternalExaminationType", Telerik.Web.Mvc.FilterOperator.IsEqualTo, 'H'));
 
             command.FilterDescriptors.Add(
-                new FilterDescriptor("EmployeeCode", Telerik.Web.Mvc.FilterOperator.IsEqualTo, id));
+                new FilterDescriptor("EmployeeCode", Telerik.Web.Mvc.FilterOperator.IsEqualTo, id.ToString()));
 
             return this.GridViewModel(new NGridData<ExaminationEntity>("ExaminationList",
                 CommonDAO.GetEntitiesByFilterAlias<ExaminationEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortDescriptors)));

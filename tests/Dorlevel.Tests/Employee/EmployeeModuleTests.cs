@@ -1,0 +1,241 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cfg;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.DataAccess.Employee;
+using Dorlevel.HR.DTO.Debit;
+using Dorlevel.HR.Employee.Controllers;
+using Dorlevel.HR.Entity;
+using Dorlevel.HR.Entity.Debit;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.SafetyAndHealth;
+using Dorlevel.HR.Lib;
+using Dorlevel.Tests.Framework;
+using Xunit;
+
+namespace Dorlevel.Tests.Employee
+{
+    // The Employee module's jobs, one test a job and the rules they rest on, through the module's actions on the test PostgreSQL
+    // of build/test.sh (without it they do not run). The actions that answer with a script or read the site's configuration run
+    // in the try site (README); these take the actions' list, page and refusal paths, and the data layer the others save through.
+    [Collection("PostgreSQL")]
+    public class EmployeeModuleTests
+    {
+        private static int Seed(int offset)
+        {
+            return (int)(DateTime.Now.Ticks % 10000000) + offset;
+        }
+
+        // a grid action reads the type data of its enum filters from the current request
+        private static T InRequest<T>(Func<T> action)
+        {
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/Employee/", ""), new HttpResponse(TextWriter.Null));
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+        }
+
+        private static int NewEmployee(string name, YesNoEnum active, string identityNo, string department)
+        {
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { EmployeeCode = "T-" + name, Name = name, Surname = "Deneme", Active = active, InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+                persister.Save(employee);
+                persister.Save(new EmployeeIdentityEntity { EmployeeId = employee.EmployeeId, IdentityNo = identityNo });
+                persister.Save(new PositionHistoryEntity { EmployeeId = employee.EmployeeId, BeginDate = new DateTime(2025, 1, 1), DepartmentCode = department });
+                persister.Commit();
+                return employee.EmployeeId;
+            }
+        }
+
+        [Fact]
+        public void The_employee_list_shows_an_employee_with_its_identity_and_open_position()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string identityNo = DateTime.Now.Ticks.ToString().Substring(7);
+            int id = NewEmployee("Zeynep", YesNoEnum.Yes, identityNo, "MUH");
+
+            var rows = InRequest(() => EmployeeScreens.Rows<EmployeeListEntity>(new EmployeeListController()._GetEmployeeList(null, new Telerik.Web.Mvc.GridCommand { Page = 1, PageSize = 100000 })));
+
+            var row = rows.Single(r => r.EmployeeId == id);
+            Assert.Equal(identityNo, row.IdentityNo);
+            Assert.Equal("MUH", row.DepartmentCode);
+        }
+
+        [Fact]
+        public void An_employees_education_is_listed_and_deleted()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employeeId = Seed(1000);
+            using (var persister = new NPersister())
+            {
+                persister.Save(new EmployeeEducationEntity { EmployeeCode = employeeId, EducationCode = "EGT-01", EducationDate = new DateTime(2025, 2, 1), Duration = 8 });
+                persister.Commit();
+            }
+
+            var row = Assert.Single(InRequest(() => EmployeeScreens.Rows<EmployeeEducationEntity>(new EmployeeEducationController()._GetEmpEducationTransactions(employeeId, EmployeeScreens.Page()))));
+            Assert.Equal("EGT-01", row.EducationCode);
+            Assert.Equal(row.EducationTraId, ((EmployeeEducationEntity)((ViewResult)new EmployeeEducationController().Edit(row.EducationTraId)).Model).EducationTraId);
+
+            try
+            {
+                new EmployeeEducationController().Delete(row.EducationTraId, new FormCollection());
+            }
+            catch (TypeInitializationException)
+            {
+                // the delete's answer is a script, whose serializer reads the site's configuration; the delete is done
+            }
+            Assert.Empty(InRequest(() => EmployeeScreens.Rows<EmployeeEducationEntity>(new EmployeeEducationController()._GetEmpEducationTransactions(employeeId, EmployeeScreens.Page()))));
+        }
+
+        [Fact]
+        public void A_driving_licence_is_saved_with_the_payroll_trigger_held_off()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employeeId = Seed(2000);
+            using (var persister = new NPersister())
+            {
+                persister.GetNamedQuery("DisableTBLEHLIYET_I").UniqueResult();
+                persister.SaveOrUpdate(new EmployeeDriversLicenseEntity { EmployeeId = employeeId, LicenseTypeCode = 2, DocumentNumber = "D-" + employeeId, HistoryOfEmployee = YesNoEnum.No });
+                persister.GetNamedQuery("EnableTBLEHLIYET_I").UniqueResult();
+                persister.Commit();
+            }
+
+            var row = Assert.Single(InRequest(() => EmployeeScreens.Rows<EmployeeDriversLicenseEntity>(new EmployeeDriversLicenseController()._GetEmpDriversLicenseTransactions(employeeId, EmployeeScreens.Page()))));
+            Assert.Equal("D-" + employeeId, row.DocumentNumber);
+        }
+
+        [Fact]
+        public void A_leave_request_overlapping_a_leave_of_the_employee_is_found_intersecting()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employee = NewEmployee("Burak", YesNoEnum.Yes, "", "SAT");
+            using (var persister = new NPersister())
+            {
+                persister.Save(new AbsenteeEntity { EmployeeId = employee, RequestDate = new DateTime(2025, 6, 20), AbsenteeBeginDate = new DateTime(2025, 7, 1), BackToWorkDate = new DateTime(2025, 7, 8), AbsenteeTypeId = 1, RequestedDays = 5, InternalRequestSupervisorConfirmation = '1', InternalRealisationState = '0', InternalRealisationSupervisorConfirmation = '0' });
+                persister.Commit();
+            }
+            var controller = new EmployeeAbsenteeController();
+
+            // what the leave's edit (Update) checks before it saves; its form posts the realisation dates with the request's
+            Assert.True(controller.IntersectingAbsentee(Request(employee, new DateTime(2025, 7, 3), new DateTime(2025, 7, 10))));
+            Assert.False(controller.IntersectingAbsentee(Request(employee, new DateTime(2025, 7, 8), new DateTime(2025, 7, 9))));
+        }
+
+        private static AbsenteeEntity Request(int employee, DateTime begin, DateTime back)
+        {
+            return new AbsenteeEntity { EmployeeId = employee, AbsenteeBeginDate = begin, BackToWorkDate = back, RealisationBeginDate = begin, RealisationBackToWorkDate = back };
+        }
+
+        [Fact]
+        public void A_new_debit_form_is_listed_among_the_employees_debits()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employeeId = NewEmployee("Deniz", YesNoEnum.Yes, "", "YAZ");
+            int deliverer = NewEmployee("Emre", YesNoEnum.Yes, "", "BT");
+            var controller = EmployeeScreens.Controller(new DebitFormController(), "/Employee/DebitForm/NewForm_Create");
+
+            var result = controller.NewForm_Create(new DebitNewFormDTO { FormTitle = "Yeni başlayan yazılımcı", DelivererEmployeeCode = deliverer }, employeeId);
+
+            Assert.Contains("EditForm", Assert.IsAssignableFrom<RedirectResult>(result).Url);
+            var forms = InRequest(() => EmployeeScreens.Rows<DebitFormDTO>(new EmployeeDebitController()._GetEmployeesDebits(employeeId, EmployeeScreens.Page())));
+            Assert.Equal("Yeni başlayan yazılımcı", Assert.Single(forms).FormTitle);
+        }
+
+        [Fact]
+        public void A_debit_item_is_not_taken_back_without_its_end_date()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            DebitFormItemEntity item;
+            using (var persister = new NPersister())
+            {
+                var form = new DebitFormEntity { ReceiverEmployeeCode = 42, FormTitle = "Saha", Status = 1 };
+                persister.Save(form);
+                var material = new DebitMaterialEntity { Name = "Telefon", CodeValue = "TEL", EntityId = 1, NoAutoEntityId = true };
+                persister.Save(material);
+                var instance = new DebitMaterialInstanceEntity { MaterialCode = material.Code, Status = 1 };
+                persister.Save(instance);
+                item = new DebitFormItemEntity { Name = "Telefon", DebitFormCode = form.Code, DebitMaterialInstanceCode = instance.Code, Quantity = 1 };
+                persister.Save(item);
+                persister.Commit();
+            }
+            var controller = EmployeeScreens.Controller(new DebitFormItemsController(), "/Employee/DebitFormItems/TakeBackItem");
+
+            Assert.IsType<ViewResult>(controller.TakeBackItem(new DebitFormItemDTO { Code = item.Code }, item.Code));
+
+            Assert.Equal("Geri alım tarihi boş geçilemez.", controller.ModelState["EndDate"].Errors.Single().ErrorMessage);
+            using (var persister = new NPersister())
+                Assert.Null(persister.Get<DebitFormItemEntity>(item.Code).EndDate);
+        }
+
+        [Fact]
+        public void Setting_the_groups_active_keeps_one_record_of_a_person_active_once()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            int group = Seed(500000);
+            LogonDetail.Current.CompanyId = group;
+            int active = NewEmployee("Kayit1", YesNoEnum.Yes, "", "");
+            int other = NewEmployee("Kayit2", YesNoEnum.Yes, "", "");
+            using (var persister = new NPersister())
+            {
+                persister.Save(new PayslipToHrMigraterEntity { EmployeeId = active, GroupId = group });
+                persister.Save(new PayslipToHrMigraterEntity { EmployeeId = other, GroupId = group });
+                persister.Commit();
+            }
+
+            // what MigraterController.MigraterSetAsActive does for a company not yet set
+            MigraterDAO.SaveSetAsActive();
+
+            using (var persister = new NPersister())
+            {
+                Assert.Equal(YesNoEnum.Yes, persister.Get<EmployeeEntity>(active).Active);
+                Assert.Equal(YesNoEnum.No, persister.Get<EmployeeEntity>(other).Active);
+                Assert.Equal(1, persister.Get<PaySlipAsActiveEntity>(group).Executed);
+            }
+            var again = new MigraterController();
+            Assert.IsType<ViewResult>(again.MigraterSetAsActive(new PaySlipAsActiveEntity { EntityId = group, Executed = 1 }));
+            Assert.False(again.ModelState.IsValid);
+        }
+
+        [Fact]
+        public void The_examination_list_holds_the_employees_examinations_of_the_H_kind()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employee = NewEmployee("Selin", YesNoEnum.Yes, "", "URT");
+            using (var persister = new NPersister())
+            {
+                var kindH = new ExaminationDefinitionEntity { Code = "IGM" + employee, Name = "İşe giriş muayenesi", InternalExaminationType = 'H', EntityId = 1, NoAutoEntityId = true };
+                var other = new ExaminationDefinitionEntity { Code = "ODY" + employee, Name = "Odyometri", InternalExaminationType = 'T', EntityId = 1, NoAutoEntityId = true };
+                persister.Save(kindH);
+                persister.Save(other);
+                persister.Save(new ExaminationEntity { EmployeeCode = employee.ToString(), ExaminationDefinitionId = kindH.Id, ExaminationDate = new DateTime(2025, 3, 1) });
+                persister.Save(new ExaminationEntity { EmployeeCode = employee.ToString(), ExaminationDefinitionId = other.Id, ExaminationDate = new DateTime(2025, 3, 2) });
+                persister.Commit();
+            }
+
+            var rows = InRequest(() => EmployeeScreens.Rows<ExaminationEntity>(new ExaminationController()._GetExaminationList(employee, EmployeeScreens.Page())));
+
+            Assert.Equal(new DateTime(2025, 3, 1), Assert.Single(rows).ExaminationDate);
+        }
+    }
+}
