@@ -751,6 +751,8 @@ namespace Dorlevel.HR.DataAccess.Employee
                 entity.RealisationBackToWorkDate = endDate;
                 entity.RejectionReason = NLanguageResource.Translate(LangEmployee.Block_2I);
                 entity.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
+                // realised, as HourlyConsolidate marks its record (left unset, the state's char was NUL, which PostgreSQL refuses in text)
+                entity.RealisationState = AbsenteeStateEnum.Used;
                 entity.RealisationDays = summary;
                 entity.RealisationHours = 0;
                 entity.Temp1 = "1";

@@ -221,18 +221,20 @@ namespace Dorlevel.HR.Employee.Controllers
                         }
                     }
                 }
-
-                var absenteePlanEntity = BaseDAO.GetByExpression<AbsenteePlanEntity>(p => p.AbsenteeId == id, 1).FirstOrDefault();
-
-                if (absenteePlanEntity != null)
-                {
-                    BaseDAO.Delete(absenteePlanEntity);
-                }
-                EmployeeAbsenteeDAO.DeleteTransaction(absentee);
-
-                AddSuccessNotification();
-                return JavaScript("TransactionInsertCompleted();");
             }
+
+            // the plan and the leave are deleted in their own transactions: inside the persister above, which commits only
+            // an approval's cancellation, their commits waited for it and were rolled back with it
+            var absenteePlanEntity = BaseDAO.GetByExpression<AbsenteePlanEntity>(p => p.AbsenteeId == id, 1).FirstOrDefault();
+
+            if (absenteePlanEntity != null)
+            {
+                BaseDAO.Delete(absenteePlanEntity);
+            }
+            EmployeeAbsenteeDAO.DeleteTransaction(absentee);
+
+            AddSuccessNotification();
+            return JavaScript("TransactionInsertCompleted();");
 
 
         }
