@@ -72,7 +72,9 @@ namespace Dorlevel.HR.DataAccess.Employee
                 }
             }
 
-            double total = table.Rows.Cast<DataRow>().Sum(row => Convert.ToDouble(row["KISISAY"]));
+            // the count's column as the database names it (PostgreSQL folds the query's KISISAY to kisisay, which Mono's DataTable does not find by KISISAY)
+            DataColumn count = table.Columns.Cast<DataColumn>().First(column => string.Equals(column.ColumnName, "KISISAY", StringComparison.OrdinalIgnoreCase));
+            double total = table.Rows.Cast<DataRow>().Sum(row => Convert.ToDouble(row[count]));
             if (total <= 0)
                 return result;
 
@@ -81,7 +83,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                 result.Add(new PieChartPercantageEntity
                 {
                     Source = row[0] == DBNull.Value ? string.Empty : row[0].ToString(),
-                    Percentage = Math.Round(Convert.ToDouble(row["KISISAY"]) * 100 / total, 2)
+                    Percentage = Math.Round(Convert.ToDouble(row[count]) * 100 / total, 2)
                 });
             }
 
