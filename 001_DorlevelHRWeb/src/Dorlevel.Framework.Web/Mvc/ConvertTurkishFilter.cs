@@ -59,7 +59,10 @@ namespace Dorlevel.Framework.Web.Mvc
                 _closed = true;
                 if (!IsText())
                 {
-                    _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
+                    if (_page.Length > 0)
+                    {
+                        _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
+                    }
                     _sink.Flush();
                     _sink.Close();
                     base.Close();
@@ -67,7 +70,11 @@ namespace Dorlevel.Framework.Web.Mvc
                 }
                 var text = _encoding.GetString(_page.GetBuffer(), 0, (int)_page.Length);
                 var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
-                _sink.Write(converted, 0, converted.Length);
+                // an empty answer (Content("")) writes nothing: Mono's response stream refuses an empty buffer
+                if (converted.Length > 0)
+                {
+                    _sink.Write(converted, 0, converted.Length);
+                }
                 _sink.Flush();
                 _sink.Close();
             }
