@@ -11,6 +11,7 @@ using Dorlevel.HR.DTO.Debit;
 using Dorlevel.HR.Employee.Controllers;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Debit;
+using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.SafetyAndHealth;
 using Dorlevel.HR.Lib;
@@ -138,6 +139,51 @@ namespace Dorlevel.Tests.Employee
         private static AbsenteeEntity Request(int employee, DateTime begin, DateTime back)
         {
             return new AbsenteeEntity { EmployeeId = employee, AbsenteeBeginDate = begin, BackToWorkDate = back, RealisationBeginDate = begin, RealisationBackToWorkDate = back };
+        }
+
+        [Fact]
+        public void A_leaves_delete_removes_it_and_consolidated_leaves_give_one_realised_record()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employee = NewEmployee("Elif", YesNoEnum.Yes, "", "IK");
+            AbsenteeEntity first, second, other;
+            using (var persister = new NPersister())
+            {
+                first = Used(employee, new DateTime(2025, 8, 4), new DateTime(2025, 8, 6));
+                second = Used(employee, new DateTime(2025, 8, 11), new DateTime(2025, 8, 13));
+                other = Used(employee, new DateTime(2025, 9, 1), new DateTime(2025, 9, 2));
+                persister.Save(first);
+                persister.Save(second);
+                persister.Save(other);
+                persister.Commit();
+            }
+
+            // what AbsenteeConsolidationController.Consolidate does with the checked leaves (the annual type's id 1)
+            EmployeeAbsenteeDAO.Consolidate(new[] { first.AbsenteeId, second.AbsenteeId }, new DateTime(2025, 8, 4), new DateTime(2025, 8, 13), 1);
+            try
+            {
+                EmployeeScreens.Controller(new EmployeeAbsenteeController(), "/Employee/EmployeeAbsentee/Delete").Delete(other.AbsenteeId, new FormCollection());
+            }
+            catch (TypeInitializationException)
+            {
+                // the answer's script reads the site's configuration; the delete is done
+            }
+
+            using (var persister = new NPersister())
+            {
+                var leaves = persister.QueryOver<AbsenteeEntity>().Where(a => a.EmployeeId == employee).List();
+                Assert.DoesNotContain(leaves, a => a.AbsenteeId == other.AbsenteeId);
+                var record = Assert.Single(leaves, a => a.ConsolidatedRecordId == null);
+                Assert.Equal(4, record.RealisationDays);
+                Assert.Equal(AbsenteeStateEnum.Used, record.RealisationState);
+                Assert.All(leaves.Where(a => a != record), a => Assert.Equal(record.AbsenteeId, a.ConsolidatedRecordId));
+            }
+        }
+
+        private static AbsenteeEntity Used(int employee, DateTime begin, DateTime back)
+        {
+            return new AbsenteeEntity { EmployeeId = employee, AbsenteeBeginDate = begin, BackToWorkDate = back, RealisationBeginDate = begin, RealisationBackToWorkDate = back, AbsenteeTypeId = 1, RequestedDays = 2, RealisationDays = 2, RequestSupervisorConfirmation = ConfirmationEnum.Accepted, RealisationState = AbsenteeStateEnum.Used, RealisationSupervisorConfirmation = ConfirmationEnum.Accepted };
         }
 
         [Fact]
