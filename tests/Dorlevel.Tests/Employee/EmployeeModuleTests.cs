@@ -208,9 +208,10 @@ namespace Dorlevel.Tests.Employee
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
             DebitFormItemEntity item;
+            int receiver = NewEmployee("Saha", YesNoEnum.Yes, "", "SAH");
             using (var persister = new NPersister())
             {
-                var form = new DebitFormEntity { ReceiverEmployeeCode = 42, FormTitle = "Saha", Status = 1 };
+                var form = new DebitFormEntity { ReceiverEmployeeCode = receiver, FormTitle = "Saha", Status = 1 };
                 persister.Save(form);
                 var material = new DebitMaterialEntity { Name = "Telefon", CodeValue = "TEL", EntityId = 1, NoAutoEntityId = true };
                 persister.Save(material);

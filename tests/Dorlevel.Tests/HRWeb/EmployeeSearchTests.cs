@@ -15,26 +15,29 @@ using Xunit;
 namespace Dorlevel.Tests.HRWeb
 {
     // The employee search of the Employee module (034 Employee HomeController.Search through 046 EmployeeDAO.EmployeeSearch):
-    // without "passive" and "not working" it lists the active employees (or those without a state) of active and passive
-    // companies that match the keyword, by name; on the test PostgreSQL that build/test.sh starts.
+    // without "passive" and "not working" it lists the active employees that match the keyword, by name; on the test
+    // PostgreSQL that build/test.sh starts.
     [Collection("PostgreSQL")]
     public class EmployeeSearchTests
     {
         [Fact]
-        public void The_search_lists_the_active_employees_of_open_companies_that_match_by_name()
+        public void The_search_lists_the_active_employees_that_match_by_name()
         {
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
 
             int id = (int)(DateTime.Now.Ticks % 10000000) * 10 + 100000000;
             string code = "ARA" + id;
+            // the search rows read the employees (EMPLOYEE with identity, communication, open position and company); no table
+            // of the code keeps a company's status, so every company counts as active
+            var zeynep = new EmployeeEntity { EmployeeCode = code + "1", Name = "Zeynep", Surname = "Kaya", Active = YesNoEnum.Yes, InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            var ali = new EmployeeEntity { EmployeeCode = code + "2", Name = "Ali", Surname = "Kaya", Active = YesNoEnum.No, InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            var deniz = new EmployeeEntity { EmployeeCode = "BASKA" + id, Name = "Deniz", Surname = "Kaya", Active = YesNoEnum.Yes, InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
             using (var persister = new NPersister())
             {
-                persister.Save(new EmployeeSearchEntity { EmployeeId = id + 1, EmployeeCode = code + "1", Name = "Zeynep", Surname = "Kaya", Active = YesNoEnum.Yes, EmployeeActive = YesNoEnum.Yes, EntityActive = CompanyStatusTypeEnum.Active });
-                persister.Save(new EmployeeSearchEntity { EmployeeId = id + 2, EmployeeCode = code + "2", Name = "Ali", Surname = "Kaya", Active = YesNoEnum.No, EmployeeActive = YesNoEnum.Yes, EntityActive = CompanyStatusTypeEnum.Active });
-                persister.Save(new EmployeeSearchEntity { EmployeeId = id + 3, EmployeeCode = code + "3", Name = "Burak", Surname = "Kaya", Active = YesNoEnum.Yes, EmployeeActive = YesNoEnum.Yes, EntityActive = CompanyStatusTypeEnum.Closed });
-                persister.Save(new EmployeeSearchEntity { EmployeeId = id + 4, EmployeeCode = code + "4", Name = "Cem", Surname = "Kaya", EntityActive = CompanyStatusTypeEnum.Passive });
-                persister.Save(new EmployeeSearchEntity { EmployeeId = id + 5, EmployeeCode = "BASKA" + id, Name = "Deniz", Surname = "Kaya", Active = YesNoEnum.Yes, EmployeeActive = YesNoEnum.Yes, EntityActive = CompanyStatusTypeEnum.Active });
+                persister.Save(zeynep);
+                persister.Save(ali);
+                persister.Save(deniz);
                 persister.Commit();
             }
 
@@ -51,7 +54,7 @@ namespace Dorlevel.Tests.HRWeb
             }
 
             var page = (PageOf<EmployeeSearchEntity>)result.Model;
-            Assert.Equal(new[] { "Cem:" + (id + 4), "Zeynep:" + (id + 1) }, page.PageOfResults.Select(e => e.Name + ":" + e.Id));
+            Assert.Equal(new[] { "Zeynep:" + zeynep.EmployeeId }, page.PageOfResults.Select(e => e.Name + ":" + e.Id));
         }
     }
 }
