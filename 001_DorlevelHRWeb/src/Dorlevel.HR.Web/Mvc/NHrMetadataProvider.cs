@@ -13,12 +13,6 @@ namespace Dorlevel.HR.Web.Attribute
     ///<para> Workitem No: 3544, 09.02.2017 </para> </summary>
     public class NHrMetadataProvider : DataAnnotationsModelMetadataProvider
     {
-        static NHrMetadataProvider()
-        {
-            // TypeDescriptor.GetProvider gives the HR descriptor (HRDTOTypeDescriptionProvider) for every type, so MVC's validators read the same rules as the metadata
-            TypeDescriptor.AddProvider(new HRDTOTypeDescriptionProvider(TypeDescriptor.GetProvider(typeof(object))), typeof(object));
-        }
-
         protected override ICustomTypeDescriptor GetTypeDescriptor(Type type)
         {
             var instanceTypeDescriptor = base.GetTypeDescriptor(type);
