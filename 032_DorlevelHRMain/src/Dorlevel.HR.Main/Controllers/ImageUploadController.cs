@@ -312,7 +312,7 @@ namespace Dorlevel.HR.Main.Controllers
                     {
                         fileName = fileName,
                         tempFile = Path.GetFileName(tempFile),
-                        length = obj.Length,
+                        length = ((System.Collections.ICollection)obj).Count,
                         width = imgPreview.Width,
                         height = imgPreview.Height
                     }, "text/plain");
