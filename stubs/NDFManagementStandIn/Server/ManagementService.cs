@@ -11,9 +11,11 @@ using NDF.Service.Contracts.Types.Enums;
 
 namespace NDFManagementStandIn
 {
-    /// <summary>A project of the data file: the project and the template type its forms are made for.</summary>
+    /// <summary>A project of the data file: the project and the template type its forms are made for (read from the file
+    /// although the contract's project takes only its data members).</summary>
     public class ProjectRecord : ProjectDTO
     {
+        [Newtonsoft.Json.JsonProperty]
         public NDFTemplateType TemplateType { get; set; }
     }
 

@@ -207,7 +207,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         public ActionResult GetTempImage(string fileName)
         {
-            var FilePath = string.Format(@"{0}\{1}", Path.GetTempPath(), fileName);
+            var FilePath = Path.Combine(Path.GetTempPath(), (string)fileName);
             return File(System.IO.File.ReadAllBytes(FilePath), "image/jpeg");
         }
 
@@ -270,7 +270,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             var FilePath = Path.GetTempPath();
 
-            var tempFile = string.Format(@"{0}\{1}", FilePath, obj[index]["tempFile"]);
+            var tempFile = Path.Combine(FilePath, (string)obj[index]["tempFile"]);
 
             System.IO.File.Delete(tempFile);
 
@@ -363,7 +363,7 @@ namespace Dorlevel.HR.Main.Controllers
             {
                 foreach (var value in obj)
                 {
-                    tempFile = string.Format(@"{0}\{1}", FilePath, value["tempFile"]);
+                    tempFile = Path.Combine(FilePath, (string)value["tempFile"]);
                     System.IO.File.Delete(tempFile);
                 }
             }
@@ -400,7 +400,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = string.Format(@"{0}\{1}", FilePath, obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
 
                 if (coordinates.Assigned())
                 {
@@ -682,7 +682,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = string.Format(@"{0}\{1}", FilePath, obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
 
                 Bitmap sourceBitmap = new Bitmap(temporaryFile);
 

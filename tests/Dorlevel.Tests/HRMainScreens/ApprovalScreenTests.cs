@@ -1,0 +1,50 @@
+using System;
+using System.Linq;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.HR.Entity.Approval;
+using Dorlevel.HR.Main.Controllers;
+using Dorlevel.Tests.HRWeb;
+using Xunit;
+
+namespace Dorlevel.Tests.HRMainScreens
+{
+    // An approval chain is defined on 032's approval definition screen with a step; a second chain with the same code is
+    // given back with the screen's "already exists" message (ApprovalDefBusiness.IsAlreadyExist).
+    [Collection("PostgreSQL")]
+    public class ApprovalScreenTests
+    {
+        [Fact]
+        public void A_chain_is_saved_with_its_step_and_its_code_cannot_be_taken_twice()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            string code = "Z" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
+            SiteDomain.Run("hrmain-approval", (ApprovalRequest site) =>
+            {
+                Assert.Equal("steps: 4", site.AddChainWithStep(code));
+                Assert.Equal("F108 Already Exist", site.AddChain(code));
+            });
+        }
+    }
+
+    public class ApprovalRequest : ScreenRequest
+    {
+        public string AddChain(string code)
+        {
+            SignOn();
+            return Errors(Execute(new ApprovalDefinitionController(), "Add", "POST", "Id=0&Code=" + code + "&Name=Onay"));
+        }
+
+        // the roles of the chain's steps
+        public string AddChainWithStep(string code)
+        {
+            AddChain(code);
+            int master = BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Id;
+            Execute(new ApprovalDefinitionController(), "AddStep", "POST", "Id=0&AppDefMasterId=" + master + "&OrgItemDTO.Id=0&OrderNo=1&RoleId=4&ApprovalTypeId=1"
+                + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
+                + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
+            return "steps: " + string.Join(",", BaseDAO.GetByExpression<ApprovalDefStepsEntity>(s => s.AppDefMasterId == master).Select(s => (int)s.RoleId));
+        }
+    }
+}

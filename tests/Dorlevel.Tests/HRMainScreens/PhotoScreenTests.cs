@@ -1,0 +1,51 @@
+using System;
+using System.Drawing;
+using System.IO;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Main.Controllers;
+using Dorlevel.Tests.HRWeb;
+using Xunit;
+
+namespace Dorlevel.Tests.HRMainScreens
+{
+    // The photo optimisation of 032 (PhotoOptimizationController.OptimizeAll) makes the active employees' large photos
+    // thumbnails of at most 80 x 100, keeping their proportions.
+    [Collection("GDI+")]
+    public class PhotoScreenTests
+    {
+        [Fact]
+        public void A_large_photo_of_an_active_employee_becomes_a_thumbnail()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            Assert.Equal("80x60", SiteDomain.Run("hrmain-photo", (PhotoRequest site) => site.Optimize()));
+        }
+    }
+
+    public class PhotoRequest : ScreenRequest
+    {
+        public string Optimize()
+        {
+            SignOn();
+            int employeeId = 700000 + new Random().Next(100000);
+            using (var photo = new Bitmap(800, 600))
+            using (var stream = new MemoryStream())
+            {
+                photo.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                BaseDAO.Save(new EmployeePhotoEntity { EmployeeId = employeeId, Photo = stream.ToArray() });
+            }
+            using (var persister = new NPersister())
+            {
+                persister.CreateSQLQuery("update EMPLOYEE set Active = 1, EntityId = 1 where EmployeeId = " + employeeId).ExecuteUpdate();
+                persister.Commit();
+            }
+
+            Execute(new PhotoOptimizationController(), "OptimizeAll", "POST", "");
+            using (var thumbnail = Image.FromStream(new MemoryStream(BaseDAO.Get<EmployeePhotoEntity>(employeeId).Photo)))
+                return thumbnail.Width + "x" + thumbnail.Height;
+        }
+    }
+}
