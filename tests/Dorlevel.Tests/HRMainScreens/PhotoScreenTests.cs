@@ -23,6 +23,31 @@ namespace Dorlevel.Tests.HRMainScreens
 
             Assert.Equal("80x60", SiteDomain.Run("hrmain-photo", (PhotoRequest site) => site.Optimize()));
         }
+
+        // the site's page filter (HtmlDecodeFilterAttribute's ConvertTurkishFilter, on every action) lets a picture that an
+        // action sends (ImageUpload.ShowPhoto's JPEG) through as written, and still decodes a page
+        [Fact]
+        public void A_picture_sent_by_an_action_passes_the_page_filter_unchanged()
+        {
+            byte[] jpeg;
+            using (var photo = new Bitmap(40, 30))
+            using (var stream = new MemoryStream())
+            {
+                photo.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
+                jpeg = stream.ToArray();
+            }
+            Assert.Equal(jpeg, Filtered(jpeg));
+            Assert.Equal("<b>ş & ğ</b>", System.Text.Encoding.UTF8.GetString(Filtered(System.Text.Encoding.UTF8.GetBytes("<b>ş &amp; &#287;</b>"))));
+        }
+
+        private static byte[] Filtered(byte[] written)
+        {
+            var sent = new MemoryStream();
+            var filter = new Dorlevel.Framework.Web.Mvc.ConvertTurkishFilter(sent, System.Web.HttpUtility.HtmlDecode);
+            filter.Write(written, 0, written.Length);
+            filter.Close();
+            return sent.ToArray();
+        }
     }
 
     public class PhotoRequest : ScreenRequest

@@ -6,7 +6,8 @@ namespace Dorlevel.Framework.Web.Mvc
 {
     /// <summary>
     /// Response filter of the HR site's text filters (HTML decoding, Latin-1 to Turkish letters): it collects the
-    /// page the action writes and, when the response is closed, writes the converted text to the response stream.
+    /// page the action writes and, when the response is closed, writes the converted text to the response stream;
+    /// what is not text of its encoding (a file the action sends: a picture, a PDF) goes to the response as written.
     /// </summary>
     public class ConvertTurkishFilter : Stream
     {
@@ -55,13 +56,37 @@ namespace Dorlevel.Framework.Web.Mvc
             if (!_closed)
             {
                 _closed = true;
-                var text = _encoding.GetString(_page.GetBuffer(), 0, (int)_page.Length);
-                var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
-                _sink.Write(converted, 0, converted.Length);
+                string text;
+                if (TryDecode(out text))
+                {
+                    var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
+                    _sink.Write(converted, 0, converted.Length);
+                }
+                else
+                {
+                    // not text of the page's encoding (a picture, a PDF, a file the action sends): sent as written
+                    _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
+                }
                 _sink.Flush();
                 _sink.Close();
             }
             base.Close();
+        }
+
+        private bool TryDecode(out string text)
+        {
+            var strict = (Encoding)_encoding.Clone();
+            strict.DecoderFallback = DecoderFallback.ExceptionFallback;
+            try
+            {
+                text = strict.GetString(_page.GetBuffer(), 0, (int)_page.Length);
+                return true;
+            }
+            catch (DecoderFallbackException)
+            {
+                text = null;
+                return false;
+            }
         }
 
         public override int Read(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
