@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             if (list.Count == 0)
             {
-                string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                 return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
             }
             else
@@ -164,7 +164,7 @@ namespace Dorlevel.HR.Main.Controllers
                     return File(ResizeImage(entity.Image, 100, 200), "image/jpeg");
                 else
                 {
-                    string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                    string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                     return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
                 }
             }
@@ -184,7 +184,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             if (list.Count == 0)
             {
-                string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                 return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
             }
             else
@@ -195,7 +195,7 @@ namespace Dorlevel.HR.Main.Controllers
                     return File(ResizeImage(entity.Image, 100, 200), "image/jpeg");
                 else
                 {
-                    string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                    string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                     return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
                 }
             }
@@ -428,7 +428,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                         Bitmap sendBitmap = new Bitmap(target, size);
 
-                        String path = System.Web.HttpContext.Current.Server.MapPath(@"~\Content\hrtheme\images\") + "font.png";
+                        String path = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/font.png");
 
                         Bitmap B2EFontBitmap = new Bitmap(path);
                         Graphics B2EFontGraph = Graphics.FromImage(B2EFontBitmap);
@@ -696,7 +696,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 Bitmap finalBitmap = new Bitmap(sourceBitmap, newWidth, newHeight);
 
-                string B2EBitmapFilePath = System.Web.HttpContext.Current.Server.MapPath(@"~\Content\hrtheme\images\") + "font.png";
+                string B2EBitmapFilePath = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/font.png");
 
                 Bitmap B2EFontBitmap = new Bitmap(B2EBitmapFilePath);
                 Graphics B2EFontGraph = Graphics.FromImage(B2EFontBitmap);
