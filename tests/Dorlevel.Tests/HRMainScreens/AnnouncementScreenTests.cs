@@ -29,12 +29,28 @@ namespace Dorlevel.Tests.HRMainScreens
                 // mail all: the AJM job (079 AnnouncementNotification) mails the employees ANNOUNCEMENTGROUPEMPLOYEES names: the active
                 // employees with a communication row whose current position lies in the department of a general announcement
                 Assert.Equal("in IK", site.MailedEmployees());
+                // publishing a job advertisement for an empty position: the advertisement lookup sends only its code
+                // (AnnouncementPublishDTO.Announcement has [SkipValidation]: its entity's own rules are not applied)
+                Assert.Equal("advertisement 77 for 2, 1 position relation", site.Publish(77));
             });
         }
     }
 
     public class AnnouncementRequest : ScreenRequest
     {
+        public string Publish(int advertisement)
+        {
+            SignOn();
+            var result = Execute(new AnnouncementController(), "PublishAnnouncement", "POST", "Announcement.Code=" + advertisement
+                + "&Publish.personnelCount=2&Publish.publicationBeginDate=2026-12-15&Publish.publicationEndDate=2027-01-15&Publish.publicationOrg=1&Publish.publicationPlace=Gazete");
+            if (!(result is System.Web.Mvc.JavaScriptResult))
+                return Errors(result);
+            var releases = BaseDAO.GetByExpression<Dorlevel.HR.Entity.Recruit.CvAnnouncementReleaseEntity>(r => r.publicationId == advertisement);
+            var release = releases.OrderByDescending(r => r.IncKeyNo).First();
+            int relations = BaseDAO.GetByExpression<Dorlevel.HR.Entity.Recruit.OrgHistAnnouncementRelationEntity>(r => r.AnnPublishId == release.IncKeyNo).Count;
+            return "advertisement " + release.publicationId + " for " + release.personnelCount + ", " + relations + " position relation";
+        }
+
         public string MailedEmployees()
         {
             SignOn();
