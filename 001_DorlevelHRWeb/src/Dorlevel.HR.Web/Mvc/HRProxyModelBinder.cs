@@ -252,19 +252,6 @@ namespace Dorlevel.HR.Web.Mvc
             return bindValue;
         }
 
-        /// <summary>
-        /// A model that CreateModel marked SkipValidation (a property of its container with [SkipValidation], mostly a
-        /// lookup whose form sends only the code) is bound without the rules of its own properties.
-        /// </summary>
-        protected override void OnModelUpdated(ControllerContext controllerContext, ModelBindingContext bindingContext)
-        {
-            var validatable = bindingContext.Model as IValidatable;
-            if (validatable != null && validatable.SkipValidation)
-                return;
-
-            base.OnModelUpdated(controllerContext, bindingContext);
-        }
-
         public virtual string GetCurrenySymbol()
         {
             return "TL";
