@@ -36,7 +36,7 @@ namespace Dorlevel.Tests.HRMainScreens
             try
             {
                 int before = BaseDAO.GetAll<Dorlevel.HR.Entity.Ajm.AjmTaskEntity>().Count;
-                string answer = SiteDomain.Run("hrmain-ajm", (AjmRequest site) => site.Schedule(address));
+                string answer = ScreenRequest.Run((AjmRequest site) => site.Schedule(address));
                 Assert.Contains("\"TypeDescription\":\"Success\"", answer);
                 var task = BaseDAO.GetAll<Dorlevel.HR.Entity.Ajm.AjmTaskEntity>().OrderBy(t => t.Id).Skip(before).Single();
                 Assert.Contains(typeof(Dorlevel.HR.AJM.AbsenteeCalculation).FullName, task.TaskInfo);

@@ -22,7 +22,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string title = "Duyuru " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            SiteDomain.Run("hrmain-announcement", (AnnouncementRequest site) =>
+            ScreenRequest.Run((AnnouncementRequest site) =>
             {
                 Assert.Equal("IK", site.Save(title));
                 Assert.Equal("The Announcement Title field is required.|The Start Date field is required.", site.Save(""));

@@ -20,7 +20,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string code = "Z" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
-            SiteDomain.Run("hrmain-approval", (ApprovalRequest site) =>
+            ScreenRequest.Run((ApprovalRequest site) =>
             {
                 Assert.Equal("steps: 4", site.AddChainWithStep(code));
                 Assert.Equal("F108 Already Exist", site.AddChain(code));

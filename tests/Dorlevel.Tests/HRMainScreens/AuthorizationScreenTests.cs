@@ -20,7 +20,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string code = "G" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
-            SiteDomain.Run("hrmain-authorization", (AuthorizationRequest site) =>
+            ScreenRequest.Run((AuthorizationRequest site) =>
             {
                 Assert.Equal("MUH", site.AddGroupWithRestriction(code));
                 Assert.Contains("field is required", site.AddGroup(""));

@@ -18,7 +18,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string text = "Toplanti " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string events = SiteDomain.Run("hrmain-calendar", (CalendarRequest site) => site.AddAndMove(text));
+            string events = ScreenRequest.Run((CalendarRequest site) => site.AddAndMove(text));
             Assert.Contains("<text><![CDATA[" + text + "]]></text>", events);
             Assert.Contains("11:30]]></end_date>", events);
         }

@@ -19,7 +19,7 @@ namespace Dorlevel.Tests.HRMainScreens
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            Assert.Equal("-1|1|gone", SiteDomain.Run("hrmain-companydocument", (CompanyDocumentRequest site) => site.ShareAndDelete()));
+            Assert.Equal("-1|1|gone", ScreenRequest.Run((CompanyDocumentRequest site) => site.ShareAndDelete()));
         }
     }
 

@@ -20,7 +20,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string code = "I" + Guid.NewGuid().ToString("N").Substring(0, 6).ToUpperInvariant();
-            SiteDomain.Run("hrmain-integration", (IntegrationRequest site) =>
+            ScreenRequest.Run((IntegrationRequest site) =>
             {
                 Assert.Equal("erp_db", site.Add(code, "erp_db"));
                 Assert.Equal("Report Routine The Selected Items Can Not Be Empty", site.Add(code + "X", ""));

@@ -16,7 +16,7 @@ namespace Dorlevel.Tests.HRMainScreens
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            Assert.StartsWith("~ Lisans yenileme işleminiz gerçekleştirilemedi.", SiteDomain.Run("hrmain-licence", (LicenceRequest site) => site.Renew()));
+            Assert.StartsWith("~ Lisans yenileme işleminiz gerçekleştirilemedi.", ScreenRequest.Run((LicenceRequest site) => site.Renew()));
         }
     }
 

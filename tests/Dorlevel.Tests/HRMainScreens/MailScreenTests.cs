@@ -31,7 +31,7 @@ namespace Dorlevel.Tests.HRMainScreens
             try
             {
                 string subject = "Bilgi " + Guid.NewGuid().ToString("N").Substring(0, 6);
-                SiteDomain.Run("hrmain-mail", (MailRequest site) => site.WriteTemplateAndSend(subject, port));
+                ScreenRequest.Run((MailRequest site) => site.WriteTemplateAndSend(subject, port));
                 Assert.True(received.Wait(TimeSpan.FromSeconds(60)), "no mail reached the SMTP server");
                 Assert.Contains("RCPT TO:<ayse@dorlevel.test>", received.Result);
                 Assert.Contains("Subject: " + subject, received.Result);

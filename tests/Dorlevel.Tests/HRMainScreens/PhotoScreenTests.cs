@@ -21,7 +21,7 @@ namespace Dorlevel.Tests.HRMainScreens
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            Assert.Equal("80x60", SiteDomain.Run("hrmain-photo", (PhotoRequest site) => site.Optimize()));
+            Assert.Equal("80x60", ScreenRequest.Run((PhotoRequest site) => site.Optimize()));
         }
 
         // the site's page filter (HtmlDecodeFilterAttribute's ConvertTurkishFilter, on every action) lets a picture that an

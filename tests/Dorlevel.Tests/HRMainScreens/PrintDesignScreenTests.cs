@@ -18,7 +18,7 @@ namespace Dorlevel.Tests.HRMainScreens
             if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
                 return;
 
-            Assert.Equal("EmployeeForm 4 Özlük formu (yeni)|deleted", SiteDomain.Run("hrmain-printdesign", (PrintDesignRequest site) => site.SaveChangeDelete()));
+            Assert.Equal("EmployeeForm 4 Özlük formu (yeni)|deleted", ScreenRequest.Run((PrintDesignRequest site) => site.SaveChangeDelete()));
         }
     }
 

@@ -21,6 +21,20 @@ namespace Dorlevel.Tests.HRMainScreens
     {
         private static bool _started;
 
+        // one site's domain for these tests, kept until the process ends (Mono crashes in Npgsql's type handlers when a second
+        // domain opens the database after a first one was unloaded, as b2erecruit's tests found)
+        private static readonly Lazy<AppDomain> domain = new Lazy<AppDomain>(() => SiteDomain.Create("hrmain"));
+
+        internal static TResult Run<TSite, TResult>(Func<TSite, TResult> request) where TSite : ScreenRequest
+        {
+            return request(SiteDomain.Open<TSite>(domain.Value));
+        }
+
+        internal static void Run<TSite>(Action<TSite> request) where TSite : ScreenRequest
+        {
+            request(SiteDomain.Open<TSite>(domain.Value));
+        }
+
         protected static void SignOn()
         {
             SiteDomain.SignOn();

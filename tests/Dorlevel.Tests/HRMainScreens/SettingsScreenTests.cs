@@ -20,7 +20,7 @@ namespace Dorlevel.Tests.HRMainScreens
                 return;
 
             string name = "Firma " + Guid.NewGuid().ToString("N").Substring(0, 6);
-            Assert.Equal(name + "|http://127.0.0.1/b2e", SiteDomain.Run("hrmain-settings", (SettingsRequest site) => site.Save(name)));
+            Assert.Equal(name + "|http://127.0.0.1/b2e", ScreenRequest.Run((SettingsRequest site) => site.Save(name)));
         }
     }
 
