@@ -60,7 +60,9 @@ namespace Dorlevel.Framework.Web.Mvc
                 if (TryDecode(out text))
                 {
                     var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
-                    _sink.Write(converted, 0, converted.Length);
+                    // an empty answer writes nothing (Mono's response stream refuses a write of no bytes)
+                    if (converted.Length > 0)
+                        _sink.Write(converted, 0, converted.Length);
                 }
                 else
                 {
