@@ -6,8 +6,9 @@ namespace Dorlevel.Framework.Web.Mvc
 {
     /// <summary>
     /// Response filter of the HR site's text filters (HTML decoding, Latin-1 to Turkish letters): it collects the
-    /// page the action writes and, when the response is closed, writes the converted text to the response stream.
-    /// A response that is not text (a file the action sends: Excel, PDF, ...) is written unchanged.
+    /// page the action writes and, when the response is closed, writes the converted text to the response stream;
+    /// a response that is not text (a file the action sends: Excel, PDF, ...) or not text of its encoding (a picture)
+    /// goes to the response as written.
     /// </summary>
     public class ConvertTurkishFilter : Stream
     {
@@ -57,23 +58,18 @@ namespace Dorlevel.Framework.Web.Mvc
             if (!_closed)
             {
                 _closed = true;
-                if (!IsText())
+                string text;
+                if (IsText() && TryDecode(out text))
                 {
-                    if (_page.Length > 0)
-                    {
-                        _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
-                    }
-                    _sink.Flush();
-                    _sink.Close();
-                    base.Close();
-                    return;
+                    var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
+                    // an empty answer writes nothing (Mono's response stream refuses a write of no bytes)
+                    if (converted.Length > 0)
+                        _sink.Write(converted, 0, converted.Length);
                 }
-                var text = _encoding.GetString(_page.GetBuffer(), 0, (int)_page.Length);
-                var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
-                // an empty answer (Content("")) writes nothing: Mono's response stream refuses an empty buffer
-                if (converted.Length > 0)
+                else
                 {
-                    _sink.Write(converted, 0, converted.Length);
+                    // not text (a picture, a PDF, a file the action sends): sent as written
+                    _sink.Write(_page.GetBuffer(), 0, (int)_page.Length);
                 }
                 _sink.Flush();
                 _sink.Close();
@@ -91,6 +87,22 @@ namespace Dorlevel.Framework.Web.Mvc
             contentType = contentType.Split(';')[0].Trim().ToLowerInvariant();
             return contentType.StartsWith("text/") || contentType == "application/json" || contentType == "application/javascript"
                 || contentType == "application/x-javascript" || contentType == "application/xml" || contentType == "application/xhtml+xml";
+        }
+
+        private bool TryDecode(out string text)
+        {
+            var strict = (Encoding)_encoding.Clone();
+            strict.DecoderFallback = DecoderFallback.ExceptionFallback;
+            try
+            {
+                text = strict.GetString(_page.GetBuffer(), 0, (int)_page.Length);
+                return true;
+            }
+            catch (DecoderFallbackException)
+            {
+                text = null;
+                return false;
+            }
         }
 
         public override int Read(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }

@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             if (list.Count == 0)
             {
-                string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                 return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
             }
             else
@@ -164,7 +164,7 @@ namespace Dorlevel.HR.Main.Controllers
                     return File(ResizeImage(entity.Image, 100, 200), "image/jpeg");
                 else
                 {
-                    string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                    string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                     return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
                 }
             }
@@ -184,7 +184,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             if (list.Count == 0)
             {
-                string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                 return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
             }
             else
@@ -195,7 +195,7 @@ namespace Dorlevel.HR.Main.Controllers
                     return File(ResizeImage(entity.Image, 100, 200), "image/jpeg");
                 else
                 {
-                    string path = HttpContext.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+                    string path = HttpContext.Server.MapPath("~/Content/hrtheme/images/no_picture.jpg");
                     return File(System.IO.File.ReadAllBytes(path), "image/jpeg");
                 }
             }
@@ -207,7 +207,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         public ActionResult GetTempImage(string fileName)
         {
-            var FilePath = string.Format(@"{0}\{1}", Path.GetTempPath(), fileName);
+            var FilePath = Path.Combine(Path.GetTempPath(), (string)fileName);
             return File(System.IO.File.ReadAllBytes(FilePath), "image/jpeg");
         }
 
@@ -270,7 +270,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             var FilePath = Path.GetTempPath();
 
-            var tempFile = string.Format(@"{0}\{1}", FilePath, obj[index]["tempFile"]);
+            var tempFile = Path.Combine(FilePath, (string)obj[index]["tempFile"]);
 
             System.IO.File.Delete(tempFile);
 
@@ -312,7 +312,7 @@ namespace Dorlevel.HR.Main.Controllers
                     {
                         fileName = fileName,
                         tempFile = Path.GetFileName(tempFile),
-                        length = obj.Length,
+                        length = ((System.Collections.ICollection)obj).Count,
                         width = imgPreview.Width,
                         height = imgPreview.Height
                     }, "text/plain");
@@ -363,7 +363,7 @@ namespace Dorlevel.HR.Main.Controllers
             {
                 foreach (var value in obj)
                 {
-                    tempFile = string.Format(@"{0}\{1}", FilePath, value["tempFile"]);
+                    tempFile = Path.Combine(FilePath, (string)value["tempFile"]);
                     System.IO.File.Delete(tempFile);
                 }
             }
@@ -400,7 +400,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = string.Format(@"{0}\{1}", FilePath, obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
 
                 if (coordinates.Assigned())
                 {
@@ -428,7 +428,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                         Bitmap sendBitmap = new Bitmap(target, size);
 
-                        String path = System.Web.HttpContext.Current.Server.MapPath(@"~\Content\hrtheme\images\") + "font.png";
+                        String path = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/font.png");
 
                         Bitmap B2EFontBitmap = new Bitmap(path);
                         Graphics B2EFontGraph = Graphics.FromImage(B2EFontBitmap);
@@ -682,7 +682,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = string.Format(@"{0}\{1}", FilePath, obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
 
                 Bitmap sourceBitmap = new Bitmap(temporaryFile);
 
@@ -696,7 +696,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 Bitmap finalBitmap = new Bitmap(sourceBitmap, newWidth, newHeight);
 
-                string B2EBitmapFilePath = System.Web.HttpContext.Current.Server.MapPath(@"~\Content\hrtheme\images\") + "font.png";
+                string B2EBitmapFilePath = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/font.png");
 
                 Bitmap B2EFontBitmap = new Bitmap(B2EBitmapFilePath);
                 Graphics B2EFontGraph = Graphics.FromImage(B2EFontBitmap);
