@@ -13,6 +13,8 @@ using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.DTO.Recruit.Application;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;
+using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Lib;
@@ -138,14 +140,18 @@ namespace Dorlevel.Tests.WebB
             return (HomeUIBController)HRControllerContainerTests.Create("Dorlevel.HR.Recruit.Controllers", "HomeUIB");
         }
 
-        // writes an advertisement published on the career site; the name and position the home screen lists it with
+        // writes an advertisement and its publication on the career site, as HR's announcement screens do (the advertisement details are
+        // their view); the name and position the home screen lists it with
         public string ListedAdvertisement()
         {
-            var advertisement = new CvAdvertisementDetailsEntity { Name = "HU1", PositionName = "Yazılım Uzmanı", AdvertisementType = 1, Active = YesNoEnum.Yes,
-                publicationOrg = PublishedTypeEnum.CvDb, publicationBeginDate = DateTime.Today.AddDays(-1), publicationEndDate = DateTime.Today.AddDays(10) };
+            var position = new PositionEntity { Code = "HU" + DateTime.Now.Ticks % 100000, Name = "Yazılım Uzmanı" };
+            var advertisement = new CvAdvertisementEntity { AdvertisementShortCode = "HU1", PositionCode = position.Code, AdvertisementType = ByteInternalExternalEnum.Internal, Active = YesNoEnum.Yes };
             using (var persister = new NPersister())
             {
+                persister.Save(position);
                 persister.Save(advertisement);
+                persister.Save(new CvAnnouncementReleaseEntity { publicationId = advertisement.AdvertisementId, publicationOrg = PublishedTypeEnum.CvDb,
+                    publicationBeginDate = DateTime.Today.AddDays(-1), publicationEndDate = DateTime.Today.AddDays(10) });
                 persister.Commit();
             }
 
