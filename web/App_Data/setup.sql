@@ -62,3 +62,39 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the HR database's CV search (046 RecruitDAO.SearchKeyword runs the named query SearchKeyword with the keyword and the criteria that 082
+-- AnnouncementController._GetApplicantLists writes as SQL over the view CV_DETAYARAMA and the label tables TBLCVADAY_ETIKET / TBLCV_ETIKET):
+-- the view, one row a CV (and its application, ILANID/BASVURUID), its first 20 columns in the order the DAO reads them; the letters the criteria
+-- compare (CINSIYET, the education levels) as the letters the enums keep; the label tables over the label mappings' tables; the procedure
+-- SEARCHKEYWORD, which selects the view's rows whose text holds the keyword and that meet the criteria. Made once the CV tables exist.
+DO $$
+BEGIN
+  IF to_regclass('cv') IS NOT NULL AND to_regclass('cvcandidate') IS NOT NULL AND to_regclass('cvidentity') IS NOT NULL
+     AND to_regclass('cvcommunication') IS NOT NULL AND to_regclass('cvexperience') IS NOT NULL AND to_regclass('cvcandidateapplication') IS NOT NULL
+     AND to_regclass('cvcandidatelabel') IS NOT NULL AND to_regclass('cvlabel') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW cv_detayarama AS
+    SELECT c.cvid, coalesce(c.cvname, d.candidatename) AS ad, coalesce(c.cvsurname, d.candidatesurname) AS soyad, chr(nullif(c.gender, 0)) AS cinsiyet,
+           d.email AS eposta, i.dateofbirth AS dog_tarih, chr(nullif(c.militarystate, 0)) AS askerlik, chr(nullif(c.civilstate, 0)) AS medenihal,
+           chr(nullif(c.currenteducationlevel, 0)) AS devamettigitahsili, chr(nullif(c.graduatededucationlevel, 0)) AS bitirdigitahsili,
+           c.totalworkexperience AS toplamcalismayili, c.workingtype AS calismadurumu,
+           (SELECT max(m.personelgsm) FROM cvcommunication m WHERE m.cvid = c.cvid) AS ceptel, NULL::varchar AS devamettigiokul, NULL::varchar AS bitirdigiokul,
+           (SELECT x.companyname FROM cvexperience x WHERE x.cvid = c.cvid ORDER BY x.begindate DESC NULLS LAST LIMIT 1) AS soncalistigiyer,
+           d.internalcandidatestatus AS adaydurumu, c.candidatecode AS adayid, a.advertisementcode AS ilanid, a.applicationtraid AS basvuruid,
+           c.photo AS resim, coalesce(c.updatedate, c.insertdate) AS duzeltmetarihi, c.active AS aktif,
+           concat_ws(' ', c.cvname, c.cvsurname, d.candidatename, d.candidatesurname, c.cvshortdesc, c.objective, c.computerknowledge, c.clasiccv,
+                     (SELECT string_agg(concat_ws(' ', x.companyname, x.position, x.title, x.jobdescription), ' ') FROM cvexperience x WHERE x.cvid = c.cvid)) AS arama
+    FROM cv c LEFT JOIN cvcandidate d ON d.candidateid = c.candidatecode LEFT JOIN cvidentity i ON i.cvid = c.cvid
+         LEFT JOIN cvcandidateapplication a ON a.cvcode = c.cvid
+    WHERE coalesce(c.deletedcv, 'H') <> 'E';
+    CREATE OR REPLACE VIEW tblcvaday_etiket AS SELECT candidateid AS adayid, labelid AS etiketid FROM cvcandidatelabel;
+    CREATE OR REPLACE VIEW tblcv_etiket AS SELECT cvid, labelid AS etiketid FROM cvlabel;
+    CREATE OR REPLACE FUNCTION searchkeyword(searchstr text, incri text, incandidatelabels text, incvlabels text) RETURNS SETOF cv_detayarama AS $f$
+    BEGIN
+      RETURN QUERY EXECUTE format('SELECT * FROM cv_detayarama WHERE (%L = '''' OR arama ILIKE %L) %s %s %s', coalesce(searchstr, ''),
+                                  '%' || coalesce(searchstr, '') || '%', incri, incandidatelabels, incvlabels);
+    END
+    $f$ LANGUAGE plpgsql;
+  END IF;
+END
+$$;

@@ -451,35 +451,35 @@ namespace Dorlevel.HR.Recruit.Controllers
                 var Gender = data["gender"];
                 if (!string.IsNullOrEmpty(Gender))
                 {
-                    where += " AND  [CINSIYET] = '" + (char)Convert.ToInt32(Gender) + "'";
+                    where += " AND  CINSIYET = '" + (char)Convert.ToInt32(Gender) + "'";
                 }
 
                 //------------------Min Yas--------------------
                 var minAge = data["minAge"];
                 if (minAge != "0" && ToSqlNumber((object)minAge) != null)
                 {
-                    where += " AND YEAR(GETDATE())-YEAR([DOG_TARIH]) >= " + ToSqlNumber((object)minAge);
+                    where += " AND EXTRACT(YEAR FROM CURRENT_DATE)-EXTRACT(YEAR FROM DOG_TARIH) >= " + ToSqlNumber((object)minAge);
                 }
 
                 //------------------Max Yas--------------------
                 var maxAge = data["maxAge"];
                 if (maxAge != "0" && ToSqlNumber((object)maxAge) != null)
                 {
-                    where += " AND YEAR(GETDATE())-YEAR([DOG_TARIH]) <= " + ToSqlNumber((object)maxAge);
+                    where += " AND EXTRACT(YEAR FROM CURRENT_DATE)-EXTRACT(YEAR FROM DOG_TARIH) <= " + ToSqlNumber((object)maxAge);
                 }
 
                 //------------------Bitirdigi Derece--------------------
                 var gradedulevel = data["gradedulevel"];
                 if (!string.IsNullOrEmpty(gradedulevel))
                 {
-                    where += " AND [BITIRDIGITAHSILI] = '" + (char)Convert.ToInt32(gradedulevel) + "'";
+                    where += " AND BITIRDIGITAHSILI = '" + (char)Convert.ToInt32(gradedulevel) + "'";
                 }
 
                 //------------------Devam ettiği Derece--------------------
                 var curredulevel = data["curredulevel"];
                 if (!string.IsNullOrEmpty(curredulevel))
                 {
-                    where += " AND [DEVAMETTIGITAHSILI] = '" + (char)Convert.ToInt32(curredulevel) + "'";
+                    where += " AND DEVAMETTIGITAHSILI = '" + (char)Convert.ToInt32(curredulevel) + "'";
                 }
 
                 //------------------Min Iş Tecrübesi--------------------
@@ -509,17 +509,17 @@ namespace Dorlevel.HR.Recruit.Controllers
                 var photoData = data["photoData"];
                 if (photoData == "1")
                 {
-                    where += "AND [RESIM] IS NOT NULL ";
+                    where += " AND RESIM IS NOT NULL ";
                 }
 
                 //------------------Duzeltme Tarihi--------------------
                 var duration = data["duration"];
                 if (duration != "" && ToSqlNumber((object)duration) != null)
                 {
-                    where += " AND DUZELTMETARIHI BETWEEN DATEADD(Month, -" + ToSqlNumber((object)duration) + ", GETDATE()) and  GETDATE() ";
+                    where += " AND DUZELTMETARIHI BETWEEN CURRENT_TIMESTAMP - " + ToSqlNumber((object)duration) + " * INTERVAL '1 month' and  CURRENT_TIMESTAMP ";
                 }
 
-                where += " AND [AKTIF]='E'";
+                where += " AND AKTIF='E'";
 
 
                 var candidatelabels = data["candidatelabels"];
