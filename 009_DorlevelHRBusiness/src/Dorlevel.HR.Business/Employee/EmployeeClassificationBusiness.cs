@@ -266,7 +266,7 @@ namespace Dorlevel.HR.Business.Employee
             if (definitionType.Equals(DefinitionTypeEnum.GroupCode))
                 return orgHistoryDto.Employee.GroupCode;
             if (definitionType.Equals(DefinitionTypeEnum.All))
-                return LangAbsence.EmployeeDefinitionCode.ToString();
+                return DefinitionTypeEnum.All.ToString();
             return result;
         }
     }
