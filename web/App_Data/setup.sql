@@ -98,3 +98,14 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the HR database's label table TBLETIKET (046 CandidateLabelDAO.GetLabels, CvLabelDAO.GetLabels: the candidate and CV labels offered by
+-- 082 SearchCandidateController.ListCandidates) over the labels' mapping's table LABEL, as the label screens write it (ObjectTypeId 2 a
+-- candidate's label, 1 a CV's).
+DO $$
+BEGIN
+  IF to_regclass('label') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW tbletiket AS SELECT labelid AS etiketid, labeldesc AS etiketaciklama, objecttypeid AS objetipkodu FROM label;
+  END IF;
+END
+$$;
