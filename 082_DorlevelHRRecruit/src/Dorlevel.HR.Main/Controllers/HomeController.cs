@@ -168,7 +168,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             if (!String.IsNullOrWhiteSpace(settings.Id.ToString()) && settings.Image.Assigned() && !settings.Image.IsEmpty())
                 return File(settings.Image, "image/jpeg");
 
-            string photoPath = System.Web.HttpContext.Current.Server.MapPath("~\\Content\\hrtheme\\images\\") + "no_picture.jpg";
+            string photoPath = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/") + "no_picture.jpg";
             return File(System.IO.File.ReadAllBytes(photoPath), "image/jpeg");
         }
 

@@ -329,7 +329,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 return File(setting.Image, "image/jpeg");
             }
 
-            string NoPicturePath = System.Web.HttpContext.Current.Server.MapPath(@"~\Content\hrtheme\images\") + "no_picture.jpg";
+            string NoPicturePath = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/") + "no_picture.jpg";
             return File(System.IO.File.ReadAllBytes(NoPicturePath), "image/jpeg");
 
         }

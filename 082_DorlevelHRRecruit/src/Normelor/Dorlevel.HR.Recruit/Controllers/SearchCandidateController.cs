@@ -84,7 +84,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             }
             else
             {
-                var serverPath = System.Web.HttpContext.Current.Server.MapPath("~\\Content\\hrtheme\\images\\") + "no_picture.jpg";
+                var serverPath = System.Web.HttpContext.Current.Server.MapPath("~/Content/hrtheme/images/") + "no_picture.jpg";
                 return File(System.IO.File.ReadAllBytes(serverPath), "image/jpeg");
             }
         }
