@@ -307,6 +307,20 @@ namespace Dorlevel.Framework.Web.UI
 			}
 			editorName = template == Template.ComboBox ? lookupEditorName : (template != Template.None ? template.ToString() : (lookUpKey.Assigned() ? lookupEditorName : string.Empty));
 
+			// an enum shown as a combo box (078 _ReportParameters: the orientation and the output type of a report) has no look-up
+			// entity for the NLookupEntity template: the DropDownList template lists the enum's values (its ViewData["selectListData"])
+			var enumType = Nullable.GetUnderlyingType(typeof(TValue)) ?? typeof(TValue);
+			bool enumComboBox = template == Template.ComboBox && enumType.IsEnum && lookUpKey.NotAssigned() && selectList == null;
+			object enumValue = null;
+			if (enumComboBox)
+			{
+				editorName = "DropDownList";
+				try { enumValue = expression.Compile()(_htmlFactory.Helper.ViewData.Model); } catch (Exception) { }
+				_htmlFactory.Helper.ViewData["selectListData"] = new SelectList(
+					System.Enum.GetValues(enumType).Cast<System.Enum>().Select(v => new SelectListItem { Value = v.ToString(), Text = Dorlevel.Framework.Resource.NLanguageResource.Translate(v) }).ToList(),
+					"Value", "Text", enumValue == null ? null : enumValue.ToString());
+			}
+
 			string focusClass = " " + additionalClass;
 			if (isFirstSelected)
 			{
@@ -478,6 +492,11 @@ namespace Dorlevel.Framework.Web.UI
 					  }));
                     }
 				}
+			}
+
+			if (enumComboBox)
+			{
+				_htmlFactory.Helper.ViewData.Remove("selectListData");
 			}
 
 			if (!_inGroup)

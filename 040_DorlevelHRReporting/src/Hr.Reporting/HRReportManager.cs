@@ -49,6 +49,16 @@ namespace Dorlevel.HR.Reporting
 
         
 
+        /// <summary>
+        /// The Aspose renderers of Reporting Services (Words/Cells) when their library is installed; without it the engine prints
+        /// through its own RDL engine (016 FyiReportExecuter), as ReportEngine does for a manager that does not use them
+        /// (RCLocalReport's type initializer refused every print: "Could not load reporting libraries").
+        /// </summary>
+        public override bool UseAsposeExtensions()
+        {
+            return Type.GetType("Aspose.Words.ReportingServices.License, Aspose.Words.ReportingServices") != null;
+        }
+
         public override Type GetRDLBaseReportType()
         {
             return typeof(CustomRDLReport);

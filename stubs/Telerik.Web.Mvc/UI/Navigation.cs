@@ -17,10 +17,35 @@ namespace Telerik.Web.Mvc.UI
             Visible = true;
         }
 
+        private string html;
+        private Func<string> template;
+
         public string Text { get; set; }
-        public string Html { get; set; }
+
+        /// <summary>The tab's content: a Razor template's output is made when first read (only a visible tab's is written).</summary>
+        public string Html
+        {
+            get
+            {
+                if (html == null && template != null)
+                    html = template();
+                return html;
+            }
+            set
+            {
+                html = value;
+                template = null;
+            }
+        }
+
         public bool Visible { get; set; }
         public bool Selected { get; set; }
+
+        internal void SetTemplate(Func<string> value)
+        {
+            html = null;
+            template = value;
+        }
     }
 
     /// <summary>Tabs as a list of links and one content panel per tab; the selected tab's panel is shown.</summary>
@@ -196,10 +221,11 @@ namespace Telerik.Web.Mvc.UI.Fluent
         public TabStripItemBuilder Selected(bool value) { item.Selected = value; return this; }
         public TabStripItemBuilder Content(string value) { item.Html = value; return this; }
 
-        /// <summary>Razor template content: the template is run now and its output kept.</summary>
+        /// <summary>Razor template content: the template runs when the tab strip writes the tab, as Telerik's does (a hidden tab's
+        /// template, e.g. 078 _ReportLayout2's RenderSection of a section its page does not define, is never run).</summary>
         public TabStripItemBuilder Content(Func<object, object> value)
         {
-            item.Html = Convert.ToString(value(item));
+            item.SetTemplate(() => Convert.ToString(value(item)));
             return this;
         }
     }

@@ -92,7 +92,9 @@ namespace Dorlevel.Reporting.Web.Controllers
 
         public ActionResult GetReportViews(string text)
         {
-            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ReportSource>(text, new[] { "SourceDescription" }, new string[] { "Name", "Name,SourceDescription" }, 1, 10));
+            // the sources found by their name or description, with both (the framework's BaseDAO takes each column as a property:
+            // "Name,SourceDescription" named none)
+            return NJson(BaseDAO.GetPageOfEntitiesByKeyword<ReportSource>(text, new[] { "Id", "Name", "SourceDescription" }, new string[] { "Name", "SourceDescription" }, 1, 10));
         }
     }
 }
