@@ -308,15 +308,14 @@ namespace Dorlevel.Framework.Web.UI
 			editorName = template == Template.ComboBox ? lookupEditorName : (template != Template.None ? template.ToString() : (lookUpKey.Assigned() ? lookupEditorName : string.Empty));
 
 			// an enum shown as a combo box (078 _ReportParameters: the orientation and the output type of a report) has no look-up
-			// entity for the NLookupEntity template: the DropDownList template lists the enum's values (its ViewData["selectListData"])
+			// entity for the NLookupEntity template: the DropDownList template lists the enum's values (its selectListData)
 			var enumType = Nullable.GetUnderlyingType(typeof(TValue)) ?? typeof(TValue);
-			bool enumComboBox = template == Template.ComboBox && enumType.IsEnum && lookUpKey.NotAssigned() && selectList == null;
-			object enumValue = null;
-			if (enumComboBox)
+			if (template == Template.ComboBox && enumType.IsEnum && lookUpKey.NotAssigned() && selectList == null)
 			{
 				editorName = "DropDownList";
+				object enumValue = null;
 				try { enumValue = expression.Compile()(_htmlFactory.Helper.ViewData.Model); } catch (Exception) { }
-				_htmlFactory.Helper.ViewData["selectListData"] = new SelectList(
+				selectList = new SelectList(
 					System.Enum.GetValues(enumType).Cast<System.Enum>().Select(v => new SelectListItem { Value = v.ToString(), Text = Dorlevel.Framework.Resource.NLanguageResource.Translate(v) }).ToList(),
 					"Value", "Text", enumValue == null ? null : enumValue.ToString());
 			}
@@ -357,7 +356,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey = pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList = selectList,
+                          selectListData = selectList,
                           multiSelectList = multiSelectList,
                           multiSelectOrientation = multiSelectOrientation,
 						  width = width,
@@ -394,7 +393,7 @@ namespace Dorlevel.Framework.Web.UI
 							pageLinkKey = pageLinkKey,
 							template,
 							type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-							selectList = selectList,
+							selectListData = selectList,
 							multiSelectList = multiSelectList,
 							multiSelectOrientation = multiSelectOrientation,
 							inputLabel = inputLabel,
@@ -434,7 +433,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList,
+                          selectListData = selectList,
                           multiSelectList,
                           multiSelectOrientation,
                           inputLabel,
@@ -471,7 +470,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList,
+                          selectListData = selectList,
                           multiSelectList,
                           multiSelectOrientation,
                           inputLabel,
@@ -492,11 +491,6 @@ namespace Dorlevel.Framework.Web.UI
 					  }));
                     }
 				}
-			}
-
-			if (enumComboBox)
-			{
-				_htmlFactory.Helper.ViewData.Remove("selectListData");
 			}
 
 			if (!_inGroup)
