@@ -1087,7 +1087,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// <returns></returns>
         public ActionResult PrintEmployeeForm(int empId)
         {
-            return Redirect(Url.Action("Print", "../HRMain/Printing", new { type = Dorlevel.HR.Entity.Enums.VoucherTypeEnum.EmployeeForm, voucherID = empId }));
+            return Redirect(Url.Action("Print", "../HRMain/Printing", new { voucherType = Dorlevel.HR.Entity.Enums.VoucherTypeEnum.EmployeeForm, voucherID = empId }));
         }
 
         public ActionResult GetEmployeeNameSurname(string text)
