@@ -11,6 +11,15 @@ namespace Dorlevel.HR.Entity.Common
     [Serializable]
     public class CompanyDocumentEntity : NDocumentMatchEntity
     {
+        /// <summary>
+        /// A company document by default, as its DTO (CompanyDocumentDTO): the document screen's add (HRDocumentController.AddDocument) posts no kind,
+        /// and the company documents' list (_GetCompanyDocumentsTransactions) shows the CompanyDocument kind
+        /// </summary>
+        public CompanyDocumentEntity()
+        {
+            CompanyDocumentType = CompanyDocumentTypeEnum.CompanyDocument;
+        }
+
         [NRequired]
         public override int Id { get; set; }
 
