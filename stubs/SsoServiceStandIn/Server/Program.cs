@@ -26,7 +26,8 @@ namespace SsoServiceStandIn
             settings.GlobalSettings.WFServiceAddr = ConfigurationManager.AppSettings["WFServiceAddr"];
             settings.GlobalSettings.NDFManagementServiceURL = ConfigurationManager.AppSettings["NDFManagementServiceURL"];
 
-            var service = new SsoService(users, settings);
+            var rights = RightsStore.Load(Path.Combine(baseDir, ConfigurationManager.AppSettings["RightsFile"] ?? "rights.txt"));
+            var service = new SsoService(users, settings, rights);
             var host = new ServiceHost(service, new Uri(address));
             var binding = new NetTcpBinding(SecurityMode.None)
             {

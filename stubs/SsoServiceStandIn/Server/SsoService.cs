@@ -1,5 +1,6 @@
 // Stand-in for the Dorlevel SSO service (not in the repo): signs in the users it is configured with, keeps their sessions and the
-// applications' settings; every licence answer refuses, and the operations it does not offer answer with an error.
+// applications' settings, the users' mappings to the applications' local users and their rights there; every licence answer
+// refuses, and the operations it does not offer answer with an error.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -18,11 +19,13 @@ namespace SsoServiceStandIn
     {
         private readonly UserStore _store;
         private readonly AppSettingsStore _settings;
+        private readonly RightsStore _rights;
 
-        public SsoService(UserStore store, AppSettingsStore settings)
+        public SsoService(UserStore store, AppSettingsStore settings, RightsStore rights = null)
         {
             _store = store;
             _settings = settings;
+            _rights = rights;
         }
 
         private CheckLoginResponse Check(string uId)
@@ -121,7 +124,7 @@ namespace SsoServiceStandIn
 
         public ChangePasswordResponse ChangeUserPassword(ChangeUserPasswordRequest request, params object[] authParams)
         {
-            return NotOffered<ChangePasswordResponse>("ChangeUserPassword");
+            return _store.ChangePassword(request.UserId, request.NewPassword);
         }
 
         public GetAppUsersResponse GetAppUsers()
@@ -136,7 +139,7 @@ namespace SsoServiceStandIn
 
         public GetAppLocalUsersResponse GetAppLocalUsers(GetAppLocalUsersRequest request)
         {
-            return NotOffered<GetAppLocalUsersResponse>("GetAppLocalUsers");
+            return new GetAppLocalUsersResponse { ResultCode = ResultCodes.Success, AppAuthInfoDTOs = new[] { new Dorlevel.Framework.SsoService.SsoContracts.DTO.AppAuthInfoDTO { KullanpDTOs = _store.AppLocalUsers(request.AppId) } } };
         }
 
         public GetAppLocalUsersResponse GetAppLocalUserGroups(GetAppLocalUsersRequest request)
@@ -161,12 +164,12 @@ namespace SsoServiceStandIn
 
         public MapUserResponse MapUser(MapUserRequest request, params object[] authParams)
         {
-            return NotOffered<MapUserResponse>("MapUser");
+            return _store.Map(request.SsoUserId, request.KullanpDtos);
         }
 
         public CreateAndMapUserResponse CreateAndMapUser(CreateAndMapUserRequest request, params object[] authParams)
         {
-            return NotOffered<CreateAndMapUserResponse>("CreateAndMapUser");
+            return _store.CreateAndMap(request.KullanpDtos);
         }
 
         public LoginToConsoleResponse LoginToConsole(LoginToConsoleRequest request)
@@ -272,7 +275,7 @@ namespace SsoServiceStandIn
 
         public GetModulProgramRightsResponse GetModulProgramRights(int appId,string sirket,string BranchCode,int DorlevelUserId)
         {
-            return NotOffered<GetModulProgramRightsResponse>("GetModulProgramRights");
+            return _rights == null ? NotOffered<GetModulProgramRightsResponse>("GetModulProgramRights") : _rights.Get(appId, sirket, DorlevelUserId);
         }
 
         public GetUserGroupsResponse GetUserGroups(int appId, string sirket, string BranchCode)
@@ -282,7 +285,7 @@ namespace SsoServiceStandIn
 
         public BaseResponse SaveUserRights(int appId, string sirket, string BranchCode,int DorlevelUserId,SaveUserRightsRequest req)
         {
-            return NotOffered<BaseResponse>("SaveUserRights");
+            return _rights == null ? NotOffered<BaseResponse>("SaveUserRights") : _rights.Save(appId, sirket, DorlevelUserId, req.ModulRightDTOs, req.ProgramRightDTOs);
         }
 
         public BaseResponse CopyUserRights(int appId, int SourceUserId, int TargetUserId, string SourceBranch, string TargetBranch, bool isUser, string Sirket)

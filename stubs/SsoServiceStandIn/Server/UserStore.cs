@@ -1,10 +1,12 @@
-// Stand-in for the Dorlevel SSO service's user and session store: users from a file, sign-ins kept in memory.
+// Stand-in for the Dorlevel SSO service's user and session store: users from a file, sign-ins kept in memory. The users
+// it creates, their passwords and their mappings to the applications' local users are written back to that file.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Dorlevel.Framework.SsoService.SsoContracts.DTO;
 using Dorlevel.Framework.SsoService.SsoContracts.Enums;
+using Dorlevel.Framework.SsoService.SsoContracts.Request;
 using Dorlevel.Framework.SsoService.SsoContracts.Response;
 
 namespace SsoServiceStandIn
@@ -17,10 +19,13 @@ namespace SsoServiceStandIn
         public string NameSurname { get; set; }
         public bool IsAdmin { get; set; }
         public int UserType { get; set; }
+        public string DomainUserName { get; set; }
+        // the applications' local users this user is mapped to (KULLANP: application, company, user number)
+        public List<KullanpDTO> AppUsers { get; } = new List<KullanpDTO>();
 
         public SsoUserDTO ToDTO()
         {
-            return new SsoUserDTO { Id = Id, Username = Username, NameSurname = NameSurname, IsAdmin = IsAdmin, IsEnabled = true, UserType = UserType };
+            return new SsoUserDTO { Id = Id, Username = Username, NameSurname = NameSurname, IsAdmin = IsAdmin, IsEnabled = true, UserType = UserType, DomainUserName = DomainUserName };
         }
     }
 
@@ -30,9 +35,11 @@ namespace SsoServiceStandIn
 
         public List<SsoUser> Users { get; } = new List<SsoUser>();
 
+        private string _path;
+
         public static UserStore Load(string path)
         {
-            var store = new UserStore();
+            var store = new UserStore { _path = path };
             if (!File.Exists(path))
                 return store;
 
@@ -45,17 +52,107 @@ namespace SsoServiceStandIn
                 if (parts.Length < 3)
                     continue;
 
-                store.Users.Add(new SsoUser
+                var user = new SsoUser
                 {
                     Id = int.Parse(parts[0].Trim()),
                     Username = parts[1].Trim(),
                     Password = parts[2],
                     NameSurname = parts.Length > 3 ? parts[3].Trim() : parts[1].Trim(),
-                    IsAdmin = parts.Length > 4 && bool.TryParse(parts[4].Trim(), out bool admin) && admin
-                });
+                    IsAdmin = parts.Length > 4 && bool.TryParse(parts[4].Trim(), out bool admin) && admin,
+                    DomainUserName = parts.Length > 6 && parts[6].Trim().Length > 0 ? parts[6].Trim() : null
+                };
+                // application:company:user number, separated by commas
+                foreach (var app in (parts.Length > 5 ? parts[5] : "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    var a = app.Split(':');
+                    if (a.Length == 3)
+                        user.AppUsers.Add(new KullanpDTO { AppId = int.Parse(a[0]), Company = a[1], UserNo = int.Parse(a[2]), SsoUserId = user.Id, UserName = user.Username, NameSurname = user.NameSurname, DomainUsername = user.DomainUserName, IsPrimary = true });
+                }
+                store.Users.Add(user);
             }
 
             return store;
+        }
+
+        private void Save()
+        {
+            if (_path == null)
+                return;
+            var lines = File.Exists(_path) ? File.ReadAllLines(_path).Where(l => l.Trim().Length == 0 || l.TrimStart().StartsWith("#")).ToList() : new List<string>();
+            lines.AddRange(Users.Select(u => string.Join(";", u.Id, u.Username, u.Password, u.NameSurname, u.IsAdmin ? "true" : "false",
+                string.Join(",", u.AppUsers.Select(a => a.AppId + ":" + a.Company + ":" + a.UserNo)), u.DomainUserName ?? "")));
+            File.WriteAllLines(_path, lines);
+        }
+
+        /// <summary>The applications' local users mapped to SSO users (GetAppLocalUsers).</summary>
+        public KullanpDTO[] AppLocalUsers(int appId)
+        {
+            lock (Users)
+                return Users.SelectMany(u => u.AppUsers).Where(a => a.AppId == appId).ToArray();
+        }
+
+        /// <summary>Creates an SSO user for each local user (user name, password and name of the user) and maps it to that user.</summary>
+        public CreateAndMapUserResponse CreateAndMap(KullanpDTO[] appUsers)
+        {
+            lock (Users)
+            {
+                SsoUser user = null;
+                foreach (var appUser in appUsers ?? new KullanpDTO[0])
+                {
+                    if (string.IsNullOrWhiteSpace(appUser.UserName))
+                        return new CreateAndMapUserResponse { ResultCode = ResultCodes.BadRequest, ResultMessage = "Kullanıcı adı yok." };
+                    if (string.IsNullOrEmpty(appUser.Password))
+                        return new CreateAndMapUserResponse { ResultCode = ResultCodes.PasswordCannotBeEmpty, ResultMessage = "Şifre boş olamaz." };
+                    if (Find(appUser.UserName) != null)
+                        return new CreateAndMapUserResponse { ResultCode = ResultCodes.UsernameAlreadyExist, ResultMessage = "Kullanıcı adı kullanılıyor: " + appUser.UserName };
+
+                    user = new SsoUser { Id = Users.Count == 0 ? 1 : Users.Max(u => u.Id) + 1, Username = appUser.UserName, Password = appUser.Password, NameSurname = appUser.NameSurname ?? appUser.UserName, DomainUserName = string.IsNullOrWhiteSpace(appUser.DomainUsername) ? null : appUser.DomainUsername };
+                    Users.Add(user);
+                    Map(user, appUser);
+                }
+                Save();
+                return new CreateAndMapUserResponse { ResultCode = ResultCodes.Success, SsoUserDTO = user == null ? null : user.ToDTO() };
+            }
+        }
+
+        /// <summary>Maps local users to an existing SSO user.</summary>
+        public MapUserResponse Map(int ssoUserId, KullanpDTO[] appUsers)
+        {
+            lock (Users)
+            {
+                var user = Users.FirstOrDefault(u => u.Id == ssoUserId);
+                if (user == null)
+                    return new MapUserResponse { ResultCode = ResultCodes.UserNotFound, ResultMessage = "Kullanıcı bulunamadı." };
+                foreach (var appUser in appUsers ?? new KullanpDTO[0])
+                {
+                    if (Users.Any(u => u != user && u.AppUsers.Any(a => a.AppId == appUser.AppId && a.Company == appUser.Company && a.UserNo == appUser.UserNo)))
+                        return new MapUserResponse { ResultCode = ResultCodes.AlreadyMappedSsoUser, ResultMessage = "Kullanıcı başka bir SSO kullanıcısına bağlı." };
+                    Map(user, appUser);
+                }
+                Save();
+                return new MapUserResponse { ResultCode = ResultCodes.Success };
+            }
+        }
+
+        private static void Map(SsoUser user, KullanpDTO appUser)
+        {
+            user.AppUsers.RemoveAll(a => a.AppId == appUser.AppId && a.Company == appUser.Company && a.UserNo == appUser.UserNo);
+            user.AppUsers.Add(new KullanpDTO { AppId = appUser.AppId, Company = appUser.Company, UserNo = appUser.UserNo, SsoUserId = user.Id, UserName = appUser.UserName ?? user.Username, NameSurname = appUser.NameSurname ?? user.NameSurname, DomainUsername = appUser.DomainUsername, IsPrimary = appUser.IsPrimary });
+        }
+
+        public ChangePasswordResponse ChangePassword(int ssoUserId, string newPassword)
+        {
+            lock (Users)
+            {
+                var user = Users.FirstOrDefault(u => u.Id == ssoUserId);
+                if (user == null)
+                    return new ChangePasswordResponse { ResultCode = ResultCodes.UserNotFound, ResultMessage = "Kullanıcı bulunamadı." };
+                if (string.IsNullOrEmpty(newPassword))
+                    return new ChangePasswordResponse { ResultCode = ResultCodes.PasswordCannotBeEmpty, ResultMessage = "Şifre boş olamaz." };
+                user.Password = newPassword;
+                Save();
+                return new ChangePasswordResponse { ResultCode = ResultCodes.Success, NewPassword = newPassword };
+            }
         }
 
         private SsoUser Find(string username)
