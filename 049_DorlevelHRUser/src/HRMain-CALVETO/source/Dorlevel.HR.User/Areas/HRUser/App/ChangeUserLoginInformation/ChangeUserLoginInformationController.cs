@@ -74,7 +74,7 @@ namespace Dorlevel.HR.User.Controllers
             if (ChangedEmployee!=null)
             {
                 JavaScriptSerializer serializer = new JavaScriptSerializer();
-                dynamic dynObj = serializer.Deserialize<object>(ChangedEmployee);
+                dynamic dynObj = serializer.Deserialize<object[]>(ChangedEmployee);
                 for (int i = 0; i < dynObj.Length; i++)
                 {
                     dynamic userId = dynObj[i]["id"];
