@@ -18,6 +18,7 @@ namespace SsoServiceStandIn
 
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             var users = UserStore.Load(Path.Combine(baseDir, ConfigurationManager.AppSettings["UsersFile"] ?? "users.txt"));
+            users.AppConnectionString = ConfigurationManager.AppSettings["AppConnectionString"];
             var settings = new AppSettingsStore(Path.Combine(baseDir, ConfigurationManager.AppSettings["AppSettingsFolder"] ?? "AppSettings"));
             settings.GlobalSettings.SsoServiceAddr = ConfigurationManager.AppSettings["SsoServiceAddr"];
             settings.GlobalSettings.SsoLoginAddress = ConfigurationManager.AppSettings["SsoLoginAddress"];

@@ -37,6 +37,9 @@ namespace SsoServiceStandIn
 
         private string _path;
 
+        // the applications' database (their users table TBLKULLANP), where a mapping writes the SSO user of the local user
+        public string AppConnectionString { get; set; }
+
         public static UserStore Load(string path)
         {
             var store = new UserStore { _path = path };
@@ -134,8 +137,18 @@ namespace SsoServiceStandIn
             }
         }
 
-        private static void Map(SsoUser user, KullanpDTO appUser)
+        private void Map(SsoUser user, KullanpDTO appUser)
         {
+            if (!string.IsNullOrEmpty(AppConnectionString))
+                using (var connection = new Npgsql.NpgsqlConnection(AppConnectionString))
+                using (var command = new Npgsql.NpgsqlCommand("UPDATE TBLKULLANP SET SSOUSERID = @sso WHERE KULLANICI_NO = @no AND ISYERI = @company", connection))
+                {
+                    command.Parameters.AddWithValue("sso", user.Id);
+                    command.Parameters.AddWithValue("no", (short)appUser.UserNo);
+                    command.Parameters.AddWithValue("company", appUser.Company ?? "");
+                    connection.Open();
+                    command.ExecuteNonQuery();
+                }
             user.AppUsers.RemoveAll(a => a.AppId == appUser.AppId && a.Company == appUser.Company && a.UserNo == appUser.UserNo);
             user.AppUsers.Add(new KullanpDTO { AppId = appUser.AppId, Company = appUser.Company, UserNo = appUser.UserNo, SsoUserId = user.Id, UserName = appUser.UserName ?? user.Username, NameSurname = appUser.NameSurname ?? user.NameSurname, DomainUsername = appUser.DomainUsername, IsPrimary = appUser.IsPrimary });
         }
