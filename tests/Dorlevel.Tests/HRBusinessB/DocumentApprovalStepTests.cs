@@ -13,7 +13,6 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Entity.Enums.Common;
-using Dorlevel.HR.Resource;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
@@ -109,7 +108,7 @@ namespace Dorlevel.Tests.HRBusinessB
                 // the supervisor's own supervisor: he has no position here, so no one approves this order
                 persister.Save(Step(chain.Id, 2, ApprovalRoleEnum.UpperSupervisor));
                 persister.Save(Step(chain.Id, 3, ApprovalRoleEnum.SecondSupervisor));
-                persister.Save(new ProcessTypeApprovalEntity { ProcessTypeId = processTypeId, AppDefMasterId = chain.Id, AppScopeValue = LangAbsence.EmployeeDefinitionCode.ToString(), StartDate = DateTime.Today.AddDays(-10), EndDate = DateTime.Today.AddDays(10) });
+                persister.Save(new ProcessTypeApprovalEntity { ProcessTypeId = processTypeId, AppDefMasterId = chain.Id, AppScopeValue = DefinitionTypeEnum.All.ToString(), StartDate = DateTime.Today.AddDays(-10), EndDate = DateTime.Today.AddDays(10) });
 
                 var stored = new DocumentEntity { FileName = "diploma.pdf", Description = "University diploma", DocumentDate = DateTime.Today };
                 persister.Save(stored);
