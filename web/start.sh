@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Starts the HR web application on this machine: builds the site (web/bin), writes the registry settings the start reads
 # (DorlevelRegistry: the database user and password), starts PostgreSQL (the HR database, 127.0.0.1:55432) and the SSO
-# stand-in (net.tcp 127.0.0.1:2030), then serves the site on http://127.0.0.1:${PORT:-8080}/ until Ctrl+C.
+# stand-in (net.tcp 127.0.0.1:2030) and the NDF management stand-in (127.0.0.1:2042), then serves the site on http://127.0.0.1:${PORT:-8080}/ until Ctrl+C.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 port="${PORT:-8080}"
@@ -13,6 +13,7 @@ command -v mono >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninterac
 dotnet build programs/HRWeb/HRWeb.csproj -nologo -v q -clp:NoSummary
 dotnet build stubs/SsoServiceStandIn/Server/SsoServiceStandIn.csproj -nologo -v q -clp:NoSummary
 dotnet build stubs/WebHostStandIn/Server/WebHostStandIn.csproj -nologo -v q -clp:NoSummary
+dotnet build stubs/NDFManagementStandIn/Server/NDFManagementStandIn.csproj -nologo -v q -clp:NoSummary
 
 # setup step: the database user and password that NHrApplication.ConfigureDAL reads (HKLM\Software\Dorlevel\9.0\Personel)
 csharp -e 'using (var key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"Software\Dorlevel\9.0\Personel")) { key.SetValue("VeriTabaniKullanicisi", "dorlevel"); key.SetValue("VeriTabaniSifresi", "dorlevel"); }'
@@ -47,7 +48,10 @@ psql -q -h 127.0.0.1 -p 55432 -U dorlevel -d dorlevel_hr -v ON_ERROR_STOP=1 -f w
 # the SSO service: the stand-in, signing in the users of its users.txt
 (cd stubs/SsoServiceStandIn/Server/bin/Debug/net48 && exec mono SsoServiceStandIn.exe </dev/null >"$state/sso.log" 2>&1) &
 sso=$!
-trap 'kill $sso 2>/dev/null || true' EXIT
+# the NDF management service (NDFManagementServiceURL): the stand-in, serving the form projects of its ndf-projects.json
+(cd stubs/NDFManagementStandIn/Server/bin/Debug/net48 && exec mono NDFManagementStandIn.exe </dev/null >"$state/ndf.log" 2>&1) &
+ndf=$!
+trap 'kill $sso $ndf 2>/dev/null || true' EXIT
 sleep 3
 
 # the site (xsp4's options; Debian's xsp4 does not start on Mono 6.8, its stand-in serves the folder)
