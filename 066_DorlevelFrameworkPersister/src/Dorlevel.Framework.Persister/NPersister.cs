@@ -577,6 +577,10 @@ namespace Dorlevel.Framework.Persister
         /// </returns>
         public T Get<T>(object id)
         {
+            // an id given as text of a numbered entity (the code tables' Edit/Delete(string code): AbsenceTypeReason, AbsenceViewType) is read as its number
+            var idType = _session.SessionFactory.GetClassMetadata(typeof(T));
+            if (id is string && idType != null && idType.IdentifierType.ReturnedClass != typeof(string) && typeof(IConvertible).IsAssignableFrom(idType.IdentifierType.ReturnedClass))
+                id = Convert.ChangeType(id, idType.IdentifierType.ReturnedClass);
             return _session.Get<T>(id);
         }
 
