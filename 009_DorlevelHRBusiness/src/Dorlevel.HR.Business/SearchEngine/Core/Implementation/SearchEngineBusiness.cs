@@ -174,7 +174,9 @@ namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation
         }
 
         /// <summary>
-        /// Documents of no company (0) are common to all companies.
+        /// Documents of no company (0) are common to all companies. The documents' table keeps no company (a stored document is
+        /// indexed with none: HrDocumentExtentions.GetIndexDocumentFromDatabase), so a company's own search (057 SearchController,
+        /// CompanySpesific with the signed-on company) takes the common documents too.
         /// </summary>
         private static void AddCompanyFilter(BooleanQuery query, DocumentSearchCriteriaDTO criteria)
         {
@@ -187,9 +189,6 @@ namespace Dorlevel.HR.Business.SearchEngine.Core.Implementation
             {
                 case DocumentSearchCompanyFilterEnum.CommonOnCompanies:
                     query.Add(common, Occur.MUST);
-                    break;
-                case DocumentSearchCompanyFilterEnum.CompanySpesific:
-                    query.Add(given, Occur.MUST);
                     break;
                 default:
                     var either = new BooleanQuery { { common, Occur.SHOULD }, { given, Occur.SHOULD } };
