@@ -18,6 +18,7 @@ namespace SsoServiceStandIn
 
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             var users = UserStore.Load(Path.Combine(baseDir, ConfigurationManager.AppSettings["UsersFile"] ?? "users.txt"));
+            users.AppConnectionString = ConfigurationManager.AppSettings["AppConnectionString"];
             var settings = new AppSettingsStore(Path.Combine(baseDir, ConfigurationManager.AppSettings["AppSettingsFolder"] ?? "AppSettings"));
             settings.GlobalSettings.SsoServiceAddr = ConfigurationManager.AppSettings["SsoServiceAddr"];
             settings.GlobalSettings.SsoLoginAddress = ConfigurationManager.AppSettings["SsoLoginAddress"];
@@ -26,7 +27,8 @@ namespace SsoServiceStandIn
             settings.GlobalSettings.WFServiceAddr = ConfigurationManager.AppSettings["WFServiceAddr"];
             settings.GlobalSettings.NDFManagementServiceURL = ConfigurationManager.AppSettings["NDFManagementServiceURL"];
 
-            var service = new SsoService(users, settings);
+            var rights = RightsStore.Load(Path.Combine(baseDir, ConfigurationManager.AppSettings["RightsFile"] ?? "rights.txt"));
+            var service = new SsoService(users, settings, rights);
             var host = new ServiceHost(service, new Uri(address));
             var binding = new NetTcpBinding(SecurityMode.None)
             {
