@@ -32,6 +32,8 @@ namespace Dorlevel.Tests.HRMainScreens
             {
                 string subject = "Bilgi " + Guid.NewGuid().ToString("N").Substring(0, 6);
                 ScreenRequest.Run((MailRequest site) => site.WriteTemplateAndSend(subject, port));
+                // a mail without a recipient is given back with the screen's own message
+                Assert.Equal("Alıcı e-posta adresi girilmelidir.", ScreenRequest.Run((MailRequest site) => site.SendWithoutRecipient(subject)));
                 Assert.True(received.Wait(TimeSpan.FromSeconds(60)), "no mail reached the SMTP server");
                 Assert.Contains("RCPT TO:<ayse@dorlevel.test>", received.Result);
                 Assert.Contains("Subject: " + subject, received.Result);
@@ -80,6 +82,13 @@ namespace Dorlevel.Tests.HRMainScreens
 
     public class MailRequest : ScreenRequest
     {
+        public string SendWithoutRecipient(string subject)
+        {
+            SignOn();
+            int template = BaseDAO.GetByExpression<MailTemplateEntity>(t => t.MailTemplateSubject == subject).Single().MailTemplateId;
+            return Errors(Execute(new SendMailController(), "SendMail", "POST", "Id=1&MailTemplateTypeId=" + template + "&FromMail=ik@dorlevel.test&ToMail=&MailTemplateSubject=" + subject));
+        }
+
         public void WriteTemplateAndSend(string subject, int port)
         {
             SignOn();
