@@ -36,7 +36,7 @@ namespace Dorlevel.HR.DataAccess.Employee
             {
                 using (NDbDataAdapter dap = persister.CreateDbDataAdapter())
                 {
-                    string sql = " SELECT * FROM SIRKETISLETMELER WHERE ISLETME_KODU=" + entityId;
+                    string sql = " SELECT * FROM SIRKETISLETMELER WHERE ISLETME_KODU='" + entityId + "'";
                     dap.SelectCommand.CommandText = sql;
                     DataTable dtbl = dap.LoadTable();
                     foreach (DataRow dr in dtbl.Rows)
