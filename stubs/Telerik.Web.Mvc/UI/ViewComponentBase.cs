@@ -81,7 +81,7 @@ namespace Telerik.Web.Mvc.UI
         internal string Url(string actionName, string controllerName, object routeValues)
         {
             var urlHelper = new UrlHelper(ViewContext.RequestContext);
-            return urlHelper.Action(actionName, controllerName, routeValues == null ? null : new RouteValueDictionary(routeValues));
+            return urlHelper.Action(actionName, controllerName, routeValues == null ? null : routeValues as RouteValueDictionary ?? new RouteValueDictionary(routeValues));
         }
     }
 
