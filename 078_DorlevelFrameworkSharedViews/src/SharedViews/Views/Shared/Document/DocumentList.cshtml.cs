@@ -81,13 +81,13 @@ Write(Html.Dorlevel<IEnumerable<Dorlevel.Framework.Entity.NDocumentMatchEntity>>
         })
                .ToolBar(command =>
                {
-                   command.Custom().AsAddButton(Url.Action("AddDocument", (string)ViewBag.Controller, new { id = (object)ViewBag.MatchId }));
+                   command.Custom().AsAddButton(Url.Action("AddDocument", (string)ViewBag.Controller, new { matchId = (object)ViewBag.MatchId }));
                })
                .Columns(columns =>
                {
-                   columns.Bound(o => o.DocumentId).AsUpdateLink(Url.Action("EditDocument", (string)ViewBag.Controller, new { id1 = "<#= DocumentId #>", id2 = "<#= Id #>" })).Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4) / 100);
-                   columns.Bound(o => o.DocumentId).AsDeleteLink(Url.Action("DeleteDocument", (string)ViewBag.Controller, new { id1  = "<#= DocumentId #>", id2 = "<#= Id #>" })).Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4) / 100);
-                   columns.BoundData(o => o.Document.FileName).Width(Convert.ToInt32((int)ViewBag.GridWidth * 25) / 100).ClientTemplate("<a href='" + Url.Action("ViewDocument", (string)ViewBag.Controller, new { id = "<#= DocumentId #>" }) + "' target='_blank'><#= DocumentHtmlEncode(Document.FileName) #></a>").Title((string)ViewBag.FileNameTitle);
+                   columns.Bound(o => o.DocumentId).AsUpdateLink(Url.Action("EditDocument", (string)ViewBag.Controller, new { documentId = "<#= DocumentId #>", matchId = "<#= Id #>" })).Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4) / 100);
+                   columns.Bound(o => o.DocumentId).AsDeleteLink(Url.Action("DeleteDocument", (string)ViewBag.Controller, new { documentId = "<#= DocumentId #>", matchId = "<#= Id #>" })).Title("").Width(Convert.ToInt32((int)ViewBag.GridWidth * 4) / 100);
+                   columns.BoundData(o => o.Document.FileName).Width(Convert.ToInt32((int)ViewBag.GridWidth * 25) / 100).ClientTemplate("<a href='" + Url.Action("ViewDocument", (string)ViewBag.Controller, new { documentId = "<#= DocumentId #>" }) + "' target='_blank'><#= DocumentHtmlEncode(Document.FileName) #></a>").Title((string)ViewBag.FileNameTitle);
                    columns.BoundData(o => o.Document.Description).Width(Convert.ToInt32((int)ViewBag.GridWidth * 30) / 100).Title((string)ViewBag.DescriptionTitle);
                    columns.BoundData(o => o.Document.StorageType).Width((bool)ViewBag.ShowDocumentGroup ? Convert.ToInt32((int)ViewBag.GridWidth * 10) / 100 : Convert.ToInt32((int)ViewBag.GridWidth * 20) / 100).ClientTemplate("<#= Document.StorageTypeDisplay #>").Title((string)ViewBag.StorageTypeTitle).Sortable(false).Filterable(false);
                    columns.BoundData(o => o.Document.DocumentGroup.Name).Width(Convert.ToInt32((int)ViewBag.GridWidth * 10) / 100).ClientTemplate("<# if(Document.DocumentGroup!=null) { #><#= DocumentHtmlEncode(Document.DocumentGroup.Name) #><# } #>").Title((string)ViewBag.GroupNameTitle)
@@ -95,7 +95,7 @@ Write(Html.Dorlevel<IEnumerable<Dorlevel.Framework.Entity.NDocumentMatchEntity>>
                    columns.BoundData(o => o.Document.InsertDate).Width(Convert.ToInt32((int)ViewBag.GridWidth * 7) / 100).Title((string)ViewBag.InsertDateTitle);
                    columns.BoundData(o => o.Document.DocumentDate).Width(Convert.ToInt32((int)ViewBag.GridWidth * 10) / 100);
                })
-               .DataBinding(dataBinding => dataBinding.Ajax().Select("_GetDocumentList", (string)ViewBag.Controller, new { id = (object)ViewBag.MatchId }))
+               .DataBinding(dataBinding => dataBinding.Ajax().Select("_GetDocumentList", (string)ViewBag.Controller, new { matchId = (object)ViewBag.MatchId }))
                .ClientEvents(events => events.OnLoad("GridOnLoad"))
                .EnableCustomBinding(true)
                .Filterable()
