@@ -3,6 +3,8 @@ using System.Configuration;
 using System.ServiceModel;
 using System.Xml;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
+using System.Collections.Generic;
 
 namespace Dorlevel.HR.SettingsService.Contracts
 {
@@ -43,6 +45,22 @@ namespace Dorlevel.HR.SettingsService.Contracts
         }
 
         private static ChannelFactory<ISettingsService> factory;
+
+        // The stored entities (RecruitSettingsEntity, SettingsEntity ...) derive from NEntity, whose [DataContract] has no
+        // [DataMember]: Json.NET would write them as "{}". Their public members are written.
+        private static readonly JsonSerializerSettings jsonSettings = new JsonSerializerSettings
+        {
+            ContractResolver = new PublicMembersResolver(),
+            ReferenceLoopHandling = ReferenceLoopHandling.Ignore
+        };
+
+        private class PublicMembersResolver : DefaultContractResolver
+        {
+            protected override IList<JsonProperty> CreateProperties(Type type, MemberSerialization memberSerialization)
+            {
+                return base.CreateProperties(type, memberSerialization == MemberSerialization.OptIn ? MemberSerialization.OptOut : memberSerialization);
+            }
+        }
 
         private static ChannelFactory<ISettingsService> Factory
         {
@@ -113,7 +131,7 @@ namespace Dorlevel.HR.SettingsService.Contracts
             SettingsStoreResult result = Get(key);
             if (result.Status != Status.Success || string.IsNullOrEmpty(result.Value))
                 return default(T);
-            return JsonConvert.DeserializeObject<T>(result.Value);
+            return JsonConvert.DeserializeObject<T>(result.Value, jsonSettings);
         }
 
         public static void Set(string key, string value)
@@ -129,7 +147,7 @@ namespace Dorlevel.HR.SettingsService.Contracts
 
         public static void Set<T>(string key, T value)
         {
-            Set(key, value == null ? null : JsonConvert.SerializeObject(value));
+            Set(key, value == null ? null : JsonConvert.SerializeObject(value, jsonSettings));
         }
 
         public static void Remove(string key)
