@@ -56,6 +56,10 @@ namespace Dorlevel.HR.Recruit.Controllers
                 {
                     ModelState.AddModelError("", LangRecruit.ErrorLoginForeignAccount.Translate());
                 }
+                // the signed-in candidate's account, as AccountController.Login sets it (the CV and application pages read it)
+                var hrUser = ((LogonDetail)result.LogonDetail).UserInfo as Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity;
+                hrUser.AccountUserName = account.UserName;
+                hrUser.AccountUserId = account.Id;
                 account.LastLoginDate = DateTime.Now;
                 BaseDAO.Update(account);
                 return Redirect(Url.Action("Default", "../Recruit/Home"));
