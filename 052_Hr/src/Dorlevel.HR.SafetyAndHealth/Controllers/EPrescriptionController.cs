@@ -250,6 +250,11 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                 Response.OutputStream.Flush();
                 Response.End();
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                // Response.End's abort ends the request with the PDF written (Mono does not raise it again after the catch below, as .NET does)
+                throw;
+            }
             catch (Exception ex)
             {
                 ex.LogExceptionToElmah();
