@@ -307,6 +307,19 @@ namespace Dorlevel.Framework.Web.UI
 			}
 			editorName = template == Template.ComboBox ? lookupEditorName : (template != Template.None ? template.ToString() : (lookUpKey.Assigned() ? lookupEditorName : string.Empty));
 
+			// an enum shown as a combo box (078 _ReportParameters: the orientation and the output type of a report) has no look-up
+			// entity for the NLookupEntity template: the DropDownList template lists the enum's values (its selectListData)
+			var enumType = Nullable.GetUnderlyingType(typeof(TValue)) ?? typeof(TValue);
+			if (template == Template.ComboBox && enumType.IsEnum && lookUpKey.NotAssigned() && selectList == null)
+			{
+				editorName = "DropDownList";
+				object enumValue = null;
+				try { enumValue = expression.Compile()(_htmlFactory.Helper.ViewData.Model); } catch (Exception) { }
+				selectList = new SelectList(
+					System.Enum.GetValues(enumType).Cast<System.Enum>().Select(v => new SelectListItem { Value = v.ToString(), Text = Dorlevel.Framework.Resource.NLanguageResource.Translate(v) }).ToList(),
+					"Value", "Text", enumValue == null ? null : enumValue.ToString());
+			}
+
 			string focusClass = " " + additionalClass;
 			if (isFirstSelected)
 			{
@@ -343,7 +356,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey = pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList = selectList,
+                          selectListData = selectList,
                           multiSelectList = multiSelectList,
                           multiSelectOrientation = multiSelectOrientation,
 						  width = width,
@@ -380,7 +393,7 @@ namespace Dorlevel.Framework.Web.UI
 							pageLinkKey = pageLinkKey,
 							template,
 							type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-							selectList = selectList,
+							selectListData = selectList,
 							multiSelectList = multiSelectList,
 							multiSelectOrientation = multiSelectOrientation,
 							inputLabel = inputLabel,
@@ -420,7 +433,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList,
+                          selectListData = selectList,
                           multiSelectList,
                           multiSelectOrientation,
                           inputLabel,
@@ -457,7 +470,7 @@ namespace Dorlevel.Framework.Web.UI
                           pageLinkKey,
                           template,
                           type = runtimeViewModel.Assigned() ? runtimeViewModel.GetRealType() : null,
-                          selectList,
+                          selectListData = selectList,
                           multiSelectList,
                           multiSelectOrientation,
                           inputLabel,
