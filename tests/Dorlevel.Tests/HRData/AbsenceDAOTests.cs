@@ -69,10 +69,10 @@ namespace Dorlevel.Tests.HRData
             using (var persister = new NPersister())
             {
                 persister.Save(calendar);
-                persister.Save(new FirmCalendarTraEntity { FirmCalendar = calendar, Date = new DateTime(2026, 5, 1), Remark = "Emek ve Dayanışma Günü", HolidayType = HolidayTypeEnum.Official });
-                persister.Save(new FirmCalendarTraEntity { FirmCalendar = calendar, Date = new DateTime(2026, 5, 19), Remark = "Gençlik ve Spor Bayramı", HolidayType = HolidayTypeEnum.Official });
-                persister.Save(new FirmCalendarTraEntity { FirmCalendar = calendar, Date = new DateTime(2026, 5, 27), Remark = "Kurban Bayramı", HolidayType = HolidayTypeEnum.Religious });
-                persister.Save(new FirmCalendarTraEntity { FirmCalendar = calendar, Date = new DateTime(2026, 5, 2), Remark = "Cumartesi", HolidayType = HolidayTypeEnum.Weekend });
+                persister.Save(new FirmCalendarTraEntity { Code = calendar.Code, Date = new DateTime(2026, 5, 1), Remark = "Emek ve Dayanışma Günü", HolidayType = HolidayTypeEnum.Official });
+                persister.Save(new FirmCalendarTraEntity { Code = calendar.Code, Date = new DateTime(2026, 5, 19), Remark = "Gençlik ve Spor Bayramı", HolidayType = HolidayTypeEnum.Official });
+                persister.Save(new FirmCalendarTraEntity { Code = calendar.Code, Date = new DateTime(2026, 5, 27), Remark = "Kurban Bayramı", HolidayType = HolidayTypeEnum.Religious });
+                persister.Save(new FirmCalendarTraEntity { Code = calendar.Code, Date = new DateTime(2026, 5, 2), Remark = "Cumartesi", HolidayType = HolidayTypeEnum.Weekend });
                 persister.Save(new CompanyEntity { Code = companyCode, Name = "Test A.Ş.", CalendarCode = calendar.Code.ToString() });
                 persister.Commit();
             }
