@@ -54,5 +54,9 @@ ndf=$!
 trap 'kill $sso $ndf 2>/dev/null || true' EXIT
 sleep 3
 
+# the COM runtime's activation (ole32's CoCreateInstance, which Mono calls for a class made from its class id): its stand-in
+# answers that no class is registered, as on Windows without Visio (stubs/ole32)
+[ stubs/ole32/bin/libole32.so -nt stubs/ole32/ole32.c ] || { mkdir -p stubs/ole32/bin && gcc -shared -fPIC -o stubs/ole32/bin/libole32.so stubs/ole32/ole32.c; }
+
 # the site (xsp4's options; Debian's xsp4 does not start on Mono 6.8, its stand-in serves the folder)
-mono stubs/WebHostStandIn/Server/bin/Debug/net48/WebHostStandIn.exe --root web --port "$port" --address 127.0.0.1
+LD_LIBRARY_PATH="$PWD/stubs/ole32/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" mono stubs/WebHostStandIn/Server/bin/Debug/net48/WebHostStandIn.exe --root web --port "$port" --address 127.0.0.1
