@@ -40,6 +40,9 @@ if "${pgrun[@]}" "$pgbin/initdb" -D "$pgdir/data" -U dorlevel -A trust -E UTF8 -
 else
   echo "PostgreSQL could not be started (see $pgdir); the database tests do not run" >&2
 fi
+# the COM runtime's activation stand-in (stubs/ole32), as web/start.sh builds it and lets the site's host find it
+[ stubs/ole32/bin/libole32.so -nt stubs/ole32/ole32.c ] || { mkdir -p stubs/ole32/bin && gcc -shared -fPIC -o stubs/ole32/bin/libole32.so stubs/ole32/ole32.c; }
+export LD_LIBRARY_PATH="$PWD/stubs/ole32/bin${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 out=$(mktemp -d)
 set +e
