@@ -3,6 +3,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.ServiceModel;
+using System.ServiceModel.Description;
 using System.Threading;
 using Dorlevel.Framework.SsoService.SsoContracts.Interfaces;
 
@@ -39,6 +40,9 @@ namespace SsoServiceStandIn
             binding.ReaderQuotas.MaxStringContentLength = int.MaxValue;
             binding.ReaderQuotas.MaxArrayLength = int.MaxValue;
             host.AddServiceEndpoint(typeof(ISsoServiceImpl), binding, "");
+            // the clients keep their sessions open (NWcfClientConnectBase); Mono's host accepts no session past the lesser of these
+            // (its defaults 10 and 16: the next client's Open waited for another's to close): .NET 4's defaults
+            host.Description.Behaviors.Add(new ServiceThrottlingBehavior { MaxConcurrentSessions = 100 * Environment.ProcessorCount, MaxConcurrentCalls = 16 * Environment.ProcessorCount });
             host.Open();
 
             Console.WriteLine("SSO stand-in listening on {0} ({1} users)", address, users.Users.Count);
