@@ -7,6 +7,7 @@ need=""
 command -v mono >/dev/null || need="$need mono-complete"
 command -v xsp4 >/dev/null || need="$need mono-xsp4"
 command -v Xvfb >/dev/null || need="$need xvfb"
+command -v gcc >/dev/null || need="$need gcc"
 if [ -n "$need" ]; then
   apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi

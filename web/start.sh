@@ -9,6 +9,7 @@ state="${DORLEVEL_HR_STATE:-/var/tmp/dorlevel-hr}"
 mkdir -p "$state"
 
 command -v mono >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete >/dev/null; }
+command -v gcc >/dev/null || { apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq gcc >/dev/null; }
 
 dotnet build programs/HRWeb/HRWeb.csproj -nologo -v q -clp:NoSummary
 dotnet build stubs/SsoServiceStandIn/Server/SsoServiceStandIn.csproj -nologo -v q -clp:NoSummary
