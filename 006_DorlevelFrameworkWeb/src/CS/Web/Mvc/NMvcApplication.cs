@@ -74,6 +74,25 @@ namespace Dorlevel.Framework.Web.Mvc
         protected virtual void RegisterGlobalFilters()
         {
             GlobalFilters.Filters.Add(GetDefaultErrorHandler());
+            GlobalFilters.Filters.Add(new DeclaredNamesFilter());
+        }
+
+        /// <summary>
+        /// Gives the request's controller and action their declared names, which their views are found by, in whatever case the
+        /// address was written (IIS finds views in any case; Mono on Linux does not: e.g. 082's mailed links are lowercased).
+        /// </summary>
+        private class DeclaredNamesFilter : ActionFilterAttribute
+        {
+            public override void OnActionExecuting(ActionExecutingContext filterContext)
+            {
+                filterContext.RouteData.Values["controller"] = filterContext.ActionDescriptor.ControllerDescriptor.ControllerName;
+                var aliases = filterContext.ActionDescriptor.GetCustomAttributes(typeof(ActionNameAttribute), true);
+                var method = filterContext.ActionDescriptor as ReflectedActionDescriptor;
+                if (aliases.Length > 0 || method != null)
+                {
+                    filterContext.RouteData.Values["action"] = aliases.Length > 0 ? ((ActionNameAttribute)aliases[0]).Name : method.MethodInfo.Name;
+                }
+            }
         }
 
         protected virtual IExceptionFilter GetDefaultErrorHandler()
