@@ -36,16 +36,27 @@ namespace Dorlevel.Tests.HRMainScreens
                 photo.Save(stream, System.Drawing.Imaging.ImageFormat.Jpeg);
                 jpeg = stream.ToArray();
             }
-            Assert.Equal(jpeg, Filtered(jpeg));
-            Assert.Equal("<b>ş & ğ</b>", System.Text.Encoding.UTF8.GetString(Filtered(System.Text.Encoding.UTF8.GetBytes("<b>ş &amp; &#287;</b>"))));
+            Assert.Equal(jpeg, Filtered(jpeg, "image/jpeg"));
+            Assert.Equal("<b>ş & ğ</b>", System.Text.Encoding.UTF8.GetString(Filtered(System.Text.Encoding.UTF8.GetBytes("<b>ş &amp; &#287;</b>"), "text/html")));
         }
 
-        private static byte[] Filtered(byte[] written)
+        // the response's content type as the action sets it (ShowPhoto's File(..., "image/jpeg"), a view's text/html)
+        private static byte[] Filtered(byte[] written, string contentType)
         {
+            var http = new System.Web.HttpContext(new System.Web.HttpRequest("", "http://localhost/", ""), new System.Web.HttpResponse(TextWriter.Null));
+            http.Response.ContentType = contentType;
             var sent = new MemoryStream();
-            var filter = new Dorlevel.Framework.Web.Mvc.ConvertTurkishFilter(sent, System.Web.HttpUtility.HtmlDecode);
-            filter.Write(written, 0, written.Length);
-            filter.Close();
+            System.Web.HttpContext.Current = http;
+            try
+            {
+                var filter = new Dorlevel.Framework.Web.Mvc.ConvertTurkishFilter(sent, System.Web.HttpUtility.HtmlDecode);
+                filter.Write(written, 0, written.Length);
+                filter.Close();
+            }
+            finally
+            {
+                System.Web.HttpContext.Current = null;
+            }
             return sent.ToArray();
         }
     }

@@ -7,8 +7,7 @@ namespace Dorlevel.Framework.Web.Mvc
     /// <summary>
     /// Response filter of the HR site's text filters (HTML decoding, Latin-1 to Turkish letters): it collects the
     /// page the action writes and, when the response is closed, writes the converted text to the response stream;
-    /// a response that is not text (a file the action sends: Excel, PDF, ...) or not text of its encoding (a picture)
-    /// goes to the response as written.
+    /// a response that is not text (a file the action sends: a picture, Excel, PDF, ...) goes to the response as written.
     /// </summary>
     public class ConvertTurkishFilter : Stream
     {
@@ -58,9 +57,9 @@ namespace Dorlevel.Framework.Web.Mvc
             if (!_closed)
             {
                 _closed = true;
-                string text;
-                if (IsText() && TryDecode(out text))
+                if (IsText())
                 {
+                    var text = _encoding.GetString(_page.GetBuffer(), 0, (int)_page.Length);
                     var converted = _encoding.GetBytes(_convert(text) ?? string.Empty);
                     // an empty answer writes nothing (Mono's response stream refuses a write of no bytes)
                     if (converted.Length > 0)
@@ -87,22 +86,6 @@ namespace Dorlevel.Framework.Web.Mvc
             contentType = contentType.Split(';')[0].Trim().ToLowerInvariant();
             return contentType.StartsWith("text/") || contentType == "application/json" || contentType == "application/javascript"
                 || contentType == "application/x-javascript" || contentType == "application/xml" || contentType == "application/xhtml+xml";
-        }
-
-        private bool TryDecode(out string text)
-        {
-            var strict = (Encoding)_encoding.Clone();
-            strict.DecoderFallback = DecoderFallback.ExceptionFallback;
-            try
-            {
-                text = strict.GetString(_page.GetBuffer(), 0, (int)_page.Length);
-                return true;
-            }
-            catch (DecoderFallbackException)
-            {
-                text = null;
-                return false;
-            }
         }
 
         public override int Read(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
