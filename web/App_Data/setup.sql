@@ -109,3 +109,54 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the report sources (REPORTSOURCE, 016 DefaultDataSource: 054 Design/GetReportViews lists them; a design over a view, or a query over a
+-- table, is refused unless it names one of them): the report views of the HR's prints, by their names (SourceType '2' a view, '1' a
+-- table: RP_OZLUK_KISISAY is the table 046 EmployeeReportDAO fills); each row once. Made once the mappings made the table.
+SET client_encoding = 'UTF8';
+DO $$
+BEGIN
+  IF to_regclass('reportsource') IS NOT NULL THEN
+    INSERT INTO reportsource (name, sourcedescription, sourcetype)
+    SELECT s.name, s.sourcedescription, s.sourcetype
+    FROM (VALUES ('RP_ISG_MUAYENE', 'İSG muayeneleri', '2'), ('RP_ISG_PERIYODIKMUAYENE', 'İSG periyodik muayeneleri', '2'),
+                 ('RP_ISG_ISKAZASI', 'İSG iş kazaları', '2'), ('RP_OZLUK_ANALIZ', 'Çalışan analizi', '2'),
+                 ('RP_OZLUK_TEST', 'Çalışan testleri', '2'), ('RP_OZLUK_DEVAMSIZLIK', 'Çalışan devamsızlıkları', '2'),
+                 ('RP_KISI_GECMIS', 'Kişi geçmişi', '2'), ('RP_KISI_GUNCEL', 'Kişi güncel bilgileri', '2'),
+                 ('RP_OZLUK_KISISAY', 'Kişi sayıları', '1'), ('OZLUK_DETAY', 'Özlük detayı', '2')) AS s (name, sourcedescription, sourcetype)
+    WHERE NOT EXISTS (SELECT 1 FROM reportsource r WHERE upper(r.name) = s.name);
+  END IF;
+END
+$$;
+
+-- the employee detail report's standard design 232 and its default print (034 EmployeeReport/EmployeeDetailReport and 039 TestController
+-- print the print of design 232 that 040 HRReportManager.GetDefaultHRReportInput reads, as EmployeeNumberOfReport: 046 EmployeeReportDAO
+-- fills RP_OZLUK_KISISAY from RP_KISI_GECMIS for the print's filters named RAPBASTAR, RAPBITTAR and ISYERI by their columns' user-defined
+-- names, and the report lists RP_OZLUK_KISISAY): the design over RP_OZLUK_KISISAY with its four columns (their names as PostgreSQL gives
+-- them), an employee report, standard and not to be edited, as the engine's XML of a ReportMetadata (016 SelectedColumnValueType reads
+-- it); its print, the default and system version, as the engine's XML of the input (019 HrRDLValueType reads it): the four columns and
+-- the three filters, whose values the user gives. New designs' ids go on after 232. Made once the mappings made the tables.
+DO $$
+BEGIN
+  IF to_regclass('hrreportdesign') IS NOT NULL AND to_regclass('hrreportinput') IS NOT NULL THEN
+    INSERT INTO hrreportdesign (id, name, reportdescription, reporttype, isstandartreport, allowedit, entityid, reportmetadata)
+    SELECT 232, 'Personel Sayıları', 'Çalışan detay raporu', 1, true, false, 1,
+'<?xml version="1.0" encoding="utf-16"?><ReportMetadata xmlns:xsd="http://www.w3.org/2001/XMLSchema" xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance"><QueryType>View</QueryType><View><SkipValidation>false</SkipValidation><Pk xsi:type="xsd:string">RP_OZLUK_KISISAY</Pk><Name>RP_OZLUK_KISISAY</Name><Code>RP_OZLUK_KISISAY</Code><Id>0</Id><SourceType>Table</SourceType></View><SelectedColumns>
+<ReportColumn><Id>ISYERI</Id><Index>0</Index><Name>isyeri</Name><UserDefinedName>ISYERI</UserDefinedName><Type>String</Type><Required>false</Required><NotSelectable>false</NotSelectable><NotFilterable>false</NotFilterable><NotSortable>false</NotSortable></ReportColumn>
+<ReportColumn><Id>RAPBASTAR</Id><Index>1</Index><Name>rapbastar</Name><UserDefinedName>RAPBASTAR</UserDefinedName><Type>DateTime</Type><Required>false</Required><NotSelectable>false</NotSelectable><NotFilterable>false</NotFilterable><NotSortable>false</NotSortable></ReportColumn>
+<ReportColumn><Id>RAPBITTAR</Id><Index>2</Index><Name>rapbittar</Name><UserDefinedName>RAPBITTAR</UserDefinedName><Type>DateTime</Type><Required>false</Required><NotSelectable>false</NotSelectable><NotFilterable>false</NotFilterable><NotSortable>false</NotSortable></ReportColumn>
+<ReportColumn><Id>KISISAY</Id><Index>3</Index><Name>kisisay</Name><UserDefinedName>KISISAY</UserDefinedName><Type>Int32</Type><Required>false</Required><NotSelectable>false</NotSelectable><NotFilterable>false</NotFilterable><NotSortable>false</NotSortable></ReportColumn>
+</SelectedColumns><DoNotShowFieldsTab>false</DoNotShowFieldsTab><DoNotShowFiltersTab>false</DoNotShowFiltersTab><DoNotShowOrdersTab>false</DoNotShowOrdersTab></ReportMetadata>'
+    WHERE NOT EXISTS (SELECT 1 FROM hrreportdesign WHERE id = 232);
+    PERFORM setval(pg_get_serial_sequence('hrreportdesign', 'id'), greatest(232, (SELECT max(id) FROM hrreportdesign)));
+    INSERT INTO hrreportinput (name, description, designid, reporttypeid, defaultversion, systemversion, filterbybranch, reportinput)
+    SELECT 'Personel Sayıları', 'Çalışan detay raporu', 232, 0, 'E', 'E', false,
+'<?xml version="1.0" encoding="utf-16"?><RDLReportInput xmlns:xsd="http://www.w3.org/2001/XMLSchema" xmlns:xsi="http://www.w3.org/2001/XMLSchema-instance"><SkipValidation>false</SkipValidation>
+<parameters><Cumulate>false</Cumulate><Orientation>Portrait</Orientation><PrintCaption>true</PrintCaption><PrintCompanyName>true</PrintCompanyName><PrintTimeStamp>true</PrintTimeStamp><PrintPageNumber>true</PrintPageNumber><OutputContentType>PDF</OutputContentType><DoNotPrintZeroValues>false</DoNotPrintZeroValues><Caption>Personel Sayıları</Caption><FitToPage>false</FitToPage><IncludeHyperlinks>false</IncludeHyperlinks><PrintReportInputFields>false</PrintReportInputFields><ShowSumAtPageEnd>false</ShowSumAtPageEnd><ShowSumAtReportEnd>false</ShowSumAtReportEnd></parameters>
+<Columns><SelectColumn><columnId>ISYERI</columnId><sum>false</sum><hidden>false</hidden></SelectColumn><SelectColumn><columnId>RAPBASTAR</columnId><sum>false</sum><hidden>false</hidden></SelectColumn><SelectColumn><columnId>RAPBITTAR</columnId><sum>false</sum><hidden>false</hidden></SelectColumn><SelectColumn><columnId>KISISAY</columnId><sum>false</sum><hidden>false</hidden></SelectColumn></Columns>
+<Filters><ColumnFilter><ColumnId>RAPBASTAR</ColumnId><Operator>Equal</Operator></ColumnFilter><ColumnFilter><ColumnId>RAPBITTAR</ColumnId><Operator>Equal</Operator></ColumnFilter><ColumnFilter><ColumnId>ISYERI</ColumnId><Operator>Equal</Operator></ColumnFilter></Filters>
+<Orders /><IsStandartReport xsi:nil="true" /><IsGenericReport xsi:nil="true" /><ShowOnRelatedList xsi:nil="true" /><InsertUserId xsi:nil="true" /></RDLReportInput>'
+    WHERE NOT EXISTS (SELECT 1 FROM hrreportinput WHERE designid = 232);
+  END IF;
+END
+$$;

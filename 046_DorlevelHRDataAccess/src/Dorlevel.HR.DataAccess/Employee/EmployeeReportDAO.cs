@@ -141,6 +141,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                     adp.SelectCommand.CommandText = "DELETE FROM RP_OZLUK_KISISAY";
                     adp.SelectCommand.ExecuteNonQuery();
                 }
+                p.Commit();
             }
         }
 
@@ -174,6 +175,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                     adp.SelectCommand.CommandText = sql + " GROUP BY ISYERIKOD";
                     adp.SelectCommand.ExecuteNonQuery();
                 }
+                p.Commit();
             }
         }
     }
