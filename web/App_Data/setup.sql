@@ -109,3 +109,55 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the employee's CV print (034 Employee Home/PrintReport -> 040 EmployeeCvReport and its sub-reports, RDL Cv and Cv*SubReport): 046
+-- EmployeeReportDAO reads "SELECT * FROM <view> WHERE OZLUKID = n" from these views, each a part of the CV with the columns its RDL shows:
+-- the employee (OZLUK_YAZ), his trainings (TBLOZLUKEGITIM), certificates (OZLUKSERTIFIKATRA), references (OZLUKPRINT_REF), work experience
+-- (OZLUKPRINT_TEC), exams (OZLUK_SINAV), driving licences (OZLUK_EHLIYET) and competences (OZLUKPRINT_YETKIN), over the tables that the
+-- employee's history screens write. Made once those tables exist.
+DO $$
+BEGIN
+  IF to_regclass('employee') IS NOT NULL AND to_regclass('employeeidentity') IS NOT NULL AND to_regclass('employeecommunication') IS NOT NULL
+     AND to_regclass('employeeeducation') IS NOT NULL AND to_regclass('educationdefinition') IS NOT NULL AND to_regclass('employeecertificate') IS NOT NULL
+     AND to_regclass('certificate') IS NOT NULL AND to_regclass('employeereference') IS NOT NULL AND to_regclass('employeeexperience') IS NOT NULL
+     AND to_regclass('employeeexam') IS NOT NULL AND to_regclass('examdefinition') IS NOT NULL AND to_regclass('tblehliyet') IS NOT NULL
+     AND to_regclass('employeecompetence') IS NOT NULL AND to_regclass('competence') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW ozluk_yaz AS
+    SELECT e.employeeid AS ozlukid, e.name AS ad, e.surname AS soyad, i.dateofbirth AS dogumtarihi, coalesce(c.workemail, c.personalemail) AS eposta
+    FROM employee e LEFT JOIN employeeidentity i ON i.employeeid = e.employeeid LEFT JOIN employeecommunication c ON c.employeeid = e.employeeid;
+    CREATE OR REPLACE VIEW tblozlukegitim AS
+    SELECT x.employeecode AS ozlukid, d.name AS egitimadi, x.educationdate AS bastarihi, x.endeducationdate AS bittarihi
+    FROM employeeeducation x LEFT JOIN educationdefinition d ON d.code = x.educationcode;
+    CREATE OR REPLACE VIEW ozluksertifikatra AS
+    SELECT x.employeeid AS ozlukid, coalesce(c.name, x.certificateothersname) AS sertifikaadi, x.association AS kurum, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM employeecertificate x LEFT JOIN certificate c ON c.code = x.certificatecode;
+    CREATE OR REPLACE VIEW ozlukprint_ref AS
+    SELECT employeeid AS ozlukid, name AS adsoyad, appellation AS unvan, association AS kurum, phone AS telefon FROM employeereference;
+    CREATE OR REPLACE VIEW ozlukprint_tec AS
+    SELECT employeeid AS ozlukid, companyname AS firmaadi, position AS pozisyon, begindate AS bastarihi, enddate AS bittarihi FROM employeeexperience;
+    CREATE OR REPLACE VIEW ozluk_sinav AS
+    SELECT x.employeecode AS ozlukid, d.name AS sinavadi, x.examdate AS sinavtarihi, x.score AS puan
+    FROM employeeexam x LEFT JOIN examdefinition d ON d.code = x.examcode;
+    CREATE OR REPLACE VIEW ozluk_ehliyet AS
+    SELECT employeeid AS ozlukid, licensetypecode AS ehliyetsinifi, documentnumber AS belgeno, givingdate AS verilistarihi FROM tblehliyet;
+    CREATE OR REPLACE VIEW ozlukprint_yetkin AS
+    SELECT x.employeeid AS ozlukid, c.name AS yetkinlikadi, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM employeecompetence x LEFT JOIN competence c ON c.code = x.competencecode;
+  END IF;
+END
+$$;
+
+-- the leave request form (034 EmployeeAbsentee/PrintReport, with no custom report or print design set -> 040 EmployeeAbsenteeReport, RDL
+-- AbsenteeRequest): 046 EmployeeAbsenteeDAO.GetEmployeeAbsentee reads "SELECT * FROM RP_OZLUK_DEVAMSIZLIK WHERE DEVAMSIZID = n": one row a
+-- leave (ABSENTEE) with its employee's name and its type's name, the columns the RDL shows.
+DO $$
+BEGIN
+  IF to_regclass('absentee') IS NOT NULL AND to_regclass('employee') IS NOT NULL AND to_regclass('absencetype') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_ozluk_devamsizlik AS
+    SELECT a.absenteeid AS devamsizid, a.employeeid AS ozlukid, (coalesce(e.name, '') || ' ' || coalesce(e.surname, ''))::varchar AS adsoyad,
+           t.name AS izinturu, a.requestdate AS taleptarihi, a.absenteebegindate AS baslangictarihi, a.backtoworkdate AS isedonustarihi,
+           a.requesteddays AS gun, a.absenteereason AS aciklama
+    FROM absentee a LEFT JOIN employee e ON e.employeeid = a.employeeid LEFT JOIN absencetype t ON t.absencetypeid = a.absenteetypeid;
+  END IF;
+END
+$$;
