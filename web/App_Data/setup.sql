@@ -161,3 +161,38 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the CV print of recruiting (082 Career/ShowCvReport -> Career/PrintReport -> 040 CvReport and its sub-reports, the same RDLs Cv and
+-- Cv*SubReport as the employee's CV): 046 CvReportDAO reads "SELECT * FROM <view> WHERE CVID = n" from these views, with the columns the
+-- RDLs show: the CV (CV_YAZ), its trainings (TBLCVEGITIM), certificates (CVSERTIFIKATRA), references (CVPRINT_REF), work experience
+-- (CVPRINT_TEC), exams (CV_SINAV), driving licences (CV_EHLIYET) and competences (CVPRINT_YETKIN), over the tables the CV screens write.
+DO $$
+BEGIN
+  IF to_regclass('cv') IS NOT NULL AND to_regclass('cvcandidate') IS NOT NULL AND to_regclass('cvidentity') IS NOT NULL
+     AND to_regclass('cveducation') IS NOT NULL AND to_regclass('cvcertificate') IS NOT NULL AND to_regclass('certificate') IS NOT NULL
+     AND to_regclass('cvreference') IS NOT NULL AND to_regclass('cvexperience') IS NOT NULL AND to_regclass('cvexam') IS NOT NULL
+     AND to_regclass('examdefinition') IS NOT NULL AND to_regclass('cvdriverslicense') IS NOT NULL AND to_regclass('cvpositioncompetence') IS NOT NULL
+     AND to_regclass('competence') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW cv_yaz AS
+    SELECT c.cvid, coalesce(c.cvname, d.candidatename) AS ad, coalesce(c.cvsurname, d.candidatesurname) AS soyad, i.dateofbirth AS dogumtarihi, d.email AS eposta
+    FROM cv c LEFT JOIN cvcandidate d ON d.candidateid = c.candidatecode LEFT JOIN cvidentity i ON i.cvid = c.cvid;
+    CREATE OR REPLACE VIEW tblcvegitim AS
+    SELECT cvid, educationname AS egitimadi, startdate AS bastarihi, enddate AS bittarihi FROM cveducation;
+    CREATE OR REPLACE VIEW cvsertifikatra AS
+    SELECT x.cvid, coalesce(c.name, x.certificateothersname) AS sertifikaadi, x.association AS kurum, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM cvcertificate x LEFT JOIN certificate c ON c.code = x.certificatecode;
+    CREATE OR REPLACE VIEW cvprint_ref AS
+    SELECT cvid, name AS adsoyad, appellation AS unvan, association AS kurum, phone AS telefon FROM cvreference;
+    CREATE OR REPLACE VIEW cvprint_tec AS
+    SELECT cvid, companyname AS firmaadi, position AS pozisyon, begindate AS bastarihi, enddate AS bittarihi FROM cvexperience;
+    CREATE OR REPLACE VIEW cv_sinav AS
+    SELECT x.cvid, coalesce(d.name, x.definition) AS sinavadi, x.examdate AS sinavtarihi, x.score AS puan
+    FROM cvexam x LEFT JOIN examdefinition d ON d.code = x.examcode;
+    CREATE OR REPLACE VIEW cv_ehliyet AS
+    SELECT cvid, licensetypecode AS ehliyetsinifi, documentnumber AS belgeno, givingdate AS verilistarihi FROM cvdriverslicense;
+    CREATE OR REPLACE VIEW cvprint_yetkin AS
+    SELECT x.cvid, c.name AS yetkinlikadi
+    FROM cvpositioncompetence x LEFT JOIN competence c ON c.code = x.competencecode;
+  END IF;
+END
+$$;
