@@ -68,6 +68,10 @@ namespace Microsoft.Reporting.WinForms
                 var rectangle = item as Rendering.Rectangle;
                 if (rectangle != null)
                     Collect(rectangle.ReportItemCollection, lines);
+                var list = item as Rendering.List;
+                if (list != null)
+                    foreach (var content in list.Contents)
+                        Collect(content.ReportItemCollection, lines);
             }
         }
 
@@ -142,7 +146,8 @@ namespace Microsoft.Reporting.WinForms
             objects.Add("<< /Type /Catalog /Pages 2 0 R >>");
             var kids = string.Join(" ", pages.Select((p, i) => (4 + i * 2) + " 0 R"));
             objects.Add("<< /Type /Pages /Kids [" + kids + "] /Count " + pages.Count + " >>");
-            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>");
+            // the text is written in Windows-1254 (Turkish), which is Windows-1252 but for the six letters that the Differences name
+            objects.Add("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding << /BaseEncoding /WinAnsiEncoding /Differences [208 /Gbreve 221 /Idotaccent 222 /Scedilla 240 /gbreve 253 /dotlessi 254 /scedilla] >> >>");
             foreach (var page in pages)
             {
                 var content = new StringBuilder("BT /F1 10 Tf 40 800 Td 12 TL\n");
@@ -152,7 +157,7 @@ namespace Microsoft.Reporting.WinForms
                 var pageNo = objects.Count + 1;
                 objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (pageNo + 1) + " 0 R >>");
                 var stream = content.ToString();
-                objects.Add("<< /Length " + Latin1.GetByteCount(stream) + " >>\nstream\n" + stream + "\nendstream");
+                objects.Add("<< /Length " + WindowsTurkish.GetByteCount(stream) + " >>\nstream\n" + stream + "\nendstream");
             }
             var output = new MemoryStream();
             var offsets = new List<long>();
@@ -171,7 +176,7 @@ namespace Microsoft.Reporting.WinForms
             return output.ToArray();
         }
 
-        private static readonly Encoding Latin1 = Encoding.GetEncoding(1252);
+        private static readonly Encoding WindowsTurkish = Encoding.GetEncoding(1254);
 
         private static string Escape(string text)
         {
@@ -180,7 +185,7 @@ namespace Microsoft.Reporting.WinForms
 
         private static void Write(Stream stream, string text)
         {
-            var bytes = Latin1.GetBytes(text);
+            var bytes = WindowsTurkish.GetBytes(text);
             stream.Write(bytes, 0, bytes.Length);
         }
     }

@@ -47,7 +47,7 @@ namespace Dorlevel.Tests.CvPrint
         }
 
         [Fact]
-        public void The_employees_cv_prints_his_training_and_experience()
+        public void The_employees_cv_prints_his_training_and_each_experience()
         {
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
@@ -60,6 +60,7 @@ namespace Dorlevel.Tests.CvPrint
                 persister.Save(training);
                 persister.Save(new EmployeeEducationEntity { EmployeeCode = employee.EmployeeId, EducationCode = training.Code, EducationDate = new DateTime(2024, 3, 1) });
                 persister.Save(new EmployeeExperienceEntity { EmployeeID = employee.EmployeeId, CompanyName = "Anadolu Lojistik", Position = "Planlamaci" });
+                persister.Save(new EmployeeExperienceEntity { EmployeeID = employee.EmployeeId, CompanyName = "Marmara Gida", Position = "Muhasebeci" });
                 persister.Commit();
             }
 
@@ -69,6 +70,7 @@ namespace Dorlevel.Tests.CvPrint
             Assert.Contains(surname, pdf);
             Assert.Contains("Excel Egitimi", pdf);
             Assert.Contains("Anadolu Lojistik", pdf);
+            Assert.Contains("Marmara Gida", pdf);
         }
 
         [Fact]
