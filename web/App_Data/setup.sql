@@ -109,3 +109,38 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the payroll program's person history RP_KISI_GECMIS (one row an employee's history row and month, AY/YIL) and its current month
+-- RP_KISI_GUNCEL, which the employee profile charts read (009 DorlevelPayrollIntegration.GetEmployee*ProfileSql, 034
+-- EmployeeProfileController), the profile detail report (040 EmployeeProfileDetailReport) and the employee number report (046
+-- EmployeeReportDAO.CreateBulkData, ISYERIKOD): made over the HR's employees and their position history (a position row is a history row,
+-- BASTAR/BITTAR; the employee's first and last rows in the workplace are its entry and exit, GIRISTAR/CIKISTAR; an open row lasts), with
+-- the letters the payroll keeps (CINSIYET, BITIRDIGITAHSILI, MAVIBEYAZYAKA) as the HR's enums keep them. The SQL Server functions its
+-- queries call, MONTH and YEAR, stand beside it.
+CREATE OR REPLACE FUNCTION month(timestamp) RETURNS int AS $$ SELECT extract(month FROM $1)::int $$ LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION year(timestamp) RETURNS int AS $$ SELECT extract(year FROM $1)::int $$ LANGUAGE sql IMMUTABLE;
+DO $$
+BEGIN
+  IF to_regclass('employee') IS NOT NULL AND to_regclass('positionhistory') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_kisi_gecmis AS
+    SELECT h.ozlukid, h.adi, h.soyadi, h.isyeri, h.isyeri AS isyerikod, h.sicilno, h.cinsiyet, h.giristar, h.cikistar, h.bastar, h.bittar,
+           month(m.ay) AS ay, year(m.ay) AS yil, h.bitirdigitahsili, h.mavibeyazyaka, h.bunye_girtar, h.terfitarih
+    FROM (SELECT e.employeeid AS ozlukid, e.name AS adi, e.surname AS soyadi, coalesce(ph.companycode, e.company)::varchar AS isyeri,
+                 e.registrationnumber AS sicilno, chr(nullif(e.gender, 0))::varchar AS cinsiyet,
+                 min(ph.begindate) OVER w AS giristar,
+                 CASE WHEN bool_or(ph.enddate IS NULL) OVER w THEN timestamp '9999-12-31' ELSE max(ph.enddate) OVER w END AS cikistar,
+                 ph.begindate AS bastar, coalesce(ph.enddate, timestamp '9999-12-31') AS bittar,
+                 chr(nullif(e.graduatededucationlevel, 0))::varchar AS bitirdigitahsili, chr(nullif(e.employeecollar, 0))::varchar AS mavibeyazyaka,
+                 e.structureentrancedate AS bunye_girtar, ph.begindate AS terfitarih, ph.enddate
+          FROM employee e JOIN positionhistory ph ON ph.employeeid = e.employeeid
+          WINDOW w AS (PARTITION BY e.employeeid, coalesce(ph.companycode, e.company))) h
+    CROSS JOIN LATERAL generate_series(date_trunc('month', h.bastar), date_trunc('month', coalesce(h.enddate, current_date)), interval '1 month') AS m (ay);
+    CREATE OR REPLACE VIEW rp_kisi_guncel AS
+    SELECT * FROM rp_kisi_gecmis WHERE yil = year(current_date) AND ay = month(current_date);
+  END IF;
+END
+$$;
+
+-- the payroll program's employee number report table RP_OZLUK_KISISAY, which the HR fills and reads (046 EmployeeReportDAO.DeleteBulkData
+-- and CreateBulkData from RP_KISI_GECMIS, 040 EmployeeNumberOfReport): a plain table of its columns
+CREATE TABLE IF NOT EXISTS rp_ozluk_kisisay (isyeri varchar(20), rapbastar timestamp, rapbittar timestamp, kisisay int4);
