@@ -44,7 +44,9 @@ namespace Dorlevel.Tests.HRData
             {
                 using (var dap = persister.CreateDbDataAdapter())
                 {
-                    dap.SelectCommand.CommandText = "DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
+                    // (setup.sql makes RP_KISI_GECMIS a view of the Dorlevel payroll's person history: this test's table stands in its place until its end)
+                    dap.SelectCommand.CommandText = "DO $$ BEGIN IF to_regclass('rp_kisi_gecmis') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM pg_tables WHERE tablename = 'rp_kisi_gecmis') THEN " +
+                        "DROP VIEW rp_kisi_gecmis CASCADE; END IF; END $$; DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
                         "ISYERI INT, ISYERIKOD VARCHAR(8), SICILNO VARCHAR(8), CINSIYET CHAR(1), GIRISTAR TIMESTAMP, CIKISTAR TIMESTAMP, BASTAR TIMESTAMP, BITTAR TIMESTAMP); " +
                         "INSERT INTO RP_KISI_GECMIS SELECT ID, 'A', 'B', 1, KOD, 'S' || ID, CINSIYET, '2020-01-01', '2099-01-01', '2020-01-01', '2099-01-01' FROM " +
                         "(VALUES (1, 'E', '1'), (2, 'K', '1'), (3, 'K', '1'), (4, 'K', '1'), (5, 'E', '2')) V (ID, CINSIYET, KOD)";
@@ -53,13 +55,28 @@ namespace Dorlevel.Tests.HRData
                 persister.Commit();
             }
 
-            using (var business = new EmployeeBusiness())
+            try
             {
-                var shares = business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.Logo);
+                using (var business = new EmployeeBusiness())
+                {
+                    var shares = business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.Logo);
 
-                Assert.Equal(25, shares.Single(s => s.Source == "E").Percentage);
-                Assert.Equal(75, shares.Single(s => s.Source == "K").Percentage);
-                Assert.Empty(business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.DorlevelWithoutPayroll));
+                    Assert.Equal(25, shares.Single(s => s.Source == "E").Percentage);
+                    Assert.Equal(75, shares.Single(s => s.Source == "K").Percentage);
+                    Assert.Empty(business.GetEmployeeGenderProfileData(new DateTime(2026, 6, 30), "1", PayrollModeEnum.DorlevelWithoutPayroll));
+                }
+            }
+            finally
+            {
+                using (var persister = new NPersister())
+                {
+                    using (var dap = persister.CreateDbDataAdapter())
+                    {
+                        dap.SelectCommand.CommandText = "DROP TABLE RP_KISI_GECMIS";
+                        dap.SelectCommand.ExecuteNonQuery();
+                    }
+                    persister.Commit();
+                }
             }
         }
     }
