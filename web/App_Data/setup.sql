@@ -144,3 +144,47 @@ $$;
 -- the payroll program's employee number report table RP_OZLUK_KISISAY, which the HR fills and reads (046 EmployeeReportDAO.DeleteBulkData
 -- and CreateBulkData from RP_KISI_GECMIS, 040 EmployeeNumberOfReport): a plain table of its columns
 CREATE TABLE IF NOT EXISTS rp_ozluk_kisisay (isyeri varchar(20), rapbastar timestamp, rapbittar timestamp, kisisay int4);
+
+-- the performance process prints (061 ProcessController.PrintReport, 040 HRReporting/Performance/Process1..4DetailReport) read the interim
+-- periods PERFARADONEM and their forms PERFOZLUK by the payroll program's Turkish column names, and the employees' detail view OZLUK_DETAY,
+-- the evaluators PERFOZLUKDEGERLEYEN and the employees OZLUK: the Turkish names stand as generated columns of the HR's own two tables
+-- (ARADONEMID the interim period, ARADONEMADI its name, ARADONEMOZLUKID the form, OZLUKID its employee, STATU its status, HEDEFGIRISONAY,
+-- DEGERLEYENONAY and SONONAY its target, evaluator and last confirmations), the others as views over the HR's employees, their open position
+-- row with its org items' names, and the forms' evaluators (TIPI the evaluator's group type). The SQL Server function ISNULL they call stands
+-- beside them.
+CREATE OR REPLACE FUNCTION isnull(anyelement, anyelement) RETURNS anyelement AS $$ SELECT coalesce($1, $2) $$ LANGUAGE sql IMMUTABLE;
+DO $$
+BEGIN
+  IF to_regclass('perfaradonem') IS NOT NULL AND to_regclass('perfozluk') IS NOT NULL AND to_regclass('performanceemployeeevaluator') IS NOT NULL
+     AND to_regclass('employee') IS NOT NULL AND to_regclass('positionhistory') IS NOT NULL AND to_regclass('organizationalsection') IS NOT NULL
+     AND to_regclass('unit') IS NOT NULL AND to_regclass('department') IS NOT NULL AND to_regclass('position') IS NOT NULL THEN
+    ALTER TABLE perfaradonem ADD COLUMN IF NOT EXISTS aradonemid int4 GENERATED ALWAYS AS (interimperiodid) STORED,
+                             ADD COLUMN IF NOT EXISTS aradonemadi varchar(50) GENERATED ALWAYS AS (interimperiodname) STORED;
+    ALTER TABLE perfozluk ADD COLUMN IF NOT EXISTS aradonemozlukid int4 GENERATED ALWAYS AS (interimperiodemployeeid) STORED,
+                          ADD COLUMN IF NOT EXISTS aradonemid int4 GENERATED ALWAYS AS (interimperiodid) STORED,
+                          ADD COLUMN IF NOT EXISTS ozlukid int4 GENERATED ALWAYS AS (employeecode) STORED,
+                          ADD COLUMN IF NOT EXISTS statu int4 GENERATED ALWAYS AS (status) STORED,
+                          ADD COLUMN IF NOT EXISTS hedefgirisonay int4 GENERATED ALWAYS AS (targetinputconfirmation) STORED,
+                          ADD COLUMN IF NOT EXISTS degerleyenonay int4 GENERATED ALWAYS AS (evulatorconfirmation) STORED,
+                          ADD COLUMN IF NOT EXISTS sononay int4 GENERATED ALWAYS AS (confirmation) STORED;
+    CREATE OR REPLACE VIEW perfozlukdegerleyen AS
+    SELECT interimemployeecode AS aradonemozlukid, evaluatoremployeecode AS degerleyenozlukid, evaluatorgrouptype AS tipi FROM performanceemployeeevaluator;
+    CREATE OR REPLACE VIEW ozluk AS SELECT employeeid AS ozlukid, name AS adi, surname AS soyadi FROM employee;
+    CREATE OR REPLACE VIEW ozluk_detay AS
+    SELECT e.employeeid AS ozlukid, e.name AS adi, e.surname AS soyadi, s.name AS bolum_isim, u.name AS birim_isim, d.name AS dept_isim,
+           p.name AS pozisyon_isim
+    FROM employee e
+    LEFT JOIN positionhistory ph ON ph.employeeid = e.employeeid AND ph.enddate IS NULL
+    LEFT JOIN organizationalsection s ON s.code = ph.sectioncode
+    LEFT JOIN unit u ON u.code = ph.unitcode
+    LEFT JOIN department d ON d.code = ph.departmentcode
+    LEFT JOIN position p ON p.code = ph.positioncode;
+  END IF;
+END
+$$;
+
+-- the payroll program's salaries, which the Dorlevel payroll's salary queries read (009 DorlevelPayrollSalary.hbm.xml: GetEmployeeSalaryCurrency,
+-- GetEmployeeSalary; an advance's currency and limit checks, 063 AdvanceOperationController.AddAdvance): the HR holds none, so a plain table,
+-- one row an employee's salary of a month in a workplace, with its currency (0 TL)
+CREATE TABLE IF NOT EXISTS payrollsalary (employeeid int4, company varchar(8), registrationnumber varchar(15), year int4, month int4,
+                                          salary numeric(19,2), currency int4);
