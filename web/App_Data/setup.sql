@@ -196,3 +196,83 @@ BEGIN
   END IF;
 END
 $$;
+
+
+-- the payroll program's person history RP_KISI_GECMIS (one row an employee's history row and month, AY/YIL) and its current month
+-- RP_KISI_GUNCEL, which the employee profile charts read (009 DorlevelPayrollIntegration.GetEmployee*ProfileSql, 034
+-- EmployeeProfileController), the profile detail report (040 EmployeeProfileDetailReport) and the employee number report (046
+-- EmployeeReportDAO.CreateBulkData, ISYERIKOD): made over the HR's employees and their position history (a position row is a history row,
+-- BASTAR/BITTAR; the employee's first and last rows in the workplace are its entry and exit, GIRISTAR/CIKISTAR; an open row lasts), with
+-- the letters the payroll keeps (CINSIYET, BITIRDIGITAHSILI, MAVIBEYAZYAKA) as the HR's enums keep them. The SQL Server functions its
+-- queries call, MONTH and YEAR, stand beside it.
+CREATE OR REPLACE FUNCTION month(timestamp) RETURNS int AS $$ SELECT extract(month FROM $1)::int $$ LANGUAGE sql IMMUTABLE;
+CREATE OR REPLACE FUNCTION year(timestamp) RETURNS int AS $$ SELECT extract(year FROM $1)::int $$ LANGUAGE sql IMMUTABLE;
+DO $$
+BEGIN
+  IF to_regclass('employee') IS NOT NULL AND to_regclass('positionhistory') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_kisi_gecmis AS
+    SELECT h.ozlukid, h.adi, h.soyadi, h.isyeri, h.isyeri AS isyerikod, h.sicilno, h.cinsiyet, h.giristar, h.cikistar, h.bastar, h.bittar,
+           month(m.ay) AS ay, year(m.ay) AS yil, h.bitirdigitahsili, h.mavibeyazyaka, h.bunye_girtar, h.terfitarih
+    FROM (SELECT e.employeeid AS ozlukid, e.name AS adi, e.surname AS soyadi, coalesce(ph.companycode, e.company)::varchar AS isyeri,
+                 e.registrationnumber AS sicilno, chr(nullif(e.gender, 0))::varchar AS cinsiyet,
+                 min(ph.begindate) OVER w AS giristar,
+                 CASE WHEN bool_or(ph.enddate IS NULL) OVER w THEN timestamp '9999-12-31' ELSE max(ph.enddate) OVER w END AS cikistar,
+                 ph.begindate AS bastar, coalesce(ph.enddate, timestamp '9999-12-31') AS bittar,
+                 chr(nullif(e.graduatededucationlevel, 0))::varchar AS bitirdigitahsili, chr(nullif(e.employeecollar, 0))::varchar AS mavibeyazyaka,
+                 e.structureentrancedate AS bunye_girtar, ph.begindate AS terfitarih, ph.enddate
+          FROM employee e JOIN positionhistory ph ON ph.employeeid = e.employeeid
+          WINDOW w AS (PARTITION BY e.employeeid, coalesce(ph.companycode, e.company))) h
+    CROSS JOIN LATERAL generate_series(date_trunc('month', h.bastar), date_trunc('month', coalesce(h.enddate, current_date)), interval '1 month') AS m (ay);
+    CREATE OR REPLACE VIEW rp_kisi_guncel AS
+    SELECT * FROM rp_kisi_gecmis WHERE yil = year(current_date) AND ay = month(current_date);
+  END IF;
+END
+$$;
+
+-- the payroll program's employee number report table RP_OZLUK_KISISAY, which the HR fills and reads (046 EmployeeReportDAO.DeleteBulkData
+-- and CreateBulkData from RP_KISI_GECMIS, 040 EmployeeNumberOfReport): a plain table of its columns
+CREATE TABLE IF NOT EXISTS rp_ozluk_kisisay (isyeri varchar(20), rapbastar timestamp, rapbittar timestamp, kisisay int4);
+
+-- the performance process prints (061 ProcessController.PrintReport, 040 HRReporting/Performance/Process1..4DetailReport) read the interim
+-- periods PERFARADONEM and their forms PERFOZLUK by the payroll program's Turkish column names, and the employees' detail view OZLUK_DETAY,
+-- the evaluators PERFOZLUKDEGERLEYEN and the employees OZLUK: the Turkish names stand as generated columns of the HR's own two tables
+-- (ARADONEMID the interim period, ARADONEMADI its name, ARADONEMOZLUKID the form, OZLUKID its employee, STATU its status, HEDEFGIRISONAY,
+-- DEGERLEYENONAY and SONONAY its target, evaluator and last confirmations), the others as views over the HR's employees, their open position
+-- row with its org items' names, and the forms' evaluators (TIPI the evaluator's group type). The SQL Server function ISNULL they call stands
+-- beside them.
+CREATE OR REPLACE FUNCTION isnull(anyelement, anyelement) RETURNS anyelement AS $$ SELECT coalesce($1, $2) $$ LANGUAGE sql IMMUTABLE;
+DO $$
+BEGIN
+  IF to_regclass('perfaradonem') IS NOT NULL AND to_regclass('perfozluk') IS NOT NULL AND to_regclass('performanceemployeeevaluator') IS NOT NULL
+     AND to_regclass('employee') IS NOT NULL AND to_regclass('positionhistory') IS NOT NULL AND to_regclass('organizationalsection') IS NOT NULL
+     AND to_regclass('unit') IS NOT NULL AND to_regclass('department') IS NOT NULL AND to_regclass('position') IS NOT NULL THEN
+    ALTER TABLE perfaradonem ADD COLUMN IF NOT EXISTS aradonemid int4 GENERATED ALWAYS AS (interimperiodid) STORED,
+                             ADD COLUMN IF NOT EXISTS aradonemadi varchar(50) GENERATED ALWAYS AS (interimperiodname) STORED;
+    ALTER TABLE perfozluk ADD COLUMN IF NOT EXISTS aradonemozlukid int4 GENERATED ALWAYS AS (interimperiodemployeeid) STORED,
+                          ADD COLUMN IF NOT EXISTS aradonemid int4 GENERATED ALWAYS AS (interimperiodid) STORED,
+                          ADD COLUMN IF NOT EXISTS ozlukid int4 GENERATED ALWAYS AS (employeecode) STORED,
+                          ADD COLUMN IF NOT EXISTS statu int4 GENERATED ALWAYS AS (status) STORED,
+                          ADD COLUMN IF NOT EXISTS hedefgirisonay int4 GENERATED ALWAYS AS (targetinputconfirmation) STORED,
+                          ADD COLUMN IF NOT EXISTS degerleyenonay int4 GENERATED ALWAYS AS (evulatorconfirmation) STORED,
+                          ADD COLUMN IF NOT EXISTS sononay int4 GENERATED ALWAYS AS (confirmation) STORED;
+    CREATE OR REPLACE VIEW perfozlukdegerleyen AS
+    SELECT interimemployeecode AS aradonemozlukid, evaluatoremployeecode AS degerleyenozlukid, evaluatorgrouptype AS tipi FROM performanceemployeeevaluator;
+    CREATE OR REPLACE VIEW ozluk AS SELECT employeeid AS ozlukid, name AS adi, surname AS soyadi FROM employee;
+    CREATE OR REPLACE VIEW ozluk_detay AS
+    SELECT e.employeeid AS ozlukid, e.name AS adi, e.surname AS soyadi, s.name AS bolum_isim, u.name AS birim_isim, d.name AS dept_isim,
+           p.name AS pozisyon_isim
+    FROM employee e
+    LEFT JOIN positionhistory ph ON ph.employeeid = e.employeeid AND ph.enddate IS NULL
+    LEFT JOIN organizationalsection s ON s.code = ph.sectioncode
+    LEFT JOIN unit u ON u.code = ph.unitcode
+    LEFT JOIN department d ON d.code = ph.departmentcode
+    LEFT JOIN position p ON p.code = ph.positioncode;
+  END IF;
+END
+$$;
+
+-- the payroll program's salaries, which the Dorlevel payroll's salary queries read (009 DorlevelPayrollSalary.hbm.xml: GetEmployeeSalaryCurrency,
+-- GetEmployeeSalary; an advance's currency and limit checks, 063 AdvanceOperationController.AddAdvance): the HR holds none, so a plain table,
+-- one row an employee's salary of a month in a workplace, with its currency (0 TL)
+CREATE TABLE IF NOT EXISTS payrollsalary (employeeid int4, company varchar(8), registrationnumber varchar(15), year int4, month int4,
+                                          salary numeric(19,2), currency int4);
