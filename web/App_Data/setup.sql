@@ -109,3 +109,45 @@ BEGIN
   END IF;
 END
 $$;
+
+-- the HR database's health-and-safety report views, which the prints of 052 read (040 MedicalExaminationReport and
+-- MedicalExaminationReferralReport through 046 SafetyAndHealthReportsDAO: "SELECT * FROM RP_ISG_MUAYENE WHERE MUAYENEID = ..."; 040
+-- PeriodicExaminationReport through EmployeePeriodicExaminationDAO: RP_ISG_PERIYODIKMUAYENE by PERIYODIKMUAYENEID; 040
+-- IndustrialAccidentReport through EmployeeIndustrialAccidentDAO: RP_ISG_ISKAZASI by ISKAZASIID): one row a medical examination, a
+-- periodic examination (its examination's row of TBLTETKIK) or a work accident (with the examination it opened), with its employee
+-- (kept by the employee's id as text) and the columns the reports' RDL (040 RDL/) shows. Made once the tables exist.
+DO $$
+BEGIN
+  IF to_regclass('medicalexamination') IS NOT NULL AND to_regclass('employee') IS NOT NULL AND to_regclass('diagnosis') IS NOT NULL
+     AND to_regclass('referral') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_muayene AS
+    SELECT m.mexaminationid AS muayeneid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, m.examinationdate AS muayenetarihi,
+           m.complaint AS sikayet, m.physicalexamination AS fizikmuayene, d.name AS tani, m.treatment AS tedavi, r.name AS sevk,
+           m.absentdays AS istirahatgun, m.operatornamesurname AS muayeneeden
+    FROM medicalexamination m
+    LEFT JOIN employee e ON e.employeeid::varchar = m.employeecode
+    LEFT JOIN diagnosis d ON d.code = m.diagnosiscode
+    LEFT JOIN referral r ON r.code = m.referralcode;
+  END IF;
+  IF to_regclass('periodicexamination') IS NOT NULL AND to_regclass('tbltetkik') IS NOT NULL AND to_regclass('tbltetkiktanim') IS NOT NULL
+     AND to_regclass('employee') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_periyodikmuayene AS
+    SELECT p.examinationid AS periyodikmuayeneid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, t.tarih AS muayenetarihi,
+           d.tanim AS tetkik, t.tetkikedenadsoyad AS muayeneeden, p.workplacetitle AS isyeriunvani, p.job AS meslek, p.workingsection AS bolum,
+           p.height AS boy, p.kilo AS kilo, p.ta AS ta, t.convictionresult AS sonuc
+    FROM periodicexamination p
+    INNER JOIN tbltetkik t ON t.tetkikid = p.examinationid
+    LEFT JOIN tbltetkiktanim d ON d.tetkiktanimid = t.tetkiktanimid
+    LEFT JOIN employee e ON e.employeeid::varchar = t.employeecode;
+  END IF;
+  IF to_regclass('tbliskazasi') IS NOT NULL AND to_regclass('tbltetkik') IS NOT NULL AND to_regclass('employee') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_iskazasi AS
+    SELECT a.iskazasiid AS iskazasiid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, a.accidentdate AS kazatarihi,
+           a.timeofaccident AS kazasaati, a.workbusinessname AS isyeriunvani, a.workdone AS yapilanis, a.cause AS sebep, a.woundtype AS yaraturu,
+           a.woundplace AS yarayeri, a.accidentdescription AS aciklama, a.firstwitnessnamesurname AS tanik
+    FROM tbliskazasi a
+    LEFT JOIN tbltetkik t ON t.tetkikid = a.tetkikid
+    LEFT JOIN employee e ON e.employeeid::varchar = t.employeecode;
+  END IF;
+END
+$$;

@@ -24,7 +24,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
         {
             if (ModelState.IsValid)
             {
-                var report = ReportExecuter.Execute("Dorlevel.HR.Reporting.SafetyAndHealth.EmployeeBasedReport,Dorlevel.HR.Reporting", model);
+                var report = ReportExecuter.Execute("Dorlevel.HR.Reporting.SafetyAndHealth.EmployeeBasedReport,Dorlevel", model);
                 Response.AddHeader("content-disposition", RenderingOptions.GetReportName(model.Report.Caption, model.File.OutputContentType));
                 return new FileContentResult(report, RenderingOptions.GetContentType(model.File.OutputContentType));
             }
