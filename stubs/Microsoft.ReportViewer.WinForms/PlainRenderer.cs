@@ -136,9 +136,10 @@ namespace Microsoft.Reporting.WinForms
             return sb.Append("</Report>").ToString();
         }
 
-        /// <summary>A one-font PDF with the lines, 60 lines a page.</summary>
+        /// <summary>A one-font PDF with the lines, 60 lines a page; a line wider than the page goes on in the next.</summary>
         private static byte[] Pdf(List<string> lines)
         {
+            lines = lines.SelectMany(Wrap).ToList();
             var pages = new List<List<string>>();
             for (var i = 0; i < Math.Max(1, lines.Count); i += 60)
                 pages.Add(lines.Skip(i).Take(60).ToList());
@@ -177,6 +178,22 @@ namespace Microsoft.Reporting.WinForms
         }
 
         private static readonly Encoding WindowsTurkish = Encoding.GetEncoding(1254);
+
+        private const int CharactersPerLine = 95;
+
+        private static IEnumerable<string> Wrap(string line)
+        {
+            line = line ?? string.Empty;
+            while (line.Length > CharactersPerLine)
+            {
+                var cut = line.LastIndexOf(' ', CharactersPerLine);
+                if (cut <= 0)
+                    cut = CharactersPerLine;
+                yield return line.Substring(0, cut);
+                line = line.Substring(cut).TrimStart();
+            }
+            yield return line;
+        }
 
         private static string Escape(string text)
         {
