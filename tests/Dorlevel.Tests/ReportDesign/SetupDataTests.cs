@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cfg;
+using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Reporting.Employee;
+using Dorlevel.HR.Reporting;
+using Dorlevel.Reporting.Engine.Entity.Common;
+using Dorlevel.Reporting.Engine.RDL;
+using Dorlevel.Tests.Framework;
+using Xunit;
+
+namespace Dorlevel.Tests.ReportDesign
+{
+    // The reporting data of the setup step (web/App_Data/setup.sql) on the test PostgreSQL: the report sources that a query of a
+    // report design may read, and the employee detail report's standard design 232 with its default print.
+    [Collection("PostgreSQL")]
+    public class SetupDataTests
+    {
+        private static void RunSetupStep()
+        {
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            using (new NPersister())
+            {
+            }
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (root != null && !File.Exists(Path.Combine(root, "web", "App_Data", "setup.sql")))
+                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
+            var psql = Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false });
+            psql.WaitForExit();
+        }
+
+        // a design's query may read a report source (054 Design/ParseSql, 016 DefaultDataSource.ParseCustomSql) and no other table
+        [Fact]
+        public void A_query_reads_a_report_source_and_no_other_table()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            RunSetupStep();
+
+            var manager = new HRReportManager();
+            var parsed = manager.ParseCustomSql("select isyeri, kisisay from RP_OZLUK_KISISAY");
+            Assert.True(parsed.IsValid);
+            Assert.Equal(new[] { "isyeri", "kisisay" }, parsed.Columns.Select(c => c.Name).ToArray());
+            Assert.False(manager.ParseCustomSql("select adi from OZLUK_OZET").IsValid);
+        }
+
+        // 034 EmployeeReport/EmployeeDetailReport prints the default print of design 232 with the period and workplace given to its
+        // filters: the workplace's employees in the period, counted from the person history
+        [Fact]
+        public void The_employee_detail_report_counts_the_workplace_s_employees_of_the_period()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string workplace = "W" + (DateTime.Now.Ticks % 100000);
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { EmployeeCode = "R-" + workplace, Name = "Selin", Surname = "Sayar", InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+                persister.Save(employee);
+                persister.Save(new PositionHistoryEntity { EmployeeId = employee.EmployeeId, BeginDate = new DateTime(2025, 3, 1), CompanyCode = workplace });
+                persister.Commit();
+            }
+            RunSetupStep();
+
+            var input = new EmployeeNumberOfReportRID(new HRReportManager().GetDefaultHRReportInput(232));
+            input.Filters.Single(f => f.ColumnId == "RAPBASTAR").Value1Code = "2025-06-01";
+            input.Filters.Single(f => f.ColumnId == "RAPBITTAR").Value1Code = "2025-06-30";
+            input.Filters.Single(f => f.ColumnId == "ISYERI").Value1Code = workplace;
+            input.File.OutputContentType = ReportContentTypeEnum.PDF;
+            input.MapToRID();
+
+            byte[] pdf;
+            using (var executer = new FyiReportExecuter())
+            {
+                pdf = executer.Execute(typeof(EmployeeNumberOfReport).AssemblyQualifiedName, input);
+            }
+
+            string text = Encoding.GetEncoding("ISO-8859-1").GetString(pdf);
+            Assert.StartsWith("%PDF", text);
+            Assert.Matches("\\(" + workplace + " \\|[^)]*\\| 1\\) Tj", text);
+        }
+    }
+}
