@@ -13,11 +13,9 @@ namespace Dorlevel.HR.Business.Absentee
 
         public AbsenceTypeDTO AllEntityToDto(AbsenceTypeAllEntity entity)
         {
-            var dto = (AbsenceTypeDTO)GeneralMapper.GetDto<AbsenceTypeAllEntity>(entity, new AbsenceTypeDTO());
-            // the entity holds Dorlevel.HR.Entity.YesNoEnum (Yes 1, No 2), the DTO the absence copy (No 0, Yes 1): the mapper stops at them
-            dto.Mandatory = entity.Mandatory == Dorlevel.HR.Entity.YesNoEnum.Yes ? Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes : Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.No;
-            dto.AbsenteeRecordForSaturday = entity.AbsenteeRecordForSaturday == Dorlevel.HR.Entity.YesNoEnum.Yes ? Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes : Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.No;
-            return dto;
+            // the entity holds Dorlevel.HR.Entity.YesNoEnum (Yes 1, No 2), the DTO the absence copy (No 0, Yes 1): GeneralMapper stopped at
+            // Mandatory, GenericMapper copies each property, an enum by its member's name
+            return GenericMapper<AbsenceTypeAllEntity, AbsenceTypeDTO>.GetDto(entity);
         }
 
         public AbsenceTypeAllEntity DtoToAllEntity(AbsenceTypeDTO dto)
