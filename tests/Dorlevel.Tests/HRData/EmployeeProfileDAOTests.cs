@@ -45,8 +45,8 @@ namespace Dorlevel.Tests.HRData
                 using (var dap = persister.CreateDbDataAdapter())
                 {
                     // (setup.sql makes RP_KISI_GECMIS a view of the Dorlevel payroll's person history: this test's table stands in its place until its end)
-                    dap.SelectCommand.CommandText = "DO $$ BEGIN IF to_regclass('rp_kisi_gecmis') IS NOT NULL AND NOT EXISTS (SELECT 1 FROM pg_tables WHERE tablename = 'rp_kisi_gecmis') THEN " +
-                        "DROP VIEW rp_kisi_gecmis CASCADE; END IF; END $$; DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
+                    dap.SelectCommand.CommandText = "DO $$ BEGIN IF (SELECT relkind FROM pg_class WHERE oid = to_regclass('rp_kisi_gecmis')) = 'v' THEN DROP VIEW rp_kisi_gecmis CASCADE; END IF; END $$; " +
+                        "DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
                         "ISYERI INT, ISYERIKOD VARCHAR(8), SICILNO VARCHAR(8), CINSIYET CHAR(1), GIRISTAR TIMESTAMP, CIKISTAR TIMESTAMP, BASTAR TIMESTAMP, BITTAR TIMESTAMP); " +
                         "INSERT INTO RP_KISI_GECMIS SELECT ID, 'A', 'B', 1, KOD, 'S' || ID, CINSIYET, '2020-01-01', '2099-01-01', '2020-01-01', '2099-01-01' FROM " +
                         "(VALUES (1, 'E', '1'), (2, 'K', '1'), (3, 'K', '1'), (4, 'K', '1'), (5, 'E', '2')) V (ID, CINSIYET, KOD)";
