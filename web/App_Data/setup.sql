@@ -110,6 +110,94 @@ BEGIN
 END
 $$;
 
+-- the employee's CV print (034 Employee Home/PrintReport -> 040 EmployeeCvReport and its sub-reports, RDL Cv and Cv*SubReport): 046
+-- EmployeeReportDAO reads "SELECT * FROM <view> WHERE OZLUKID = n" from these views, each a part of the CV with the columns its RDL shows:
+-- the employee (OZLUK_YAZ), his trainings (TBLOZLUKEGITIM), certificates (OZLUKSERTIFIKATRA), references (OZLUKPRINT_REF), work experience
+-- (OZLUKPRINT_TEC), exams (OZLUK_SINAV), driving licences (OZLUK_EHLIYET) and competences (OZLUKPRINT_YETKIN), over the tables that the
+-- employee's history screens write. Made once those tables exist.
+DO $$
+BEGIN
+  IF to_regclass('employee') IS NOT NULL AND to_regclass('employeeidentity') IS NOT NULL AND to_regclass('employeecommunication') IS NOT NULL
+     AND to_regclass('employeeeducation') IS NOT NULL AND to_regclass('educationdefinition') IS NOT NULL AND to_regclass('employeecertificate') IS NOT NULL
+     AND to_regclass('certificate') IS NOT NULL AND to_regclass('employeereference') IS NOT NULL AND to_regclass('employeeexperience') IS NOT NULL
+     AND to_regclass('employeeexam') IS NOT NULL AND to_regclass('examdefinition') IS NOT NULL AND to_regclass('tblehliyet') IS NOT NULL
+     AND to_regclass('employeecompetence') IS NOT NULL AND to_regclass('competence') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW ozluk_yaz AS
+    SELECT e.employeeid AS ozlukid, e.name AS ad, e.surname AS soyad, i.dateofbirth AS dogumtarihi, coalesce(c.workemail, c.personalemail) AS eposta
+    FROM employee e LEFT JOIN employeeidentity i ON i.employeeid = e.employeeid LEFT JOIN employeecommunication c ON c.employeeid = e.employeeid;
+    CREATE OR REPLACE VIEW tblozlukegitim AS
+    SELECT x.employeecode AS ozlukid, d.name AS egitimadi, x.educationdate AS bastarihi, x.endeducationdate AS bittarihi
+    FROM employeeeducation x LEFT JOIN educationdefinition d ON d.code = x.educationcode;
+    CREATE OR REPLACE VIEW ozluksertifikatra AS
+    SELECT x.employeeid AS ozlukid, coalesce(c.name, x.certificateothersname) AS sertifikaadi, x.association AS kurum, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM employeecertificate x LEFT JOIN certificate c ON c.code = x.certificatecode;
+    CREATE OR REPLACE VIEW ozlukprint_ref AS
+    SELECT employeeid AS ozlukid, name AS adsoyad, appellation AS unvan, association AS kurum, phone AS telefon FROM employeereference;
+    CREATE OR REPLACE VIEW ozlukprint_tec AS
+    SELECT employeeid AS ozlukid, companyname AS firmaadi, position AS pozisyon, begindate AS bastarihi, enddate AS bittarihi FROM employeeexperience;
+    CREATE OR REPLACE VIEW ozluk_sinav AS
+    SELECT x.employeecode AS ozlukid, d.name AS sinavadi, x.examdate AS sinavtarihi, x.score AS puan
+    FROM employeeexam x LEFT JOIN examdefinition d ON d.code = x.examcode;
+    CREATE OR REPLACE VIEW ozluk_ehliyet AS
+    SELECT employeeid AS ozlukid, licensetypecode AS ehliyetsinifi, documentnumber AS belgeno, givingdate AS verilistarihi FROM tblehliyet;
+    CREATE OR REPLACE VIEW ozlukprint_yetkin AS
+    SELECT x.employeeid AS ozlukid, c.name AS yetkinlikadi, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM employeecompetence x LEFT JOIN competence c ON c.code = x.competencecode;
+  END IF;
+END
+$$;
+
+-- the leave request form (034 EmployeeAbsentee/PrintReport, with no custom report or print design set -> 040 EmployeeAbsenteeReport, RDL
+-- AbsenteeRequest): 046 EmployeeAbsenteeDAO.GetEmployeeAbsentee reads "SELECT * FROM RP_OZLUK_DEVAMSIZLIK WHERE DEVAMSIZID = n": one row a
+-- leave (ABSENTEE) with its employee's name and its type's name, the columns the RDL shows.
+DO $$
+BEGIN
+  IF to_regclass('absentee') IS NOT NULL AND to_regclass('employee') IS NOT NULL AND to_regclass('absencetype') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_ozluk_devamsizlik AS
+    SELECT a.absenteeid AS devamsizid, a.employeeid AS ozlukid, (coalesce(e.name, '') || ' ' || coalesce(e.surname, ''))::varchar AS adsoyad,
+           t.name AS izinturu, a.requestdate AS taleptarihi, a.absenteebegindate AS baslangictarihi, a.backtoworkdate AS isedonustarihi,
+           a.requesteddays AS gun, a.absenteereason AS aciklama
+    FROM absentee a LEFT JOIN employee e ON e.employeeid = a.employeeid LEFT JOIN absencetype t ON t.absencetypeid = a.absenteetypeid;
+  END IF;
+END
+$$;
+
+-- the CV print of recruiting (082 Career/ShowCvReport -> Career/PrintReport -> 040 CvReport and its sub-reports, the same RDLs Cv and
+-- Cv*SubReport as the employee's CV): 046 CvReportDAO reads "SELECT * FROM <view> WHERE CVID = n" from these views, with the columns the
+-- RDLs show: the CV (CV_YAZ), its trainings (TBLCVEGITIM), certificates (CVSERTIFIKATRA), references (CVPRINT_REF), work experience
+-- (CVPRINT_TEC), exams (CV_SINAV), driving licences (CV_EHLIYET) and competences (CVPRINT_YETKIN), over the tables the CV screens write.
+DO $$
+BEGIN
+  IF to_regclass('cv') IS NOT NULL AND to_regclass('cvcandidate') IS NOT NULL AND to_regclass('cvidentity') IS NOT NULL
+     AND to_regclass('cveducation') IS NOT NULL AND to_regclass('cvcertificate') IS NOT NULL AND to_regclass('certificate') IS NOT NULL
+     AND to_regclass('cvreference') IS NOT NULL AND to_regclass('cvexperience') IS NOT NULL AND to_regclass('cvexam') IS NOT NULL
+     AND to_regclass('examdefinition') IS NOT NULL AND to_regclass('cvdriverslicense') IS NOT NULL AND to_regclass('cvpositioncompetence') IS NOT NULL
+     AND to_regclass('competence') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW cv_yaz AS
+    SELECT c.cvid, coalesce(c.cvname, d.candidatename) AS ad, coalesce(c.cvsurname, d.candidatesurname) AS soyad, i.dateofbirth AS dogumtarihi, d.email AS eposta
+    FROM cv c LEFT JOIN cvcandidate d ON d.candidateid = c.candidatecode LEFT JOIN cvidentity i ON i.cvid = c.cvid;
+    CREATE OR REPLACE VIEW tblcvegitim AS
+    SELECT cvid, educationname AS egitimadi, startdate AS bastarihi, enddate AS bittarihi FROM cveducation;
+    CREATE OR REPLACE VIEW cvsertifikatra AS
+    SELECT x.cvid, coalesce(c.name, x.certificateothersname) AS sertifikaadi, x.association AS kurum, x.begindate AS bastarihi, x.enddate AS bittarihi
+    FROM cvcertificate x LEFT JOIN certificate c ON c.code = x.certificatecode;
+    CREATE OR REPLACE VIEW cvprint_ref AS
+    SELECT cvid, name AS adsoyad, appellation AS unvan, association AS kurum, phone AS telefon FROM cvreference;
+    CREATE OR REPLACE VIEW cvprint_tec AS
+    SELECT cvid, companyname AS firmaadi, position AS pozisyon, begindate AS bastarihi, enddate AS bittarihi FROM cvexperience;
+    CREATE OR REPLACE VIEW cv_sinav AS
+    SELECT x.cvid, coalesce(d.name, x.definition) AS sinavadi, x.examdate AS sinavtarihi, x.score AS puan
+    FROM cvexam x LEFT JOIN examdefinition d ON d.code = x.examcode;
+    CREATE OR REPLACE VIEW cv_ehliyet AS
+    SELECT cvid, licensetypecode AS ehliyetsinifi, documentnumber AS belgeno, givingdate AS verilistarihi FROM cvdriverslicense;
+    CREATE OR REPLACE VIEW cvprint_yetkin AS
+    SELECT x.cvid, c.name AS yetkinlikadi
+    FROM cvpositioncompetence x LEFT JOIN competence c ON c.code = x.competencecode;
+  END IF;
+END
+$$;
+
+
 -- the payroll program's person history RP_KISI_GECMIS (one row an employee's history row and month, AY/YIL) and its current month
 -- RP_KISI_GUNCEL, which the employee profile charts read (009 DorlevelPayrollIntegration.GetEmployee*ProfileSql, 034
 -- EmployeeProfileController), the profile detail report (040 EmployeeProfileDetailReport) and the employee number report (046
@@ -188,3 +276,46 @@ $$;
 -- one row an employee's salary of a month in a workplace, with its currency (0 TL)
 CREATE TABLE IF NOT EXISTS payrollsalary (employeeid int4, company varchar(8), registrationnumber varchar(15), year int4, month int4,
                                           salary numeric(19,2), currency int4);
+
+
+-- the HR database's health-and-safety report views, which the prints of 052 read (040 MedicalExaminationReport and
+-- MedicalExaminationReferralReport through 046 SafetyAndHealthReportsDAO: "SELECT * FROM RP_ISG_MUAYENE WHERE MUAYENEID = ..."; 040
+-- PeriodicExaminationReport through EmployeePeriodicExaminationDAO: RP_ISG_PERIYODIKMUAYENE by PERIYODIKMUAYENEID; 040
+-- IndustrialAccidentReport through EmployeeIndustrialAccidentDAO: RP_ISG_ISKAZASI by ISKAZASIID): one row a medical examination, a
+-- periodic examination (its examination's row of TBLTETKIK) or a work accident (with the examination it opened), with its employee
+-- (kept by the employee's id as text) and the columns the reports' RDL (040 RDL/) shows. Made once the tables exist.
+DO $$
+BEGIN
+  IF to_regclass('medicalexamination') IS NOT NULL AND to_regclass('employee') IS NOT NULL AND to_regclass('diagnosis') IS NOT NULL
+     AND to_regclass('referral') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_muayene AS
+    SELECT m.mexaminationid AS muayeneid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, m.examinationdate AS muayenetarihi,
+           m.complaint AS sikayet, m.physicalexamination AS fizikmuayene, d.name AS tani, m.treatment AS tedavi, r.name AS sevk,
+           m.absentdays AS istirahatgun, m.operatornamesurname AS muayeneeden
+    FROM medicalexamination m
+    LEFT JOIN employee e ON e.employeeid::varchar = m.employeecode
+    LEFT JOIN diagnosis d ON d.code = m.diagnosiscode
+    LEFT JOIN referral r ON r.code = m.referralcode;
+  END IF;
+  IF to_regclass('periodicexamination') IS NOT NULL AND to_regclass('tbltetkik') IS NOT NULL AND to_regclass('tbltetkiktanim') IS NOT NULL
+     AND to_regclass('employee') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_periyodikmuayene AS
+    SELECT p.examinationid AS periyodikmuayeneid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, t.tarih AS muayenetarihi,
+           d.tanim AS tetkik, t.tetkikedenadsoyad AS muayeneeden, p.workplacetitle AS isyeriunvani, p.job AS meslek, p.workingsection AS bolum,
+           p.height AS boy, p.kilo AS kilo, p.ta AS ta, t.convictionresult AS sonuc
+    FROM periodicexamination p
+    INNER JOIN tbltetkik t ON t.tetkikid = p.examinationid
+    LEFT JOIN tbltetkiktanim d ON d.tetkiktanimid = t.tetkiktanimid
+    LEFT JOIN employee e ON e.employeeid::varchar = t.employeecode;
+  END IF;
+  IF to_regclass('tbliskazasi') IS NOT NULL AND to_regclass('tbltetkik') IS NOT NULL AND to_regclass('employee') IS NOT NULL THEN
+    CREATE OR REPLACE VIEW rp_isg_iskazasi AS
+    SELECT a.iskazasiid AS iskazasiid, e.employeecode AS sicil, e.name AS adi, e.surname AS soyadi, a.accidentdate AS kazatarihi,
+           a.timeofaccident AS kazasaati, a.workbusinessname AS isyeriunvani, a.workdone AS yapilanis, a.cause AS sebep, a.woundtype AS yaraturu,
+           a.woundplace AS yarayeri, a.accidentdescription AS aciklama, a.firstwitnessnamesurname AS tanik
+    FROM tbliskazasi a
+    LEFT JOIN tbltetkik t ON t.tetkikid = a.tetkikid
+    LEFT JOIN employee e ON e.employeeid::varchar = t.employeecode;
+  END IF;
+END
+$$;
