@@ -44,8 +44,9 @@ namespace Dorlevel.Tests.HRData
             {
                 using (var dap = persister.CreateDbDataAdapter())
                 {
-                    // (setup.sql makes RP_KISI_GECMIS a view of the Dorlevel payroll's person history: this test's table stands in its place until its end)
-                    dap.SelectCommand.CommandText = "DO $$ BEGIN IF (SELECT relkind FROM pg_class WHERE oid = to_regclass('rp_kisi_gecmis')) = 'v' THEN DROP VIEW rp_kisi_gecmis CASCADE; END IF; END $$; " +
+                    // (setup.sql makes RP_KISI_GECMIS a view of the Dorlevel payroll's person history, in each schema of the search path that was
+                    // first when it ran: this test's table stands in their place until its end)
+                    dap.SelectCommand.CommandText = "DO $$ BEGIN WHILE (SELECT relkind FROM pg_class WHERE oid = to_regclass('rp_kisi_gecmis')) = 'v' LOOP DROP VIEW rp_kisi_gecmis CASCADE; END LOOP; END $$; " +
                         "DROP TABLE IF EXISTS RP_KISI_GECMIS; CREATE TABLE RP_KISI_GECMIS (OZLUKID INT, ADI VARCHAR(20), SOYADI VARCHAR(20), " +
                         "ISYERI INT, ISYERIKOD VARCHAR(8), SICILNO VARCHAR(8), CINSIYET CHAR(1), GIRISTAR TIMESTAMP, CIKISTAR TIMESTAMP, BASTAR TIMESTAMP, BITTAR TIMESTAMP); " +
                         "INSERT INTO RP_KISI_GECMIS SELECT ID, 'A', 'B', 1, KOD, 'S' || ID, CINSIYET, '2020-01-01', '2099-01-01', '2020-01-01', '2099-01-01' FROM " +
