@@ -18,6 +18,7 @@ using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Recruit.Controllers;
 using Dorlevel.Tests.B2ERecruit;
 using Telerik.Web.Mvc;
+using Dorlevel.Tests.Framework;
 using Xunit;
 
 namespace Dorlevel.Tests.B2E2
@@ -137,19 +138,6 @@ namespace Dorlevel.Tests.B2E2
             return string.Join(",", listed.Select(i => i.DebitMaterialInstance.Material.Name));
         }
 
-        // the HR database's CV search procedure and view (web/App_Data/setup.sql, the setup step) over the tables the mappings made
-        private static void RunSetupStep()
-        {
-            using (new NPersister())
-            {
-            }
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !File.Exists(Path.Combine(root, "web", "App_Data", "setup.sql")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            var psql = Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false });
-            psql.WaitForExit();
-        }
-
         private static string Found(int cvId, string gender)
         {
             string filter = "{\"gender\":\"" + gender + "\",\"minAge\":\"30\",\"maxAge\":\"50\",\"gradedulevel\":\"\",\"curredulevel\":\"\",\"minworkexp\":\"0\",\"maxworkexp\":\"0\","
@@ -171,7 +159,7 @@ namespace Dorlevel.Tests.B2E2
         public string CvSearch()
         {
             SignOn(0);
-            RunSetupStep();
+            SetupStep.Run();
             var cv = NewCv("Deniz", "Arama", GenderEnum.Female, DateTime.Today.AddYears(-35));
             return "female: " + Found(cv.CvId, ((int)GenderEnum.Female).ToString()) + "; male: " + Found(cv.CvId, ((int)GenderEnum.Male).ToString());
         }

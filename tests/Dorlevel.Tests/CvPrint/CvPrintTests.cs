@@ -28,13 +28,7 @@ namespace Dorlevel.Tests.CvPrint
         private static string Pdf(Type reportType, ReportInputData input)
         {
             // the report views of the setup step (web/App_Data/setup.sql) over the tables the mappings made
-            using (new NPersister())
-            {
-            }
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !File.Exists(Path.Combine(root, "web", "App_Data", "setup.sql")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false }).WaitForExit();
+            SetupStep.Run();
 
             var section = new NAppConfigurationSection();
             section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;

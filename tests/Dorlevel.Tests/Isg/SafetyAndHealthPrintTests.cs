@@ -10,6 +10,7 @@ using Dorlevel.HR.Reporting;
 using Dorlevel.HR.SafetyAndHealth.Controllers;
 using Dorlevel.Reporting.Engine;
 using Dorlevel.Tests.HRMainScreens;
+using Dorlevel.Tests.Framework;
 using Xunit;
 
 namespace Dorlevel.Tests.Isg
@@ -72,23 +73,13 @@ namespace Dorlevel.Tests.Isg
             manager.Initialize();
         }
 
-        // the report views of the setup step (web/App_Data/setup.sql) over the tables the mappings made
-        private static void RunSetupStep()
-        {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !File.Exists(Path.Combine(root, "web", "App_Data", "setup.sql")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            var psql = Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false });
-            psql.WaitForExit();
-        }
-
         public string MedicalExaminationPrint()
         {
             SignOn();
             SiteReportManager();
             var employee = Saved(new EmployeeEntity { EmployeeCode = "I" + Stamp, Name = "Ayla", Surname = "Muayene" + Stamp, InternalInsuranceState = '1' });
             var examination = Saved(new MedicalExaminationEntity { EmployeeCode = employee.EmployeeId.ToString(), ExaminationDate = DateTime.Today, Complaint = "Öksürük" });
-            RunSetupStep();
+            SetupStep.Run();
             return Printed(Execute(new MedicalExaminationController(), "PrintReport", "GET", "MExaminationId=" + examination.MExaminationId + "&contentType=PDF"),
                 "| Ayla | " + employee.Surname + " | " + DateTime.Today.ToString() + " | Öksürük |");
         }

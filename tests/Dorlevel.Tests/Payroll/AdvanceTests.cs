@@ -47,7 +47,7 @@ namespace Dorlevel.Tests.Payroll
                     persister.Save(new PeriodEntity { Name = "Bu ay", StartDate = DateTime.Today.AddDays(1 - DateTime.Today.Day), EndDate = DateTime.Today.AddDays(1 - DateTime.Today.Day).AddMonths(1).AddDays(-1), PeriodOrder = 1 });
                 persister.Commit();
             }
-            PayrollData.RunSetupStep();
+            SetupStep.Run();
             using (var persister = new NPersister())
             {
                 using (var dap = persister.CreateDbDataAdapter())

@@ -9,6 +9,7 @@ using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.Tests.HRMainScreens;
 using Dorlevel.Tests.PerfAbsent;
+using Dorlevel.Tests.Framework;
 using Xunit;
 
 namespace Dorlevel.Tests.Payroll
@@ -51,7 +52,7 @@ namespace Dorlevel.Tests.Payroll
                 Employee(persister, company + "X", GenderEnum.Male, new DateTime(2020, 1, 1), null);
                 persister.Commit();
             }
-            PayrollData.RunSetupStep();
+            SetupStep.Run();
 
             var chart = (List<PieChartPercantageEntity>)((JsonResult)Screens.Controller(new EmployeeProfileController(), "/Employee/EmployeeProfile/_GetEmployeeGenderProfile")
                 ._GetEmployeeGenderProfile(DateTime.Today, company, null)).Data;

@@ -45,7 +45,7 @@ namespace Dorlevel.Tests.Payroll
                 }
                 persister.Commit();
             }
-            PayrollData.RunSetupStep();
+            SetupStep.Run();
 
             // the input ProcessController.PrintReport gives the engine for step 1
             var input = new ProcessDetailRID { InterimPeriodId = period.InterimPeriodId };

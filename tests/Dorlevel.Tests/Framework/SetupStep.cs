@@ -3,13 +3,13 @@ using System.Diagnostics;
 using System.IO;
 using Dorlevel.Framework.Persister;
 
-namespace Dorlevel.Tests.Payroll
+namespace Dorlevel.Tests.Framework
 {
-    // The payroll program's data that the HR reads (its report views and tables, web/App_Data/setup.sql, the setup step) made on the
+    // The setup step's data (web/App_Data/setup.sql: the payroll program's data that the HR reads, the report views) made on the
     // test PostgreSQL over the tables the mappings made, as web/start.sh makes them.
-    internal static class PayrollData
+    internal static class SetupStep
     {
-        public static void RunSetupStep()
+        public static void Run()
         {
             using (new NPersister())
             {
