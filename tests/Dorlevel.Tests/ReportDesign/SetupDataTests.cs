@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
 using System.Text;
 using Dorlevel.Framework.Core.Application.Providers;
@@ -26,14 +24,7 @@ namespace Dorlevel.Tests.ReportDesign
             var section = new NAppConfigurationSection();
             section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
             NAppConfiguration.Configure(section);
-            using (new NPersister())
-            {
-            }
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (root != null && !File.Exists(Path.Combine(root, "web", "App_Data", "setup.sql")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            var psql = Process.Start(new ProcessStartInfo("psql", "-q -v ON_ERROR_STOP=1 -f \"" + Path.Combine(root, "web", "App_Data", "setup.sql") + "\"") { UseShellExecute = false });
-            psql.WaitForExit();
+            SetupStep.Run();
         }
 
         // a design's query may read a report source (054 Design/ParseSql, 016 DefaultDataSource.ParseCustomSql) and no other table
