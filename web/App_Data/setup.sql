@@ -322,7 +322,8 @@ $$;
 
 -- the report sources (REPORTSOURCE, 016 DefaultDataSource: 054 Design/GetReportViews lists them; a design over a view, or a query over a
 -- table, is refused unless it names one of them): the report views of the HR's prints, by their names (SourceType '2' a view, '1' a
--- table: RP_OZLUK_KISISAY is the table 046 EmployeeReportDAO fills); each row once. Made once the mappings made the table.
+-- table: RP_OZLUK_KISISAY is the table 046 EmployeeReportDAO fills; RP_OZLUK_ANALIZ and RP_OZLUK_TEST, which no screen's print reads, are
+-- not made); each row once. Made once the mappings made the table.
 SET client_encoding = 'UTF8';
 DO $$
 BEGIN
@@ -330,8 +331,7 @@ BEGIN
     INSERT INTO reportsource (name, sourcedescription, sourcetype)
     SELECT s.name, s.sourcedescription, s.sourcetype
     FROM (VALUES ('RP_ISG_MUAYENE', 'İSG muayeneleri', '2'), ('RP_ISG_PERIYODIKMUAYENE', 'İSG periyodik muayeneleri', '2'),
-                 ('RP_ISG_ISKAZASI', 'İSG iş kazaları', '2'), ('RP_OZLUK_ANALIZ', 'Çalışan analizi', '2'),
-                 ('RP_OZLUK_TEST', 'Çalışan testleri', '2'), ('RP_OZLUK_DEVAMSIZLIK', 'Çalışan devamsızlıkları', '2'),
+                 ('RP_ISG_ISKAZASI', 'İSG iş kazaları', '2'), ('RP_OZLUK_DEVAMSIZLIK', 'Çalışan devamsızlıkları', '2'),
                  ('RP_KISI_GECMIS', 'Kişi geçmişi', '2'), ('RP_KISI_GUNCEL', 'Kişi güncel bilgileri', '2'),
                  ('RP_OZLUK_KISISAY', 'Kişi sayıları', '1'), ('OZLUK_DETAY', 'Özlük detayı', '2')) AS s (name, sourcedescription, sourcetype)
     WHERE NOT EXISTS (SELECT 1 FROM reportsource r WHERE upper(r.name) = s.name);
