@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Text;
 using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cfg;
