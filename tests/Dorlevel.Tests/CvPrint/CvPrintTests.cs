@@ -6,10 +6,14 @@ using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Entity.Absentee;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Recruit;
+using Dorlevel.HR.Recruit.Controllers;
 using Dorlevel.HR.Entity.Reporting.Employee;
 using Dorlevel.HR.Reporting.Employee;
 using Dorlevel.Reporting.Engine.Entity.Common;
 using Dorlevel.Reporting.Engine.RDL;
+using Dorlevel.Tests.HRMainScreens;
+using Dorlevel.Tests.Isg;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
@@ -91,6 +95,43 @@ namespace Dorlevel.Tests.CvPrint
             Assert.Contains("Kaan " + surname, pdf);
             Assert.Contains("Yillik Izin", pdf);
             Assert.Contains("Tatil", pdf);
+        }
+
+        [Fact]
+        public void A_recruiting_cvs_education_prints_list_its_trainings()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            Assert.Equal("printed printed", ScreenRequest.Run((CvEducationRequest site) => site.EducationPrints()));
+        }
+    }
+
+    // 082 CareerController's two education prints of a CV (ShowCvReport's links), in the site's domain of the HRMain screen tests
+    public class CvEducationRequest : ScreenRequest
+    {
+        public string EducationPrints()
+        {
+            SignOn();
+            IsgRequest.SiteReportManager();
+            var cv = new CvEntity { CvName = "Deniz", CvSurname = "Egitimli", Gender = GenderEnum.Female, LanguageCode = 'T', Active = Dorlevel.HR.Entity.YesNoEnum.Yes,
+                DeletedCv = Dorlevel.HR.Entity.YesNoEnum.No, InsertDate = DateTime.Now };
+            using (var persister = new NPersister())
+            {
+                persister.Save(cv);
+                persister.Save(new CvEducationEntity { CvId = cv.CvId, EducationName = "Excel Egitimi", EducationLocation = "Ankara" });
+                persister.Save(new CvEducationEntity { CvId = cv.CvId, EducationName = "Proje Yonetimi", EducationLocation = "Izmir" });
+                persister.Commit();
+            }
+            SetupStep.Run();
+            string values = "cvId=" + cv.CvId + "&contentType=PDF";
+            return BothTrainings(Execute(new CareerController(), "PrintReportCvEducation", "GET", values)) + " "
+                + BothTrainings(Execute(new CareerController(), "PrintReportCvEgitim", "GET", values));
+        }
+
+        private static string BothTrainings(System.Web.Mvc.ActionResult result)
+        {
+            string first = IsgRequest.Printed(result, "Excel Egitimi");
+            return first == "printed" ? IsgRequest.Printed(result, "Proje Yonetimi") : first;
         }
     }
 }

@@ -51,7 +51,7 @@ namespace Dorlevel.Tests.Isg
         }
 
         // "printed" when the action gives a PDF holding the text, else what it gave
-        private static string Printed(ActionResult result, string text)
+        internal static string Printed(ActionResult result, string text)
         {
             var file = result as FileContentResult;
             if (file == null)
@@ -62,7 +62,7 @@ namespace Dorlevel.Tests.Isg
 
         // the reporting engine with the site's report manager (web/Web.config's ReportManagerClass; Mono's configuration of a
         // domain does not read the tests' appSettings), as the engine's type initializer makes it
-        private static void SiteReportManager()
+        internal static void SiteReportManager()
         {
             if (ReportEngine.ReportManager is HRReportManager)
                 return;

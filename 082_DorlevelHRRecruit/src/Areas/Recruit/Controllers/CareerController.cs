@@ -362,7 +362,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             try
             {
                 //Raporlama için gerekli inputlar.
-                CvEducationRID report = new CvEducationRID();
+                CvRID report = new CvRID();
                 report.File.OutputContentType = contentType;
                 report.CvId = cvId;
 
