@@ -148,7 +148,7 @@ namespace Dorlevel.Tests.AjmService
                     _program.StandardInput.WriteLine();
                     if (!_program.WaitForExit(30000))
                         _program.Kill();
-                    AjmServiceTests.OnWcfThread(() => { _sso.Abort(); return true; });
+                    AjmServiceTests.OnWcfThread(() => { _sso.Close(); return true; });
                 }
                 if (Directory.Exists(_folder))
                     Directory.Delete(_folder, true);

@@ -65,7 +65,7 @@ namespace Dorlevel.Tests.EFatura
             }
             finally
             {
-                var close = new Thread(host.Abort);
+                var close = new Thread(host.Close);
                 close.Start();
                 close.Join();
             }

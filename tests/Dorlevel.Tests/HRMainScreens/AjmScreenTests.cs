@@ -43,7 +43,7 @@ namespace Dorlevel.Tests.HRMainScreens
             }
             finally
             {
-                Services.AjmServiceTests.OnWcfThread(() => { host.Abort(); return true; });
+                Services.AjmServiceTests.OnWcfThread(() => { host.Close(); return true; });
                 NSingleton<NAjmManager>.Instance().Stop();
             }
         }

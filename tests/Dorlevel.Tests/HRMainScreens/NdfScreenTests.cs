@@ -46,7 +46,7 @@ namespace Dorlevel.Tests.HRMainScreens
             {
                 AppDomain.Unload(domain);
                 File.Delete(config);
-                Services.AjmServiceTests.OnWcfThread(() => { host.Abort(); return true; });
+                Services.AjmServiceTests.OnWcfThread(() => { host.Close(); return true; });
             }
         }
     }

@@ -114,7 +114,7 @@ namespace Dorlevel.Tests.Services
                 // a client left connected throws from its finalizer at exit and ends the whole run
                 if (client != null)
                     OnWcfThread(() => { client.Disconnect(); return true; });
-                OnWcfThread(() => { host.Abort(); return true; });
+                OnWcfThread(() => { host.Close(); return true; });
                 NSingleton<NAjmManager>.Instance().Stop();
             }
         }

@@ -91,7 +91,7 @@ namespace Dorlevel.Tests.WebStart
             {
                 if (client != null)
                     OnWcfThread(() => { client.Disconnect(); return true; });
-                OnWcfThread(() => { host.Abort(); return true; });
+                OnWcfThread(() => { host.Close(); return true; });
                 NSingleton<NAjmManager>.Instance().Stop();
             }
         }

@@ -115,7 +115,7 @@ namespace Dorlevel.Tests.WebStart
                     if (!host.HasExited)
                         host.Kill();
                     stsPage.Stop();
-                    Services.AjmServiceTests.OnWcfThread(() => { sso.Abort(); return true; });
+                    Services.AjmServiceTests.OnWcfThread(() => { sso.Close(); return true; });
                     Directory.Delete(folder, true);
                 }
             }
