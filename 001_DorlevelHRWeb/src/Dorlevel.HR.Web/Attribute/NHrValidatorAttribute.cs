@@ -23,17 +23,18 @@ namespace Dorlevel.HR.Web.Attribute
             base.OnActionExecuting(filterContext);
 
             var actionName = filterContext.ActionDescriptor.ActionName;
+            IHRDTO dto = null;
             foreach (var key in filterContext.ActionParameters.Keys)
             {
                 if (filterContext.ActionParameters[key] is IHRDTO)
                 {
-                    _dto = (IHRDTO)filterContext.ActionParameters[key];
+                    dto = (IHRDTO)filterContext.ActionParameters[key];
                 }
             }
 
             var validator = Activator.CreateInstance(_validatorType);
             var validateMethodInfo = _validatorType.GetMethod("Validate");
-            var methodParameters = new object[] { _dto };
+            var methodParameters = new object[] { dto };
             try
             {
                 validateMethodInfo.Invoke(validator, methodParameters);
