@@ -485,7 +485,7 @@ namespace Dorlevel.HR.Web.LookUp
                 {
                     CatalogKey = "_DocumentGroup_HR",
                     EntityName = "DocumentGroupEntity",
-                    FullEntityName = "Dorlevel.HR.Entity.Common,Dorlevel.HR.Entity",
+                    FullEntityName = "Dorlevel.HR.Entity.Common.DocumentGroupEntity,Dorlevel.HR.Entity",
                     AutoCompleteController = "../HRCommon/Home",
                     AutoCompleteAction = "GetDocumentGroup",
                     LookUpController = "../HRCommon/DocumentGroup",
