@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Web.Mvc
                         foreach (var temp in tempFilesDic)
                         {
                             // the temp file beside the others (a backslash joins no path here; as 078 DocumentBaseController finds them)
-                            string filepath = Path.Combine(basePath, (string)temp["tempFile"]);
+                            string filepath = Path.Combine(basePath, Path.GetFileName((string)temp["tempFile"]));
                             var fileContentInByte = System.IO.File.ReadAllBytes(filepath);
 
                             var newDocument = Activator.CreateInstance(typeof(TD)) as NDocumentEntity;
@@ -133,6 +133,7 @@ namespace Dorlevel.HR.Web.Mvc
                     {
                         tx.Rollback();
                     }
+                    throw;
                 }
             }
         }

@@ -31,7 +31,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                 {
                     foreach (var temp in tempFiles)
                     {
-                        string tempFile = Path.Combine(Path.GetTempPath(), (string)temp["tempFile"]);
+                        string tempFile = Path.Combine(Path.GetTempPath(), Path.GetFileName((string)temp["tempFile"]));
                         byte[] content = File.ReadAllBytes(tempFile);
 
                         var document = (NDocumentEntity)Activator.CreateInstance(typeof(TD));
@@ -87,7 +87,7 @@ namespace Dorlevel.Framework.Core.DataAccess
                     {
                         foreach (var temp in tempFiles)
                         {
-                            string tempFile = Path.Combine(Path.GetTempPath(), (string)temp["tempFile"]);
+                            string tempFile = Path.Combine(Path.GetTempPath(), Path.GetFileName((string)temp["tempFile"]));
                             RemoveContent(document);
                             document.FileName = (string)temp["fileName"];
                             document.FileType = GetFileType(document.FileName);
