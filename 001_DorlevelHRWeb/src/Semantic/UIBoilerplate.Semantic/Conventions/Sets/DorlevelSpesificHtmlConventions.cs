@@ -30,8 +30,9 @@ namespace Dorlevel.HR.Web.UI
 
             foreach (var item in enums)
             {
-                var div = new HtmlTag("div").AddClasses("ui", "radio", "checkbox").Append(new HtmlTag("input").Attr("type", "radio").Name(request.ElementId));
-                var itemLabel = new HtmlTag("label").Attr("for", request.ElementId).Text(item.GetType().GetMember(item.ToString()).First().GetAttribute<DisplayNameAttribute>().DisplayName);
+                var div = new HtmlTag("div").AddClasses("ui", "radio", "checkbox").Append(new HtmlTag("input").Attr("type", "radio").Attr("value", item.ToString()).Name(request.ElementId));
+                var displayNameAttribute = item.GetType().GetMember(item.ToString()).First().GetAttribute<DisplayNameAttribute>();
+                var itemLabel = new HtmlTag("label").Attr("for", request.ElementId).Text(displayNameAttribute != null ? displayNameAttribute.DisplayName : item.ToString());
                 groupdiv.Append(div).Append(itemLabel);
             }
             request.CurrentTag.Append(groupdiv);
