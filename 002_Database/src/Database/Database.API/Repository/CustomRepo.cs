@@ -47,7 +47,9 @@ namespace Dorlevel.Database.Repository
 
             using (DbConnection conn = CreateConnection())
             {
-                string strSql = string.Format("SELECT TOP 1 KULLANICINO FROM TBLWORKFLOWTRA WHERE ONLINE_ONAY_ID={0} AND DURUMU='B' AND SUBE_KODU = {1}", pOnlineOnayId.ToString(), pBranchCode.ToString());
+                string strSql = DbProvider == DbProviderType.Oracle
+                    ? string.Format("SELECT KULLANICINO FROM TBLWORKFLOWTRA WHERE ONLINE_ONAY_ID={0} AND DURUMU='B' AND SUBE_KODU = {1} AND ROWNUM = 1", pOnlineOnayId.ToString(), pBranchCode.ToString())
+                    : string.Format("SELECT TOP 1 KULLANICINO FROM TBLWORKFLOWTRA WHERE ONLINE_ONAY_ID={0} AND DURUMU='B' AND SUBE_KODU = {1}", pOnlineOnayId.ToString(), pBranchCode.ToString());
                 conn.Open();
                 KullaniciNo = conn.Query<string>(strSql).DefaultIfEmpty(string.Empty).First();
             }
@@ -85,25 +87,28 @@ namespace Dorlevel.Database.Repository
 
         public DataTable ExecuteCustomSQL(string _SQL)
         {
-            IDbCommand command = CreateDbCommand();
-            command.CommandText = _SQL;
-            command.Connection.Open();
-            DataTable dataTable = new DataTable();
-            using (IDataReader reader = command.ExecuteReader())
+            using (IDbCommand command = CreateDbCommand())
+            using (IDbConnection connection = command.Connection)
             {
-                dataTable.Load(reader);
-                if (dataTable.Rows.Count == 0) // Insert, Update, Delete etc.
+                command.CommandText = _SQL;
+                command.Connection.Open();
+                DataTable dataTable = new DataTable();
+                using (IDataReader reader = command.ExecuteReader())
                 {
-                    dataTable.Clear();
-                    dataTable.Columns.Clear();
-                    dataTable.Columns.Add("AfRowCo", typeof(int));
-                    DataRow dataRow = dataTable.NewRow();
-                    dataRow["AfRowCo"] = reader.RecordsAffected;
-                    dataTable.Rows.Add(dataRow);
+                    dataTable.Load(reader);
+                    if (dataTable.Rows.Count == 0) // Insert, Update, Delete etc.
+                    {
+                        dataTable.Clear();
+                        dataTable.Columns.Clear();
+                        dataTable.Columns.Add("AfRowCo", typeof(int));
+                        DataRow dataRow = dataTable.NewRow();
+                        dataRow["AfRowCo"] = reader.RecordsAffected;
+                        dataTable.Rows.Add(dataRow);
+                    }
                 }
+                command.Connection.Close();
+                return dataTable.ConvertToTurkish();
             }
-            command.Connection.Close();
-            return dataTable.ConvertToTurkish();
         }
     }
     
