@@ -48,7 +48,7 @@ namespace Dorlevel.Database
             {
                 foreach (DataColumn col in dt.Columns)
                 {
-                    if (col.DataType == typeof(string))
+                    if (col.DataType == typeof(string) && !row.IsNull(col))
                     {
                         row.SetField(col, row[col].ToString().ConvertToTurkish());
                     }
