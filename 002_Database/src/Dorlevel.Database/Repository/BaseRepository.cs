@@ -49,7 +49,6 @@ namespace Dorlevel.Database.Repository
         }
         ~BaseRepository()
         {
-            if (_DorlevelSessionInfo.isAssigned()) NetSessionSil();
         }
         /// <summary>
         /// Dorlevel Session Info Olusturucu
@@ -184,8 +183,9 @@ namespace Dorlevel.Database.Repository
         #region UtiliyMethods
         private void NetSessionSil()
         {
-            using (DbConnection cnn = CreateConnection())
+            using (DbConnection cnn = _providerFactory.CreateConnection())
             {
+                cnn.ConnectionString = _connectionString;
                 foreach (var sesDel in _DbConnectionSessiondDic.Keys)
                 {
 
@@ -221,6 +221,7 @@ namespace Dorlevel.Database.Repository
                 OC.ExecuteNonQuery();
                 var netviLina = OC.Parameters["returnVal"].Value.ToString();
                 if (netviLina.isNotAssigned()) throw new Exception("NetporocessID Set Edilemedi");
+                _DbConnectionSessiondDic[DbConnection] = netviLina;
                 var sqlschem = $"ALTER SESSION SET CURRENT_SCHEMA={_schema}";
                 DbConnection.Execute(sqlschem);
        
@@ -373,6 +374,8 @@ namespace Dorlevel.Database.Repository
 
         public void Dispose()
         {
+            if (_DorlevelSessionInfo.isAssigned()) NetSessionSil();
+            GC.SuppressFinalize(this);
          
         }
         /// <summary>
