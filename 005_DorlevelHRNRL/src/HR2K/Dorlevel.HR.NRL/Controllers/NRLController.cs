@@ -206,6 +206,7 @@ namespace Dorlevel.HR.NRL.Controllers
                         var filterOperator = filterOperatorOriginal;
                         string val = (string)casted.Value;
                         val = val.ToUpper();
+                        Func<ReportInfoDTO, string> field = i => casted.Member == "ReportDescription" ? i.ReportDescription : i.Name;
 
                         switch (filterOperator)
                         {
@@ -214,25 +215,25 @@ namespace Dorlevel.HR.NRL.Controllers
                             case NCrType.DoesNotContain:
                                 break;
                             case NCrType.Likely:
-                                retList = retList.Where(i => i.Name.ToUpper().Contains(val)).ToList();
+                                retList = retList.Where(i => (field(i) ?? "").ToUpper().Contains(val)).ToList();
                                 break;
                             case NCrType.LikelyEnd:
-                                retList = retList.Where(i => i.Name.ToUpper().EndsWith(val)).ToList();
+                                retList = retList.Where(i => (field(i) ?? "").ToUpper().EndsWith(val)).ToList();
                                 break;
                             case NCrType.Eq:
-                                retList = retList.Where(i => i.Name.ToUpper().Equals(val)).ToList();
+                                retList = retList.Where(i => (field(i) ?? "").ToUpper().Equals(val)).ToList();
                                 break;
                             case NCrType.NotEq:
-                                retList = retList.Except(fullList.Where(i => i.Name.ToUpper().Equals(val))).ToList();
+                                retList = retList.Except(fullList.Where(i => (field(i) ?? "").ToUpper().Equals(val))).ToList();
                                 break;
                             case NCrType.NotNull:
-                                retList = retList.Where(i => i.Name != null).ToList();
+                                retList = retList.Where(i => field(i) != null).ToList();
                                 break;
                             case NCrType.Null:
-                                retList = retList.Where(i => i.Name == null).ToList();
+                                retList = retList.Where(i => field(i) == null).ToList();
                                 break;
                             case NCrType.LikelyStart:
-                                retList = retList.Where(i => i.Name.ToUpper().StartsWith(val)).ToList();
+                                retList = retList.Where(i => (field(i) ?? "").ToUpper().StartsWith(val)).ToList();
                                 break;
                             default:
                                 break;
