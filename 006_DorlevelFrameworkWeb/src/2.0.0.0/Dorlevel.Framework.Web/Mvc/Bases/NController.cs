@@ -140,6 +140,10 @@ namespace Dorlevel.Framework.Web.Mvc
                     WasError = true
                 }, JsonRequestBehavior.AllowGet);
             }
+            else
+            {
+                filterContext.Result = new RedirectResult(signOutUrl);
+            }
         }
 
         /// <summary>
