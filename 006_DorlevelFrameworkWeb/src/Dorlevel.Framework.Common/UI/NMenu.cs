@@ -18,16 +18,17 @@ namespace Dorlevel.Framework.Web.UI
         public static List<MenuItem> GetMenuItems()
         {
             string cultureKey = CultureInfo.CurrentCulture.Name;
+            string cacheKey = cultureKey + "|" + LogonDetail.Current.MenuKey;
             lock (sync)
             {
-                if (!MenuItems.ContainsKey(cultureKey))
+                if (!MenuItems.ContainsKey(cacheKey))
                 {
                     string menuFile = "_Menu_" + cultureKey.Replace("-", "");
                     List<MenuItem> menuItems = LoadMenuItems(menuFile);
-                    MenuItems.Add(cultureKey, menuItems);
+                    MenuItems.Add(cacheKey, menuItems);
                 }
             }
-            return MenuItems[cultureKey];
+            return MenuItems[cacheKey];
         }
 
         private static List<MenuItem> LoadMenuItems(string menuFile)
