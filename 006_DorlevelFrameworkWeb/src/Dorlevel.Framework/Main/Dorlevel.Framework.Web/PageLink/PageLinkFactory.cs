@@ -51,9 +51,13 @@ namespace Dorlevel.Framework.Web
 
             if (definitionRouteDictionary.Assigned())
             {
+                routeData = new RouteValueDictionary(routeData);
                 foreach (string key in definitionRouteDictionary.Keys)
                 {
-                    routeData.Add(key.ToString(), definitionRouteDictionary[key]);
+                    if (!routeData.ContainsKey(key))
+                    {
+                        routeData.Add(key.ToString(), definitionRouteDictionary[key]);
+                    }
                 }
             }
 
