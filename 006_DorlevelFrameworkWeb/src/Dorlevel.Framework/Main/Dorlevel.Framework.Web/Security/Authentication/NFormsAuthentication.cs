@@ -1,3 +1,4 @@
+using System.Text;
 using System.Web;
 using System.Web.Security;
 using Dorlevel.Framework.Core.Security.Account;
@@ -39,7 +40,7 @@ namespace Dorlevel.Framework.Web.Security.Authentication
 			{
 				try
 				{
-					var decryptedValue = Dorlevel.Framework.Utils.NToolkit.Security.DESDecrypt(cookie.Value);
+					var decryptedValue = Encoding.UTF8.GetString(MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(cookie.Value), "LogonDetail"));
 					var params_ = decryptedValue.Split(new[] {'$'});
 
 					var detail = new LogonDetail();
@@ -70,10 +71,11 @@ namespace Dorlevel.Framework.Web.Security.Authentication
 				detailStr = string.Format(detailStr, logonDetail.UserId, logonDetail.UserName, logonDetail.ApplicationId,
 										  logonDetail.GroupId, logonDetail.BranchId, logonDetail.CompanyId, logonDetail.DbName, logonDetail.CompanyTitle);
 
-				var cryptedValue = Dorlevel.Framework.Utils.NToolkit.Security.DESEncrypt(detailStr);
+				var cryptedValue = HttpServerUtility.UrlTokenEncode(MachineKey.Protect(Encoding.UTF8.GetBytes(detailStr), "LogonDetail"));
 
 				var cookie = new HttpCookie(FormsAuthentication.FormsCookieName + "_D", cryptedValue);
-				cookie.Expires = System.DateTime.Now.AddYears(1);
+				cookie.HttpOnly = true;
+				cookie.Expires = System.DateTime.Now.Add(FormsAuthentication.Timeout);
 				HttpContext.Current.Response.Cookies.Add(cookie);
 			}
 			catch
