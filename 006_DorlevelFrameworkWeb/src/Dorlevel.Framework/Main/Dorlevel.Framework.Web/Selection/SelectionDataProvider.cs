@@ -14,14 +14,15 @@ namespace Dorlevel.Framework.Web
 		{
 			lock (_lock)
 			{
-				if (!_selectionData.ContainsKey(catalogKey))
+				if (routeDictionary != null || !_selectionData.ContainsKey(catalogKey))
 				{
 					LookUpDefinition lookUp = CatalogRepository.LookUp.Get(catalogKey);
 					var dataProvider = ObjectCache.Get<ISelectionDataProvider>(TypeCache.Get(lookUp.ProviderType));
 
 					var items = dataProvider.GetList(lookUp.EntityName, routeDictionary ?? Extension.ToDictionary(lookUp.RouteDictionary));
 
-					_selectionData.Add(catalogKey, items);
+					if (routeDictionary == null)
+						_selectionData.Add(catalogKey, items);
 
 					return items;
 				}
