@@ -76,7 +76,7 @@ namespace Dorlevel.Framework.Web.Mvc
             {
                 var option = NWebConfiguration.Configuration.Security.MenuAuthorization;
 
-                switch (visible ? MenuAuthorization.DisableUnauthorizedItems : MenuAuthorization.HideUnauthorizedItems)
+                switch (visible ? option : MenuAuthorization.HideUnauthorizedItems)
                 {
                     case MenuAuthorization.HideUnauthorizedItems:
                         {
