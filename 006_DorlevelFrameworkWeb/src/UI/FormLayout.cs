@@ -263,7 +263,7 @@ namespace Dorlevel.Framework.Web.UI
 				foreach (PropertyInfo propertyInfo in properties.Where(x => x.PropertyType.IsInterface))
 				{
 					var obj = propertyInfo.GetValue(_htmlFactory.Helper.ViewContext.Controller.ViewData.Model, null);
-					metaData = MetaDataReader.GetPropertyMetaData(obj.GetRealType(), propName);
+					metaData = MetaDataReader.GetPropertyMetaData(obj.GetRealType(), propName) ?? metaData;
 				}
 			}
 
