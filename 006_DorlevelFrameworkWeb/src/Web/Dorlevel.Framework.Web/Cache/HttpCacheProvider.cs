@@ -24,7 +24,7 @@ namespace Dorlevel.Framework.Web.Cache
 
         public void Add(string key, object value, TimeSpan timeout, ExpirationType expirationType)
         {
-            if (expirationType == ExpirationType.Sliding)
+            if (expirationType == ExpirationType.Absolute)
             {
                 HttpContext.Current.Cache.Add(key, value, null, DateTime.Now.Add(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.Normal, null);
             }
@@ -56,7 +56,7 @@ namespace Dorlevel.Framework.Web.Cache
 
         public void Put(string key, object value, TimeSpan timeout, ExpirationType expirationType)
         {
-            if (expirationType == ExpirationType.Sliding)
+            if (expirationType == ExpirationType.Absolute)
             {
                 HttpContext.Current.Cache.Insert(key, value, null, DateTime.Now.Add(timeout), System.Web.Caching.Cache.NoSlidingExpiration, CacheItemPriority.Normal, null);
             }
