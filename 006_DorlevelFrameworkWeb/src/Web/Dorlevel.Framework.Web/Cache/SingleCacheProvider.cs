@@ -29,7 +29,7 @@ namespace Dorlevel.Framework.Web.Cache
 
         public object Get(string key)
         {
-            return _cacheDict[key];
+            return _cacheDict.ContainsKey(key) ? _cacheDict[key] : null;
         }
 
         public T Get<T>(string key)
@@ -39,20 +39,17 @@ namespace Dorlevel.Framework.Web.Cache
 
         public void Put(string key, object value)
         {
-            if (!_cacheDict.ContainsKey(key))
-                _cacheDict.Add(key, value);
+            _cacheDict[key] = value;
         }
 
         public void Put(string key, object value, TimeSpan timeout)
         {
-            if (!_cacheDict.ContainsKey(key))
-                _cacheDict.Add(key, value);
+            _cacheDict[key] = value;
         }
 
         public void Put(string key, object value, TimeSpan timeout, ExpirationType expirationType)
         {
-            if (!_cacheDict.ContainsKey(key))
-                _cacheDict.Add(key, value);
+            _cacheDict[key] = value;
         }
 
         public bool Remove(string key)
