@@ -30,7 +30,7 @@ namespace Dorlevel.Framework.Web.Mvc
 
             foreach (var validationResult in validationResults)
             {
-                controller.ModelState.AddModelError(validationResult.MemberNames.First(), validationResult.ErrorMessage);
+                controller.ModelState.AddModelError(validationResult.MemberNames.FirstOrDefault() ?? string.Empty, validationResult.ErrorMessage);
             }
         }
 
