@@ -250,7 +250,7 @@ namespace Dorlevel.Reporting.Contracts.Helpers
                     }
 
                     CommandText.Append("   cross apply pg.XMLCONTENT.nodes('/Values/" + node.LocalName + "') as WFValues(NEntityBindPanel1) ");
-                    CommandText.Append(" where  999=999  ");
+                    CommandText.Append(" where  999=999  " + ((PageLogSource.Assigned() && PageLogSource.Length > 0) ? "" : " AND pg.PROJECTID = " + (logID ?? 0) + " "));
                     CommandText.Append("   ) as T   ");
                 }
                 else
@@ -270,7 +270,7 @@ namespace Dorlevel.Reporting.Contracts.Helpers
                     }
 
                     CommandText.Append(" cross apply pg.XMLCONTENT.nodes('/Values/" + node.LocalName + "') as WFValues(NGrid2) ");
-                    CommandText.Append(" where   999=999    ");
+                    CommandText.Append(" where   999=999    " + ((PageLogSource.Assigned() && PageLogSource.Length > 0) ? "" : " AND pg.PROJECTID = " + (logID ?? 0) + " "));
                     CommandText.Append("  ) as T ");
                     CommandText.Append(" cross apply GRID_ROW.nodes('*') as WFValues(Grid) ");
                     CommandText.Append("    ) AS TBLNGRID2 ");
@@ -515,6 +515,7 @@ namespace Dorlevel.Reporting.Contracts.Helpers
                             xeGridColumn = new XElement(node.Name);
                             xeGridColumn.SetAttributeValue("Type", node.Attributes[0].Value);
 
+                            if (node.HasChildNodes)
                             foreach (XmlElement ChildElement in node.ChildNodes[0].ChildNodes)
                             {
                                 xeGridColumn.Add(new XElement(ChildElement.Name));
