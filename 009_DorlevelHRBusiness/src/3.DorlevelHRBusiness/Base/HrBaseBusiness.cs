@@ -73,7 +73,7 @@ namespace Dorlevel.HR.Business.Base
             V obj = default(V);
             if (controlCache)
             {
-                obj = NCache.Current.Get<V>(GetCacheKey<V>(value));
+                obj = NCache.Current.Get<V>(GetCacheKey<V>(String.Format("{0}#{1}", propertyValue, value)));
             }
             if (obj == null)
             {
@@ -91,7 +91,7 @@ namespace Dorlevel.HR.Business.Base
                 }
                 if (controlCache)
                 {
-                    NCache.Current.Put(GetCacheKey<V>(value), obj);
+                    NCache.Current.Put(GetCacheKey<V>(String.Format("{0}#{1}", propertyValue, value)), obj);
                 }
             }
             return obj;
