@@ -291,7 +291,7 @@ namespace Dorlevel.HR.Business.Api.B2E
 
         public void SetTempValuesFromTemp(B2EBankAccountEntity dest, B2EBankAccountsRootDTO src)
         {
-            if (src.BankAccount1.Assigned())
+            if (src.BankAccount1.Assigned() && src.BankAccount1.Temp.Assigned())
             {
                 dest.Bank1Code = src.BankAccount1.Temp.BankCode;
                 dest.Agency1Code = src.BankAccount1.Temp.AgencyCode;
@@ -299,7 +299,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban1 = src.BankAccount1.Temp.Iban;
             }
 
-            if (src.BankAccount2.Assigned())
+            if (src.BankAccount2.Assigned() && src.BankAccount2.Temp.Assigned())
             {
                 dest.Bank2Code = src.BankAccount2.Temp.BankCode;
                 dest.Agency2Code = src.BankAccount2.Temp.AgencyCode;
@@ -307,7 +307,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban2 = src.BankAccount2.Temp.Iban;
             }
 
-            if (src.BankAccount3.Assigned())
+            if (src.BankAccount3.Assigned() && src.BankAccount3.Temp.Assigned())
             {
                 dest.Bank3Code = src.BankAccount3.Temp.BankCode;
                 dest.Agency3Code = src.BankAccount3.Temp.AgencyCode;
@@ -315,7 +315,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban3 = src.BankAccount3.Temp.Iban;
             }
 
-            if (src.BankAccount4.Assigned())
+            if (src.BankAccount4.Assigned() && src.BankAccount4.Temp.Assigned())
             {
                 dest.Bank4Code = src.BankAccount4.Temp.BankCode;
                 dest.Agency4Code = src.BankAccount4.Temp.AgencyCode;
@@ -323,7 +323,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban4 = src.BankAccount4.Temp.Iban;
             }
 
-            if (src.BankAccount5.Assigned())
+            if (src.BankAccount5.Assigned() && src.BankAccount5.Temp.Assigned())
             {
                 dest.Bank5Code = src.BankAccount5.Temp.BankCode;
                 dest.Agency5Code = src.BankAccount5.Temp.AgencyCode;
@@ -334,7 +334,7 @@ namespace Dorlevel.HR.Business.Api.B2E
 
         public void SetRealValuesFromVisibleTemp(EmployeeBankAccountDTO dest, B2EBankAccountsRootDTO src)
         {
-            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 1 && src.BankAccount1.Assigned())
+            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 1 && src.BankAccount1.Assigned() && src.BankAccount1.Temp.Assigned())
             {
                 dest.Bank1Code = src.BankAccount1.Temp.BankCode;
                 dest.Agency1Code = src.BankAccount1.Temp.AgencyCode;
@@ -342,7 +342,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban1 = src.BankAccount1.Temp.Iban;
             }
 
-            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 2 && src.BankAccount2.Assigned())
+            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 2 && src.BankAccount2.Assigned() && src.BankAccount2.Temp.Assigned())
             {
                 dest.Bank2Code = src.BankAccount2.Temp.BankCode;
                 dest.Agency2Code = src.BankAccount2.Temp.AgencyCode;
@@ -350,7 +350,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban2 = src.BankAccount2.Temp.Iban;
             }
 
-            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 3 && src.BankAccount3.Assigned())
+            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 3 && src.BankAccount3.Assigned() && src.BankAccount3.Temp.Assigned())
             {
                 dest.Bank3Code = src.BankAccount3.Temp.BankCode;
                 dest.Agency3Code = src.BankAccount3.Temp.AgencyCode;
@@ -358,7 +358,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban3 = src.BankAccount3.Temp.Iban;
             }
 
-            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 4 && src.BankAccount4.Assigned())
+            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 4 && src.BankAccount4.Assigned() && src.BankAccount4.Temp.Assigned())
             {
                 dest.Bank4Code = src.BankAccount4.Temp.BankCode;
                 dest.Agency4Code = src.BankAccount4.Temp.AgencyCode;
@@ -366,7 +366,7 @@ namespace Dorlevel.HR.Business.Api.B2E
                 dest.Iban4 = src.BankAccount4.Temp.Iban;
             }
 
-            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 5 && src.BankAccount5.Assigned())
+            if (SettingsHelper.Instance.B2EVisibleBankAccountCount >= 5 && src.BankAccount5.Assigned() && src.BankAccount5.Temp.Assigned())
             {
                 dest.Bank5Code = src.BankAccount5.Temp.BankCode;
                 dest.Agency5Code = src.BankAccount5.Temp.AgencyCode;
