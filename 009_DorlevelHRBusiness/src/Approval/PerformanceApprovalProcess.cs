@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Business.Approval
                     EndDate = interimProcess.EndDate,
                     EmployeeNameSurname = interimEmployee.Employee.Name + " " + interimEmployee.Employee.Surname,
                     InterimPeriodName = interimPeriod.InterimPeriodName,
-                    EmployeeId = interimPeriodEmployeeId
+                    EmployeeId = interimEmployee.EmployeeCode
                 };
             }
             return performanceApprovalDto;
