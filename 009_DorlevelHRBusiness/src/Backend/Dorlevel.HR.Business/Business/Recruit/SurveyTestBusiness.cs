@@ -352,6 +352,7 @@ namespace Dorlevel.HR.Business.Recruit
             {
                 if (question.IsMandatory == true)
                 {
+                    isAnyChoiceAnswered = false;
                     List<int> indexPositions = new List<int>();
                     var questionId = CommonExtension.ToInt(question.QuestionId);
                     for (var i = 0; i < choiceIdList.Length; i++)
@@ -1359,10 +1360,10 @@ namespace Dorlevel.HR.Business.Recruit
                 throw new Exception(NLanguageResource.Translate(LangSurveyTest.ApiNotAnsweredMandatoryQuestionsError));
             }
 
-            this.UpdateAssignmentStatusForComplete(model.AssignmentId);
-
             if (this.SaveSurveyTestAnswers(model.AssignmentId, model.SurveyTestFormAnswerList))
             {
+                this.UpdateAssignmentStatusForComplete(model.AssignmentId);
+
                 this.UpdateSurveyWithGeneratedScore(model.SurveyTestId, model.AssignmentId);
 
                 var mailParams = this.CreateSurveyTestCompletionMailContent(model.SurveyTestId, model.AssignmentId);
