@@ -146,9 +146,9 @@ namespace Dorlevel.HR.Business.Absentee
                     {
                         hour += (double)absentee.RealisationHours.Value;
                     }
-                    if (absentee.RequestedMinute != null && absentee.RequestedMinute > 0)
+                    if (absentee.RealMinute != null && absentee.RealMinute > 0)
                     {
-                        minute += absentee.RequestedMinute.Value;
+                        minute += absentee.RealMinute.Value;
                     }
                 }
                 #endregion
@@ -424,7 +424,11 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 if (absentee.RequestSupervisorConfirmation.Equals(ConfirmationEnum.Accepted) && absentee.RealisationState.Equals(AbsenteeStateEnum.Used) && absentee.RealisationSupervisorConfirmation.Equals(ConfirmationEnum.Accepted))
                 {
-                    if (operationType.Equals(OperationTypeEnum.Update) || operationType.Equals(OperationTypeEnum.Delete))
+                    if (operationType.Equals(OperationTypeEnum.Add))
+                    {
+                        result += (double)absentee.RealisationDays.Value;
+                    }
+                    else if (operationType.Equals(OperationTypeEnum.Update) || operationType.Equals(OperationTypeEnum.Delete))
                     {
                         if (absenteeId != null && absentee.AbsenteeId != absenteeId)
                         {
