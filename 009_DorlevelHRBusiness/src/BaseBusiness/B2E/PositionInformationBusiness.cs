@@ -51,7 +51,7 @@ namespace Dorlevel.HR.Business.B2E
             }
             return new PageOf<PositionCompetenceDTO>
             {
-                Total = dtos.Count < pageSize ? ((page - 1) * pageSize) + dtos.Count : ((page + 1) * pageSize) + 1,
+                Total = dtos.Count,
                 PageNumber = page,
                 PageOfResults = dtos.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
                 PageSize = pageSize
