@@ -37,7 +37,8 @@ namespace Dorlevel.HR.Business.HRExporting.Utility
         public static byte[] QuitApplicationAndGetContent(Application app, string fileExtention)
         {
             var doc = app.ActiveDocument;
-            string path = Path.GetTempFileName() + "." + fileExtention;
+            string tempFile = Path.GetTempFileName();
+            string path = tempFile + "." + fileExtention;
 
             doc.SaveAs(path);
             doc.Close();
@@ -47,6 +48,7 @@ namespace Dorlevel.HR.Business.HRExporting.Utility
             // Convert File to byte array and return
             var bytes = File.ReadAllBytes(path);
             File.Delete(path);
+            File.Delete(tempFile);
 
             return bytes;
         }
