@@ -166,6 +166,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             try {
                 _result = _client.LUserAuthLogin(logoEmp.RegistrationNumber, "PASSWORD_PLACEHOLDER", 1, 1, string.Empty);
                 _encStr = _client.EncryptString(_result, "PASSWORD_PLACEHOLDER", _paramGuid);
+                _client.LUserAuthLogout(_result);
                 registrationInfo.RegistrationNumber = logoEmp.RegistrationNumber;
                 registrationInfo.FirmId = logoEmp.FirmNumber;
                 registrationInfo.LocNr = logoEmp.LocNumber;
@@ -1172,7 +1173,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                         Dorlevel.HR.Entity.Logo.Employee.ActivitiyPlanEntity activityPlan = Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<Dorlevel.HR.Entity.Logo.Employee.ActivitiyPlanEntity>(absence.LLogicalRef);
                         if (activityPlan.PntStatus == 2 || activityPlan.PntStatus == 3) {
                             var pers = Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<Dorlevel.HR.Entity.Logo.Employee.PersonEntity>(activityPlan.PerRef);
-                            pntList.Add(((Framework.Entity.NLookupEntity)pers).Name + ' ' + pers.Surname + " çalışanının " + activityPlan.BegDate.ToShortDateString() + " tarihli izin kaydı bordroda kullanıldığı için geri alınmadı.");
+                            if (pntList != null) pntList.Add(((Framework.Entity.NLookupEntity)pers).Name + ' ' + pers.Surname + " çalışanının " + activityPlan.BegDate.ToShortDateString() + " tarihli izin kaydı bordroda kullanıldığı için geri alınmadı.");
                             continue;
                         }
                         bool is_sebepsiz = true;
@@ -1228,7 +1229,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                     if (activityPlan.PntStatus == 2 || activityPlan.PntStatus == 3) {
                         counter--;
                         Dorlevel.HR.Entity.Logo.Employee.PersonEntity pers = Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<Dorlevel.HR.Entity.Logo.Employee.PersonEntity>(activityPlan.PerRef);
-                        pntList.Add(((Framework.Entity.NLookupEntity)pers).Name + ' ' + pers.Surname + " çalışanının " + activityPlan.BegDate.ToShortDateString() + " tarihli izin kaydı bordroda kullanıldığı için geri alınmadı.");
+                        if (pntList != null) pntList.Add(((Framework.Entity.NLookupEntity)pers).Name + ' ' + pers.Surname + " çalışanının " + activityPlan.BegDate.ToShortDateString() + " tarihli izin kaydı bordroda kullanıldığı için geri alınmadı.");
                         continue;
                     }
                     is_sebepsiz = true;
@@ -1242,9 +1243,9 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
                     Dorlevel.Framework.Core.DataAccess.BaseDAO.Delete(activityPlan);
                     System.Collections.Generic.IList<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity> activity = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity>(p => p.LogicalRef == activityPlan.ActivityRef);
                     System.Collections.Generic.IList<Dorlevel.HR.Entity.Logo.Employee.VacTransEntity> vacTransList = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Dorlevel.HR.Entity.Logo.Employee.VacTransEntity>(i => i.Perref == activityPlan.PerRef && i.Year == activityPlan.BegDate.Year);
-                    DateTime date = employeeAbsenceList.First().RealisationBeginDate.HasValue ? (DateTime)employeeAbsenceList.First().RealisationBeginDate : employeeAbsenceList.First().AbsenteeBeginDate;
+                    DateTime date = employeeAbsenceList.Count > 0 ? (employeeAbsenceList.First().RealisationBeginDate.HasValue ? (DateTime)employeeAbsenceList.First().RealisationBeginDate : employeeAbsenceList.First().AbsenteeBeginDate) : activityPlan.BegDate;
                     Dorlevel.HR.Entity.Logo.Employee.PersonEntity emp = Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<Dorlevel.HR.Entity.Logo.Employee.PersonEntity>(activityPlan.PerRef);
-                    if (vacTransList.Count == 1) {
+                    if (vacTransList.Count == 1 && employeeAbsenceList.Count > 0) {
                         Dorlevel.HR.Entity.Logo.Employee.VacTransEntity vacTrans = vacTransList[0];
                         if ((activity[0].VacListStatus == 1)) {
                             if (is_sebepsiz) {
@@ -1289,7 +1290,8 @@ namespace Dorlevel.HR.Business.Integration.Payroll {
             if (requestedDurationType == Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangHRCommon.Hour)) {
                 durType = 1;
             }
-            System.Collections.Generic.IList<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity> activityList = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity>(p => p.ActivityType == absenceTypeId && p.ActivityTimeType == durType);
+            int activityTypeCode = System.Convert.ToInt32(absenceType.Code);
+            System.Collections.Generic.IList<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity> activityList = Dorlevel.Framework.Core.DataAccess.BaseDAO.GetByExpression<Dorlevel.HR.Entity.Logo.Employee.ActivitiyEntity>(p => p.ActivityType == activityTypeCode && p.ActivityTimeType == durType);
             if (activityList.Count == 0) {
                 throw new Dorlevel.HR.Lib.Integration.MigrationException(string.Format(Dorlevel.Framework.Resource.NLanguageResource.Translate(Dorlevel.HR.Resource.LangAbsence.Logomigeronotfound), absenceType.Name));
             }
