@@ -509,7 +509,7 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
 
                 if (application.IsCustomerDeleted)
                     app.ApplicationStatus = ApplicationStatusEnum.Disqualified;
-                else
+                else if (!application.AutoApply && application.ResponseDate == null)
                     app.ApplicationStatus = ApplicationStatusEnum.Applied;
 
                 app.ReferenceResumeCode = application.UserCvID;
@@ -1150,6 +1150,8 @@ namespace Dorlevel.HR.Business.Integration.YeniBirİs.Core
         private string GetPositionCode(SAdPosition[] positionList)
         {
             var positionName = GetPositions(positionList);
+            if (positionName == null)
+                return null;
 
             PositionEntity tmpPosition = new PositionEntity();
 
