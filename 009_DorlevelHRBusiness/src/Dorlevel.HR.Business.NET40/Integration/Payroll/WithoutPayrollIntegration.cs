@@ -204,8 +204,8 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                     if (holidays[absenceDate])
                     {
                         remainingDuration -= 0.5;
-                        absenceDate = absenceDate.AddDays(0.5);
-                        dto.BackToWorkDate = absenceDate;
+                        dto.BackToWorkDate = absenceDate.AddDays(0.5);
+                        absenceDate = absenceDate.AddDays(1);
                     }
                     else
                         absenceDate = absenceDate.AddDays(1);
