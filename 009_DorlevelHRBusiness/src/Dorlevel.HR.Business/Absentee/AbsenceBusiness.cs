@@ -121,7 +121,7 @@ namespace Dorlevel.HR.Business.Absentee
             }
             else if (definitionType.Equals(DefinitionTypeEnum.Employee))
             {
-                empValue = LangAbsence.EmpNo.ToString();
+                empValue = employee.Code.ToString();
             }
 
             return empValue;
@@ -319,10 +319,22 @@ namespace Dorlevel.HR.Business.Absentee
                 else
                 {
                     List<EmployeeLookUpDTO> employeeList = EmployeeBusiness.GetEmployeeList(entityId, Dorlevel.HR.Entity.YesNoEnum.Yes);
+                    List<string> errors = new List<string>();
                     foreach (var employee in employeeList)
                     {
-                        Dictionary<int, List<AbsenceBookDetailDTO>> dic = GetAnnualAbsence(employee, absenceTypeId, beginDate, endDate);
-                        SendEmailAbsenceBook(employee, dic, type, beginDate, endDate);
+                        try
+                        {
+                            Dictionary<int, List<AbsenceBookDetailDTO>> dic = GetAnnualAbsence(employee, absenceTypeId, beginDate, endDate);
+                            SendEmailAbsenceBook(employee, dic, type, beginDate, endDate);
+                        }
+                        catch (Exception employeeEx)
+                        {
+                            errors.Add(employeeEx.Message);
+                        }
+                    }
+                    if (errors.Count > 0)
+                    {
+                        throw new Exception(string.Join(Environment.NewLine, errors));
                     }
                 }
             }
@@ -380,7 +392,7 @@ namespace Dorlevel.HR.Business.Absentee
                 IList<EmployeeAbsenteeEntity> absence = BaseDAO.GetByExpression<EmployeeAbsenteeEntity>(p => p.EmployeeId == employee.Code
                                                                                                                                        && p.AbsenteeTypeId == absenceTypeId
                                                                                                                                        && p.AbsenteeBeginDate >= annualBeginDate
-                                                                                                                                       && p.BackToWorkDate <= annualEndDate
+                                                                                                                                       && p.AbsenteeBeginDate <= annualEndDate
                                                                                                                                        && (int)p.InternalRealisationState == 75);
 
 
@@ -618,7 +630,7 @@ namespace Dorlevel.HR.Business.Absentee
             {
                 content += TableHelper.BeginRow(false, true, "#FF0000");
                 content += TableHelper.AddData(item.Key.ToString());
-                DateTime temp = new DateTime(item.Key, basedDateOfAnnualLeave.Month, basedDateOfAnnualLeave.Day);
+                DateTime temp = new DateTime(item.Key, basedDateOfAnnualLeave.Month, Math.Min(basedDateOfAnnualLeave.Day, DateTime.DaysInMonth(item.Key, basedDateOfAnnualLeave.Month)));
                 content += TableHelper.AddData(temp.ToShortDateString());
                 content += TableHelper.AddData((temp.Year - basedDateOfAnnualLeave.Year).ToString());
                 content += TableHelper.AddData(" ");
@@ -951,12 +963,12 @@ namespace Dorlevel.HR.Business.Absentee
                   new SelectListItem()
                     {
                         Value = UnitTypeEnum.Hour.ToString(), 
-                        Text = LangAbsence.Day.Translate(),
+                        Text = LangAbsence.Hour.Translate(),
                     },
                     new SelectListItem()
                     {
                         Value = UnitTypeEnum.Day.ToString(),
-                        Text = LangAbsence.Hour.Translate(),
+                        Text = LangAbsence.Day.Translate(),
                     }
                 };
 
