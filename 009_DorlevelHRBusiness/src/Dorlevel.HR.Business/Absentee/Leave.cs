@@ -463,7 +463,7 @@ namespace Dorlevel.HR.Business.Absentee
                 summaryEntity.EmployeeId = employeeId;
                 summaryEntity.EarnedDays = 0;
                 summaryEntity.AskedButNotUsedDays = 0;
-                summaryEntity.DaysThatWillBeEarnedNextTime = 0;
+                summaryEntity.DaysThatWillBeEarnedNextTime = nextEarnedLeaveDTO.Assigned() ? nextEarnedLeaveDTO.EarnedDay : 0;
                 summaryEntity.ExcuseDays = 0;
                 summaryEntity.MissingDays = 0;
                 summaryEntity.RemainingDays = 0;
