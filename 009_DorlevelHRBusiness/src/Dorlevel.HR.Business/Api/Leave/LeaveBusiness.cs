@@ -420,7 +420,7 @@ namespace Dorlevel.HR.Business.Api.Leave
             model.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
 
             Edit(model);
-            SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageBySupervisorApproved, LangEmployee.Leave_Employee_Title_RealisationApprove, MailTo.Supervisor, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
+            SendAbsenteeMail(model, AbsenteeMailStateEnum.UsageBySupervisorApproved, LangEmployee.Leave_Employee_Title_RealisationApprove, MailTo.Employee, Convert.ToDateTime(model.RealisationBeginDate ?? model.BeginDate), Convert.ToDateTime(model.RealisationBackToWorkDate ?? model.BackToWorkDate));
 
             if (SettingsHelper.Instance.MigrateAbsenceAuto)
             {
