@@ -249,7 +249,7 @@ namespace Dorlevel.HR.Business.Api.Performance
                 var peeList = BaseDAO.GetByExpression<PerformanceEmployeeEvaluatorEntity>(i => i.EvaluatorGroupType == EvaluatorTypeEnum.Supervisor && i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
                 if (peeList.Count > 0)
                 {
-                    var toEmployeeCommunication = BaseDAO.Get<EmployeeCommunicationEntity>(peeList[0].EvaluatorEmployeeCode);
+                    var toEmployeeCommunication = BaseDAO.Get<EmployeeCommunicationEntity>(performanceEmployee.EmployeeCode);
 
                     if (peeList[0].EvaluatorEmployee == null)
                         peeList[0].EvaluatorEmployee = BaseDAO.Get<EmployeeEntity>(peeList[0].EvaluatorEmployeeCode);
@@ -320,7 +320,7 @@ namespace Dorlevel.HR.Business.Api.Performance
             performanceEmployee.TargetInputConfirmation = PerfConfirmationEnum.None;
             _performanceEmployeeRepository.UpdatePerformanceEmployee(performanceEmployee);
 
-            var pegList = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.TargetSetterEmployeeCode == performanceEmployee.EmployeeCode, 0);
+            var pegList = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupEntity>(i => i.InterimEmployeeCode == interimPeriodEmployeeId, 0);
             foreach (var item in pegList)
             {
                 item.IsTargetSetCompleted = Framework.Entity.Common.YesNoEnum.No;
