@@ -5,7 +5,10 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Business.Approval;
+using Dorlevel.HR.DTO.Approval;
 using Dorlevel.HR.DTO.Enums;
+using Dorlevel.HR.DTO.Enums.Approval;
 using Dorlevel.HR.DTO.Payroll;
 using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.HR.Entity.Employee;
@@ -104,6 +107,43 @@ namespace Dorlevel.Tests.OrgSafety
                 var installments = persister.CreateQuery("from EmployeeDebitInstallmentEntity i where i.EmpDebitId = :id order by i.InstallmentNo").SetInt32("id", debt.Id).List<EmployeeDebitInstallmentEntity>();
                 Assert.Equal(new[] { periods[1].Code, periods[1].Code + 1, periods[1].Code + 2 }, installments.Select(i => i.PeriodId));
                 Assert.All(installments, i => Assert.Equal(300m, i.Amount));
+            }
+        }
+
+        [Fact]
+        public void An_advance_request_whose_approval_ends_approved_is_realised_and_a_rejected_one_is_not()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int year = 2100 + (int)(DateTime.Now.Ticks % 700) + 2;
+            var template = QuarterTemplate("Çeyrek avans " + year);
+            Controller(new PeriodController(), "Period/CreatePeriodsAfterApproval").CreatePeriodsAfterApproval(null, new PeriodCreationDTO { Year = year, TemplateId = template.Code });
+
+            var employee = new EmployeeEntity { EmployeeCode = "A" + year, Name = "Deniz", Surname = "Avanslı", InternalInsuranceState = '1' };
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Commit();
+            }
+            var approved = new EmployeeDebitRequestEntity { EmployeeId = employee.EmployeeId, DebitType = (int)DebitTypeEnum.Advance, RequestedAmount = 500m, RequestedDate = new DateTime(year, 5, 10), RequestDate = new DateTime(year, 5, 2), RequestedInstallmentCount = 1, Name = "Avans", Status = 0 };
+            var rejected = new EmployeeDebitRequestEntity { EmployeeId = employee.EmployeeId, DebitType = (int)DebitTypeEnum.Advance, RequestedAmount = 300m, RequestedDate = new DateTime(year, 5, 12), RequestDate = new DateTime(year, 5, 3), RequestedInstallmentCount = 1, Name = "Avans", Status = 0 };
+            using (var persister = new NPersister())
+            {
+                persister.Save(approved);
+                persister.Save(rejected);
+                persister.Commit();
+            }
+
+            using (var process = new AdvanceApprovalProcess())
+            {
+                process.ProcessAfterCompletion(new ApprovalInsMasterDTO { Id = 1, Status = ApprovalStatusEnum.Approved, ProcessObjectId = approved.Code }, approved.Code);
+                process.ProcessAfterCompletion(new ApprovalInsMasterDTO { Id = 2, Status = ApprovalStatusEnum.Rejected, ProcessObjectId = rejected.Code }, rejected.Code);
+            }
+
+            using (var persister = new NPersister())
+            {
+                var debts = persister.CreateQuery("from EmployeeDebitEntity d where d.EmployeeId = :id").SetInt32("id", employee.EmployeeId).List<EmployeeDebitEntity>();
+                Assert.Equal(new decimal?[] { 500m }, debts.Select(d => d.Amount));
             }
         }
     }

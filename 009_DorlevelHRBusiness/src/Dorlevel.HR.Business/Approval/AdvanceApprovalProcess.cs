@@ -124,7 +124,7 @@ namespace Dorlevel.HR.Business.Approval
             using (var employeeDebtAdvBusiness = new EmployeeDebtAdvanceBusiness())
             {
                 employeeDebtAdvBusiness.ChangeApprovalStatus(objectId, masterDto.Status == ApprovalStatusEnum.Approved, ApprovalProcessTypeEnum.AdvanceRequest, masterDto.Id);
-                if (masterDto.Status != ApprovalStatusEnum.PartiallyApproved && masterDto.Status != ApprovalStatusEnum.Approved)
+                if (masterDto.Status == ApprovalStatusEnum.Approved)
                 {
                     employeeDebtAdvBusiness.RealizeRequest(masterDto.ProcessObjectId);
                 }
