@@ -26,6 +26,16 @@ namespace Dorlevel.Tests.HRMainScreens
                 Assert.Equal("F108 Already Exist", site.AddChain(code));
             });
         }
+
+        [Fact]
+        public void The_steps_of_a_chain_are_taken_in_order_one_after_another()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            string code = "Z" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
+            ScreenRequest.Run((ApprovalRequest site) => Assert.Equal("orders: 1,2,3", site.AddChainWithSteps(code, 3)));
+        }
     }
 
     public class ApprovalRequest : ScreenRequest
@@ -45,6 +55,18 @@ namespace Dorlevel.Tests.HRMainScreens
                 + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
                 + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
             return "steps: " + string.Join(",", BaseDAO.GetByExpression<ApprovalDefStepsEntity>(s => s.AppDefMasterId == master).Select(s => (int)s.RoleId));
+        }
+
+        // the order numbers of the chain's steps, after steps 1..count are added one after another
+        public string AddChainWithSteps(string code, int count)
+        {
+            AddChain(code);
+            int master = BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Id;
+            for (int order = 1; order <= count; order++)
+                Execute(new ApprovalDefinitionController(), "AddStep", "POST", "Id=0&AppDefMasterId=" + master + "&OrgItemDTO.Id=0&OrderNo=" + order + "&RoleId=4&ApprovalTypeId=1"
+                    + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
+                    + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
+            return "orders: " + string.Join(",", BaseDAO.GetByExpression<ApprovalDefStepsEntity>(s => s.AppDefMasterId == master).Select(s => (int)s.OrderNo).OrderBy(o => o));
         }
     }
 }

@@ -48,7 +48,7 @@ namespace Dorlevel.HR.Business.Approval
                         {
                             Criteria = new NCriteria("AppDefMasterId", NCrType.Equal, dto.AppDefMasterId, false)
                         ,
-                            OrderList = new List<NOrder> { new NOrder("OrderNo", NOrderDir.Asc) }
+                            OrderList = new List<NOrder> { new NOrder("OrderNo", NOrderDir.Desc) }
                         };
                         result = approvalDef.GetApprovalDefStepList(filter);
                         if (result.Count > 0)
