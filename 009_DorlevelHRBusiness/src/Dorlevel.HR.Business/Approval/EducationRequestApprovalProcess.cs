@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Business.Approval
             using (Dorlevel.HR.Business.Employee.EmployeeBusiness employeeBusiness = new Business.Employee.EmployeeBusiness())
             {
                 DTO.Education.EducationRequestSummaryDTO datDto = (DTO.Education.EducationRequestSummaryDTO)processedObject;
-                string workMail = DataAccess.Employee.EmployeeDAO.GetWorkEmail(datDto.EmployeeId);
+                string workMail = DataAccess.Employee.EmployeeDAO.GetWorkEmail(stepDto.EmployeeId);
 
                 string content = string.Format(NLanguageResource.Translate((Enum)LangHRCommon.CreatedApprovalRequestNotAnswered)
                                , stepDto.RemainderDuration
