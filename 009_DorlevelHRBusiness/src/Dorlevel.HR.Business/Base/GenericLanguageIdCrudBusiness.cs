@@ -152,7 +152,7 @@ namespace Dorlevel.HR.Business.Base
 
         public virtual void CreateWithLanguage(TDto dto, IList<MultiLanguageDTO> languages)
         {
-            Repository.CreateWithLanguage(new TEntity().InjectFrom<TEntity>(dto),
+            Repository.CreateWithLanguage(Map(dto),
                                                        languages.Select(
                                                            l => new TMultiLanguageEntity().InjectFrom<TMultiLanguageEntity>(l))
                                                            .ToList());
@@ -160,7 +160,7 @@ namespace Dorlevel.HR.Business.Base
 
         public virtual void UpdateWithLanguage(TDto dto, IList<MultiLanguageDTO> languages)
         {
-            Repository.UpdateWithLanguage(new TEntity().InjectFrom<TEntity>(dto),
+            Repository.UpdateWithLanguage(Map(dto),
                                                        languages.Select(
                                                            l => new TMultiLanguageEntity().InjectFrom<TMultiLanguageEntity>(l))
                                                            .ToList());

@@ -230,7 +230,7 @@ namespace Dorlevel.HR.Business.Base
         /// <param name="languages">dil eşleştirmeleri</param>
         public virtual void CreateWithLanguage(TDto dto, IList<MultiLanguageDTO> languages)
         {
-            Repository.CreateWithLanguage(Injector.InjectFrom<TEntity>(new TEntity(), dto, false),
+            Repository.CreateWithLanguage(Map(dto),
                 languages.Select(l => Injector.InjectFrom<TMultiLanguageEntity>(new TMultiLanguageEntity(), l, false)).ToList());
         }
 
@@ -241,7 +241,7 @@ namespace Dorlevel.HR.Business.Base
         /// <param name="languages">dil eşleştirmeleri</param>
         public virtual void UpdateWithLanguage(TDto dto, IList<MultiLanguageDTO> languages)
         {
-            Repository.UpdateWithLanguage(Injector.InjectFrom<TEntity>(new TEntity(), dto, false),
+            Repository.UpdateWithLanguage(Map(dto),
                 languages.Select(l => Injector.InjectFrom<TMultiLanguageEntity>(new TMultiLanguageEntity(), l, false)).ToList());
         }
 
