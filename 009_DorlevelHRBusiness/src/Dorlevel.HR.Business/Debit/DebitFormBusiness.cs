@@ -33,7 +33,10 @@ namespace Dorlevel.HR.Business.Debit
 
         public DebitFormDTO GetByReceiverEmployeeId(int debitFormCode, int receiverEmployeeId, ExpandableFilterDTO filter)
         {
-            return Map(Repository.Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode), filter);
+            var entity = Repository.Get(i => i.ReceiverEmployeeCode == receiverEmployeeId && i.Code == debitFormCode);
+            if (entity == null)
+                return null;
+            return Map(entity, filter);
         }
 
         public bool IsExistsByReceiverEmployeeId(int debitFormCode, int receiverEmployeeId)
