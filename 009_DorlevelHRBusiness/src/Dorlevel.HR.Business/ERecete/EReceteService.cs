@@ -83,7 +83,7 @@ namespace Dorlevel.HR.Business.ERecete
         /// <param name="password">Şifre</param>
         /// <param name="doktorTcKimlikNo">Doktor T.C Kimlik Numarası</param>
         /// <param name="tesisKodu">Tesis Kodu</param>
-        public imzaliEreceteGirisCevapDVO ImzaliEreceteGiris(string username, string password, int doktorTcKimlikNo, int tesisKodu, string signedXmlPath)
+        public imzaliEreceteGirisCevapDVO ImzaliEreceteGiris(string username, string password, long doktorTcKimlikNo, int tesisKodu, string signedXmlPath)
         {
             CustomBinding custombinding = GetcustomBinding();
 
@@ -101,8 +101,8 @@ namespace Dorlevel.HR.Business.ERecete
             imzaliEreceteGirisIstekDVO req = new imzaliEreceteGirisIstekDVO();
             string signedXML = System.IO.File.ReadAllText(signedXmlPath);
             req.imzaliErecete = ASCIIEncoding.UTF8.GetBytes(signedXML);
-            req.doktorTcKimlikNo = 99999999990L;
-            req.tesisKodu = 11069903;
+            req.doktorTcKimlikNo = doktorTcKimlikNo;
+            req.tesisKodu = tesisKodu;
             req.surumNumarasi = 1;
 
             imzaliEreceteGirisCevapDVO response = sIService.imzaliEreceteGiris(req);
