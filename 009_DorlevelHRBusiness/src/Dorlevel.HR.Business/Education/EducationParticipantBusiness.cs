@@ -101,6 +101,7 @@ namespace Dorlevel.HR.Business.Education
             {
                 result.CanAdd = false;
                 result.Conflict = false;
+                return result;
             }
             if (educationTimeDetails is EducationPlanTimeDetailsDTO)
             {
@@ -189,10 +190,10 @@ namespace Dorlevel.HR.Business.Education
                     {
                         if ((eduStartDate.TimeOfDay >= start.TimeOfDay && eduEndDate.TimeOfDay <= end.TimeOfDay) || (eduStartDate.TimeOfDay < start.TimeOfDay && eduEndDate.TimeOfDay > start.TimeOfDay) ||(eduStartDate.TimeOfDay < end.TimeOfDay && eduEndDate.TimeOfDay > end.TimeOfDay))
                         {
-                            continue;
+                            return false;
                         }
 
-                        return false;
+                        continue;
                     }
                     return false;
                 }
