@@ -48,7 +48,7 @@ namespace Dorlevel.HR.Business.Education
                     var educationName = persister.GetNamedQuery("GetEducationName")
                     .SetString("EducationCode", result.EducationCode).UniqueResult();
 
-                    eduResDTO.EducationName = educationName.ToString();
+                    eduResDTO.EducationName = Convert.ToString(educationName);
                 }
                 else
                 {
