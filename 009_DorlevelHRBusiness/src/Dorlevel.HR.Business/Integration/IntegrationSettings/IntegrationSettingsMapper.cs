@@ -34,6 +34,11 @@ namespace Dorlevel.HR.Business.Integration.Settings
         /// <returns>DTO</returns>
         public static IntegrationSettingsDTO GetDto(IntegrationSettingsEntity entity)
         {
+            if (entity == null)
+            {
+                return null;
+            }
+
             var dto = GenericMapper<IntegrationSettingsEntity, IntegrationSettingsDTO>.GetDto(entity);
 
             if (entity.Password.Assigned())
