@@ -180,6 +180,10 @@ namespace Dorlevel.HR.Business.Integration.Payroll
         public IRegistrationInfo GetRegistrationInfo(int employeeId)
         {
             PayrollLastCompanyEntity payrollCompany = BaseDAO.GetByExpression<PayrollLastCompanyEntity>(p => p.EmployeeId == employeeId).FirstOrDefault();
+            if (payrollCompany == null)
+            {
+                return null;
+            }
             return new DorlevelRegistrationInfoDTO()
             {
                 Company = payrollCompany.Company,
@@ -342,6 +346,15 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         integrationDto = business.GetPayrollIntegrationDefByParameter(bordroKisiInfoDTO.EntityId, bordroKisiInfoDTO.Company, hesapKodu.ToString());
                     }
 
+                    // Puantaj atanacak alanlar atanıyor.
+                    if (integrationDto != null)
+                    {
+                        kesintiPuantaj.SiraNo = integrationDto.WageTypeOrderNo;
+                    }
+                    kesintiPuantaj.Deger = 0;
+                    kesintiPuantaj.Tutar = advanceDTO.Amount.HasValue ? Convert.ToDouble(advanceDTO.Amount.Value) : 0;
+                    kesintiPuantaj.PuantajSakla();
+
                     advanceDTO.TransferedBy = ((HRUserPEntity)LogonDetail.Current.UserInfo).UserName;
                     advanceDTO.TransferDate = DateTime.Now;
                     advanceDTO.Status = 1; //Aktarılmış durumuna geldi
@@ -354,15 +367,6 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                     persister.Update(entityToSave);
                     persister.Commit();
                 }
-
-                // Puantaj atanacak alanlar atanıyor.
-                if (integrationDto != null)
-                {
-                    kesintiPuantaj.SiraNo = integrationDto.WageTypeOrderNo;
-                }
-                kesintiPuantaj.Deger = 0;
-                kesintiPuantaj.Tutar = advanceDTO.Amount.HasValue ? Convert.ToDouble(advanceDTO.Amount.Value) : 0;
-                kesintiPuantaj.PuantajSakla();
                 return true;
             }
             catch (Exception sys)
@@ -381,19 +385,24 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 
         public void Dispose()
         {
-            if (_kernel != null)
+            lock (SyncRoot)
             {
-                Marshal.ReleaseComObject(_kernel);
-            }
-
-            if (_dictionary != null)
-            {
-                foreach (Isyeri isyer in _dictionary.Values)
+                if (_kernel != null)
                 {
-                    if (isyer != null)
+                    Marshal.ReleaseComObject(_kernel);
+                    _kernel = null;
+                }
+
+                if (_dictionary != null)
+                {
+                    foreach (Isyeri isyer in _dictionary.Values)
                     {
-                        Marshal.ReleaseComObject(isyer);
+                        if (isyer != null)
+                        {
+                            Marshal.ReleaseComObject(isyer);
+                        }
                     }
+                    _dictionary = null;
                 }
             }
         }
@@ -518,7 +527,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         entity.RegistrationNo = source.RegistrationNo;
                         entity.StartDate = source.RealisationBeginDate.Value;
                         entity.EndDate = source.RealisationBackToWorkDate.Value;
-                        entity.Days = -(int)source.RealisationDays;
+                        entity.Days = (int)source.RealisationDays;
                         entity.AbsenteeType = AbsenteeTypeEnum.Annual;
                         entity.AbsenteeId = source.EmployeeAbsenteeId;
                         BaseDAO.Save(entity);
@@ -592,7 +601,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
                         {
                             duration++;
                         }
-                        else
+                        else if (dt.DayOfWeek != DayOfWeek.Saturday)
                         {
                             duration++;
                         }

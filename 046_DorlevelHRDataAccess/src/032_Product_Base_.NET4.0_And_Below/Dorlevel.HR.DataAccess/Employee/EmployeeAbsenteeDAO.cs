@@ -1000,7 +1000,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                             {
                                 numberOfAbsentess = numberOfAbsentess + 1;
                             }
-                            else {
+                            else if (actualDay.DayOfWeek != DayOfWeek.Saturday) {
                                 numberOfAbsentess = numberOfAbsentess + 1;
                             }
 
@@ -1072,7 +1072,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                         payload.RegistrationNo = absent.RegistrationNo;
                         payload.StartDate = absent.RealisationBeginDate.Value;
                         payload.EndDate = absent.RealisationBackToWorkDate.Value;
-                        payload.Days = (int)-absent.RealisationDays;
+                        payload.Days = (int)absent.RealisationDays;
                         payload.AbsenteeType = AbsenteeTypeEnum.Annual;
                         payload.AbsenteeId = absent.EmployeeAbsenteeId;
                         BaseDAO.Save(payload);
