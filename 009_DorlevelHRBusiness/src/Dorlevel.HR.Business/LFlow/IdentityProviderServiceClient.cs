@@ -62,11 +62,11 @@ namespace Dorlevel.HR.Business.LFlow
 
     public class SecurityInfoServiceClient
     {
-        public SecurityInfoResultDTO GetSecurityInfo(string url)
+        public SecurityInfoParentDTO GetSecurityInfo(string url)
         { 
             var client = new RestAdapter.LFLow.LFlowClient();
-            client.GetSecurityInfo(url);
-            return new SecurityInfoResultDTO();
+            var securityInfo = client.GetSecurityInfo(url);
+            return securityInfo;
         }
     }
 }
