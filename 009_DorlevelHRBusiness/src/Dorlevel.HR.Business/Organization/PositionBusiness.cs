@@ -41,7 +41,7 @@ namespace Dorlevel.HR.Business.Organization
             }
         }
 
-        [RemoteCacheAspect(Area = "Definitions\\Position")]
+        [RemoteCacheClearingAspect(Areas = new[] { "Definitions\\Position" })]
         public override void UpdateWithLanguage(PositionDTO dto, IList<MultiLanguageDTO> languages)
         {
             using (var p = new NPersister())
@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Business.Organization
 
                 if (dto.Dynamic != null)
                 {
-                    dto.Dynamic = new PositionDynFields();
+                    dto.Dynamic = dto.Dynamic ?? new PositionDynFields();
                     dto.Dynamic = dto.Dynamic;
                     dto.Dynamic.PositionCode = dto.Code;
                     p.SaveOrUpdate(dto.Dynamic);
@@ -90,7 +90,7 @@ namespace Dorlevel.HR.Business.Organization
 
                 if (dto.Dynamic != null)
                 {
-                    dto.Dynamic = new PositionDynFields();
+                    dto.Dynamic = dto.Dynamic ?? new PositionDynFields();
                     dto.Dynamic = dto.Dynamic;
                     dto.Dynamic.PositionCode = dto.Code;
                     p.SaveOrUpdate(dto.Dynamic);
@@ -128,7 +128,7 @@ namespace Dorlevel.HR.Business.Organization
 
                 if (dto.Dynamic != null)
                 {
-                    dto.Dynamic = new PositionDynFields();
+                    dto.Dynamic = dto.Dynamic ?? new PositionDynFields();
                     dto.Dynamic = dto.Dynamic;
                     dto.Dynamic.PositionCode = dto.Code;
                     p.SaveOrUpdate(dto.Dynamic);
@@ -158,7 +158,7 @@ namespace Dorlevel.HR.Business.Organization
 
                 if (dto.Dynamic != null)
                 {
-                    dto.Dynamic = new PositionDynFields();
+                    dto.Dynamic = dto.Dynamic ?? new PositionDynFields();
                     dto.Dynamic = dto.Dynamic;
                     dto.Dynamic.PositionCode = dto.Code;
                     p.SaveOrUpdate(dto.Dynamic);
