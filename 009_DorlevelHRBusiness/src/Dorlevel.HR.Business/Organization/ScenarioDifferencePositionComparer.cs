@@ -8,12 +8,12 @@ namespace Dorlevel.HR.Business.Organization
     {
         public bool Equals(ScenarioDifferenceOrgItemSummariesDTO pos1, ScenarioDifferenceOrgItemSummariesDTO pos2)
         {
-            return pos1.Scenario1.Code == pos2.Scenario2.Code;
+            return (pos1.Scenario1.Code ?? pos1.Scenario2.Code) == (pos2.Scenario1.Code ?? pos2.Scenario2.Code);
         }
 
         public int GetHashCode(ScenarioDifferenceOrgItemSummariesDTO pos)
         {
-            return pos.Name.GetHashCode();
+            return (pos.Scenario1.Code ?? pos.Scenario2.Code).GetHashCode();
         }
     }
 
