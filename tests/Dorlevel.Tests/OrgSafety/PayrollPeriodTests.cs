@@ -75,6 +75,26 @@ namespace Dorlevel.Tests.OrgSafety
         }
 
         [Fact]
+        public void A_year_with_a_period_inside_one_of_the_templates_periods_is_refused()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int year = 2850 + (int)(DateTime.Now.Ticks % 100);
+            var template = QuarterTemplate("Çeyrek iç " + DateTime.Now.Ticks);
+            using (var persister = new NPersister())
+            {
+                persister.Save(new PeriodEntity { Name = "Şubat ortası " + year, StartDate = new DateTime(year, 2, 10), EndDate = new DateTime(year, 2, 20), PeriodOrder = 1 });
+                persister.Commit();
+            }
+
+            var controller = Controller(new PeriodController(), "Period/CreatePeriods");
+            var result = controller.CreatePeriods(new PeriodCreationDTO { Year = year, Template = new PeriodTemplateDTO { Code = template.Code } }, new FormCollection());
+
+            Assert.IsType<ViewResult>(result);
+            Assert.False(controller.ModelState.IsValid);
+        }
+
+        [Fact]
         public void A_realised_debt_request_pays_back_in_the_periods_from_the_requests_on()
         {
             if (!NPersisterTests.ConfigureTestDatabase())

@@ -242,8 +242,7 @@ namespace Dorlevel.HR.Business.Payroll
 
                 foreach (var p in periodList)
                 {
-                    if (startDate >= p.StartDate && startDate <= p.EndDate
-                        || endDate >= p.StartDate && endDate <= p.EndDate)
+                    if (startDate <= p.EndDate && endDate >= p.StartDate)
                         return true;
                 }
 
