@@ -203,6 +203,7 @@ namespace Dorlevel.HR.Business.Absentee
                 persister.Update(entity);
 
                 //Save the rule definition if exists
+                dto.RuleDefinition = model.RuleDefinition;
                 AbsenceDefRuleEntity ruleEntity = new AbsenceDefMasterMapper().RuleDtoToEntity(dto);
                 if (!string.IsNullOrWhiteSpace(model.RuleDefinition))
                 {
