@@ -372,7 +372,8 @@ namespace Dorlevel.HR.Business.B2E
 
         public int Add(B2EAuthorizationDTO dto)
         {
-            Repository.CreateAndGetId(Map(dto));
+            dto = CheckAndFixBrokenCodes(dto);
+            dto.Id = Repository.CreateAndGetId(Map(dto));
             CalculateAppropriateEmployees(dto);
             return dto.Id;
         }
