@@ -5,6 +5,9 @@ using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.DataAccess.Organization;
+using Dorlevel.HR.DTO.Organization;
+using Dorlevel.HR.Entity.Common.OrganizationalDefinitions;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Organization;
 using Dorlevel.HR.Entity.OrganizationChart;
@@ -80,6 +83,32 @@ namespace Dorlevel.Tests.OrgSafety
                 Assert.Null(node.EndDate);
             }
             ScenarioComparisonTests.Close(originalId, copyId);
+        }
+
+        [Fact]
+        public void The_position_card_of_a_vacant_node_of_the_applied_chart_shows_its_position()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string code = "VC" + DateTime.Now.Ticks % 100000;
+            Controller(new ScenarioController(), "Scenario/Add").Add(new ScenarioEntity { Code = code, Name = "Şema " + code });
+            ScenarioEntity scenario;
+            OrganizationMasterEntity root;
+            using (var persister = new NPersister())
+            {
+                persister.Save(new PositionAllEntity { Code = "BOS" + code, Name = "Boş kadro " + code });
+                persister.Commit();
+                scenario = persister.CreateQuery("from ScenarioEntity s where s.Code = :code").SetString("code", code).List<ScenarioEntity>().Single();
+                root = persister.CreateQuery("from OrganizationMasterEntity m where m.ScenarioCode = :id").SetInt32("id", scenario.Id).List<OrganizationMasterEntity>().Single();
+            }
+            var node = new OrganizationMasterEntity { ScenarioCode = scenario.Id, ManagerId = root.Id };
+            OrganizationChartDAO.AddActiveNode(node, new PositionHistoryEntity { PositionCode = "BOS" + code, BeginDate = DateTime.Today, InternalEmployeeCollar = 'M' });
+
+            var card = (OrgNodeInfoDTO)Controller(new ActivationController(), "Activation/PositionNodeSummary").PositionNodeSummary(node.Id).Data;
+
+            Assert.Equal("Boş kadro " + code, card.PositionName);
+            Assert.Null(card.EmployeeNameSurname);
+            ScenarioComparisonTests.Close(scenario.Id);
         }
     }
 }

@@ -297,7 +297,9 @@ namespace Dorlevel.HR.Business.Organization
                         comparisonItem.PositionCompetenceCode = item.PositionCompetenceId;
                         comparisonItem.PositionCompetence = item.Competence.Name;
 
-                        List<EmployeeCompetenceEntity> empCompList = PositionDAO.GetEmployeeCompetencesByQualityGroup(entity.EmployeeCode.Value, item.Competence.QualityCode);
+                        List<EmployeeCompetenceEntity> empCompList = entity.EmployeeCode.HasValue
+                            ? PositionDAO.GetEmployeeCompetencesByQualityGroup(entity.EmployeeCode.Value, item.Competence.QualityCode)
+                            : new List<EmployeeCompetenceEntity>();
                         string employeeCompetence = "";
                         DateTime baslamaTarihi = new DateTime(1900, 1, 1);
                         foreach (EmployeeCompetenceEntity empCompItem in empCompList)  //calisan yetkinlikleri
@@ -338,7 +340,9 @@ namespace Dorlevel.HR.Business.Organization
                         comparisonItem.PositionCompetenceCode = item.PositionCompetenceId;
                         comparisonItem.PositionCompetence = item.Competence.Name;
 
-                        List<EmployeeCompetenceEntity> empCompList = PositionDAO.GetEmployeeCompetencesByQualityGroup(entity.EmployeeId.Value, item.Competence.QualityCode);
+                        List<EmployeeCompetenceEntity> empCompList = entity.EmployeeId.HasValue
+                            ? PositionDAO.GetEmployeeCompetencesByQualityGroup(entity.EmployeeId.Value, item.Competence.QualityCode)
+                            : new List<EmployeeCompetenceEntity>();
                         string employeeCompetence = "";
                         DateTime baslamaTarihi = new DateTime(1900, 1, 1);
                         foreach (EmployeeCompetenceEntity empCompItem in empCompList)
@@ -402,7 +406,9 @@ namespace Dorlevel.HR.Business.Organization
                 positionDescription.PositionName = positionEntity.Name;
                 positionDescription.PositionJobDesc = positionEntity.JobDescription;
                 positionDescription.EmployeeJobDesc = activePositionHistoryEntityList[0].JobDescription;
-                positionDescription.EmployeeNameSurname = BaseDAO.Get<EmployeeAllEntity>(activePositionHistoryEntityList[0].EmployeeId).NameSurname;
+                positionDescription.EmployeeNameSurname = activePositionHistoryEntityList[0].EmployeeId == null
+                    ? null
+                    : BaseDAO.Get<EmployeeAllEntity>(activePositionHistoryEntityList[0].EmployeeId).NameSurname;
             }
             return positionDescription;
         }
@@ -416,7 +422,9 @@ namespace Dorlevel.HR.Business.Organization
                 positionDescription.PositionName = positionEntity.Name;
                 positionDescription.PositionJobDesc = positionEntity.JobDescription;
                 positionDescription.EmployeeJobDesc = activeOrgDetailList[0].JobDescription;
-                positionDescription.EmployeeNameSurname = BaseDAO.Get<EmployeeAllEntity>(activeOrgDetailList[0].EmployeeCode).NameSurname;
+                positionDescription.EmployeeNameSurname = activeOrgDetailList[0].EmployeeCode == null
+                    ? null
+                    : BaseDAO.Get<EmployeeAllEntity>(activeOrgDetailList[0].EmployeeCode).NameSurname;
             }
             return positionDescription;
         }
