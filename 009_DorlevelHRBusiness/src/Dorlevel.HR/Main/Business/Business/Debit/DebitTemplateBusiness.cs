@@ -150,14 +150,18 @@ namespace Dorlevel.HR.Business.Debit
                 _templateItemRepository.GetAll(
                     i => i.DebitTemplateCode == templateId);
 
-            foreach (var templateItem in allTemplateItems)
+            using (var transaction = NTransaction.BeginTransaction())
             {
-                _templateItemRepository.DeleteById(templateItem.Code);
-            }
+                foreach (var templateItem in allTemplateItems)
+                {
+                    _templateItemRepository.DeleteById(templateItem.Code);
+                }
 
-            foreach (var templateItemDto in debitTemplateItems)
-            {
-                _templateItemRepository.CreateAndGetId(templateItemDto.InjectFrom<DebitTemplateItemEntity>());
+                foreach (var templateItemDto in debitTemplateItems)
+                {
+                    _templateItemRepository.CreateAndGetId(templateItemDto.InjectFrom<DebitTemplateItemEntity>());
+                }
+                transaction.Commit();
             }
         }
     }
