@@ -143,7 +143,7 @@ namespace Dorlevel.Printing.Render
                                 if (inner is Microsoft.ReportingServices.ReportRendering.TextBox)
                                 {
                                     var txt = (inner as Microsoft.ReportingServices.ReportRendering.TextBox);
-                                    if (txt.Top.ToPoints() == carryingRowIndex)
+                                    if ((int)txt.Top.ToPoints() == carryingRowIndex)
                                     {
                                         if (j == 0 && !txt.DataElementName.Equals("tb_turnovervalue"))
                                         {
