@@ -106,6 +106,11 @@ namespace Dorlevel.HR.Business.AJM
             }
             catch (Exception ex)
             {
+                if (_proxy != null)
+                {
+                    ((ICommunicationObject)_proxy).Abort();
+                    _proxy = null;
+                }
                 try
                 {
                     File.WriteAllText(Environment.CurrentDirectory + "\\hrajm.txt", log + ex.ToString());
@@ -114,11 +119,18 @@ namespace Dorlevel.HR.Business.AJM
                 {
                     File.WriteAllText("c:\\hrajm.txt", log + ex.ToString());
                 }
+                log = log + ex.ToString();
                 throw ex;
             }
             finally
             {
-                File.WriteAllText("c:\\hrajm.txt", log);
+                try
+                {
+                    File.WriteAllText("c:\\hrajm.txt", log);
+                }
+                catch (Exception)
+                {
+                }
             }
         }
 
