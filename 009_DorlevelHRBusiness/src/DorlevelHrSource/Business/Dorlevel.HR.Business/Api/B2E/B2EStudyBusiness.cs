@@ -215,6 +215,10 @@ namespace Dorlevel.HR.Business.Api.B2E
             var root = GetRootById(id);
 
             var existing = _employeeStudyBusiness.GetById(id);
+            if (existing.NotAssigned())
+            {
+                existing = new EmployeeStudyDTO { EmployeeId = id };
+            }
             _mapper.SetRealValuesFromVisibleTemp(existing, root);
             _employeeStudyBusiness.CreateOrUpdateAndGetId(existing);
 
