@@ -250,12 +250,20 @@ namespace Dorlevel.HR.Business.Api.Organisation
             if (b2eAuthenticatedEmployeeId != 0 && SettingsHelper.Instance.StartOrganizationSchemaOnB2E == "Self")
             {
                 //starts with authenticated employee
-                id = list.Where(i => i.EmployeeId == b2eAuthenticatedEmployeeId).FirstOrDefault().Id.Value;
+                var selfModel = list.Where(i => i.EmployeeId == b2eAuthenticatedEmployeeId).FirstOrDefault();
+                if (selfModel != null)
+                {
+                    id = selfModel.Id.Value;
+                }
             }
             else if (b2eAuthenticatedEmployeeId != 0 && SettingsHelper.Instance.StartOrganizationSchemaOnB2E == "Supervisor")
             {
                 //starts with authenticated employee's supervisor
-                id = list.Where(i => i.EmployeeId == b2eAuthenticatedEmployeeId).FirstOrDefault().PId.Value;
+                var selfModel = list.Where(i => i.EmployeeId == b2eAuthenticatedEmployeeId).FirstOrDefault();
+                if (selfModel != null)
+                {
+                    id = selfModel.PId.Value;
+                }
             }
             else if (!string.IsNullOrEmpty(filter.EmployeeId) && filter.EmployeeId != "0")
             {
@@ -307,7 +315,11 @@ namespace Dorlevel.HR.Business.Api.Organisation
             {
                 foreach (var child in rootNodeList)
                 {
-                    rootList.Add(list.Where(i => i.PId == child.Id).FirstOrDefault());
+                    var firstChild = list.Where(i => i.PId == child.Id).FirstOrDefault();
+                    if (firstChild != null)
+                    {
+                        rootList.Add(firstChild);
+                    }
                 }
             }
 
