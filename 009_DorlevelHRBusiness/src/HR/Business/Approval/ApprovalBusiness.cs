@@ -72,7 +72,7 @@ namespace Dorlevel.HR.Business.Approval
 		{
 			using (ApprovalInsBusiness bus = new ApprovalInsBusiness())
 			{
-				ApprovalInsMasterDTO approvalInsMaster = bus.GetApprovalIns(_processTypeDto.Id, _processObjectId);
+				ApprovalInsMasterDTO approvalInsMaster = bus.GetApprovalIns(_processTypeDto.Id, objectId);
 				return approvalInsMaster != null;
 			}
 		}
@@ -779,9 +779,9 @@ namespace Dorlevel.HR.Business.Approval
 				{
 					foreach (var item in _empOrgHistory)
 					{
-						if (item.MainRegion != null)
+						if (item.SubRegion != null)
 						{
-							subRegions.Add(item.MainRegion.Code);
+							subRegions.Add(item.SubRegion.Code);
 						}
 					}
 				}
