@@ -162,11 +162,6 @@ namespace Dorlevel.HR.Business.HeadCountPlanning
         {
             isEmpty = BaseDAO.GetByExpression<HeadCountPeriodEntity>(i => i.HeadCountCode == id).Count == 0 ? true : false;
 
-            if (isEmpty)
-            {
-                isEmpty = BaseDAO.GetByExpression<HeadCountPositionEntity>(i => i.HeadCountPeriodId == id).Count == 0 ? true : false;
-            }
-
             return isEmpty;
         }
 
