@@ -57,7 +57,7 @@ namespace Dorlevel.HR.Business.HRExporting
 
             System.Data.DataTable table = new System.Data.DataTable();
 
-            int maxLevel = dtos.Max(o => o.Level);
+            int maxLevel = dtos.Count > 0 ? dtos.Max(o => o.Level) : 0;
 
             for (int i = 0; i <= maxLevel; i++)
             {
