@@ -5,9 +5,11 @@ using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.HR.Entity.Common;
+using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Entity.EmpDebit;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.NewPayroll;
@@ -67,6 +69,30 @@ namespace Dorlevel.Tests.Payroll
             Assert.IsType<JavaScriptResult>(saved);
             Assert.IsType<ViewResult>(refused);
             Assert.Equal(new[] { "Kira 1250" }, BaseDAO.GetByExpression<EmployeeDebitEntity>(d => d.EmployeeId == employee.EmployeeId).Select(d => d.Reason + " " + (int)d.Amount.Value).ToArray());
+        }
+
+        // The yearly number of advances (MaxAdvanceCountInYear, 009 EmployeeDebtAdvanceBusiness.CheckAdvanceRequestMaxCount)
+        // counts the employee's advances of the year, not his debts.
+        [Fact]
+        public void A_debt_does_not_count_towards_the_yearly_number_of_advances()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            int companyId = (int)(DateTime.Now.Ticks % 1000000) + 500000;
+            LogonDetail.Current.CompanyId = companyId;
+            int employeeId = (int)(DateTime.Now.Ticks % 100000000) + 7000;
+            SettingsHelper.Instance.Set(new SettingsEntity { Name = companyId + "MaxAdvanceCountInYear", Value = "1" });
+            using (var persister = new NPersister())
+            {
+                persister.Save(new EmployeeDebitEntity { EmployeeId = employeeId, DebitType = 0, DebitDate = DateTime.Today, Reason = "Borç", Amount = 500 });
+                persister.Commit();
+            }
+
+            using (var business = new EmployeeDebtAdvanceBusiness())
+                Assert.True(business.CheckAdvanceRequestMaxCount(new EmployeeDebitRequestDTO { EmployeeId = employeeId }));
         }
     }
 }

@@ -688,7 +688,7 @@ namespace Dorlevel.HR.Business.Payroll
                 end = new DateTime(DateTime.Now.Year, 12, 31);
                 beginning = new DateTime(DateTime.Now.Year, 1, 1);
 
-                var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitEntity>(i => i.EmployeeId == dto.EmployeeId && (DateTime)i.DebitDate >= beginning && (DateTime)i.DebitDate <= end);
+                var employeeDebitList = BaseDAO.GetByExpression<EmployeeDebitEntity>(i => i.EmployeeId == dto.EmployeeId && i.DebitType == (int)DebitTypeEnum.Advance && (DateTime)i.DebitDate >= beginning && (DateTime)i.DebitDate <= end);
                 if (employeeDebitList.Count >= result)
                     return false;
                 else
