@@ -174,7 +174,7 @@ namespace Dorlevel.HR.Business.Absentee
                 var valuesEntity = BaseDAO.GetByExpression<AbsenceDefValuesEntity>(i => i.AbsenceDefDetailId == (detailEntity.First().AbsenceDefDetailId), 0);
                 foreach (var item in valuesEntity)
                 {
-                    if ((minValue >= item.MinValue && minValue <= item.MaxValue) || (maxValue >= item.MinValue && maxValue <= item.MaxValue))
+                    if ((minValue >= item.MinValue && minValue <= item.MaxValue) || (maxValue >= item.MinValue && maxValue <= item.MaxValue) || (minValue <= item.MinValue && maxValue >= item.MaxValue))
                     {
                         controlValue = true;
                         break;
