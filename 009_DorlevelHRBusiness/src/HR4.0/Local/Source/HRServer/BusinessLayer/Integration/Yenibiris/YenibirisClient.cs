@@ -106,6 +106,7 @@ namespace Dorlevel.HR.Business.Integration.Yenibiris
             try
             {
                 Context = context;
+                Result = new RecruitIntegrationResult(context);
                 Result = Login(context);
             }
             catch (Exception ex)
@@ -130,6 +131,7 @@ namespace Dorlevel.HR.Business.Integration.Yenibiris
 
                 NTrace.Instance().Info("Yenibiris login starting...");
                 Context = context;
+                Result = new RecruitIntegrationResult(context);
                 Result = Login(context);
                 if (!Result.Status)
                 {
