@@ -79,7 +79,7 @@ namespace Dorlevel.HR.Business.Employee
                 PageNumber = page,
                 PageSize = pageSize,
                 PageOfResults = employeeSummaryDtoList,
-                Total = employeeSummaryDtoList.Count,
+                Total = employeeEntityList.Total,
             };
             return pageOf;
         }
