@@ -15,6 +15,7 @@ namespace Dorlevel.HR.Business.Performance
 {
     public class PerformanceTemplateTargetGroupEvaluatorOrganizationItemBusiness : HrBaseBusiness
     {
+        [System.ThreadStatic]
         private static List<OrgHistoryDTO> _empOrgHistory;
         public static void GetEmpOrgHistory(int employeeId)
         {
@@ -54,8 +55,8 @@ namespace Dorlevel.HR.Business.Performance
                 {
                     foreach (var item in _empOrgHistory)
                     {
-                        if (item.MainRegion != null)
-                            subRegions.Add(item.MainRegion.Code);
+                        if (item.SubRegion != null)
+                            subRegions.Add(item.SubRegion.Code);
                     }
                 }
             }
