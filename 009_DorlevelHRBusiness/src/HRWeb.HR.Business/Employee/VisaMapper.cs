@@ -15,7 +15,7 @@ namespace Dorlevel.HR.Business.Employee
 			{
 				visaDTO.VisaType = GenericMapper<VisaTypeEntity, VisaTypeDTO>.GetDto(BaseDAO.Get<VisaTypeEntity>(entity.VisaType.Id));
 			}
-            else
+            else if (entity.VisaType.Assigned())
             {
                 visaDTO.VisaType = new VisaTypeDTO() { Id= entity.VisaType.Id };
             }
