@@ -67,9 +67,9 @@ namespace Dorlevel.HR.Business.Mail
                 {
                     foreach (var item in _empOrgHistory)
                     {
-                        if (item.MainRegion != null)
+                        if (item.SubRegion != null)
                         {
-                            list.Add(item.MainRegion.Code);
+                            list.Add(item.SubRegion.Code);
                         }
                     }
                 }
