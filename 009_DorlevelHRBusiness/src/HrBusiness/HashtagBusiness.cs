@@ -52,6 +52,7 @@ namespace Dorlevel.HR.Business.Base
                 .GetPageOf(new FilterDTO
                 {
                     Criteria = new NCriteria("Type", NCrType.Eq, _hashtagType, false),
+                    Keyword = text,
                     KeywordSearchFields = new List<string>() { "Text" },
                     KeywordMatchMode = MatchMode.Start
                 });
