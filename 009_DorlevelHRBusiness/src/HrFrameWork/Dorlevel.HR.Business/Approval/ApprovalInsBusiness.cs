@@ -76,7 +76,7 @@ namespace Dorlevel.HR.Business.Approval
     
     public PageOf<ApprovalInsMasterDTO> GetPageOfApprovalInstances(string keyword)
     {
-      return GetPageOfByKeyword<ApprovalInsStepsEntity, ApprovalInsMasterDTO>(new FilterDTO(), keyword);
+      return GetPageOfByKeyword<ApprovalInsMasterEntity, ApprovalInsMasterDTO>(new FilterDTO(), keyword);
     }
     public ApprovalInsMasterDTO GetApprovalIns(int id)
     {
