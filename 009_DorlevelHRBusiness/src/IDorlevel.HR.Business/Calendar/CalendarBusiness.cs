@@ -95,6 +95,7 @@ namespace Dorlevel.HR.Business.Calendar
                 catch (Exception)
                 {
                     if (transaction.IsActive) transaction.Rollback();
+                    throw;
                 }
             }
         }
@@ -117,6 +118,7 @@ namespace Dorlevel.HR.Business.Calendar
                 catch (Exception)
                 {
                     if (transaction.IsActive) transaction.Rollback();
+                    throw;
                 }
             }
         }
