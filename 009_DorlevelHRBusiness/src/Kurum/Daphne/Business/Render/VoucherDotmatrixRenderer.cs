@@ -513,7 +513,7 @@ namespace Dorlevel.Printing.Render
                 string line = this.details.lines[i].generate(true, false, out lineCount);
                 if (lineCount != 0)
                 {
-                    if (i < this.details.lines.Count - 1)
+                    if (i < this.details.lines.Count - 1 || lineCount + detailsLineCount > this.details.rowCount)
                     {
                         if (lineCount + detailsLineCount >= this.details.rowCount)
                         {   
