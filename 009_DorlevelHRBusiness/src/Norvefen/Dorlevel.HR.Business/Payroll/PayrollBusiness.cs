@@ -166,10 +166,14 @@ namespace Dorlevel.HR.Business.Payroll
                 StyleSheet styles = new StyleSheet();
 
                 var htmlElements = HTMLWorker.ParseToList((TextReader)sr, styles);
-                foreach (Paragraph parag in htmlElements)
+                foreach (IElement element in htmlElements)
                 {
-                    parag.MultipliedLeading = 1f;
-                    document.Add(parag);
+                    var parag = element as Paragraph;
+                    if (parag != null)
+                    {
+                        parag.MultipliedLeading = 1f;
+                    }
+                    document.Add(element);
                 }
 
                 sr.Close();
@@ -216,10 +220,10 @@ namespace Dorlevel.HR.Business.Payroll
 
         public bool IsPayrollForLoggedUser(string code)
         {
-            var regId = BaseDAO.GetByExpression<PersonEntity>
-                      (p => p.EmployeeId == ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId).FirstOrDefault().RegistrationNumber;
+            var person = BaseDAO.GetByExpression<PersonEntity>
+                      (p => p.EmployeeId == ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId).FirstOrDefault();
 
-            return code == regId;
+            return person != null && code == person.RegistrationNumber;
         }
 
         public byte[] GetPdfBytesByText(string text)
@@ -260,10 +264,14 @@ namespace Dorlevel.HR.Business.Payroll
             StyleSheet styles = new StyleSheet();
 
             var htmlElements = HTMLWorker.ParseToList((TextReader)sr, styles);
-            foreach (Paragraph parag in htmlElements)
+            foreach (IElement element in htmlElements)
             {
-                parag.MultipliedLeading = 1f;
-                document.Add(parag);
+                var parag = element as Paragraph;
+                if (parag != null)
+                {
+                    parag.MultipliedLeading = 1f;
+                }
+                document.Add(element);
             }
 
             sr.Close();

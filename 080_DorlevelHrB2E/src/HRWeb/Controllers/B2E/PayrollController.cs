@@ -228,10 +228,14 @@ namespace Dorlevel.HR.B2E.Controllers
                     var reader = new StringReader(htmlString);
                     var styles = new StyleSheet();
                     var elements = HTMLWorker.ParseToList(reader, styles);
-                    foreach (Paragraph paragraph in elements)
+                    foreach (IElement element in elements)
                     {
-                        paragraph.MultipliedLeading = 1f;
-                        document.Add(paragraph);
+                        var paragraph = element as Paragraph;
+                        if (paragraph != null)
+                        {
+                            paragraph.MultipliedLeading = 1f;
+                        }
+                        document.Add(element);
                     }
                     reader.Close();
                     reader.Dispose();
