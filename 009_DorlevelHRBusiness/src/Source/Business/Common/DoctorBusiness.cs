@@ -64,7 +64,9 @@ namespace Dorlevel.HR.Business.Common
 
                 if (doctor.SsoUserId > 0 && localUserList.Count() > 0)
                 {
-                    doctor.SsoUserName = localUserList.First(i => i.Value == doctor.SsoUserId.ToString()).Text;
+                    var localUser = localUserList.FirstOrDefault(i => i.Value == doctor.SsoUserId.ToString());
+                    if (localUser != null)
+                        doctor.SsoUserName = localUser.Text;
                 }
 
                 items.Add(doctor);
