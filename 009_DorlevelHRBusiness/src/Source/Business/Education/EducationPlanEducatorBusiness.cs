@@ -94,7 +94,7 @@ namespace Dorlevel.HR.Business.Education
                         }
                         catch (Exception ex)
                         {
-                            return ex.Message;
+                            throw;
                         }
 
                         try
