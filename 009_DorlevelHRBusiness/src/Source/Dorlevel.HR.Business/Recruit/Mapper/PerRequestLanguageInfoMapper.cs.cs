@@ -30,17 +30,17 @@ namespace Dorlevel.HR.Business.Recruit
                 if ((entity.ReadingLevel).Assigned() && withDetails)
                     dto.ReadingLevel = business.GetLanguageLevelById(entity.ReadingKnowledgeLevel);
                 else
-                    dto.ReadingLevel = new LanguageLevelDTO() { Id = entity.ReadingKnowledgeLevel };
+                    dto.ReadingLevel = new LanguageLevelDTO() { Id = entity.ReadingKnowledgeLevel, Code = entity.ReadingKnowledgeLevel.ToString() };
 
                 if ((entity.SpeakingLevel).Assigned() && withDetails)
                     dto.SpeakingLevel = business.GetLanguageLevelById(entity.SpeakingKnowledgeLevel);
                 else
-                    dto.SpeakingLevel = new LanguageLevelDTO() { Id = entity.SpeakingKnowledgeLevel };
+                    dto.SpeakingLevel = new LanguageLevelDTO() { Id = entity.SpeakingKnowledgeLevel, Code = entity.SpeakingKnowledgeLevel.ToString() };
 
                 if ((entity.WritingLevel).Assigned() && withDetails)
                     dto.WritingLevel = business.GetLanguageLevelById(entity.WritingKnowledgeLevel);
                 else
-                    dto.WritingLevel = new LanguageLevelDTO() { Id = entity.WritingKnowledgeLevel };
+                    dto.WritingLevel = new LanguageLevelDTO() { Id = entity.WritingKnowledgeLevel, Code = entity.WritingKnowledgeLevel.ToString() };
 
 
                 return dto;
