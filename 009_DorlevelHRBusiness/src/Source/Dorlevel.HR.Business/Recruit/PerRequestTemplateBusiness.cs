@@ -104,8 +104,8 @@ namespace Dorlevel.HR.Business.Recruit
         public bool IsPerReqTempExistsWithEntityId(int entityId, DateTime? beginDate, DateTime? endDate)
         {
             IList<PerRequestTemplateEntity> entitys = DataAccess.Core.DataAccess.BaseDAO.GetByExpression<PerRequestTemplateEntity>(i => i.EntityId == entityId &&
-                                                                                                                                             i.BeginDate >= beginDate &&
-                                                                                                                                             i.EndDate <= endDate, 0);
+                                                                                                                                             i.BeginDate < endDate &&
+                                                                                                                                             i.EndDate > beginDate, 0);
             if (entitys.Count > 0)
             {
                 return true;
@@ -128,8 +128,8 @@ namespace Dorlevel.HR.Business.Recruit
         {
             IList<PerRequestTemplateEntity> entitys = DataAccess.Core.DataAccess.BaseDAO.GetByExpression<PerRequestTemplateEntity>(i => i.Id != id &&
                                                                                                                                             i.EntityId == entityId &&
-                                                                                                                                            i.BeginDate >= beginDate &&
-                                                                                                                                            i.EndDate <= endDate, 0);
+                                                                                                                                            i.BeginDate < endDate &&
+                                                                                                                                            i.EndDate > beginDate, 0);
             if (entitys.Count > 0)
             {
                 return true;
