@@ -187,9 +187,9 @@ namespace Dorlevel.HR.Business.Recruit
         /// </summary>
         /// <param name="entity"></param>
         /// <returns></returns>
-        public static CvStudyDTO EntityToStudyDto(CvReferenceEntity entity)
+        public static CvStudyDTO EntityToStudyDto(CvStudyEntity entity)
         {
-            CvStudyDTO dto = (CvStudyDTO)GeneralMapper.GetDto<CvStudyEntity>(entity, new CvStudyDTO());
+            CvStudyDTO dto = (CvStudyDTO)GeneralMapper.GetDto(entity, new CvStudyDTO());
             return dto;
         }
 
