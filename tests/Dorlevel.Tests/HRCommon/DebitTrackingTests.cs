@@ -54,5 +54,40 @@ namespace Dorlevel.Tests.HRCommon
                 new[] { new DebitFeatureValueDTO { FeatureCode = feature, Name = "SN-B" + stamp } }.ToList(), material);
             Assert.Equal("B" + stamp, found.PageOfResults.Single().EmployeeDto.EmployeeCode);
         }
+
+        [Fact]
+        public void A_page_of_the_list_holds_only_its_holders_and_the_total_counts_them_all()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            string stamp = (DateTime.Now.Ticks % 10000000).ToString();
+            int material;
+            using (var p = new NPersister())
+            {
+                var serial = new DebitFeatureEntity { Name = "Seri No", ValueType = 1 };
+                p.Save(serial);
+                var tablet = new DebitMaterialEntity { Name = "Tablet", CodeValue = "P" + stamp };
+                p.Save(tablet);
+                p.Save(new DebitMaterialValueEntity { DebitMaterialCode = tablet.Code, DebitFeatureCode = serial.Code });
+                foreach (var holder in new[] { "C", "D", "E" })
+                {
+                    var employee = new EmployeeEntity { EmployeeCode = holder + stamp, Name = "Cem", Surname = "Zimmet", InternalInsuranceState = '1' };
+                    p.Save(employee);
+                    var item = new DebitMaterialInstanceEntity { MaterialCode = tablet.Code, UniqueKey = holder + stamp };
+                    p.Save(item);
+                    p.Save(new DebitMaterialInstanceValueEntity { InstanceCode = item.Code, DebitFeatureCode = serial.Code, Name = "SN-" + holder + stamp });
+                    var form = new DebitFormEntity { ReceiverEmployeeCode = employee.EmployeeId, FormTitle = "Zimmet" };
+                    p.Save(form);
+                    p.Save(new DebitFormItemEntity { DebitFormCode = form.Code, DebitMaterialInstanceCode = item.Code, Name = "Tablet", Quantity = 1 });
+                }
+                p.Commit();
+                material = tablet.Code;
+            }
+
+            var second = new DebitForm().GetTrackingList(null, 2, 2, null, new DebitFeatureValueDTO[0].ToList(), material);
+            Assert.Equal(3, second.Total);
+            Assert.Single(second.PageOfResults);
+        }
     }
 }

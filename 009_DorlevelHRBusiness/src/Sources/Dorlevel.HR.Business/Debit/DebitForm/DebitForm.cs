@@ -416,7 +416,7 @@ namespace Dorlevel.HR.Business.Debit
 
             var pageOfResult = new PageOf<DebitFormItemDTO>
             {
-                Total = items.Count < pageSize ? (page - 1) * pageSize + items.Count : (page + 1) * pageSize + 1,
+                Total = items.Count,
                 PageNumber = page,
                 PageOfResults = items.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
                 PageSize = pageSize
@@ -454,7 +454,7 @@ namespace Dorlevel.HR.Business.Debit
 
             var pageOfResult = new PageOf<DebitItemOfEmployeeDTO>
             {
-                Total = items.Count < pageSize ? (page - 1) * pageSize + items.Count : (page + 1) * pageSize + 1,
+                Total = items.Count,
                 PageNumber = page,
                 PageOfResults = items.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
                 PageSize = pageSize
@@ -588,9 +588,9 @@ namespace Dorlevel.HR.Business.Debit
 
             var pageOfResult = new PageOf<DebitItemOfEmployeeDTO>
             {
-                Total = items.Count < pageSize ? (page - 1) * pageSize + items.Count : (page + 1) * pageSize + 1,
+                Total = items.Count,
                 PageNumber = page,
-                PageOfResults = items,
+                PageOfResults = items.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
                 PageSize = pageSize
             };
 
@@ -914,9 +914,9 @@ namespace Dorlevel.HR.Business.Debit
             }
             var pageOfResult = new PageOf<DebitFormDTO>
             {
-                Total = items.Count < pageSize ? (page - 1) * pageSize + items.Count : (page + 1) * pageSize + 1,
+                Total = items.Count,
                 PageNumber = page,
-                PageOfResults = items,
+                PageOfResults = items.Skip((page - 1) * pageSize).Take(pageSize).ToList(),
                 PageSize = pageSize
             };
 
