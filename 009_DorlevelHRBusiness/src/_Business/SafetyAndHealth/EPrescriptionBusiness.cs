@@ -375,7 +375,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             string input = string.Empty;
 
             using (MemoryStream memoryStream = new MemoryStream())
-            using (TextWriter writer = new StreamWriter(memoryStream, System.Text.Encoding.UTF8))
+            using (TextWriter writer = new StreamWriter(memoryStream, new UTF8Encoding(false)))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ereceteDVO));
                 serializer.Serialize(writer, dvo);
@@ -396,7 +396,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             string input = string.Empty;
 
             using (MemoryStream memoryStream = new MemoryStream())
-            using (TextWriter writer = new StreamWriter(memoryStream, System.Text.Encoding.UTF8))
+            using (TextWriter writer = new StreamWriter(memoryStream, new UTF8Encoding(false)))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(ereceteDVO));
                 serializer.Serialize(writer, dvo);
