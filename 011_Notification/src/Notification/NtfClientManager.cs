@@ -212,6 +212,7 @@ namespace Dorlevel.Services.NtfService.Comet.Notification
             catch (Exception ex)
             {
                 NTrace.Instance().Error("Error connecting to NTF Service", ex);
+                reconnectTimer.Enabled = true;
             }
         }
 
