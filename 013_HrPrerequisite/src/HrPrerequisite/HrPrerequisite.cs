@@ -106,7 +106,7 @@ namespace Hr
                 switch (VersionRequired)
                 {
                     case HrVersion.Hr50:
-                        if (!install.Contains("5.0"))
+                        if (!install.Contains("5.0") && !install.Contains("7.0") && !install.Contains("8.0"))
                         {
                             status.Type = PrerequisiteStatusType.Unknown;
                             status.Description = string.Format(Configuration.GetTranslationOrDefault("Min_Hr_Version"), Configuration.GetTranslationOrDefault("hr_" + VersionRequired));
@@ -118,7 +118,7 @@ namespace Hr
                         }
                         break;
                     case HrVersion.Hr70:
-                        if (!install.Contains("7.0"))
+                        if (!install.Contains("7.0") && !install.Contains("8.0"))
                         {
                             status.Type = PrerequisiteStatusType.Unknown;
                             status.Description = string.Format(Configuration.GetTranslationOrDefault("Min_Required_Version"), Configuration.GetTranslationOrDefault("hr_" + VersionRequired));
