@@ -113,11 +113,11 @@ namespace Dorlevel.NTask.Executer
           };
           var mTokenRequest = new RestRequest(Method.POST);
           mTokenRequest.AddHeader("Content-Type", "text/plain");
-          var mGrantBody = "grant_type=password&branchcode="+pTaskSettings.NETSISSESSION.BRANCHCODE.ToString()+"&password="+GetPassword(pTaskSettings)+
-                        "&username="+GetUserName(pTaskSettings)+
-                        "&dbname="+pTaskSettings.NETSISSESSION.COMPANYNAME+
-                        "&dbuser="+pTaskSettings.NETSISSESSION.DBUSERNAME+
-                        "&dbpassword="+pTaskSettings.NETSISSESSION.DBUSERPASSWORD+
+          var mGrantBody = "grant_type=password&branchcode="+Uri.EscapeDataString(pTaskSettings.NETSISSESSION.BRANCHCODE.ToString())+"&password="+Uri.EscapeDataString(GetPassword(pTaskSettings) ?? "")+
+                        "&username="+Uri.EscapeDataString(GetUserName(pTaskSettings) ?? "")+
+                        "&dbname="+Uri.EscapeDataString(pTaskSettings.NETSISSESSION.COMPANYNAME ?? "")+
+                        "&dbuser="+Uri.EscapeDataString(pTaskSettings.NETSISSESSION.DBUSERNAME ?? "")+
+                        "&dbpassword="+Uri.EscapeDataString(pTaskSettings.NETSISSESSION.DBUSERPASSWORD ?? "")+
                         "&dbtype="+((int)pTaskSettings.NETSISSESSION.DBTYPE).ToString();
 
           mTokenRequest.AddParameter("text/plain", mGrantBody, ParameterType.RequestBody);
