@@ -21,7 +21,7 @@ namespace Dorlevel.NTask.Executer
             {
                 var engine = Python.CreateEngine();
                 var ret = engine.Execute(pTaskSettings.CODE.Base64Decode().Trim());
-                return new TaskExecuteResult { Status = CodeExecuteStatus.Success, Msg = ret.ToString() };
+                return new TaskExecuteResult { Status = CodeExecuteStatus.Success, Msg = ret == null ? string.Empty : ret.ToString() };
             }
             catch (Exception ex)
             {
