@@ -202,7 +202,13 @@ namespace Dorlevel.Reporting.Engine.AJM
                     doluMu = "Bos";
 
                 buf += string.Format(",Report Name {0}, Rep Content : {1}", fileName, doluMu);
-                System.IO.File.WriteAllText(Environment.CurrentDirectory + "\\hataRR1.txt", buf);
+                try
+                {
+                    System.IO.File.WriteAllText(Environment.CurrentDirectory + "\\hataRR1.txt", buf);
+                }
+                catch (Exception)
+                {
+                }
                 if (reportContent != null)
                     System.Text.Encoding.UTF8.GetString(reportContent);
 
@@ -229,6 +235,8 @@ namespace Dorlevel.Reporting.Engine.AJM
                 {
                     System.IO.File.WriteAllText("c:\\hataRR.txt", iEx.ToString());
                 }
+
+                throw;
             }
         }
     }
