@@ -428,12 +428,13 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                 }
             }
 
-            if (GetReportInputData.File.OutputContentType == ReportContentTypeEnum.XLS && _fRcReportGroupingInformation.TableGroups.Count > 0)
+            if (GetReportInputData.File.OutputContentType == ReportContentTypeEnum.XLS && BodyTable.TableGroups.Count > 0)
             {
-                var totalTotalCount = _fRcReportGroupingInformation.TableGroups.Count;
+                var rcTableGroups = _fRcReportGroupingInformation.TableGroups.Cast<RCTableGroup>().Where(tg => tg.Grouping.GroupingFieldsList.Count > 0).ToList();
+                var totalTotalCount = rcTableGroups.Count;
 
                 //Son grouping'in group header'ı ile detail table'ı toggling yapılıyor...
-                if (_fRcReportGroupingInformation.TableGroups[totalTotalCount - 1].EnableToggling &&
+                if (rcTableGroups[totalTotalCount - 1].EnableToggling &&
                     BodyTable.TableGroups[totalTotalCount - 1].Header.TableRows.Count > 0 &&
                     BodyTable.TableGroups[totalTotalCount - 1].Header.TableRows[0].TableCells.Count > 0)
                 {
@@ -445,7 +446,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
 
                 for (int i = totalTotalCount - 1; i > 0; i--)
                 {
-                    if (_fRcReportGroupingInformation.TableGroups[i - 1].EnableToggling &&
+                    if (rcTableGroups[i - 1].EnableToggling &&
                       BodyTable.TableGroups[i - 1].Header.TableRows.Count > 0 &&
                       BodyTable.TableGroups[i - 1].Header.TableRows[0].TableCells.Count > 0)
                     {
@@ -632,6 +633,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                 if (flddata.InternalCellStyle.Assigned())
                 {
                     FillTextBoxStyle(textboxItem, flddata.InternalCellStyle);
+                    textboxItem.Value = flddata.GetRdlCellText();
                 }
                 else
                 {
