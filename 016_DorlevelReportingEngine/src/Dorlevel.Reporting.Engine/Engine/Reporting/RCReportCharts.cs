@@ -228,7 +228,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                 rdlInstance = new SeriesGrouping();
                 rdlInstance.DynamicSeries = new DynamicSeries();
                 rdlInstance.DynamicSeries.Grouping = new Grouping();
-                rdlInstance.DynamicSeries.Grouping.Name = GenerateName("Grouping", "S_cat", felementUniqueNo);
+                rdlInstance.DynamicSeries.Grouping.Name = GenerateName("Grouping", "S_cat", ++felementUniqueNo);
 
                 if (dg.Label.Assigned())
                     rdlInstance.DynamicSeries.Label = dg.Label.GetRDLDisplayText();
@@ -250,7 +250,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                 rdlInstance = new CategoryGrouping();
                 rdlInstance.DynamicCategories = new DynamicCategories();
                 rdlInstance.DynamicCategories.Grouping = new Grouping();
-                rdlInstance.DynamicCategories.Grouping.Name = GenerateName("Grouping", "D_cat", felementUniqueNo);
+                rdlInstance.DynamicCategories.Grouping.Name = GenerateName("Grouping", "D_cat", ++felementUniqueNo);
 
                 if (dg.Label.Assigned())
                     rdlInstance.DynamicCategories.Label = dg.Label.GetRDLDisplayText();
