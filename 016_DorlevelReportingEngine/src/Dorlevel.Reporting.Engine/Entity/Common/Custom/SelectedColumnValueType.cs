@@ -21,7 +21,18 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
 
         object IUserType.DeepCopy(object value)
         {
-            return value;
+            if (value == null)
+                return null;
+
+            string text = ToText((ReportMetadata)value);
+            try { return Serializer.XmlDeserialize<ReportMetadata>(text, null); }
+            catch { return NSerializer.Binary.Deserialize<ReportMetadata>(text); }
+        }
+
+        private static string ToText(ReportMetadata rm)
+        {
+            try { return Serializer.XmlSerialize(rm, null); }
+            catch { return NSerializer.Binary.Serialize<ReportMetadata>(rm); }
         }
 
         object IUserType.Disassemble(object value)
@@ -31,7 +42,11 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
 
         bool IUserType.Equals(object x, object y)
         {
-            return x == y;
+            if (ReferenceEquals(x, y))
+                return true;
+            if (x == null || y == null)
+                return false;
+            return ToText((ReportMetadata)x) == ToText((ReportMetadata)y);
         }
 
         int IUserType.GetHashCode(object x)
@@ -41,7 +56,7 @@ namespace Dorlevel.Reporting.Engine.Entity.Common.Custom
 
         bool IUserType.IsMutable
         {
-            get { return false; }
+            get { return true; }
         }
 
         object IUserType.NullSafeGet(System.Data.Common.DbDataReader rs, string[] names, NHibernate.Engine.ISessionImplementor session, object owner)
