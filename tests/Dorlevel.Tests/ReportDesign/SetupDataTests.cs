@@ -76,5 +76,30 @@ namespace Dorlevel.Tests.ReportDesign
             Assert.StartsWith("%PDF", text);
             Assert.Matches("\\(" + workplace + " \\|[^)]*\\| 1\\) Tj", text);
         }
+
+        // the same print with the sum at the report's end, for a workplace with no employees in the period: the report prints, its sum 0
+        [Fact]
+        public void The_employee_detail_report_with_its_sum_prints_for_a_workplace_without_employees()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            RunSetupStep();
+
+            var input = new EmployeeNumberOfReportRID(new HRReportManager().GetDefaultHRReportInput(232));
+            input.Filters.Single(f => f.ColumnId == "RAPBASTAR").Value1Code = "2025-06-01";
+            input.Filters.Single(f => f.ColumnId == "RAPBITTAR").Value1Code = "2025-06-30";
+            input.Filters.Single(f => f.ColumnId == "ISYERI").Value1Code = "E" + (DateTime.Now.Ticks % 100000);
+            input.Parameters.ShowSumAtReportEnd = true;
+            input.File.OutputContentType = ReportContentTypeEnum.PDF;
+            input.MapToRID();
+
+            byte[] pdf;
+            using (var executer = new FyiReportExecuter())
+            {
+                pdf = executer.Execute(typeof(EmployeeNumberOfReport).AssemblyQualifiedName, input);
+            }
+
+            Assert.StartsWith("%PDF", Encoding.GetEncoding("ISO-8859-1").GetString(pdf));
+        }
     }
 }

@@ -81,7 +81,8 @@ namespace Dorlevel.Reporting.Engine.RDL
 
                 newDataTable.Columns.Add(currentFieldName + "_Sum");
 
-                double sum = Convert.ToDouble(dtSource.Compute("Sum(" + currentFieldName + ")", currentFieldName + " IS NOT NULL"));
+                object sumValue = dtSource.Compute("Sum(" + currentFieldName + ")", currentFieldName + " IS NOT NULL");
+                double sum = sumValue == DBNull.Value ? 0 : Convert.ToDouble(sumValue);
 
 
                 newDataTable.Rows[0][currentFieldName + "_Sum"] = sum;
