@@ -42,6 +42,33 @@ namespace Dorlevel.Tests.ReportDesign
             Assert.False(manager.ParseCustomSql("select adi from OZLUK_OZET").IsValid);
         }
 
+        // 054 Design/Save keeps a design over a report source that the designer picked (a plain report source), and reads it back
+        [Fact]
+        public void A_design_over_a_report_source_is_saved_and_read_back()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            RunSetupStep();
+            // the design takes the site's entity (HRWebConfiguration), whose settings need the application's virtual path that the host sets
+            if (System.Web.HttpRuntime.AppDomainAppVirtualPath == null)
+                AppDomain.CurrentDomain.SetData(".appVPath", "/");
+
+            var manager = new HRReportManager();
+            var saved = manager.SaveReportDesign(new ReportDesignInput
+            {
+                Name = "Tasarım " + (DateTime.Now.Ticks % 10000000),
+                ReportMetadata = new ReportMetadata
+                {
+                    QueryType = Dorlevel.Reporting.Engine.Entity.Common.QueryType.View,
+                    View = new ReportSource { Name = "RP_OZLUK_KISISAY" },
+                    SelectedColumns = new[] { new ReportColumn { Name = "isyeri", UserDefinedName = "ISYERI" } }
+                }
+            });
+            Assert.True(saved.IsValid);
+
+            Assert.Equal("RP_OZLUK_KISISAY", manager.GetReportDesign(saved.Id).ReportMetadata.View.Name);
+        }
+
         // 034 EmployeeReport/EmployeeDetailReport prints the default print of design 232 with the period and workplace given to its
         // filters: the workplace's employees in the period, counted from the person history
         [Fact]

@@ -138,7 +138,7 @@ namespace Dorlevel.Reporting.Engine
                 AllowEdit = true
             };
 
-            if (report.ReportMetadata != null && report.ReportMetadata.View != null)
+            if (report.ReportMetadata != null && report.ReportMetadata.View is IDTOProxy)
             {
                 report.ReportMetadata.View = (report.ReportMetadata.View as IDTOProxy).GetUnproxiedObject() as ReportSource;
             }
