@@ -55,7 +55,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
 
         public RCReportDateTimeField CreateRCReportDateTimeField(string dataFieldName, string dataTypeName, int columnPriorityIndex, bool isHidenColumn, string fieldCaption)
         {
-            return new RCReportDateTimeField(dataFieldName, dataTypeName, columnPriorityIndex, isHidenColumn, fieldCaption, fcurrentCulture.DateTimeFormat.LongDatePattern);
+            return new RCReportDateTimeField(dataFieldName, dataTypeName, columnPriorityIndex, isHidenColumn, fieldCaption, fcurrentCulture.DateTimeFormat.FullDateTimePattern);
         }
 
         public RCReportDateTimeField CreateRCReportDateField(string dataFieldName, string dataTypeName, int columnPriorityIndex, bool isHidenColumn, string fieldCaption)
