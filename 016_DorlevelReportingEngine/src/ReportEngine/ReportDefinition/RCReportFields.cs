@@ -9,7 +9,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
         private static readonly string TEXT_TYPENAME = typeof(string).ToString();
         private static readonly string FLOAT_TYPENAME = typeof(double).ToString();
         private static readonly string DATETIME_TYPENAME = typeof(System.DateTime).ToString();
-        private static RCReportFieldFactory fRCFieldFactory;
+        private RCReportFieldFactory fRCFieldFactory;
         private static System.Collections.Hashtable fIntTypeList;
 
         internal RCReportFields(ReportInputData reportData, RCReportCellStyle defaultCellStyle)
