@@ -204,7 +204,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Helper
                 var opStr = GetOperatorAsString(filter.Operator);
                 if (value1 == null)
                 {
-                    expressionResult = GetFilterFieldName(colName, columnPrefix, colType) + " is null";
+                    expressionResult = GetFilterFieldName(colName, columnPrefix, colType) + (filter.Operator == ColumnOperator.NotEqual ? " is not null" : " is null");
                 }
                 else
                 {
