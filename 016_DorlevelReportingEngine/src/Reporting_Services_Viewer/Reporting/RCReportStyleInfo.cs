@@ -106,6 +106,10 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                             return newCellStyle;
                         }
                     }
+                    else if (DefaultLeveledGroupHeaderCellStyle.ContainsKey(groupingLevel))
+                    {
+                        return DefaultLeveledGroupHeaderCellStyle[groupingLevel];
+                    }
                     else if (DefaultGroupHeaderCellStyle.Assigned())
                     {
                         return DefaultGroupHeaderCellStyle;
@@ -142,6 +146,10 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                             gStyle[rowNo] = newCellStyle;
                             return newCellStyle;
                         }
+                    }
+                    else if (DefaultLeveledGroupFooterCellStyle.ContainsKey(groupingLevel))
+                    {
+                        return DefaultLeveledGroupFooterCellStyle[groupingLevel];
                     }
                     else if (DefaultGroupFooterCellStyle.Assigned())
                     {
@@ -589,9 +597,9 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
             return new RCReportCellStyle()
             {
                 BackgroundColor = this.BackgroundColor,
-                BorderColorInfo = { DefaultColor = this.BorderColorInfo.DefaultColor },
-                BorderStyleInfo = { Default = this.BorderStyleInfo.Default },
-                BorderWidthInfo = { DefaultWidth = this.BorderWidthInfo.DefaultWidth },
+                BorderColorInfo = { DefaultColor = this.BorderColorInfo.DefaultColor, BottomColor = this.BorderColorInfo.BottomColor, LeftColor = this.BorderColorInfo.LeftColor, RightColor = this.BorderColorInfo.RightColor, TopColor = this.BorderColorInfo.TopColor },
+                BorderStyleInfo = { Default = this.BorderStyleInfo.Default, Bottom = this.BorderStyleInfo.Bottom, Left = this.BorderStyleInfo.Left, Right = this.BorderStyleInfo.Right, Top = this.BorderStyleInfo.Top },
+                BorderWidthInfo = { DefaultWidth = this.BorderWidthInfo.DefaultWidth, BottomWidth = this.BorderWidthInfo.BottomWidth, LeftWidth = this.BorderWidthInfo.LeftWidth, RightWidth = this.BorderWidthInfo.RightWidth, TopWidth = this.BorderWidthInfo.TopWidth },
                 FontFamily = this.FontFamily,
                 FontSize = this.FontSize,
                 FontDecoration = this.FontDecoration,
@@ -599,7 +607,7 @@ namespace Dorlevel.Reporting.Engine.RDL.Reporting
                 FontWeight = this.FontWeight,
                 GradientType = this.GradientType,
                 Height = this.Height,
-                PaddingInfo = { PaddingDefault = this.PaddingInfo.PaddingDefault },
+                PaddingInfo = { PaddingDefault = this.PaddingInfo.PaddingDefault, PaddingBottom = this.PaddingInfo.PaddingBottom, PaddingLeft = this.PaddingInfo.PaddingLeft, PaddingRight = this.PaddingInfo.PaddingRight, PaddingTop = this.PaddingInfo.PaddingTop },
                 TextAlign = this.TextAlign,
                 TextColor = this.TextColor,
                 VerticalAlignType = this.VerticalAlignType,
