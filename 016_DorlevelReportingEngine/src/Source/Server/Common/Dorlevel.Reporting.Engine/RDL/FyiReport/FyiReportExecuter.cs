@@ -184,7 +184,8 @@ namespace Dorlevel.Reporting.Engine.RDL
 
                         foreach (ReportParameter param in reportParams)
                         {
-                            reportFyiParams.Add(param.Name, param.Values.Assigned() && param.Values.Count > 0 ? param.Values[0] : string.Empty);
+                            if (!reportFyiParams.ContainsKey(param.Name))
+                                reportFyiParams.Add(param.Name, param.Values.Assigned() && param.Values.Count > 0 ? param.Values[0] : string.Empty);
                         }
 
                         try
