@@ -76,6 +76,8 @@ namespace Dorlevel.HR.Entity.Recruit
 
         public virtual string getEndDate()
         {
+            if (!InterviewEndDate.HasValue)
+                return string.Empty;
             string newtime;
             newtime = InterviewEndDate.Value.ToShortTimeString();
             string interviewDate = InterviewEndDate.Value.ToShortDateString();
