@@ -397,7 +397,7 @@ namespace Dorlevel.HR.Entity.Education
         public virtual string EducatorTotalCost
         {
             get { 
-                double? result = (Cost+AccommodationCost+TripCost+OfferingCost);
+                double? result = ((Cost ?? 0) + (AccommodationCost ?? 0) + (TripCost ?? 0) + (OfferingCost ?? 0));
                 return result.ToString() +" "+Dorlevel.Framework.Resource.NLanguageResource.Translate(this.EducatorCurrencyTypeEnum);
             }
         }
