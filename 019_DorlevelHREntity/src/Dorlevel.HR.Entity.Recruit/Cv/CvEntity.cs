@@ -679,7 +679,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual ByteYesNoEnum? BlackList
         {
             get { return new ByteYesNoEnum?((ByteYesNoEnum)Enum.ToObject(typeof(ByteYesNoEnum), InternalBlackList)); }
-            set { InternalBlackList = (byte)value.Value; }
+            set { InternalBlackList = (byte)value.GetValueOrDefault(); }
         }
 
         [HRDisplayName(LangRecruit.BlackList_Title)]

@@ -63,7 +63,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual ByteYesNoEnum? BlackList
         {
             get { return (ByteYesNoEnum)Enum.ToObject(typeof(ByteYesNoEnum), this.InternalBlackList); }
-            set { this.InternalBlackList = (byte)value.Value; }
+            set { this.InternalBlackList = (byte)value.GetValueOrDefault(); }
         }
 
         /// <summary>
