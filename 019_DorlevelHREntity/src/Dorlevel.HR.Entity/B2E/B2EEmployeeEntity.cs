@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Entity.B2E
         #region
         public override string EID
         {
-            get { return Code.ToString(); }
+            get { return Code ?? string.Empty; }
         }
 
         public virtual int EntityId { get; set; }
