@@ -86,7 +86,7 @@ namespace Dorlevel.HR.Entity.Employee
         {
             get
             {
-                return (PrizePunishmentEnum)Enum.ToObject(typeof(PrizePunishmentEnum), StatusNo);
+                return (PrizePunishmentEnum)Enum.ToObject(typeof(PrizePunishmentEnum), StatusNo.GetValueOrDefault());
             }
             set
             {
