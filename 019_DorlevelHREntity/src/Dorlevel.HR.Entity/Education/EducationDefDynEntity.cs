@@ -35,7 +35,7 @@ namespace Dorlevel.HR.Entity.Education
         /// </summary>
         public override string EID
         {
-            get { return this.EducationDefinitionId.ToString() + this.DynFieldId.ToString(); }
+            get { return this.EducationDefinitionId.ToString() + "_" + this.DynFieldId.ToString(); }
         }
 
         #region IHaveStamp Members

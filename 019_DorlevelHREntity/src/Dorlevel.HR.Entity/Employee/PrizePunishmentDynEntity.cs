@@ -13,7 +13,7 @@ namespace Dorlevel.HR.Entity.Employee
 
         public override string EID
         {
-            get { return DynPrizePunishmentId.ToString() + DynFieldId.ToString(); }
+            get { return DynPrizePunishmentId.ToString() + "_" + DynFieldId.ToString(); }
         }
 
         public virtual string InsertedBy { get; set; }

@@ -14,7 +14,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
 
         public override string EID
         {
-            get { return WorkAccidentId.ToString() + DynFieldId.ToString(); }
+            get { return WorkAccidentId.ToString() + "_" + DynFieldId.ToString(); }
         }
 
         #region Implement for Auto Stamp

@@ -21,7 +21,7 @@ namespace Dorlevel.HR.Entity.Education
         {
             get
             {
-                return EducationRealizationId.ToString() + DynFieldId.ToString();
+                return EducationRealizationId.ToString() + "_" + DynFieldId.ToString();
             }
         }
 

@@ -22,7 +22,7 @@ namespace Dorlevel.HR.Entity.Recruit
 
         public override string EID
         {
-            get { return CvInterviewId.ToString() + DynFieldId.ToString(); }
+            get { return CvInterviewId.ToString() + "_" + DynFieldId.ToString(); }
         }
 
         #region IHaveStamp Members

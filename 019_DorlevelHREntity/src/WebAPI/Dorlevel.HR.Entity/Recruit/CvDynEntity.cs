@@ -26,7 +26,7 @@ namespace Dorlevel.HR.Entity.Recruit
 		/// </summary>
 		public virtual string FieldValue { get; set; }
 		
-		public override string EID { get { return this.CvId.ToString() + this.DynFieldId.ToString(); } }
+		public override string EID { get { return this.CvId.ToString() + "_" + this.DynFieldId.ToString(); } }
         #region Stamp Members
         public virtual string InsertedBy { get; set; }
 

@@ -10,7 +10,7 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual int DynDriverLicenseId { get; set; }
         public virtual int DynFieldId { get; set; }
         public virtual string FieldValue { get; set; }
-        public override string EID { get { return DynDriverLicenseId.ToString() + DynFieldId.ToString(); } }
+        public override string EID { get { return DynDriverLicenseId.ToString() + "_" + DynFieldId.ToString(); } }
 
         public virtual string InsertedBy { get; set; }
         public virtual Nullable<DateTime> InsertDate { get; set; }

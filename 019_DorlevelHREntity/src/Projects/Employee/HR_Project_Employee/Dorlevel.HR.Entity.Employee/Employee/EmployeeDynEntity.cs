@@ -13,7 +13,7 @@ namespace Dorlevel.HR.Entity.Employee
 
         public override string EID
         {
-            get { return EmployeeId.ToString() + DynFieldId.ToString(); }
+            get { return EmployeeId.ToString() + "_" + DynFieldId.ToString(); }
         }
 
         #region IHaveStamp

@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Entity.Education
         {
             get
             {
-                return LocationId.ToString() + DynFieldId.ToString();
+                return LocationId.ToString() + "_" + DynFieldId.ToString();
             }
         }
 
