@@ -23,7 +23,7 @@ namespace Dorlevel.HR.Entity.OrganizationChart
 
 
         [HRDisplayName(LangEmployee.NameSurname)]
-        public virtual string EmployeeNameSurname { get => !EmployeeId.HasValue ? string.Format("{0} {1}", this.EmployeeName, this.EmployeeSurname) : string.Empty; }
+        public virtual string EmployeeNameSurname { get => EmployeeId.HasValue ? string.Format("{0} {1}", this.EmployeeName, this.EmployeeSurname) : string.Empty; }
 
 
 
