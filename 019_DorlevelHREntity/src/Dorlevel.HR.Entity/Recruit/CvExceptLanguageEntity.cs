@@ -595,7 +595,7 @@ namespace Dorlevel.HR.Entity.Recruit
 			}
 			set
 			{
-				InternalBlackList = (byte)value.Value;
+				InternalBlackList = (byte)value.GetValueOrDefault();
 			}
 		}
 
