@@ -17,7 +17,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual string FieldValue { get; set; }
         public override string EID
         {
-            get { return PerRequestId.ToString() + DynFieldId.ToString(); }
+            get { return PerRequestId.ToString() + "_" + DynFieldId.ToString(); }
         }
 
         //Stamp
