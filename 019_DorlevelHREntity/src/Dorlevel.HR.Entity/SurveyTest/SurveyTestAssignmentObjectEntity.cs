@@ -21,11 +21,11 @@ namespace Dorlevel.HR.Entity.SurveyTest
         {
             get
             {
-                return base.Name;
+                return Name;
             }
             set
             {
-                base.Name = value;
+                Name = value;
             }
         }
 
