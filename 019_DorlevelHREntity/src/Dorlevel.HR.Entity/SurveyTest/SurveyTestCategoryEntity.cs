@@ -16,7 +16,7 @@ namespace Dorlevel.HR.Entity.SurveyTest
         [HRDisplayName(LangCommon.Desc)]
         public override string Description
         {
-            get { return base.Name; }
+            get { return Name; }
             set { base.Name = value; }
         }
 
