@@ -16,8 +16,8 @@ namespace Dorlevel.HR.Entity.SurveyTest
         [HRDisplayName(LangCommon.Desc)]
         public override string Description
         {
-            get { return base.Name; }
-            set { base.Name = value; }
+            get { return Name; }
+            set { Name = value; }
         }
 
         #endregion
