@@ -95,7 +95,7 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual InsuranceStateEnum? InsuranceState
         {
             get { return (InsuranceStateEnum)Enum.ToObject(typeof(InsuranceStateEnum), InternalInsuranceState); }
-            set { this.InternalInsuranceState = (char)value.Value; }
+            set { this.InternalInsuranceState = value.HasValue ? (char)value.Value : default(char); }
         }
 
         [HRDisplayName(LangEmployee.InsuranceState)]
@@ -111,7 +111,7 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual TigerHRInsuranceStateEnum? TigerHRInsuranceState
         {
             get { return (TigerHRInsuranceStateEnum)Enum.ToObject(typeof(TigerHRInsuranceStateEnum), InternalInsuranceState); }
-            set { this.InternalInsuranceState = (char)value.Value; }
+            set { this.InternalInsuranceState = value.HasValue ? (char)value.Value : default(char); }
         }
 
         [HRDisplayName(LangEmployee.TigerHRInsuranceState)]
