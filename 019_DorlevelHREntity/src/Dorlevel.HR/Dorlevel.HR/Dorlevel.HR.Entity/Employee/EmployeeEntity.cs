@@ -513,7 +513,7 @@ namespace Dorlevel.HR.Entity.Employee
         public virtual SubRegionEntity SubRegion { get; set; }
 
         [HRDisplayName(LangEmployee._11235)]
-        public virtual string MainSubRegion { get { return string.Format("{0} / {1}", MainRegionCode.Assigned() ? MainRegion.Name : "...", SubRegionCode.Assigned() ? SubRegion.Name : "..."); } }
+        public virtual string MainSubRegion { get { return string.Format("{0} / {1}", MainRegion.Assigned() ? MainRegion.Name : "...", SubRegion.Assigned() ? SubRegion.Name : "..."); } }
 
 
         [HRDisplayName(LangEmployee._11315)]
