@@ -64,7 +64,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual GenderEnum? Gender
         {
             get { return (GenderEnum) Enum.ToObject(typeof (GenderEnum), (ushort) this.InternalGender); }
-            set { this.InternalGender = (char) value.Value; }
+            set { this.InternalGender = value.HasValue ? (char) value.Value : default(char); }
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Dorlevel.HR.Entity.Recruit
                 return (CivilStateRecruitEnum?)Enum.ToObject(typeof(CivilStateRecruitEnum),
                                                              (ushort)this.InternalCivilState);
             }
-            set { this.InternalCivilState = (char)value.Value; }
+            set { this.InternalCivilState = value.HasValue ? (char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Dorlevel.HR.Entity.Recruit
                 return (ListMilitaryStatuEnum?)Enum.ToObject(typeof(ListMilitaryStatuEnum),
                                                              (ushort)this.InternalMilitaryState);
             }
-            set { this.InternalMilitaryState = (char)value.Value; }
+            set { this.InternalMilitaryState = value.HasValue ? (char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual YesNoEnum? Smoke
         {
             get { return (YesNoEnum) Enum.ToObject(typeof (YesNoEnum), (ushort) this.InternalSmoke); }
-            set { this.InternalSmoke = (char) value.Value; }
+            set { this.InternalSmoke = value.HasValue ? (char) value.Value : default(char); }
         }
 
         /// <summary>
@@ -182,7 +182,7 @@ namespace Dorlevel.HR.Entity.Recruit
                 return (EducationLevelEnum?)Enum.ToObject(typeof(EducationLevelEnum),
                                                           (ushort)this.InternalCurrentEducationLevel);
             }
-            set { this.InternalCurrentEducationLevel = (char)value.Value; }
+            set { this.InternalCurrentEducationLevel = value.HasValue ? (char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace Dorlevel.HR.Entity.Recruit
                 return (EducationLevelEnum?)Enum.ToObject(typeof(EducationLevelEnum),
                                                           (ushort)this.InternalGraduatedEducationLevel);
             }
-            set { this.InternalGraduatedEducationLevel = (char)value.Value; }
+            set { this.InternalGraduatedEducationLevel = value.HasValue ? (char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace Dorlevel.HR.Entity.Recruit
         public virtual WorkingStatusEnum? WorkingType
         {
             get { return Enum.ToObject(typeof (WorkingStatusEnum), this.InternalWorkingType) as WorkingStatusEnum?; }
-            set { this.InternalWorkingType = (byte) value.Value; }
+            set { this.InternalWorkingType = value.HasValue ? (byte) value.Value : default(byte); }
         }
 
         /// <summary>
