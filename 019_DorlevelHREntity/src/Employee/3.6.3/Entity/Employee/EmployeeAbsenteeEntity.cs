@@ -10,7 +10,7 @@ using Dorlevel.HR.Entity.Common;
 
 namespace Dorlevel.HR.Entity.Employee
 {
-    public class EmployeeAbsenteeEntity : NEntity
+    public class EmployeeAbsenteeEntity : NEntity, IHaveStamp
     {
         #region Database Mapping
         /// <summary>
