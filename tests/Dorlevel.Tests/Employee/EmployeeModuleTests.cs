@@ -284,5 +284,28 @@ namespace Dorlevel.Tests.Employee
 
             Assert.Equal(new DateTime(2025, 3, 1), Assert.Single(rows).ExaminationDate);
         }
+
+        [Fact]
+        public void The_examination_list_holds_a_quick_examination_of_an_employee_without_a_collar_type()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string department = "Q" + Seed(0);
+            var employee = new EmployeeEntity { EmployeeCode = "T-" + department, Name = "Deniz", Surname = "Deneme", Active = YesNoEnum.Yes, InternalInsuranceState = '1', DepartmentCode = department, EntityId = 1, NoAutoEntityId = true };
+            var kindH = new ExaminationDefinitionEntity { Code = "IG" + department, Name = "İşe giriş muayenesi", InternalExaminationType = 'H', EntityId = 1, NoAutoEntityId = true };
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Save(kindH);
+                persister.Commit();
+            }
+
+            // the quick examination for all collar types (052 Examination/QuickExamination) adds one for each employee of the department
+            Dorlevel.HR.DataAccess.SafetyAndHealth.ExaminationDAO.saveExamination(new ExaminationEntity { ExaminationDefinitionId = kindH.Id, ExaminationDate = new DateTime(2025, 4, 1), ExaminedBy = "Dr. Deneme", Employee = new EmployeeSummaryEntity { DepartmentCode = department } });
+
+            var rows = InRequest(() => EmployeeScreens.Rows<ExaminationEntity>(new ExaminationController()._GetExaminationList(employee.EmployeeId, EmployeeScreens.Page())));
+
+            Assert.Equal(new DateTime(2025, 4, 1), Assert.Single(rows).ExaminationDate);
+        }
     }
 }
