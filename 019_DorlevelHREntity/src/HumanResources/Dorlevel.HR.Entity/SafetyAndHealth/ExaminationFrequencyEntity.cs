@@ -133,7 +133,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
             }
             set
             {
-                InternalEmployeeCollarType = (char)value;
+                InternalEmployeeCollarType = value.HasValue ? (char)value.Value : default(char);
             }
         }
 
