@@ -31,7 +31,7 @@ namespace Dorlevel.HR.Entity.Employee
             {
                 if (Code == 0)
                     return "";
-                return string.Format("[{0}] {1}", Code, base.Name);
+                return string.Format("[{0}] {1}", Code, Name);
             }
         }
 
