@@ -206,7 +206,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual CivilStateEnum? MaritalStatus
         {
             get { return (CivilStateEnum)Enum.ToObject(typeof(CivilStateEnum), Convert.ToUInt16(InternalMaritalStatus)); }
-            set { this.InternalMaritalStatus = (char)value; }
+            set { this.InternalMaritalStatus = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.MaritalStatus)]
@@ -226,7 +226,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual EducationLevelEnum? AcademicBackground
         {
             get { return (EducationLevelEnum)Enum.ToObject(typeof(EducationLevelEnum), Convert.ToUInt16(InternalAcademicBackground)); }
-            set { this.InternalAcademicBackground = (char)value; }
+            set { this.InternalAcademicBackground = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.AcademicBackground)]
@@ -249,7 +249,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual EmploymentTypeEnum? EmploymentPublicPrivate
         {
             get { return (EmploymentTypeEnum)Enum.ToObject(typeof(EmploymentTypeEnum), Convert.ToUInt16(InternalEmploymentPublicPrivate)); }
-            set { this.InternalEmploymentPublicPrivate = (char)value; }
+            set { this.InternalEmploymentPublicPrivate = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.EmploymentPublicPrivate)]
@@ -272,7 +272,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual EmploymentWorkingEnum? EmploymentWorking
         {
             get { return (EmploymentWorkingEnum)Enum.ToObject(typeof(EmploymentWorkingEnum), Convert.ToUInt16(InternalEmploymentWorking)); }
-            set { this.InternalEmploymentWorking = (char)value; }
+            set { this.InternalEmploymentWorking = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.EmploymentWorking)]
@@ -343,7 +343,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual WorkingTimeEnum? EmploymentTime
         {
             get { return (WorkingTimeEnum)Enum.ToObject(typeof(WorkingTimeEnum), Convert.ToUInt16(InternalEmploymentTime)); }
-            set { this.InternalEmploymentTime = (char)value; }
+            set { this.InternalEmploymentTime = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.EmploymentTime)]
@@ -366,7 +366,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual PremiumPayingStatusEnum? PremiumPayingStatus
         {
             get { return (PremiumPayingStatusEnum)Enum.ToObject(typeof(PremiumPayingStatusEnum), Convert.ToUInt16(InternalPremiumPayingStatus)); }
-            set { this.InternalPremiumPayingStatus = (char)value; }
+            set { this.InternalPremiumPayingStatus = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangEmployee.PremiumPayingStatus)]
@@ -469,7 +469,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual DisabilityStatusEnum? WorkDisabilityStatus
         {
             get { return (DisabilityStatusEnum)Enum.ToObject(typeof(DisabilityStatusEnum), Convert.ToUInt16(InternalWorkDisabilityStatus)); }
-            set { this.InternalWorkDisabilityStatus = (char)value; }
+            set { this.InternalWorkDisabilityStatus = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.WorkDisabilityStatus)]
@@ -573,7 +573,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual WitnessExistEnum? WitnessExists
         {
             get { return (WitnessExistEnum)Enum.ToObject(typeof(WitnessExistEnum), Convert.ToUInt16(InternalWitnessExists)); }
-            set { this.InternalWitnessExists = (char)value; }
+            set { this.InternalWitnessExists = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangEmployee.PremiumPayingStatus)]
@@ -648,7 +648,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual DeterminationTypeEnum? DeterminationType
         {
             get { return (DeterminationTypeEnum)Enum.ToObject(typeof(DeterminationTypeEnum), Convert.ToUInt16(InternalDeterminationType)); }
-            set { this.InternalDeterminationType = (char)value; }
+            set { this.InternalDeterminationType = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangSafetyAndHealth.DeterminationType)]
