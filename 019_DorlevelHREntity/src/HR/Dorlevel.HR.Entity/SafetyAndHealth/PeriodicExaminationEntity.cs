@@ -78,7 +78,7 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         public virtual CivilStateEnum? MaritalStatus
         {
             get { return (CivilStateEnum?)Enum.ToObject(typeof(CivilStateEnum), InternalMaritalStatus); }
-            set { InternalMaritalStatus = (char)value.Value; }
+            set { InternalMaritalStatus = value.HasValue ? (char)value.Value : default(char); }
         }
 
         [HRDisplayName(Resource.LangSafetyAndHealth.MedeniDurum)]

@@ -93,8 +93,8 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         [EnumFilterDescriptor("InternalMaritalStatus")]
         public virtual CivilStateEnum? MaritalStatus
         {
-            get { return (CivilStateEnum?)Enum.ToObject(typeof(CivilStateEnum), this.InternalMaritalStatus); }
-            set { this.InternalMaritalStatus = (Char)value; }
+            get { return this.InternalMaritalStatus == default(char) ? (CivilStateEnum?)null : (CivilStateEnum?)Enum.ToObject(typeof(CivilStateEnum), this.InternalMaritalStatus); }
+            set { this.InternalMaritalStatus = value.HasValue ? (Char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -119,8 +119,8 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         [EnumFilterDescriptor("InternalLastEducation")]
         public virtual EducationLevelEnum? LastEducation
         {
-            get { return (EducationLevelEnum?)Enum.ToObject(typeof(EducationLevelEnum), this.InternalLastEducation); }
-            set { this.InternalLastEducation = (Char)value; }
+            get { return this.InternalLastEducation == default(char) ? (EducationLevelEnum?)null : (EducationLevelEnum?)Enum.ToObject(typeof(EducationLevelEnum), this.InternalLastEducation); }
+            set { this.InternalLastEducation = value.HasValue ? (Char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -386,8 +386,8 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         [HRDisplayName(LangSafetyAndHealth.FieldName_EmploymentStatus)]
         public virtual EmploymentWorkingEnum? EmploymentStatus
         {
-            get { return (EmploymentWorkingEnum?)Enum.ToObject(typeof(EmploymentWorkingEnum), this.InternalEmploymentStatus); }
-            set { this.InternalEmploymentStatus = (Char)value; }
+            get { return this.InternalEmploymentStatus == default(char) ? (EmploymentWorkingEnum?)null : (EmploymentWorkingEnum?)Enum.ToObject(typeof(EmploymentWorkingEnum), this.InternalEmploymentStatus); }
+            set { this.InternalEmploymentStatus = value.HasValue ? (Char)value.Value : default(char); }
         }
 
         /// <summary>
@@ -412,8 +412,8 @@ namespace Dorlevel.HR.Entity.SafetyAndHealth
         [HRDisplayName(LangSafetyAndHealth.FieldName_EmploymentTime)]
         public virtual WorkingTimeEnum? EmploymentTime
         {
-            get { return (WorkingTimeEnum?)Enum.ToObject(typeof(WorkingTimeEnum), this.InternalEmploymentTime); }
-            set { this.InternalEmploymentTime = (Char)value; }
+            get { return this.InternalEmploymentTime == default(char) ? (WorkingTimeEnum?)null : (WorkingTimeEnum?)Enum.ToObject(typeof(WorkingTimeEnum), this.InternalEmploymentTime); }
+            set { this.InternalEmploymentTime = value.HasValue ? (Char)value.Value : default(char); }
         }
 
         /// <summary>
