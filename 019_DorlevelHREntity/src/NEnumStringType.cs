@@ -39,6 +39,11 @@ namespace Dorlevel.HR.Entity
                 {
                     return enumValue;
                 }
+
+                if (!CommonExtension.Assigned(dbValue) && Convert.ToInt32(enumValue).ToString().Equals(Convert.ToString(code)))
+                {
+                    return enumValue;
+                }
             }
 
             return null;
