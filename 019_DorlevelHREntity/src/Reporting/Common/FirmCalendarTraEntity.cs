@@ -43,7 +43,7 @@ namespace Dorlevel.HR.Entity.Common
             get { return NLanguageResource.Translate(DayofWeek); }
         }
 
-        public virtual string EID
+        public override string EID
         {
             get { return Code.ToString(); }
         }
