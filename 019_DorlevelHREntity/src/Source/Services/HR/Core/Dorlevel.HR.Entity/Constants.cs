@@ -197,7 +197,7 @@ namespace Dorlevel.HR.Entity
         /// <summary>
         /// The ikweb
         /// </summary>
-        [NDBValue(0)]
+        [NDBValue(1)]
         IKWEB = 1,
         /// <summary>oturum açan çalışanın kendi formları (liste filtresi)</summary>
         [NDBValueAttribute(2)]
