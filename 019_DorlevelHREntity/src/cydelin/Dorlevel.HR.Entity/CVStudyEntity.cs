@@ -627,137 +627,137 @@ namespace Dorlevel.HR.Entity.Recruit
 
         public virtual string getHighSchoolCountry()
         {
-            return HighSchoolCountryCode == 9999 ? HighSchoolCountryOther : HighSchoolCountry.Name;
+            return HighSchoolCountryCode == 9999 ? HighSchoolCountryOther : HighSchoolCountry?.Name;
         }
 
         public virtual string getHighSchoolCity()
         {
-            return HighSchoolCityCode == "9999" ? HighSchoolCityOther : HighSchoolCity.Name;
+            return HighSchoolCityCode == "9999" ? HighSchoolCityOther : HighSchoolCity?.Name;
         }
 
         public virtual string getFirstUniversity()
         {
-            return FirstUniversityCode == 9999 ? FirstUniversityOther : FirstUniversity.Name;
+            return FirstUniversityCode == 9999 ? FirstUniversityOther : FirstUniversity?.Name;
         }
 
         public virtual string getFirstUniversityCountry()
         {
-            return FirstUniversityCountryCode == 9999 ? FirstUniversityCountryOther : FirstUniversityCountry.Name;
+            return FirstUniversityCountryCode == 9999 ? FirstUniversityCountryOther : FirstUniversityCountry?.Name;
         }
 
         public virtual string getFirstUniversityCity()
         {
-            return FirstUniversityCityCode == "9999" ? FirstUniversityCityOther : FirstUniversityCity.Name;
+            return FirstUniversityCityCode == "9999" ? FirstUniversityCityOther : FirstUniversityCity?.Name;
         }
 
         public virtual string getFirstUniversityFaculty()
         {
-            return FirstUniversityFacultyCode == 9999 ? FirstUniversityFacultyOther : FirstUniversityFaculty.Name;
+            return FirstUniversityFacultyCode == 9999 ? FirstUniversityFacultyOther : FirstUniversityFaculty?.Name;
         }
 
         public virtual string getFirstUniversitySection()
         {
-            return FirstUniversitySectionCode == 9999 ? FirstUniversitySectionOther : FirstUniversitySection.Name;
+            return FirstUniversitySectionCode == 9999 ? FirstUniversitySectionOther : FirstUniversitySection?.Name;
         }
 
         public virtual string getSecondUniversity()
         {
-            return SecondUniversityCode == 9999 ? SecondUniversityOther : SecondUniversity.Name;
+            return SecondUniversityCode == 9999 ? SecondUniversityOther : SecondUniversity?.Name;
         }
 
         public virtual string getSecondUniversityCountry()
         {
-            return SecondUniversityCountryCode == 9999 ? SecondUniversityCountryOther : SecondUniversityCountry.Name;
+            return SecondUniversityCountryCode == 9999 ? SecondUniversityCountryOther : SecondUniversityCountry?.Name;
         }
 
         public virtual string getSecondUniversityCity()
         {
-            return SecondUniversityCityCode == "9999" ? SecondUniversityCityOther : SecondUniversityCity.Name;
+            return SecondUniversityCityCode == "9999" ? SecondUniversityCityOther : SecondUniversityCity?.Name;
         }
 
         public virtual string getSecondUniversityFaculty()
         {
-            return SecondUniversityFacultyCode == 9999 ? SecondUniversityFacultyOther : SecondUniversityFaculty.Name;
+            return SecondUniversityFacultyCode == 9999 ? SecondUniversityFacultyOther : SecondUniversityFaculty?.Name;
         }
 
         public virtual string getSecondUniversitySection()
         {
-            return SecondUniversitySectionCode == 9999 ? SecondUniversitySectionOther : SecondUniversitySection.Name;
+            return SecondUniversitySectionCode == 9999 ? SecondUniversitySectionOther : SecondUniversitySection?.Name;
         }
 
         public virtual string getThirdUniversity()
         {
-            return ThirdUniversityCode == 9999 ? ThirdUniversityOther : ThirdUniversity.Name;
+            return ThirdUniversityCode == 9999 ? ThirdUniversityOther : ThirdUniversity?.Name;
         }
 
         public virtual string getThirdUniversityCountry()
         {
-            return ThirdUniversityCountryCode == 9999 ? ThirdUniversityCountryOther : ThirdUniversityCountry.Name;
+            return ThirdUniversityCountryCode == 9999 ? ThirdUniversityCountryOther : ThirdUniversityCountry?.Name;
         }
 
         public virtual string getThirdUniversityCity()
         {
-            return ThirdUniversityCityCode == "9999" ? ThirdUniversityCityOther : ThirdUniversityCity.Name;
+            return ThirdUniversityCityCode == "9999" ? ThirdUniversityCityOther : ThirdUniversityCity?.Name;
         }
 
         public virtual string getThirdUniversityFaculty()
         {
-            return ThirdUniversityFacultyCode == 9999 ? ThirdUniversityFacultyOther : ThirdUniversityFaculty.Name;
+            return ThirdUniversityFacultyCode == 9999 ? ThirdUniversityFacultyOther : ThirdUniversityFaculty?.Name;
         }
 
         public virtual string getThirdUniversitySection()
         {
-            return ThirdUniversitySectionCode == 9999 ? ThirdUniversitySectionOther : ThirdUniversitySection.Name;
+            return ThirdUniversitySectionCode == 9999 ? ThirdUniversitySectionOther : ThirdUniversitySection?.Name;
         }
 
         public virtual string getMasterUniversity()
         {
-            return MasterUniversityCode == 9999 ? MasterUniversityOther : MasterUniversity.Name;
+            return MasterUniversityCode == 9999 ? MasterUniversityOther : MasterUniversity?.Name;
         }
 
         public virtual string getMasterUniversityCountry()
         {
-            return MasterCountryCode == 9999 ? MasterUniversityCountryOther : MasterCountry.Name;
+            return MasterCountryCode == 9999 ? MasterUniversityCountryOther : MasterCountry?.Name;
         }
 
         public virtual string getMasterUniversityCity()
         {
-            return MasterCityCode == "9999" ? MasterUniversityCityOther : MasterCity.Name;
+            return MasterCityCode == "9999" ? MasterUniversityCityOther : MasterCity?.Name;
         }
 
         public virtual string getMasterUniversityFaculty()
         {
-            return MasterUniversityInstituteCode == 9999 ? MasterUniversityInstituteOther : MasterUniversityInstitute.Name;
+            return MasterUniversityInstituteCode == 9999 ? MasterUniversityInstituteOther : MasterUniversityInstitute?.Name;
         }
 
         public virtual string getMasterUniversitySection()
         {
-            return MasterUniversitySectionCode == 9999 ? MasterUniversitySectionOther : MasterUniversitySection.Name;
+            return MasterUniversitySectionCode == 9999 ? MasterUniversitySectionOther : MasterUniversitySection?.Name;
         }
 
         public virtual string getDoctorateUniversity()
         {
-            return DoctorateUniversityCode == 9999 ? DoctorateUniversityOther : DoctorateUniversity.Name;
+            return DoctorateUniversityCode == 9999 ? DoctorateUniversityOther : DoctorateUniversity?.Name;
         }
 
         public virtual string getDoctorateUniversityCountry()
         {
-            return DoctorateCountryCode == 9999 ? DoctorateUniversityCountryOther : DoctorateCountry.Name;
+            return DoctorateCountryCode == 9999 ? DoctorateUniversityCountryOther : DoctorateCountry?.Name;
         }
 
         public virtual string getDoctorateUniversityCity()
         {
-            return DoctorateCityCode == "9999" ? DoctorateUniversityCityOther : DoctorateCity.Name;
+            return DoctorateCityCode == "9999" ? DoctorateUniversityCityOther : DoctorateCity?.Name;
         }
 
         public virtual string getDoctorateUniversityFaculty()
         {
-            return DoctorateUniversityInstituteCode == 9999 ? DoctorateUniversityInstituteOther : DoctorateUniversityInstitute.Name;
+            return DoctorateUniversityInstituteCode == 9999 ? DoctorateUniversityInstituteOther : DoctorateUniversityInstitute?.Name;
         }
 
         public virtual string getDoctorateUniversitySection()
         {
-            return DoctorateUniversitySectionCode == 9999 ? DoctorateUniversitySectionOther : DoctorateUniversitySection.Name;
+            return DoctorateUniversitySectionCode == 9999 ? DoctorateUniversitySectionOther : DoctorateUniversitySection?.Name;
         }
 
         public override string EID { get { return CvId.ToString(); } }
