@@ -32,7 +32,7 @@ namespace Dorlevel.HR.Entity.OrganizationChart
         {
             get
             {
-                if (!this.EmployeeId.HasValue)
+                if (this.EmployeeId.HasValue)
                 {
                     return string.Format("{0} {1}", this.EmployeeName, this.EmployeeSurname);
                 }
