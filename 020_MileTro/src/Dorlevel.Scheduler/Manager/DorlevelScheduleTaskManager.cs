@@ -336,7 +336,7 @@ namespace Dorlevel.Scheduler.Manager
         {
             try
             {
-                var SchedulerTasks = GetTasksByFilter(SourceDb, -1).Where(x => !x.TASKSETTINGS.SYSTEMTASK && !x.COMPLETED && x.ACTIVE).ToList();
+                var SchedulerTasks = GetTasksByFilter(SourceDb, -1).Where(x => !x.TASKSETTINGS.SYSTEMTASK && !x.COMPLETED && x.ACTIVE && (!TaskId.HasValue || x.ID == TaskId.Value)).ToList();
 
                 foreach (var item in SchedulerTasks)
                 {
