@@ -1,4 +1,4 @@
-// Stand-in for SQL Server Management Objects (Server, ServerConnection): runs T-SQL scripts, split on GO lines, over the given SqlConnection.
+// Stand-in for SQL Server Management Objects (Server, ServerConnection): runs T-SQL scripts, split on GO lines, over the given SqlConnection, and asks the server for its service account.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -15,6 +15,29 @@ namespace Microsoft.SqlServer.Management.Common
         public ServerConnection(SqlConnection sqlConnection)
         {
             _sqlConnection = sqlConnection ?? throw new ArgumentNullException(nameof(sqlConnection));
+        }
+
+        /// <summary>Runs one query and returns the first column of its first row.</summary>
+        internal object ExecuteScalar(string sqlCommand)
+        {
+            bool opened = false;
+            if (_sqlConnection.State != ConnectionState.Open)
+            {
+                _sqlConnection.Open();
+                opened = true;
+            }
+            try
+            {
+                using (var cmd = _sqlConnection.CreateCommand())
+                {
+                    cmd.CommandText = sqlCommand;
+                    return cmd.ExecuteScalar();
+                }
+            }
+            finally
+            {
+                if (opened) _sqlConnection.Close();
+            }
         }
 
         /// <summary>Runs a script that may hold several batches separated by GO lines; returns the rows affected.</summary>
@@ -77,5 +100,11 @@ namespace Microsoft.SqlServer.Management.Smo
         }
 
         public ServerConnection ConnectionContext { get; }
+
+        /// <summary>The account the SQL Server service runs under, as the server reports it.</summary>
+        public string ServiceAccount
+        {
+            get { return (string)ConnectionContext.ExecuteScalar("SELECT service_account FROM sys.dm_server_services WHERE servicename LIKE 'SQL Server (%'"); }
+        }
     }
 }

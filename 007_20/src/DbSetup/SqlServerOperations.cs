@@ -337,7 +337,7 @@ namespace DbSetup
         public bool CreateDorlevelDb(string mdfFile, string ldfFile, string collation)
         {
             DirectorySecurity mdfSecurity = Directory.GetAccessControl(mdfFile);
-            var identity = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            var identity = GetServiceAccountSid();
             mdfSecurity.AddAccessRule(
                 new FileSystemAccessRule(identity,
                                          FileSystemRights.ReadData | FileSystemRights.WriteData |
@@ -398,6 +398,24 @@ namespace DbSetup
             finally
             {
                 _connection.Close();
+            }
+        }
+
+        private SecurityIdentifier GetServiceAccountSid()
+        {
+            using (var sqlConnection = new SqlConnection(_connectionString))
+            {
+                var server = new Server(new ServerConnection(sqlConnection));
+                string account = server.ServiceAccount;
+                if (string.Equals(account, "LocalSystem", StringComparison.OrdinalIgnoreCase))
+                {
+                    return new SecurityIdentifier(WellKnownSidType.LocalSystemSid, null);
+                }
+                if (account.StartsWith(@".\"))
+                {
+                    account = Environment.MachineName + account.Substring(1);
+                }
+                return (SecurityIdentifier)new NTAccount(account).Translate(typeof(SecurityIdentifier));
             }
         }
 

@@ -57,7 +57,7 @@ namespace DbSetup
         {
             get
             {
-                return @"INSERT INTO [dbo].[SSOUSER](USERNAME,[PASSWORD],ISADMIN,ISENABLED,LOCALDATAPROCESSED,WFUSERID,CHANGEPASS) VALUES ('tx3y9k71KAH+NWCLrWSIbA==','7b7178b6fc52f5b1ead322fb7bbd1b5edddc1c1121f5a8ad8459a0efea4526599d64779314b3f27c4f6429160c9a5dab844060e1f166576243cb2fdf96983f14',1,1,0,1,0)";
+                return @"INSERT INTO [dbo].[SSOUSER](USERNAME,[PASSWORD],ISADMIN,ISENABLED,LOCALDATAPROCESSED,WFUSERID,CHANGEPASS) VALUES ('tx3y9k71KAH+NWCLrWSIbA==','7b7178b6fc52f5b1ead322fb7bbd1b5edddc1c1121f5a8ad8459a0efea4526599d64779314b3f27c4f6429160c9a5dab844060e1f166576243cb2fdf96983f14',1,1,0,1,1)";
             }
         }
 
@@ -368,7 +368,7 @@ namespace DbSetup
         public bool CreateDorlevelDb(string mdfFile, string ldfFile, string collation)
         {
             DirectorySecurity dSecurity = Directory.GetAccessControl(mdfFile);
-            SecurityIdentifier sec = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
+            SecurityIdentifier sec = GetServiceAccountSid();
             dSecurity.AddAccessRule(
                 new FileSystemAccessRule(
                     sec,
@@ -425,6 +425,24 @@ namespace DbSetup
             finally
             {
                 _connection.Close();
+            }
+        }
+
+        private SecurityIdentifier GetServiceAccountSid()
+        {
+            using (var sqlConnection = new SqlConnection(_connectionString))
+            {
+                var server = new Server(new ServerConnection(sqlConnection));
+                string account = server.ServiceAccount;
+                if (string.Equals(account, "LocalSystem", StringComparison.OrdinalIgnoreCase))
+                {
+                    return new SecurityIdentifier(WellKnownSidType.LocalSystemSid, null);
+                }
+                if (account.StartsWith(@".\"))
+                {
+                    account = Environment.MachineName + account.Substring(1);
+                }
+                return (SecurityIdentifier)new NTAccount(account).Translate(typeof(SecurityIdentifier));
             }
         }
 
