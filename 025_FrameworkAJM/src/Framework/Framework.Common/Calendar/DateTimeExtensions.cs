@@ -23,7 +23,10 @@ namespace Dorlevel.Framework.AJM
 
         public static int GetWeekOfMonth(this DateTime datetime)
         {
-            return (GetWeekOfYear(datetime) - GetWeekOfYear(First(datetime))) + 1;
+            var firstDayOfWeek = System.Threading.Thread.CurrentThread.CurrentCulture.DateTimeFormat.FirstDayOfWeek;
+            var offset = ((int)First(datetime).DayOfWeek - (int)firstDayOfWeek + 7) % 7;
+
+            return ((datetime.Day - 1 + offset) / 7) + 1;
         }
 
         public static int GetWeekOfYear(this DateTime datetime)
