@@ -547,7 +547,7 @@ namespace Dorlevel.Framework.AJM {
                 {
                     infoList.ForEach((ci) =>
                                      { if (ci.InProgress) throw new Exception("Tasks that are running cannot be deleted. Cancel task first."); });
-                    infoList.ForEach((ci) => this.RemoveExecutionInfo(ci));
+                    infoList.ForEach((ci) => { this.RemoveExecutionInfo(ci); ci.Dispose(); });
                 }
                BaseDAO.Delete(entity);
                 NAjmTrace.Info(NTrace.Instance(), taskID, string.Format("Task#{0} Deleted successfully.", taskID));
@@ -591,6 +591,7 @@ namespace Dorlevel.Framework.AJM {
                         if (cacheItem.Assigned())
                         {
                             this.RemoveExecutionInfo(cacheItem);
+                            cacheItem.Dispose();
                         }
                         NAjmTaskSettingsBase settings = taskEntity.SettingsObj;
                         settings.Exclusions.Add(jobEntity.DueDatetime.Value);
@@ -765,6 +766,8 @@ namespace Dorlevel.Framework.AJM {
                             {
                                 NAjmTrace.Error(NTrace.Instance(), Entity.Id, "", ex);
                                 this.Stop();
+                                this.Owner.RemoveExecutionInfo(this);
+                                this.InProgress = false;
                             }
                         }
                     }
