@@ -34,5 +34,15 @@ namespace Dorlevel.Tests.Services
             Assert.False(NAjmTaskRecurrence.MonthlyWithDayGroups(DateTime.Now, months, new List<Monthly.DayGroup>(), new List<DayOfWeek> { DayOfWeek.Friday }).IsValid());
             Assert.True(NAjmTaskRecurrence.MonthlyWithDayGroups(DateTime.Now, months, new List<Monthly.DayGroup> { Monthly.DayGroup.First }, new List<DayOfWeek> { DayOfWeek.Friday }).IsValid());
         }
+
+        [Fact]
+        public void MonthlyRunsInEverySelectedMonth()
+        {
+            var settings = NAjmTaskRecurrence.MonthlyWithSpecificDays(new DateTime(2030, 1, 15, 10, 0, 0),
+                new List<Monthly.Month> { Monthly.Month.Month01, Monthly.Month.Month03 }, new List<Monthly.Day> { Monthly.Day.Day20 }, new DateTime(2030, 12, 31));
+
+            Assert.Equal(new List<DateTime> { new DateTime(2030, 1, 20, 10, 0, 0), new DateTime(2030, 3, 20, 10, 0, 0) },
+                Dorlevel.Framework.AJM.NAjmCacheUtils.GetExecutionList(null, settings));
+        }
     }
 }

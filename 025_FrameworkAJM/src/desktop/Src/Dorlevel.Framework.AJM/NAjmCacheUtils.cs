@@ -41,7 +41,7 @@ namespace Dorlevel.Framework.AJM {
 			List<DateTime> result = new List<DateTime>();
 			List<DayOfWeek> selectedDays = source.SelectedDays.OrderBy(o => o).ToList<DayOfWeek>();
 			DateTime loopDate = startDate.First();
-			while(loopDate.CompareTo(expDate) < 0) {
+			while(selectedDays.Count > 0 && loopDate.CompareTo(expDate) < 0) {
 				selectedDays.ForEach(d => {
 					if(loopDate.CompareTo(startDate) == 0 && loopDate.DayOfWeek == d) result.Add(startDate);
 					loopDate = loopDate.Next(d, source.Interval);
@@ -60,7 +60,7 @@ namespace Dorlevel.Framework.AJM {
 			source.SelectedMonths.ForEach(month => {
 				//calculate loop date's day according to start date day
 				DateTime? date = loopDate.GetSpecificDate(loopDate.Day, (int)month);
-				loopDate = date.Assigned() ? (date.Value.CompareTo(loopDate) > 0 ? loopDate.First() : date.Value) :
+				loopDate = date.Assigned() ? (date.Value.CompareTo(loopDate) > 0 ? date.Value.First() : date.Value) :
 					loopDate.GetSpecificDate(1, (int)month).Value; //reset loop day to 1 if greater than count of month's days
 				switch(source.SelectedDateType) {
 					case NAjmTaskSettingsMonthly.DateType.Day:
