@@ -238,14 +238,14 @@ namespace Dorlevel.HR.SurveyTest.Controllers
         {
             var x = NCache.Current.Get(key);
 
-            List<SurveyTestSubQuestionEntity> lst;
+            List<SurveyTestSubQuestionDTO> lst;
             if (x == null)
             {
-                lst = new List<SurveyTestSubQuestionEntity>();
+                lst = new List<SurveyTestSubQuestionDTO>();
             }
             else
             {
-                lst = (List<SurveyTestSubQuestionEntity>)x;
+                lst = (List<SurveyTestSubQuestionDTO>)x;
             }
 
             List<string> subQuestionDescList = new List<string>();
@@ -374,7 +374,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                     key0 = GetSubQuestionListKey(surveyTestId, uid, Convert.ToInt32(current.ChoiceIdArray.Split(sep, StringSplitOptions.None)[i]));
                     caches.Add(key0);
 
-                    List<SurveyTestSubQuestionEntity> subQuestions = (List<SurveyTestSubQuestionEntity>)NCache.Current.Get(key0);
+                    List<SurveyTestSubQuestionEntity> subQuestions = ((List<SurveyTestSubQuestionDTO>)NCache.Current.Get(key0))?.Select(s => new SurveyTestQuestionMapper().DtoToSubQuestionEntity(s)).ToList();
 
 
                     if (subQuestions != null)
