@@ -33,6 +33,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers
             }
         }
 
+        [NonAction]
         public ActionResult Index()
         {
             return View();
