@@ -14,7 +14,7 @@ namespace Dorlevel.Framework.Entity.Dynamic
             sb.Append("<dyn>");
             foreach (DynamicField df in this)
             {
-                sb.Append("<node id=\"").Append(df.FieldId).Append("\"><![CDATA[").Append(df.Value ?? "").Append("]]></node>");
+                sb.Append("<node id=\"").Append(df.FieldId).Append("\"><![CDATA[").Append((df.Value ?? "").ToString().Replace("]]>", "]]]]><![CDATA[>")).Append("]]></node>");
             }
             sb.Append("</dyn>");
             return sb.ToString();
