@@ -26,5 +26,15 @@ namespace Dorlevel.Tests.HRData
         {
             Assert.Null(new NEnumStringType<YesNoEnum>().GetInstance((byte)7));
         }
+
+        public enum ShiftEnum { Day = 1, Night = 2 }
+
+        [Fact]
+        public void An_enum_without_database_values_is_written_and_read_through_its_number_by_the_framework_type()
+        {
+            var type = new Dorlevel.Framework.Entity.Attributes.EnumAnnotations.NEnumStringType<ShiftEnum>();
+            Assert.Equal(2, type.GetValue(ShiftEnum.Night));
+            Assert.Equal(ShiftEnum.Night, type.GetInstance(2));
+        }
     }
 }

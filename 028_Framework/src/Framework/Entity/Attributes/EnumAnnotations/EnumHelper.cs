@@ -56,7 +56,7 @@ namespace Dorlevel.Framework.Entity.Attributes.EnumAnnotations
             Enum fromDb = (from Enum enumItem in Enum.GetValues(type)
                            let fi = type.GetField(enumItem.ToString())
                            let att = fi.GetCustomAttributes(typeof(NDBValueAttribute), false).SingleOrDefault()
-                           where att != null && value.ToString().Equals(((NDBValueAttribute)att).Value.ToString())
+                           where value.ToString().Equals(att != null ? ((NDBValueAttribute)att).Value.ToString() : Convert.ToInt32(enumItem).ToString())
                            select enumItem).FirstOrDefault();
 
             EnumValues[k] = fromDb;
