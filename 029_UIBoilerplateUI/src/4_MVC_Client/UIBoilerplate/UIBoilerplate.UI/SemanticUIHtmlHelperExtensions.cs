@@ -166,17 +166,16 @@ namespace UIBoilerplate.Semantic
             if (ui == SUI.Editor)
             {
                 //add validator and set parent to show error state if invalid
+                var validatorTag = helper.Validator(expression);
+                if (!validatorTag.IsValid())
+                {
+                    parent.AddClass("error");
+                }
+
+                parent.Append(validatorTag);
+
                 if (canCustomizeRequiredProperty)
                 {
-                    var validatorTag = helper.Validator(expression);
-                    if (!validatorTag.IsValid())
-                    {
-                        parent.AddClass("error");
-                    }
-
-                    parent.Append(validatorTag);
-
-
                     if (!labelTag.IsCustomizable()) return parent;
                     
                     var customizeInputTag = labelTag.Children.FirstOrDefault();
@@ -351,8 +350,8 @@ namespace UIBoilerplate.Semantic
         /// <returns></returns>
         public static HtmlTag DisplayTD<T>(this HtmlHelper<T> html, Expression<Func<T, object>> expression)
         {
-            var fieldName = string.Format("{0}.{1}", html.ViewData.TemplateInfo.HtmlFieldPrefix, ExpressionHelper.GetExpressionText(expression));
-            var value = NameExtensions.ValueFor(html, expression).ToString();
+            var fieldName = html.ViewData.TemplateInfo.GetFullHtmlFieldName(ExpressionHelper.GetExpressionText(expression));
+            var value = HttpUtility.HtmlDecode(ValueExtensions.ValueFor(html, expression).ToString());
             var cell = new HtmlTag("td").Text(value).Append(new HiddenTag().Name(fieldName).Value(value));
             return cell;
         }
