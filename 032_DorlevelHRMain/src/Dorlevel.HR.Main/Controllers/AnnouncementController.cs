@@ -169,6 +169,7 @@ namespace Dorlevel.HR.Main.Controllers
             return Add(dto, 1);
         }
 
+        [NActionAuthorize((short)MenuEnum.Organization, (int)OrgSubMenuEnum.Announcement, (int)OperationType.Insert)]
         public ActionResult SendMailToAllEmployees(AnnouncementDTO dto)
         {
             try
@@ -300,6 +301,7 @@ namespace Dorlevel.HR.Main.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)MenuEnum.Organization, (int)OrgSubMenuEnum.Announcement, (int)OperationType.Update)]
         public ActionResult SetOrgItem(AnnouncementOrgItemDTO dto)
         {
             using (AnnouncementBusiness business = new AnnouncementBusiness())
