@@ -133,8 +133,26 @@ namespace Dorlevel.HR.Main.Controllers
 
         public ActionResult AnnouncementDetails(Int32 id)
         {
+            int entityId = Web.Configuration.HRWebConfiguration.DefaultEntityId;
+            if (LogonDetail.Current.IsAuthenticated)
+            {
+                entityId = LogonDetail.Current.CompanyId;
+            }
+            //Firma seçimi
+            var compositeFilter = new CompositeFilterDescriptor()
+            {
+                LogicalOperator = FilterCompositionLogicalOperator.Or
+            };
+            compositeFilter.FilterDescriptors.Add(new FilterDescriptor("EntityId", FilterOperator.IsEqualTo, -1));
+            compositeFilter.FilterDescriptors.Add(new FilterDescriptor("EntityId", FilterOperator.IsEqualTo, entityId));
+
             var filters = new List<IFilterDescriptor>();
             filters.Add(new FilterDescriptor("AnnouncementId", FilterOperator.IsEqualTo, id));
+            filters.Add(new IsNotNullFilterDescriptor("BeginDate"));
+            filters.Add(new IsNotNullFilterDescriptor("EndDate"));
+            filters.Add(new FilterDescriptor("BeginDate", FilterOperator.IsLessThanOrEqualTo, DateTime.Now));
+            filters.Add(new FilterDescriptor("EndDate", FilterOperator.IsGreaterThanOrEqualTo, DateTime.Now));
+            filters.Add(compositeFilter);
 
             //Sıralama listesi
             var sorts = new List<SortDescriptor>{
@@ -148,7 +166,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             var announcement = list.PageOfResults.FirstOrDefault();
 
-            var documents = GetAnnouncementDocuments(id);
+            var documents = announcement != null ? GetAnnouncementDocuments(id) : new List<AnnouncementDocumentEntity>();
 
             return View(new Dorlevel.HR.Main.Models.AnnouncementDetail { announcement = announcement, documents = documents.ToList() });
         }
