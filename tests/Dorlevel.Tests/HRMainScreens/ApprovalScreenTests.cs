@@ -36,6 +36,24 @@ namespace Dorlevel.Tests.HRMainScreens
             string code = "Z" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
             ScreenRequest.Run((ApprovalRequest site) => Assert.Equal("orders: 1,2,3", site.AddChainWithSteps(code, 3)));
         }
+
+        [Fact]
+        public void A_chain_keeps_its_own_code_on_edit_and_cannot_take_another_chains_code()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            string code = "Y" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
+            string other = "X" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
+            ScreenRequest.Run((ApprovalRequest site) =>
+            {
+                site.AddChain(code);
+                site.AddChain(other);
+                Assert.Equal("JavaScriptResult", site.EditChain(code, code, "Onay 2"));
+                Assert.Equal("F108 Already Exist", site.EditChain(code, other, "Onay 3"));
+                Assert.Equal("Onay 2", site.ChainName(code));
+            });
+        }
     }
 
     public class ApprovalRequest : ScreenRequest
@@ -44,6 +62,20 @@ namespace Dorlevel.Tests.HRMainScreens
         {
             SignOn();
             return Errors(Execute(new ApprovalDefinitionController(), "Add", "POST", "Id=0&Code=" + code + "&Name=Onay"));
+        }
+
+        // the screen's answer to the edit of the chain with the given code
+        public string EditChain(string code, string newCode, string name)
+        {
+            SignOn();
+            int master = BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Id;
+            return Errors(Execute(new ApprovalDefinitionController(), "Edit", "POST", "Id=" + master + "&Code=" + newCode + "&Name=" + Uri.EscapeDataString(name)));
+        }
+
+        public string ChainName(string code)
+        {
+            SignOn();
+            return BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Name;
         }
 
         // the roles of the chain's steps

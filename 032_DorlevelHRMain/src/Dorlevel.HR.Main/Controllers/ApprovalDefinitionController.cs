@@ -246,8 +246,21 @@ namespace Dorlevel.HR.Main.Controllers
         [HttpPost]
         public ActionResult Edit(ApprovalDefMasterDTO dto)
         {
+            if (!ModelState.IsValid)
+            {
+                return View(dto);
+            }
+
             using (ApprovalDefBusiness busApprovalDef = new ApprovalDefBusiness())
             {
+                if (Dorlevel.Framework.Core.DataAccess.BaseDAO.Count<Dorlevel.HR.Entity.Approval.ApprovalDefMasterEntity>(t => t.Code == dto.Code && t.Id != dto.Id) > 0)
+                {
+                    ModelState.Remove("Code");
+                    ModelState.AddModelError("Code", string.Format(NLanguageResource.Translate(LangHRCommon.F108_AlreadyExist), dto.Code));
+                    dto.Code = string.Empty;
+                    return View(dto);
+                }
+
                 busApprovalDef.EditApprovalDef(dto);
             }
 
