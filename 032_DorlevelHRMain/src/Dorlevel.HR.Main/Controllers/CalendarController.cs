@@ -139,7 +139,7 @@ namespace Dorlevel.HR.Main.Controllers
             String XMLValue = "<data>";
             foreach (var item in source)
             {
-                XMLValue = XMLValue + "<event id=\"" + item.Id + "\"><start_date>" + "<![CDATA[" + item.StartDate.ToString(CALENDARDATETIMEFORMAT) + "]]></start_date>" + "<end_date>" + "<![CDATA[" + item.EndDate.ToString(CALENDARDATETIMEFORMAT) + "]]></end_date><text>" + "<![CDATA[" + TurkishConvertor.ConvertToTurkish(item.Description) + "]]></text></event>";
+                XMLValue = XMLValue + "<event id=\"" + item.Id + "\"><start_date>" + "<![CDATA[" + item.StartDate.ToString(CALENDARDATETIMEFORMAT) + "]]></start_date>" + "<end_date>" + "<![CDATA[" + item.EndDate.ToString(CALENDARDATETIMEFORMAT) + "]]></end_date><text>" + "<![CDATA[" + (TurkishConvertor.ConvertToTurkish(item.Description) ?? "").Replace("]]>", "]]]]><![CDATA[>") + "]]></text></event>";
             }
             XMLValue = XMLValue + "</data>";
             return Content(XMLValue, "text/xml");
@@ -193,7 +193,7 @@ namespace Dorlevel.HR.Main.Controllers
                 {
                     actionType = "error";
                 }
-                return Content("<data><action type=\"" + actionType + "\" sid=\"" + source_id + "\" tid=\"" + target_id + "\"></action></data>", "text/xml");
+                return Content("<data><action type=\"" + System.Security.SecurityElement.Escape(actionType) + "\" sid=\"" + source_id + "\" tid=\"" + target_id + "\"></action></data>", "text/xml");
             }
             else
                 return Content("", "text/xml");

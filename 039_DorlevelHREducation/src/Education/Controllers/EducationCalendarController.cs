@@ -101,17 +101,17 @@ namespace Dorlevel.HR.Education.Controllers
                 if (eventItem.ItemType == CalendarItemTypeEnum.EducationPlan)
                 {
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
-                        eventItem.Id, eventItem.StartDate, eventItem.EndDate,TurkishConvertor.ConvertToTurkish(eventItem.Description),"edu_plan_style");
+                        eventItem.Id, eventItem.StartDate, eventItem.EndDate,TurkishConvertor.ConvertToTurkish(eventItem.Description)?.Replace("]]>", "]]]]><![CDATA[>"),"edu_plan_style");
                 }
                 else if (eventItem.ItemType == CalendarItemTypeEnum.EducationReal)
                 {
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
-                        eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description), "edu_real_style");
+                        eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description)?.Replace("]]>", "]]]]><![CDATA[>"), "edu_real_style");
                 }
                 else if (eventItem.ItemType == CalendarItemTypeEnum.EducationPlanAndNotReal)
                 {
                     eventString += string.Format("<event id=\"{0}\"><start_date><![CDATA[{1:MM/dd/yyyy HH:mm}]]></start_date><end_date><![CDATA[{2:MM/dd/yyyy HH:mm}]]></end_date><text><![CDATA[{3}]]></text><text_style><![CDATA[{4}]]></text_style></event>",
-                        eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description), "edu_plannotreal_style");
+                        eventItem.Id, eventItem.StartDate, eventItem.EndDate, TurkishConvertor.ConvertToTurkish(eventItem.Description)?.Replace("]]>", "]]]]><![CDATA[>"), "edu_plannotreal_style");
                 }
             }
             eventString += "</data>";
@@ -165,7 +165,7 @@ namespace Dorlevel.HR.Education.Controllers
                 }
 
 
-                return Content(string.Format("<data><action type=\"{0}\" sid=\"{1}\" tid=\"{2}\"></action></data>", action, sourceId, targetId), "text/xml");
+                return Content(string.Format("<data><action type=\"{0}\" sid=\"{1}\" tid=\"{2}\"></action></data>", System.Security.SecurityElement.Escape(action), sourceId, targetId), "text/xml");
             }
             return Content("", "text/xml");
         }
