@@ -207,7 +207,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         public ActionResult GetTempImage(string fileName)
         {
-            var FilePath = Path.Combine(Path.GetTempPath(), (string)fileName);
+            var FilePath = Path.Combine(Path.GetTempPath(), Path.GetFileName((string)fileName));
             return File(System.IO.File.ReadAllBytes(FilePath), "image/jpeg");
         }
 
@@ -270,7 +270,7 @@ namespace Dorlevel.HR.Main.Controllers
 
             var FilePath = Path.GetTempPath();
 
-            var tempFile = Path.Combine(FilePath, (string)obj[index]["tempFile"]);
+            var tempFile = Path.Combine(FilePath, Path.GetFileName((string)obj[index]["tempFile"]));
 
             System.IO.File.Delete(tempFile);
 
@@ -363,7 +363,7 @@ namespace Dorlevel.HR.Main.Controllers
             {
                 foreach (var value in obj)
                 {
-                    tempFile = Path.Combine(FilePath, (string)value["tempFile"]);
+                    tempFile = Path.Combine(FilePath, Path.GetFileName((string)value["tempFile"]));
                     System.IO.File.Delete(tempFile);
                 }
             }
@@ -400,7 +400,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, Path.GetFileName((string)obj[0]["tempFile"]));
 
                 if (coordinates.Assigned())
                 {
@@ -682,7 +682,7 @@ namespace Dorlevel.HR.Main.Controllers
 
                 var FilePath = Path.GetTempPath();
 
-                temporaryFile = Path.Combine(FilePath, (string)obj[0]["tempFile"]);
+                temporaryFile = Path.Combine(FilePath, Path.GetFileName((string)obj[0]["tempFile"]));
 
                 Bitmap sourceBitmap = new Bitmap(temporaryFile);
 
