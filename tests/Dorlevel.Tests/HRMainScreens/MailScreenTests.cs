@@ -44,6 +44,15 @@ namespace Dorlevel.Tests.HRMainScreens
             }
         }
 
+        [Fact]
+        public void A_mail_without_a_template_or_a_recipient_is_given_back_with_the_screens_message()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            Assert.Equal("Alıcı e-posta adresi girilmelidir.", ScreenRequest.Run((MailRequest site) => site.SendWithoutTemplate()));
+        }
+
         // one SMTP session: the commands and the message as received
         private static string Receive(TcpListener listener)
         {
@@ -87,6 +96,12 @@ namespace Dorlevel.Tests.HRMainScreens
             SignOn();
             int template = BaseDAO.GetByExpression<MailTemplateEntity>(t => t.MailTemplateSubject == subject).Single().MailTemplateId;
             return Errors(Execute(new SendMailController(), "SendMail", "POST", "Id=1&MailTemplateTypeId=" + template + "&FromMail=ik@dorlevel.test&ToMail=&MailTemplateSubject=" + subject));
+        }
+
+        public string SendWithoutTemplate()
+        {
+            SignOn();
+            return Errors(Execute(new SendMailController(), "SendMail", "POST", "Id=1&MailTemplateTypeId=0&FromMail=ik@dorlevel.test&ToMail=&MailTemplateSubject=Bilgi"));
         }
 
         public void WriteTemplateAndSend(string subject, int port)

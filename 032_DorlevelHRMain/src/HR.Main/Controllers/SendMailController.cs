@@ -134,17 +134,20 @@ namespace Dorlevel.HR.Main.Controllers
             }
             else if (model.InternalModuleTypeId == (int)InternalModuleTypeEnum.Recruit)
             {
-                int interview = Convert.ToInt32(Convert.ToInt32(data["interviewCode"]));
+                int interview = data.ContainsKey("interviewCode") ? Convert.ToInt32(data["interviewCode"]) : 0;
 
                 var cv = BaseDAO.Get<CvEntity>(recordId);
 
-                var cvinterview = BaseDAO.Get<CvInterviewEntity>(interview);
+                var cvinterview = interview > 0 ? BaseDAO.Get<CvInterviewEntity>(interview) : null;
 
                 var content = HttpUtility.HtmlDecode(model.MailTemplateContent);
                 content = content.Replace("##Ad##", cv.CvName + ' ');
                 content = content.Replace("##Soyad##", cv.CvSurname);
-                content = content.Replace("##GorusmeYeri##", cvinterview.Location.Name);
-                content = content.Replace("##GorusmeTarihi##", Convert.ToDateTime(cvinterview.InterviewStartDate).ToShortDateString());
+                if (cvinterview != null)
+                {
+                    content = content.Replace("##GorusmeYeri##", cvinterview.Location.Name);
+                    content = content.Replace("##GorusmeTarihi##", Convert.ToDateTime(cvinterview.InterviewStartDate).ToShortDateString());
+                }
                 model.MailTemplateContent = content;
             }
 
@@ -167,7 +170,9 @@ namespace Dorlevel.HR.Main.Controllers
                 {
                     ModelState.AddModelError("", LangEmployee._11551.Translate());
                 }
-                ViewBag.Items = getMailTemplateList(currentModul.InternalModuleTypeId, currentModul.GeneralMailTemplateTypeId);
+                ViewBag.Items = currentModul != null
+                    ? getMailTemplateList(currentModul.InternalModuleTypeId, currentModul.GeneralMailTemplateTypeId)
+                    : new SelectList(new List<SelectListItem> { new SelectListItem { Value = "0", Text = "" } }, "Value", "Text");
                 ViewBag.EmployeeId = Id;
                 return View(model);
             }
