@@ -388,7 +388,7 @@ namespace Dorlevel.HR.Main.Controllers
             }            
             var pageOf = new PageOf<AjmModel>
             {
-                Total = Convert.ToInt32(models.Count()),
+                Total = BaseDAO.GetEntitiesCountByFilter<AjmTaskEntity>(command.FilterDescriptors.TransformEnumFilterDescriptors<AjmTaskEntity>().ToNCriteria()),
                 PageNumber = command.Page,
                 PageSize = command.PageSize,
                 PageOfResults = models
