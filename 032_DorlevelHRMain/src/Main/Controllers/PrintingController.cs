@@ -124,6 +124,7 @@ namespace Dorlevel.HR.Main.Controllers
                     return RedirectToAction("Print", "../HRMain/Printing", new { voucherType = (VoucherTypeEnum)voucherTypeId, designId = designId });
                 }
             }
+            ModelState.AddModelError(String.Empty, findError);
             return View();
         }
 
@@ -242,7 +243,7 @@ namespace Dorlevel.HR.Main.Controllers
         // Tasarımların fişlerine göre getirilmesi
         public ActionResult GetDesignDtoByVoucherType(string text, string parentValue)
         {
-            if (parentValue != "")
+            if (!String.IsNullOrEmpty(parentValue))
             {
                 int voucherType = Convert.ToInt32(parentValue);
                 VoucherTypeEnum parseType = (VoucherTypeEnum) voucherType;
