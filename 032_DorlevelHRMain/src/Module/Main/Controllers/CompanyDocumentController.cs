@@ -89,6 +89,7 @@ namespace Dorlevel.HR.Main.Controllers
         [GridAction(EnableCustomBinding = true), NActionAuthorize((short)BaseSecurity.Common, 4, OperationType.List)]
         public ActionResult _GetCompanyDocumentsTransactions(int entityId, GridCommand command)
         {
+            entityId = LogonDetail.Current.IsAuthenticated ? LogonDetail.Current.CompanyId : HRWebConfiguration.DefaultEntityId;
             CompositeFilterDescriptor filter = new CompositeFilterDescriptor();
             filter.LogicalOperator = FilterCompositionLogicalOperator.Or;
             filter.FilterDescriptors.Add(new FilterDescriptor("Id", FilterOperator.IsEqualTo, entityId));
@@ -146,7 +147,8 @@ namespace Dorlevel.HR.Main.Controllers
         public ActionResult DeleteCompanyDocument(int matchId, int documentId, FormCollection collection)
         {
             IList<CompanyDocumentEntity> documentList = BaseDAO.GetByExpression<CompanyDocumentEntity>(i => i.Id == matchId && i.DocumentId == documentId);
-            if (documentList.Count > 0)
+            int ownCompanyId = LogonDetail.Current.IsAuthenticated ? LogonDetail.Current.CompanyId : HRWebConfiguration.DefaultEntityId;
+            if (documentList.Count > 0 && (matchId == -1 || matchId == ownCompanyId))
             {
                 CompanyDocumentEntity companyDocument = documentList.First();
                 DocumentEntity document = BaseDAO.Get<DocumentEntity>(documentId);
