@@ -28,6 +28,7 @@ namespace Dorlevel.HR.Employee.Controllers
             return View();
         }
 
+        [HrActionAuthorize(401, 39, OperationType.View)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetCompanyChangeList(GridCommand command)
         {
