@@ -176,6 +176,11 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     List<string> result = new List<string>();
                     businessClass.RollbackItems(checkedAbsentees,result);
+                    if (result.Count > 0)
+                    {
+                        AddNotification(String.Join(", ", result.ToArray()), ControllerNotificationType.Error);
+                        return Json(Notifications);
+                    }
                 }
                 catch (MigrationException e)
                 {
