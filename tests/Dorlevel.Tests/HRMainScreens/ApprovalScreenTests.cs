@@ -83,9 +83,7 @@ namespace Dorlevel.Tests.HRMainScreens
         {
             AddChain(code);
             int master = BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Id;
-            Execute(new ApprovalDefinitionController(), "AddStep", "POST", "Id=0&AppDefMasterId=" + master + "&OrgItemDTO.Id=0&OrderNo=1&RoleId=4&ApprovalTypeId=1"
-                + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
-                + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
+            AddStep(master, 1);
             return "steps: " + string.Join(",", BaseDAO.GetByExpression<ApprovalDefStepsEntity>(s => s.AppDefMasterId == master).Select(s => (int)s.RoleId));
         }
 
@@ -95,10 +93,16 @@ namespace Dorlevel.Tests.HRMainScreens
             AddChain(code);
             int master = BaseDAO.GetByExpression<ApprovalDefMasterEntity>(m => m.Code == code).Single().Id;
             for (int order = 1; order <= count; order++)
-                Execute(new ApprovalDefinitionController(), "AddStep", "POST", "Id=0&AppDefMasterId=" + master + "&OrgItemDTO.Id=0&OrderNo=" + order + "&RoleId=4&ApprovalTypeId=1"
-                    + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
-                    + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
+                AddStep(master, order);
             return "orders: " + string.Join(",", BaseDAO.GetByExpression<ApprovalDefStepsEntity>(s => s.AppDefMasterId == master).Select(s => (int)s.OrderNo).OrderBy(o => o));
+        }
+
+        // the screen's post of a step of role 4 with the given order number to the chain
+        private void AddStep(int master, int order)
+        {
+            Execute(new ApprovalDefinitionController(), "AddStep", "POST", "Id=0&AppDefMasterId=" + master + "&OrgItemDTO.Id=0&OrderNo=" + order + "&RoleId=4&ApprovalTypeId=1"
+                + "&MaxDurationPeriod=2&MaxDurationType=2&DefaultAction=1&SubstitueRoleId=4&IsRemainderSet=false&RemainderDuration=0&InformEmployee=false"
+                + "&OrgItemDTO.Position.Code=&OrgItemDTO.MainRegion.Code=&OrgItemDTO.SubRegion.Code=&OrgItemDTO.OrgSection.Code=&OrgItemDTO.OrgDepartment.Code=&OrgItemDTO.OrgUnit.Code=");
         }
     }
 }

@@ -8,12 +8,18 @@ namespace Dorlevel.HR.Business.Organization
     {
         public bool Equals(ScenarioDifferenceOrgItemSummariesDTO pos1, ScenarioDifferenceOrgItemSummariesDTO pos2)
         {
-            return (pos1.Scenario1.Code ?? pos1.Scenario2.Code) == (pos2.Scenario1.Code ?? pos2.Scenario2.Code);
+            return CodeOf(pos1) == CodeOf(pos2);
         }
 
         public int GetHashCode(ScenarioDifferenceOrgItemSummariesDTO pos)
         {
-            return (pos.Scenario1.Code ?? pos.Scenario2.Code).GetHashCode();
+            return CodeOf(pos).GetHashCode();
+        }
+
+        // the org item's code, from whichever scenario holds it
+        private static string CodeOf(ScenarioDifferenceOrgItemSummariesDTO pos)
+        {
+            return pos.Scenario1.Code ?? pos.Scenario2.Code;
         }
     }
 

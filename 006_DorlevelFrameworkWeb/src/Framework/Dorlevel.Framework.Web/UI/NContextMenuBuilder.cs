@@ -34,7 +34,7 @@ namespace Dorlevel.Framework.Web.UI
                     actionText = "";
                     if (item.Popup)
                     {
-                        actionText = string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}');\" href='javascript:'", HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(item.Action)), HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(item.PopupHeader)));
+                        actionText = string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}');\" href='javascript:'", ScriptArgument(item.Action), ScriptArgument(item.PopupHeader));
                     }
                     else
                     {
@@ -52,7 +52,7 @@ namespace Dorlevel.Framework.Web.UI
             string styleCssForMenuItems;
             if (_activeButton.SelectList.Count > 0)
             {
-                actType = _activeButton.Popup ? string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}')\" href='javascript:'", HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(_activeButton.Action)), HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(_activeButton.PopupHeader))) : string.Format("{0} {1}", !string.IsNullOrEmpty(_activeButton.Action) ? "href='" + _activeButton.Action + "'" : "", !string.IsNullOrEmpty(_activeButton.OnClick) ? "onclick='" + _activeButton.OnClick + "'" : "");
+                actType = _activeButton.Popup ? string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}')\" href='javascript:'", ScriptArgument(_activeButton.Action), ScriptArgument(_activeButton.PopupHeader)) : string.Format("{0} {1}", !string.IsNullOrEmpty(_activeButton.Action) ? "href='" + _activeButton.Action + "'" : "", !string.IsNullOrEmpty(_activeButton.OnClick) ? "onclick='" + _activeButton.OnClick + "'" : "");
 
                 actionTag = _activeButton.ImageUrl.Assigned() ? string.Format("<div class='actionBtImg'><img src=\"{0}\" border=\"0\" /></div>", _activeButton.ImageUrl) : "";
                 styleCssForMenuItems = _activeButton.MenuWidth.Assigned() ? ("style=\"width:"+_activeButton.MenuWidth+"\"") : string.Empty;
@@ -74,7 +74,7 @@ namespace Dorlevel.Framework.Web.UI
             else
             {
 
-                actType = _activeButton.Popup ? string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}')\" href='javascript:'", HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(_activeButton.Action)), HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(_activeButton.PopupHeader))) : string.Format("{0} {1}", !string.IsNullOrEmpty(_activeButton.Action) ? "href='" + _activeButton.Action + "'" : "", !string.IsNullOrEmpty(_activeButton.OnClick) ? "onclick='" + _activeButton.OnClick + "'" : "");
+                actType = _activeButton.Popup ? string.Format("onclick=\"return new Dorlevel.Window('{0}','{1}')\" href='javascript:'", ScriptArgument(_activeButton.Action), ScriptArgument(_activeButton.PopupHeader)) : string.Format("{0} {1}", !string.IsNullOrEmpty(_activeButton.Action) ? "href='" + _activeButton.Action + "'" : "", !string.IsNullOrEmpty(_activeButton.OnClick) ? "onclick='" + _activeButton.OnClick + "'" : "");
                 actionTag = _activeButton.ImageUrl.Assigned() ? string.Format("<div class='actionBtImg'><img src=\"{0}\" border=\"0\" /></div>", _activeButton.ImageUrl) : "";
 
                 return new MvcHtmlString(string.Format(@"
@@ -85,6 +85,12 @@ namespace Dorlevel.Framework.Web.UI
                     </ul>
                 </div>", actType, _activeButton.Text, actionTag));
             }
+        }
+
+        // a value for a single-quoted script argument inside an onclick attribute
+        private static string ScriptArgument(string value)
+        {
+            return HttpUtility.HtmlAttributeEncode(HttpUtility.JavaScriptStringEncode(value));
         }
 
     }
