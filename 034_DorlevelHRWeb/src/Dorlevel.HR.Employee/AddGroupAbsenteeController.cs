@@ -197,10 +197,10 @@ namespace Dorlevel.HR.Employee.Controllers
                     String EmployeesNames = string.Empty;
                     foreach (int employeeId in closedList)
                     {
-                        EmployeesNames += "\\n" + EmployeeDAO.GetEmployeeDetails(employeeId.ToString()).NameSurname;
+                        EmployeesNames += "\n" + EmployeeDAO.GetEmployeeDetails(employeeId.ToString()).NameSurname;
                     }
                     String closedMessage = string.Format(NLanguageResource.Translate(LangAbsence.KAPALI_IZIN_AKSI_BELIRT_HATA_MESAJI), entity.AbsenceType.Name) + EmployeesNames;
-                    String closedScript = "alert('" + closedMessage + "');";
+                    String closedScript = "alert('" + HttpUtility.JavaScriptStringEncode(closedMessage) + "');";
 
                     return JavaScript(closedScript);
                 }
@@ -212,7 +212,7 @@ namespace Dorlevel.HR.Employee.Controllers
                         EmployeesNames += ";" + EmployeeDAO.GetEmployeeDetails(employeeId.ToString()).NameSurname;
                     }
                     String restrictMessage = NLanguageResource.Translate(LangEmployee.O_TARIHLER_ARASI_IZIN_MAKSIMUM_KULLANIM_ONAY) + EmployeesNames;
-                    String restrictScript = "if (confirm('" + restrictMessage + "')) $.post('" + Url.Action("AddApproval", "../Employee/AddGroupAbsentee") + "', {list:" + Dorlevel.HR.Lib.JsonHelper.SerializeObject(list) +
+                    String restrictScript = "if (confirm('" + HttpUtility.JavaScriptStringEncode(restrictMessage) + "')) $.post('" + Url.Action("AddApproval", "../Employee/AddGroupAbsentee") + "', {list:" + Dorlevel.HR.Lib.JsonHelper.SerializeObject(list) +
                                                      ",AbsenteeTypeId:" + (new AbsenceType()).GetDtoByCode(entity.AbsenceType.Code).AbsenceTypeId +
                                                      ",RequestedDays:" + entity.RequestedDays +
                                                      ",RequestedHours:" + entity.RequestedHours +
@@ -282,6 +282,7 @@ namespace Dorlevel.HR.Employee.Controllers
             }
 
         }
+        [NActionAuthorize((short)413, 9, OperationType.Add)]
         public ActionResult AddApproval(string list, AbsenteeEntity entity)
         {
             EmployeeAbsenteeController controler = new EmployeeAbsenteeController();
