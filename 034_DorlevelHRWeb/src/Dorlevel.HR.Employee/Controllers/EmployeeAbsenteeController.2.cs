@@ -204,6 +204,8 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     foreach (var item in supervisorhistory)
                     {
+                        if (item.SupervisorInfoCode == null)
+                            continue;
                         EmployeeEntity emplEntity = BaseDAO.Get<EmployeeEntity>(item.SupervisorInfoCode);
                         var updatedDescription = description + "<br>" + NLanguageResource.Translate(LangEmployee.WithSystemInformationAndAccount) + "<br>" + SettingsHelper.Instance.B2EUrl;
                         SendEmail(NLanguageResource.Translate(subject), updatedDescription, Convert.ToInt32(emplEntity.EmployeeId));
