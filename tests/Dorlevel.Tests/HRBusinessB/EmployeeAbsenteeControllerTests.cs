@@ -1,4 +1,9 @@
 using System;
+using System.Web.Mvc;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cfg;
+using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DataAccess.Employee;
 using Dorlevel.HR.Employee.Controllers;
 using Dorlevel.HR.Entity.Common;
@@ -49,6 +54,37 @@ namespace Dorlevel.Tests.HRBusinessB
             Assert.True(controller.IntersectingAbsentee(Request(employeeId, 3, 8)));
             Assert.False(controller.IntersectingAbsentee(Request(employeeId, 5, 9)));
             Assert.False(controller.IntersectingAbsentee(Request(employeeId + 1, 3, 8)));
+        }
+
+        [Fact]
+        public void Undoing_the_cancellation_of_a_leave_without_realisation_dates_sets_it_waiting_again()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            // the mail step reads the signed-on user's session (none here)
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+
+            var employee = new EmployeeEntity { EmployeeCode = "T-IPTAL" + DateTime.Now.Ticks % 100000, Name = "Iptal", Surname = "Deneme", InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Commit();
+            }
+            var cancelled = Request(employee.EmployeeId, 0, 5);
+            cancelled.RequestDate = DateTime.Now;
+            cancelled.RequestSupervisorConfirmation = ConfirmationEnum.Accepted;
+            cancelled.RealisationState = AbsenteeStateEnum.Canceled;
+            cancelled.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
+            cancelled.RealisationBeginDate = null;
+            cancelled.RealisationBackToWorkDate = null;
+            EmployeeAbsenteeDAO.Add(cancelled);
+
+            var result = new EmployeeAbsenteeController().RemoveCancellation(cancelled.AbsenteeId, new AbsenteeEntity());
+
+            Assert.IsType<JavaScriptResult>(result);
+            Assert.Equal(AbsenteeStateEnum.Waiting, BaseDAO.Get<AbsenteeEntity>(cancelled.AbsenteeId).RealisationState);
         }
     }
 }

@@ -107,8 +107,8 @@ namespace Dorlevel.HR.Employee.Controllers
 		[HttpPost]
 		public ActionResult RemoveCancellation(int id, AbsenteeEntity entity)
 		{
-			DateTime begin = entity.RealisationBeginDate.Value;
-			DateTime back = entity.RealisationBackToWorkDate.Value;
+			DateTime? begin = entity.RealisationBeginDate;
+			DateTime? back = entity.RealisationBackToWorkDate;
 
 			if (entity.AbsenteeId == 0)
 				entity = BaseDAO.Get<AbsenteeEntity>(id);
@@ -148,6 +148,8 @@ namespace Dorlevel.HR.Employee.Controllers
 		[HttpPost]
 		public ActionResult CancellationConfirmation(int id, AbsenteeEntity entity)
 		{
+			if (entity.AbsenteeId == 0)
+				entity = BaseDAO.Get<AbsenteeEntity>(id);
 			entity.AbsenteeId = id;
 			AbsenteeRequestHasToBeAccepted(entity);
 			AbsenteeHasToBeCancelled(entity);

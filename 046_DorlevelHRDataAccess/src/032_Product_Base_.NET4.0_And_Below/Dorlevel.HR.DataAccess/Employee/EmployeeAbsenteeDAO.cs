@@ -153,7 +153,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                             c.RealisationBeginDate < entity.BackToWorkDate && c.RealisationBackToWorkDate > entity.AbsenteeBeginDate ||
 
                             /*  #3 */
-                            c.AbsenteeBeginDate < entity.RealisationBackToWorkDate && c.BackToWorkDate > entity.RealisationBeginDate)
+                            c.AbsenteeBeginDate < (entity.RealisationBackToWorkDate ?? entity.BackToWorkDate) && c.BackToWorkDate > (entity.RealisationBeginDate ?? entity.AbsenteeBeginDate))
 
                         &&
                         (c.RejectionReason != NLanguageResource.Translate(LangEmployee.Block_2I) || c.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.Rejected) 
