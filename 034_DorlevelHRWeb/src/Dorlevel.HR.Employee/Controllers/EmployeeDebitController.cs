@@ -84,7 +84,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             PageOf<DebitFormItemDTO> _pageOf = DebitForm.GetDebitsOfEmployee(command.FilterDescriptors.TransformEnumFilterDescriptors<DebitFormEntity>().ToNCriteria(), command.Page, command.PageSize, _sortList.TransformEnumSortDescriptors<DebitFormEntity>().ToNOrderList(), id);
 
-            return GridViewModel(new NGridData<DebitFormDTO>("ListEmployeesDebitItems", _pageOf));
+            return GridViewModel(new NGridData<DebitFormItemDTO>("ListEmployeesDebitItems", _pageOf));
         }
 
         #endregion
