@@ -67,8 +67,8 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				string message = @"if (confirm('" + NLanguageResource.Translate(LangEmployee.Msg_AbsenteeConfirmationMsg) + "')) $.post('" + Url.Action("RealisationConfirmationAfterApproval", "../Employee/EmployeeAbsentee") + "', {id:" + id + ",RealisationBeginDate:'" + begin.ToDateTime().ToShortDateString() + "',RealisationBackToWorkDate:'" + back.ToDateTime().ToShortDateString() + "',RealisationDays:" + realDay + ",RealisationHours:" + realHour + ",RealMinute:" + realMinute;
 
-				if (entity.RealisationDurationType != null)
-					message += ",RealisationDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RealisationDurationType) + "'";
+				if (realType != null)
+					message += ",RealisationDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(realType) + "'";
 
 				message += "});";
 
@@ -286,10 +286,13 @@ namespace Dorlevel.HR.Employee.Controllers
 		[HttpPost]
 		public ActionResult RejectAsSupervisor(int id, AbsenteeEntity entity)
 		{
-			if (entity.AbsenteeId == 0)
-			{
-				entity = BaseDAO.Get<AbsenteeEntity>(id);
-			}
+			var rejectionReason = entity.RejectionReason;
+			var isPaid = entity.IsPaid;
+			entity = BaseDAO.Get<AbsenteeEntity>(id);
+			if (rejectionReason != null)
+				entity.RejectionReason = rejectionReason;
+			if (isPaid != null)
+				entity.IsPaid = isPaid;
 
 			AbsenteeRequestHasToBeWaitingForSupervisorConfirmation(entity);
 			IntersectingAbsentee(entity);
@@ -358,10 +361,10 @@ namespace Dorlevel.HR.Employee.Controllers
 		[HttpPost]
 		public ActionResult RemoveRejection(int id, AbsenteeEntity entity)
 		{
-			if (entity.AbsenteeId == 0)
-			{
-				entity = BaseDAO.Get<AbsenteeEntity>(id);
-			}
+			var isPaid = entity.IsPaid;
+			entity = BaseDAO.Get<AbsenteeEntity>(id);
+			if (isPaid != null)
+				entity.IsPaid = isPaid;
 
 			AbsenteeRequestHasToBeRejected(entity);
 			IntersectingAbsentee(entity);
