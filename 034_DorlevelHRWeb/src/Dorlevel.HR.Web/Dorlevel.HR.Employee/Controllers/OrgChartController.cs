@@ -92,6 +92,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)OldModuleEnum.Employee, (int)EmployeeFunctionEnum.Allocation, OperationType.EmployerAdmin | OperationType.Insert)]
         public ActionResult EditEmployeeOrgPosition(PositionHistoryTempEntity model,int type) {
             PositionOperationType typenew=(PositionOperationType)Enum.ToObject(typeof(PositionOperationType), type);
             ViewBag.PositionOpType=typenew; 
@@ -101,6 +102,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 BaseDAO.Update(delentity);
                 PositionHistoryTempEntity newentity = new PositionHistoryTempEntity();
                 newentity=model;
+                newentity.PositionItemId = new PositionHistoryTempEntity().PositionItemId;
                 newentity.OrgSupervisorCode = null;
                 newentity.EmployeeId = model.EmployeeId;
                 BaseDAO.Save(newentity);
@@ -154,6 +156,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
 
         [HttpPost]
+        [NActionAuthorize((short)OldModuleEnum.Employee, (int)EmployeeFunctionEnum.Allocation, OperationType.EmployerAdmin | OperationType.Insert)]
         public ActionResult AddAssignEmployee(PositionHistoryTempEntity model)
         {
 
