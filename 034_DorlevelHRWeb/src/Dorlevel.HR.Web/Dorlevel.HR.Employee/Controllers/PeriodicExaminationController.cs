@@ -47,6 +47,8 @@ namespace Dorlevel.HR.Employee.Controllers
 			return View();
 		}
 
+		[NActionAuthorize((short) OldModuleEnum.Employee, (int) EmployeeFunctionEnum.PeriodicExamination
+			, OperationType.EmployerAdmin | OperationType.View)]
 		[GridAction(EnableCustomBinding = true)]
 		public ActionResult _GetPeriodicExaminationList(String id, GridCommand command)
 		{
