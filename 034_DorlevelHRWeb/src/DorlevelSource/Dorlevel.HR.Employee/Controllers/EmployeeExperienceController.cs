@@ -89,6 +89,7 @@ namespace Dorlevel.HR.Employee.Controllers
             return View(entity);
         }
 
+        [NActionAuthorize(401, 14, OperationType.View)]
         public ActionResult Edit(int id)
         {
             var entity = BaseDAO.Get<EmployeeExperienceEntity>(id);
@@ -167,6 +168,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
         [GridAction(EnableCustomBinding = true)]
+        [NActionAuthorize(401, 14, OperationType.View)]
         public ActionResult _GetEmpExperienceTransactions(Int32 id, GridCommand command)
         {
             IList<SortDescriptor> sortings = null;
