@@ -331,6 +331,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)401, 23, OperationType.Delete)]
         public ActionResult DeleteSuggestion(int id, int prizeId, FormCollection collection)
         {
             SuggestionBiz.DeleteFormPrize(id);
@@ -345,6 +346,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)401, 23, OperationType.Save)]
         public ActionResult AddSuggestion(SuggestionPrizeDTO dto, int prizeId, FormCollection collection)
         {
             SuggestionBiz.AddToPrize(dto.Suggestion.Code, prizeId);
