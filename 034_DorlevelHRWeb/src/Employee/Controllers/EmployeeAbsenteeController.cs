@@ -143,7 +143,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Pass == absenteeMaxModel.Type)
                     {
-                        script = "alert('" + string.Format(absenteeMaxModel.Description, entity.AbsenceType.Name) + "');";
+                        script = "alert('" + string.Format(absenteeMaxModel.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
                         return this.JavaScript(script);
                     }
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Daily == absenteeMaxModel.Type ||
@@ -166,7 +166,7 @@ namespace Dorlevel.HR.Employee.Controllers
                                 script2 = script2 + ",RequestedHours:" + entity.RequestedHours;
                             if (entity.RequestedMinute != null && entity.RequestedMinute > 0)
                                 script2 = script2 + ",RequestedMinute:" + entity.RequestedMinute;
-                            script2 = script2 + ",RequestedDurationType:'" + entity.RequestedDurationType + "'";
+                            script2 = script2 + ",RequestedDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'";
 
                             if (entity.AbsenceTypeReasonId != null && entity.AbsenceTypeReasonId > 0)
                                 script2 = script2 + ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId;
@@ -195,7 +195,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Pass == absenteeMaxLimitModel.Type)
                     {
-                        script3 = "alert('" + string.Format(absenteeMaxLimitModel.Description, entity.AbsenceType.Name) + "');";
+                        script3 = "alert('" + string.Format(absenteeMaxLimitModel.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
                         return this.JavaScript(script3);
                     }
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Daily == absenteeMaxLimitModel.Type)
@@ -219,7 +219,7 @@ namespace Dorlevel.HR.Employee.Controllers
                                 script4 = script4 + ",RequestedHours:" + entity.RequestedHours;
                             if (entity.RequestedMinute != null && entity.RequestedMinute > 0)
                                 script4 = script4 + ",RequestedMinute:" + entity.RequestedMinute;
-                            script4 = script4 + ",RequestedDurationType:'" + entity.RequestedDurationType + "'";
+                            script4 = script4 + ",RequestedDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'";
 
 
                             if (entity.AbsenceTypeReasonId != null && entity.AbsenceTypeReasonId > 0)

@@ -733,7 +733,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                     if (MaxUsageControlEnum.SystemErrorClosedXMLMessage == maxUsageControl.Type)
                     {
-                        string script = "alert('" + string.Format(maxUsageControl.Description, entity.AbsenceType.Name) + "');";
+                        string script = "alert('" + string.Format(maxUsageControl.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
                         return this.JavaScript(script);
                     }
                     
@@ -771,7 +771,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                 script += ",RequestedMinute:" + entity.RequestedMinute;
                             }
 
-                            script += ",RequestedDurationType:'" + entity.RequestedDurationType + "'";
+                            script += ",RequestedDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'";
 
                             if (entity.AbsenceTypeReasonId > 0 && entity.AbsenceTypeReasonId != null)
                             {
@@ -846,7 +846,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                 if (entity.RealisationDurationType != null)
                 {
-                    script += ",RealisationDurationType:'" + entity.RealisationDurationType + "'";
+                    script += ",RealisationDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RealisationDurationType) + "'";
                 }
 
                 script = script + "});";

@@ -159,7 +159,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (absenteeMaxUsage.Type == MaxUsageControlEnum.AnyUsageLeft)
                     {
-                        maxUsageErrorMessage = "alert('" + string.Format(absenteeMaxUsage.Description, entity.AbsenceType.Name) + "');";
+                        maxUsageErrorMessage = "alert('" + string.Format(absenteeMaxUsage.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
 
                         return JavaScript(maxUsageErrorMessage);
                     }
@@ -195,7 +195,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (maxDurationUsageWarning.Type == MaxUsageControlEnum.AnyUsageLeft)
                     {
-                        string maxUsageErrorMessage = "alert('" + String.Format(maxDurationUsageWarning.Description, entity.AbsenceType.Name) + "');";
+                        string maxUsageErrorMessage = "alert('" + String.Format(maxDurationUsageWarning.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
                         return JavaScript(maxUsageErrorMessage);
                     }
                     else if (maxDurationUsageWarning.Type == MaxUsageControlEnum.HasLeftBalance)

@@ -282,7 +282,7 @@ namespace Dorlevel.HR.Absent.Controllers
 
                         if (MaxUsageControlEnum.MaximumDayCount == modelMax.Type)
                         {
-                            string setValueScript = "alert('" + string.Format(modelMax.Description, entity.AbsenceType.Name) + "');";
+                            string setValueScript = "alert('" + string.Format(modelMax.Description, HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
                             return JavaScript(setValueScript);
                         }
 
@@ -305,7 +305,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                     ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : "") +
                                     ((entity.RequestedHours != null && entity.RequestedHours > 0) ? ",RequestedHours:" + entity.RequestedHours : "") +
                                     ((entity.RequestedMinute != null && entity.RequestedMinute > 0) ? ",RequestedMinute:" + entity.RequestedMinute : "") +
-                                    ",RequestedDurationType:'" + entity.RequestedDurationType + "'" +
+                                    ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
                                     ((entity.AbsenceTypeReasonId > 0) ? ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId : "") +
                                     "});");
                             }
@@ -329,7 +329,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                             ((entity.AddressDuringLeave != null) ? ",AddressDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.AddressDuringLeave) + "'" : "") +
                                             ((entity.PhoneDuringLeave != null) ? ",PhoneDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.PhoneDuringLeave) + "'" : "") +
                                             ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : ",RequestedHours:" + entity.RequestedHours) +
-                                            ",RequestedDurationType:'" + entity.RequestedDurationType + "'" +
+                                            ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
                                             ((entity.AbsenceTypeReasonId > 0) ? ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId : "") +
                                             "});");
                     }
@@ -419,7 +419,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                             ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : "") +
                                             ((entity.RequestedHours != null && entity.RequestedHours > 0) ? ",RequestedHours:" + entity.RequestedHours : "") +
                                             ((entity.RequestedMinute != null && entity.RequestedMinute > 0) ? ",RequestedMinute:" + entity.RequestedMinute : "") +
-                                            ",RequestedDurationType:'" + entity.RequestedDurationType + "'" +
+                                            ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
                                             ((entity.AbsenceTypeReasonId > 0) ? ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId : "") +
                                             "});");
                     }
