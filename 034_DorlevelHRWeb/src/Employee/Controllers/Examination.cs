@@ -46,6 +46,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
         #endregion
         #region _GetExaminationList
+        [NActionAuthorize(ExaminationMenuId, ExaminationModuleId, OperationType.List)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetExaminationList(Int32 id, GridCommand command)
         {

@@ -57,6 +57,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             return View();
         }
 
+        [NActionAuthorize(NModuleOperationAction.ExaminationOperation, NModuleOperation.Show)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetExaminationList(GridCommand command)
         {
