@@ -161,7 +161,7 @@ namespace Dorlevel.HR.Employee.Controllers
                                       Url.Action("UpdateAbsence", "../Employee/EmployeeAbsentee") + "',  {AbsenteeTypeId:" + entity.AbsenteeTypeId + ",AbsenteeId:" + entity.AbsenteeId + ",EmployeeId:" + entity.EmployeeId + ",AbsenteeBeginDate:'" + entity.AbsenteeBeginDate.ToShortDateString() +
                                             "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'";
                             if (entity.RequestedDurationType.Equals("Gün"))
-                                script2 = script2 + ",RequestedDays:" + entity.RequestedDays;
+                                script2 = script2 + ",RequestedDays:" + Convert.ToString(entity.RequestedDays, System.Globalization.CultureInfo.InvariantCulture);
                             if (entity.RequestedHours != null && entity.RequestedHours > 0)
                                 script2 = script2 + ",RequestedHours:" + entity.RequestedHours;
                             if (entity.RequestedMinute != null && entity.RequestedMinute > 0)
@@ -214,7 +214,7 @@ namespace Dorlevel.HR.Employee.Controllers
                                 "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'";
 
                             if (entity.RequestedDurationType.Equals("Gün"))
-                                script4 = script4 + ",RequestedDays:" + entity.RequestedDays;
+                                script4 = script4 + ",RequestedDays:" + Convert.ToString(entity.RequestedDays, System.Globalization.CultureInfo.InvariantCulture);
                             if (entity.RequestedHours != null && entity.RequestedHours > 0)
                                 script4 = script4 + ",RequestedHours:" + entity.RequestedHours;
                             if (entity.RequestedMinute != null && entity.RequestedMinute > 0)

@@ -759,7 +759,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                             if (entity.RequestedDurationType.Equals("Gün"))
                             {
-                                script += ",RequestedDays:" + entity.RequestedDays;
+                                script += ",RequestedDays:" + Convert.ToString(entity.RequestedDays, System.Globalization.CultureInfo.InvariantCulture);
                             }
                             if (entity.RequestedHours != null && entity.RequestedHours > 0 && entity.RequestedHours != null)
                             {
@@ -840,7 +840,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                 Url.Action("SaveAbsenteeAsUsedAfterApproval", "../B2E/Absentee") +
                                 "', {id:" + id + ",RealisationBeginDate:'" + realisationBeginDate.ToDateTime().ToShortDateString() + "'" +
                                 ",RealisationBackToWorkDate:'" + realisationBackToWorkDate.ToDateTime().ToShortDateString() + "'" +
-                                ",RealisationDays:" + realisationDays +
+                                ",RealisationDays:" + Convert.ToString(realisationDays, System.Globalization.CultureInfo.InvariantCulture) +
                                 ",RealisationHours:" + realisationHours + 
                                 ",RealMinute:" + realisationMinute;
 

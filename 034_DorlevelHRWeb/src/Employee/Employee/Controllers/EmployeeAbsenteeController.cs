@@ -318,7 +318,7 @@ namespace Dorlevel.HR.Employee.Controllers
                                             + "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'";
             if (entity.RequestedDurationType.Equals("Gün"))
             {
-                maxUsageConfirmMessage += ",RequestedDays:" + entity.RequestedDays;
+                maxUsageConfirmMessage += ",RequestedDays:" + Convert.ToString(entity.RequestedDays, System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (entity.RequestedHours != null)
@@ -332,7 +332,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     maxUsageConfirmMessage += ",RequestedMinute:" + entity.RequestedMinute;
                 }
-            maxUsageConfirmMessage += ",RequestedDurationType:'" + entity.RequestedDurationType + "'";
+            maxUsageConfirmMessage += ",RequestedDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'";
 
             if (entity.AbsenceTypeReasonId > 0)
             {
@@ -356,9 +356,10 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     entity.AbsenceTypeReasonId = new AbsenceTypeReason().GetDtoByCode(entity.AbsenceTypeReason.Code).AbsenceTypeReasonId;
                 }
-                else
+                else if (!(entity.AbsenceTypeReasonId > 0))
                 {
-                    npersister.Evict(entity.AbsenceTypeReason);
+                    if (entity.AbsenceTypeReason != null)
+                        npersister.Evict(entity.AbsenceTypeReason);
                     entity.AbsenceTypeReason = null;
                     entity.AbsenceTypeReasonId = null;
                 }

@@ -65,7 +65,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
 			if (entity.BackToWorkDate >= DateTime.Today)
 			{
-				string message = @"if (confirm('" + NLanguageResource.Translate(LangEmployee.Msg_AbsenteeConfirmationMsg) + "')) $.post('" + Url.Action("RealisationConfirmationAfterApproval", "../Employee/EmployeeAbsentee") + "', {id:" + id + ",RealisationBeginDate:'" + begin.ToDateTime().ToShortDateString() + "',RealisationBackToWorkDate:'" + back.ToDateTime().ToShortDateString() + "',RealisationDays:" + realDay + ",RealisationHours:" + realHour + ",RealMinute:" + realMinute;
+				string message = @"if (confirm('" + NLanguageResource.Translate(LangEmployee.Msg_AbsenteeConfirmationMsg) + "')) $.post('" + Url.Action("RealisationConfirmationAfterApproval", "../Employee/EmployeeAbsentee") + "', {id:" + id + ",RealisationBeginDate:'" + begin.ToDateTime().ToShortDateString() + "',RealisationBackToWorkDate:'" + back.ToDateTime().ToShortDateString() + "',RealisationDays:" + Convert.ToString(realDay, System.Globalization.CultureInfo.InvariantCulture) + ",RealisationHours:" + realHour + ",RealMinute:" + realMinute;
 
 				if (realType != null)
 					message += ",RealisationDurationType:'" + System.Web.HttpUtility.JavaScriptStringEncode(realType) + "'";

@@ -302,7 +302,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                     ",BeginDate:'" + entity.BeginDate.ToShortDateString() + "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'" +
                                     ((entity.AddressDuringLeave != null) ? ",AddressDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.AddressDuringLeave) + "'" : "") +
                                     ((entity.PhoneDuringLeave != null) ? ",PhoneDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.PhoneDuringLeave) + "'" : "") +
-                                    ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : "") +
+                                    ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + Convert.ToString(entity.Duration, System.Globalization.CultureInfo.InvariantCulture) : "") +
                                     ((entity.RequestedHours != null && entity.RequestedHours > 0) ? ",RequestedHours:" + entity.RequestedHours : "") +
                                     ((entity.RequestedMinute != null && entity.RequestedMinute > 0) ? ",RequestedMinute:" + entity.RequestedMinute : "") +
                                     ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
@@ -328,7 +328,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                             ",BeginDate:'" + entity.BeginDate.ToShortDateString() + "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'" +
                                             ((entity.AddressDuringLeave != null) ? ",AddressDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.AddressDuringLeave) + "'" : "") +
                                             ((entity.PhoneDuringLeave != null) ? ",PhoneDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.PhoneDuringLeave) + "'" : "") +
-                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : ",RequestedHours:" + entity.RequestedHours) +
+                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + Convert.ToString(entity.Duration, System.Globalization.CultureInfo.InvariantCulture) : ",RequestedHours:" + entity.RequestedHours) +
                                             ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
                                             ((entity.AbsenceTypeReasonId > 0) ? ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId : "") +
                                             "});");
@@ -416,7 +416,7 @@ namespace Dorlevel.HR.Absent.Controllers
                                             ",BeginDate:'" + entity.BeginDate.ToShortDateString() + "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'" +
                                             ((entity.AddressDuringLeave != null) ? ",AddressDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.AddressDuringLeave) + "'" : "") +
                                             ((entity.PhoneDuringLeave != null) ? ",PhoneDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.PhoneDuringLeave) + "'" : "") +
-                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + entity.Duration : "") +
+                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + Convert.ToString(entity.Duration, System.Globalization.CultureInfo.InvariantCulture) : "") +
                                             ((entity.RequestedHours != null && entity.RequestedHours > 0) ? ",RequestedHours:" + entity.RequestedHours : "") +
                                             ((entity.RequestedMinute != null && entity.RequestedMinute > 0) ? ",RequestedMinute:" + entity.RequestedMinute : "") +
                                             ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
