@@ -307,5 +307,31 @@ namespace Dorlevel.Tests.Employee
 
             Assert.Equal(new DateTime(2025, 4, 1), Assert.Single(rows).ExaminationDate);
         }
+
+        [Fact]
+        public void The_performance_list_pages_on_to_the_employees_further_forms()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            int employee = NewEmployee("Ece", YesNoEnum.Yes, "", "");
+            using (var persister = new NPersister())
+            {
+                var main = new Dorlevel.HR.Entity.Performance.PerformanceMainPeriodEntity { MainPeriodName = "D" + employee, MainPeriodBeginDate = new DateTime(2025, 1, 1), MainPeriodEndDate = new DateTime(2025, 12, 31) };
+                persister.Save(main);
+                var interim = new Dorlevel.HR.Entity.Performance.PerformanceInterimPeriodEntity { MainPeriodId = main.MainPeriodId, InterimPeriodName = "A" + employee, InterimPeriodBeginDate = new DateTime(2025, 1, 1), InterimPeriodEndDate = new DateTime(2025, 6, 30) };
+                persister.Save(interim);
+                for (int form = 1; form <= 3; form++)
+                    persister.Save(new Dorlevel.HR.Entity.Performance.PerformanceEmployeeEntity { InterimPeriodId = interim.InterimPeriodId, EmployeeCode = employee, FormNo = form });
+                persister.Commit();
+            }
+
+            var result = InRequest(() => new EmployeePerformanceController()._GetEmployeePerformances(employee, new Telerik.Web.Mvc.GridCommand { Page = 1, PageSize = 2 }));
+
+            var grid = (Telerik.Web.Mvc.GridModel)((ViewResult)result).Model;
+            Assert.Equal(2, grid.Data.Cast<object>().Count());
+            // the grid pages on while its total passes the rows shown (CommonDAO.GetEntitiesByFilterAlias counts a full page as one more to come)
+            Assert.True(grid.Total > 2, "total " + grid.Total);
+        }
+
     }
 }

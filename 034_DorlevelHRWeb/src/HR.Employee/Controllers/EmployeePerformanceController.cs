@@ -26,6 +26,7 @@ namespace Dorlevel.HR.Employee.Controllers
 {
     public class EmployeePerformanceController : NHrController
     {
+        private int _employeePerformanceTotal;
 
 
 
@@ -45,7 +46,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             Framework.Core.DataAccess.Result.PageOf<EmployeePerformanceDTO> pageOfResults = new Framework.Core.DataAccess.Result.PageOf<EmployeePerformanceDTO>()
             {
-                Total = Convert.ToInt32(employeePerformanceDTOList.Count()),
+                Total = _employeePerformanceTotal,
                 PageNumber = 10,
                 PageOfResults = employeePerformanceDTOList
             };
@@ -80,6 +81,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             var employeePerformances = CommonDAO
                         .GetEntitiesByFilterAlias<PerformanceEmployeeEntity>(command.FilterDescriptors, command.Page, command.PageSize, sort);
+            _employeePerformanceTotal = Convert.ToInt32(employeePerformances.Total);
 
 
             #region Tüm Personel Değerlendirme Verileri Getiriliyor...
