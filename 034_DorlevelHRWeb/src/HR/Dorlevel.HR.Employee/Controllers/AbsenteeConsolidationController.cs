@@ -169,6 +169,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
 
         [HttpPost]
+        [NActionAuthorize((short)413, 11, OperationType.View)]
         public JsonResult Consolidate(int[] checkedAbsentees, DateTime startDate, DateTime endDate)
         {
             var userId = 1;
@@ -180,6 +181,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)413, 11, OperationType.View)]
         public JsonResult HourlyConsolidate(int[] checkedAbsentees, DateTime startDate, DateTime endDate)
         {
             var userId = 1;
