@@ -262,6 +262,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
                 EmployeeDAO.Update(entity);
 
