@@ -287,7 +287,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 ModelState.AddModelError("EndDate", NLanguageResource.Translate(LangEmployee.Employee_BeginDateGretaerThanEndDate));
             }
 
-            if (!(entity.RequestedDays != null && entity.RequestedHours != null))
+            if (!(entity.RequestedDays != null || entity.RequestedHours != null))
                 this.ModelState.AddModelError("Duration", NLanguageResource.Translate(LangEmployee.Employee_DurationMustBeFilled));
 
 
@@ -303,7 +303,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 this.ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Employee_HourIsNotMoreThan8Hours));
 
 
-            if (entity.IsPaid.Equals(Dorlevel.HR.Entity.YesNoEnum.No.ValueToString()) && (entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Yillik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Dogum || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Evlilik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Olum))
+            if (entity.IsPaid == Dorlevel.HR.Entity.YesNoEnum.No && (entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Yillik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Dogum || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Evlilik || entity.AbsenteeTypeId == (int)OzelIzinTipiEnum.Olum))
             {
                 this.ModelState.AddModelError("", NLanguageResource.Translate(LangEmployee.Employee_PaidAbsenceTypeNotPaid));
             }
