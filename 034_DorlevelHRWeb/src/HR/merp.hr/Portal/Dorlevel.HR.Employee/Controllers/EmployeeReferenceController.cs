@@ -113,6 +113,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// </summary>
         /// <param name="id">Reference id</param>
         /// <returns></returns>
+        [NActionAuthorize(AuthorizationType.EmployeeMngt, EmployeeOpType.EmployeeReferenceInformation, OperationType.View)]
         public ActionResult EditTransaction(int id)
         {
             EmployeeReferenceEntity entity = BaseDAO.Get<EmployeeReferenceEntity>(id);
@@ -165,6 +166,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// <param name="command">Grid command</param>
         /// <returns></returns>
         [GridAction(EnableCustomBinding = true)]
+        [NActionAuthorize(AuthorizationType.EmployeeMngt, EmployeeOpType.EmployeeReferenceInformation, OperationType.View)]
         public ActionResult _GetEmpReferenceTrasactions(int id, GridCommand command)
         {
             IList<SortDescriptor> sortDescriptor = null;
