@@ -107,6 +107,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// </summary>
         /// <param name="id">Relation id</param>
         /// <returns></returns>
+        [NActionAuthorize(AuthorizationType.EmployeeMngt, EmployeeOpType.EmployeeRelativeInformation, OperationType.View)]
         public ActionResult Edit(int id)
         {
             EmployeeRelativeEntity dto = BaseDAO.Get<EmployeeRelativeEntity>(id);
@@ -196,6 +197,7 @@ namespace Dorlevel.HR.Employee.Controllers
         /// <param name="command">Grid command</param>
         /// <returns></returns>
         [GridAction(EnableCustomBinding = true)]
+        [NActionAuthorize(AuthorizationType.EmployeeMngt, EmployeeOpType.EmployeeRelativeInformation, OperationType.View)]
         public ActionResult _GetEmpRelTransactions(int id, GridCommand command)
         {
             command.FilterDescriptors.Add(new FilterDescriptor("EmployeeId", FilterOperator.IsEqualTo, id));
