@@ -33,7 +33,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             PageOf<EmployeeDebitDocEntity> grid = CommonDAO.GetEntitiesByFilterAlias<EmployeeDebitDocEntity>(command.FilterDescriptors, command.Page, command.PageSize, command.SortDescriptors.Count > 0 ? command.SortDescriptors : new System.Collections.Generic.List<SortDescriptor> { new SortDescriptor { Member = "Id", SortDirection = System.ComponentModel.ListSortDirection.Ascending } });
 
-            return GridViewModel(new NGridData<CompanyDocumentEntity>("EmployeeDebitDocTransaction", grid));
+            return GridViewModel(new NGridData<EmployeeDebitDocEntity>("EmployeeDebitDocTransaction", grid));
         }
 
         public ActionResult ListDocuments(int employeeDebitId)
