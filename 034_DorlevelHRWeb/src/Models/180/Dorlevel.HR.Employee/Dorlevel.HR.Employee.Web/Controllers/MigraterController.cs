@@ -148,6 +148,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 }
                 else
                 {
+                    Records = null;
                     return Json(false);
                 }
             }
@@ -283,7 +284,7 @@ namespace Dorlevel.HR.Employee.Controllers
                 {
                     str.Append("<tr>");
                     str.Append("<td align='center'>" + row.AccountingEntity).Append(" (");
-                    str.Append(row.ActiveEntity == CompanyStatusTypeEnum.Aktif.ToString() ? NLanguageResource.Translate(LangEmployee.Calisiyor) : row.ActiveEntity == CompanyStatusTypeEnum.Ayrilmis.ToString() ? NLanguageResource.Translate(LangEmployee.Ayrilmis) : NLanguageResource.Translate(LangEmployee.CalisanPasif));
+                    str.Append(row.ActiveEntity == CompanyStatusTypeEnum.Aktif.ValueToString() ? NLanguageResource.Translate(LangEmployee.Calisiyor) : row.ActiveEntity == CompanyStatusTypeEnum.Ayrilmis.ValueToString() ? NLanguageResource.Translate(LangEmployee.Ayrilmis) : NLanguageResource.Translate(LangEmployee.CalisanPasif));
                     str.Append(NLanguageResource.Translate(row.Active == (int)LiveEnum.Active ? LangEmployee.Calisiyor : LangEmployee.CalisanPasif));
                     str.Append(")</td>");
                     str.Append("<td align='center'>" + row.RegistrationNumber + "</td>");
@@ -757,10 +758,10 @@ namespace Dorlevel.HR.Employee.Controllers
             }
             catch (Exception ex)
             {
-                if (ex.InnerException.InnerException != null)
+                if (ex.InnerException != null && ex.InnerException.InnerException != null)
                     ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.OperasyonBasarisizHataAlindi) + ": <br />" + ex.InnerException.InnerException.Message);
                 else
-                    ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.OperasyonBasarisizHataAlindi) + ": <br />" + ex.InnerException.Message);
+                    ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.OperasyonBasarisizHataAlindi) + ": <br />" + (ex.InnerException ?? ex).Message);
                 return View(entity);
             }
         }
