@@ -100,6 +100,7 @@ namespace Dorlevel.HR.Employee.Controllers
             return JavaScript(string.Format("TransactionCompleted('{0}');", "EmpCertificateTransaction"));
         }
 
+        [NActionAuthorize((short)401, (short)12, OperationType.Read)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetEmpCertificateTransactions(int id, GridCommand command)
         {
