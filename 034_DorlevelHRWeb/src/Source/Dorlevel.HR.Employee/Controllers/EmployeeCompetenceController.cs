@@ -94,6 +94,7 @@ namespace Dorlevel.HR.Employee.Controllers
             return JavaScript(string.Format("TransactionCompleted('{0}');", "EmpCompTransaction"));
         }
 
+        [NActionAuthorize((short)401, (short)17, OperationType.Read)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetEmpCompTransactions(int id, GridCommand command)
         {
