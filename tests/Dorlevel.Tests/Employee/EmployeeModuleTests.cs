@@ -333,5 +333,21 @@ namespace Dorlevel.Tests.Employee
             Assert.True(grid.Total > 2, "total " + grid.Total);
         }
 
+        [Fact]
+        public void The_organization_chart_from_an_employee_without_a_position_says_so()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var employee = new EmployeeEntity { EmployeeCode = "T-Org" + Seed(0), Name = "Kaan", Surname = "Deneme", Active = YesNoEnum.Yes, InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Commit();
+            }
+
+            var result = (ViewResult)new EmployeePositionController().OrganizationChartStartFrom(employee.EmployeeId);
+
+            Assert.Equal("NotOpenOrgChart", result.ViewName);
+        }
     }
 }

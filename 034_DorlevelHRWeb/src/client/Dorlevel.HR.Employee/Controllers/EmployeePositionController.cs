@@ -253,7 +253,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     if (model.CompanyCode.Assigned() && type == 2)
                     {
                         CompanyEntity company = BaseDAO.Get<CompanyEntity>(model.CompanyCode);
-                        if (company.Assigned() && !model.CompanyCode.Equals(company.Code))
+                        if (company.Assigned() && employeeInfo.EntityId != company.EntityId)
                         {
                             employeeInfo.EntityId = company.EntityId;
                         }
@@ -588,7 +588,8 @@ namespace Dorlevel.HR.Employee.Controllers
                                     new XAttribute("id", (employee.Employee.Code)),
                                     new XAttribute("selected", employee.Employee.Code == toBeSelectedId)
                                     );
-                if (!addedEmployees.Contains(employee.Employee.Code.ToString()))
+                if (!addedEmployees.Contains(employee.Employee.Code.ToString())
+                    && !assignedList.Any(s => s.Employee.Code.ToString() == employee.SupervisorInfoCode.ToString()))
                 {
                     addedEmployees.Add(employee.Employee.Code.ToString());
                     AppendChilds(element, assignedList, toBeSelectedId, addedEmployees);
@@ -638,6 +639,12 @@ namespace Dorlevel.HR.Employee.Controllers
                     }
                 }
 
+                if (!assignedEmployees.Elements().Any())
+                {
+                    ModelState.AddModelError("", "Çalışanın Ataması Yapılmamıştır.");
+                    return View("NotOpenOrgChart");
+                }
+
                 return View("OrganizationChart", assignedEmployees.Elements().ElementAt(0));
             }
             else
@@ -682,7 +689,7 @@ namespace Dorlevel.HR.Employee.Controllers
         }
 
 
-        [HttpPost]
+        [HttpPost, NActionAuthorize((short)401, 11, OperationType.Edit)]
         public ActionResult ChangeSupervisor(int supervisorId, int employeeId)
         {
             PositionHistoryListEntity tra = BaseDAO.GetByExpression<PositionHistoryListEntity>(m => m.EmployeeId == employeeId)
