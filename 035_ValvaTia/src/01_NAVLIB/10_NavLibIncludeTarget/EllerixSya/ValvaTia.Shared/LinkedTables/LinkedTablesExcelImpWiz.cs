@@ -136,7 +136,7 @@ namespace ValvaTia.LinkedTables
 
                 foreach (var m in ((List<fldRec>)gridControlFields.DataSource))
                 {
-                    if (!m.fSelected)
+                    if (!m.fSelected || (!string.IsNullOrEmpty(m.fName) && res.Columns.Contains(m.fName)))
                     {
                         continue;
                     }
