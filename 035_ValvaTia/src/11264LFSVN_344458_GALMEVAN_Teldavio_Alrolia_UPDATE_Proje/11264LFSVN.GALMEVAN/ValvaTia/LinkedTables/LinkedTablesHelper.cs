@@ -330,7 +330,10 @@ namespace ValvaTia.LinkedTables
                         new SqlParameter("@prmfldxlnm", fldXlNm),
                         new SqlParameter("@prmfldtyp", tblFld.FldType)
                     };
-                    AppGlobal.ExecuteNonQueryFromBaseConnection(sqlDtlCode, prms, ref errStr);
+                    if (!AppGlobal.ExecuteNonQueryFromBaseConnection(sqlDtlCode, prms, ref errStr))
+                    {
+                        return false;
+                    }
                 }
 
                 return true;
