@@ -323,6 +323,8 @@ namespace ValvaTia.Management
 			catch (Exception ex)
 			{
 				logUtil.Error(MethodBase.GetCurrentMethod().DeclaringType, "CreateModels", ex);
+				SplashScreenManager.CloseForm(false);
+				AppGlobal.ShowError(LocalizationHelper.localize("DbModelsFormLogo_TaskNotCompleted"), null);
 			}
 		}
 
@@ -365,6 +367,8 @@ namespace ValvaTia.Management
 				catch (Exception ex)
 				{
 					logUtil.Error(MethodBase.GetCurrentMethod().DeclaringType, "deleteModels", ex);
+					SplashScreenManager.CloseForm(false);
+					AppGlobal.ShowError(LocalizationHelper.localize("DbModelsFormLogo_DeleteError"), null);
 				}
 			}
 		}
