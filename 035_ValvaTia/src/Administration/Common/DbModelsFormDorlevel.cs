@@ -267,6 +267,8 @@ namespace ValvaTia.Management
             catch (Exception ex)
             {
                 logUtil.Error(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "createModels", ex);
+                SplashScreenManager.CloseForm(false);
+                AppGlobal.ShowError(LocalizationHelper.localize("DbModelsFormLogo_TaskNotCompleted"));
             }
         }
 
@@ -301,6 +303,8 @@ namespace ValvaTia.Management
                 catch (Exception ex)
                 {
                     logUtil.Error(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "deleteModels", ex);
+                    SplashScreenManager.CloseForm(false);
+                    AppGlobal.ShowError(LocalizationHelper.localize("DbModelsFormLogo_DeleteError"));
                 }
             }
         }
