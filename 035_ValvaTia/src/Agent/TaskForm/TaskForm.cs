@@ -216,7 +216,7 @@ namespace ValvaTia.Agent
             SettingsRec settings = new SettingsHelper().getSettings();
             chkSendEmail.Enabled = !String.IsNullOrEmpty(settings.smtpServer);
 
-            chkSendEmail.Checked = _task.sendEmail > 0;
+            chkSendEmail.Checked = (_task.sendEmail & 1) != 0;
             txtMailTo.Text = _task.mailTo;
             txtMailSubject.Text = _task.mailSubject;
             txtMailBCC.Text = _task.mailBCC;

@@ -402,7 +402,7 @@ namespace ValvaTia.Agent
             string errStr = string.Empty;
 
             bool isTaskSuccess = false;
-            bool isSendEmail = task.sendEmail > 0;
+            bool isSendEmail = (task.sendEmail & 1) != 0;
             bool isIncludeAttachment = (task.sendEmail == 3) || (task.sendEmail == 7);
             bool isNotificationWhenError = task.sendEmail > 3;
 
