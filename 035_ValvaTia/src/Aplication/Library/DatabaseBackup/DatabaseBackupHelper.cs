@@ -45,7 +45,8 @@ namespace ValvaTia.DatabaseBackup
                                          ,[FOLDER])
                                    VALUES
                                          (@FileName
-                                         ,@Folder)";
+                                         ,@Folder);
+                             SELECT CAST(SCOPE_IDENTITY() AS INT);";
 
             SqlParameter[] sqlParameters = new SqlParameter[]
             {
@@ -54,9 +55,12 @@ namespace ValvaTia.DatabaseBackup
             };
             string errorMessage = string.Empty;
 
-            _ = AppGlobal.ExecuteNonQueryFromBaseConnection(query, sqlParameters, ref errorMessage);
+            object newId = AppGlobal.GetExecuteScalarResultFromBaseConnection(query, sqlParameters, ref errorMessage);
 
-            workbook.Id = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection("SELECT IDENT_CURRENT('DORRANOR_WORKBOOKS')", null, ref errorMessage));
+            if (!string.IsNullOrWhiteSpace(errorMessage))
+                throw new Exception(errorMessage);
+
+            workbook.Id = Convert.ToInt32(newId);
 
             return workbook.Id;
         }
@@ -86,7 +90,8 @@ namespace ValvaTia.DatabaseBackup
             };
             string errorMessage = string.Empty;
 
-            _ = AppGlobal.ExecuteNonQueryFromBaseConnection(query, sqlParameters, ref errorMessage);
+            if (!AppGlobal.ExecuteNonQueryFromBaseConnection(query, sqlParameters, ref errorMessage))
+                throw new Exception(errorMessage);
         }
 
         public bool IsGivenExcelInUse(string fileName)
@@ -157,7 +162,10 @@ namespace ValvaTia.DatabaseBackup
             string value = oBook.BuiltinDocumentProperties.Item("Category").value;
             if (!string.IsNullOrEmpty(value) && value.IndexOf("(xlSmart)") >= 0)
             {
-                return Convert.ToInt32(value.Substring(value.IndexOf("#"), value.Length - value.IndexOf("#")).Replace("#", string.Empty));
+                int categoryId = Convert.ToInt32(value.Substring(value.IndexOf("#"), value.Length - value.IndexOf("#")).Replace("#", string.Empty));
+                xlApp.Quit();
+                Marshal.ReleaseComObject(xlApp);
+                return categoryId;
             }
 
 
@@ -167,6 +175,7 @@ namespace ValvaTia.DatabaseBackup
                 {
                     int result = Convert.ToInt32(p.Value);
                     xlApp.Quit();
+                    Marshal.ReleaseComObject(xlApp);
 
                     return result;
                 }
@@ -195,7 +204,7 @@ namespace ValvaTia.DatabaseBackup
 
             dynamic customProperties = oBook.CustomDocumentProperties;
 
-            if (workbookId > 0 && customProperties.Count > 0)
+            if (workbookId > 0 && HasCustomProperty(customProperties, "ID"))
             {
                 customProperties["ID"].Value = workbookId;
             }
@@ -235,7 +244,17 @@ namespace ValvaTia.DatabaseBackup
 
             DataTable result = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, sqlParameters, 0, ref errorMessage);
 
-            return result != null;
+            return result != null && result.Rows.Count > 0;
+        }
+
+        private static bool HasCustomProperty(dynamic properties, string name)
+        {
+            foreach (dynamic p in properties)
+            {
+                if (p.Name.Equals(name))
+                    return true;
+            }
+            return false;
         }
 
         public bool IsGivenWorkbookIdExistsOnDatabase(int workbookId, string terminal)
@@ -254,7 +273,7 @@ namespace ValvaTia.DatabaseBackup
 
             DataTable result = AppGlobal.GetDataTableOfQueryFromBaseConnection(query, sqlParameters, 0, ref errorMessage);
 
-            return result != null;
+            return result != null && result.Rows.Count > 0;
         }
 
         public void UpdateWorkbook(WorkbooksModel workbook)
