@@ -103,7 +103,7 @@ namespace ValvaTia.WebReportWizard
                 UpdateFrequency == other.UpdateFrequency &&
                 StartingDate == other.StartingDate &&
                 StartingTime == other.StartingTime &&
-                SelectedDays.SequenceEqual(other.SelectedDays) &&
+                ((SelectedDays == null && other.SelectedDays == null) || (SelectedDays != null && other.SelectedDays != null && SelectedDays.SequenceEqual(other.SelectedDays))) &&
                 ((SelectedMonths == null && other.SelectedMonths == null) || (SelectedMonths != null && other.SelectedMonths != null && SelectedMonths.SequenceEqual(other.SelectedMonths))) &&
                 DayOfMonth == other.DayOfMonth &&
                 RecurringInterval == other.RecurringInterval &&
