@@ -90,10 +90,18 @@ namespace ValvaTia.Management
                 }
                 else
                 {
-                    _createModelsInfo.budgetDBInfo.lastYearFirmNr = 
-                        ((LogoDbNode)imgCmbLastYearFirm.EditValue).nodeFirmNr;
-                    _createModelsInfo.budgetDBInfo.lastYearPeriodNr = 
-                        ((LogoDbNode)imgCmbLastYearPeriod.EditValue).nodePeriodNr;
+                    LogoDbNode lastYearFirm = imgCmbLastYearFirm.EditValue as LogoDbNode;
+                    LogoDbNode lastYearPeriod = imgCmbLastYearPeriod.EditValue as LogoDbNode;
+                    if (lastYearFirm == null || lastYearPeriod == null)
+                    {
+                        AppGlobal.ShowError(LocalizationHelper.localize("DBModelCreateForm_SelectBudget"), null);
+                        result = false;
+                    }
+                    else
+                    {
+                        _createModelsInfo.budgetDBInfo.lastYearFirmNr = lastYearFirm.nodeFirmNr;
+                        _createModelsInfo.budgetDBInfo.lastYearPeriodNr = lastYearPeriod.nodePeriodNr;
+                    }
                 }
             }
             else
@@ -219,6 +227,7 @@ namespace ValvaTia.Management
             }
             catch (Exception exc)
             {
+                SplashScreenManager.CloseForm(false);
                 logUtil.Warn(MethodBase.GetCurrentMethod().DeclaringType, "fillBudgetDBCombo", exc);
             }
         }
