@@ -330,7 +330,7 @@ namespace ValvaTia.Helper
                 else
                 {
                     //----> Require secundary parent
-                    StandardModelTreeNodeRec parentRec2 = mainLst.Where(rec => (rec.nodeType == StandardModelTreeNodeTypeEnum.ndTypeSubGroup &&
+                    StandardModelTreeNodeRec parentRec2 = mainLst.Where(rec => (rec.nodeType == StandardModelTreeNodeTypeEnum.ndTypeGroup &&
                                                                                 rec.nodeMainGrp == nodeMainGrp)).FirstOrDefault();
                     if (parentRec2 != null)
                     {
