@@ -493,15 +493,15 @@ namespace ValvaTia.WebReportWizard
                     {
                         var companyName = authority.CustomProperties.TryGetValue("CompanyName", out var objCompanyName) ? objCompanyName.ToString() : string.Empty;
                         var branchCode = authority.CustomProperties.TryGetValue("BranchCode", out var objBranchCode) ? Convert.ToInt32(objBranchCode) : -1;
-                        var permissionDetail = _unitOfWork.UserPermissions.FindPermissionDetail(report.Id, authority.Id, authority.Type, companyName, branchCode);
+                        var permissionDetail = unitOfWork.UserPermissions.FindPermissionDetail(report.Id, authority.Id, authority.Type, companyName, branchCode);
                         if (permissionDetail != null)
-                            _unitOfWork.UserPermissions.DeletePermissionDetail(permissionDetail.Id);
+                            unitOfWork.UserPermissions.DeletePermissionDetail(permissionDetail.Id);
                     }
                     else
                     {
-                        var permissionDetail = _unitOfWork.UserPermissions.FindPermissionDetail(report.Id, authority.Id, authority.Type);
+                        var permissionDetail = unitOfWork.UserPermissions.FindPermissionDetail(report.Id, authority.Id, authority.Type);
                         if (permissionDetail != null)
-                            _unitOfWork.UserPermissions.DeletePermissionDetail(permissionDetail.Id);
+                            unitOfWork.UserPermissions.DeletePermissionDetail(permissionDetail.Id);
                     }
                 }
 
