@@ -233,7 +233,7 @@ namespace ValvaTia.Helper
                                 if (!string.IsNullOrEmpty(inListValues[p].Trim()))
                                 {
                                     if (!string.IsNullOrEmpty(filter2Clause)) { filter2Clause += ","; }
-                                    filter2Clause += getFormattedFilterValue(fieldRec.fldSqlType, inListValues[p], convertToDorlevelStr, ref errStr);
+                                    filter2Clause += getFormattedFilterValue(fieldRec.fldSqlType, inListValues[p].Trim(), convertToDorlevelStr, ref errStr);
                                     if (!string.IsNullOrEmpty(errStr)) return "";
                                 }
                             }
@@ -281,7 +281,7 @@ namespace ValvaTia.Helper
             switch (getBasicColumnType(fieldSQLType))
             {
                 case (int)basicColumnType.columnTypeDate:
-                    if (filterValue.Substring(0, 1).Equals("@"))
+                    if (filterValue.StartsWith("@"))
                     {
                         tmpS = getDateValueFromTemplate(filterValue, ref errStr);
                         if (!string.IsNullOrEmpty(errStr))
@@ -339,22 +339,22 @@ namespace ValvaTia.Helper
                     return " DATEADD(D,-1,Cast(FLOOR(CONVERT(decimal(18,2),GETDATE())) as smalldatetime))";
 
                 case "DateOpHelper_FirstDayOfWeek":
-                    return " DATEADD(D,-1,Cast(FLOOR(CONVERT(decimal(18,2),GETDATE())) as smalldatetime))";
+                    return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, 1 -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
 
                 case "DateOpHelper_LastDayOfWeek":
                     return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, (1+7) -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
 
                 case "DateOpHelper_FirstDayOfMonth":
-                    return " cast(cast(getdate() as numeric) - day(getdate()) as datetime)";
+                    return " cast(floor(cast(getdate() as float)) - (day(getdate()) - 1) as datetime)";
 
                 case "DateOpHelper_LastDayOfMonth":
-                    return " dateadd(d,-1,dateadd(m,1,cast(cast(getdate() as numeric) - day(getdate()) as datetime)))";
+                    return " dateadd(d,-1,dateadd(m,1,cast(floor(cast(getdate() as float)) - (day(getdate()) - 1) as datetime)))";
 
                 case "DateOpHelper_FisrtDayOfTheMonthBefore":
-                    return " dateadd(m,-1,cast(cast(getdate() as numeric) - day(getdate()) as datetime))";
+                    return " dateadd(m,-1,cast(floor(cast(getdate() as float)) - (day(getdate()) - 1) as datetime))";
 
                 case "DateOpHelper_LastDayOfTheMonthBefore":
-                    return " cast(cast(getdate() as numeric) - (day(getdate()) + 1)  as datetime)";
+                    return " cast(floor(cast(getdate() as float)) - day(getdate())  as datetime)";
 
                 case "DateOpHelper_FirstDAyOfYear":
                     return " cast(cast(YEAR(GETDATE()) as varchar) + '0101' as datetime) ";
@@ -441,10 +441,9 @@ namespace ValvaTia.Helper
                 }
                 else
                 {
-                    chSql = @"INSERT INTO [dbo].[DORRANOR_WORKBOOKS] ([FILENAME]) VALUES (@FileName)";
+                    chSql = @"INSERT INTO [dbo].[DORRANOR_WORKBOOKS] ([FILENAME]) VALUES (@FileName); SELECT SCOPE_IDENTITY()";
                     var workbookNameQueryParams = new[] { new System.Data.SqlClient.SqlParameter("@FileName", report.workbookName) };
-                    AppGlobal.ExecuteNonQueryFromBaseConnection(chSql, workbookNameQueryParams, ref errStr);
-                    report.workbookId = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection("SELECT IDENT_CURRENT('DORRANOR_WORKBOOKS')", null, ref errStr));
+                    report.workbookId = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection(chSql, workbookNameQueryParams, ref errStr));
                 }
 
                 parameters.Add(new SqlParameter("@WORKBOOKID", report.workbookId));
@@ -452,6 +451,8 @@ namespace ValvaTia.Helper
                 //Create New Record
                 chSql = "INSERT INTO DORRANOR_XLSMART(REPORTNAME,REPORTTYPE,COLUMNS,MODELNAME,MODELCAPTION,FILTER,WORKBOOK,SHEET,CREATED_BY,CREATED_DATE,WORKBOOKID,PCNAME,LASTUPDATEDPCNAME,STOREDPROC,DATABASENAME,MODELTYPE,SPPARAMS)";
                 chSql += " VALUES(@REPORTNAME,@REPORTTYPE,@COLUMNS,@MODELNAME,@MODELCAPTION,@FILTER,@WORKBOOK,@SHEET,@CREATED_BY,GETDATE(),@WORKBOOKID,@PCNAME,@LASTUPDATEDPCNAME,@STOREDPROC,@DATABASENAME,@MODELTYPE,@SPPARAMS)";
+                chSql += " SET @NEWREPID = SCOPE_IDENTITY()";
+                parameters.Add(new SqlParameter("@NEWREPID", SqlDbType.Int) { Direction = ParameterDirection.Output });
             }
 
 
@@ -459,7 +460,7 @@ namespace ValvaTia.Helper
             {
                 if (report.reportId == 0)
                 {
-                    report.reportId = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection("SELECT IDENT_CURRENT('DORRANOR_XLSMART')", null, ref errStr));
+                    report.reportId = Convert.ToInt32(parameters.Find(p => p.ParameterName == "@NEWREPID").Value);
                 }
                 if (report.workbookId == -1)
                 {
@@ -475,6 +476,7 @@ namespace ValvaTia.Helper
                     (report.modelType == 3 && !string.IsNullOrWhiteSpace(report.storedProc)),
                     false);
                 report.reportSql = viewSql;
+                return true;
             }
             return false;
         }
@@ -772,7 +774,7 @@ namespace ValvaTia.Helper
 
                 if (storedProcedureParts.Length > 2)
                 {
-                    tmpTbl = AppGlobal.GetDataTableOfQueryFromBaseConnection(sqlQuery, new[] { new System.Data.SqlClient.SqlParameter("@SPNM", storedProcedureParts[3]) }, -1, ref errStr);
+                    tmpTbl = AppGlobal.GetDataTableOfQueryFromBaseConnection(sqlQuery, new[] { new System.Data.SqlClient.SqlParameter("@SPNM", storedProcedureParts[storedProcedureParts.Length - 1]) }, -1, ref errStr);
                 }
                 else
                 {
