@@ -54,8 +54,8 @@ namespace ValvaTia.Management
                         Caption = item.Name,
                         AllowChildAutoItems = true
                     };
+                    dbObjectsList.Items.Add(dbItem);
                 }
-                dbObjectsList.Items.Add(dbItem);                
             }
             LinkedServerHelper lsh = new LinkedServerHelper();
             foreach (DbFields server in lsh.linkedServersList())
@@ -82,14 +82,12 @@ namespace ValvaTia.Management
                     
                     if (addRecord)
                     {
-                        if (!queryBuilder.MetadataContainer.Items.Databases.Any(p => p.Name == server.dbCat))
+                        dbItem = new MetadataStructureItem()
                         {
-                            dbItem = new MetadataStructureItem()
-                            {
-                                MetadataName = queryBuilder.MetadataContainer.AddDatabase(server.dbCat).Name,
-                                AllowChildAutoItems = true
-                            };
-                        }
+                            MetadataName = queryBuilder.MetadataContainer.Items.Databases.Any(p => p.Name == server.dbCat) ? server.dbCat : queryBuilder.MetadataContainer.AddDatabase(server.dbCat).Name,
+                            Caption = server.dbCat,
+                            AllowChildAutoItems = true
+                        };
                         if (!dbObjectsList.Items.Any(p => p.Caption == dbItem.Caption))
                         {
                             dbObjectsList.Items.Add(dbItem);
