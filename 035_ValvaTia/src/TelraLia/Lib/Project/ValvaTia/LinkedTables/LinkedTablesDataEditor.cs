@@ -180,11 +180,11 @@ namespace ValvaTia.LinkedTables
                 DataSet ds = (DataSet)((BindingSource)gridControlEditor.DataSource).DataSource;
                 if (ds.Tables[0].Rows.Count > 0)
                 {
-                    int cnt_r = gridViewEditor.RowCount;
-                    for (int i = 0; i < cnt_r; i++)
+                    int cnt_r = ds.Tables[0].Rows.Count;
+                    for (int i = cnt_r - 1; i >= 0; i--)
                     {
-                        int row_handle = gridViewEditor.GetRowHandle(0);   //always delete first row
-                        gridViewEditor.DeleteRow(row_handle);
+                        DataRow row_del = ds.Tables[0].Rows[i];   //delete from the last row
+                        if (row_del.RowState != DataRowState.Deleted) row_del.Delete();
                     }
                 }
 
