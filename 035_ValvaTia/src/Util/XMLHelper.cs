@@ -53,6 +53,7 @@ namespace ValvaTia.Helper
                     var Doc = System.Xml.Linq.XDocument.Load(xmlPath);
                     Doc.Root.Elements().FirstOrDefault().Value = value;
                     Doc.Save(xmlPath);
+                    val = true;
                 }
                 else
                     logUtil.Error(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType, "XML File not found!", null);
