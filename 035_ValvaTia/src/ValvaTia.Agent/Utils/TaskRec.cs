@@ -109,7 +109,7 @@ namespace ValvaTia.Agent
       this.fileProtected = false;
     }
 
-    public TaskRec(DataRow dataRow)
+    public TaskRec(DataRow dataRow) : this()
     {
       if (dataRow != null)
       {
