@@ -488,16 +488,12 @@ namespace ValvaTia
                      if (spNameArr.Length > 2)
                      {
                          SetRPCOut(spNameArr[0], baseConnection, true);
-                         spName = "EXEC " + spName;
                      }
                      using (SqlCommand dCmd = new SqlCommand(spName, baseConnection))
                      {
                          dCmd.Transaction = sqlTransaction;
                          dCmd.CommandTimeout = 0;
-                         if (spNameArr.Length < 2)
-                         {
-                             dCmd.CommandType = CommandType.StoredProcedure;
-                         }
+                         dCmd.CommandType = CommandType.StoredProcedure;
                          if ((paramArr != null) && (paramArr.Length > 0))
                              foreach (SqlParameter p in paramArr)
                              {
