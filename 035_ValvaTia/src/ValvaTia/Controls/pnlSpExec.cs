@@ -76,9 +76,9 @@ namespace ValvaTia.Controls
                 var qry = string.Empty;
                 if (spNameArr.Length > 2)
                 {
-                    string srvPart = quoteName(spNameArr[0]);
-                    string dbPart = quoteName(spNameArr[1]);
-                    qry = $"SELECT p.name AS PARAMETER_NAME, t.name AS DATA_TYPE FROM {srvPart}.{dbPart}.sys.procedures sp JOIN {srvPart}.{dbPart}.sys.parameters p ON sp.object_id = p.object_id JOIN {srvPart}.{dbPart}.sys.types t ON p.system_type_id = t.system_type_id WHERE sp.name = @SPNM";
+                    string srvPart = spNameArr.Length > 3 ? quoteName(spNameArr[0]) + "." : string.Empty;
+                    string dbPart = quoteName(spNameArr[spNameArr.Length > 3 ? 1 : 0]);
+                    qry = $"SELECT p.name AS PARAMETER_NAME, t.name AS DATA_TYPE FROM {srvPart}{dbPart}.sys.procedures sp JOIN {srvPart}{dbPart}.sys.parameters p ON sp.object_id = p.object_id JOIN {srvPart}{dbPart}.sys.types t ON p.user_type_id = t.user_type_id WHERE sp.name = @SPNM";
                 }
                 else
                 {

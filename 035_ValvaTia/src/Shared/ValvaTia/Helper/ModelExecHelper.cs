@@ -753,8 +753,8 @@ namespace ValvaTia.Helper
                 if (storedProcedureParts.Length > 2)
                 {
                     //Sp is on another database
-                    sqlQuery = string.Format(@"SELECT p.name AS PARAMETER_NAME, t.name AS DATA_TYPE FROM {0}.{1}.sys.procedures sp JOIN {0}.{1}.sys.parameters p ON sp.object_id = p.object_id JOIN {0}.{1}.sys.types t ON p.system_type_id = t.system_type_id WHERE sp.name = @SPNM"
-                        , storedProcedureParts[0], storedProcedureParts[1]);
+                    sqlQuery = string.Format(@"SELECT p.name AS PARAMETER_NAME, t.name AS DATA_TYPE FROM {0}.sys.procedures sp JOIN {0}.sys.parameters p ON sp.object_id = p.object_id JOIN {0}.sys.types t ON p.user_type_id = t.user_type_id WHERE sp.name = @SPNM"
+                        , string.Join(".", storedProcedureParts, 0, storedProcedureParts.Length - 2));
                 }
                 else
                 {
