@@ -86,10 +86,10 @@ namespace ValvaTia.Helper
                 if (model.RPG_REF > 0)
                 {
                     spc.Add(new SqlParameter("@MMODIFIEDBY", AppGlobal.ErpInfo.loggedinUserNr));
-                    query = "UPDATE DORRANOR_REPORTGRPS SET RPG_SQLSTR=@MSQL, RPG_MODIFIED_DATE=GETDATE(), RPG_MODIFIED_BY=@MMODIFIEDBY, FLG1=@FLG1 WHERE RPG_REF=" + model.RPG_REF.ToString();
+                    query = "UPDATE DORRANOR_REPORTGRPS SET RPG_NAME=@MNAME, RPG_DESC=@MDESC, RPG_TYPE=@MTYPE, RPG_ISOFFLINE=@OFFLINE, STOREDPROC=@STOREDPROC, RPG_SQLSTR=@MSQL, RPG_MODIFIED_DATE=GETDATE(), RPG_MODIFIED_BY=@MMODIFIEDBY, FLG1=@FLG1 WHERE RPG_REF=" + model.RPG_REF.ToString();
                     if (AppGlobal.ExecuteNonQueryFromBaseConnection(query, spc.ToArray<SqlParameter>(), ref err))
                     {
-                        MODEL_REF = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection("SELECT IDENT_CURRENT('DORRANOR_REPORTGRPS')", null, ref err));
+                        MODEL_REF = Convert.ToInt32(model.RPG_REF);
                     }
                 }
                 else
@@ -98,10 +98,11 @@ namespace ValvaTia.Helper
                     spc.Add(new SqlParameter("@MLEVEL", model.RPG_LEVEL));
                     spc.Add(new SqlParameter("@MCREATEDBY", AppGlobal.ErpInfo.loggedinUserNr));
                     query = "INSERT INTO DORRANOR_REPORTGRPS (RPG_NAME, RPG_DESC, RPG_TYPE, RPG_PARENT, RPG_LEVEL, RPG_CREATE_DATE, RPG_CREATE_BY, RPG_SQLSTR, RPG_ISOFFLINE, STOREDPROC, FLG1)";
-                    query += "VALUES(@MNAME, @MDESC, @MTYPE, @MPARENT, @MLEVEL, GETDATE(), @MCREATEDBY, @MSQL, @OFFLINE, @STOREDPROC, @FLG1)";
-                    if (AppGlobal.ExecuteNonQueryFromBaseConnection(query, spc.ToArray<SqlParameter>(), ref err))
+                    query += "VALUES(@MNAME, @MDESC, @MTYPE, @MPARENT, @MLEVEL, GETDATE(), @MCREATEDBY, @MSQL, @OFFLINE, @STOREDPROC, @FLG1); SELECT SCOPE_IDENTITY()";
+                    object newRef = AppGlobal.GetExecuteScalarResultFromBaseConnection(query, spc.ToArray<SqlParameter>(), ref err);
+                    if (newRef != null && newRef != DBNull.Value)
                     {
-                        int ref_value = Convert.ToInt32(AppGlobal.GetExecuteScalarResultFromBaseConnection("SELECT IDENT_CURRENT('DORRANOR_REPORTGRPS')", null, ref err));
+                        int ref_value = Convert.ToInt32(newRef);
                         MODEL_REF = ref_value;
                         this.UpdatePhysicalName(model, ref_value);
                     }
