@@ -98,9 +98,15 @@ namespace ValvaTia.Management
 
                 SplashScreenManager.CloseForm();
             }
-            catch (Exception)
+            catch (Exception x)
             {
                 SplashScreenManager.CloseForm();
+                if (_model == null)
+                {
+                    _model = new DynamicModelRec();
+                }
+                logUtil.Warn(MethodBase.GetCurrentMethod().DeclaringType, "UserModelsDesigner_Load", x);
+                AppGlobal.ShowError(x.Message, null);
             }
         }
 
@@ -152,9 +158,9 @@ namespace ValvaTia.Management
             string query = queryBuilder.SQL;
             string msg = string.Empty;
 
-            if (!string.IsNullOrEmpty(query) && !query.ToUpper(new CultureInfo("en-US", false)).Contains("TOP 100") && query.Length > 6)
+            if (!string.IsNullOrEmpty(query) && !Regex.IsMatch(query, @"^\s*SELECT\s+(DISTINCT\s+)?TOP\b", RegexOptions.IgnoreCase) && query.Length > 6)
             {
-                query = "SELECT TOP 100" + query.Remove(0, 6);
+                query = Regex.Replace(query, @"^\s*SELECT(\s+DISTINCT)?", "SELECT$1 TOP 100", RegexOptions.IgnoreCase);
             }
 
             try
@@ -375,7 +381,7 @@ namespace ValvaTia.Management
             UnionSubQuery _FromMainQuery = queryBuilder.ActiveUnionSubQuery;
             List<DataSource> _DataSourceList = new List<DataSource>();
             _FromMainQuery.FromClause.GetDatasources(_DataSourceList);
-            foreach (DataSourceObject _DataSourceObject in _DataSourceList)
+            foreach (DataSourceObject _DataSourceObject in _DataSourceList.OfType<DataSourceObject>())
             {
                 if (_DataSourceObject.MetadataObject != null)
                 {
@@ -466,8 +472,8 @@ namespace ValvaTia.Management
             functions.Add("date_lastDayOfYear", new AdvancedKeywordInfo("Date - Last day of year", "CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + '12' + '-' +  '31' + ' 00:00:00', 102)", "Last day of year"));
             functions.Add("date_firstDayOfMonth", new AdvancedKeywordInfo("Date - First day of month", "CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + CAST(Month(GETDATE()) AS char(2)) + '-' +  '01' + ' 00:00:00', 102)", "First day of month"));
             functions.Add("date_lastDayOfMonth", new AdvancedKeywordInfo("Date - Last day of month", "CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + CAST(Month(GETDATE()) AS char(2)) + '-' +  Cast(DATEDIFF(day, CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + "
-                + "CAST(Month(GETDATE()) AS char(2)) + '-' +  '01' + ' 00:00:00', 102), CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + CAST(Month(GETDATE())+1 AS char(2)) + '-' +  " +
-                "'01' + ' 00:00:00', 102)) as varchar) + ' 00:00:00', 102)", "Last day of month"));
+                + "CAST(Month(GETDATE()) AS char(2)) + '-' +  '01' + ' 00:00:00', 102), DATEADD(month, 1, CONVERT(DATETIME, CAST(Year(GETDATE()) as char(4)) + '-' + CAST(Month(GETDATE()) AS char(2)) + '-' +  " +
+                "'01' + ' 00:00:00', 102))) as varchar) + ' 00:00:00', 102)", "Last day of month"));
             functions.Add("date_convertFromLogoDate", new AdvancedKeywordInfo("Date - Convert Logo date to system date", "dbo.fn_LogoDatetoSystemDate(%CURSOR%)", "Converts given Logo date to system date"));
             functions.Add("date_convertFromLogoTime", new AdvancedKeywordInfo("Date - Convert Logo time to system time", "dbo.fn_LogoTimetoSystemTime(%CURSOR%)", "Converts given Logo time to system time"));
             functions.Add("date_convertFromNDate", new AdvancedKeywordInfo("Date - Convert numeric date to system date", "dbo.fnx_NDateToDateTime(%CURSOR%)", "Converts given numeric date to system date"));
