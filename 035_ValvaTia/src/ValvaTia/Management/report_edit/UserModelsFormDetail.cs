@@ -165,7 +165,7 @@ namespace ValvaTia.Management
                     break;
                 case UserModelDetailActionTypEnum.saveAsModel:
 
-                    _rec.RPG_TYPE = cmbModelType.EditValue.ToString();
+                    _rec.RPG_TYPE = cmbModelType.EditValue?.ToString() ?? _rec.RPG_TYPE;
                     _rec.RPG_ISOFFLINE = 0;
 
                     modelId = helper.saveDynamicModel(_rec, ref error, null);
