@@ -61,6 +61,24 @@ namespace Dorlevel.Tests.ValvaTia
         }
 
         [Fact]
+        public void DeletingAFolderKeepsItsReportsInTheWizardWithoutAFolder()
+        {
+            var container = new WizardReportContainer();
+            var folder = new WebReportFolderModel { Id = "5", Name = "Satış" };
+            container.Items.Add(Report("Satışlar", WebSupportType.None, folder));
+            container.Items.Add(Report("İadeler", WebSupportType.None, new WebReportFolderModel { Id = "5", Name = "Satış" }));
+
+            using (var browser = new MultipleFolderBrowser(container, false))
+            {
+                browser.FormLoad();
+                browser.FolderDeleted(folder);
+            }
+
+            Assert.Equal(new[] { "Satışlar", "İadeler" }, container.Items.Select(i => i.ReportName));
+            Assert.All(container.Items, i => Assert.Null(i.ReportFolder.Id));
+        }
+
+        [Fact]
         public void TheAuthorityPageHoldsBackASelectedReportThatNobodyMaySee()
         {
             var silent = AppGlobal.SilentMode;

@@ -122,7 +122,13 @@ namespace ValvaTia.WebReportWizard.FolderSelection
 
         public void FolderDeleted(WebReportFolderModel folder)
         {
-            _wizardReportContainer.Items.Remove(_wizardReportContainer.Items.FirstOrDefault(x => x.ReportFolder != null && x.ReportFolder.Id == folder.Id));
+            for (int i = 0; i < _wizardReportContainer.Items.Count(); i++)
+            {
+                if (_wizardReportContainer.Items[i].ReportFolder != null && _wizardReportContainer.Items[i].ReportFolder.Id == folder.Id)
+                {
+                    _wizardReportContainer.Items[i].ReportFolder = new WebReportFolderModel();
+                }
+            }
             SetFolder(null, folder.Id);
             LoadGrid();
             _callBack?.OnDeleteCallback(folder);
