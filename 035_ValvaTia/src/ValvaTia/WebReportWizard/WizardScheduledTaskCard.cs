@@ -215,6 +215,7 @@ namespace ValvaTia.WebReportWizard
                                 var oldItem = _wizardReportItem.ScheduledTasks.FirstOrDefault(p => p.Id == _currentScheduledTask.Id);
                                 var newItem = new WebReportTaskDto
                                 {
+                                    Id = _currentScheduledTask.Id,
                                     UpdateFrequency = _currentScheduledTask.UpdateFrequency,
                                     StartingDate = _currentScheduledTask.StartingDate,
                                     StartingTime = _currentScheduledTask.StartingTime,
