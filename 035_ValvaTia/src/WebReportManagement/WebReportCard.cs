@@ -310,8 +310,8 @@ namespace ValvaTia.WebReportManagement
                     StartingTime = scheduledTask.StartingTime,
                     SelectedDays = scheduledTask.SelectedDays,
                     SelectedMonths = scheduledTask.SelectedMonths,
-                    DayOfMonth = scheduledTask.DayOfMonth.Value,
-                    RecurringInterval = scheduledTask.RecurringInterval.Value,
+                    DayOfMonth = scheduledTask.DayOfMonth.GetValueOrDefault(),
+                    RecurringInterval = scheduledTask.RecurringInterval.GetValueOrDefault(),
                     RecurringIntervalType = scheduledTask.RecurringIntervalType,
                     Selected = scheduledTask.Selected
                 };

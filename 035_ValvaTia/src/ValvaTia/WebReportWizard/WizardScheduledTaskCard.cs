@@ -124,8 +124,8 @@ namespace ValvaTia.WebReportWizard
                     StartingTime = scheduledTask.StartingTime,
                     SelectedDays = scheduledTask.SelectedDays,
                     SelectedMonths = scheduledTask.SelectedMonths,
-                    DayOfMonth = scheduledTask.DayOfMonth.Value,
-                    RecurringInterval = scheduledTask.RecurringInterval.Value,
+                    DayOfMonth = scheduledTask.DayOfMonth.GetValueOrDefault(),
+                    RecurringInterval = scheduledTask.RecurringInterval.GetValueOrDefault(),
                     RecurringIntervalType = scheduledTask.RecurringIntervalType
                 });
             }
