@@ -364,6 +364,7 @@ namespace ValvaTia.WebReportManagement
             {
                 _unitOfWork.Rollback();
                 logUtil.Error(MethodBase.GetCurrentMethod().DeclaringType, ex.Message, ex);
+                throw;
             }
         }
 
