@@ -314,7 +314,7 @@ namespace ValvaTia.Management
                 else
                 {
                     table.sourceDB = t.Length > 1 ? t[0] : locDBName;
-                    table.sourceTable = t.Length > 1 ? t[2] : t[0];
+                    table.sourceTable = t.Length > 2 ? t[2] : t[t.Length - 1];
                 }
                 table.targetDB = string.Empty;
                 table.targetTable = string.Empty;

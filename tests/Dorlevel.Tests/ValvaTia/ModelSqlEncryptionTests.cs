@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using ValvaTia.Helper;
 using ValvaTia.Management;
@@ -31,6 +33,14 @@ namespace Dorlevel.Tests.ValvaTia
 
             var error = Record.Exception(() => helper.decryptoSqlStr(rec, "wrong"));
             Assert.True(error is CryptographicException || rec.RPG_SQLSTR != Sql);
+        }
+
+        [Fact]
+        public void ImportingAModelListsItsTablesNamedWithTheirSchema()
+        {
+            var tables = new ModelImportExportHelper().prepareImportTableList(new List<string> { "dbo.LG_001_CLCARD", "LOGODB.dbo.LG_001_INVOICE" });
+
+            Assert.Equal(new[] { "LG_001_CLCARD", "LG_001_INVOICE" }, tables.Select(t => t.sourceTable));
         }
     }
 }
