@@ -152,7 +152,10 @@ namespace ValvaTia.WebReportWizard
 
         public void FolderDeleted(WebReportFolderModel folder)
         {
-            _wizardReportContainer.Items.Remove(_wizardReportContainer.Items.FirstOrDefault(x => x.ReportFolder != null && x.ReportFolder.Id == folder.Id));
+            foreach (var item in _wizardReportContainer.Items.Where(x => x.ReportFolder != null && x.ReportFolder.Id == folder.Id))
+            {
+                item.ReportFolder = new WebReportFolderModel();
+            }
             gridControlReports.DataSource = _wizardReportContainer.Items;
             gridControlReports.RefreshDataSource();
             gridControlReports.Refresh();
