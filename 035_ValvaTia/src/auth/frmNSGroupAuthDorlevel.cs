@@ -695,13 +695,10 @@ namespace ValvaTia.Auth
                                 retVal = true;
                             }
 
-                            if (_authType == AuthType.Group)
+                            if (retVal && _authType == AuthType.Group)
                             {
                                 ///bu sefer sube de ekliyelim
-                                if (insertCompanyBranch(conn, trans, rightHeaderRef, ref errStr))
-                                {
-                                    retVal = true;
-                                }
+                                retVal = insertCompanyBranch(conn, trans, rightHeaderRef, ref errStr);
                             }
                         }
                     }
