@@ -14,7 +14,7 @@ public override string TransformText()
 this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["Doviz.GununTarihiniKullan"]));
         this.Write(";\r\n                tmpDoviz.DovizKurGuncelle(tmpGununTarihiniKullan==false?DateTime.ParseExact(\"");
         this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["Doviz.DovizTarihi"]));
-        this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Today);\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t\tfinally\r\n\t\t\t{\r\n\t\t\t\tif(tmpDoviz!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpDoviz);\r\n\t\t\t}\r\n\t\t}");
+        this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Today);\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t\tfinally\r\n\t\t\t{\r\n\t\t\t\tif(tmpDoviz!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpDoviz);\r\n\t\t\t}\r\n\t\t}");
         return this.GenerationEnvironment.ToString();
     }
     
