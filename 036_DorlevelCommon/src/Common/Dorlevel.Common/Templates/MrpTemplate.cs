@@ -15,10 +15,10 @@ namespace Dorlevel.Common.Templates
 this.Write(this.ToStringHelper.ToStringWithCulture(ParamList[ "XX_DYNAMICDATE"]));
 			this.Write(";\r\n\t\t\t\ttmpMrp.BASTAR = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BASTAR"] ));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrp.BITTAR = tmpDynamicD" +
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrp.BITTAR = tmpDynamicD" +
 					"ateInc==0?DateTime.ParseExact(\"");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BITTAR"] ));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\tt" +
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\tt" +
 					"mpMrp.Detayli = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.Detayli"] ));
 			this.Write(";\r\n\t\t\t\ttmpMrp.BakKont = ");
