@@ -16,10 +16,10 @@ namespace Dorlevel.Common.Templates
 			this.Write(";\t\t\t\t\r\n\t\t\t\ttmpStokmaliyet.BasTarih = tmpDynamicDateInc==0?DateTime.Parse" +
 					"Exact(\"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BasTarih"]));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc);\r\n\t\t\t\t" +
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc);\r\n\t\t\t\t" +
 					"tmpStokmaliyet.BitTarih = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BitTarih"]));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n                tmpStokmaliyet.YillikIs" +
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n                tmpStokmaliyet.YillikIs" +
 					"lemYapilacak = ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.YillikIslemYapilacak"]));
 			this.Write(";\r\n                tmpStokmaliyet.SubelerDahil = ");
