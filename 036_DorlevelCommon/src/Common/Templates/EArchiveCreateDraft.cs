@@ -29,10 +29,10 @@ namespace Dorlevel.Common.Templates
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitBelgeNo"]));
             this.Write("\";\r\n\t\t\t\teArPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasTarihi"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
                     "\teArPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"]));
             this.Write("\";\r\n\t\t\t\teArPrm.BitCariKod = \"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitCariKod"]));
