@@ -62,7 +62,7 @@ namespace Dorlevel.Common.Templates {
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t" +
                     "\t\teDisPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
@@ -70,7 +70,7 @@ namespace Dorlevel.Common.Templates {
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teDisPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teDisPrm.BasCariKod = \"");
             
             #line 20 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasCariKod"]));
