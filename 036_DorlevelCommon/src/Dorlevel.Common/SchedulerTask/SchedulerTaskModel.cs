@@ -337,8 +337,8 @@ namespace Dorlevel.Common.Model
                 }
                 else if (aDay == 30)
                 {
-                    tmpResult.Remove(string.Format("{0} {1} {2} 28 FEB ? *", aSecond, aMinute, aHour));
-                    Add28FebOfLeapYear(tmpResult, aSecond, aMinute, aHour, aDay, pStartDate, pEndDate);
+                    if (tmpResult.Remove(string.Format("{0} {1} {2} 28 FEB ? *", aSecond, aMinute, aHour)))
+                        Add28FebOfLeapYear(tmpResult, aSecond, aMinute, aHour, aDay, pStartDate, pEndDate);
                     tmpResult.Remove(string.Format("{0} {1} {2} L FEB ? *", aSecond, aMinute, aHour));
                     tmpResult.Add(string.Format("{0} {1} {2} {3} JAN ? *", aSecond, aMinute, aHour, aDay));
                     tmpResult.Add(string.Format("{0} {1} {2} L FEB ? *", aSecond, aMinute, aHour));
@@ -355,8 +355,8 @@ namespace Dorlevel.Common.Model
                 }
                 else if (aDay == 31)
                 {
-                    tmpResult.Remove(string.Format("{0} {1} {2} 28 FEB ? *", aSecond, aMinute, aHour));
-                    Add28FebOfLeapYear(tmpResult, aSecond, aMinute, aHour, aDay, pStartDate, pEndDate);
+                    if (tmpResult.Remove(string.Format("{0} {1} {2} 28 FEB ? *", aSecond, aMinute, aHour)))
+                        Add28FebOfLeapYear(tmpResult, aSecond, aMinute, aHour, aDay, pStartDate, pEndDate);
                     tmpResult.Remove(string.Format("{0} {1} {2} L FEB ? *", aSecond, aMinute, aHour));
                     tmpResult.Remove(string.Format("{0} {1} {2} L APR ? *", aSecond, aMinute, aHour));
                     tmpResult.Remove(string.Format("{0} {1} {2} L JUN ? *", aSecond, aMinute, aHour));
