@@ -48,7 +48,7 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null);\r\n\t\t\t   bool tmpSubelerDahilEdilsin = ");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null);\r\n\t\t\t   bool tmpSubelerDahilEdilsin = ");
             
             #line 14 "Dorlevel.Common\Templates\BAL_MuhasebeDovizCevrim.tt"
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MuhasebeDovizCevrim.SubelerDahil"]));
