@@ -13,14 +13,14 @@ namespace Dorlevel.Common.Templates
             this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\r\n\t\t\tEBelge tmpEBelge = defaul" +
                     "t(EBelge);\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\ttmpEBelge = nx.Kernel.yeniEBelge(nx.Sirket, TEB" +
                     "elgeTip.ebtArsiv);\r\n\t\t\t\tint tmpDynamicDateInc = ");
-            this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["XX_DYNAMICDATE"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(System.Convert.ToInt32(this.ParamList["XX_DYNAMICDATE"])));
             this.Write(";\r\n\t\t\t\ttmpEBelge.EBelgeSorgula(\r\n\t\t\t\t\ttmpDynamicDateInc==0?DateTime.ParseE" +
                     "xact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["EBelge.BasTarih"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc), \r\n\t" +
+            this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["EBelge.BasTarih"]).Replace("\\", "\\\\").Replace("\"", "\\\""));
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc), \r\n\t" +
                     "\t\t\t\ttmpDynamicDateInc==0?DateTime.ParseExact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["EBelge.BitTarih"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now, \r\n\t\t\t\t\tTEBelgeBoxType.ebAll, " +
+            this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["EBelge.BitTarih"]).Replace("\\", "\\\\").Replace("\"", "\\\""));
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now, \r\n\t\t\t\t\tTEBelgeBoxType.ebAll, " +
                     "\r\n\t\t\t\t\tfalse);\u00A0 //Form üzerindeki başlangıç tarihi, bitiş tarihi, gelen kutu" +
                     "su/giden kutusu/tümü, şubeler dahil alanlarına karşılık gelir.\r\n\t\t\t}\r\n\t\t\tcatc" +
                     "h (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t\tfinally\r\n\t\t\t{\r\n\t\t\t\ti" +
