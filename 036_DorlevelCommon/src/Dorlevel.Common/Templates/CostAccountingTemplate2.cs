@@ -32,14 +32,14 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-tmpDynamicDateInc);\r\n\t\t\t\ttmpMaliye" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-tmpDynamicDateInc);\r\n\t\t\t\ttmpMaliye" +
                     "tMuhasebesi.BitTarih=tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             this.Write(this.ToStringLiteralContent(ParamList["prmMal.BitisTarihi"]));
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMaliyetMuhasebesi.StokKodu=\"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMaliyetMuhasebesi.StokKodu=\"");
             
             this.Write(this.ToStringLiteralContent(ParamList["prmMal.StokKodu"]));
             
