@@ -67,7 +67,7 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t" +
                     "\t\t\teArPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
                        Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"]));
@@ -75,7 +75,7 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
             
                              Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"]));
 
