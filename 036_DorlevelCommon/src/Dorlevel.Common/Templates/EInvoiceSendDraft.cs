@@ -69,7 +69,7 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t\te" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t\te" +
                     "InvPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
@@ -77,7 +77,7 @@ namespace Dorlevel.Common.Templates
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
             
             #line 20 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
      this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"])); 

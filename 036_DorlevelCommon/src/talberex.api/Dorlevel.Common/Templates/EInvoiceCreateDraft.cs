@@ -33,10 +33,10 @@ namespace Dorlevel.Common.Templates
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitBelgeNo"]));
             this.Write("\";\r\n\t\t\t\teInvPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasTarihi"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t" +
 			"\t\teInvPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitTarihi"]));
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"]));
             this.Write("\";\r\n\t\t\t\teInvPrm.BitCariKod = \"");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitCariKod"]));
