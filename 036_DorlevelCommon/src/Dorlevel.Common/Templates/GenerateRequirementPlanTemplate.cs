@@ -33,7 +33,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Baslangic
 
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrpParam.BitisTarihi =  tmpD" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrpParam.BitisTarihi =  tmpD" +
                     "ynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 ".\Templates\GenerateRequirementPlanTemplate.tt"
@@ -41,7 +41,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisTari
 
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\tt" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\tt" +
                     "mpMrpParam.BazTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 20 ".\Templates\GenerateRequirementPlanTemplate.tt"
@@ -49,7 +49,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BazTarihi
 
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrpParam.BaslangicOncesiSipTa" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrpParam.BaslangicOncesiSipTa" +
                     "rih = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 21 ".\Templates\GenerateRequirementPlanTemplate.tt"
@@ -57,7 +57,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Baslangic
 
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddSeconds(-1);\r\n                tm" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddSeconds(-1);\r\n                tm" +
                     "pMrpParam.PlanlamaTipi = (TMrpPlanlamaTipi)");
             
             #line 22 ".\Templates\GenerateRequirementPlanTemplate.tt"
@@ -75,7 +75,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.UrunTipi"
             this.Write(";\r\n                tmpMrpParam.Aciklama = \"");
             
             #line 24 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Aciklama"]));
+this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Aciklama"]).Replace("\\", "\\\\").Replace("\"", "\\\""));
 
 #line default
 #line hidden
