@@ -17,10 +17,10 @@ namespace Dorlevel.Common.Templates
 			Write(this.ToStringLiteral(ParamList["stkmal.GrupKodu"]));
 			Write("\";\r\n               tmpstkmal.Tarih1 = DateTime.ParseExact(\"");
 			Write(this.ToStringLiteral(ParamList["stkmal.Tarih1"]));
-			Write("\", \"yyyy-MM-dd hh:mm:ss\",null);\r\n               tmpstkmal.Tarih2 = DateTime.ParseExac" +
+			Write("\", \"yyyy-MM-dd HH:mm:ss\",null);\r\n               tmpstkmal.Tarih2 = DateTime.ParseExac" +
 					"t(\"");
 			Write(this.ToStringLiteral(ParamList["stkmal.Tarih2"]));
-			Write("\", \"yyyy-MM-dd hh:mm:ss\",null);\r\n\t\t\t   tmpstkmal.SubelerDahilEdilsin = ");
+			Write("\", \"yyyy-MM-dd HH:mm:ss\",null);\r\n\t\t\t   tmpstkmal.SubelerDahilEdilsin = ");
 			Write(Convert.ToBoolean((object)ParamList["stkmal.SubelerDahilEdilsin"]) ? "true" : "false");
 			Write(";\r\n\t\t\t   tmpstkmal.KOD1 = \"");
 			Write(this.ToStringLiteral(ParamList["stkmal.KOD1"]));
