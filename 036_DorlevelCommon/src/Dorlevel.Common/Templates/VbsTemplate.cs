@@ -41,14 +41,14 @@ namespace Dorlevel.Common.Templates
             this.Write("\", \"");
             
             #line 7 "M:\Firma\Dorlevel.NetOpenApi.ServisTaslak\Dorlevel.Common\Templates\VbsTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbUser"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbUser"]).Replace("\"", "\"\""));
             
             #line default
             #line hidden
             this.Write("\", \"");
             
             #line 7 "M:\Firma\Dorlevel.NetOpenApi.ServisTaslak\Dorlevel.Common\Templates\VbsTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbUserPwd"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbUserPwd"]).Replace("\"", "\"\""));
             
             #line default
             #line hidden
