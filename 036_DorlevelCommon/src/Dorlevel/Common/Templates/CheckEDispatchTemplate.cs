@@ -32,12 +32,12 @@ namespace  Dorlevel.Common.Templates
             
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BasTarih"]));
             
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc), \r\n\t\t\t\t" +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc), \r\n\t\t\t\t" +
                     "\ttmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BitTarih"]));
             
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now, \r\n\t\t\t\t\t(TEBelgeBoxType)");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now, \r\n\t\t\t\t\t(TEBelgeBoxType)");
             
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BelgeBoxType"]));
             
