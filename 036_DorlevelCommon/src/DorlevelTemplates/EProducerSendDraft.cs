@@ -31,10 +31,10 @@ namespace Dorlevel.Common.Templates
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitBelgeNo"]));
 			this.Write("\";\r\n\t\t\t\teProPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasTarihi"]));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
 					"\teProPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitTarihi"]));
-			this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
+			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasCariKod"]));
 			this.Write("\";\r\n\t\t\t\teProPrm.BitCariKod = \"");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitCariKod"]));
