@@ -107,7 +107,7 @@ namespace Dorlevel.Common.ASP
 
                     SetOrganizationalInfoField(emptyDataSet);
                     orgChart.DataSource = emptyDataSet.Tables[0];
-                    orgChart.StartValue = min;
+                    orgChart.StartValue = Convert.ToInt32(minRow[0]);
                     orgChart.DataBind();
                 }
                 orgChart.ChartItemToolTip = "";
