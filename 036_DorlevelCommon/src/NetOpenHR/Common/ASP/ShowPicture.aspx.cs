@@ -25,7 +25,7 @@ namespace Dorlevel.Common.ASP
                 if (context.Request.QueryString["data"] != "" && context.Request.QueryString["data"] != null)
                 {
                     context.Response.ContentType = "image/jpeg";
-                    System.Text.Encoding enc = System.Text.Encoding.ASCII;
+                    System.Text.Encoding enc = System.Text.Encoding.GetEncoding("iso-8859-1");
                     Byte[] b = enc.GetBytes(context.Request["data"]);
                     resultStream = new System.IO.MemoryStream(b);
                 }
