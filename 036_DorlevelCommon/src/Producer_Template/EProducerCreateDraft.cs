@@ -36,13 +36,13 @@ this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitBe
 this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasTarihi"]));
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); " +
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); " +
                     "\r\n\t\t\t\teProPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 #line 23 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
 this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitTarihi"]));
 #line default
 #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
 #line 24 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
 this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasCariKod"]));
 #line default
