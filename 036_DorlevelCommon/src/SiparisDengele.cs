@@ -23,7 +23,7 @@ namespace Dorlevel.Common.Templates {
                     "abrikaKodu = \"");
             
             #line 9 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.FabrikaKodu"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.FabrikaKodu"])));
             
             #line default
             #line hidden
@@ -65,28 +65,28 @@ namespace Dorlevel.Common.Templates {
             this.Write(";\r\n\t\t\t\ttmpSipPrm.MrpIleriKisit = \"");
             
             #line 15 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.MrpIleriKisit"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.MrpIleriKisit"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.Oturum = \"");
             
             #line 16 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.Oturum"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.Oturum"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.SaticiIleriKisit = \"");
             
             #line 17 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiIleriKisit"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiIleriKisit"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.SaticiKodu = \"");
             
             #line 18 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiKodu"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiKodu"])));
             
             #line default
             #line hidden
@@ -100,25 +100,25 @@ namespace Dorlevel.Common.Templates {
             this.Write(";\r\n\t\t\t\ttmpSipPrm.SaticiKoduKisit = \"");
             
             #line 20 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiKoduKisit"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SaticiKoduKisit"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.SiparisBaslangicNo = \"");
             
             #line 21 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SiparisBaslangicNo"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SiparisBaslangicNo"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.SiparisKayitTarihi = DateTime.ParseExact(\"");
             
             #line 22 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SiparisKayitTarihi"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SiparisKayitTarihi"])));
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null);\r\n\t\t\t\ttmpSipPrm.SiparisleriBildirimTarihineAc = ");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null);\r\n\t\t\t\ttmpSipPrm.SiparisleriBildirimTarihineAc = ");
             
             #line 23 "SiparisDengele.tt"
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.SiparisleriBildirimTarihineAc"]));
@@ -142,21 +142,21 @@ namespace Dorlevel.Common.Templates {
             this.Write(";\r\n\t\t\t\ttmpSipPrm.StokIleriKisit= \"");
             
             #line 26 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.StokIleriKisit"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.StokIleriKisit"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.StokKodu= \"");
             
             #line 27 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.StokKodu"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.StokKodu"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\ttmpSipPrm.YapKod= \"");
             
             #line 28 "SiparisDengele.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.YapKod"]));
+            this.Write(EscapeStringLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["SipPrm.YapKod"])));
             
             #line default
             #line hidden
@@ -174,6 +174,13 @@ private System.Collections.Generic.Dictionary<string, object> ParamList
 	{
 		return _ParamListField;
 	}	
+}
+
+private static string EscapeStringLiteral(string value)
+{
+	if (value == null) return null;
+	return value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n")
+		.Replace("\u0085", "\\u0085").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
 }
 
 /// <summary>
