@@ -20,14 +20,20 @@ namespace Dorlevel.Common.Templates
                 tmpNetRS = nx.Kernel.yeniNetRS(nx.Sirket);
 
                 tmpNetRS.Ac(""SELECT DISTINCT(CEPTEL) CEPTEL FROM KULLANP WHERE SSOUSERID IN (");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["RECIPENTS"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["RECIPENTS"])));
             Write(")\");\r\n\t\t\t\t\r\n                while (!tmpNetRS.EOF)\r\n                {\r\n                    tmpSMSObj.AddMessage(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["TITLE"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["TITLE"])));
             Write("\"+\", \"+\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MESSAGE"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MESSAGE"])));
             Write("\", tmpNetRS.FieldByName(\"CEPTEL\").AsString, \"1\", \"\");\r\n                    tmpNetRS.SonrakiK();\r\n                }\r\n\r\n                tmpSMSObj.SendMessagesSafely();\r\n            }\r\n            catch (Exception ex)\r\n            {\r\n\t\t\t\tthrow ex;\r\n            }\r\n            finally\r\n            {\r\n\t\t\t\tif(tmpNetRS!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpNetRS);\r\n\t\t\t\tif(tmpSMSObj!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpSMSObj);\r\n            }\r\n\t\t}");
             return this.GenerationEnvironment.ToString();
         }
+        private static string EscapeLiteral(string text)
+        {
+            return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n")
+                .Replace("\u0085", "\\u0085").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
+        }
+
         private System.Collections.Generic.Dictionary<string, object> ParamList
         {
             get
