@@ -30,10 +30,10 @@ public override string TransformText()
     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitBelgeNo"]));
     this.Write("\";\r\n\t\t\t\teDisPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasTarihi"]));
-    this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t" +
+    this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t" +
             "\t\t\teDisPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitTarihi"]));
-    this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teDisPrm.BasCariKod = \"");
+    this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teDisPrm.BasCariKod = \"");
     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasCariKod"]));
     this.Write("\";\r\n\t\t\t\teDisPrm.BitCariKod = \"");
     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitCariKod"]));
