@@ -10,28 +10,37 @@ namespace Dorlevel.Common.Templates
 			this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\r\n\t\t\tdynamic tmpMaliyetMuhasebesi=null;\r\n" +
 					"\t\t\ttry\r\n\t\t\t{\r\n                tmpMaliyetMuhasebesi = nx.Kernel.yeniMaliyet(nx.Sirket, TM" +
 					"aliyetTipi.mtMaliyetMuhasebesi);\r\n\r\n                tmpMaliyetMuhasebesi.AyKodu = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.AyKodu"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.AyKodu"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.YilKodu = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.YilKodu"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.YilKodu"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.YillikIslemYapilacak = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.YillikIslemYapilacak"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.YillikIslemYapilacak"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.HazirlikYapilacak = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.HazirlikYapilacak"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.HazirlikYapilacak"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.MahsupOlusturulacak = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.MahsupOlusturulacak"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.MahsupOlusturulacak"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.FarkMahsupOlusturulacak = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.FarkMahsupOlusturulacak"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.FarkMahsupOlusturulacak"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.FarkMahsupAyKodu = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.FarkMahsupAyKodu"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.FarkMahsupAyKodu"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.PaylastirmaHasTutar = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.PaylastirmaHasTutar"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.PaylastirmaHasTutar"]));
 			this.Write(";\r\n                tmpMaliyetMuhasebesi.GenelSafhaSayisi = ");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["MaliyetMuhasebesi.GenelSafhaSayisi"]));
+			this.Write(this.ToSafeToken(this.ParamList["MaliyetMuhasebesi.GenelSafhaSayisi"]));
 			this.Write(";\r\n\t\t\t\t\r\n                tmpMaliyetMuhasebesi.Calistir();\r\n\t\t\t}\r\n\t\t\tcatch (" +
 					"Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t\tfinally\r\n\t\t\t{\r\n\t\t\t\tif(tmp" +
 					"MaliyetMuhasebesi!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpMaliyetMuhasebesi);\r\n\t\t\t}" +
 					"\r\n\t\t}");
 			return this.GenerationEnvironment.ToString();
+		}
+		private string ToSafeToken(object value)
+		{
+			string text = this.ToStringHelper.ToStringWithCulture(value);
+			if (text == null || !System.Text.RegularExpressions.Regex.IsMatch(text, @"\A-?[A-Za-z0-9_.]+\z"))
+			{
+				throw new ArgumentException("Invalid parameter value.");
+			}
+			return text;
 		}
 		private System.Collections.Generic.Dictionary<string, object> _ParamListField;
 		private System.Collections.Generic.Dictionary<string, object> ParamList
