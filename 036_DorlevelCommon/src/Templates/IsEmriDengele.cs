@@ -81,7 +81,7 @@ namespace Dorlevel.Common.Templates {
             
             #line default
             #line hidden
-            this.Write("\", \"yyyy-MM-dd hh:mm:ss\",null);\r\n\t\t\t\ttmpIsEmPrm.MevcutMrpYedeklensin = ");
+            this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null);\r\n\t\t\t\ttmpIsEmPrm.MevcutMrpYedeklensin = ");
             
             #line 17 "E:\N_Mobiltamam.10\Templates\IsEmriDengele.tt"
             this.Write(this.ToLiteralToken(ParamList["IsEmPrm.MevcutMrpYedeklensin"]));
