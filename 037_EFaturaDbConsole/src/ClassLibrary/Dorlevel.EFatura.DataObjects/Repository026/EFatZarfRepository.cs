@@ -117,7 +117,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetNotDownloadedEnvelopeIds:{0}", err));
                 }
@@ -171,7 +171,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeXml:{0}", err));
                 }
@@ -224,7 +224,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeXml:{0}", err));
                 }
@@ -266,7 +266,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeXml:{0}", err));
                 }
@@ -314,7 +314,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeXml:{0}", err));
                 }
@@ -361,7 +361,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeXml:{0}", err));
                 }
@@ -519,7 +519,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetToBeMigratedEnvelopes:{0}", err));
                 }
@@ -568,10 +568,11 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on MigrateXmlVeri:{0}", err));
                 }
+                throw;
             }
             finally
             {
@@ -782,7 +783,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception err)
             {
-                if (con != null && con.State == ConnectionState.Open)
+                if (con != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopeFromApplicationResponse:{0}", err));
                 }
