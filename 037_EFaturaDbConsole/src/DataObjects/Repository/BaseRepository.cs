@@ -278,7 +278,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                         foreach (var parameter in sql.ParameterList)
                         {
                             var value = tableObj.GetType().GetProperty(parameter.ParameterPropertyName).GetValue(tableObj, null);
-                            cmd.CommandText = cmd.CommandText.Replace(parameter.ParameterName, value.ToString());
+                            cmd.CommandText = cmd.CommandText.Replace(parameter.ParameterName, Convert.ToString(value).Replace("'", "''"));
                         }
                     }
                     cmd.ExecuteNonQuery();
