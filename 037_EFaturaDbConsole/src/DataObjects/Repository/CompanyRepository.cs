@@ -237,12 +237,14 @@ namespace Dorlevel.EFatura.DataObjects.Repository
         public TBLEVRAK GetDocument(int kayitNo)
         {
             DbConnection connection = null;
+            bool opened = false;
             var document = new TBLEVRAK();
             try
             {
                 using (connection = CreateConnection())
                 {
                     connection.Open();
+                    opened = true;
 
                     DbCommand cmd = connection.CreateCommand();
                     cmd.CommandText = SqlStrings.GetDocument;
@@ -265,7 +267,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (connection != null && connection.State == ConnectionState.Open)
+                if (opened)
                 {
                     EFaturaRepository.InsertLog($"Error on GetEnvelopeXml:{ex}");
                 }
