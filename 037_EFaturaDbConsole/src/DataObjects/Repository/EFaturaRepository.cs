@@ -72,6 +72,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     catch (Exception)
                     {
                         tr.Rollback();
+                        throw;
                     }
                     finally
                     {
