@@ -339,7 +339,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (connection != null && connection.State == ConnectionState.Open)
+                if (connection != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetToBeQueriedEnvelopes:{0}", ex));
                 }
@@ -395,7 +395,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (connection != null && connection.State == ConnectionState.Open)
+                if (connection != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on UpdateZarfDurum:{0}", ex));
                 }
@@ -437,7 +437,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (connection != null && connection.State == ConnectionState.Open)
+                if (connection != null)
                 {
                     EFaturaRepository.InsertLog(string.Format("Error on GetEnvelopesNotHaveSystemResponse:{0}", ex));
                 }
