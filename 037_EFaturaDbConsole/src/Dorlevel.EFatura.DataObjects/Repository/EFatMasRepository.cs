@@ -203,6 +203,11 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                     {
                         tblEfatKalem.EFATMASINC = efatmas.INCKEYNO;
 
+                        if (tblEfatKalem.ACIKLAMA != null && tblEfatKalem.ACIKLAMA.Length > 2000 && !(cmd is SqlCommand))
+                        {
+                            tblEfatKalem.ACIKLAMA = tblEfatKalem.ACIKLAMA.Substring(0, 1999);
+                        }
+
                         cmd.CommandText = SqlStrings.InserEFatKalem;
 
                         tblEfatKalem.CreateParameters(cmd);
@@ -232,6 +237,11 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                             foreach (var note in tblEfatKalem.TblEfatKalemNotes)
                             {
                                 note.EFATMASINC = efatmas.INCKEYNO;
+
+                                if (note.NOTE != null && note.NOTE.Length > 2000 && !(cmd is SqlCommand))
+                                {
+                                    note.NOTE = note.NOTE.Substring(0, 1999);
+                                }
 
                                 cmd.CommandText = SqlStrings.InserEfatKalemNote;
 
