@@ -38,6 +38,20 @@ namespace Dorlevel.Tests.EFatura
         }
 
         [Fact]
+        public void ZippingTheXmlLeavesNoTempFileBehind()
+        {
+            var zarf = new TBLEFATZARF { XMLVERI = Xml };
+            var cmd = new SqlCommand();
+
+            zarf.CreateParameters(cmd, "INCKEYNO");
+
+            using (var zip = ZipFile.Read(new MemoryStream((byte[])cmd.Parameters["XMLBYTES"].Value)))
+            {
+                Assert.False(File.Exists(Path.Combine(Path.GetTempPath(), zip.Entries.Single().FileName)));
+            }
+        }
+
+        [Fact]
         public void KeepXmlVeriLeavesTheXmlTextInPlace()
         {
             var zarf = new TBLEFATZARF { XMLVERI = Xml };

@@ -96,6 +96,8 @@ namespace Dorlevel.EFatura.DataObjects
 									}
 
 							param.Value = File.ReadAllBytes(zipTempFile);
+							File.Delete(xmlTempFile);
+							File.Delete(zipTempFile);
 						}
 					}
 					if (!(cmd is SqlCommand) && GetType() == typeof (TBLEFATNOTES) && param.ParameterName.Equals("NOTE"))
