@@ -427,10 +427,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (conn != null && conn.State == ConnectionState.Open)
-                {
-                    EFaturaRepository.InsertLog(string.Format("Error on EArchive UpdateSignedXml:{0}", ex));
-                }
+                EFaturaRepository.InsertLog(string.Format("Error on EArchive UpdateSignedXml:{0}", ex));
+                throw;
             }
             finally
             {
