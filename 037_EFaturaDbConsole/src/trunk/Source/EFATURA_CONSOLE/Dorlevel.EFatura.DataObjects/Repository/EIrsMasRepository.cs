@@ -135,6 +135,10 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                         cmd.ExecuteNonQuery();
                     }
                 }
+
+                //4)Çalıştırılacak harici sql'lerin bu taraf altında yapılması gerekiyor.
+                //Çünkü EIRSMAS kaydından sonra INCKEYNO'sunu almış oluyoruz
+                ExecuteExternalSqls(cmd, eirsmas);
             }
 
             this._eIrsMasList.Clear();
