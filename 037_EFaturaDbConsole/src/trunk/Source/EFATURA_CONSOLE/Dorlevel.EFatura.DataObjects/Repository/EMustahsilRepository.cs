@@ -326,8 +326,8 @@ namespace Dorlevel.EFatura.DataObjects.Repository
             }
             catch (Exception ex)
             {
-                if (conn != null && conn.State == ConnectionState.Open)
-                    EFaturaRepository.InsertLog(String.Format("Error on EMustahsil UpdateSignedXml:{0}", ex));
+                EFaturaRepository.InsertLog(String.Format("Error on EMustahsil UpdateSignedXml:{0}", ex));
+                throw;
             }
             finally
             {
