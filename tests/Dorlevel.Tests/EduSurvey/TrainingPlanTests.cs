@@ -29,6 +29,18 @@ namespace Dorlevel.Tests.EduSurvey
                 Assert.Equal("location SALON-A, calendar 1; one participant fits, two do not", site.PlanAndCountParticipants());
             });
         }
+
+        [Fact]
+        public void A_plan_made_from_an_education_takes_all_its_locations_past_a_page_of_fifteen()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            EduSurveyDomain.Run((TrainingPlanRequests site) =>
+            {
+                Assert.Equal(16, site.PlanLocationsOfSixteen());
+            });
+        }
     }
 
     public class TrainingPlanRequests : EduSurveySite
@@ -74,6 +86,24 @@ namespace Dorlevel.Tests.EduSurvey
 
             return "location " + location.LocationCode.Replace(stamp, "") + ", calendar " + calendar + "; "
                 + (oneFits ? "one participant fits" : "one participant does not fit") + ", " + (twoFit ? "two fit" : "two do not");
+        }
+
+        public int PlanLocationsOfSixteen()
+        {
+            string stamp = (DateTime.Now.Ticks % 100000000).ToString();
+            string educationCode = "EL" + stamp;
+            BaseDAO.Save(new EducationDefinitionEntity { Code = educationCode, Name = "Forklift", EntityId = -1 });
+            for (int i = 1; i <= 16; i++)
+            {
+                BaseDAO.Save(new LocationEntity { Code = "S" + i + "-" + stamp, Name = "Salon " + i, Capacity = 1, EntityId = -1 });
+                BaseDAO.Save(new EducationLocationEntity { EducationCode = educationCode, LocationCode = "S" + i + "-" + stamp, Cost = 10 });
+            }
+
+            var saved = (RedirectResult)Request(new EducationPlanController(), "Education", "EducationPlan", "Add",
+                "Education.Code=" + educationCode + "&EducationRequest.Code=&Definition=Forklift&PlanBeginDate=2030-11-01&PlanStartTime=" + HttpUtility.UrlEncode("2030-11-01 09:00")
+                + "&PlanEndDate=2030-11-01&PlanEndTime=" + HttpUtility.UrlEncode("2030-11-01 17:00") + "&Duration=8&DurationType=Hour&PlanCostUnit=PerHour&Cost=50&CurrencyTypeId=0&OfferingCurrencyTypeId=0", true);
+            string planCode = saved.Url.Substring(saved.Url.IndexOf("id=") + 3);
+            return BaseDAO.GetByExpression<EducationPlanLocationEntity>(l => l.EducationCode == planCode, 0).Count;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Dorlevel.HR.Education.Controllers
         {
             #region Fill Realized Education Educators
 
-            PageOf<EducationEducatorEntity> educatorsPage = EducationEducatorBaseController<EducationEducatorEntity>.getEducationEducator(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationEducatorEntity> educatorsPage = EducationEducatorBaseController<EducationEducatorEntity>.getEducationEducator(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
 
             foreach (EducationEducatorEntity item in educatorsPage.PageOfResults)
             {
@@ -44,7 +44,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             #region Fill Realized Education Location
 
-            PageOf<EducationLocationEntity> locationPage = EducationLocationBaseController<EducationLocationEntity>.getEducationLocation(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationLocationEntity> locationPage = EducationLocationBaseController<EducationLocationEntity>.getEducationLocation(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
 
             foreach (EducationLocationEntity item in locationPage.PageOfResults)
             {
@@ -58,7 +58,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             #region Fill Realized Education Material
 
-            PageOf<EducationMaterialEntity> materialPage = EducationMaterialBaseController<EducationMaterialEntity>.getEducationMaterial(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationMaterialEntity> materialPage = EducationMaterialBaseController<EducationMaterialEntity>.getEducationMaterial(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
 
             foreach (EducationMaterialEntity item in materialPage.PageOfResults)
             {

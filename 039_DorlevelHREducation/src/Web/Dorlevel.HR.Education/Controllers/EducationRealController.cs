@@ -272,7 +272,7 @@ namespace Dorlevel.HR.Education.Controllers
 
         private void getPlanDetailsAndSave(EducationRealEntity model, List<EducationRealEducatorEntity> educatorList, List<EducationRealLocationEntity> locationList, List<EducationRealMaterialEntity> materialList)
         {
-            PageOf<EducationPlanEducatorEntity> planEducators = EducationEducatorBaseController<EducationPlanEducatorEntity>.getEducationEducator(model.EducationPlanCode.ToString(), new GridCommand { PageSize = 15 });
+            PageOf<EducationPlanEducatorEntity> planEducators = EducationEducatorBaseController<EducationPlanEducatorEntity>.getEducationEducator(model.EducationPlanCode.ToString(), new GridCommand { PageSize = int.MaxValue });
             foreach (var planEducator in planEducators.PageOfResults)
             {
                 var realEducator = new EducationRealEducatorEntity();
@@ -280,7 +280,7 @@ namespace Dorlevel.HR.Education.Controllers
                 educatorList.Add(realEducator);
             }
 
-            PageOf<EducationPlanLocationEntity> planLocations = EducationLocationBaseController<EducationPlanLocationEntity>.getEducationLocation(model.EducationPlanCode.ToString(), new GridCommand { PageSize = 15 });
+            PageOf<EducationPlanLocationEntity> planLocations = EducationLocationBaseController<EducationPlanLocationEntity>.getEducationLocation(model.EducationPlanCode.ToString(), new GridCommand { PageSize = int.MaxValue });
             foreach (var planLocation in planLocations.PageOfResults)
             {
                 var realLocation = new EducationRealLocationEntity();
@@ -289,7 +289,7 @@ namespace Dorlevel.HR.Education.Controllers
                 locationList.Add(realLocation);
             }
 
-            PageOf<EducationPlanMaterialEntity> planMaterials = EducationMaterialBaseController<EducationPlanMaterialEntity>.getEducationMaterial(model.EducationPlanCode.ToString(), new GridCommand { PageSize = 15 });
+            PageOf<EducationPlanMaterialEntity> planMaterials = EducationMaterialBaseController<EducationPlanMaterialEntity>.getEducationMaterial(model.EducationPlanCode.ToString(), new GridCommand { PageSize = int.MaxValue });
             foreach (var planMaterial in planMaterials.PageOfResults)
             {
                 var realMaterial = new EducationRealMaterialEntity();

@@ -217,7 +217,7 @@ namespace Dorlevel.HR.Education.Controllers
 
         private void getDetailsAndSave(EducationPlanEntity model)
         {
-            PageOf<EducationEducatorEntity> pageOfEducators = EducationEducatorBaseController<EducationEducatorEntity>.getEducationEducator(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationEducatorEntity> pageOfEducators = EducationEducatorBaseController<EducationEducatorEntity>.getEducationEducator(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
             foreach (EducationEducatorEntity item in pageOfEducators.PageOfResults)
             {
                 EducationPlanEducatorEntity entity = new EducationPlanEducatorEntity();
@@ -226,7 +226,7 @@ namespace Dorlevel.HR.Education.Controllers
                 BaseDAO.Save(entity);
             }
 
-            PageOf<EducationLocationEntity> pageOfLocations = EducationLocationBaseController<EducationLocationEntity>.getEducationLocation(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationLocationEntity> pageOfLocations = EducationLocationBaseController<EducationLocationEntity>.getEducationLocation(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
             foreach (EducationLocationEntity item in pageOfLocations.PageOfResults)
             {
                 EducationPlanLocationEntity entity = new EducationPlanLocationEntity();
@@ -235,7 +235,7 @@ namespace Dorlevel.HR.Education.Controllers
                 BaseDAO.Save(entity);
             }
 
-            PageOf<EducationMaterialEntity> pageOfMaterials = EducationMaterialBaseController<EducationMaterialEntity>.getEducationMaterial(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationMaterialEntity> pageOfMaterials = EducationMaterialBaseController<EducationMaterialEntity>.getEducationMaterial(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
             foreach (EducationMaterialEntity item in pageOfMaterials.PageOfResults)
             {
                 EducationPlanMaterialEntity entity = new EducationPlanMaterialEntity();
@@ -244,7 +244,7 @@ namespace Dorlevel.HR.Education.Controllers
                 BaseDAO.Save(entity);
             }
 
-            PageOf<EducationParticipantEntity> pageOfParticipants = EducationParticipantController.getEducationPlanParticipantAccordingToDefinition(model.Education.Code, new GridCommand { PageSize = 15 });
+            PageOf<EducationParticipantEntity> pageOfParticipants = EducationParticipantController.getEducationPlanParticipantAccordingToDefinition(model.Education.Code, new GridCommand { PageSize = int.MaxValue });
             foreach (EducationParticipantEntity item in pageOfParticipants.PageOfResults)
             {
                 EducationPlanParticipantEntity entity = new EducationPlanParticipantEntity();
@@ -366,6 +366,7 @@ namespace Dorlevel.HR.Education.Controllers
                     model.OfferingCurrencyTypeEnum = (CurrencyTypeEnum)0;
             }
             ccode = model.Code;
+            Session["EducationPlanCostCode"] = model.Code;
             cduration = model.Duration;
             cdurationType = model.DurationType;
             ccost = model.Cost;
@@ -384,6 +385,7 @@ namespace Dorlevel.HR.Education.Controllers
             return View(BaseDAO.Get<EducationPlanEntity>(id));
         }
 
+        [NActionAuthorizeAttribute((short)MenuItemEnums.Education, (short)MenuItemEnums.EducationChild.PlanNew, OperationType.Edit)]
         public ActionResult ReActivate(String id)
         {
             EducationPlanEntity planEntity = BaseDAO.Get<EducationPlanEntity>(id);
@@ -412,6 +414,7 @@ namespace Dorlevel.HR.Education.Controllers
 
         }
         
+        [NActionAuthorizeAttribute((short)MenuItemEnums.Education, (short)MenuItemEnums.EducationChild.PlanNew, OperationType.Edit)]
         public ActionResult Save(String id, EducationPlanEntity model)
         {
             EducationPlanEntity planEntity = BaseDAO.Get<EducationPlanEntity>(id);
@@ -548,29 +551,31 @@ namespace Dorlevel.HR.Education.Controllers
 
         public JsonResult getTotalCost()
         {
-            return Json(ctotal, JsonRequestBehavior.AllowGet);
+            return Json(Session["EducationPlanCostTotal"], JsonRequestBehavior.AllowGet);
         }
 
         public JsonResult getNumberOfParts()
         {
-            return Json(cparts, JsonRequestBehavior.AllowGet);
+            return Json(Session["EducationPlanCostParts"], JsonRequestBehavior.AllowGet);
         }
 
         public ActionResult showEducationCost()
         {
-            String code = ccode;
-            double? duration = cduration;
-            DayHourDurationTypeEnum? durationType = cdurationType;
-            double? cost = ccost;
-            EducationCostUnitEnum? costUnit = ccostUnit;
+            String code = Session["EducationPlanCostCode"] as String;
+            EducationPlanEntity costPlan = BaseDAO.Get<EducationPlanEntity>(code);
+            double? duration = costPlan.Duration;
+            DayHourDurationTypeEnum? durationType = costPlan.DurationType;
+            double? cost = costPlan.Cost;
+            EducationCostUnitEnum? costUnit = costPlan.PlanCostUnit;
             EducationCostEntity pieentity = new EducationCostEntity();
             int noOfParticipant = getNumberOfParticipants(code);
             cparts = noOfParticipant;
+            Session["EducationPlanCostParts"] = noOfParticipant;
             pieentity.ParticipantNumber = noOfParticipant;
             double? calculatedCost = calculateCost(duration, durationType, cost, costUnit, noOfParticipant);
             pieentity.EducationCost = calculatedCost;
 
-            pieentity.EducationCostCurrencyId = cEducationCurrencyTypeId;
+            pieentity.EducationCostCurrencyId = costPlan.CurrencyTypeId ?? (byte)0;
             
 
             double? educatorcost = calculateEducatorsCost(duration, durationType, noOfParticipant, code, pieentity);
@@ -645,6 +650,7 @@ namespace Dorlevel.HR.Education.Controllers
 
 
 
+            Session["EducationPlanCostTotal"] = ctotal;
             IList<PieChartPercantageEntity> entities = new List<PieChartPercantageEntity>();
             if (totalcost != 0 && ifall != false)
             {
@@ -699,7 +705,7 @@ namespace Dorlevel.HR.Education.Controllers
                 entities.Add(entity5);
 
             }
-            else if (ifall == false)
+            else if (ifall == false && totalcost != 0)
             {
                 double? percentedu2 = (calculatedCost / totalcost) * 100;
                 double? percentedt2 = (educatorcost / totalcost) * 100;
