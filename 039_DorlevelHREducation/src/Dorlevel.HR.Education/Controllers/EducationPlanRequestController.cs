@@ -46,6 +46,7 @@ namespace Dorlevel.HR.Education.Controllers
         /// </summary>
         /// <param name="command">Grid içindeki kontrollri haber verir</param>
         /// <returns>Gridin datasource'unu belirleyip metottan çıkar</returns>
+        [NActionAuthorize((short)Account.Module.Education, (byte)Account.Education.Job.EducationPlanRequests, (int)OperationType.List)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetEducationPlanRequests(GridCommand command)
         {
