@@ -55,6 +55,7 @@ namespace Dorlevel.HR.Education.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)HrModuleEnum.Employee, IactionId.Add, OperationType.Create)]
         public ActionResult Add(QualityEntity model)
         {
             if (model.Group.Code == null) model.Group = null; else model.GroupCode = model.Group.Code;
@@ -107,9 +108,9 @@ namespace Dorlevel.HR.Education.Controllers
         public ActionResult Delete(string code)
         {
             IList<CompetenceEntity> competence= BaseDAO.GetByExpression<CompetenceEntity>(c => c.QualityCode == code.ToInt());
-            if (competence.Count > 0)
+            foreach (CompetenceEntity item in competence)
             {
-                IList<EmployeeCompetenceEntity> entity = BaseDAO.GetByExpression<EmployeeCompetenceEntity>(c => c.CompetenceCode ==  competence[0].Code);
+                IList<EmployeeCompetenceEntity> entity = BaseDAO.GetByExpression<EmployeeCompetenceEntity>(c => c.CompetenceCode ==  item.Code);
                 if (entity.Count > 0)
                 {
                     EmployeeNameSurnameEntity employee = BaseDAO.Get<EmployeeNameSurnameEntity>(entity[0].EmployeeId);
@@ -136,6 +137,7 @@ namespace Dorlevel.HR.Education.Controllers
         #endregion
 
         [HttpPost]
+        [NActionAuthorize((short)HrModuleEnum.Employee, IactionId.Add, OperationType.Update)]
         public ActionResult Edit(string code, QualityEntity entity, FormCollection x)
         {
             if (entity.Group.Code == null) entity.Group = null; else entity.GroupCode = entity.Group.Code;
