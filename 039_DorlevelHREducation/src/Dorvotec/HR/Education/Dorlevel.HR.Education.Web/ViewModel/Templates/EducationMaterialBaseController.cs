@@ -97,7 +97,8 @@ namespace Dorlevel.HR.Education.Controllers
                         entity.MaterialCurrencyTypeId = materials[0].MaterialCurrencyTypeId;
                         int currencyType = materials[0].MaterialCurrencyTypeId.Value;
                         string currencyTypeString2 = Enum.GetName(typeof(CurrencyTypeEnum), currencyType);
-                        entity.MaterialCurrencyTypeEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString2);
+                        if (currencyTypeString2 != null)
+                            entity.MaterialCurrencyTypeEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString2);
                         entity.MaterialCurrencyTypeId = materials[0].MaterialCurrencyTypeId;
                         return View(entity);
                     }
@@ -196,7 +197,8 @@ namespace Dorlevel.HR.Education.Controllers
                         model.MaterialCurrencyTypeId = materials[0].MaterialCurrencyTypeId;
                         int currencyType = materials[0].MaterialCurrencyTypeId.Value;
                         string currencyTypeString = Enum.GetName(typeof(CurrencyTypeEnum), currencyType);
-                        model.MaterialCurrencyTypeEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString);
+                        if (currencyTypeString != null)
+                            model.MaterialCurrencyTypeEnum = (CurrencyTypeEnum)Enum.Parse(typeof(CurrencyTypeEnum), currencyTypeString);
                         return View(model);
                     }
                 }
