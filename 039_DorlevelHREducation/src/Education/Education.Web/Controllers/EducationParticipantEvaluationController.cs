@@ -23,7 +23,7 @@ namespace Dorlevel.HR.Education.Controllers
     public class EducationParticipantEvaluationController : NHrController
     {
 
-        static string EduCode;
+        string EduCode { get { return Session["EduCode"] as string; } set { Session["EduCode"] = value; } }
         protected override void Initialize(System.Web.Routing.RequestContext requestContext)
         {
             base.Initialize(requestContext);
@@ -92,6 +92,7 @@ namespace Dorlevel.HR.Education.Controllers
         {
             ViewBag.EducationEvaluationId = id;
 
+            ValidateParticipantEvaluation(model, EducationDAO.GetEducationDetails(model.EducationCode));
             if (ModelState.IsValid)
             {
                 BaseDAO.Update(model);
