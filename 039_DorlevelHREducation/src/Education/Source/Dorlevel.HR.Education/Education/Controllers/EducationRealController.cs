@@ -192,7 +192,7 @@ namespace Dorlevel.HR.Education.Controllers
         }
         private void ControlAndSaveCertificate(EmployeeCertificateEntity cert)
         {
-            IList<EmployeeCertificateEntity> list = BaseDAO.GetByExpression<EmployeeCertificateEntity>(i => i.CertificateCode == cert.CertificateCode && i.EmployeeId == cert.EmployeeId);
+            IList<EmployeeCertificateEntity> list = BaseDAO.GetByExpression<EmployeeCertificateEntity>(i => i.CertificateCode == cert.CertificateCode && i.EmployeeId == cert.EmployeeId && (i.Active == YesNoEnum.Yes || i.Active == null));
             EmployeeCertificateEntity obj = null;
             if (list.Count != 0)
             {
