@@ -45,7 +45,7 @@ namespace Dorlevel.HR.Education.Controllers
         private void BackToOldDetails(EmployeeEducationEntity part, string EducationCode)
         {
             int eduCode = Convert.ToInt32(EducationCode);
-            var _Competence = BaseDAO.GetByExpression<EmployeeCompetenceEntity>(i => i.EduRealId == eduCode);
+            var _Competence = BaseDAO.GetByExpression<EmployeeCompetenceEntity>(i => i.EduRealId == eduCode && i.EmployeeId == part.EmployeeCode);
 
             foreach (var childComp in _Competence)
             {
@@ -91,15 +91,6 @@ namespace Dorlevel.HR.Education.Controllers
 
             var entity = BaseDAO.Get<EducationRealEntity>(code);
 
-            IList<CalendarEntity> calendars = BaseDAO.GetByExpression<CalendarEntity>(i => i.InternalItemType == (byte)Dorlevel.HR.Entity.Enums.Common.CalendarItemTypeEnum.EducationReal && i.ServerItemId == code && i.UserId == -1);
-            if (calendars != null && calendars.Count > 0)
-            {
-                CalendarDTO calendar = EducationRealDAO.GetCalendarDTO(calendars.First());
-                if (calendar != null)
-                {
-                    CalendarBusiness.Delete(calendar);
-                }
-            }
             try
             {
                 BaseDAO.Delete(entity);
@@ -109,6 +100,15 @@ namespace Dorlevel.HR.Education.Controllers
                 Exception cause = ex.InnerException != null && ex.InnerException.InnerException != null ? ex.InnerException.InnerException : ex;
                 ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.EducationRealHasOtherItems) + ": <br />" + cause.Message);
                 return View(entity);
+            }
+            IList<CalendarEntity> calendars = BaseDAO.GetByExpression<CalendarEntity>(i => i.InternalItemType == (byte)Dorlevel.HR.Entity.Enums.Common.CalendarItemTypeEnum.EducationReal && i.ServerItemId == code && i.UserId == -1);
+            if (calendars != null && calendars.Count > 0)
+            {
+                CalendarDTO calendar = EducationRealDAO.GetCalendarDTO(calendars.First());
+                if (calendar != null)
+                {
+                    CalendarBusiness.Delete(calendar);
+                }
             }
             AddSuccessNotification();
             return JavaScript(String.Format("TransactionCompleted('{0}');", "EducationRealList"));
