@@ -29,6 +29,18 @@ namespace Dorlevel.Tests.EduSurvey
                 Assert.Equal("refused without a confirmer; location SALON-R, calendar: plan 0, realised 1; participant Deniz; certificate İlk yardım", site.RealiseAndFinish());
             });
         }
+
+        [Fact]
+        public void A_participant_edited_without_changing_the_employee_is_saved()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            EduSurveyDomain.Run((TrainingRealRequests site) =>
+            {
+                Assert.Equal("saved, score 85", site.EditParticipant());
+            });
+        }
     }
 
     public class TrainingRealRequests : EduSurveySite
@@ -79,6 +91,31 @@ namespace Dorlevel.Tests.EduSurvey
             return (refused != null && none && !refused.ViewData.ModelState.IsValid ? "refused without a confirmer" : "saved without a confirmer") + "; location " + location.Replace(stamp, "")
                 + ", calendar: plan " + planItems + ", realised " + realItems + "; participant " + BaseDAO.Get<EmployeeEntity>(participant.EmployeeCode).Name
                 + "; certificate " + BaseDAO.Get<CertificateEntity>(given.CertificateCode).Name;
+        }
+
+        public string EditParticipant()
+        {
+            string educationCode = "RP" + (DateTime.Now.Ticks % 100000000);
+            int employeeId;
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { Name = "Ece", Surname = "Su", InternalInsuranceState = '1' };
+                persister.Save(employee);
+                persister.Commit();
+                employeeId = employee.EmployeeId;
+            }
+            BaseDAO.Save(new EducationDefinitionEntity { Code = educationCode, Name = "Forklift", EntityId = -1 });
+            var real = new EducationRealEntity { Name = educationCode, RealBeginDate = new DateTime(2030, 10, 1), RealEndDate = new DateTime(2030, 10, 1) };
+            BaseDAO.Save(real);
+            var participant = new EmployeeEducationEntity { RealEducationId = Convert.ToInt32(real.Code), EmployeeCode = employeeId, EducationCode = educationCode };
+            BaseDAO.Save(participant);
+
+            var result = Request(new EducationRealParticipantController(), "Education", "EducationRealParticipant", "Edit",
+                "EducationTraId=" + participant.EducationTraId + "&RealEducationId=" + real.Code + "&EducationCode=" + educationCode + "&Education.Code=" + educationCode
+                + "&EmployeeCode=" + employeeId + "&AccommodationCurrencyTypeId=0&TripCurrencyTypeId=0&AfterEducationScore=85", true);
+            var refused = result as ViewResult;
+            return refused != null ? "refused: " + string.Join(" ", refused.ViewData.ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage))
+                : "saved, score " + BaseDAO.Get<EmployeeEducationEntity>(participant.EducationTraId).AfterEducationScore;
         }
     }
 }

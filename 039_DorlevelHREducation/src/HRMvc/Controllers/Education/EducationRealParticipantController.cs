@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             if (ModelState.IsValid)
             {
-                int DuplicateCount = BaseDAO.Count<EmployeeEducationEntity>(i => i.RealEducationId == model.RealEducationId && i.EmployeeCode == model.EmployeeCode);
+                int DuplicateCount = BaseDAO.Count<EmployeeEducationEntity>(i => i.RealEducationId == model.RealEducationId && i.EmployeeCode == model.EmployeeCode && i.EducationTraId != model.EducationTraId);
                 if (DuplicateCount > 0)
                 {
                     ModelState.AddModelError("EmployeeCode", NLanguageResource.Translate(LangEducation.ParticipantRecordRepeat));
