@@ -195,7 +195,7 @@ namespace Dorlevel.HR.Education.Controllers
             if (lkapacity > 0 && lkapacity != null && numOfParticipants > lkapacity)
                 result = false;
 
-            ccapacity = lkapacity;
+            Session["EducationPlanCapacity"] = lkapacity;
             return Json(result);
         }
 
@@ -204,7 +204,7 @@ namespace Dorlevel.HR.Education.Controllers
         [HttpPost]
         public JsonResult getCapacity()
         {
-            return Json(ccapacity);
+            return Json(Session["EducationPlanCapacity"] as int? ?? 0);
         }
 
         #endregion
