@@ -311,7 +311,7 @@ namespace Dorlevel.HR.Education.Controllers
 			{
 				var realEducation = BaseDAO.Get<EducationRealEntity>(EducationCode);
 
-				if (realEducation.active == YesNoEnum.Yes)
+				if (realEducation.active == YesNoEnum.No)
 				{
 					ViewBag.Finished = true;
 				}

@@ -182,7 +182,7 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 var education = BaseDAO.Get<EducationRealEntity>(EducationCode);
 
-                if (education.active == YesNoEnum.Yes)
+                if (education.active == YesNoEnum.No)
                 {
                     ViewBag.Finished = true;
                 }

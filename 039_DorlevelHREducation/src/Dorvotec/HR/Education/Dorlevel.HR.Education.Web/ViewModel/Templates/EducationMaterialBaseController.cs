@@ -272,7 +272,7 @@ namespace Dorlevel.HR.Education.Controllers
             {
                 var modeEntity = BaseDAO.Get<EducationRealEntity>(EducationCode);
 
-                if (modeEntity.active == YesNoEnum.Yes)
+                if (modeEntity.active == YesNoEnum.No)
                     this.ViewBag.Finished = true;
                 else
                     this.ViewBag.Finished = false;
