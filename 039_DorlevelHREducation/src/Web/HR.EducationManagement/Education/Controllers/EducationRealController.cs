@@ -151,7 +151,7 @@ namespace Dorlevel.HR.Education.Controllers
                 visualItems.Add(materialsCostPercentageVisual);
                 visualItems.Add(participantTotalAccomTripCostVisual);
             }
-            else if (!currenciesSameFlag)
+            else if (!currenciesSameFlag && totalCostCurrency > 0)
             {
                 var eduratorCostPercentage = eduratorCost / totalCostCurrency * 100;
                 var eduratorAccomCostPercentage = eduratorAccomCost / totalCostCurrency * 100;
