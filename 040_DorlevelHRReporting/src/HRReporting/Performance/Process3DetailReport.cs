@@ -33,7 +33,7 @@ namespace Dorlevel.HR.Reporting.Performance
             RFields.AddRCReportTextField("BOLUM_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailBolum));
             RFields.AddRCReportTextField("BIRIM_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailBirim));
             RFields.AddRCReportTextField("BOLGE_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailBolum));
-            RFields.AddRCReportTextField("DEPARTMAN_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailDepartman));
+            RFields.AddRCReportTextField("DEPT_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailDepartman));
             RFields.AddRCReportTextField("POZISYON_ISIM", i++, NLanguageResource.Translate(LangEmployee.AdminDetailMeslek));
             RFields.AddRCReportTextField("DEGADI", i++, NLanguageResource.Translate(LangEmployee.AdminDetailAdi));
             RFields.AddRCReportTextField("DEGSOYADI", i++, NLanguageResource.Translate(LangEmployee.AdminDetailSoyadi));
