@@ -72,7 +72,7 @@ namespace Dorlevel.HR.Reporting.Performance
                         da.SelectCommand.CommandText += @"
                             SELECT PERFARADONEM.ARADONEMID, PERFARADONEM.ARADONEMADI, 
                                    PERFOZ.OZLUKID, OZ.ADI, OZ.SOYADI,
-                                   OZ.BOLUM_ISIM, OZ.BIRIM_ISIM, OZ.DEPT_ISIM, OZ.POZISYON_ISIM,
+                                   OZ.BOLUM_ISIM, OZ.BIRIM_ISIM, OZ.DEPT_ISIM DEPARTMAN_ISIM, OZ.POZISYON_ISIM,
                                    CASE WHEN ISNULL(PERFOZ.SONONAY,1) = 1 THEN 'Amir Onayı Bekliyor' 
                                         WHEN ISNULL(PERFOZ.SONONAY,1) = 2 THEN 'Amir Onayı Bekliyor' 
                                         WHEN ISNULL(PERFOZ.SONONAY,1) = 3 THEN 'Tamamlandı' END DURUM
