@@ -67,6 +67,8 @@ namespace Dorlevel.CashFlow.Repository
                     else
                         sqlStr += " AND TAHMIN_TIP IS NULL ";
 
+                    if (!pCashFlowModel.UseIncludeBranches) sqlStr += " AND SUBE_KODU = " + _DorlevelSessionInfo.BranchId.ToString();
+
                     dynamic defResult = conn.Query(sqlStr).DefaultIfEmpty(0).First();
                     cashFlowDashboard.TotalCollection = defResult.TOPLAM_TASHILAT;
                     cashFlowDashboard.TotalPayout = defResult.TOPLAM_ODEME;
@@ -101,7 +103,7 @@ namespace Dorlevel.CashFlow.Repository
                     WHERE TARIH< " + DBToDate(endDate.ToString("yyyy-MM-dd")) + @"
                     ORDER BY TIP, CLC_TAHMIN_KAYIT_TIPI, TARIH ";
 
-                    var qResult = conn.Query(sqlStr).DefaultIfEmpty(0);
+                    var qResult = conn.Query(sqlStr);
 
                     string mCashFlowItemDescription = "";
                     CashFlowItemType cashFlowItemType = CashFlowItemType.None;
