@@ -137,7 +137,10 @@ namespace Dorlevel.Framework.SsoService.SsoClient
                 }
             }, error =>
             {
-
+                if (callback != null)
+                {
+                    callback(new GetConnectionInfoResponse { ResultCode = ResultCodes.Error, ResultMessage = error.Message });
+                }
             }, Disconnect);
             return response;
         }

@@ -252,7 +252,7 @@ namespace Dorlevel.Framework.SsoService.SsoClient
                 callback?.Invoke(response);
             }, error =>
             {
-                
+                callback?.Invoke(new GetConnectionInfoResponse() { ResultCode = ResultCodes.Fail, ResultMessage = error.Message });
             },
             Disconnect,false,0, false);
 
