@@ -160,6 +160,7 @@ namespace Dorlevel.ScheduleManager
                 var triggersOfJob = _Scheduler.GetTriggersOfJob(jobKeys.SingleOrDefault()).GetAwaiter().GetResult();
 
                 List<DateTime> last = new List<DateTime>();
+                HashSet<DateTime> seen = new HashSet<DateTime>();
 
                 foreach (var trigger in triggersOfJob)
                 {
@@ -168,8 +169,8 @@ namespace Dorlevel.ScheduleManager
                     {
                         var localnext = next.GetValueOrDefault().LocalDateTime;
 
-                        if (!last.Contains(localnext))
-                            last.Add(next.GetValueOrDefault().LocalDateTime);
+                        if (seen.Add(localnext))
+                            last.Add(localnext);
 
                         next = trigger.GetFireTimeAfter(next);
                     }
