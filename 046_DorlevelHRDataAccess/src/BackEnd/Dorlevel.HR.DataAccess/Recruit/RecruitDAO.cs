@@ -32,8 +32,10 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 {
                     persister.Save(dao.cvEntity);
                     if (dao.cvIdentityEntity != null)
+                    {
                         dao.cvIdentityEntity.CvId = dao.cvEntity.CvId;
-                    persister.Save(dao.cvIdentityEntity);
+                        persister.Save(dao.cvIdentityEntity);
+                    }
                     persister.Commit();
                     transaction.Commit();
                 }
@@ -84,7 +86,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 string subQuery = string.Empty;
 
 
-                strHQL.AppendLine("from CvEntity;");
+                strHQL.AppendLine("from CvEntity");
                 strHQL.AppendLine(subQuery);
 
                 IList<CvEntity> cvEntityList = persister.CreateQuery(strHQL.ToString()).List<CvEntity>();
@@ -189,6 +191,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 }
                 catch (Exception)
                 {
+                    throw;
                     List<CvAdCandidateDetailEntity> list = new List<CvAdCandidateDetailEntity>();
                     PageOf<CvAdCandidateDetailEntity> resObj = new PageOf<CvAdCandidateDetailEntity>
                     {
