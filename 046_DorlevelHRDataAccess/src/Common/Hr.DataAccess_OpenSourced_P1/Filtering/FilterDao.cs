@@ -85,7 +85,7 @@ namespace Dorlevel.HR.DataAccess.Filtering
                     criteria.WhereAllByAlias(Dorlevel.Framework.Web.Mvc.TelerikExtensions.ToNCriteria(filter.FilterDescriptor), aliases);
                 }
 
-                var future = !filter.WithCount ? null : ((ICriteria)criteria.Clone()).SetProjection(Projections.RowCount()).FutureValue<int>();
+                var countCriteria = !filter.WithCount ? null : (ICriteria)criteria.Clone();
 
                 if (filter.OrderList.Assigned())
                 {
@@ -117,12 +117,17 @@ namespace Dorlevel.HR.DataAccess.Filtering
                             }
 
                             criteria.Add(keywordSearchCriteria);
+                            if (countCriteria != null)
+                            {
+                                countCriteria.Add(keywordSearchCriteria);
+                            }
                         }
                     }
 
                     criteria.SetResultTransformer(Transformers.AliasToBean<TEntity>());
                 }
 
+                var future = countCriteria == null ? null : countCriteria.SetProjection(Projections.RowCount()).FutureValue<int>();
                 var items = criteria.SetMaxResults(filter.PageSize).SetFirstResult((filter.PageNo - 1) * filter.PageSize).Future<TEntity>();
 
                 return new PagedResultEntity<TEntity>
@@ -170,10 +175,16 @@ namespace Dorlevel.HR.DataAccess.Filtering
             using (var npersister = new NPersister())
             {
                 var criteria = npersister.CreateCriteria(typeof(TEntity).FullName);
+                var aliases = new OrderedDictionary();
 
                 if (filter.Criteria.Assigned())
                 {
-                    criteria.WhereAllByAlias(filter.Criteria, new OrderedDictionary());
+                    criteria.WhereAllByAlias(filter.Criteria, aliases);
+                }
+
+                if (filter.FilterDescriptor.Assigned())
+                {
+                    criteria.WhereAllByAlias(Dorlevel.Framework.Web.Mvc.TelerikExtensions.ToNCriteria(filter.FilterDescriptor), aliases);
                 }
 
                 count = criteria.SetProjection(Projections.RowCount()).FutureValue<int>().Value;
