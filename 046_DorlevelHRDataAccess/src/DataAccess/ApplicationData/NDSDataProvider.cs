@@ -24,6 +24,8 @@ namespace Dorlevel.HR.DataAccess.ApplicationData
         public static NDSData GetData(int userID, int moduleID, int programID)
         {
             string key = GetKey(0, userID, moduleID, programID);
+            lock (_NDS)
+            {
             if (!_NDS.ContainsKey(key))
             {
                 NDSData ndsData = new NDSData()
@@ -53,6 +55,7 @@ namespace Dorlevel.HR.DataAccess.ApplicationData
             }
 
             return _NDS[key];
+            }
         }        
         #region INDSProvider Members
 
