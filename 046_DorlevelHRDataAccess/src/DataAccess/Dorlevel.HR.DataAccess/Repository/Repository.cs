@@ -222,6 +222,8 @@ namespace Dorlevel.HR.DataAccess.Repository
 
             updateAction(entity);
 
+            Update(entity);
+
             return entity;
         }
 
