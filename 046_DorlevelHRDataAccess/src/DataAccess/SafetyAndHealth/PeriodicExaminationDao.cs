@@ -49,7 +49,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
             using (var persister = new NPersister())
             {
                 var result = persister.QueryOver<ExaminationDefinitionEntity>()
-                                 .Where(c => (int)c.InternalExaminationType == (int)ExaminationTypeEnum.PRD).List();
+                                 .Where(c => (int)c.InternalExaminationType == (int)ExaminationTypeEnum.PRD && c.EntityId == entityId).List();
 
 
                 if (result.Count>0)
