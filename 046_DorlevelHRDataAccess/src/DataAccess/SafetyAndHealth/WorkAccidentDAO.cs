@@ -134,7 +134,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
                 using (var persister = new NPersister())
                 {
                     entity.examinationEntity.ExaminationDate = entity.indAccidentInfoEntity.AccidentDate;
-                    
+                    entity.examinationEntity.ExaminationDefinitionId = entity.indAccidentInfoEntity.AccidentType.Id;
 
                     persister.Update(entity.examinationEntity);
                     persister.Commit();
@@ -161,6 +161,11 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
             {
                 using (var persister = new NPersister())
                 {
+                    var organs = BaseDAO.GetByExpression<WorkAccidentOrganEntity>(i => i.WorkAccidentID == industrialAccidentEntity.IndustrialAcciedentId, 0);
+                    foreach (var organ in organs)
+                    {
+                        persister.Delete(organ);
+                    }
                     persister.Delete(industrialAccidentEntity);
                     persister.Delete(examinationEntity);
                     persister.Commit();
