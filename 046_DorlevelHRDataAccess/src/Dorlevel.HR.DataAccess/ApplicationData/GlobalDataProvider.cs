@@ -115,7 +115,7 @@ namespace Dorlevel.HR.DataAccess.ApplicationData
             int moduleID=-1;
             int programID = -1;
 
-            using (FrBridgeGlobal bridge = new FrBridgeGlobal())
+            FrBridgeGlobal bridge = new FrBridgeGlobal();
             {
                 DataRow param = globalData.Row("PARAM");
                 IGV igv = bridge.RCBasisClass as IGV;
