@@ -68,7 +68,7 @@ namespace Dorlevel.HR.DataAccess.Common
                     .SetParameter("id", designId)
                     .UniqueResult<DesignBgImageEntity>();
 
-                if (designBgImage.BgImage != null)
+                if (designBgImage != null && designBgImage.BgImage != null)
                 {
                     return designBgImage.BgImage;
                 }
