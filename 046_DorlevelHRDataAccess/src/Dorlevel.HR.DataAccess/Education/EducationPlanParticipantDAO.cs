@@ -91,11 +91,11 @@ namespace Dorlevel.HR.DataAccess.Education
             spaceIndex = keyword.IndexOf(' ');
             if (spaceIndex > 1)
             {
-                keyword.Substring(0, spaceIndex);
-                keyword.Substring(spaceIndex + 1);
+                string firstPart = keyword.Substring(0, spaceIndex);
+                string lastPart = keyword.Substring(spaceIndex + 1);
                 criteria = Restrictions.Conjunction()
-                        .Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property("Name"), keyword, NMatchMode.Anywhere))
-                        .Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property("Code"), keyword, NMatchMode.Anywhere));
+                        .Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property("Name"), firstPart, NMatchMode.Anywhere))
+                        .Add(PersisterUtil.GetUnLocalizedLikeExpression(Projections.Property("Name"), lastPart, NMatchMode.Anywhere));
 
             }
 
