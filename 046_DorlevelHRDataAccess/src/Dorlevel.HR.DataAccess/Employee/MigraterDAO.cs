@@ -61,8 +61,8 @@ namespace Dorlevel.HR.DataAccess.Employee
                         {
                             RegisterEntity registerEntity = DTOProxyManager.CreateDTOProxy<RegisterEntity>();
 
-                            registerEntity.Company = dtoEmployee.Company;
-                            registerEntity.RegistrationNumber = dtoEmployee.RegistrationNumber;
+                            registerEntity.Company = emp.Company;
+                            registerEntity.RegistrationNumber = emp.RegistrationNumber;
                             registerEntity.EmployeeId = row.EmployeeId;
 
                             BaseDAO.Update(registerEntity);
