@@ -73,7 +73,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
                 );
                 crit.SetResultTransformer(Transformers.AliasToBean<ExaminationEntity>());
 
-                var cntCri = CriteriaTransformer.Clone(crit).SetProjection(Projections.RowCountInt64());
+                var cntCri = CriteriaTransformer.Clone(crit);
                 cntCri.ClearOrders();
 
                 crit.SetMaxResults(pageSize)
@@ -84,7 +84,7 @@ namespace Dorlevel.HR.DataAccess.SafetyAndHealth
 
                 result = new PageOf<ExaminationEntity>
                 {
-                    Total = Convert.ToInt32(cntCri.UniqueResult()),
+                    Total = cntCri.List().Count,
                     PageNumber = page,
                     PageOfResults = list
                 };
