@@ -43,10 +43,10 @@ namespace Dorlevel.HR.DataAccess.SmartFilter
                     dataList.Add(list.ElementAt(i));
                 }
 
-                results.PageNumber = 1;
+                results.PageNumber = currentPage;
                 results.PageOfResults = dataList;
                 results.PageSize = dataList.Count;
-                results.Total = dataList.Count;
+                results.Total = list.Count;
 
             }
 
