@@ -373,6 +373,11 @@ namespace Dorlevel.HR.DataAccess.Employee
         {
             int? GroupId = MigraterDAO.GetGroupId(employeeId);
 
+            if (!GroupId.HasValue)
+            {
+                return new List<CodeNameEntity>();
+            }
+
             using (NPersister persister = new NPersister())
             {
                 using (NDbDataAdapter da = persister.CreateDbDataAdapter())
