@@ -75,8 +75,8 @@ namespace Dorlevel.HR.DataAccess.Api.B2E
                         break;
                     case HappyDaysDurationEnum.Weekly:
                         var weekFirstDay = GetFirstDayInWeek();
-                        happyDaysList = happyDaysList.Where(i => i.Date.Value.DayOfYear >= weekFirstDay.DayOfYear &&
-                                                                   i.Date.Value.DayOfYear <= weekFirstDay.AddDays(6).DayOfYear).ToList();
+                        happyDaysList = happyDaysList.Where(i => Enumerable.Range(0, 7).Select(d => weekFirstDay.AddDays(d))
+                                                                   .Any(d => d.Month == i.Date.Value.Month && d.Day == i.Date.Value.Day)).ToList();
                         break;
                     case HappyDaysDurationEnum.Monthly:
                         happyDaysList = happyDaysList.Where(i => i.Date.Value.Month == DateTime.Today.Month).ToList();
