@@ -282,10 +282,15 @@ namespace Dorlevel.HR.DataAccess
                 // This method return an item that contains the new ChangeKey value
                 UpdateItemResponseType updateResp = esb.UpdateItem(update);
                 var updateResponseResult = updateResp.ResponseMessages.Items[0];
+                if (updateResponseResult.ResponseClass != ResponseClassType.Success)
+                {
+                    throw new Exception(updateResponseResult.MessageText);
+                }
             }
             catch (Exception ex)
             {
                 Console.WriteLine("Error Message: " + ex.Message);
+                throw;
             }
         }
 
