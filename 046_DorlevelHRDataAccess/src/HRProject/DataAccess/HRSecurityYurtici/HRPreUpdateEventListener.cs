@@ -31,7 +31,7 @@ namespace Dorlevel.HR.DataAccess
             {
                 IHaveEntityId hasEntity = entity as IHaveEntityId;
 
-                if (!hasEntity.NoAutoEntityId || hasEntity.EntityId != -1)
+                if (!hasEntity.NoAutoEntityId)
                 {
                     hasEntity.EntityId = LogonDetail.Current.CompanyId;
 
