@@ -123,8 +123,8 @@ namespace Dorlevel.HR.DataAccess.Employee
 
                     List<CodeNameEntity> codeNames = new List<CodeNameEntity>();
 
-                    if (codeNames.Count > 0)
-                        return codeNames.Count;
+                    if (dt.Rows.Count > 0)
+                        return dt.Rows.Count;
                     else
                         return null;
                 }
@@ -149,7 +149,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                     IQuery qEmpCommunication = persister.GetNamedQuery("GetEmployeeWorkMail").SetInt32("employeeId", supervisorCode);
                     qEmpCommunication.SetResultTransformer(Transformers.AliasToBean<EmployeeCommunicationEntity>());
                     var queryResult = qEmpCommunication.List<EmployeeCommunicationEntity>();
-                    return queryResult[0].WorkEmail;
+                    return queryResult.Count > 0 ? queryResult[0].WorkEmail : null;
                 }
                 catch (Exception e)
                 {
