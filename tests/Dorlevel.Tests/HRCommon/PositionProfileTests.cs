@@ -55,5 +55,43 @@ namespace Dorlevel.Tests.HRCommon
             Assert.Equal(40, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, she.EmployeeId).TotalWeight);
             Assert.Equal(0, repository.ExecutePositionProfileTemplateByEmployeeId(template.Id, he.EmployeeId).TotalWeight);
         }
+
+        // a card's rows are alternatives, as the bulk runs (ExecutePositionProfileTemplate, ExecuteAllProfileTemplates) score them:
+        // an employee meeting one row of the card earns its weight in the single-employee run too
+        [Fact]
+        public void An_employee_meeting_one_row_of_a_card_earns_its_weight()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            string stamp = (DateTime.Now.Ticks % 10000000).ToString();
+            var design = new CriteriaTemplate
+            {
+                Code = "R" + stamp,
+                Name = "Profil",
+                Cards = new List<CriteriaCard>
+                {
+                    new CriteriaCard
+                    {
+                        Name = "Kişisel", CardWeight = 40,
+                        Rows = new List<CriteriaRow>
+                        {
+                            new CriteriaRow { Type = (int)PositionProfileCriteriaTypes.Gender, Items = new List<ICriteriaObject> { new CrGender { Operator = (int)CriteriaOperatorType.IsEqualTo, Gender = GenderEnum.Female } } },
+                            new CriteriaRow { Type = (int)PositionProfileCriteriaTypes.Gender, Items = new List<ICriteriaObject> { new CrGender { Operator = (int)CriteriaOperatorType.IsEqualTo, Gender = GenderEnum.Male } } }
+                        }
+                    }
+                }
+            };
+            var template = new PositionProfileTemplateEntity { Code = design.Code, Name = design.Name, TotalWeight = 40, Template = CriteriaConvert.Serialize(design) };
+            var she = new EmployeeEntity { EmployeeCode = "KR" + stamp, Name = "Ayşe", Surname = "Profil", Gender = GenderEnum.Female, InternalInsuranceState = '1' };
+            using (var p = new NPersister())
+            {
+                p.Save(template);
+                p.Save(she);
+                p.Commit();
+            }
+
+            Assert.Equal(40, new PositionProfileTemplateRepository().ExecutePositionProfileTemplateByEmployeeId(template.Id, she.EmployeeId).TotalWeight);
+        }
     }
 }

@@ -140,7 +140,7 @@ namespace Dorlevel.HR.DataAccess.Criteria
                 };
                 #endregion
 
-                if (template.Cards != null)
+                if (template != null && template.Cards != null)
                 {
                     foreach (var card in template.Cards)
                     {
@@ -334,9 +334,11 @@ namespace Dorlevel.HR.DataAccess.Criteria
                                      };
             #endregion
 
+            if (template != null && template.Cards != null)
+            {
             foreach (var card in template.Cards)
             {
-                var cardStatus = true;
+                var cardStatus = false;
                 var cardResult = new CriteriaCardResult()
                                      {
                                          Index = Guid.NewGuid().ToString(),
@@ -378,9 +380,9 @@ namespace Dorlevel.HR.DataAccess.Criteria
                             }
                             rowResult.Status = rowStatus;
 
-                            if (!rowStatus)
+                            if (rowStatus)
                             {
-                                cardStatus = false;
+                                cardStatus = true;
                             }
                             cardResult.RowResults.Add(rowResult);
                         }
@@ -393,6 +395,7 @@ namespace Dorlevel.HR.DataAccess.Criteria
                     }
                     templateResult.CardResults.Add(cardResult);
                 }
+            }
             }
             templateResult.Id = PersistResult(templateResult);
             return templateResult;
