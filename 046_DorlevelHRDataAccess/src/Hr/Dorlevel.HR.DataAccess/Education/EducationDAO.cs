@@ -107,7 +107,10 @@ namespace Dorlevel.HR.DataAccess.Education
             {
                 entity = persister.Get<EducationDefinitionEntity>(code);
             }
-            entity.AsGeneral = entity.EntityId == -1 ? YesNoEnum.Yes : YesNoEnum.No;
+            if (entity != null)
+            {
+                entity.AsGeneral = entity.EntityId == -1 ? YesNoEnum.Yes : YesNoEnum.No;
+            }
             return entity;
         }
 
