@@ -530,7 +530,7 @@ namespace Dorlevel.HR.DataAccess.Organization
             }
         }
 
-        public static void UpdateOrganizationalFields(PositionHistoryEntity model, int? secondaryMasterId = 0)
+        public static void UpdateOrganizationalFields(PositionHistoryEntity model, int? secondaryMasterId = null)
         {
             using (NPersister persister = new NPersister())
             {
@@ -729,6 +729,7 @@ namespace Dorlevel.HR.DataAccess.Organization
             }
             catch (Exception)
             {
+                throw;
             }
         }
         /// <summary>
@@ -887,7 +888,7 @@ namespace Dorlevel.HR.DataAccess.Organization
         public static bool IsEmployeeOnSchema(int empId, int chartId)
         {
             IList<PositionHistoryAllEntity> listDr = BaseDAO.GetByExpression<PositionHistoryAllEntity>(i => i.EmployeeId == empId && i.EndDate == null && i.MasterId != null);
-            if (listDr.Count > 0)
+            if (listDr.Any(d => { var m = BaseDAO.Get<OrganizationMasterEntity>(d.MasterId); return m != null && m.ScenarioCode == chartId; }))
             { return true; }
             else
                 return false;
