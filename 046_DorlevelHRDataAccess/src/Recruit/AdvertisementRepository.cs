@@ -65,7 +65,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 			{
 				var advertisementId = advertisementApplication.AdvertisementDetails.AdvertisementId;
 				advertisementApplication.CandidateApplication.AdvertisementCode = advertisementId;
-                advertisementApplication.CandidateApplication.ApplicationStatus = advertisementApplication.AdvertisementDetails.IsSurveyAdvertisement == YesNoEnum.Yes ? ApplicationStatusEnum.Uncompleted : ApplicationStatusEnum.RejectedApp;
+                advertisementApplication.CandidateApplication.ApplicationStatus = advertisementApplication.AdvertisementDetails.IsSurveyAdvertisement == YesNoEnum.Yes ? ApplicationStatusEnum.Uncompleted : ApplicationStatusEnum.AppReceived;
 				persister.Save(advertisementApplication.CandidateApplication);
 				persister.Commit();
 			}
@@ -149,7 +149,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
 				{
 					var advertisements = persister
 					.QueryOver<CvAdvertisementDetailsEntity>()
-					.Where(i => i.publicationBeginDate >= DateTime.Today && i.publicationEndDate >= DateTime.Today && i.Active == YesNoEnum.Yes)
+					.Where(i => i.publicationBeginDate <= DateTime.Today && i.publicationEndDate >= DateTime.Today && i.Active == YesNoEnum.Yes)
 					.OrderBy(i => i.publicationBeginDate).Desc
 					.List();
 					return advertisements;
