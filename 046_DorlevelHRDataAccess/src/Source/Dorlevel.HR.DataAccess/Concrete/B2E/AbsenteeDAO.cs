@@ -57,10 +57,10 @@ namespace Dorlevel.HR.DataAccess.B2E
             var realisationState = historyDao.RealisationState;
             var realisationSupervisorConfirmation = historyDao.RealisationSupervisorConfirmation;
 
-            if (requestSupervisorConfirmation == ConfirmationEnum.Waiting)
+            if (requestSupervisorConfirmation == ConfirmationEnum.Rejected)
                 historyDao.State = AbsenteeOverallStateEnum.TalepReddedildi.ToString();
-            else if (requestSupervisorConfirmation == ConfirmationEnum.Rejected)
-                historyDao.State = AbsenteeOverallStateEnum.TalepOnaylandi.ToString();
+            else if (requestSupervisorConfirmation == ConfirmationEnum.Waiting)
+                historyDao.State = AbsenteeOverallStateEnum.Requested.ToString();
             else if (realisationState == AbsenteeStateEnum.Waiting)
                 historyDao.State = AbsenteeOverallStateEnum.GerceklesmeBildirildi.ToString();
             else if (realisationState == AbsenteeStateEnum.Canceled)
