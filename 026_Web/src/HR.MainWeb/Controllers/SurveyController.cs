@@ -97,7 +97,7 @@ namespace Dorlevel.HR.SurveyTest.Controllers {
 			ViewBag.SurveyQuestionCategories = surveyTypes;
 			ViewBag.QuestionType = "SubQuestion";
 
-			int evalCount = (new SurveyTestEvaluationBusiness()).GetSurveyEvalCount(surveyId, false);
+			int evalCount = (new SurveyTestEvaluationBusiness()).GetSurveyEvalCount(surveyId, false) + (new SurveyTestEvaluationBusiness()).GetSurveyEvalCount(surveyId, true);
 
 			// toplu güncelleme yapılıyorsa 
 			// veya değerlendirme sonuçlanmışsa soruları güncellemeye izin verme.

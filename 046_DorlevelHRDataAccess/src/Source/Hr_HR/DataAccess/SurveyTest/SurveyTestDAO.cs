@@ -111,6 +111,11 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
                             var subChoiceList = GetChoicesOfQuestion(subQ.SubQuestionId);
                             if (subChoiceList != null)
                             {
+                                foreach (var subChoice in subChoiceList)
+                                {
+                                    subChoice.ChoiceId = 0;
+                                }
+
                                 subQ.SubChoiceList = (List<SurveyTestChoiceEntity>)subChoiceList;
                             }
 
@@ -459,7 +464,7 @@ namespace Dorlevel.HR.DataAccess.SurveyTest
         /// <returns>evet mi degil mi</returns>
         public static bool IsSurveyEditable(int surveyTestId)
         {
-            var evalCount = GetSurveyEvalCount(surveyTestId);
+            var evalCount = GetSurveyEvalCount(surveyTestId) + GetSurveyEvalCount(surveyTestId, true);
 
             if (evalCount > 0)
             {
