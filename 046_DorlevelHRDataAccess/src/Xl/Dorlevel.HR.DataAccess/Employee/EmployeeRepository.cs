@@ -99,6 +99,7 @@ using Dorlevel.HR.Entity.Api;
 				Items = new List<EmployeeRoot>()
 			};
 
+			filter.ExpandLevel++;
 			foreach (var employeeEntity in pagedResult.Items)
 			{
 				var employee = new EmployeeRoot
@@ -126,9 +127,9 @@ using Dorlevel.HR.Entity.Api;
 					if (HasGrant(9))
 						employee.Study = session.Get<EmployeeStudyEntity>(employeeId);
 				}
-				filter.ExpandLevel++;
 				result.Items.Add(employee.InjectFrom<EmployeeRoot>(filter));
 			}
+			filter.ExpandLevel--;
 			return result;
 		}
 
