@@ -261,7 +261,7 @@ namespace Dorlevel.HR.DataAccess.Api.Organisation
                         result = persister.QueryOver<ScenarioEntity>().Where(
                        c => c.Active == ScenarioStateEnum.ApplyAndActive && c.EntityId == -1).List();
 
-                        returnValue = result.First().Id;
+                        returnValue = result.Count > 0 ? result.First().Id : -1;
                     }
                 }
 
