@@ -38,7 +38,7 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 //Toplam Kayit Sayisi Almak Icin Dönüt Degerleri Degistiriliyor
                 ICriteria criteriaLocal = CriteriaTransformer.Clone(criteria).SetProjection(Projections.RowCountInt64());
 
-                if (allAds)
+                if (!allAds)
                     criteria.Add(Restrictions.Eq("AdvertisementType", Convert.ToInt32(ByteInternalExternalEnum.Internal)));
 
                 criteriaLocal.ClearOrders();
