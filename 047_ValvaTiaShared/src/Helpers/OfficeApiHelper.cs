@@ -61,6 +61,10 @@ namespace ValvaTia.Shared.Helpers
             foreach (var worksheet in Workbook.Worksheets)
             {
                 _excelObjects.Objects.AddRange(GetTables(false, worksheet));
+            }
+
+            foreach (var worksheet in Workbook.Worksheets)
+            {
                 _excelObjects.Objects.AddRange(GetPivotTables(worksheet));
                 _excelObjects.Objects.AddRange(GetQueryTables(worksheet));
                 _excelObjects.Objects.AddRange(GetCharts(worksheet));
@@ -227,7 +231,7 @@ namespace ValvaTia.Shared.Helpers
                         FieldName = cell.Value.TextValue,
                     };
 
-                    var tableCell = table.DataRange[table.DataRange.TopRowIndex, index];
+                    var tableCell = table.DataRange[0, index];
 
                     // the first element of the Tuple is the type of the field
                     navColumn.FieldType = tableCell.Value.GetCellValue().Item1?.ToString();

@@ -57,6 +57,29 @@ namespace Dorlevel.Tests.ValvaTia
         }
 
         [Fact]
+        public void TheFieldTypesOfATableBelowATitleAreReadFromItsFirstDataRow()
+        {
+            byte[] fileData;
+            using (var package = new ExcelPackage())
+            {
+                var sheet = package.Workbook.Worksheets.Add("Satis");
+                sheet.Cells["A1"].Value = "Bolge Satislari";
+                sheet.Cells["A3"].Value = "Bolge";
+                sheet.Cells["B3"].Value = "Tutar";
+                sheet.Cells["A4"].Value = "Ege";
+                sheet.Cells["B4"].Value = 100.5;
+                sheet.Tables.Add(sheet.Cells["A3:B4"], "tblSatis");
+                fileData = package.GetAsByteArray();
+            }
+
+            using (var api = new OfficeApiHelper(fileData))
+            {
+                var table = Assert.IsType<NavTable>(api.GetTemplates().Objects.Single(o => o.ObjectType == NavObjectType.Table));
+                Assert.Equal(new[] { "System.String", "System.Double" }, table.Columns.Select(c => c.FieldType));
+            }
+        }
+
+        [Fact]
         public void AChartOverCellsOutsideAnyTableCannotBePublished()
         {
             byte[] fileData;
