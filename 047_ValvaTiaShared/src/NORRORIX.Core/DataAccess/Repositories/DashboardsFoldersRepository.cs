@@ -21,7 +21,7 @@
                   query.AppendLine(Entity.ToSqlStatement(Enums.SqlStatementType.Select, TableName));
                   query.AppendLine("WHERE [NAME] = @foldername");
 
-                  return Connection.QuerySingle<DORRANORDashboardFolder>(query.ToString(), new
+                  return Connection.QuerySingleOrDefault<DORRANORDashboardFolder>(query.ToString(), new
                   {
                         foldername
                   }, Transaction);
