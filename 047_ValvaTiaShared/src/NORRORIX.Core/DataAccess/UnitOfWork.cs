@@ -201,7 +201,17 @@
 
               public void Rollback()
               {
-                  _transaction.Rollback();
+                  try
+                  {
+                        _transaction.Rollback();
+                  }
+                  finally
+                  {
+                        _transaction.Dispose();
+                        _transaction = _connection.BeginTransaction();
+
+                        ResetRepositories();
+                  }
               }
 
               public void Dispose()
