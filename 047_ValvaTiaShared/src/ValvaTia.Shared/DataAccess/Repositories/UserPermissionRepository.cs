@@ -502,6 +502,13 @@ namespace ValvaTia.Shared.DataAccess.Repositories
                 query.AppendLine("  ,[NS_RIGHT_BRANCH].[COMPANY] AS Company");
                 query.AppendLine("  ,[NS_RIGHT_BRANCH].[BRANCH] AS BranchCode");
             }
+            else
+            {
+                query.AppendLine("  ,NULL AS Id");
+                query.AppendLine("  ,NULL AS RightId");
+                query.AppendLine("  ,NULL AS Company");
+                query.AppendLine("  ,NULL AS BranchCode");
+            }
             query.AppendLine("FROM");
             query.AppendLine("  NS_RIGHT");
             query.AppendLine("LEFT OUTER JOIN NS_RIGHTDETAIL ON NS_RIGHT.LOGICALREF = NS_RIGHTDETAIL.HDRREF");
