@@ -58,7 +58,7 @@ namespace ValvaTia.Shared.Extensions
                 if (operandTypeName != typeof(string)) continue; //sadece string alanlarda gerçekleştireceğiz arama işlemi.
                 Type t = typeof(string);
                 var method = t.GetMethod("Contains", new[] { t, typeof(StringComparison) });
-                var containsExpression = Expression.Call(memberExpression, method, Expression.Constant(value), Expression.Constant(StringComparison.InvariantCultureIgnoreCase));
+                var containsExpression = Expression.AndAlso(Expression.NotEqual(memberExpression, Expression.Constant(null, typeof(string))), Expression.Call(memberExpression, method, Expression.Constant(value), Expression.Constant(StringComparison.InvariantCultureIgnoreCase)));
                 //. aralarına OR koyacağımız için ikinci filtreden itibaren OR lenecek.
                 if (e == null) e = containsExpression;
                 else e = Expression.Or(e, containsExpression);
@@ -80,7 +80,7 @@ namespace ValvaTia.Shared.Extensions
         public static IEnumerable<T> Filter<T>(this IEnumerable<T> source, Filter filter)
         {
             var type = typeof(T);
-            if (!IsOperandAllowed(type, filter.Operand))
+            if (!IsOperandAllowed(string.IsNullOrEmpty(filter.Field) ? type : (type.GetProperty(filter.Field, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance)?.PropertyType ?? type), filter.Operand))
             {
                 return source;
             }
@@ -129,7 +129,7 @@ namespace ValvaTia.Shared.Extensions
                     Type t = typeof(string);
                     var method = t.GetMethod(methodName, new[] { t, typeof(StringComparison) }); //Contains(Nesne, StringComparison) overload'unu seçiyor.
                     value1 = value1.Replace("%", string.Empty);
-                    result = Expression.Call(e, method, Expression.Constant(value1), Expression.Constant(StringComparison.InvariantCultureIgnoreCase));
+                    result = Expression.AndAlso(Expression.NotEqual(e, Expression.Constant(null, e.Type)), Expression.Call(e, method, Expression.Constant(value1), Expression.Constant(StringComparison.InvariantCultureIgnoreCase)));
                     break;
             }
             if (result == null) return source;
