@@ -35,12 +35,20 @@ namespace ValvaTia.Shared.HttpClients
             _httpClient.DefaultRequestHeaders.Add("Accept-Language", AcceptLanguage);
         }
 
+        private HttpRequestMessage CreateRequest(HttpMethod method, string requestUri, HttpContent content = null)
+        {
+            var request = new HttpRequestMessage(method, requestUri) { Content = content };
+            request.Headers.Authorization =
+                string.IsNullOrWhiteSpace(AuthenticationToken) ? null : new AuthenticationHeaderValue(AuthenticationScheme, AuthenticationToken);
+            request.Headers.Add("Accept-Language", AcceptLanguage);
+            return request;
+        }
+
         public async Task<Result<TResponse>> GetAsync<TResponse>(string requestUri, CancellationToken ct = default)
         {
             try
             {
-                SetAuthHeaderValue();
-                var response = await _httpClient.GetAsync(requestUri, ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Get, requestUri), ct);
                 var content = await response.Content.ReadAsStringAsync();                
                 if (response.IsSuccessStatusCode)
                     return content.FromJson<SuccessResult<TResponse>>(new NavObjectTemplateBaseConverter());
@@ -56,9 +64,8 @@ namespace ValvaTia.Shared.HttpClients
         {
             try
             {
-                SetAuthHeaderValue();
                 var data = new StringContent(item.ToJson(), Encoding.UTF8, "application/json");
-                var response = await _httpClient.PostAsync(requestUri, data, ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Post, requestUri, data), ct);
                 var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode) return content.FromJson<SuccessResult<TResponse>>();
                 return content.FromJson<ErrorResult<TResponse>>();
@@ -73,8 +80,7 @@ namespace ValvaTia.Shared.HttpClients
         {           
             try
             {
-                SetAuthHeaderValue();
-                var response = await _httpClient.PostAsync(requestUri, null, ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Post, requestUri), ct);
                 var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode) return content.FromJson<SuccessResult<TResponse>>();
                 return content.FromJson<ErrorResult<TResponse>>();
@@ -90,9 +96,8 @@ namespace ValvaTia.Shared.HttpClients
         {
             try
             {
-                SetAuthHeaderValue();
                 var data = new StringContent(item.ToJson(), Encoding.UTF8, "application/json");
-                var response = await _httpClient.PutAsync(requestUri, data, ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Put, requestUri, data), ct);
                 var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode) return content.FromJson<SuccessResult<TResponse>>();
                 return content.FromJson<ErrorResult<TResponse>>();
@@ -107,8 +112,7 @@ namespace ValvaTia.Shared.HttpClients
         {
             try
             {
-                SetAuthHeaderValue();
-                var response = await _httpClient.DeleteAsync($"{requestUri}/{id}", ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Delete, $"{requestUri}/{id}"), ct);
                 var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode) return content.FromJson<SuccessResult<bool>>();
                 return content.FromJson<ErrorResult<bool>>();
@@ -123,8 +127,7 @@ namespace ValvaTia.Shared.HttpClients
         {
             try
             {
-                SetAuthHeaderValue();
-                var response = await _httpClient.DeleteAsync(requestUri ?? "", ct);
+                var response = await _httpClient.SendAsync(CreateRequest(HttpMethod.Delete, requestUri ?? ""), ct);
                 var content = await response.Content.ReadAsStringAsync();
                 if (response.IsSuccessStatusCode) return content.FromJson<SuccessResult<bool>>();
                 return content.FromJson<ErrorResult<bool>>();
