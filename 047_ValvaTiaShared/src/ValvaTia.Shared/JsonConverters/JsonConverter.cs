@@ -17,6 +17,10 @@ namespace ValvaTia.Shared.JsonConverters
             {
                 var jObject = JObject.Load(reader);
                 var target = Create(objectType, jObject);
+                if (target == null)
+                {
+                    return null;
+                }
                 serializer.Populate(jObject.CreateReader(), target);
                 return target;
             }
