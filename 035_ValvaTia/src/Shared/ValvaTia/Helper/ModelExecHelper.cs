@@ -342,7 +342,7 @@ namespace ValvaTia.Helper
                     return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, 1 -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
 
                 case "DateOpHelper_LastDayOfWeek":
-                    return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, (1+7) -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
+                    return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, 7 -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
 
                 case "DateOpHelper_FirstDayOfMonth":
                     return " cast(floor(cast(getdate() as float)) - (day(getdate()) - 1) as datetime)";

@@ -66,15 +66,15 @@ namespace ValvaTia.Shared.Helpers
                 case "DateOpHelper_FirstDayOfWeek":
                     return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, 1 -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
                 case "DateOpHelper_LastDayOfWeek":
-                    return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, (1+7) -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
+                    return " cast(FLOOR(CONVERT(decimal(18,2),DateAdd(D, 7 -datepart(dw,getdate()),GETDATE()))) as smalldatetime)";
                 case "DateOpHelper_FirstDayOfMonth":
-                    return " cast(cast(getdate() as numeric) - day(getdate()) as datetime)";
+                    return " cast(floor(cast(getdate() as float)) - day(getdate()) + 1 as datetime)";
                 case "DateOpHelper_LastDayOfMonth":
-                    return " dateadd(d,-1,dateadd(m,1,cast(cast(getdate() as numeric) - day(getdate()) as datetime)))";
+                    return " dateadd(d,-1,dateadd(m,1,cast(floor(cast(getdate() as float)) - day(getdate()) + 1 as datetime)))";
                 case "DateOpHelper_FisrtDayOfTheMonthBefore":
-                    return " dateadd(m,-1,cast(cast(getdate() as numeric) - day(getdate()) as datetime))";
+                    return " dateadd(m,-1,cast(floor(cast(getdate() as float)) - day(getdate()) + 1 as datetime))";
                 case "DateOpHelper_LastDayOfTheMonthBefore":
-                    return " cast(cast(getdate() as numeric) - (day(getdate()) + 1)  as datetime)";
+                    return " cast(floor(cast(getdate() as float)) - day(getdate())  as datetime)";
                 case "DateOpHelper_FirstDAyOfYear":
                     return " cast(cast(YEAR(GETDATE()) as varchar) + '0101' as datetime) ";
                 case "DateOpHelper_LastDayOfYear":
