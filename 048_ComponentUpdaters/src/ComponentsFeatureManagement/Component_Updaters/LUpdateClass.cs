@@ -309,7 +309,7 @@ namespace LUpdateClass
                         && list[j].VersionInfo.Build == EphesusVersionInfo.Build)
                         continue;
 
-                    list[j + 1].Files.AddRange(list[j].Files);
+                    list[j + 1].Files.InsertRange(0, list[j].Files);
                     list[j + 1].FileType = FileTypes.ftSetPatch;
                     list[j + 1].DocumentURL = list[j].DocumentURL;
                     if (list[j + 1].DocumentURL != null)
