@@ -87,11 +87,12 @@ namespace Dorlevel.HR.User.Controllers
         public ActionResult _GetSsoUsers(GridCommand command)
         {
             var ssoUsers = _GetSsoUser();
+            var pagedUsers = command.PageSize > 0 ? ssoUsers.Skip((command.Page - 1) * command.PageSize).Take(command.PageSize).ToList() : ssoUsers;
             var pageOf = new PageOf<Lib.DTO.SsoUserInfoDto>
             {
-                Total = ssoUsers.Count < command.PageSize ? (command.Page - 1) * command.PageSize + ssoUsers.Count : (command.Page + 1) * command.PageSize + 1,
+                Total = ssoUsers.Count,
                 PageNumber = command.Page,
-                PageOfResults = ssoUsers,
+                PageOfResults = pagedUsers,
                 PageSize = command.PageSize
             };
 
@@ -170,6 +171,7 @@ namespace Dorlevel.HR.User.Controllers
                 if (!createMail && string.IsNullOrWhiteSpace(empUserInfo.IdentityNo))
                 {
                     AddWarningNotification(empUserInfo.Name + " " + empUserInfo.Surname + "-" + NLanguageResource.Translate(LangUser.IdentityNoNotFound));
+                    counter++;
                     continue;
                 }
 
