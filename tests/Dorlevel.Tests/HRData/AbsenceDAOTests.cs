@@ -59,6 +59,35 @@ namespace Dorlevel.Tests.HRData
         }
 
         [Fact]
+        public void A_leave_whose_realisation_the_supervisor_rejected_does_not_overlap_a_new_leave()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            int employeeId = NewEmployeeId();
+            var accepted = Absentee(employeeId, new DateTime(2026, 9, 7), new DateTime(2026, 9, 14), ConfirmationEnum.Accepted);
+            accepted.RealisationState = AbsenteeStateEnum.Used;
+            accepted.RealisationSupervisorConfirmation = ConfirmationEnum.Accepted;
+            var rejected = Absentee(employeeId, new DateTime(2026, 10, 5), new DateTime(2026, 10, 12), ConfirmationEnum.Accepted);
+            rejected.RealisationState = AbsenteeStateEnum.Used;
+            rejected.RealisationSupervisorConfirmation = ConfirmationEnum.Rejected;
+            EmployeeAbsenteeDAO.Add(accepted);
+            EmployeeAbsenteeDAO.Add(rejected);
+
+            // the absence screen (034 EmployeeAbsenteeController.IntersectingAbsentee) refuses a leave that overlaps
+            Assert.True(EmployeeAbsenteeDAO.GetIntersectingAbsentees(RealisedLeave(employeeId, new DateTime(2026, 9, 9), new DateTime(2026, 9, 11))));
+            Assert.False(EmployeeAbsenteeDAO.GetIntersectingAbsentees(RealisedLeave(employeeId, new DateTime(2026, 10, 6), new DateTime(2026, 10, 8))));
+        }
+
+        private static AbsenteeEntity RealisedLeave(int employeeId, DateTime begin, DateTime backToWork)
+        {
+            var leave = Absentee(employeeId, begin, backToWork, ConfirmationEnum.Waiting);
+            leave.RealisationBeginDate = begin;
+            leave.RealisationBackToWorkDate = backToWork;
+            return leave;
+        }
+
+        [Fact]
         public void The_holidays_of_the_company_calendar_are_read_without_its_weekend_rows()
         {
             if (!NPersisterTests.ConfigureTestDatabase())

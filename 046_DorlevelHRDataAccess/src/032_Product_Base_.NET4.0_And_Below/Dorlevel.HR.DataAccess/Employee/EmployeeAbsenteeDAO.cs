@@ -158,7 +158,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                         &&
                         (c.RejectionReason != NLanguageResource.Translate(LangEmployee.Block_2I) || c.InternalRequestSupervisorConfirmation != (int)ConfirmationEnum.Rejected) 
                         && 
-                        (c.InternalRealisationState != (int)ConfirmationEnum.Rejected || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Rejected || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Accepted));
+                        (c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Rejected && (c.InternalRealisationState != (int)ConfirmationEnum.Rejected || c.InternalRealisationSupervisorConfirmation != (int)ConfirmationEnum.Accepted)));
 
 
                 var list = queryOver.List();
@@ -564,10 +564,6 @@ namespace Dorlevel.HR.DataAccess.Employee
                 }
                 durationType = absenteeRecord.RequestedDurationType;
             }
-            if (absenteeRecord.RealisationDays > 0 && absenteeRecord.RealisationDays != null)
-                absenteeRecord.RealisationDays = absenteeRecord.RequestedDays;
-            if (absenteeRecord.RealisationHours > 0 && absenteeRecord.RealisationHours != null)
-                absenteeRecord.RealisationHours = absenteeRecord.RequestedHours;
             EmployeeAbsenteeEntity employeeAbsent = BaseDAO.Get<EmployeeAbsenteeEntity>(absenteeRecord.AbsenteeId);
             AbsenteeOverallStateEnum state = (AbsenteeOverallStateEnum)
                 Enum.Parse(typeof(AbsenteeOverallStateEnum), absenteeRecord.State.ToString());
@@ -714,7 +710,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                 IList<AbsenteeEntity_> listRecords = query.List<AbsenteeEntity_>();
                 PageOf<AbsenteeEntity_> pageInfo = new PageOf<AbsenteeEntity_>
                 {
-                    Total = listRecords.Count,
+                    Total = Convert.ToInt32(q.UniqueResult()),
                     PageNumber = page,
                     PageOfResults = listRecords
                 };
@@ -1306,7 +1302,7 @@ namespace Dorlevel.HR.DataAccess.Employee
                 IList<AbsenteeEntity_> listRecords = query.List<AbsenteeEntity_>();
                 PageOf<AbsenteeEntity_> pageInfo = new PageOf<AbsenteeEntity_>
                 {
-                    Total = listRecords.Count,
+                    Total = Convert.ToInt32(q.UniqueResult()),
                     PageNumber = page,
                     PageOfResults = listRecords
                 };
