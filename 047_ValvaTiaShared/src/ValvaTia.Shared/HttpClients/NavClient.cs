@@ -26,15 +26,6 @@ namespace ValvaTia.Shared.HttpClients
             _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
         }
 
-        private void SetAuthHeaderValue()
-        {
-            _httpClient.DefaultRequestHeaders.Authorization =
-                string.IsNullOrWhiteSpace(AuthenticationToken) ? null : new AuthenticationHeaderValue(AuthenticationScheme, AuthenticationToken);
-
-            _httpClient.DefaultRequestHeaders.Remove("Accept-Language");
-            _httpClient.DefaultRequestHeaders.Add("Accept-Language", AcceptLanguage);
-        }
-
         private HttpRequestMessage CreateRequest(HttpMethod method, string requestUri, HttpContent content = null)
         {
             var request = new HttpRequestMessage(method, requestUri) { Content = content };

@@ -192,14 +192,6 @@ namespace Dorlevel.HR.DataAccess.Recruit
                 catch (Exception)
                 {
                     throw;
-                    List<CvAdCandidateDetailEntity> list = new List<CvAdCandidateDetailEntity>();
-                    PageOf<CvAdCandidateDetailEntity> resObj = new PageOf<CvAdCandidateDetailEntity>
-                    {
-                        Total = Convert.ToInt32(list.Count()),
-                        PageNumber = 10,
-                        PageOfResults = list
-                    };
-                    return resObj;
                 }
             }
         }

@@ -199,8 +199,6 @@ namespace Dorlevel.HR.Education.Controllers
             return Json(result);
         }
 
-        public static int? ccapacity = 0;
-
         [HttpPost]
         public JsonResult getCapacity()
         {

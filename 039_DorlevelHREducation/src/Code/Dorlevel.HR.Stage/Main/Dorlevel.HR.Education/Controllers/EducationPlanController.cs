@@ -35,14 +35,6 @@ namespace Dorlevel.HR.Education.Controllers
     public class EducationPlanController : NHrController
     {
         
-        public static string ccode;
-        public static double? cduration;
-        public static DayHourDurationTypeEnum? cdurationType;
-        public static double? ccost;
-        public static EducationCostUnitEnum? ccostUnit;
-        public static string ctotal;
-        public static byte? cEducationCurrencyTypeId;
-        public static int? cparts;
 
         public override string PageTitle
         {
@@ -365,16 +357,7 @@ namespace Dorlevel.HR.Education.Controllers
                 else
                     model.OfferingCurrencyTypeEnum = (CurrencyTypeEnum)0;
             }
-            ccode = model.Code;
             Session["EducationPlanCostCode"] = model.Code;
-            cduration = model.Duration;
-            cdurationType = model.DurationType;
-            ccost = model.Cost;
-            ccostUnit = model.PlanCostUnit;
-            if (model.CurrencyTypeId != null)
-                cEducationCurrencyTypeId = model.CurrencyTypeId;
-            else
-                cEducationCurrencyTypeId = (byte)0;           
 
             model.approximateCapacity = CalculateLocationCapacity(id);
             return View(model);
@@ -569,7 +552,6 @@ namespace Dorlevel.HR.Education.Controllers
             EducationCostUnitEnum? costUnit = costPlan.PlanCostUnit;
             EducationCostEntity pieentity = new EducationCostEntity();
             int noOfParticipant = getNumberOfParticipants(code);
-            cparts = noOfParticipant;
             Session["EducationPlanCostParts"] = noOfParticipant;
             pieentity.ParticipantNumber = noOfParticipant;
             double? calculatedCost = calculateCost(duration, durationType, cost, costUnit, noOfParticipant);
@@ -603,6 +585,7 @@ namespace Dorlevel.HR.Education.Controllers
             bool ifall = false;
             double?[] totalCostOfEachCurrencyType = null;
             string currencyTypeName = "";
+            string ctotal;
             if (pieentity.EducationCostCurrencyId == pieentity.EducatorCostCurrencyId &&
                     pieentity.EducatorCostCurrencyId == pieentity.EdutrAccomCostCurrencyId &&
                     pieentity.EdutrAccomCostCurrencyId == pieentity.EdutrTripCostCurrencyId &&
