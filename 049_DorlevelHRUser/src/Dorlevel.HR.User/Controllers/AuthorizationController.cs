@@ -89,6 +89,7 @@ namespace Dorlevel.HR.User.Controllers
         /// </summary>
         /// <param name="authGrpDto">Yetkilendirme Grubu Hareketi</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Add)]
         public ActionResult AddRestriction(AuthorizationGroupObjDTO authGrpDto)
         {
             ModelState.Remove("Id");
@@ -139,6 +140,7 @@ namespace Dorlevel.HR.User.Controllers
         /// </summary>
         /// <param name="authGrpDto">Yetkilendirme Grubu Hareketi</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Update)]
         public ActionResult EditRestriction(AuthorizationGroupObjDTO authGrpDto)
         {
             ModelState.Remove("MainRegion.Code");
@@ -205,6 +207,7 @@ namespace Dorlevel.HR.User.Controllers
         /// <param name="userIds">Kullanıcı Id'leri</param>
         /// <param name="authGroupId">Yetkilendirme Grubu Id</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Add)]
         public ActionResult SaveAuthGroupUsers(int[] userIds, int authGroupId)
         {
             try
@@ -247,6 +250,7 @@ namespace Dorlevel.HR.User.Controllers
         /// </summary>
         /// <param name="authGrpDto">Yetkilendirme Grubu</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Update)]
         public ActionResult Edit(AuthorizationGroupDTO authGrpDto)
         {
             if (ModelState.IsValid)
@@ -319,6 +323,7 @@ namespace Dorlevel.HR.User.Controllers
         /// <param name="authGroupId">Yetkilendirme Grubu Id</param>
         /// <param name="collection">Yetkilendirme Hareket Collection</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Delete)]
         public ActionResult DeleteRestriction(int authGrpObjId, int authGroupId, FormCollection collection)
         {
             using (AuthorizationGroupBusiness authGrpBusiness = new AuthorizationGroupBusiness())
@@ -350,6 +355,7 @@ namespace Dorlevel.HR.User.Controllers
         /// <param name="authGroupId">Yetkilendirme Grubu Id</param>
         /// <param name="collection">Yetkilendirme Hareket Collection</param>
         [HttpPost]
+        [NActionAuthorize((short)NAuthorizationMenuItem.DGLJ, (int)NMenuMainSection.User, OperationType.Delete)]
         public ActionResult DeleteUser(int authGrpUserId, int authGroupId, FormCollection collection)
         {
             using (AuthorizationGroupBusiness authGrpBusiness = new AuthorizationGroupBusiness())
