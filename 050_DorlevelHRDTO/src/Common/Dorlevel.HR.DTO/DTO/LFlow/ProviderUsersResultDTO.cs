@@ -9,6 +9,6 @@ namespace Dorlevel.HR.DTO.LFlow
 {
     public class ProviderUsersResultDTO : AccessTokenResultDTO
     {
-        List<ProviderUserDTO> MenuList { get; set; }
+        public List<ProviderUserDTO> MenuList { get; set; }
     }
 }
