@@ -60,7 +60,7 @@ namespace Dorlevel.HR.DTO.Employee
 
         [JsonIgnore]
         [HRDisplayName(Resource.LangEmployee.PrizePunishmentReasonType)]
-        public string PrizeOrPunishmentReasonType { get { return this.PrizePunishmentReason.Name; } }
+        public string PrizeOrPunishmentReasonType { get { return this.PrizePunishmentReason == null ? null : this.PrizePunishmentReason.Name; } }
 
         [JsonIgnore]
         [HRDisplayName(Resource.LangEmployee.PrizePunishmentReasonType)]
