@@ -39,31 +39,31 @@ namespace Dorlevel.HR.DTO.Organization
         [HRDisplayName(LangEmployee.Grade_GradeLevel)]
         public virtual int GradeNumberValue { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.MainRegion_Name)]
         public virtual string MainRegionName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.SubRegion_Name)]
         public virtual string SubRegionName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.Department_Name)]
         public virtual string DepartmentName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.Section_Name)]
         public virtual string SectionName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.Position_25)]
         public virtual string PositionName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.Unit_Name)]
         public virtual string UnitName { get; set; }
 
-        [NStringLength(8)]
+        [NStringLength(100)]
         [HRDisplayName(LangEmployee.Grade)]
         public virtual string GradeName { get; set; }
     }
