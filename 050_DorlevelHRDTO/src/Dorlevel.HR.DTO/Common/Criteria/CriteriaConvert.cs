@@ -27,7 +27,12 @@ namespace Dorlevel.HR.DTO.Criteria
             }
             var assemblyName =
                 JsonConvert.DeserializeObject<LOL>(json).AssemblyQualifiedName;
-            var obj = JsonConvert.DeserializeObject(json, CriteriaConvert.GetTypeWithoutVersionProblem(assemblyName));
+            var criteriaType = CriteriaConvert.GetTypeWithoutVersionProblem(assemblyName);
+            if (criteriaType != null && !typeof(ICriteriaObject).IsAssignableFrom(criteriaType))
+            {
+                throw new InvalidCastException("Type does not implement ICriteriaObject: " + assemblyName);
+            }
+            var obj = JsonConvert.DeserializeObject(json, criteriaType);
             return (ICriteriaObject)obj;
         }
 
