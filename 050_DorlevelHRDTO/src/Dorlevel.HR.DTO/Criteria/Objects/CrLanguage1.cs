@@ -44,9 +44,13 @@ namespace Dorlevel.HR.DTO.Criteria.Objects
             CriteriaObjectFilter filter = new CriteriaObjectFilter()
             {
                 EntityFullName = typeof(EmployeeLanguageCriteriaEntity).FullName,
-                Criteria = CriteriaObjectFilterUtil.PrepareNCriteria("Language1Code", Operator, Language1Code)
+                Criteria = Operator == (int)CriteriaOperatorType.IsNotEqualTo
+                ? CriteriaObjectFilterUtil.PrepareNCriteria("Language1Code", Operator, Language1Code)
                 & CriteriaObjectFilterUtil.PrepareNCriteria("Language2Code", Operator, Language1Code)
-                & CriteriaObjectFilterUtil.PrepareNCriteria("Language3Code", Operator, Language1Code),
+                & CriteriaObjectFilterUtil.PrepareNCriteria("Language3Code", Operator, Language1Code)
+                : CriteriaObjectFilterUtil.PrepareNCriteria("Language1Code", Operator, Language1Code)
+                | CriteriaObjectFilterUtil.PrepareNCriteria("Language2Code", Operator, Language1Code)
+                | CriteriaObjectFilterUtil.PrepareNCriteria("Language3Code", Operator, Language1Code),
             };
             if (Language1ReadingCode != null)
             {
