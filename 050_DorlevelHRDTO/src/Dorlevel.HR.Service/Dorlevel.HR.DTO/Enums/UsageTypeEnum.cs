@@ -139,7 +139,7 @@ namespace Dorlevel.HR.DTO.Enums
         /// İntravezikal
         /// </summary>
         [NDBValue(19)]
-        [HRDisplayName(LEW._59)]
+        [HRDisplayName(LEW._38)]
         Intravezikal = 19,
 
         /// <summary>
