@@ -78,7 +78,7 @@ namespace Dorlevel.HR.DTO.Api.B2E
         {
             get
             {
-                return AbsenteeBeginDate.Value.ToShortDateString() + "-" + BackToWorkDate.Value.ToShortDateString() + " tarihleri arasında izinlidir.";
+                return (AbsenteeBeginDate.HasValue ? AbsenteeBeginDate.Value.ToShortDateString() : string.Empty) + "-" + (BackToWorkDate.HasValue ? BackToWorkDate.Value.ToShortDateString() : string.Empty) + " tarihleri arasında izinlidir.";
             }
         }
 
