@@ -42,7 +42,7 @@ namespace Dorlevel.HR.DTO.Api.Performance
 
         public PerformanceEvaluationFormDTO()
         {
-            
+            EvaluationFormTargetGroupList = new List<PerformanceEvaluationFormTargetGroupDTO>();
         }
 
         public void AddTargetGroup(PerformanceEvaluationFormTargetGroupDTO targetGroup)
