@@ -1,4 +1,5 @@
 using System;
+using Dorlevel.Framework.Core.DataAccess.Criteria;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Attributes;
 using Dorlevel.HR.Entity.Criteria;
@@ -37,7 +38,11 @@ namespace Dorlevel.HR.DTO.Criteria.Objects
             return new CriteriaObjectFilter
             {
                 EntityFullName = typeof(EmployeeStudyCriteriaEntity).FullName,
-                Criteria = CriteriaObjectFilterUtil.PrepareNCriteria("FirstUniversityCode", Operator, UniversityCode)
+                Criteria = Operator == (int)CriteriaOperatorType.IsNotEqualTo
+                ? CriteriaObjectFilterUtil.PrepareNCriteria("FirstUniversityCode", Operator, UniversityCode)
+                & (CriteriaObjectFilterUtil.PrepareNCriteria("SecondUniversityCode", Operator, UniversityCode) | new NCriteria("SecondUniversityCode"))
+                & (CriteriaObjectFilterUtil.PrepareNCriteria("ThirdUniversityCode", Operator, UniversityCode) | new NCriteria("ThirdUniversityCode"))
+                : CriteriaObjectFilterUtil.PrepareNCriteria("FirstUniversityCode", Operator, UniversityCode)
                 | CriteriaObjectFilterUtil.PrepareNCriteria("SecondUniversityCode", Operator, UniversityCode)
                 | CriteriaObjectFilterUtil.PrepareNCriteria("ThirdUniversityCode", Operator, UniversityCode)
             };
