@@ -709,7 +709,7 @@ namespace Dorlevel.HR.DTO.Recruit
                 return SecondUniversityOther;
             }
             else
-                return SecondUniversity.Name;
+                return SecondUniversity == null ? null : SecondUniversity.Name;
         }
 
         public string getSecondUniversityCountry()
