@@ -52,7 +52,7 @@ namespace Dorlevel.HR.DTO.Organization.ScenarioDetails
             }
             set
             {
-                InternalActive = (byte)value.Value;
+                if (value.HasValue) InternalActive = (byte)value.Value;
             }
         }
 
