@@ -62,7 +62,7 @@ namespace Dorlevel.HR.DTO.PositionProfile
 	    {
 		    DateTime d1 =  Convert.ToDateTime(value);
 		    double days = (DateTime.Today - d1).TotalDays;
-            return Convert.ToInt32(days / 365).ToString();
+            return ((int)(days / 365)).ToString();
 	    }
 	    #endregion
     }
