@@ -60,8 +60,9 @@ namespace Dorlevel.HR.DTO.PositionProfile
 	    public string GetValue(string value)
 	    {
 		    DateTime d1 =  Convert.ToDateTime(value);
-		    double days = (DateTime.Today - d1).TotalDays;
-		    return Convert.ToInt32(days / 365).ToString();
+		    int age = DateTime.Today.Year - d1.Year;
+		    if (d1.Date > DateTime.Today.AddYears(-age)) age--;
+		    return age.ToString();
 	    }
 	    #endregion
     }
