@@ -64,7 +64,7 @@ namespace Dorlevel.HR.DTO.HRExporting
                             ? "<style type=\"text/css\">" + Style + "</style>"
                             : "")
                     .Append("</head>")
-                    .Append("<body>" + (!string.IsNullOrWhiteSpace(Body) ? Body : ""))
+                    .Append("<body>" + (!string.IsNullOrWhiteSpace(Header) ? Header : "") + (!string.IsNullOrWhiteSpace(Body) ? Body : ""))
                     .Append(!string.IsNullOrWhiteSpace(Script) ? "<script>" + Script + "</script>" : "")
                     .Append("</body></html>");
                 return htmlBuilder.ToString();
