@@ -196,7 +196,9 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             }
             catch (Exception ex)
             {
-                ErrorExtensions.LogMessageToElmah(ex.Message);
+                ex.LogExceptionToElmah();
+                AddWarningNotification("Reçete kaydedilemedi.");
+                Session["isRedirect"] = true;
             }
 
             return Redirect(Url.Action("Edit", "../SafetyAndHealth/MedicalExamination", new { id = model.MedicalExaminationId, activeTab = 1 }));
@@ -339,9 +341,9 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                 dto.EPrescription.PrescriptionSubTypeId = prescriptionSubTypeId;
                 dto.EPrescription.ProvisionTypeId = provisionTypeId;
                 dto.EPrescription.ProtocolNo = protocolNo;
-                dto.EPrescription.EmployeeIdentityNo = dto.EPrescription.Employee.IdentityNo.ToLong();
                 dto.EPrescription.EmployeeId = employeeId;
                 dto.EPrescription.Employee = new EPrescriptionBusiness().GetEPrescriptionEmployee(employeeId);
+                dto.EPrescription.EmployeeIdentityNo = dto.EPrescription.Employee.IdentityNo.ToLong();
 
                 Session.Remove("RootDto");
                 Session["RootDto"] = dto;
