@@ -192,6 +192,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             return View(examination);
         }
 
+        [NActionAuthorize(NModuleOperationAction.ExaminationOperation, NModuleOperation.Delete)]
         [HttpPost]
         public ActionResult Delete(string id, FormCollection collection)
         {
@@ -210,13 +211,14 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             return View(examination);
         }
 
+        [NActionAuthorize(NModuleOperationAction.ExaminationOperation, NModuleOperation.Save)]
         [HttpPost]
         public ActionResult QuickExamination(ExaminationEntity model)
         {
             ModelState.Clear();
             if (!CheckModel(model))
             {
-                return View();
+                return View(model);
             }
             ExaminationDAO.saveExamination(model);
             
