@@ -55,6 +55,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
             return View();
         }
 
+        [NActionAuthorize(OperationPermission.SafetyAndHealth, (int)OperationPermission.ExaminationFrequency, OperationType.Display)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetExaminationFrequencyList(GridCommand command)
         {
@@ -155,6 +156,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                 return View(model);
         }
 
+        [NActionAuthorize(OperationPermission.SafetyAndHealth, (int)OperationPermission.ExaminationFrequency, OperationType.Edit)]
         public ActionResult Edit(int id)
         {
             var entity = BaseDAO.Get<ExaminationFrequencyEntity>(id);
