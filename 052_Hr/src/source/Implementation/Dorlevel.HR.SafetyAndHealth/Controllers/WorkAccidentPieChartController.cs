@@ -84,11 +84,12 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
         {
             DataTable dt = WorkAccidentDAO.GetAccidentType(model.StartDate, model.EndDate);
             IList<PieChartPercantageEntity> dieChartPercantageList = new List<PieChartPercantageEntity>();
-            total = 0;
+            int requestTotal = 0;
             foreach (DataRow dr in dt.Rows)
             {
-                total += Convert.ToInt32(dr["SAYI"].ToString());
+                requestTotal += Convert.ToInt32(dr["SAYI"].ToString());
             }
+            total = requestTotal;
 
             PieChartPercantageEntity pieChartPercantageEntity;
 
@@ -97,7 +98,7 @@ namespace Dorlevel.HR.SafetyAndHealth.Controllers
                 pieChartPercantageEntity = new PieChartPercantageEntity();
           
                 pieChartPercantageEntity.Source = row["TANIM"].ToString() + ": " + Convert.ToInt32(row["SAYI"].ToString()) + NLanguageResource.Translate(LangHRCommon.Pieces);
-                pieChartPercantageEntity.Percentage = (100 * Convert.ToInt32(row["SAYI"].ToString()) / total);
+                pieChartPercantageEntity.Percentage = (100 * Convert.ToInt32(row["SAYI"].ToString()) / requestTotal);
 
                 dieChartPercantageList.Add(pieChartPercantageEntity);
             }
