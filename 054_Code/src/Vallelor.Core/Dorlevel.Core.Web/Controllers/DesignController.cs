@@ -60,7 +60,7 @@ namespace Dorlevel.Reporting.Web.Controllers
             
             if (report != null)
             {
-                if (report.IsStandartReport != false && report.AllowEdit != true)
+                if (report.IsStandartReport != true || report.AllowEdit == true)
                     return this.View("CustomReport", report);
             }
 
