@@ -4,6 +4,6 @@ namespace Dorlevel.Services.Report.Contracts.Constants
     {
         public const string ReportServiceAddrKey = "ReportServiceAddr"; 
         public const string DorlevelDBConnectionString ="DorlevelDBConnectionString";
-        public const string DateTimeFormat = "dd.MM.yyyy hh:mm:ss";
+        public const string DateTimeFormat = "dd.MM.yyyy HH:mm:ss";
     }
 }
