@@ -142,10 +142,12 @@ namespace BrinoRio.WinService
                 
 
             }
-            catch
+            catch (Exception ex)
             {
+                LogMe.Add(ex, "Settings Read Error");
                 nsettings = new NotificationSettings();
-                File.WriteAllText(filePath, JSonSerializer<NotificationSettings>.Serialize(nsettings), Encoding.UTF8);
+                if (!File.Exists(filePath))
+                    File.WriteAllText(filePath, JSonSerializer<NotificationSettings>.Serialize(nsettings), Encoding.UTF8);
             }
 
             i = 0;
