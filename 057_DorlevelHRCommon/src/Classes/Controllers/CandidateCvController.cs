@@ -128,6 +128,8 @@ namespace Dorlevel.HR.Common.Controllers
                 command.FilterDescriptors.Add(new FilterDescriptor(ParentFieldName, FilterOperator.IsEqualTo, parentValue));
             }
 
+            command.FilterDescriptors.Add(new FilterDescriptor(PropertyNames.DeletedCv, FilterOperator.IsEqualTo, Dorlevel.HR.Entity.YesNoEnum.No));
+
             var gridResult = CommonDAO.GetEntitiesByFilterAlias<CvSummEntity>(command.FilterDescriptors, command.Page, command.PageSize, sortList);
             return GridViewModel(new NGridData<CvSummEntity>(LookUpGridName, gridResult));
         }
