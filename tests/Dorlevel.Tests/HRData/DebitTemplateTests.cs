@@ -54,5 +54,41 @@ namespace Dorlevel.Tests.HRData
             var item = BaseDAO.GetByExpression<DebitTemplateOrgItemEntity>(i => i.DebitTemplateId == code).Single();
             Assert.Equal("YAZILIM", item.UnitCode);
         }
+
+        // The template's materials on its edit screen (057 DebitTemplateController.CreateTemplateItems): the user takes the tick off
+        // every material and saves; the form posts no material at all, and the template is left with none.
+        [Fact]
+        public void A_debit_template_saved_with_no_material_ticked_keeps_none()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            var previous = DependencyResolver.Current;
+            try
+            {
+                IocBootstrapper.Configure();
+                var templates = DependencyResolver.Current.GetService<IDebitTemplateBusiness>();
+                int code = templates.CreateAndGetId(new DebitTemplateDTO
+                {
+                    Name = "Stajyer",
+                    BeginDate = new DateTime(2026, 1, 1),
+                    DebitTemplateOrgItem = new DebitTemplateOrgItemDTO
+                    {
+                        MainRegion = new MainRegionDTO(), SubRegion = new SubRegionDTO(), OrgSection = new OrgSectionDTO(),
+                        OrgDepartment = new OrgDepartmentDTO(), OrgUnit = new OrgUnitDTO(), Position = new PositionDTO()
+                    }
+                });
+                var controller = new Dorlevel.HR.Common.Controllers.DebitTemplateController(templates, DependencyResolver.Current.GetService<IDebitMaterialBusiness>());
+                controller.CreateTemplateItems(new[] { 7 }, code);
+
+                controller.CreateTemplateItems(null, code);
+
+                Assert.Empty(templates.GetTemplateItems(code));
+            }
+            finally
+            {
+                DependencyResolver.SetResolver(previous);
+            }
+        }
     }
 }

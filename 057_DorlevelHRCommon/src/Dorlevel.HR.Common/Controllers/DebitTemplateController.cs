@@ -272,8 +272,10 @@ namespace Dorlevel.HR.Common.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize((short)HR.OperationClaims.Common, (int)CommonForms.DebitTemplates, OperationType.EDIT)]
         public JsonResult CreateTemplateItems(int[] TemplateMaterialItemsList, int templateCode)
         {
+            TemplateMaterialItemsList = TemplateMaterialItemsList ?? new int[0];
             List<DebitTemplateItemDTO> templateMaterialSelectedList = new List<DebitTemplateItemDTO>();
             for (int i = 0; i < TemplateMaterialItemsList.Length; i++)
             {
