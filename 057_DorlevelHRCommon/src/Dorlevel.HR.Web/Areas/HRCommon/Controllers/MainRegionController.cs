@@ -133,7 +133,10 @@ namespace Dorlevel.HR.Common.Controllers
                 ModelState.AddModelError("Code", NLanguageResource.Translate(LangHRCommon.LangHRCommonAlani) + " " + NLanguageResource.Translate(LangHRCommon.LangCodeRequired));
 
             if (!ModelState.IsValid)
+            {
+                model.Languages = _business.GetLanguageDefinitions("");
                 return View(model);
+            }
 
             if (model.AsGeneral == YesNoEnum.Yes)
             {
