@@ -81,7 +81,7 @@ namespace Dorlevel.HR.Common.Controllers
             {
                 Total = Convert.ToInt32(documents.Count),
                 PageNumber = command.Page,
-                PageOfResults = documents
+                PageOfResults = command.PageSize > 0 ? documents.Skip((command.Page - 1) * command.PageSize).Take(command.PageSize).ToList() : documents
             };
 
             return GridViewModel(new NGridData<DocumentSearchResultDTO>("SearchResultList", searchFilterResults));
