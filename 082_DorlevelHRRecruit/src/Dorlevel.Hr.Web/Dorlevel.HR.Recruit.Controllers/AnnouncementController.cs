@@ -369,7 +369,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
 
                 System.Linq.Expressions.Expression<Func<CvAdvertisementSummEntity, bool>> filter = null;
-                if (!parentValue.Equals(""))
+                if (!string.IsNullOrEmpty(parentValue))
                 {
                     filter = c => c.PositionCode == parentValue;
                 }

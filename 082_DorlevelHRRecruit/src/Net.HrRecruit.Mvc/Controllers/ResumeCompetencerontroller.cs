@@ -51,7 +51,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         public ActionResult GetCompetenceByQuality(string text,string parentValue)
         {
             Expression<Func<CompetenceEntity, bool>> whereExpression = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 whereExpression = c => c.QualityCode == Convert.ToInt32(parentValue);
             }

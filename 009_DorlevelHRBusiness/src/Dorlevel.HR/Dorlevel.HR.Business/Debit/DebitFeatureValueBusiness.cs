@@ -64,7 +64,7 @@ namespace Dorlevel.HR.Business.Debit
         public static PageOf<DebitFeatureValueDTO> getDebitFeatureValues(string text,string parentValue)
         {
             Expression<System.Func<DebitFeatureValueEntity, bool>> expr = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 expr = c => c.FeatureCode == System.Convert.ToInt32(parentValue);
             }

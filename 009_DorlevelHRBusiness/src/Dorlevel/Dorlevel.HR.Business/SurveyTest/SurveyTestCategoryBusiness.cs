@@ -27,7 +27,7 @@ namespace Dorlevel.HR.Business.SurveyTest
             System.Linq.Expressions.Expression<Func<SurveyTestCategoryEntity, bool>> expression = null;
             PageOf<SurveyTestCategoryEntity> entities;
 
-            if (!parentValue.Equals("") && (parentValue.Equals("1")))
+            if (!string.IsNullOrEmpty(parentValue) && (parentValue.Equals("1")))
             {
                 expression = c => c.EntityId == -1;
             }

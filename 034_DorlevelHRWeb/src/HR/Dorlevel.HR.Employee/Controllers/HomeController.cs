@@ -659,14 +659,14 @@ namespace Dorlevel.HR.Employee.Controllers
 
         public ActionResult GetCompetenceByGeneral(string text, string parentValue)
         {
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 PageOf<CompetenceEntity> list = new PageOf<CompetenceEntity> { };
                 List<CompetenceEntity> comList = new List<CompetenceEntity> { };
 
 
                 Expression<Func<QualityEntity, bool>> where = null;
-                if (!parentValue.Equals("") && parentValue.Equals("1"))
+                if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
                 {
                     where = (c => c.EntityId == -1);
                 }
@@ -820,7 +820,7 @@ namespace Dorlevel.HR.Employee.Controllers
         public ActionResult GetQualityGroup(string text, string parentValue)
         {
             Expression<Func<QualityGroupEntity, bool>> where = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 where = (c => c.EntityId == -1);
             }
@@ -852,7 +852,7 @@ namespace Dorlevel.HR.Employee.Controllers
         public ActionResult GetBankBranchsByCity(string text, string parentValue)
         {
             Expression<Func<HRBankBranchEntity, bool>> where = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 where = (c => c.BankCode == parentValue);
             }

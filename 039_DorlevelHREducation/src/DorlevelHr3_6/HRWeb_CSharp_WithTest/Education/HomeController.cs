@@ -347,7 +347,7 @@ namespace Dorlevel.HR.Education.Controllers
         {
             Expression<Func<ExamDefinitionEntity, bool>> expression = null;
 
-            if (!parentValue.Equals("") && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
             {
                 expression = c => c.EntityId == -1;
             }
@@ -440,7 +440,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             Expression<Func<FirmEntity, bool>> expression = null;
 
-            if (!parentValue.Equals("") && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
             {
                 expression = c => c.EntityId == -1;
             }
@@ -473,7 +473,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             Expression<Func<EducationCategoryEntity, bool>> expression = null;
 
-            if (!parentValue.Equals("") && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
             {
                 expression = c => c.EntityId == -1;
             }
@@ -488,7 +488,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             Expression<Func<ExamCategoryEntity, bool>> expression = null;
 
-            if (!parentValue.Equals("") && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
             {
                 expression = c => c.EntityId == -1;
             }
@@ -512,7 +512,7 @@ namespace Dorlevel.HR.Education.Controllers
 
             Expression<Func<MaterialCategoryEntity, bool>> expression = null;
 
-            if (!parentValue.Equals("") && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals(((int)PotentialHrChoiceEnum.PublicEducations).ToString()))
             {
                 expression = c => c.EntityId == -1;
             }

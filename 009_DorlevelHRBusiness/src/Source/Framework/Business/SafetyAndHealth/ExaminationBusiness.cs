@@ -266,7 +266,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
         {
             var filter = new FilterDTO();
             Expression<Func<ExaminationTypeEntity, bool>> criteria = null;
-            if(!parentValue.Equals("") && parentValue.Equals("1"))
+            if(!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 criteria = c => c.EntityId == -1;
             }

@@ -38,7 +38,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetSurveyTestCategories(string text, string parentValue)
         {
             Expression<Func<SurveyTestCategoryEntity, bool>> extraFilter = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
                 extraFilter = c => c.EntityId == -1;
             var page = BaseDAO.GetPageOfEntitiesByKeyword<SurveyTestCategoryEntity>(text, new[] { "Code", "Name" }, null,
                                                                          1, 10,

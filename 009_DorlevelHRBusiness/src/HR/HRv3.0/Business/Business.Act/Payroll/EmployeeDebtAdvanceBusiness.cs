@@ -412,7 +412,7 @@ namespace Dorlevel.HR.Business.Payroll
         {
             Expression<Func<EmployeeDebitRequestEntity, bool>> filter = null;
 
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 filter = c => c.DebitType == Convert.ToInt32(parentValue) && c.Status == Convert.ToInt32(HrApprovalStatusTypeEnum.Aprroved);
             }

@@ -200,7 +200,7 @@ namespace Dorlevel.HR.Employee.Controllers
         public ActionResult GetCheckListItemType(string text, string parentValue)
         {
             Expression<Func<CheckListTypeEntity, bool>> filter = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 //Bul kodu için ön koşulu oluştur
                 filter = c => c.EntityId == -1;
@@ -220,7 +220,7 @@ namespace Dorlevel.HR.Employee.Controllers
         public ActionResult GetCheckListItem(string text, string parentValue)
         {
             Expression<Func<CheckListEntity, bool>> filter = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 //aramak için kriterleri oluştur
                 filter = c => c.ItemTypeCode == Convert.ToInt32(parentValue);
