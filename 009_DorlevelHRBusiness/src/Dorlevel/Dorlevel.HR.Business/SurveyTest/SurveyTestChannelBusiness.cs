@@ -23,7 +23,7 @@ namespace Dorlevel.HR.Business.SurveyTest
             System.Linq.Expressions.Expression<Func<SurveyTestChannelEntity, bool>> expression = null;
             PageOf<SurveyTestChannelEntity> entities;
 
-            if (!parentValue.Equals("") && (parentValue.Equals("1")))
+            if (!string.IsNullOrEmpty(parentValue) && (parentValue.Equals("1")))
             {
                 expression = c => c.EntityId == -1;
             }
