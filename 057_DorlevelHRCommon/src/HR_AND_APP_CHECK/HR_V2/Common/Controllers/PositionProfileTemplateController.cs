@@ -51,10 +51,11 @@ namespace Dorlevel.HR.Common.Controllers
                     "Code",
                     "Name"
                 },
-                PageNo = request.Start,
+                PageNo = request.Length > 0 ? request.Start / request.Length + 1 : 1,
+                PageSize = request.Length,
                 WithCount = true
             });
-            var dataTablesResponse = DataTablesResponse.Create(request, pageOfPosition.TotalCount, pageOfPosition.Items.Count, pageOfPosition.Items);
+            var dataTablesResponse = DataTablesResponse.Create(request, pageOfPosition.TotalCount, pageOfPosition.TotalCount, pageOfPosition.Items);
             return new DataTablesJsonResult(dataTablesResponse, JsonRequestBehavior.AllowGet);
         }
 
