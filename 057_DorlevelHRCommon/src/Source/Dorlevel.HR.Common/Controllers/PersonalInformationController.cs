@@ -276,7 +276,7 @@ namespace Dorlevel.HR.Common.Controllers
                 list.Add(new SelectListItem { Value = i.Code.ToString(), Text = i.Name });
             }
 
-            return new SelectList(list, "Text", "Value");
+            return new SelectList(list, "Value", "Text");
         }
 
         public ActionResult BankAccount(int id, bool hasNotApp)
@@ -632,7 +632,7 @@ namespace Dorlevel.HR.Common.Controllers
         [HrActionAuthorize(401, 1, Framework.Core.Security.Authorization.OperationType.Confirm)]
         public ActionResult ConfirmWaitingInfo(int id, PersonalInfoModel model, int? selectedTabIndex)
         {
-            int employeeId = 0; // Bildirim aksiyonu için employee code
+            int employeeId = id; // Bildirim aksiyonu için employee code
 
             if (!selectedTabIndex.HasValue || selectedTabIndex == 0)
             {
