@@ -93,7 +93,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetTownByCity(string text, string parentValue="")
         {
             Expression<Func<TownEntity, bool>> ex = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.CityCode == parentValue;
             }
@@ -117,7 +117,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetLocalityByTown(string text, string parentValue) {
 
             Expression<Func<LocalityEntity, bool>> ex = null;
-            if(!parentValue.Equals("")) {
+            if(!string.IsNullOrEmpty(parentValue)) {
                 ex = c => c.TownCode == Convert.ToInt32(parentValue);
             }
 
@@ -192,7 +192,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
 
             Expression<Func<MainRegionEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
@@ -215,7 +215,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
 
             Expression<Func<MainRegionEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
@@ -232,7 +232,7 @@ namespace Dorlevel.HR.Common.Controllers
         {
 
             Expression<Func<SubRegionEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
@@ -248,7 +248,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetSubRegionsByMainRegion(string text, string parentValue)
         {
             Expression<Func<SubRegionEntity, bool>> ex = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.MainRegionCode == parentValue;
             }
@@ -269,7 +269,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetOrganizationalSectionByGeneral(string text, string parentValue)
         {
             Expression<Func<OrganizationalSectionEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1 && c.Status == (int)Status.Aktif;
             }
@@ -285,7 +285,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetOrganizationalSectionBySubRegion(string text, string parentValue)
         {
             Expression<Func<OrganizationalSectionEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.SubRegionCode == parentValue && c.Status == (int)Status.Aktif;
             }
@@ -304,7 +304,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetUnitByGeneral(string text, string parentValue)
         {
             Expression<Func<UnitEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1 && c.Status == (int)Status.Aktif;
             }
@@ -320,7 +320,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetUnitByDept(string text, string parentValue)
         {
             Expression<Func<UnitEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.DepartmentCode == parentValue && c.Status == (int)Status.Aktif;
             }
@@ -340,7 +340,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetDepartmentByGeneral(string text, string parentValue)
         {
             Expression<Func<DepartmentEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1 && c.Status == (int)Status.Aktif;
             }
@@ -356,7 +356,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetDepartmentByOrgSection(string text,string parentValue)
         {
             Expression<Func<DepartmentEntity, bool>> ex = c => c.Status == (int)Status.Aktif;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.OrganizationalSectionCode == parentValue && c.Status == (int)Status.Aktif;
             }
@@ -372,7 +372,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetGrade(string text, string parentValue)
         {
             Expression<Func<GradeEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
@@ -388,7 +388,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetPosition(string text, string parentValue)
         {
             Expression<Func<PositionEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
@@ -404,7 +404,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetPositionByUnit(string text, string parentValue)
         {
             Expression<Func<PositionEntity, bool>> ex = null;
-            if (!parentValue.Equals(""))
+            if (!string.IsNullOrEmpty(parentValue))
             {
                 ex = c => c.UnitCode == parentValue;
             }
@@ -418,7 +418,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetPositionByGeneral(string text, string parentValue)
         {
             Expression<Func<PositionEntity, bool>> ex = null;
-            if (!parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
             {
                 ex = c => c.EntityId == -1;
             }
