@@ -224,6 +224,10 @@ namespace Dorlevel.HR.Common.Controllers
 
             if (!this.ModelState.IsValid)
             {
+                if (SettingsHelper.Instance.UseMultiLangOrganizationDefinitions)
+                {
+                    model.PositionDTO.Languages = this._business.GetLanguageDefinitions(model.PositionDTO.Code);
+                }
                 return View(model);
             }
             else
