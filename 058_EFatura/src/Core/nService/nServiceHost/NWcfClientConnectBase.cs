@@ -121,6 +121,9 @@ namespace Dorlevel.Framework.Service.Client
                 catch (Exception ex)
                 {
                     NTrace.Instance().Error(ex);
+                    NWcfServiceUtils.CloseConnection(wcfService as ICommunicationObject);
+                    wcfService = default(T);
+                    curAddress = String.Empty;
                     throw new Exception("Error on connecting to service", ex);
                 }
                 return IsReady();
@@ -290,7 +293,14 @@ namespace Dorlevel.Framework.Service.Client
         /// <summary>Bağlantıyı kapatır.</summary>
         ~NWcfClientConnectBase()
         {
-            Disconnect();
+            try
+            {
+                Disconnect();
+            }
+            catch
+            {
+                // Hata Internal_TryCloseConnection içinde zaten loglandı.
+            }
         }
         #endregion Public Members
     }
