@@ -46,7 +46,10 @@ namespace SignatureVerifier
 			ArrayList x509s = new ArrayList();
 			for (int x = 0; x < certificateList.Count; x++)
 			{
-				x509s.Add(certificateList[x]);
+				if (!x509s.Contains(certificateList[x]))
+				{
+					x509s.Add(certificateList[x]);
+				}
 			}
 
 			X509CollectionStoreParameters x509CollectionStoreParameters = new X509CollectionStoreParameters(x509s);
