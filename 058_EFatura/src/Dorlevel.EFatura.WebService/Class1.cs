@@ -408,7 +408,7 @@ namespace Dorlevel.EFatura
                 var group = invoice.InvoiceLine.GroupBy(line => new
                 {
                     Name = line.Item.Name.Value,
-                    SellersItem = IsIhracat ? "" : line.Item.SellersItemIdentification.ID.Value,
+                    SellersItem = IsIhracat ? "" : line.Item.SellersItemIdentification == null ? "" : line.Item.SellersItemIdentification.ID.Value,
                     BuyersItem = IsIhracat ? "" : line.Item.BuyersItemIdentification == null ? "" : line.Item.BuyersItemIdentification.ID.Value,
                     ManufacturerItem = IsIhracat ? "" : line.Item.ManufacturersItemIdentification == null ? "" : line.Item.ManufacturersItemIdentification.ID.Value,
                     Amount = line.Price.PriceAmount.Value,
@@ -511,7 +511,7 @@ namespace Dorlevel.EFatura
                 var group = invoice.InvoiceLine.GroupBy(line => new
                {
                    Name = line.Item.Name.Value,
-                   SellersItem = line.Item.SellersItemIdentification.ID.Value,
+                   SellersItem = line.Item.SellersItemIdentification == null ? "" : line.Item.SellersItemIdentification.ID.Value,
                    BuyersItem = line.Item.BuyersItemIdentification == null ? "" : line.Item.BuyersItemIdentification.ID.Value,
                    ManufacturerItem = line.Item.ManufacturersItemIdentification == null ? "" : line.Item.ManufacturersItemIdentification.ID.Value,
                    Amount = line.Price.PriceAmount.Value,
@@ -590,7 +590,7 @@ namespace Dorlevel.EFatura
                 var group = invoice.DespatchLine.GroupBy(line => new
                 {
                     Name = line.Item.Name.Value,
-                    SellersItem = line.Item.SellersItemIdentification.ID.Value,
+                    SellersItem = line.Item.SellersItemIdentification == null ? "" : line.Item.SellersItemIdentification.ID.Value,
                     BuyersItem = line.Item.BuyersItemIdentification == null ? "" : line.Item.BuyersItemIdentification.ID.Value,
                     ManufacturerItem = line.Item.ManufacturersItemIdentification == null ? "" : line.Item.ManufacturersItemIdentification.ID.Value,
                     Price = line.Shipment == null ? 0 : line.Shipment.First().GoodsItem.First().InvoiceLine.First().Price.PriceAmount.Value,
@@ -1008,7 +1008,7 @@ namespace Dorlevel.EFatura
                 htmlCode = htmlCode.Replace("charset=windows-1254", "charset=UTF-8");
             }
             var htmlToPdf = new HtmlToPdfConverter();
-            byte[] htmlCodeBytes = index != -1 ? Encoding.UTF8.GetBytes(htmlCode) : Encoding.Default.GetBytes(htmlCode);
+            byte[] htmlCodeBytes = Encoding.UTF8.GetBytes(htmlCode);
             string value = Encoding.UTF8.GetString(htmlCodeBytes);
             var pdfBytes = htmlToPdf.GeneratePdf(value);
             var tempPdfPath = Path.Combine(Path.GetTempPath() + Guid.NewGuid().ToString() + ".pdf");
@@ -1842,7 +1842,7 @@ namespace Dorlevel.EFatura
                     if (earsiv == null)
                         throw new Exception(string.Format("{0} Arsiv id li kayit bulunamadi", ep.Inckeyno));
                     if (earsiv.EARSIVID == null)
-                        return;
+                        continue;
                     int responseCode;
                     string responseDesc;
                     if (earsiv.EARSIVTIP == 1)

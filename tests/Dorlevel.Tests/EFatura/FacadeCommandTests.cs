@@ -163,5 +163,24 @@ namespace Dorlevel.Tests.EFatura
             Assert.Equal("2", despatch.DespatchLine[1].ID.Value);
             Assert.Equal(1m, despatch.DespatchLine[1].DeliveredQuantity.Value);
         }
+
+        // A despatch line may carry no seller's item identification (the matching of the cumulated lines allows for it): such lines
+        // are cumulated as well.
+        [Fact]
+        public void CumulatingADespatchAdviceMergesLinesWithoutASellersItemId()
+        {
+            var despatch = new DespatchAdviceType
+            {
+                DespatchLine = new[] { DespatchLine("Vida", 2m, 20m), DespatchLine("Vida", 3m, 30m) }
+            };
+            foreach (DespatchLineType line in despatch.DespatchLine)
+                line.Item.SellersItemIdentification = null;
+
+            new EFaturaFacade(true) { Obj = despatch }.CumulateObject();
+
+            Assert.Single(despatch.DespatchLine);
+            Assert.Equal(5m, despatch.DespatchLine[0].DeliveredQuantity.Value);
+            Assert.Equal(50m, despatch.DespatchLine[0].Shipment[0].GoodsItem[0].InvoiceLine[0].LineExtensionAmount.Value);
+        }
     }
 }
