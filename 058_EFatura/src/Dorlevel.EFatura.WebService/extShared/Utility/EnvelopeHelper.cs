@@ -41,6 +41,7 @@ namespace EFatura.Utility
             if (invoiceType.BuyerCustomerParty.Party.PostalAddress != null)
             {
                 efatMas.CARI_ADRES = invoiceType.BuyerCustomerParty.Party.PostalAddress.StreetName != null ? invoiceType.BuyerCustomerParty.Party.PostalAddress.StreetName.Value : string.Empty;
+                efatMas.CARI_ULKEKODU = invoiceType.BuyerCustomerParty.Party.PostalAddress.Country != null && invoiceType.BuyerCustomerParty.Party.PostalAddress.Country.IdentificationCode != null ? invoiceType.BuyerCustomerParty.Party.PostalAddress.Country.IdentificationCode.Value : string.Empty;
                 if (efatMas.CARI_ULKEKODU != null && efatMas.CARI_ULKEKODU.Length > 4) efatMas.CARI_ULKEKODU = efatMas.CARI_ULKEKODU.Substring(0, 4);
                 efatMas.CARI_IL = invoiceType.BuyerCustomerParty.Party.PostalAddress.CityName != null && invoiceType.BuyerCustomerParty.Party.PostalAddress.CityName.Value != null ? invoiceType.BuyerCustomerParty.Party.PostalAddress.CityName.Value : string.Empty;
                 efatMas.CARI_ILCE = invoiceType.BuyerCustomerParty.Party.PostalAddress.CitySubdivisionName != null ? invoiceType.BuyerCustomerParty.Party.PostalAddress.CitySubdivisionName.Value : string.Empty;
