@@ -25,7 +25,7 @@ namespace Dorlevel.Tests.EFatura
             "<ext:UBLExtensions><ext:UBLExtension><ext:ExtensionContent/></ext:UBLExtension></ext:UBLExtensions>" +
             "<cbc:ID>ABC2024000000042</cbc:ID><cbc:PayableAmount currencyID='TRY'>118.00</cbc:PayableAmount></Invoice>";
 
-        private static XmlDocument SignedInvoice()
+        private static XmlDocument SignedInvoice(bool keyUsage = true)
         {
             var generator = new RsaKeyPairGenerator();
             generator.Init(new KeyGenerationParameters(new SecureRandom(), 1024));
@@ -38,7 +38,8 @@ namespace Dorlevel.Tests.EFatura
             certificateGenerator.SetNotBefore(DateTime.UtcNow.AddDays(-1));
             certificateGenerator.SetNotAfter(DateTime.UtcNow.AddDays(30));
             certificateGenerator.SetPublicKey(keys.Public);
-            certificateGenerator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
+            if (keyUsage)
+                certificateGenerator.AddExtension(X509Extensions.KeyUsage, true, new KeyUsage(KeyUsage.DigitalSignature | KeyUsage.NonRepudiation));
             var certificate = new System.Security.Cryptography.X509Certificates.X509Certificate2(
                 certificateGenerator.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private)).GetEncoded());
             RSA key = DotNetUtilities.ToRSA((Org.BouncyCastle.Crypto.Parameters.RsaPrivateCrtKeyParameters)keys.Private);
@@ -84,6 +85,21 @@ namespace Dorlevel.Tests.EFatura
                 Assert.DoesNotContain(results, r => r.Status == VerificationStatus.Nok);
                 Assert.Contains(results, r => r.Label == "İmza Yapısı" && r.Status == VerificationStatus.Ok);
                 Assert.Contains(results, r => r.Label == "İmza Tutarlılığı" && r.Status == VerificationStatus.Ok);
+            }
+        }
+
+        // A seal certificate without a key usage extension (its key is not restricted) verifies as well.
+        [Fact]
+        public void AnInvoiceSignedWithACertificateWithoutKeyUsageVerifies()
+        {
+            XmlDocument document = SignedInvoice(keyUsage: false);
+
+            using (var verifier = new SignatureVerifier.SignatureVerifier(document))
+            {
+                var results = verifier.Verify();
+
+                Assert.DoesNotContain(results, r => r.Status == VerificationStatus.Nok);
+                Assert.Contains(results, r => r.Label == "İmza Yapısı" && r.Status == VerificationStatus.Ok);
             }
         }
 

@@ -644,6 +644,8 @@ namespace SignatureVerifier
                 }
                 catch { }
 
+                _xadesSigner.getXmlMatch().signatureCoincidence = XadesMatch.state.Error;
+
                 if (digestInfo != null)
                 {
                     if (_signatureMethod != null)
@@ -757,7 +759,7 @@ namespace SignatureVerifier
             _verificationResults.Add(new VerificationResult { Label = "Sertifika Geçerlilik Tarihi", Message = message, Status = now.Ticks > validAfter.Ticks && now.Ticks < validBefore.Ticks ? VerificationStatus.Ok : VerificationStatus.Warning });
 
             var keyUsages = _xmlSigner.Cert.GetKeyUsage();
-            if (!keyUsages[0])
+            if (keyUsages != null && !keyUsages[0])
             {
                 _verificationResults.Add(new VerificationResult { Status = VerificationStatus.Nok, Label = "İmza Sertifikası", Message = "İmza içeriğinde kullanılan sertifika dijital imza amacı taşımamaktadır" });
             }
@@ -846,11 +848,14 @@ namespace SignatureVerifier
         public state otherObjects;
         public state specialObjects;
         public bool hasOutReferences = true;
+        private bool attributesFailed;
 
         public override bool matchAttributes
         {
             get
             {
+                if (attributesFailed) return false;
+
                 if (!hasOutReferences)
                 {
                     return
@@ -862,6 +867,7 @@ namespace SignatureVerifier
             }
             set
             {
+                attributesFailed = !value;
             }
         }
 
