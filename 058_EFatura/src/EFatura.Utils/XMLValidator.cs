@@ -44,6 +44,8 @@ namespace Dorlevel.EFatura.Utility
         {
             _sealUsage = sealUsage;
             _test = test;
+            ErrorsCount = 0;
+            ErrorMessage = "";
 
             using (XmlReader r = XmlReader.Create(xsdPath))
             {
