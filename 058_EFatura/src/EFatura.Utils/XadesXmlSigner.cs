@@ -46,8 +46,14 @@ namespace Dorlevel.EFatura.Utility
             signedXml.KeyInfo = keyInfo;
 
             XmlDocument doc = new XmlDocument();
+            XmlElement qualifyingProperties = doc.CreateElement("xades", "QualifyingProperties", "http://uri.etsi.org/01903/v1.3.2#");
+            qualifyingProperties.SetAttribute("Target", "#" + SIGNATURE + identifier);
+            XmlElement signedProperties = doc.CreateElement("xades", SIGNATURE_PROP, "http://uri.etsi.org/01903/v1.3.2#");
+            signedProperties.SetAttribute("Id", SIGNATURE_PROP + identifier);
+            qualifyingProperties.AppendChild(signedProperties);
+            doc.AppendChild(qualifyingProperties);
             DataObject obj = new DataObject();
-            obj.Data = doc.DocumentElement.ChildNodes;
+            obj.Data = doc.ChildNodes;
 
             signedXml.AddObject(obj);
 
