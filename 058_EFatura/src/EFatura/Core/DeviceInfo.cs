@@ -197,6 +197,8 @@ namespace EFaturaContracts
             using (NPkcs11 pkcs11 = new NPkcs11(eFaturaRegistryInfo.LibraryPath))
             {
                 Slot slot = Helpers.GetUsableSlot(pkcs11, (uint)eFaturaRegistryInfo.SlotId);
+                if (slot == null)
+                    throw new DeviceNotFoundException();
 
                 using (Session session = slot.OpenSession(false))
                 {
@@ -217,23 +219,27 @@ namespace EFaturaContracts
 
         public static byte[] SignDataBytes(byte[] toBeSignedBytes, NSignatureSettings signatureSettings)
         {
-            NPkcs11 pkcs11 = new NPkcs11(signatureSettings.LibraryPath);
-            Slot slot = Helpers.GetUsableSlot(pkcs11, (uint) signatureSettings.SlotId);
-
-            using (Session session = slot.OpenSession(false))
+            using (NPkcs11 pkcs11 = new NPkcs11(signatureSettings.LibraryPath))
             {
-                session.Login(CKU.CKU_USER, signatureSettings.Password);
-                List<ObjectAttribute> searchTemplates = new List<ObjectAttribute> { new ObjectAttribute(17u, (uint)signatureSettings.PrivateKeyHandle) };
+                Slot slot = Helpers.GetUsableSlot(pkcs11, (uint) signatureSettings.SlotId);
+                if (slot == null)
+                    throw new DeviceNotFoundException();
 
-                List<ObjectHandle> keyList = session.FindAllObjects(searchTemplates);
-                Mechanism mechanism = new Mechanism(CKM.CKM_RSA_PKCS);
-                ObjectHandle privateKeyHandle = new ObjectHandle((uint)signatureSettings.PrivateKeyHandle);
-                AlgorithmIdentifier algId = new AlgorithmIdentifier(NistObjectIdentifiers.IdSha256, DerNull.Instance);
-                DigestInfo digestInfo = new DigestInfo(algId, toBeSignedBytes);
-                byte[] hash = digestInfo.GetDerEncoded();
-                byte[] signedbytes = session.Sign(mechanism, privateKeyHandle, hash);
-                session.Logout();
-                return signedbytes;
+                using (Session session = slot.OpenSession(false))
+                {
+                    session.Login(CKU.CKU_USER, signatureSettings.Password);
+                    List<ObjectAttribute> searchTemplates = new List<ObjectAttribute> { new ObjectAttribute(17u, (uint)signatureSettings.PrivateKeyHandle) };
+
+                    List<ObjectHandle> keyList = session.FindAllObjects(searchTemplates);
+                    Mechanism mechanism = new Mechanism(CKM.CKM_RSA_PKCS);
+                    ObjectHandle privateKeyHandle = new ObjectHandle((uint)signatureSettings.PrivateKeyHandle);
+                    AlgorithmIdentifier algId = new AlgorithmIdentifier(NistObjectIdentifiers.IdSha256, DerNull.Instance);
+                    DigestInfo digestInfo = new DigestInfo(algId, toBeSignedBytes);
+                    byte[] hash = digestInfo.GetDerEncoded();
+                    byte[] signedbytes = session.Sign(mechanism, privateKeyHandle, hash);
+                    session.Logout();
+                    return signedbytes;
+                }
             }
         }
 
