@@ -213,9 +213,9 @@ namespace EFatura.Utility
 
                 int entityYeni;
                 int.TryParse(strSplit[1], out entityYeni);
-                company = strSplit[0];
+                string itemCompany = strSplit[0];
 
-                TBLEIMZAREG newEntity = MapRegistryToTable(item, company, entityYeni);
+                TBLEIMZAREG newEntity = MapRegistryToTable(item, itemCompany, entityYeni);
                 signatureRepository.Save(newEntity);
             }
 
