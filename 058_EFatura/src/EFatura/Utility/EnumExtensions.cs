@@ -70,7 +70,7 @@ namespace EFatura.Utility
                     }
                     catch
                     {
-                        return (T)xmlenumTypes.GetValue(0);
+                        continue;
                     }
                 }
             }
