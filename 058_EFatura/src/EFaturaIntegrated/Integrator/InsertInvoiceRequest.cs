@@ -96,6 +96,8 @@ namespace EFatura.Utility
             XmlString = null;
             Invoice = null;
             XsltBytes = null;
+            _supplierVno = null;
+            _customerVno = null;
         }
 
         public StandardBusinessDocument CreateEnvelopeFromInvoice(string envelopeId)
