@@ -284,6 +284,7 @@ namespace EFatura.Utility
             catch (Exception e)
             {
                 EFaturaRepository.InsertLog(string.Format("Exception on Vakifbank.ProcessDocument:{0}", e));
+                throw;
             }
         }
         #endregion
@@ -375,6 +376,11 @@ namespace EFatura.Utility
                     EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
                     Login();
                     GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
+                }
+                else
+                {
+                    EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+                    throw;
                 }
             }
             catch (Exception ex)
