@@ -91,9 +91,12 @@ namespace EFatura.Utility
 
         internal EFatura.Base.EFaturaServiceBase GetEMustService(string company, int entity)
         {
-            if (_emustSettings == null)
+            if (_emustSettings == null || _serviceBase == null || _serviceCompany != company || _serviceEntity != entity)
             {
                 GetEMustSettings(company, entity);
+                _serviceBase = null;
+                _serviceCompany = company;
+                _serviceEntity = entity;
             }
 
             if (_serviceBase != null)
@@ -112,6 +115,10 @@ namespace EFatura.Utility
         }
 
         private EFatura.Base.EFaturaServiceBase _serviceBase;
+
+        private string _serviceCompany;
+
+        private int _serviceEntity;
 
         #endregion
     }
