@@ -124,6 +124,12 @@ namespace Microsoft.Exchange.WebServices.Data
         public MessageBody Body { get; set; }
 
         public AttachmentCollection Attachments { get; private set; }
+
+        public Item Copy(FolderId destinationFolderId)
+        {
+            Service.Request("CopyItem to " + destinationFolderId.FolderName, this);
+            return null;
+        }
     }
 
     public class EmailMessage : Item

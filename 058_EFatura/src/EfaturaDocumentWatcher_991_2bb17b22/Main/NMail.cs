@@ -284,6 +284,7 @@ namespace Dorlevel.Framework.Mail
                 var service = GetExchangeClient();
                 service.ImpersonatedUserId =
                 new ImpersonatedUserId(ConnectingIdType.SmtpAddress, taskInfo.AssignTo[0] ) ;
+                try {
                 Task exTask = new Task(service);
 
                 exTask.Subject = taskInfo.Subject;
@@ -299,8 +300,15 @@ namespace Dorlevel.Framework.Mail
 
                 foreach (String address in taskInfo.AssignTo)
                 {
+                    if (string.Equals(address, taskInfo.AssignTo[0], StringComparison.OrdinalIgnoreCase))
+                        continue;
                     FolderId taskList = new FolderId(WellKnownFolderName.Tasks, new Mailbox(address));
-                    exTask.Save(taskList);
+                    exTask.Copy(taskList);
+                }
+                }
+                finally
+                {
+                    service.ImpersonatedUserId = null;
                 }
 
                 return;
