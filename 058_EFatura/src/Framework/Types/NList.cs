@@ -97,7 +97,10 @@ namespace Dorlevel.Framework.Types
 
 		public virtual bool Remove(T item)
 		{
-			fList.Remove(item);
+			if (!fList.Remove(item))
+			{
+				return false;
+			}
 			if (_events.Assigned())
 			{
 				_events(item, ModificationType.Removed);
