@@ -239,12 +239,14 @@ namespace Dorlevel.Framework.Service.Client
                 try
                 {
                     ct.Cancel(false);
-                    Task.WaitAll(taskList.ToArray(), ct.Token);
+                    Task.WaitAll(taskList.ToArray());
+                    successHandler();
 
                 }
                 catch (Exception ex)
                 {
-                    if (!(ex is OperationCanceledException))
+                    if (!(ex is OperationCanceledException) && !(ex is AggregateException &&
+                        ((AggregateException)ex).InnerExceptions.All(i => i is OperationCanceledException || i is ThreadAbortException)))
                         errorHandler(ex);
                     else
                         successHandler();
