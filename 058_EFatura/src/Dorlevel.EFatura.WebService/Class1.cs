@@ -1038,7 +1038,9 @@ namespace Dorlevel.EFatura
             //start the process            
             using (var proc = Process.Start(new ProcessStartInfo(efaturaConsoleLocation, args) { ErrorDialog = false, UseShellExecute = false, RedirectStandardError = true, RedirectStandardInput = true, RedirectStandardOutput = true, CreateNoWindow = true, Verb = "runas" }))
             {
+                var errorTask = proc.StandardError.ReadToEndAsync();
                 var p_stdout = proc.StandardOutput.ReadToEnd();
+                errorTask.Wait();
                 proc.Close();
                 if (string.IsNullOrEmpty(p_stdout))
                     throw new Exception(string.Format("Could not execute {0} with args {1} line 1", args[0], args));

@@ -565,7 +565,9 @@ namespace Dorlevel.EFatura.DataObjects.Repository
                 Domain = Environment.UserDomainName
             }))
             {
+                var errorTask = process.StandardError.ReadToEndAsync();
                 output = process.StandardOutput.ReadToEnd();
+                errorTask.Wait();
                 process.Close();
             }
 

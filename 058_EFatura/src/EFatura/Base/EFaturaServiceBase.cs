@@ -406,7 +406,9 @@ namespace EFatura.Base
                 Verb = "runas"
             }))
             {
+                var errorTask = process.StandardError.ReadToEndAsync();
                 result = process.StandardOutput.ReadToEnd();
+                errorTask.Wait();
                 process.Close();
             }
             return result;

@@ -80,7 +80,9 @@ public static class ConsoleUtility
             CreateNoWindow = true,
             Verb = "runas"
         });
+        var errorTask = process.StandardError.ReadToEndAsync();
         string result = process.StandardOutput.ReadToEnd();
+        errorTask.Wait();
         process.Close();
         return result;
     }
