@@ -302,6 +302,7 @@ namespace EFatura.Utility;
             catch (Exception ex)
             {
                 EFaturaRepository.InsertLog(String.Format("Exception on WelvetoService.ProcessDocument:{0}", ex));
+                throw;
             }
         }
 
@@ -391,6 +392,11 @@ namespace EFatura.Utility;
                     EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
                     Login();
                     GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
+                }
+                else
+                {
+                    EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+                    throw;
                 }
             }
             catch (Exception ex)
