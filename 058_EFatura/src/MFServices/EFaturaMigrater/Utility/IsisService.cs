@@ -345,6 +345,7 @@ namespace EFatura.Utility
             catch (Exception exc)
             {
                 EFaturaRepository.InsertLog(String.Format("Exception on IsisService.ProcessDocument:{0}", exc));
+                throw;
             }
         }
 
@@ -393,6 +394,11 @@ namespace EFatura.Utility
                     EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
                     Login();
                     GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
+                }
+                else
+                {
+                    EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+                    throw;
                 }
             }
             catch (Exception ex)
