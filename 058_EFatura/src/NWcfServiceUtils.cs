@@ -199,7 +199,7 @@ namespace Dorlevel.Framework.Service
         protected void Internal_Stop()
         {
             if (Host.Assigned())
-                Host.Close();
+                NWcfServiceUtils.CloseConnection(Host);
             StopService();
         }
 
