@@ -41,12 +41,12 @@ namespace Dorlevel.Framework.Settings
 
 		public override NSettingsBase Deserialize()
 		{
-			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(_registryKey, writable: true);
+			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(_registryKey, writable: false);
 			if (registryKey.NotAssigned())
 			{
 				throw new Exception(string.Format("Could not find '{0}' registry key under HKLM", _registryKey));
 			}
-			RegistryKey registryKey2 = registryKey.CreateSubKey(_settingKey);
+			RegistryKey registryKey2 = registryKey.OpenSubKey(_settingKey);
 			if (registryKey2.NotAssigned())
 			{
 				return null;
