@@ -95,7 +95,10 @@ namespace Dorlevel.Framework.Settings
 							nSettingPropertyMetadata3.SerializeName = (string.IsNullOrEmpty(nSettingAttribute2.SerializeName) ? propertyInfo2.Name : nSettingAttribute2.SerializeName);
 							nSettingPropertyMetadata3.PropertyInfo = propertyInfo2;
 							NSettingPropertyMetadata nSettingPropertyMetadata2 = nSettingPropertyMetadata3;
-							nSettingsMetadata.Properties.Add(nSettingPropertyMetadata2.SerializeName, nSettingPropertyMetadata2);
+							if (!nSettingsMetadata.Properties.ContainsKey(nSettingPropertyMetadata2.SerializeName))
+							{
+								nSettingsMetadata.Properties.Add(nSettingPropertyMetadata2.SerializeName, nSettingPropertyMetadata2);
+							}
 						}
 					}
 				}
