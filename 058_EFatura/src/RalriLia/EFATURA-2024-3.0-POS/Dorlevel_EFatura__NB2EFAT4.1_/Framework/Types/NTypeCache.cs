@@ -32,7 +32,7 @@ namespace Dorlevel.Framework.Types
 			outerType = outerType.Replace(" ", "");
 			foreach (NTypeCacheInfo item in cache)
 			{
-				if (item.BaseType.Replace(" ", "").StartsWith(outerType) && item.MergedInnerTypes.Replace(" ", "").StartsWith(text))
+				if (item.BaseType.Replace(" ", "") == outerType && item.MergedInnerTypes.Replace(" ", "") == text)
 				{
 					return item;
 				}
