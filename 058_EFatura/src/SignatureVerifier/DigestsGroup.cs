@@ -38,7 +38,7 @@ public class DigestsGroup < DigestLinkType > : IEnumerable < KeyValuePair < Dige
             addDigestFinale(reference, digest);
         }
         public void addDigest(DigestLinkType reference, BaseDigest digest) {
-            if (getDigest(digest.digestAlg) == null) {
+            if (getDigest(digest.digestAlg) == null || !listDigests.Contains(digest)) {
                 listDigests.Add(digest);
             }
             addDigestFinale(reference, digest);
