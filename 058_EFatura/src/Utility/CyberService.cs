@@ -246,6 +246,7 @@ namespace EFatura.Utility
 			catch (Exception ex)
 			{
 				EFaturaRepository.InsertLog(string.Format("Exception on LogoService.ProcessDocument:{0}", ex));
+				throw;
 			}
 		}
 
@@ -395,6 +396,11 @@ namespace EFatura.Utility
 					EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
 					Login();
 					GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
+				}
+				else
+				{
+					EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+					throw;
 				}
 			}
 			catch (Exception ex)
