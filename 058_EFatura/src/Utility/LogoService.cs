@@ -366,6 +366,7 @@ namespace EFatura.Utility
 			catch (Exception ex)
 			{
                 EFaturaRepository.InsertLog(string.Format("Exception on LogoService.ProcessDocument:{0}",ex));
+                throw;
 			}
 		}
 
@@ -690,6 +691,11 @@ namespace EFatura.Utility
 					Login();
                     GetDocumentStatus(id, uuid, out envelopeId, out responseCode, out responseDesc);
 				}
+				else
+				{
+                    EFaturaRepository.InsertLog(string.Format("GetDocumentStatus:{0}, sessionID:{1}", ex, SessionId));
+					throw;
+				}
 			}
 			catch (Exception ex)
 			{
@@ -804,7 +810,7 @@ namespace EFatura.Utility
 						EFaturaRepository.InsertLog("GetUserList-4");
 						FatIrsUserList userList = new FatIrsUserList();
 						List<FatIrsUser> UserInfo = new List<FatIrsUser>();
-						for (int i = 0; i < serviceObject.Users.Length-1; i++)
+						for (int i = 0; i < serviceObject.Users.Length; i++)
 						{
 							for (int j = 0; j < serviceObject.Users[i].Documents.DocumentList.Count; j++)
 							{
@@ -1223,10 +1229,10 @@ namespace EFatura.Utility
                     }
 
                     if (_fClient.getApplicationResponse(out appResponse, uuid, _sessionId) == false)
-                        return;
+                        continue;
 
                     if (appResponse == null)
-                        return;
+                        continue;
 
 
                     var data = ZipOperations.Extract(appResponse.binaryData.Value);
@@ -1286,9 +1292,9 @@ namespace EFatura.Utility
                     switch (fatZarfRecord.ZARFTIP)
                     {
                         case 3:
-                            uuid = GetAppResponseUuid(envelopeParams[i].Inckeyno);
+                            var appRespUuid = GetAppResponseUuid(envelopeParams[i].Inckeyno);
                             documentType[0] = "DOCUMENTTYPE=RECEIPTADVICE";
-                            result = _fClient.GetDocumentStatus1(_sessionId, uuid, documentType, out documentStatusType);
+                            result = _fClient.GetDocumentStatus1(_sessionId, appRespUuid, documentType, out documentStatusType);
                             responseCode = documentStatusType.code.ToString();
                             responseDescription = documentStatusType.description;
                             break;
@@ -1303,10 +1309,10 @@ namespace EFatura.Utility
                             else
                             {
                                 if (_fClient.getApplicationResponse(out appResponse, uuid, _sessionId) == false)
-                                    return;
+                                    continue;
 
                                 if (appResponse == null)
-                                    return;
+                                    continue;
 
                                 var data = ZipOperations.Extract(appResponse.binaryData.Value);
                                 var zarf = (StandardBusinessDocument)Serialization.DeSerializeObject(data, typeof(StandardBusinessDocument));
