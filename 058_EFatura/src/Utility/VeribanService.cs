@@ -303,6 +303,7 @@ namespace EFatura.Utility
 			catch (Exception ex)
 			{
 				EFaturaRepository.InsertLog(string.Format("Exception on LogoService.ProcessDocument:{0}", ex));
+				throw;
 			}
 		}
 
@@ -343,6 +344,7 @@ namespace EFatura.Utility
 				catch (Exception ex)
 				{
 					EFaturaRepository.InsertLog(string.Format("Exception on Receive First:{0}", ex));
+					break;
 				}
 			}
 
