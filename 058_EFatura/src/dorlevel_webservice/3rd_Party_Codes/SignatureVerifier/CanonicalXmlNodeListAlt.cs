@@ -29,16 +29,17 @@ namespace SignatureVerifier
 			// Conteo de nodos
 			if (this.Count == 0) return null;
 
-			StringBuilder sb = new StringBuilder();
+			// Canonicalizamos solo los nodos de la lista
+			System.Security.Cryptography.Xml.XmlDsigC14NTransform c14n = new System.Security.Cryptography.Xml.XmlDsigC14NTransform();
+			c14n.LoadInput(this);
 
-			// Intentamos parsear el Document en int al Writer
-			XmlWriter xw=System.Xml.XmlWriter.Create(sb);
-
-			this[0].OwnerDocument.Save(xw);
-
-			// Estamos en UTF-16 codificamos a UTF-8 sin BOM
-			byte[] data =  new UTF8Encoding(false).GetBytes(sb.ToString());
-			return data;
+			// La salida canonica ya esta en UTF-8 sin BOM
+			using (Stream s = (Stream)c14n.GetOutput(typeof(Stream)))
+			using (MemoryStream ms = new MemoryStream()) {
+				s.CopyTo(ms);
+				byte[] data = ms.ToArray();
+				return data;
+			}
 		}
 
 		public override IEnumerator GetEnumerator(){ return m_nodeArray.GetEnumerator(); }
