@@ -164,7 +164,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             var total = gridList.Count;
             var list = new PageOf<HeadCountAnalyzeGridViewDTO>
             {
-                Total = total < command.PageSize ? (command.Page - 1) * command.PageSize + total : (command.Page + 1) * command.PageSize + 1,
+                Total = listMerge.Count(),
                 PageNumber = command.Page,
                 PageOfResults = gridList,
                 PageSize = command.PageSize
@@ -244,7 +244,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             var total = gridList.Count;
             var result = new PageOf<ScenarioOrgItemSummaryDTO>
             {
-                Total = total < command.PageSize ? (command.Page - 1) * command.PageSize + total : (command.Page + 1) * command.PageSize + 1,
+                Total = list.Count(),
                 PageNumber = command.Page,
                 PageOfResults = gridList,
                 PageSize = command.PageSize

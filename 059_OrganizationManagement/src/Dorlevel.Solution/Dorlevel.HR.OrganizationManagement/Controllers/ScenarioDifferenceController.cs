@@ -131,7 +131,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
 
             PageOf<ScenarioDifferenceEmployeeSummariesDTO> deg = new PageOf<ScenarioDifferenceEmployeeSummariesDTO>
             {
-                Total = first < command.PageSize ? ((command.Page - 1) * command.PageSize) + first : ((command.Page + 1) * command.PageSize) + 1,
+                Total = list.Count,
                 PageNumber = command.Page,
                 PageOfResults = inside,
                 PageSize = command.PageSize

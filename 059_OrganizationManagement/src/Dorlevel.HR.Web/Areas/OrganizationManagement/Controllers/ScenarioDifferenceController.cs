@@ -175,9 +175,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             int count = pageList.Count;
             PageOf<ScenarioDifferenceOrgItemSummariesDTO> pageOf = new PageOf<ScenarioDifferenceOrgItemSummariesDTO>
             {
-                Total = count < command.PageSize
-                       ? ((command.Page - 1) * command.PageSize) + count
-                       : ((command.Page + 1) * command.PageSize) + 1,
+                Total = list.Count,
                 PageNumber = command.Page,
                 PageOfResults = pageList,
                 PageSize = command.PageSize
