@@ -71,6 +71,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         /// </summary>
         /// <param name="command"></param>
         /// <returns></returns>
+        [NActionAuthorize(PageType.HeadCountPosition, OperationType.Read)]
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetHeadCountPositionList(int headCountPeriodId, GridCommand command)
         {
