@@ -197,7 +197,16 @@ namespace Dorlevel.HR.NRL.Controllers
                     {
                         CompositeFilterDescriptor casted = (CompositeFilterDescriptor)des;
 
-                        retList = manualFilteringAndSortingOnReportList(casted.FilterDescriptors, null, retList);
+                        if (casted.LogicalOperator == FilterCompositionLogicalOperator.Or)
+                        {
+                            List<ReportInfoDTO> source = retList;
+                            List<ReportInfoDTO> matched = casted.FilterDescriptors.SelectMany(d => manualFilteringAndSortingOnReportList(new List<IFilterDescriptor> { d }, null, source)).ToList();
+                            retList = source.Where(i => matched.Contains(i)).ToList();
+                        }
+                        else
+                        {
+                            retList = manualFilteringAndSortingOnReportList(casted.FilterDescriptors, null, retList);
+                        }
                     }
                     else
                     {

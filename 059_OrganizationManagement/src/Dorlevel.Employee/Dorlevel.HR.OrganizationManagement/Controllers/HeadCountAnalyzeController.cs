@@ -183,7 +183,16 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     if (filterDescriptorBase is CompositeFilterDescriptor)
                     {
                         var compositeFilterDescriptor = (CompositeFilterDescriptor)filterDescriptorBase;
-                        list = manualFilteringAndSortingOnHeadCountPositionList(compositeFilterDescriptor.FilterDescriptors, null, list);
+                        if (compositeFilterDescriptor.LogicalOperator == FilterCompositionLogicalOperator.Or)
+                        {
+                            List<HeadCountAnalyzeGridViewDTO> source = list;
+                            List<HeadCountAnalyzeGridViewDTO> matched = compositeFilterDescriptor.FilterDescriptors.SelectMany(d => manualFilteringAndSortingOnHeadCountPositionList(new List<IFilterDescriptor> { d }, null, source)).ToList();
+                            list = source.Where(i => matched.Contains(i)).ToList();
+                        }
+                        else
+                        {
+                            list = manualFilteringAndSortingOnHeadCountPositionList(compositeFilterDescriptor.FilterDescriptors, null, list);
+                        }
                     }
                     else
                     {
@@ -264,7 +273,16 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     if (filterDescriptorBase is CompositeFilterDescriptor)
                     {
                         var compositeFilterDescriptor = (CompositeFilterDescriptor)filterDescriptorBase;
-                        list = manualFilteringAndSortingOnOrgItemPositionList(compositeFilterDescriptor.FilterDescriptors, null, list);
+                        if (compositeFilterDescriptor.LogicalOperator == FilterCompositionLogicalOperator.Or)
+                        {
+                            List<ScenarioOrgItemSummaryDTO> source = list;
+                            List<ScenarioOrgItemSummaryDTO> matched = compositeFilterDescriptor.FilterDescriptors.SelectMany(d => manualFilteringAndSortingOnOrgItemPositionList(new List<IFilterDescriptor> { d }, null, source)).ToList();
+                            list = source.Where(i => matched.Contains(i)).ToList();
+                        }
+                        else
+                        {
+                            list = manualFilteringAndSortingOnOrgItemPositionList(compositeFilterDescriptor.FilterDescriptors, null, list);
+                        }
                     }
                     else
                     {

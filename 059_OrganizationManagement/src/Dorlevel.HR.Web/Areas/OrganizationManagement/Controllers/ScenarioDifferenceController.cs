@@ -87,7 +87,16 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     if (filterDescriptor is CompositeFilterDescriptor)
                     {
                         var f = (CompositeFilterDescriptor)filterDescriptor;
-                        list = this.manualFilteringAndSortingOnOrgItemList(f.FilterDescriptors, null, list);
+                        if (f.LogicalOperator == FilterCompositionLogicalOperator.Or)
+                        {
+                            List<ScenarioDifferenceOrgItemSummariesDTO> source = list;
+                            List<ScenarioDifferenceOrgItemSummariesDTO> matched = f.FilterDescriptors.SelectMany(d => this.manualFilteringAndSortingOnOrgItemList(new List<IFilterDescriptor> { d }, null, source)).ToList();
+                            list = source.Where(i => matched.Contains(i)).ToList();
+                        }
+                        else
+                        {
+                            list = this.manualFilteringAndSortingOnOrgItemList(f.FilterDescriptors, null, list);
+                        }
 
                     }
                     else
