@@ -131,12 +131,22 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         [NActionAuthorize((short)411, 5, OperationType.Edit)]
         public ActionResult Edit(HeadCountViewModelDTO dto, bool isEmpty, FormCollection collection)
         {
-            using (HeadCountBusiness os = new HeadCountBusiness())
+            if (ModelState.IsValid)
             {
-                os.EditHeadCount(dto, isEmpty);
+                using (HeadCountBusiness os = new HeadCountBusiness())
+                {
+                    os.EditHeadCount(dto, isEmpty);
+                }
+                AddSuccessNotification();
+                return JavaScript(string.Format("TransactionCompleted('{0}');", "ListHeadCount"));
             }
-            AddSuccessNotification();
-            return JavaScript(string.Format("TransactionCompleted('{0}');", "ListHeadCount"));
+
+            ViewBag.IsEmpty = isEmpty;
+            if (isEmpty)
+            {
+                return View("EditAll", dto);
+            }
+            return View(dto);
         }
 
         /// <summary>
