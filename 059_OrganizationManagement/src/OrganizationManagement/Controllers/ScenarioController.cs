@@ -221,7 +221,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
             ScenarioEntity scenario = null;
             if (!id.HasValue)
             {
-                id = OrganizationChartDAO.FindActiveOrgChart((int)entityId, HRWebConfiguration.DefaultEntityId);
+                id = OrganizationChartDAO.FindActiveOrgChart(entityId ?? HRWebConfiguration.DefaultEntityId, HRWebConfiguration.DefaultEntityId);
                 scenario = BaseDAO.Get<ScenarioEntity>(id.Value);
             }
             else
