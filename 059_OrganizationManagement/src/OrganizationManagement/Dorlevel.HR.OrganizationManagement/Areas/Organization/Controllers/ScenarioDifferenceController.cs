@@ -35,7 +35,17 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     if (filter is CompositeFilterDescriptor)
                     {
                         CompositeFilterDescriptor compositeFilter = (CompositeFilterDescriptor)filter;
-                        filteredList = manualFilteringAndSortingOnEmployeesList(compositeFilter.FilterDescriptors, null, filteredList);
+                        if (compositeFilter.LogicalOperator == FilterCompositionLogicalOperator.Or)
+                        {
+                            List<ScenarioDifferenceEmployeeSummariesDTO> source = filteredList;
+                            List<ScenarioDifferenceEmployeeSummariesDTO> matched = compositeFilter.FilterDescriptors
+                                .SelectMany(d => manualFilteringAndSortingOnEmployeesList(new List<IFilterDescriptor> { d }, null, source)).ToList();
+                            filteredList = source.Where(i => matched.Contains(i)).ToList();
+                        }
+                        else
+                        {
+                            filteredList = manualFilteringAndSortingOnEmployeesList(compositeFilter.FilterDescriptors, null, filteredList);
+                        }
                     }
                     else
                     {
