@@ -12,6 +12,7 @@ using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Organization;
 using Dorlevel.HR.Entity.OrganizationChart;
 using Dorlevel.HR.OrganizationManagement.Controllers;
+using Dorlevel.HR.OrganizationManagement.Models;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
@@ -108,6 +109,55 @@ namespace Dorlevel.Tests.OrgSafety
 
             Assert.Equal("Boş kadro " + code, card.PositionName);
             Assert.Null(card.EmployeeNameSurname);
+            ScenarioComparisonTests.Close(scenario.Id);
+        }
+
+        private static int[] Employees(string code, params string[] names)
+        {
+            var employees = names.Select((n, i) => new EmployeeEntity { EmployeeCode = "E" + i + code, Name = n, Surname = "Şemacı", InternalInsuranceState = '1', Active = Dorlevel.HR.Entity.YesNoEnum.Yes }).ToList();
+            using (var persister = new NPersister())
+            {
+                employees.ForEach(e => persister.Save(e));
+                persister.Commit();
+            }
+            return employees.Select(e => e.EmployeeId).ToArray();
+        }
+
+        [Fact]
+        public void A_node_of_the_applied_chart_moved_without_its_nodes_leaves_them_to_its_manager()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string code = "DM" + DateTime.Now.Ticks % 100000;
+            Controller(new ScenarioController(), "Scenario/Add").Add(new ScenarioEntity { Code = code, Name = "Şema " + code });
+            var e = Employees(code, "Müdür", "Şef", "Uzman");
+            ScenarioEntity scenario;
+            OrganizationMasterEntity root;
+            using (var persister = new NPersister())
+            {
+                scenario = persister.CreateQuery("from ScenarioEntity s where s.Code = :code").SetString("code", code).List<ScenarioEntity>().Single();
+                root = persister.CreateQuery("from OrganizationMasterEntity m where m.ScenarioCode = :id").SetInt32("id", scenario.Id).List<OrganizationMasterEntity>().Single();
+            }
+            Func<int, int?, int?, PositionHistoryEntity> node = (managerId, employeeId, supervisorId) =>
+            {
+                var item = new PositionHistoryEntity { EmployeeId = employeeId, SupervisorInfoCode = supervisorId, PositionCode = "P" + code, BeginDate = DateTime.Today, InternalEmployeeCollar = 'M' };
+                OrganizationChartDAO.AddActiveNode(new OrganizationMasterEntity { ScenarioCode = scenario.Id, ManagerId = managerId }, item);
+                return item;
+            };
+            var manager = node(root.Id, e[0], null);
+            var moved = node(manager.MasterId.Value, e[1], e[0]);
+            var below = node(moved.MasterId.Value, null, e[1]);
+            var target = node(manager.MasterId.Value, e[2], e[0]);
+
+            Controller(new ActivationController(), "Activation/DropItem")
+                .DropItem(new MoveActiveNodeModel(), moved.PositionItemId, new FormCollection { { "Dropped.Code", target.PositionItemId.ToString() } });
+
+            using (var persister = new NPersister())
+            {
+                Assert.Equal(target.MasterId, persister.Get<OrganizationMasterEntity>(moved.MasterId).ManagerId);
+                Assert.Equal(manager.MasterId, persister.Get<OrganizationMasterEntity>(below.MasterId).ManagerId);
+                Assert.Equal(e[0], persister.Get<PositionHistoryEntity>(below.PositionItemId).SupervisorInfoCode);
+            }
             ScenarioComparisonTests.Close(scenario.Id);
         }
     }

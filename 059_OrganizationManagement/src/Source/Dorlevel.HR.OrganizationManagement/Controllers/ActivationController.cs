@@ -663,8 +663,12 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 foreach (var item in chartItems)
                 {
                     item.ManagerId = dropMasterId;
-                    var orgItem = OrganizationChartDAO.GetItemById(item.Id);
-                    orgItem.SupervisorInfoCode = dropEmployeeCode;
+                    var orgItem = FindLastItemWithMaster(item.Id);
+                    if (orgItem != null)
+                    {
+                        orgItem.SupervisorInfoCode = dropEmployeeCode;
+                        subItems.Add(orgItem);
+                    }
                 }
                 oldNode.ManagerId = dropEntity.MasterId;
                 draggedItem.SupervisorInfoCode = dropEntity.EmployeeId;
@@ -834,7 +838,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 }
                 catch (Exception ex)
                 {
-                    ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.KayitBulunamadi) + ": <br />" + ex.InnerException.InnerException.Message);
+                    ModelState.AddModelError("", NLanguageResource.Translate(LangEducation.KayitBulunamadi) + ": <br />" + ex.GetBaseException().Message);
                     return View(entity);
                 }
                 AddSuccessNotification();
@@ -1145,7 +1149,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     if (newManager != null)
                     {
                         actNodeModel.master.SecondManagerId = newManager.MasterId;
-                        actNodeModel.detail.SecondSupervisorCode = newManager.PositionItemId;
+                        actNodeModel.detail.SecondSupervisorCode = newManager.EmployeeId;
                         if (newManager.EmployeeId.GetValueOrDefault() != 0 || !newManager.EmployeeId.HasValue)
                         {
                             actNodeModel.detail.SecondSupervisorEmployeeCode = newManager.EmployeeId;
