@@ -160,5 +160,41 @@ namespace Dorlevel.Tests.OrgSafety
             }
             ScenarioComparisonTests.Close(scenario.Id);
         }
+
+        [Fact]
+        public void The_nodes_below_a_deleted_node_of_a_scenario_take_its_manager_as_their_supervisor()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string code = "DN" + DateTime.Now.Ticks % 100000;
+            Controller(new ScenarioController(), "Scenario/Add").Add(new ScenarioEntity { Code = code, Name = "Şema " + code });
+            var e = Employees(code, "Müdür", "Şef");
+            int scenarioId, root;
+            using (var persister = new NPersister())
+            {
+                scenarioId = persister.CreateQuery("from ScenarioEntity s where s.Code = :code").SetString("code", code).List<ScenarioEntity>().Single().Id;
+                root = persister.CreateQuery("from OrganizationMasterEntity m where m.ScenarioCode = :id").SetInt32("id", scenarioId).List<OrganizationMasterEntity>().Single().Id;
+            }
+            Func<int, int?, int?, OrganizationDetailEntity> node = (managerId, employeeId, supervisorId) =>
+            {
+                var detail = new OrganizationDetailEntity { PositionCode = "P" + code, EmployeeCode = employeeId, SupervisorInfoCode = supervisorId, OrgSupervisorCode = supervisorId };
+                Controller(new OrganizationChartController(), "OrganizationChart/AddNode").AddNode(detail, managerId, scenarioId, new FormCollection());
+                return detail;
+            };
+            var manager = node(root, e[0], null);
+            var deleted = node(manager.OrgDetailId, e[1], e[0]);
+            var below = node(deleted.OrgDetailId, null, e[1]);
+
+            Controller(new OrganizationChartController(), "OrganizationChart/DeleteNode").DeleteNode(deleted.Id, new FormCollection());
+
+            using (var persister = new NPersister())
+            {
+                var belowNow = persister.Get<OrganizationDetailEntity>(below.Id);
+                Assert.Equal(manager.OrgDetailId, persister.Get<OrganizationMasterEntity>(below.OrgDetailId).ManagerId);
+                Assert.Equal(e[0], belowNow.SupervisorInfoCode);
+                Assert.Equal(e[0], belowNow.OrgSupervisorCode);
+            }
+            ScenarioComparisonTests.Close(scenarioId);
+        }
     }
 }

@@ -632,6 +632,7 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 entity.ManagerId = dropEntity.MasterId;
                 draggedItem.SupervisorInfoCode = dropEntity.EmployeeId;
                 BaseDAO.Update(entity);
+                OrganizationChartDAO.UpdateItemManager(draggedItem);
             }
             else //COLD Move işlemi - Aktif hareket edilen node'un altındaki taşınan master öğesine bağlanır.
             {

@@ -399,8 +399,9 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                 var masterEnt = Dorlevel.Framework.Core.DataAccess.BaseDAO.Get<OrganizationMasterEntity>(dragEntity.OrgDetailId);
                 masterEnt.ManagerId = dropped;
                 dragEntity.SupervisorInfoCode = dropEntity.EmployeeCode;
-                dragEntity.OrgSupervisorCode = dragEntity.EmployeeCode;
+                dragEntity.OrgSupervisorCode = dropEntity.EmployeeCode;
                 BaseDAO.Update(masterEnt);
+                BaseDAO.Update(dragEntity);
             }
             else
             {
@@ -423,10 +424,11 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
                     subChild.ManagerId = draggedOldManager;
                     var det = BaseDAO.GetByExpression<OrganizationDetailEntity>(i => i.OrgDetailId == subChild.Id).First();
                     det.SupervisorInfoCode = oldSupervisorCode;
+                    draggedDetails.Add(det);
                 }
                 dragMaster.ManagerId = dropped;
                 dragEntity.SupervisorInfoCode = dropEntity.EmployeeCode;
-                dragEntity.OrgSupervisorCode = dragEntity.EmployeeCode;
+                dragEntity.OrgSupervisorCode = dropEntity.EmployeeCode;
                 OrganizationChartDAO.DragNodeWithChildren(dragMaster, dragEntity, draggedChildren, draggedDetails);
                 BaseDAO.Update(dragMaster);
             }
@@ -518,15 +520,15 @@ namespace Dorlevel.HR.OrganizationManagement.Controllers
         private void setConnectedNode(OrganizationMasterEntity oldNode)
         {
             var revizeAmir = oldNode.ManagerId;
+            var upperNode = BaseDAO.GetByExpression<OrganizationDetailEntity>(i => i.OrgDetailId == oldNode.ManagerId);
+            var amir = upperNode.First().EmployeeCode;
+            setConnectedEmployees(amir, oldNode.Id, oldNode.ScenarioCode);
             var lowerList = BaseDAO.GetByExpression<OrganizationMasterEntity>(i => i.ScenarioCode == oldNode.ScenarioCode && i.ManagerId == oldNode.Id);
             foreach (var ent in lowerList)
             {
                 ent.ManagerId = revizeAmir;
                 BaseDAO.Update(ent);
             }
-            var upperNode = BaseDAO.GetByExpression<OrganizationDetailEntity>(i => i.OrgDetailId == oldNode.ManagerId);
-            var amir = upperNode.First().EmployeeCode;
-            setConnectedEmployees(amir, oldNode.Id, oldNode.ScenarioCode);
         }
 
 
