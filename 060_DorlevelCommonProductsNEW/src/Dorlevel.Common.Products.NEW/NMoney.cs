@@ -84,8 +84,8 @@ namespace Dorlevel.Common.Products.Types
     public virtual MoneyDebitCredit AsDebitCredit(EDebitCredit? debitCredit = null)
     {
       return this.Value != 0 ?
-            new MoneyDebitCredit((EDebitCredit)(this.Value / Math.Abs(this.Value)), Math.Abs(this.Value))
-            : new MoneyDebitCredit(EDebitCredit.Credit, 0);
+            new MoneyDebitCredit(debitCredit ?? (EDebitCredit)(this.Value / Math.Abs(this.Value)), Math.Abs(this.Value), this.Currency)
+            : new MoneyDebitCredit(debitCredit ?? EDebitCredit.Credit, 0, this.Currency);
     }
 
     public static Money operator +(Money c1, Money c2)
@@ -242,7 +242,7 @@ namespace Dorlevel.Common.Products.Types
 
     public override MoneyDebitCredit AsDebitCredit(EDebitCredit? debitCredit = null)
     {
-      return new MoneyDebitCredit(debitCredit ?? (EDebitCredit)(Value / Math.Abs(Value)), Math.Abs(Value), Currency, Math.Abs(SecondValue), SecondCurrency);
+      return new MoneyDebitCredit(debitCredit ?? (Value != 0 ? (EDebitCredit)(Value / Math.Abs(Value)) : EDebitCredit.Credit), Math.Abs(Value), Currency, Math.Abs(SecondValue), SecondCurrency);
     }
 
     public MoneyBiCurrency Round()
@@ -322,7 +322,12 @@ namespace Dorlevel.Common.Products.Types
 
       var additionValue = c1.Value + c2.Value;
 
-      return new MoneyBiCurrency(additionValue, c1.Currency);
+      if (c1.SecondCurrency != c2.SecondCurrency)
+      {
+        return new MoneyBiCurrency(additionValue, c1.Currency);
+      }
+
+      return new MoneyBiCurrency(additionValue, c1.Currency, c1.SecondValue + c2.SecondValue, c1.SecondCurrency);
     }
 
     public static MoneyBiCurrency operator -(MoneyBiCurrency c1, MoneyBiCurrency c2)
@@ -343,7 +348,12 @@ namespace Dorlevel.Common.Products.Types
 
       var diffValue = c1.Value - c2.Value;
 
-      return new MoneyBiCurrency(diffValue, c1.Currency);
+      if (c1.SecondCurrency != c2.SecondCurrency)
+      {
+        return new MoneyBiCurrency(diffValue, c1.Currency);
+      }
+
+      return new MoneyBiCurrency(diffValue, c1.Currency, c1.SecondValue - c2.SecondValue, c1.SecondCurrency);
     }
 
     public static MoneyBiCurrency operator *(MoneyBiCurrency c1, double value)
@@ -515,7 +525,7 @@ namespace Dorlevel.Common.Products.Types
 
       var additionValue = (c1.Value * (long)c1.DebitCreditId + signedValue);
 
-      return new MoneyDebitCredit((EDebitCredit)(additionValue / Math.Abs(additionValue)), Math.Abs(additionValue), c1.Currency);
+      return new MoneyDebitCredit((EDebitCredit)(additionValue >= 0.0 ? 1 : -1), Math.Abs(additionValue), c1.Currency);
     }
 
     public static MoneyDebitCredit operator -(MoneyDebitCredit c1, double signedValue)
@@ -527,7 +537,7 @@ namespace Dorlevel.Common.Products.Types
 
       var diffValue = (c1.Value * (long)c1.DebitCreditId - signedValue);
 
-      return new MoneyDebitCredit((EDebitCredit)(diffValue / Math.Abs(diffValue)), Math.Abs(diffValue), c1.Currency);
+      return new MoneyDebitCredit((EDebitCredit)(diffValue >= 0.0 ? 1 : -1), Math.Abs(diffValue), c1.Currency);
     }
   }
 }
