@@ -50,12 +50,12 @@ namespace Dorlevel.Common.Products.Mvc
     {
         public virtual bool Equals(NFilterDescriptor x, NFilterDescriptor y)
         {
-            return x.Member == y.Member && x.Operator == y.Operator && x.Value == y.Value;
+            return x.Member == y.Member && x.Operator == y.Operator && object.Equals(x.Value, y.Value);
         }
 
         public int GetHashCode(NFilterDescriptor obj)
         {
-            return obj.GetHashCode();
+            return obj.Member == null ? 0 : obj.Member.GetHashCode();
         }
     }
 
