@@ -45,7 +45,7 @@ namespace Dorlevel.Common.Products.Metadata
                     notifications.Add(new MNotificationMessage(NotificationType.Error, validationResult.ErrorMessage));
             }
 
-            if (!metadata.IsJoinedEntity)
+            if (metadata.IsJoinedEntity)
             {
                 var validationResult = NPropertyValidatorFactory.Create(PropertyValidationProviderType.JoinedEntity).Validate(metadata, pi, val);
                 if (!validationResult.IsValid)
