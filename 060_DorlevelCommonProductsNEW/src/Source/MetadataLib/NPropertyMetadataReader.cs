@@ -61,7 +61,7 @@ namespace Dorlevel.Common.Products.Metadata
 
         public static NPropertyMetadataCollection GetEnumMetadataCollection(string enumType)
         {
-            return GetPropertyMetadataCollection(Type.GetType(enumType));
+            return GetEnumMetadataCollection(Type.GetType(enumType));
         }
     }
 }
