@@ -377,6 +377,8 @@ namespace Dorlevel.HR.Performance.Controllers
                 }
             }
 
+            ViewBag.ListScaleItems = GetScaleItems(entity.EmployeeTargetGroupCode, true, entity.EmployeeTargetGroupDetId);
+
             return View(entity);
         }
 
