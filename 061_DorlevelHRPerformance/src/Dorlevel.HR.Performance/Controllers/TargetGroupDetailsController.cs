@@ -147,6 +147,27 @@ namespace Dorlevel.HR.Performance.Controllers
         [HttpPost]
         public ActionResult Edit(int id, PerformanceTargetGroupDetailEntity model)
         {            
+            switch (model.ObjectType)
+            {
+                case TargetGroupObjectTypeEnum.Education:
+                    model.ObjectValue = model.TargetGroupEducation.Code;
+                    break;
+                case TargetGroupObjectTypeEnum.Certificate:
+                    model.ObjectValue = model.TargetGroupCertificate.Code.ToString();
+                    break;
+                case TargetGroupObjectTypeEnum.Exam:
+                    model.ObjectValue = model.TargetGroupExam.Code;
+                    break;
+                case TargetGroupObjectTypeEnum.Competence:
+                    model.ObjectValue = model.TargetGroupQuality.Code.ToString();
+                    break;
+                case TargetGroupObjectTypeEnum.Language:
+                    model.ObjectValue = model.TargetGroupLanguage.Code.ToString();
+                    break;
+            }
+
+            model.TargetGroup = BaseDAO.Get<PerformanceTargetGroupEntity>(model.TargetGroupCode);
+
             if (ModelState.IsValid)
             {
                
