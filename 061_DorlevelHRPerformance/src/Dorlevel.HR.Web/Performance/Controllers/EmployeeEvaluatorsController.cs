@@ -23,7 +23,7 @@ namespace Dorlevel.HR.Performance.Controllers
             var processPeriod = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == periodId && p.ProcessId == ProcessEnum.SpecifyEvaluativePeople, 0).FirstOrDefault();
             this.ViewBag.GridName = "EmployeeEvaluatorTransaction" + InterimPeriodEmployeeId;
             this.ViewBag.InterimPeriodEmployeeId = InterimPeriodEmployeeId;
-            if (DateTime.Now.Date > processPeriod.EndDate)
+            if (processPeriod != null && DateTime.Now.Date > processPeriod.EndDate)
             {
 
                 this.ViewBag.showRemoveConfirmation = bool.FalseString;

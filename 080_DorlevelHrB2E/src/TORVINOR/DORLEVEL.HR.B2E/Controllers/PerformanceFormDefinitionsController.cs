@@ -64,7 +64,7 @@ namespace Dorlevel.HR.B2E.Controllers
             var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == periodId && (int)p.ProcessId == 2).FirstOrDefault();
             ViewBag.GridName = "EmployeeEvaluatorTransaction" + InterimPeriodEmployeeId;
             ViewBag.InterimPeriodEmployeeId = InterimPeriodEmployeeId;
-            if (DateTime.Now > process.EndDate)
+            if (process != null && DateTime.Now > process.EndDate)
             {
                 ViewBag.visibleButtons = bool.FalseString;
             }
