@@ -329,8 +329,7 @@ namespace Dorlevel.HR.Performance.Controllers
                     }
                     else
                     {
-                        AddSuccessNotification();
-                        return JavaScript(String.Format("TransactionCompleted('{0}');", "EmployeesToBeEvaluatedTransaction"));
+                        continue;
                     }
                 }
             }
