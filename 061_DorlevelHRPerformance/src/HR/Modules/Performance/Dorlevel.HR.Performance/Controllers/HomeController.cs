@@ -208,6 +208,7 @@ namespace Dorlevel.HR.Performance.Controllers
             return JavaScript(string.Format("TransactionCompleted('{0}');", "ListInterimPeriod"));
         }
 
+        [NonAction]
         public void SaveProcess(int interimPeriodId, DateTime BeginDate, DateTime EndDate)
         {
             PerformanceProcessEntity processEntity = new PerformanceProcessEntity
