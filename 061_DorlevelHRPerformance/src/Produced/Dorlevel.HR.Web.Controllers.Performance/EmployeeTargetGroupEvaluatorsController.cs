@@ -45,7 +45,7 @@ namespace Dorlevel.HR.Performance.Controllers
 
             var perfEmployee = BaseDAO.Get<PerformanceEmployeeEntity>(interimPeriodEmployeeId);
             var process = BaseDAO.GetByExpression<PerformanceProcessEntity>(p => p.InterimPeriodId == perfEmployee.InterimPeriodId && p.ProcessId == Entity.Enums.Performance.ProcessEnum.ApprovalOfFeedback, 0).FirstOrDefault();
-            if (DateTime.Now.Date > process.EndDate)
+            if (process != null && DateTime.Now.Date > process.EndDate)
                 ViewBag.visibleButtons = Boolean.FalseString;
             else ViewBag.visibleButtons = (perfEmployee.EvulatorConfirmation == Entity.Enums.Performance.PerfConfirmationEnum.ApproveFeedback) ? Boolean.FalseString : Boolean.TrueString;
             return View();
