@@ -73,5 +73,28 @@ namespace Dorlevel.Tests.PerfAbsent
             Assert.Equal(NLanguageResource.Translate(LangPerformance.EvaluationCriterion) + 40 + NLanguageResource.Translate(LangPerformance.TotalPercentageHigher), details.ModelState["Weight"].Errors[0].ErrorMessage);
             Assert.Equal(2, BaseDAO.Count<PerformanceTemplateTargetGroupDetailEntity>(d => d.TargetGroupCode == targetGroup.Id));
         }
+
+        [Fact]
+        public void A_template_criterion_whose_SQL_does_not_run_is_not_saved()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var template = SaveTemplate("SQL şablonu");
+            var targetGroup = new PerformanceTemplateTargetGroupEntity
+            {
+                TemplateId = template.Code,
+                Explanation = "Satış hedefleri",
+                NumberOfQuestion = 1,
+                Weight = 40,
+                QualityGroup = new Dorlevel.HR.Entity.Employee.QualityGroupEntity { Code = "" }
+            };
+            Assert.IsAssignableFrom<JavaScriptResult>(Screens.Controller(new TemplateTargetGroupController(), "/Performance/TemplateTargetGroup/Add").Add(template.Code, targetGroup));
+
+            var details = Screens.Controller(new TemplateTargetGroupDetailsController(), "/Performance/TemplateTargetGroupDetails/Add");
+            var criterion = new PerformanceTemplateTargetGroupDetailEntity { TargetGroupCode = targetGroup.Id, ObjectType = TargetGroupObjectTypeEnum.SqlText, Sql = "select SATIS from OLMAYAN_SATIS_TABLOSU", Explanation = "Satış tutarı", SequenceNo = 2 };
+            Assert.IsAssignableFrom<ViewResult>(details.Add(criterion, new FormCollection { { "Weight2", "10" } }));
+            Assert.NotEmpty(details.ModelState["Sql"].Errors);
+            Assert.Equal(1, BaseDAO.Count<PerformanceTemplateTargetGroupDetailEntity>(d => d.TargetGroupCode == targetGroup.Id));
+        }
     }
 }

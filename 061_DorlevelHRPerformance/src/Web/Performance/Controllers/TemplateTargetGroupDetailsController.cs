@@ -134,8 +134,9 @@ namespace Dorlevel.HR.Performance.Controllers
                                     return View(model);
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
+                                ModelState.AddModelError("Sql", ex.Message);
                             }
                         }
 
