@@ -38,5 +38,21 @@ namespace Dorlevel.Tests.Framework
             Assert.Single(pastTheEnd);
             Assert.True(pastTheEnd[0].ModuleNo > firstPage[1].ModuleNo);
         }
+
+        // A filter on the entity's id given as text (an action's id) goes to the query as the id's number.
+        [Fact]
+        public void FilterOnTheIdGivenAsTextFindsItsRow()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            short moduleNo = (short)new Random().Next(1000, 30000);
+            BaseDAO.Save(new[] { new ModuleEntity { ModuleNo = moduleNo, ModuleName = moduleNo, Programs = new Dictionary<int, ProgramEntity>() } });
+
+            int currentPage;
+            List<ModuleEntity> found = BaseDAO.GetEntitiesByFilterAlias<ModuleEntity>(new NCriteria("ModuleNo", moduleNo.ToString()), out currentPage, 1, 10, null);
+
+            Assert.Equal(new[] { moduleNo }, found.Select(m => m.ModuleNo));
+        }
     }
 }

@@ -51,9 +51,11 @@ namespace Dorlevel.Framework.Core.DataAccess
             if (!(value is string) || root == null || member.IndexOf('.') > -1)
                 return value;
             var metadata = SessionManager.SessionFactory.GetClassMetadata(root.EntityOrClassName);
-            if (metadata == null || !metadata.PropertyNames.Contains(member))
+            bool isIdentifier = metadata != null && member == metadata.IdentifierPropertyName;
+            if (metadata == null || (!isIdentifier && !metadata.PropertyNames.Contains(member)))
                 return value;
-            Type type = Nullable.GetUnderlyingType(metadata.GetPropertyType(member).ReturnedClass) ?? metadata.GetPropertyType(member).ReturnedClass;
+            IType propertyType = isIdentifier ? metadata.IdentifierType : metadata.GetPropertyType(member);
+            Type type = Nullable.GetUnderlyingType(propertyType.ReturnedClass) ?? propertyType.ReturnedClass;
             decimal number;
             if ((!type.IsPrimitive && type != typeof(decimal)) || type == typeof(char) || type == typeof(bool) || !decimal.TryParse((string)value, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out number))
                 return value;
@@ -255,7 +257,7 @@ namespace Dorlevel.Framework.Core.DataAccess
 
         public static HashSet<string> GetIdentifierFields(Type entity)
         {
-            return GetIdentifierFields(entity.Name);
+            return GetIdentifierFields(entity.FullName);
         }
 
         /// <summary>
