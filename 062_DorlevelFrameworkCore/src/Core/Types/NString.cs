@@ -26,12 +26,12 @@ namespace Dorlevel.Framework.Core.Types
         public static implicit operator string(NString s) { return s.InternalStr; }
         public static implicit operator NString(string s) { return new NString(s); }
 
-        public static bool operator ==(NString a, NString b) { return a.InternalStr == b.InternalStr; }
-        public static bool operator !=(NString a, NString b) { return a.InternalStr != b.InternalStr; }
+        public static bool operator ==(NString a, NString b) { return (object)a == null || (object)b == null ? (object)a == (object)b : a.InternalStr == b.InternalStr; }
+        public static bool operator !=(NString a, NString b) { return !(a == b); }
 
         public override int GetHashCode() { return fInternalStr.GetHashCode(); }
-        public override bool Equals(object obj) { return fInternalStr.Equals(obj); }
-        public int CompareTo(object obj) { return fInternalStr.CompareTo(obj); }
+        public override bool Equals(object obj) { NString n = obj as NString; return (object)n != null ? fInternalStr.Equals(n.InternalStr) : fInternalStr.Equals(obj); }
+        public int CompareTo(object obj) { NString n = obj as NString; return fInternalStr.CompareTo((object)n != null ? n.InternalStr : obj); }
         public object Clone() { return fInternalStr.Clone(); }
         public TypeCode GetTypeCode() { return fInternalStr.GetTypeCode(); }
         public bool ToBoolean(IFormatProvider provider) { return Convert.ToBoolean(fInternalStr, provider); }
