@@ -325,13 +325,25 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
                             generator.Emit(OpCodes.Ldarg_0);
                             generator.Emit(OpCodes.Ldfld, dtoContext.BaseInstance);
 
+                            Label notNullLabel = generator.DefineLabel();
+                            Label valueLabel = generator.DefineLabel();
+
                             generator.Emit(OpCodes.Call, field.Property.GetGetMethod());
+                            generator.Emit(OpCodes.Dup);
+                            generator.Emit(OpCodes.Brtrue, notNullLabel);
+                            generator.Emit(OpCodes.Pop);
+                            generator.Emit(OpCodes.Ldnull);
+                            generator.Emit(OpCodes.Br, valueLabel);
+
+                            generator.MarkLabel(notNullLabel);
                             generator.Emit(OpCodes.Call, propertyInfo.GetGetMethod());
 
                             if (propertyInfo.PropertyType.IsValueType)
                             {
                                 generator.Emit(OpCodes.Box, propertyInfo.PropertyType);
                             }
+
+                            generator.MarkLabel(valueLabel);
 
                             generator.Emit(OpCodes.Newobj, DBParameterConstructor);
                             generator.Emit(OpCodes.Call, ObjectListAddMethod);
