@@ -62,7 +62,7 @@ namespace Dorlevel.Framework.Core.Proxy.DTOProxy
             var parameters = method.GetParameters();
             for (int i = 0; i < parameters.Length; i++)
             {
-                methodIL.Emit(OpCodes.Ldarg_S, (i + 1));
+                methodIL.Emit(OpCodes.Ldarg, (short)(i + 1));
             }
 
             if (method.IsGenericMethod)
