@@ -20,7 +20,7 @@ namespace Dorlevel.Framework.Core.Cfg
 
         public void Set(string key, object value)
         {
-             _staticContext.TryAdd(key, value);
+             _staticContext[key] = value;
         }
     }
 
