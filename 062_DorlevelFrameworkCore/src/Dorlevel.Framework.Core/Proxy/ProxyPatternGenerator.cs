@@ -71,11 +71,33 @@ namespace Dorlevel.Framework.Core.Proxy
                 {
                     typeParameters[i].SetInterfaceConstraints(genericArguments[i].GetGenericParameterConstraints());
                 }
+
+                methodBuilder.SetReturnType(ReplaceGenericParameters(method.ReturnType, genericArguments, typeParameters));
+                methodBuilder.SetParameters(parameters.Select(param => ReplaceGenericParameters(param.ParameterType, genericArguments, typeParameters)).ToArray());
             }
             ILGenerator ilGenerator = methodBuilder.GetILGenerator();
 
             EmitMethodBody(context, baseType, interfaces, method, methodBuilder);
 
+        }
+
+        private static Type ReplaceGenericParameters(Type type, Type[] genericArguments, Type[] typeParameters)
+        {
+            int index = Array.IndexOf(genericArguments, type);
+            if (index >= 0) return typeParameters[index];
+            if (type.IsByRef) return ReplaceGenericParameters(type.GetElementType(), genericArguments, typeParameters).MakeByRefType();
+            if (type.IsPointer) return ReplaceGenericParameters(type.GetElementType(), genericArguments, typeParameters).MakePointerType();
+            if (type.IsArray)
+            {
+                Type elementType = ReplaceGenericParameters(type.GetElementType(), genericArguments, typeParameters);
+                return type.GetArrayRank() == 1 ? elementType.MakeArrayType() : elementType.MakeArrayType(type.GetArrayRank());
+            }
+            if (type.IsGenericType)
+            {
+                return type.GetGenericTypeDefinition().MakeGenericType(
+                    type.GetGenericArguments().Select(arg => ReplaceGenericParameters(arg, genericArguments, typeParameters)).ToArray());
+            }
+            return type;
         }
     }
 }
