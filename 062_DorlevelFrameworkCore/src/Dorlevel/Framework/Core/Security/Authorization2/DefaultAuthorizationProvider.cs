@@ -289,7 +289,7 @@ Where gr.GroupId=:groupId", AccessRightEntityName);
 
     public IGroup[] GetUserGroups(IUser user)
     {
-      var hql = "Select g from " + GetGroupEntityType().FullName + " g where g.Id in (Select ug.GroupId from UserGroupEntity ug where ug.UserId=:userId)";
+      var hql = "Select g from " + GetGroupEntityType().FullName + " g where g.Id in (Select ug.GroupId from " + GetUserGroupEntityType().FullName + " ug where ug.UserId=:userId)";
       using (var persister = new NPersister())
       {
         var result = persister.CreateQuery(hql)
