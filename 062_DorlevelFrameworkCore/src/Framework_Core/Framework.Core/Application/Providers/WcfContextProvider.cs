@@ -70,6 +70,11 @@ namespace Dorlevel.Framework.Core.Application.Providers
                 return default(T);
             }
 
+            if (result is T)
+            {
+                return (T)result;
+            }
+
             return (T)Convert.ChangeType(result, typeof(T));
         }
     }
