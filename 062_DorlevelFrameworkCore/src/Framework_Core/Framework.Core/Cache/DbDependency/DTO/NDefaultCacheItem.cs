@@ -20,7 +20,10 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency.DTO
 
         public T GetColumnValue<T>(string columnName)
         {
-            return (T)GetColumnValue(columnName);
+            object value = GetColumnValue(columnName);
+            if (value is DBNull)
+                return default(T);
+            return (T)value;
         }
 
         public void SetValues(IDataReader dr)
