@@ -35,14 +35,36 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
         {
             InitializeIfNeeded(runtimeCriteria);
 
-            return _engineList[runtimeCriteria.GetHashCode()].Get(keys);
+            NDbDependencyCacheEngine<TCacheItemType, TDbDependencyType> engine;
+            _cacheLock.EnterReadLock();
+            try
+            {
+                engine = _engineList[runtimeCriteria.GetHashCode()];
+            }
+            finally
+            {
+                _cacheLock.ExitReadLock();
+            }
+
+            return engine.Get(keys);
         }
 
         public IEnumerable<TCacheItemType> GetEnumerator(string runtimeCriteria)
         {
             InitializeIfNeeded(runtimeCriteria);
 
-            return _engineList[runtimeCriteria.GetHashCode()].GetEnumerator();
+            NDbDependencyCacheEngine<TCacheItemType, TDbDependencyType> engine;
+            _cacheLock.EnterReadLock();
+            try
+            {
+                engine = _engineList[runtimeCriteria.GetHashCode()];
+            }
+            finally
+            {
+                _cacheLock.ExitReadLock();
+            }
+
+            return engine.GetEnumerator();
         }
 
         public void StartListener(string runtimeCriteria)
@@ -91,7 +113,18 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
 
             int hashCode = runtimeCriteria.GetHashCode();
 
-            if (!_engineList.ContainsKey(hashCode))
+            bool exists;
+            _cacheLock.EnterReadLock();
+            try
+            {
+                exists = _engineList.ContainsKey(hashCode);
+            }
+            finally
+            {
+                _cacheLock.ExitReadLock();
+            }
+
+            if (!exists)
             {
                 _cacheLock.EnterWriteLock();
                 try
