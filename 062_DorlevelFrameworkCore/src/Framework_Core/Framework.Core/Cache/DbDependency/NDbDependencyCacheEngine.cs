@@ -62,7 +62,15 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
 
         public IEnumerable<TCacheItemType> GetEnumerator()
         {
-            return _cacheList.Select(c => c.Value);
+            _cacheLock.EnterReadLock();
+            try
+            {
+                return _cacheList.Select(c => c.Value).ToList();
+            }
+            finally
+            {
+                _cacheLock.ExitReadLock();
+            }
         }
 
         private void StartDbListener()
@@ -78,6 +86,7 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
         private void ExecuteCommand()
         {
             IDataReader dr = null;
+            System.Threading.Monitor.Enter(_dbConnection);
             try
             {
                 _cacheList = new Dictionary<string, TCacheItemType>();
@@ -96,6 +105,7 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
                 if (dr != null)
                     dr.Close();
                 _dbConnection.Close();
+                System.Threading.Monitor.Exit(_dbConnection);
             }
         }
 
@@ -149,6 +159,7 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
             TCacheItemType item = default(TCacheItemType);
 
             _cacheLock.EnterWriteLock();
+            System.Threading.Monitor.Enter(_dbConnection);
             try
             {
                 if (_cacheList.ContainsKey(ToKeyValue(keys)))
@@ -178,6 +189,8 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
                     dr.Close();
 
                 _dbConnection.Close();
+
+                System.Threading.Monitor.Exit(_dbConnection);
 
                 _cacheLock.ExitWriteLock();
             }
