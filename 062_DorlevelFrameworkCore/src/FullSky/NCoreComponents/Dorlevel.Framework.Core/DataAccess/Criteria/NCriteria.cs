@@ -344,7 +344,7 @@ namespace Dorlevel.Framework.Core.DataAccess.Criteria
                         right = "";
                     }
                 }
-                return string.Format("{0}({1} {2} {3})", criteria.ApplyNot ? "!" : "", left, condition, right);
+                return string.Format("{0}({1} {2} {3})", criteria.ApplyNot ? "NOT " : "", left, condition, right);
             }
 
             private static Dictionary<NCrType, string> _criteriaToString = new Dictionary<NCrType, string>()
