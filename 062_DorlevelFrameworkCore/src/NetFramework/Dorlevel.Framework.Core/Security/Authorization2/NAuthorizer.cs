@@ -212,6 +212,7 @@ namespace Dorlevel.Framework.Core.Security.Authorization2
 		public static void ClearUserAccessRights(IUser user)
 		{
 			var _refreshData = NCache.Current.Get<Dictionary<String, DateTime>>(REFRESH_FLAG_KEY);
+			if (_refreshData.NotAssigned()) _refreshData = new Dictionary<String, DateTime>();
 
 			if (_refreshData.Assigned())
 			{
@@ -228,6 +229,7 @@ namespace Dorlevel.Framework.Core.Security.Authorization2
 			var _users = Provider.GetGroupUsers(group);
 
 			var _refreshData = NCache.Current.Get<Dictionary<String, DateTime>>(REFRESH_FLAG_KEY);
+			if (_refreshData.NotAssigned()) _refreshData = new Dictionary<String, DateTime>();
 
 			if (_refreshData.Assigned())
 			{
