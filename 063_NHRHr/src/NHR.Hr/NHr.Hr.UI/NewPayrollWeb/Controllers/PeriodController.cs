@@ -101,12 +101,14 @@ namespace Dorlevel.HR.NewPayroll.Controllers
                     return View(dto);
                 }
                 var message = periodBusiness.GetPeriodCreationApprovalMessage(dto);
-                var script = "if (confirm('"+ NLanguageResource.Translate(LangPayroll.Periods_Create_Confirmation) + " \\r\\n "
+                var script = "if (confirm('"+ System.Web.HttpUtility.JavaScriptStringEncode(NLanguageResource.Translate(LangPayroll.Periods_Create_Confirmation)) + " \\r\\n "
                     + message + "')) $.post('" + Url.Action("CreatePeriodsAfterApproval", "../NewPayroll/Period") + "', {Year:" + dto.Year + ",TemplateId:" + dto.Template.Code +  "});";
                 return (JavaScript(script));
             }
             
         }
+        [NActionAuthorizeAttribute((short)400, 75, OperationType.Add)]
+        [HttpPost]
         public ActionResult CreatePeriodsAfterApproval(string list, PeriodCreationDTO dto)
         {
             using (var periodBusiness = new PeriodBusiness()) {
