@@ -5,6 +5,7 @@ using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
+using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Business.Payroll;
 using Dorlevel.HR.DTO.Employee;
 using Dorlevel.HR.DTO.EmpDebit;
@@ -16,6 +17,7 @@ using Dorlevel.HR.Entity.NewPayroll;
 using Dorlevel.HR.Entity.Payroll;
 using Dorlevel.HR.Lib;
 using Dorlevel.HR.NewPayroll.Controllers;
+using Dorlevel.HR.Resource;
 using Dorlevel.Tests.Framework;
 using Dorlevel.Tests.PerfAbsent;
 using Xunit;
@@ -69,6 +71,27 @@ namespace Dorlevel.Tests.Payroll
             Assert.IsType<JavaScriptResult>(saved);
             Assert.IsType<ViewResult>(refused);
             Assert.Equal(new[] { "Kira 1250" }, BaseDAO.GetByExpression<EmployeeDebitEntity>(d => d.EmployeeId == employee.EmployeeId).Select(d => d.Reason + " " + (int)d.Amount.Value).ToArray());
+        }
+
+        // The manual advance form posted without an employee, or with the amount left empty, comes back with the form's
+        // messages for them (063 AdvanceOperationController.AddAdvance, ValidateAdvanceRecord).
+        [Fact]
+        public void An_advance_posted_without_an_employee_or_an_amount_comes_back_with_their_messages()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            LogonDetail.Current.CompanyId = (int)(DateTime.Now.Ticks % 1000000) + 1500000;
+
+            var noEmployee = Screens.Controller(new AdvanceOperationController(), "/NewPayroll/AdvanceOperation/AddAdvance");
+            var noAmount = Screens.Controller(new AdvanceOperationController(), "/NewPayroll/AdvanceOperation/AddAdvance");
+
+            Assert.IsType<ViewResult>(noEmployee.AddAdvance(new EmployeeDebitDTO { Amount = 100, Currency = 0, Reason = "Kira" }, new FormCollection()));
+            Assert.IsType<ViewResult>(noAmount.AddAdvance(new EmployeeDebitDTO { Employee = new EmployeeLookUpDTO { Code = 987654 }, Currency = 0, Reason = "Kira" }, new FormCollection()));
+            Assert.Contains(NLanguageResource.Translate(LangEmployee.TheSelectedEmployeeIsNotAvailable), noEmployee.ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
+            Assert.Contains(NLanguageResource.Translate(LangEmployee.EmployeeInvalidInputForAmount), noAmount.ModelState.Values.SelectMany(v => v.Errors).Select(e => e.ErrorMessage));
         }
 
         // The yearly number of advances (MaxAdvanceCountInYear, 009 EmployeeDebtAdvanceBusiness.CheckAdvanceRequestMaxCount)

@@ -73,7 +73,7 @@ namespace Dorlevel.HR.NewPayroll.Controllers
         {
             using (var btb = new EmployeeDebtAdvanceBusiness())
             {
-                model.EmployeeId = model.Employee.Code;
+                if (model.Employee.Assigned()) { model.EmployeeId = model.Employee.Code; }
                 //butun Avanslar bugune atanir
                 model.DebitDate = DateTime.Today;
 
@@ -129,7 +129,7 @@ namespace Dorlevel.HR.NewPayroll.Controllers
                     {
                         EmployeeId = model.EmployeeId,
                         RequestDate = model.DebitDate,
-                        RequestedAmount = model.Amount.Value,
+                        RequestedAmount = model.Amount.GetValueOrDefault(),
                         RequestedCurrency=model.Currency,
                     };
                 if (!edaB.CheckAdvancaMaxUsage(model1))
@@ -433,7 +433,7 @@ namespace Dorlevel.HR.NewPayroll.Controllers
         {
             LoanDefinitionEntity def = BaseDAO.Get<LoanDefinitionEntity>(logicalRef);
 
-            return Redirect(Url.Action("TransferAdvance", "../NewPayroll/AdvanceOperation", new { id, type = def.AdvanceType }));
+            return Redirect(Url.Action("TransferAdvance", "../NewPayroll/AdvanceOperation", new { id, logicalRef = def.AdvanceType }));
         }
 
         /// <summary>
