@@ -57,6 +57,7 @@ namespace BrinoRio.RestService
 
         [HttpGet]
         [ActionName("KillByPID")]
+        [DorlevelTrursted]
         public HttpResponseMessage KillByPID(int SSOuserId,int PID)
         {
 
