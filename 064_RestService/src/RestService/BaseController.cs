@@ -23,7 +23,7 @@ namespace BrinoRio.RestService
                 IsSuccessful = false,
                 ErrorCode = pHttpStatusCode.ToString(),
                 ErrorDesc = pExecption.Message,
-                Data = pExecption,
+                Data = null,
             });
         }
 
