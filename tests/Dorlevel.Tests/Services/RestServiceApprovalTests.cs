@@ -25,6 +25,14 @@ namespace Dorlevel.Tests.Services
             return (JObject)answer["Data"];
         }
 
+        // the stored records, as the trusted ERP lists them
+        private static string All(RestServiceHost host)
+        {
+            var request = new HttpRequestMessage(HttpMethod.Get, "api/Approval/All");
+            request.Headers.Add("Trustedkey", new LogoCrypt().Encrypt("L0G0.DORLEVEL".Base64Encode()));
+            return host.Client.SendAsync(request).Result.Content.ReadAsStringAsync().Result;
+        }
+
         private static string Company(string pg, string onlineApproval)
         {
             string company = "oa_" + Guid.NewGuid().ToString("N").Substring(0, 12);
@@ -56,7 +64,7 @@ namespace Dorlevel.Tests.Services
                 Assert.Contains("Satınalma siparişi 42", first);
                 Assert.Contains("data:image/png;base64,", first);
                 Assert.Contains("Onay süreci <strong>tamamlanmış</strong>", second);
-                var stored = JObject.Parse(host.Client.GetStringAsync("api/Approval/All").Result)["Data"].Single(a => (int)a["ID"] == (int)approval["ID"]);
+                var stored = JObject.Parse(All(host))["Data"].Single(a => (int)a["ID"] == (int)approval["ID"]);
                 Assert.Equal(1, (int)stored["DURUM"]);
                 Assert.Equal("127.0.0.1", (string)stored["ISLEM_IP"]);
             }
@@ -77,7 +85,7 @@ namespace Dorlevel.Tests.Services
                 string page = host.Client.GetStringAsync((string)approval["RefuseLink"]).Result;
 
                 Assert.Contains("Online onay sistemi Şirket - Şube - Parametre Tanımlamalarından kapatılmış.", page);
-                var stored = JObject.Parse(host.Client.GetStringAsync("api/Approval/All").Result)["Data"].Single(a => (int)a["ID"] == (int)approval["ID"]);
+                var stored = JObject.Parse(All(host))["Data"].Single(a => (int)a["ID"] == (int)approval["ID"]);
                 Assert.Equal(0, (int)stored["DURUM"]);
             }
         }

@@ -52,6 +52,7 @@ namespace BrinoRio.RestService
 
         [ActionName("All")]
         [HttpGet]
+        [DorlevelTrursted]
         public HttpResponseMessage All()
         {
             try
@@ -71,7 +72,7 @@ namespace BrinoRio.RestService
 
         private Uri GetHostUri()
         {
-            string uriString = Url.Request.RequestUri.AbsoluteUri;
+            string uriString = Url.Request.RequestUri.GetLeftPart(UriPartial.Path);
             uriString = uriString.Replace(Url.Request.RequestUri.AbsolutePath, "").Trim();
 
             return new Uri(uriString);
