@@ -30,7 +30,10 @@ namespace Dorlevel.Framework.Persister.Database.Context
         public object Get(string key)
         {
             object obj;
-            Context.TryGetValue(key, out obj);
+            lock (Mutex)
+            {
+                Context.TryGetValue(key, out obj);
+            }
             return obj;
         }
 
