@@ -30,7 +30,7 @@ namespace Dorlevel.Framework.Persister.Database.Context
         public void Set(string key,object value)
         {
             CheckValuesDictionary();
-            _values.Value.Add(key, value);
+            _values.Value[key] = value;
         }
 
         void CheckValuesDictionary()
