@@ -130,7 +130,7 @@ namespace Dorlevel.Framework.Persister.Database.Provider
         public T ExecuteScalar<T>()
         {
             object ret = ExecuteScalar();
-            if (ret != null)
+            if (ret != null && ret != DBNull.Value)
             {
                 return (T)Convert.ChangeType(ret, typeof(T));
             }
