@@ -148,7 +148,14 @@ namespace Dorlevel.Framework.Persister.Hibernate.Common
 
                             foreach (FileInfo item in files)
                             {
-                                assembly = Assembly.LoadFrom(item.FullName);
+                                try
+                                {
+                                    assembly = Assembly.LoadFrom(item.FullName);
+                                }
+                                catch (BadImageFormatException)
+                                {
+                                    continue;
+                                }
 
                                 AddMappingsInAssembly(mappingAsm, assembly, cfg);
                             }
