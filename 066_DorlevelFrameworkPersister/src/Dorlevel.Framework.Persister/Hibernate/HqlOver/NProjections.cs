@@ -235,7 +235,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
 
         public static NProjection Concat(Expression<Func<object>> left, string value)
         {
-            return new ConcatProjection(ExpressionEvaluator.FindMemberExpression(left), "'" + EscapeLiteral(value) + "'");
+            return new ConcatProjection(ExpressionEvaluator.FindMemberExpression(left.Body), "'" + EscapeLiteral(value) + "'");
         }
 
         private static string EscapeLiteral(string value)
