@@ -17,10 +17,10 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections
 
         public override string GetHqlString()
         {
-            return string.Format("case when ({0}) then {1} else {2} {3} end",
+            return string.Format("case when ({0}) then {1} else {2} end {3}",
                 _condition,
                 _whenTrue,
-                _whenFalse, string.IsNullOrEmpty(_alias) ? "" : _alias);
+                _whenFalse, string.IsNullOrEmpty(_alias) ? "" : "as " + _alias);
         }
     }
 }
