@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections
 {
@@ -19,7 +20,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections
             }
             else if (constant is DateTime)
             {
-                _constant = "'" + constant.ToString() + "'";
+                _constant = "'" + ((DateTime)constant).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
             }
             else
             {
