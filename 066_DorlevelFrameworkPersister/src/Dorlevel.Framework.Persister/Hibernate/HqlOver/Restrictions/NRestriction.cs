@@ -212,11 +212,11 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Restrictions
 		public String ToHqlString()
 		{
 			string exp = _restriction.ToString().Trim();
-			if (exp.StartsWith("and"))
+			if (exp.StartsWith("and "))
 			{
 				exp = exp.Substring(4);
 			}
-			else if (exp.StartsWith("or"))
+			else if (exp.StartsWith("or "))
 			{
 				exp = exp.Substring(3);
 			}
