@@ -130,7 +130,7 @@ namespace Dorlevel.Framework.Persister.Metadata
                     _identifierColumns.Add(column);
                     _identifierProperties.Add(property);
 
-                    if (_typeMetadata.IdentifierGenerator.Assigned())
+                    if (_typeMetadata.IdentifierGenerator.Assigned() && !(_typeMetadata.IdentifierGenerator is global::NHibernate.Id.Assigned))
                     {
                         _generatedColumn = column;
                     }
@@ -146,6 +146,7 @@ namespace Dorlevel.Framework.Persister.Metadata
 
                         _propertyColumnDict.Add(column, GetProperty(property));
                         _columnNames.Add(column);
+                        _propertyNames.Add(property);
 
                         _identifierColumns.Add(column);
                         _identifierProperties.Add(property);
