@@ -802,7 +802,9 @@ namespace Dorlevel.Framework.Persister
 
             object unproxiedEntity = GetRealEntity(entity);
 
-            return _session.Save(unproxiedEntity) as NEntity;
+            _session.Save(unproxiedEntity);
+
+            return unproxiedEntity as NEntity;
         }
 
         public object SaveObject(object obj)
@@ -903,7 +905,7 @@ namespace Dorlevel.Framework.Persister
         {
             if (_session.Connection is SqlConnection)
             {
-                return ((SqlConnection)_session.Connection).GetSchema("Tables", new[] { NetContext.Database.Schema, "dbo", "", "" });
+                return ((SqlConnection)_session.Connection).GetSchema("Tables", new[] { NetContext.Database.Schema, "dbo", null, null });
             }
             else
                 return null;
