@@ -46,7 +46,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.Mapping
         public HbmMappingReader(String assemblyFile, bool readProperties, bool readUnmappedProperties, Type unmappedPropertyAttributes)
         {
             _readProperties = readProperties;
-            _asm = Assembly.ReflectionOnlyLoadFrom(assemblyFile);
+            _asm = Assembly.LoadFrom(assemblyFile);
             _readUnmappedProperties = readUnmappedProperties;
             _unmappedPropertyAttributes = unmappedPropertyAttributes;
 
