@@ -42,6 +42,19 @@ namespace Dorlevel.Tests.ReportDesign
             Assert.False(manager.ParseCustomSql("select adi from OZLUK_OZET").IsValid);
         }
 
+        // the query is read back as written with SQL Server's bracketed names and a conversion (066 NSelectStatement)
+        [Fact]
+        public void A_query_with_bracketed_names_and_a_conversion_reads_its_columns()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            RunSetupStep();
+
+            var parsed = new HRReportManager().ParseCustomSql("select [isyeri], cast(kisisay as varchar(10)) kisi from [RP_OZLUK_KISISAY]");
+            Assert.True(parsed.IsValid);
+            Assert.Equal(new[] { "isyeri", "kisi" }, parsed.Columns.Select(c => c.Name).ToArray());
+        }
+
         // 054 Design/Save keeps a design over a report source that the designer picked (a plain report source), and reads it back
         [Fact]
         public void A_design_over_a_report_source_is_saved_and_read_back()

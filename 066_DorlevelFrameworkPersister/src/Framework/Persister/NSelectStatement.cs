@@ -40,6 +40,7 @@ namespace Dorlevel.Framework.Persister.Sql
                     .Replace(")", " ) ")
                     .Replace(",", " , ")
                     .Replace("[", "")
+                    .Replace("]", "")
                     .Replace("\t", " ")
                     .Replace("\r", " ")
                     .Replace("\n", " ");
@@ -99,7 +100,7 @@ namespace Dorlevel.Framework.Persister.Sql
                     tokens.RemoveAt(i);
                     i--;
                 }
-                else if (token == "'" || token == "\"")
+                else if (token == "'" || token == "\"" || token == "(" || token == ")")
                 {
                     EvaluateStack(stack, token);
                 }
