@@ -77,8 +77,8 @@ namespace Dorlevel.Framework.Persister.Hibernate.QueryOver
 
         public override SqlString ToSqlString(NHibernate.ICriteria criteria, int position, ICriteriaQuery criteriaQuery)
         {
-            SqlString op1 = _operand1.ToSqlString(criteria, position, criteriaQuery);
-            SqlString op2 = _operand2.ToSqlString(criteria, position, criteriaQuery);
+            SqlString op1 = RemoveAlias(_operand1.ToSqlString(criteria, position, criteriaQuery));
+            SqlString op2 = RemoveAlias(_operand2.ToSqlString(criteria, position, criteriaQuery));
 
             SqlStringBuilder sb = new SqlStringBuilder();
 
@@ -86,6 +86,12 @@ namespace Dorlevel.Framework.Persister.Hibernate.QueryOver
              
             return sb.ToSqlString();
 
+        }
+
+        private static SqlString RemoveAlias(SqlString sql)
+        {
+            int index = sql.LastIndexOfCaseInsensitive(" as ");
+            return index < 0 ? sql : sql.Substring(0, index);
         }
     }
 
