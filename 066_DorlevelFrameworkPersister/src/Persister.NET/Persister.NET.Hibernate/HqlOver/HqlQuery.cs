@@ -457,7 +457,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
 
         public object Clone()
         {
-            HqlQuery<T> query = new HqlQuery<T>(this._mainAlias, this._aliasStore);
+            HqlQuery<T> query = new HqlQuery<T>(this._mainAlias, new Dictionary<string, string>(this._aliasStore));
 
             query.SetJoin(_fromClause.ToString());
             query.SetSelect(_selectClause.ToString());
