@@ -188,7 +188,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
         /// <returns>I_NExpression</returns>
         public I_NExpression Between(string min, string max)
         {
-            return new BetweenExpression(_field, min, max);
+            return new BetweenExpression(_field, HqlHelper.ProcessStringValue(min), HqlHelper.ProcessStringValue(max));
         }
 
         /// <summary>
