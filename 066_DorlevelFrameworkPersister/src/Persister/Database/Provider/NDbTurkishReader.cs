@@ -91,7 +91,7 @@ namespace Dorlevel.Framework.Persister.Database.Provider
         public long GetChars(int i, long fieldoffset, char[] buffer, int bufferoffset, int length)
         {
             long ret = _adoReader.GetChars(i, fieldoffset, buffer, bufferoffset, length);
-            for (int j = 0; j < buffer.Length; j++)
+            for (int j = bufferoffset; buffer != null && j < bufferoffset + ret; j++)
             {
                 buffer[j] = buffer[j].ConvertToTurkish();
             }
