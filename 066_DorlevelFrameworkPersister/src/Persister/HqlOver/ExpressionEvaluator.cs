@@ -139,9 +139,9 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
             switch (expression.NodeType)
             {
                 case ExpressionType.AndAlso:
-                    return string.Format("{0} and {1}", ProcessExpression(expression.Left), ProcessExpression(expression.Right));
+                    return string.Format("({0} and {1})", ProcessExpression(expression.Left), ProcessExpression(expression.Right));
                 case ExpressionType.OrElse:
-                    return string.Format("{0} or {1}", ProcessExpression(expression.Left), ProcessExpression(expression.Right));
+                    return string.Format("({0} or {1})", ProcessExpression(expression.Left), ProcessExpression(expression.Right));
                 case ExpressionType.Equal:
                 case ExpressionType.GreaterThan:
                 case ExpressionType.GreaterThanOrEqual:
@@ -181,9 +181,9 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
                     throw new Exception("Cannot interpret member from " + expression.ToString());
 
                 if (IsMemberExpression(unaryExpression.Operand))
-                    return string.Format("{0} = false", FindMemberExpression(expression));
+                    return string.Format("{0} = false", FindMemberExpression(unaryExpression.Operand));
 
-                return string.Format("not({0})", FindMemberExpression(expression));
+                return string.Format("not({0})", ProcessExpression(unaryExpression.Operand));
             }
 
             throw new Exception("Could not determine member type from " + expression.NodeType + ", " + expression.ToString() + ", " + expression.GetType());
