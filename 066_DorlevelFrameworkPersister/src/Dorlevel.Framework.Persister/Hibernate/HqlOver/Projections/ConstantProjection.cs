@@ -22,6 +22,10 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver.Projections
             {
                 _constant = "'" + ((DateTime)constant).ToString("yyyy-MM-ddTHH:mm:ss", CultureInfo.InvariantCulture) + "'";
             }
+            else if (constant is decimal || constant is double || constant is float)
+            {
+                _constant = Convert.ToString(constant, CultureInfo.InvariantCulture);
+            }
             else
             {
                 _constant = constant.ToString();
