@@ -5,6 +5,8 @@ namespace Dorlevel.HR.SettingsService
 {
     internal class SettingsServiceImp : ISettingsService
     {
+        private static readonly object CounterLock = new object();
+
         private static string GetHashedKey(string key)
         {
             return Key.GenerateMD5Hash(key);
@@ -39,19 +41,22 @@ namespace Dorlevel.HR.SettingsService
 
         public int IncrBy(string key, int increment)
         {
-            string hashedKey = GetHashedKey(key);
-            if (DB.Exists(hashedKey, ServiceConfig.FileLocation))
+            lock (CounterLock)
             {
-                string val = DB.Get<string>(hashedKey, ServiceConfig.FileLocation);
-                int intVal = int.Parse(val);
-                intVal += increment;
-                DB.Insert(hashedKey, intVal.ToString(), ServiceConfig.FileLocation);
+                string hashedKey = GetHashedKey(key);
+                if (DB.Exists(hashedKey, ServiceConfig.FileLocation))
+                {
+                    string val = DB.Get<string>(hashedKey, ServiceConfig.FileLocation);
+                    int intVal = int.Parse(val);
+                    intVal += increment;
+                    DB.Insert(hashedKey, intVal.ToString(), ServiceConfig.FileLocation);
+                    DB.WaitForCompletion();
+                    return intVal;
+                }
+                DB.Insert(hashedKey, increment.ToString(), ServiceConfig.FileLocation);
                 DB.WaitForCompletion();
-                return intVal;
+                return increment;
             }
-            DB.Insert(hashedKey, increment.ToString(), ServiceConfig.FileLocation);
-            DB.WaitForCompletion();
-            return increment;
         }
 
         public int Decr(string key)
@@ -61,19 +66,22 @@ namespace Dorlevel.HR.SettingsService
 
         public int DecrBy(string key, int decrement)
         {
-            string hashedKey = GetHashedKey(key);
-            if (DB.Exists(hashedKey, ServiceConfig.FileLocation))
+            lock (CounterLock)
             {
-                string val = DB.Get<string>(hashedKey, ServiceConfig.FileLocation);
-                int intVal = int.Parse(val);
-                intVal -= decrement;
-                DB.Insert(hashedKey, intVal.ToString(), ServiceConfig.FileLocation);
+                string hashedKey = GetHashedKey(key);
+                if (DB.Exists(hashedKey, ServiceConfig.FileLocation))
+                {
+                    string val = DB.Get<string>(hashedKey, ServiceConfig.FileLocation);
+                    int intVal = int.Parse(val);
+                    intVal -= decrement;
+                    DB.Insert(hashedKey, intVal.ToString(), ServiceConfig.FileLocation);
+                    DB.WaitForCompletion();
+                    return intVal;
+                }
+                DB.Insert(hashedKey, (-decrement).ToString(), ServiceConfig.FileLocation);
                 DB.WaitForCompletion();
-                return intVal;
+                return -decrement;
             }
-            DB.Insert(hashedKey, (-decrement).ToString(), ServiceConfig.FileLocation);
-            DB.WaitForCompletion();
-            return -decrement;
         }
 
         public int Append(string key, string value)
