@@ -22,5 +22,13 @@ namespace Dorlevel.Tests.WebB
             Assert.Equal(new[] { "Şifre uzunluğu en az 6 karakter olmalı" }, Errors("kisa", "kisa"));
             Assert.Empty(Errors("gizli123", "gizli123"));
         }
+
+        // the controllers then check the password (069 Encryption.CheckPassword) before they save the account
+        [Fact]
+        public void A_password_with_a_bracket_passes_the_password_check()
+        {
+            Assert.Empty(Errors("gizli(12", "gizli(12"));
+            Assert.True(Dorlevel.HR.Lib.Encryption.CheckPassword("gizli(12"));
+        }
     }
 }

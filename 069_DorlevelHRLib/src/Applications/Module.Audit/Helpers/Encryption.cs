@@ -43,7 +43,7 @@ namespace Dorlevel.HR.Lib
         //Definition of Regular expressions to be found in a given password
         public static bool CheckPassword(string password)
         {
-            Regex rgx = new Regex(password);
+            Regex rgx = new Regex(Regex.Escape(password));
             return (rgx.IsMatch(password));
         }
 
