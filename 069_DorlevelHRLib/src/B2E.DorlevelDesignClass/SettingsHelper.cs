@@ -1364,7 +1364,7 @@ namespace Dorlevel.HR.Lib
             get
             {
                 var result = Get("PayrollFormDisplay");
-                return Convert.ToInt32(result);
+                return !result.Assigned() ? 0 : Convert.ToInt32(result);
             }
         }
 
