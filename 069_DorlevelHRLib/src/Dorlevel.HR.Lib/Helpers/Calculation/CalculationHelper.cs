@@ -24,12 +24,12 @@ namespace Dorlevel.HR.Lib.Helpers.Calculation
                 if (x.Name != typeof(T).Name)
                 {
                     var customAttributes = x.GetCustomAttributesData();
-                    var arg = customAttributes[0].ConstructorArguments;
+                    var arg = customAttributes.Count > 0 ? customAttributes[0].ConstructorArguments : null;
 
                     result.Add(new IdCodeNameDTO()
                     {
                         Code = x.FullName,
-                        Name = arg[0].Value.ToString()
+                        Name = arg != null && arg.Count > 0 ? arg[0].Value.ToString() : x.Name
 
                     });
                 }
