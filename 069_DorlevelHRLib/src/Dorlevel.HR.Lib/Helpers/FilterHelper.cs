@@ -105,16 +105,16 @@ namespace Dorlevel.HR.Lib.Helpers
                 switch (crt)
                 {
                     case NCrType.DoesNotContain:
-                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).Contains(value)).ToList();
+                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => !m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).Contains(value)).ToList();
                         break;
                     case NCrType.DoesNotEndWith:
-                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).EndsWith(value)).ToList();
+                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => !m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).EndsWith(value)).ToList();
                         break;
                     case NCrType.DoesNotStartsWith:
-                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).Equals(value)).ToList();
+                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => !m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).StartsWith(value)).ToList();
                         break;
                     case NCrType.EndsWith:
-                        pageOf.PageOfResults = pageOf.PageOfResults.Except(pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).Equals(value))).ToList();
+                        pageOf.PageOfResults = pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).EndsWith(value)).ToList();
                         break;
                     case NCrType.StartsWith:
                         pageOf.PageOfResults = pageOf.PageOfResults.Where(m => m.GetType().GetProperty(manualMemberName).GetValue(m, null).ToString().ToUpper(currentCulture).StartsWith(value)).ToList();
@@ -358,7 +358,7 @@ namespace Dorlevel.HR.Lib.Helpers
         {
             if (command.FilterDescriptors.Count > 0)
             {
-                foreach (FilterDescriptor fd in command.FilterDescriptors)
+                foreach (FilterDescriptor fd in CollectFilterDescriptors(command.FilterDescriptors))
                 {
                     fd.Member = fd.Member.Replace(text, "");
                 }
@@ -379,7 +379,7 @@ namespace Dorlevel.HR.Lib.Helpers
         {
             if (command.FilterDescriptors.Count > 0)
             {
-                foreach (FilterDescriptor fd in command.FilterDescriptors)
+                foreach (FilterDescriptor fd in CollectFilterDescriptors(command.FilterDescriptors))
                 {
                     fd.Member = text + fd.Member;
                 }
