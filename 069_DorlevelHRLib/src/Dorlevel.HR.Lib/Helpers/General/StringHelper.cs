@@ -28,6 +28,7 @@ namespace Dorlevel.HR.Lib.Helpers.General
             lock (UniqueTimeLock)
             {
                 DateTime now = DateTime.Now;
+                now = new DateTime(now.Ticks - now.Ticks % TimeSpan.TicksPerMillisecond, now.Kind);
                 if (now <= _lastUniqueTime)
                 {
                     now = _lastUniqueTime.AddMilliseconds(1);
