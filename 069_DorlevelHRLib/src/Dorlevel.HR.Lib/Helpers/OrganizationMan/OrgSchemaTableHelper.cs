@@ -1,6 +1,7 @@
 using Dorlevel.HR.DTO.Organization;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Text;
 
 namespace Dorlevel.HR.Lib.Helpers.OrganizationMan
@@ -55,7 +56,7 @@ namespace Dorlevel.HR.Lib.Helpers.OrganizationMan
         {
             _html.Append("<td colspan=\"1\" class=\"node\">" +
                             "<div class=\"position-pointer\">"
-                                + gradeName + "</div></td>");
+                                + WebUtility.HtmlEncode(gradeName) + "</div></td>");
         }
 
         private void EmptyTableData(int colspan)
@@ -69,15 +70,15 @@ namespace Dorlevel.HR.Lib.Helpers.OrganizationMan
 
             if (node.IsAssistant)
             {
-                tableDataTag.Append("<div class=\"position-assistant\">").Append(!string.IsNullOrEmpty(node.PositionName) ? node.PositionName : "&nbsp;");
+                tableDataTag.Append("<div class=\"position-assistant\">").Append(!string.IsNullOrEmpty(node.PositionName) ? WebUtility.HtmlEncode(node.PositionName) : "&nbsp;");
             }
             else
             {
-                tableDataTag.Append("<div class=\"position\">").Append(!string.IsNullOrEmpty(node.PositionName) ? node.PositionName : "&nbsp;");
+                tableDataTag.Append("<div class=\"position\">").Append(!string.IsNullOrEmpty(node.PositionName) ? WebUtility.HtmlEncode(node.PositionName) : "&nbsp;");
             }
 
             tableDataTag.Append("</div><div class=\"employee\">")
-                            .Append(!string.IsNullOrWhiteSpace(node.EmployeeName) ? node.EmployeeName : "&nbsp;")
+                            .Append(!string.IsNullOrWhiteSpace(node.EmployeeName) ? WebUtility.HtmlEncode(node.EmployeeName) : "&nbsp;")
                             .Append("</div>").ToString();
 
             var element = new StringBuilder()
