@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Lib.Helpers.General
             var attribute = member.GetCustomAttributes(typeof(NDisplayNameAttribute), true).SingleOrDefault();
             if (attribute.Assigned())
             {
-                return ((HRDisplayNameAttribute)attribute).DisplayName;
+                return ((NDisplayNameAttribute)attribute).DisplayName;
             }
 
             return member.Name;
