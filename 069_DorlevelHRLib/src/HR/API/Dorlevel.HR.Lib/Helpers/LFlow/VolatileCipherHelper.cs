@@ -44,7 +44,8 @@ namespace Dorlevel.HR.Lib.Helpers.LFlow
 
         private static string MakeDate(int minuteDifference = 0)
         {
-            return ((DateTime.Now.Year) + DateTime.Now.Month + DateTime.Now.Day + DateTime.Now.Hour + DateTime.Now.Minute + minuteDifference).ToString();
+            DateTime date = DateTime.Now.AddMinutes(minuteDifference);
+            return (date.Year + date.Month + date.Day + date.Hour + date.Minute).ToString();
         }
 
         private static int NextRandom(int maxValue)
