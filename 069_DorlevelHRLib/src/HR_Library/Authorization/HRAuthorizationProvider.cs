@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Lib.Authorization
                                     case when user.UserId = prog.UserId then 'U' else 'G' end as UG
                                   from HRUserProgramPEntity prog join prog.User user
                                   where user.UserId  = :userId
-                                  order by prog.ModuleNo asc,prog.ProgramNo asc,col_5_0_ asc";
+                                  order by prog.ModuleNo asc,prog.ProgramNo asc,col_6_0_ asc";
 
                 IEnumerable<object[]> moduleResult =
                      persister.CreateQuery(modulQuery)
