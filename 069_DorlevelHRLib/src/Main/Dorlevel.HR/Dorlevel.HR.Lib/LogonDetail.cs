@@ -35,7 +35,7 @@ namespace Dorlevel.HR.Lib
 		}
         	public virtual DateTime? LastLoginDate
 		{
-			get { return GetProperty<DateTime>("LastLoginDate"); }
+			get { return GetProperty<DateTime?>("LastLoginDate"); }
 			set { SetProperty("LastLoginDate", value); }
 		}
 		public virtual string MenuKey
