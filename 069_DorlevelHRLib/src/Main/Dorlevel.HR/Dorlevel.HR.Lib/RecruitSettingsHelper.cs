@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Entity;
@@ -10,6 +11,7 @@ namespace Dorlevel.HR.Lib
     {
         #region [ -- Constructors -- ]
 
+        [ThreadStatic]
         private static int EntityId = -1;
 
         public static RecruitSettingsHelper Instance(int entityId)
