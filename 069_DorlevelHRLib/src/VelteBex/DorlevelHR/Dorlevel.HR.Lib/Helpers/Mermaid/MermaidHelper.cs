@@ -7,6 +7,7 @@ namespace Dorlevel.HR.Lib.Helpers.Mermaid
     using Dorlevel.HR.DTO.Graph;
     using System;
     using System.Collections.Generic;
+    using System.Net;
     using System.Text;
     using UIBoilerplate.HtmlTags;
 
@@ -242,7 +243,7 @@ namespace Dorlevel.HR.Lib.Helpers.Mermaid
 
             HtmlTag htmlTag = new HtmlTag("center");
 
-            htmlTag.Append(new HtmlTag("div").Attr("title", title).AppendHtml("<b>" + employeeName + "</b>" + "<br>" + "<br>" + role));
+            htmlTag.Append(new HtmlTag("div").Attr("title", title).AppendHtml("<b>" + WebUtility.HtmlEncode(employeeName) + "</b>" + "<br>" + "<br>" + role));
 
             return htmlTag.ToString().Replace("\"", "\\'");
         }
