@@ -42,7 +42,7 @@ namespace Dorlevel.Common.Web.Context
                 return;
             }
 
-            _staticContext.TryAdd(key, value); 
+            _staticContext[key] = value; 
         }
 
         #endregion
