@@ -145,6 +145,7 @@ namespace Gui
 
         private void CometConfigurationStep_MoveBack(object sender, ChangeStepEventArgs e)
         {
+            Globals.SetVariable<int>("movingBack", 1);
 
 
         }
