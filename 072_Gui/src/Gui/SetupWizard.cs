@@ -46,6 +46,7 @@ namespace Gui
                 {
                     AddStep(new InstallationStep(InstallationMode.Install));
                     AddStep(new FinishStep());
+                    return;
                 }
 
                 InstallationModeCollection modes = GetInstallationModes(MsiConnection.Instance.Mode);
