@@ -166,6 +166,7 @@ namespace Gui
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 e.Continue = false;
+                return;
             }
 
             MsiConnection.Instance.SetProperty("DBTYPE", ddlDbType.SelectedIndex == 0 ? "SqlServer" : "Oracle");
@@ -211,7 +212,16 @@ namespace Gui
 
             if (ddlDbType.SelectedIndex == 0 && !String.IsNullOrEmpty(txtConnectionString.Text))
             {
-                DbConnectionStringBuilder sqlConnection = new DbConnectionStringBuilder { ConnectionString = txtConnectionString.Text };
+                DbConnectionStringBuilder sqlConnection;
+                try
+                {
+                    sqlConnection = new DbConnectionStringBuilder { ConnectionString = txtConnectionString.Text };
+                }
+                catch (ArgumentException)
+                {
+                    sb.Append(Gui.Properties.Resources.CouldNotConnectToDatabase);
+                    return sb.ToString();
+                }
 
                 if (btnConnString.Enabled)
                 {
