@@ -80,7 +80,10 @@ namespace Dorlevel.Framework.Resource
                     var resManager = new ResourceManager(resource, resourceType.Assembly);
                     ResourceManagers.TryAdd(GetResourceManagersWithLangKey(type, languageType), resManager);
                     if (!string.IsNullOrEmpty(languageResource.Alias))
+                    {
+                        ResourceManagersWithAliases.TryAdd(string.Format("{0}_{1}", languageType.ToString(), languageResource.Alias), resManager);
                         ResourceManagersWithAliases.TryAdd(languageResource.Alias, resManager);
+                    }
 
                     return resManager;
                 }
@@ -126,8 +129,10 @@ namespace Dorlevel.Framework.Resource
             if (resAlias == null)
                 return string.Empty;
 
+            LanguageTypeEnum languageType = NLanguageResourceManager.GetLanguageContext().GetCurrentLanguage();
             ResourceManager resManager = null;
-            ResourceManagersWithAliases.TryGetValue(resAlias, out resManager);
+            if (!ResourceManagersWithAliases.TryGetValue(string.Format("{0}_{1}", languageType.ToString(), resAlias), out resManager))
+                ResourceManagersWithAliases.TryGetValue(resAlias, out resManager);
             if (resManager == null)
                 return string.Empty;
             
