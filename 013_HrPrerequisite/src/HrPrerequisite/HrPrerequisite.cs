@@ -45,7 +45,7 @@ namespace Hr
         public override void Prepare()
         {
             Configuration.Xml.Save(Path.Combine(Configuration.Context.ArchiveDirectory,Configuration.Name + ".sspf"));
-            File.Copy(Assembly.GetExecutingAssembly().Location, Path.Combine(Configuration.Context.ArchiveDirectory, Path.GetFileName(Assembly.GetExecutingAssembly().Location)));
+            File.Copy(Assembly.GetExecutingAssembly().Location, Path.Combine(Configuration.Context.ArchiveDirectory, Path.GetFileName(Assembly.GetExecutingAssembly().Location)), true);
         }
 
         public override void Download()

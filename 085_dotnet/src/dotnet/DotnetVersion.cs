@@ -40,7 +40,7 @@ namespace DotNetVersion
 		{
 			Configuration.Xml.Save(Path.Combine(Configuration.Context.ArchiveDirectory, Configuration.Name + ".sspf"));
 			File.Copy(Assembly.GetExecutingAssembly().Location, Path.Combine(Configuration.Context.ArchiveDirectory, Path.GetFileName(
-				Assembly.GetExecutingAssembly().Location)));
+				Assembly.GetExecutingAssembly().Location)), true);
 		}
 
 		public override void Download()
