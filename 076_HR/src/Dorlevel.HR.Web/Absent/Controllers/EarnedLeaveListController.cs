@@ -101,6 +101,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize(NPageDef.EarnedLeaveList, (byte)NAuthType.Page, OperationType.Delete)]
         public ActionResult Delete(int id, FormCollection collection)
         {
             new EarnedLeave().Delete(id);
