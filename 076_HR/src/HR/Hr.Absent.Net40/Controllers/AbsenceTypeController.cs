@@ -344,7 +344,7 @@ namespace Dorlevel.HR.Absent.Controllers
 
             if (SettingsHelper.Instance.UseMultiLangAbsenceDefinitions)
             {
-                model.Languages = _business.GetLanguageDefinitions(model.Code.ToInt());
+                model.Languages = _business.GetLanguageDefinitions(model.AbsenceTypeId.ToInt());
                 var names = new List<KeyValuePair<string, string>>();
                 foreach (var item in collection.AllKeys)
                 {
@@ -359,6 +359,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize(413, 1, OperationType.Update)]
         public ActionResult SaveOperation(int id, string code, string name, YesNoEnum mandatory, ExistOrNotExistEnum maxUsageControl, PaidUnPaidEnum paidUnPaid, YesNoEnum absenteeRecordForSaturday, YesNoEnum reasonCodeRequired, DailyOrHourlyEnum dailyOrHourly, string collection)
         {
             var jsSerializer = new JavaScriptSerializer();
