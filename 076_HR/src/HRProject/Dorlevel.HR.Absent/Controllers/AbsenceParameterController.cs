@@ -135,6 +135,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [NActionAuthorize((short)413, 2, OperationType.Add)]
         public ActionResult AddMasterDefinition(AbsenceDefMasterDTO model)
         {
             if (ModelState.IsValid)
@@ -165,6 +166,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [NActionAuthorize((short)413, 2, OperationType.Delete)]
         public ActionResult DeleteMasterDefinition(int id, FormCollection collection)
         {
             var dto = new AbsenceDefMaster().GetDto(id);
@@ -214,6 +216,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [NActionAuthorize((short)413, 2, OperationType.Edit)]
         public ActionResult EditMasterDefinition(AbsenceDefMasterDTO model)
         {
             if (ModelState.IsValid)
@@ -231,6 +234,15 @@ namespace Dorlevel.HR.Absent.Controllers
                 AddSuccessNotification();
                 return JavaScript(String.Format("TransactionCompleted('{0}');", "AbsenceParameterList"));
             }
+            var list = CalculationHelper.GetImplementationList<IAbsenceValueCalculation>();
+            ViewBag.ListForCalculationType = new SelectList(list, "Code", "Name");
+            list = CalculationHelper.GetImplementationList<IAbsenceDateCalculation>();
+            ViewBag.ListForCalculationDate = new SelectList(list, "Code", "Name");
+            list = CalculationHelper.GetImplementationList<IAbsenceRule>();
+            list.Insert(0, new IdCodeNameDTO { Code = string.Empty, Name = string.Empty });
+            ViewBag.listForRuleDefinition = new SelectList(list, "Code", "Name");
+            var current = new AbsenceDefMaster().GetDto(model.AbsenceDefMasterId);
+            ViewBag.ListView = (new AbsenceViewType().GetAllAbsenceViewType().Count == 2 && current.AbsenceType.Mandatory == Dorlevel.HR.Entity.Enums.Absence.YesNoEnum.Yes).ToString();
             return View(model);
         }
         #endregion
@@ -247,6 +259,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [NActionAuthorize((short)413, 3, OperationType.Add)]
         public ActionResult AddDetailDefinition(string defTypeValue, int minValue, int maxValue, int dayValue, UnitTypeEnum unit, int timePeriod, int defTypeCode, int detailId, int valueId, WeeklyRestDayEnum weeklyRestDay)
         {
             string message = string.Empty;
@@ -296,6 +309,7 @@ namespace Dorlevel.HR.Absent.Controllers
         }
 
         [System.Web.Mvc.HttpPost]
+        [NActionAuthorize((short)413, 3, OperationType.Delete)]
         public ActionResult DeleteDetailDefinition(int masterId, int id, int valueId, FormCollection collection)
         {
             if (ModelState.IsValid)
