@@ -117,5 +117,21 @@ namespace Dorlevel.Tests.PerfAbsent
             string text = parts[0].Contains("base64") ? Encoding.UTF8.GetString(Convert.FromBase64String(parts[1].Replace("\n", ""))) : parts[1];
             Assert.Contains("S-17 Zeynep Aksoy", text);
         }
+
+        [Fact]
+        public void An_absence_book_that_fails_answers_no_success()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+
+            // the book of an employee who is not there
+            var result = Screens.Controller(new AbsenceBookController(), "/Absent/AbsenceBook/SendEMailAbsenceBook")
+                .SendEMailAbsenceBook(2, int.MaxValue, "Y" + AbsenceDefinitionTests.Stamp(), new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
+
+            Assert.Equal(false, result.Data.GetType().GetProperty("success").GetValue(result.Data));
+        }
     }
 }

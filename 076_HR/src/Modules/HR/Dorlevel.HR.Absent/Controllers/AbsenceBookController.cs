@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Absent.Controllers
                 }
                 catch (Exception e)
                 {
-                    return Json(new { success = true, message = e.Message }, JsonRequestBehavior.AllowGet);
+                    return Json(new { success = false, message = e.Message }, JsonRequestBehavior.AllowGet);
                 }
 
                 AddSuccessNotification();
