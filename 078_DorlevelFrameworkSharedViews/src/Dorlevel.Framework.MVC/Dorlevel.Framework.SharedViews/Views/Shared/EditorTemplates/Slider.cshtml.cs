@@ -38,6 +38,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
         
         public override void Execute()
         {
+            var sliderKey = "slider" + Guid.NewGuid().ToString("N");
             
             #line 4 "..\..\Views\Shared\EditorTemplates\Slider.cshtml"
 Write(Html.Telerik().Slider<int>()
@@ -51,13 +52,15 @@ Write(Html.Telerik().Slider<int>()
         .TickPlacement(SliderTickPlacement.None)
         .ClientEvents(events =>
         {
-            events.OnSlide("onSlide").OnChange("onChange");
+            events.OnSlide("onSlide_" + sliderKey).OnChange("onChange_" + sliderKey);
         }));
 
             
             #line default
             #line hidden
-WriteLiteral("\r\n \r\n<div class=\"currentValueWrapper\">\r\n    <div id=\"currentValueDiv\" class=\"t-widget" +
+WriteLiteral("\r\n \r\n<div class=\"currentValueWrapper\">\r\n    <div id=\"currentValueDiv_");
+Write(sliderKey);
+WriteLiteral("\" class=\"t-widget" +
 "\" style=\"width:40px; height:20px; line-height:20px;\r\n        text-align:center;\">");
 
 
@@ -68,9 +71,17 @@ WriteLiteral("\r\n \r\n<div class=\"currentValueWrapper\">\r\n    <div id=\"curr
             
             #line default
             #line hidden
-WriteLiteral("</div>\r\n</div>\r\n<script type=\"text/javascript\">\r\n    function onSlide(e) {\r\n     " +
-"   $(\"#currentValueDiv\").html(e.value);\r\n    }\r\n    function onChange(e) {\r\n      " +
-"  $(\"#currentValueDiv\").html(e.value);\r\n    }\r\n</script> \r\n\r\n");
+WriteLiteral("</div>\r\n</div>\r\n<script type=\"text/javascript\">\r\n    function onSlide_");
+Write(sliderKey);
+WriteLiteral("(e) {\r\n     " +
+"   $(\"#currentValueDiv_");
+Write(sliderKey);
+WriteLiteral("\").html(e.value);\r\n    }\r\n    function onChange_");
+Write(sliderKey);
+WriteLiteral("(e) {\r\n      " +
+"  $(\"#currentValueDiv_");
+Write(sliderKey);
+WriteLiteral("\").html(e.value);\r\n    }\r\n</script> \r\n\r\n");
 
         }
     }
