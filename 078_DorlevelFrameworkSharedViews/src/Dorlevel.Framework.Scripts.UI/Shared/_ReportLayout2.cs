@@ -373,17 +373,17 @@ WriteLiteral("    <div>\r\n        ");
                                        WriteTo(__razor_template_writer, Html.Partial("_ReportFields", Model));
                                    }))
                                    .Selected(true)
-                                   .Visible(!Model.Design.ReportMetadata.DoNotShowFieldsTab);
+                                   .Visible(Model.Design.ReportMetadata == null || !Model.Design.ReportMetadata.DoNotShowFieldsTab);
 
                            tabstrip.Add().Text(NLanguageResource.Translate(LangCommon.Filtre)).Content(item => new HelperResult(__razor_template_writer => {
                                        WriteTo(__razor_template_writer, Html.Partial("_ReportFilters", Model));
                                    }))
-                                   .Visible(!Model.Design.ReportMetadata.DoNotShowFiltersTab);
+                                   .Visible(Model.Design.ReportMetadata == null || !Model.Design.ReportMetadata.DoNotShowFiltersTab);
 
                            tabstrip.Add().Text(NLanguageResource.Translate(LangCommon.Siralama_ve_gruplama)).Content(item => new HelperResult(__razor_template_writer => {
                                        WriteTo(__razor_template_writer, Html.Partial("_ReportOrderAndGroups", Model));
                                    }))
-                                   .Visible(!Model.Design.ReportMetadata.DoNotShowOrdersTab);
+                                   .Visible(Model.Design.ReportMetadata == null || !Model.Design.ReportMetadata.DoNotShowOrdersTab);
 
                            tabstrip.Add().Text(NLanguageResource.Translate(LangCommon.Parametreler)).Content(item => new HelperResult(__razor_template_writer => {
                                        WriteTo(__razor_template_writer, Html.Partial("_ReportParameters", Model));
