@@ -3711,6 +3711,8 @@ namespace Dorlevel.Framework.Resource
 
         L100219 = 100219,
 
+        L100220 = 100220,
+
         L100221 = 100221,
 
         L4460 = 4460,

@@ -69,18 +69,19 @@ var ExecTypeSelectList = new SelectList(new List<SelectListItem>()
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day16).ToString(), Text = NLanguageResource.Translate(LangCommon.L100205)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day17).ToString(), Text = NLanguageResource.Translate(LangCommon.L100206)},
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day18).ToString(), Text = NLanguageResource.Translate(LangCommon.L100207)}, 
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day20).ToString(), Text = NLanguageResource.Translate(LangCommon.L100208)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day21).ToString(), Text = NLanguageResource.Translate(LangCommon.L100209)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day22).ToString(), Text = NLanguageResource.Translate(LangCommon.L100210)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day23).ToString(), Text = NLanguageResource.Translate(LangCommon.L100211)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day24).ToString(), Text = NLanguageResource.Translate(LangCommon.L100212)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day25).ToString(), Text = NLanguageResource.Translate(LangCommon.L100213)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day26).ToString(), Text = NLanguageResource.Translate(LangCommon.L100214)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day27).ToString(), Text = NLanguageResource.Translate(LangCommon.L100215)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day28).ToString(), Text = NLanguageResource.Translate(LangCommon.L100216)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day29).ToString(), Text = NLanguageResource.Translate(LangCommon.L100217)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day30).ToString(), Text = NLanguageResource.Translate(LangCommon.L100218)},
-    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day31).ToString(), Text = NLanguageResource.Translate(LangCommon.L100219)}, 
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day19).ToString(), Text = NLanguageResource.Translate(LangCommon.L100208)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day20).ToString(), Text = NLanguageResource.Translate(LangCommon.L100209)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day21).ToString(), Text = NLanguageResource.Translate(LangCommon.L100210)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day22).ToString(), Text = NLanguageResource.Translate(LangCommon.L100211)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day23).ToString(), Text = NLanguageResource.Translate(LangCommon.L100212)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day24).ToString(), Text = NLanguageResource.Translate(LangCommon.L100213)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day25).ToString(), Text = NLanguageResource.Translate(LangCommon.L100214)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day26).ToString(), Text = NLanguageResource.Translate(LangCommon.L100215)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day27).ToString(), Text = NLanguageResource.Translate(LangCommon.L100216)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day28).ToString(), Text = NLanguageResource.Translate(LangCommon.L100217)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day29).ToString(), Text = NLanguageResource.Translate(LangCommon.L100218)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day30).ToString(), Text = NLanguageResource.Translate(LangCommon.L100219)},
+    new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.Day31).ToString(), Text = NLanguageResource.Translate(LangCommon.L100220)}, 
     new SelectListItem { Value = ((int)NAjmTaskSettingsMonthly.Day.DayLast).ToString(), Text = NLanguageResource.Translate(LangCommon.L100221)}, 
 }, "Value", "Text");   
     
@@ -342,8 +343,8 @@ var DateType = new SelectList(new List<SelectListItem>()
                    }
                    
                 },
-                error: function (_notifications) {
-                   showNotification(_notifications[0].Message, _notifications[0].TypeDescription);
+                error: function (xhr, status, errorThrown) {
+                   showNotification(errorThrown || status);
                 }
             });
 

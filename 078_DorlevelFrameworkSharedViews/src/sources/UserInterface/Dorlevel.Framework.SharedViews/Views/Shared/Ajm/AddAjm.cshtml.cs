@@ -56,6 +56,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.Ajm
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day16.ToString(), Text = NLanguageResource.Translate(LangCommon.Onaltinci) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day17.ToString(), Text = NLanguageResource.Translate(LangCommon.Onyedinci) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day18.ToString(), Text = NLanguageResource.Translate(LangCommon.Onsekizinci) },
+            new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day19.ToString(), Text = NLanguageResource.Translate(LangCommon.L100208) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day20.ToString(), Text = NLanguageResource.Translate(LangCommon.Yirminci) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day21.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiBirinci) },
             new SelectListItem { Value = NAjmTaskSettingsMonthly.Day.Day22.ToString(), Text = NLanguageResource.Translate(LangCommon.YirmiIkinci) },
@@ -319,8 +320,8 @@ WriteLiteral(@"',
                    }
                    
                 },
-                error: function (_notifications) {
-                   showNotification(_notifications[0].Message, _notifications[0].TypeDescription);
+                error: function (xhr, status, errorThrown) {
+                   showNotification(errorThrown || status);
                 }
             });
 
