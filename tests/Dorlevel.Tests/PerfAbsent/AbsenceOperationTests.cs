@@ -86,6 +86,15 @@ namespace Dorlevel.Tests.PerfAbsent
         }
 
         [Fact]
+        public void The_absence_list_loaded_without_a_filter_opens()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var result = (ViewResult)Screens.Controller(new HRAbsenceOperationsController(), "/Absent/HRAbsenceOperations/_GetAbsenceList")._GetAbsenceList(null, new GridCommand { PageSize = 100 });
+            Assert.IsAssignableFrom<GridModel>(result.Model);
+        }
+
+        [Fact]
         public void The_earned_leave_calculation_writes_the_leave_each_employee_of_the_company_earned_in_the_dates()
         {
             if (!NPersisterTests.ConfigureTestDatabase())

@@ -82,8 +82,8 @@ namespace Dorlevel.HR.Absent.Controllers
             EarnedUsedLeaveEnum earnedUsedLeaveEnum = EarnedUsedLeaveEnum.UsedLeave;
             string myEmployeeIdFilter = string.Empty;
             string myAbsenceTypeCodeFilter = string.Empty;
-            string myBeginDate = string.Empty;
-            string myEndDate = string.Empty;
+            string myBeginDate = null;
+            string myEndDate = null;
             if (myFilter.Assigned())
             {
                 var serializer = new JavaScriptSerializer();
@@ -168,13 +168,13 @@ namespace Dorlevel.HR.Absent.Controllers
             if (entity.AbsenceTypeReason.Name == null)
                 ModelState.Remove("AbsenceTypeReason.Name");
 
-            if (entity.AbsenceType.Code == null)
+            if (entity.AbsenceType != null && entity.AbsenceType.Code == null)
                 ModelState.Remove("AbsenceType.Code");
-            if (entity.AbsenceType.Name == null)
+            if (entity.AbsenceType != null && entity.AbsenceType.Name == null)
                 ModelState.Remove("AbsenceType.Name");
 
             // Kullanılacaklar Listesinden Seçildiğinde AbsenceType Null Geliyor
-            if (entity.AbsenceType.Code == null)
+            if (entity.AbsenceType == null || entity.AbsenceType.Code == null)
             {
                 ModelState.AddModelError("", NLanguageResource.Translate(LangAbsence.IsAbsenceTypeSelected));
                 return View(entity);
@@ -328,7 +328,9 @@ namespace Dorlevel.HR.Absent.Controllers
                                             ",BeginDate:'" + entity.BeginDate.ToShortDateString() + "',BackToWorkDate:'" + entity.BackToWorkDate.ToShortDateString() + "'" +
                                             ((entity.AddressDuringLeave != null) ? ",AddressDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.AddressDuringLeave) + "'" : "") +
                                             ((entity.PhoneDuringLeave != null) ? ",PhoneDuringLeave:'" + HttpUtility.JavaScriptStringEncode(entity.PhoneDuringLeave) + "'" : "") +
-                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + Convert.ToString(entity.Duration, System.Globalization.CultureInfo.InvariantCulture) : ",RequestedHours:" + entity.RequestedHours) +
+                                            ((entity.RequestedDurationType.Equals("Gün")) ? ",Duration:" + Convert.ToString(entity.Duration, System.Globalization.CultureInfo.InvariantCulture) : "") +
+                                            ((entity.RequestedHours != null && entity.RequestedHours > 0) ? ",RequestedHours:" + entity.RequestedHours : "") +
+                                            ((entity.RequestedMinute != null && entity.RequestedMinute > 0) ? ",RequestedMinute:" + entity.RequestedMinute : "") +
                                             ",RequestedDurationType:'" + HttpUtility.JavaScriptStringEncode(entity.RequestedDurationType) + "'" +
                                             ((entity.AbsenceTypeReasonId > 0) ? ",AbsenceTypeReasonId:" + entity.AbsenceTypeReasonId : "") +
                                             "});");
@@ -533,6 +535,7 @@ namespace Dorlevel.HR.Absent.Controllers
                 catch (Exception ex)
                 {
                     ModelState.AddModelError("", NLanguageResource.Translate(LangAbsence.AbsenceRecord) + ": <br />" + ex.Message);
+                    return View(dto);
                 }
 
                 AddSuccessNotification();
@@ -571,6 +574,7 @@ namespace Dorlevel.HR.Absent.Controllers
                 catch (Exception ex)
                 {
                     ModelState.AddModelError("", NLanguageResource.Translate(LangAbsence.AbsenceRecord) + ": <br />" + ex.Message);
+                    return View(dto);
                 }
 
                 AddSuccessNotification();
