@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Linq.Expressions;
 using NHibernate.Hql;
 
@@ -38,9 +37,7 @@ namespace Dorlevel.Framework.Persister.Hibernate.HqlOver
         {
             if (value is string)
                 return ProcessStringValue((string)value);
-            else if (value is decimal || value is double || value is float)
-                return Convert.ToString(value, CultureInfo.InvariantCulture);
-            else if (value is DateTime)
+            else if (value is decimal || value is double || value is float || value is DateTime)
                 return NProjections.Constant(value).ToHqlString();
             else
                 return value.ToString();

@@ -39,7 +39,7 @@ namespace Dorlevel.HR.Common.Controllers
         public ActionResult GetSurveyTestChannels(string text, string parentValue)
         {
             Expression<Func<SurveyTestChannelEntity, bool>> extraFilter = null;
-            if (parentValue != null && !parentValue.Equals("") && parentValue.Equals("1"))
+            if (!string.IsNullOrEmpty(parentValue) && parentValue.Equals("1"))
                 extraFilter = c=>c.EntityId==-1;
             var page = BaseDAO.GetPageOfEntitiesByKeyword<SurveyTestChannelEntity>(text, new[] { "Code", "Name" }, null,
                                                                          1, 10,

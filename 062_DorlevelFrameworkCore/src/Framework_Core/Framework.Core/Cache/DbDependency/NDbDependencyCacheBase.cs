@@ -35,36 +35,27 @@ namespace Dorlevel.Framework.Core.Cache.DbDependency
         {
             InitializeIfNeeded(runtimeCriteria);
 
-            NDbDependencyCacheEngine<TCacheItemType, TDbDependencyType> engine;
-            _cacheLock.EnterReadLock();
-            try
-            {
-                engine = _engineList[runtimeCriteria.GetHashCode()];
-            }
-            finally
-            {
-                _cacheLock.ExitReadLock();
-            }
-
-            return engine.Get(keys);
+            return GetEngine(runtimeCriteria).Get(keys);
         }
 
         public IEnumerable<TCacheItemType> GetEnumerator(string runtimeCriteria)
         {
             InitializeIfNeeded(runtimeCriteria);
 
-            NDbDependencyCacheEngine<TCacheItemType, TDbDependencyType> engine;
+            return GetEngine(runtimeCriteria).GetEnumerator();
+        }
+
+        private NDbDependencyCacheEngine<TCacheItemType, TDbDependencyType> GetEngine(string runtimeCriteria)
+        {
             _cacheLock.EnterReadLock();
             try
             {
-                engine = _engineList[runtimeCriteria.GetHashCode()];
+                return _engineList[runtimeCriteria.GetHashCode()];
             }
             finally
             {
                 _cacheLock.ExitReadLock();
             }
-
-            return engine.GetEnumerator();
         }
 
         public void StartListener(string runtimeCriteria)
