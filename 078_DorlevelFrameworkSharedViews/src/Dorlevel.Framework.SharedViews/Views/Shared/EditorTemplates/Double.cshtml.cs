@@ -117,9 +117,19 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
         WriteLiteral("\"\r\n           id=\"");
         Write(id);
         WriteLiteral("\"\r\n           ");
-        Write(ViewData["dataOriginalTitle"].NotAssigned() ? "" : "data-original-title=" + ViewData["dataOriginalTitle"]);
+        if (!ViewData["dataOriginalTitle"].NotAssigned())
+        {
+            WriteLiteral("data-original-title=\"");
+            Write(ViewData["dataOriginalTitle"]);
+            WriteLiteral("\"");
+        }
         WriteLiteral("\r\n           ");
-        Write(ViewData["dataContent"].NotAssigned() ? "" : "data-content=" + ViewData["dataContent"]);
+        if (!ViewData["dataContent"].NotAssigned())
+        {
+            WriteLiteral("data-content=\"");
+            Write(ViewData["dataContent"]);
+            WriteLiteral("\"");
+        }
         WriteLiteral("\r\n           ");
         Write(ViewData["tabIndex"].NotAssigned() || ViewData["tabIndex"].ToString() == "0" ? "" : "tabIndex=" + ViewData["tabIndex"]);
         WriteLiteral("\r\n           value=\"");
