@@ -33,7 +33,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     var name = ViewData["name"] ?? ViewData.TemplateInfo.GetFullHtmlFieldName("");
     bool shortDateFormat = (bool)ViewData["shortDateFormat"];
     string id;
-    shortDateFormat = shortDateFormat && (Model != null && Model.GetType() == typeof(DateTime));
+    shortDateFormat = shortDateFormat && (Model != null && Model.GetType() == typeof(global::System.DateTime));
     id = name.ToString().Replace(".", "_");
 
 WriteLiteral("<input type=\"hidden\" id=\"");
