@@ -22,7 +22,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.5.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/IHaveDynamicField.cshtml")]
-    public class IHaveDynamicField : System.Web.Mvc.WebViewPage<IHaveDynamicField>
+    public class IHaveDynamicField : System.Web.Mvc.WebViewPage<global::Dorlevel.Framework.Entity.Dynamic.IHaveDynamicField>
     {
         public IHaveDynamicField()
         {
