@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
+using System.Web.Mvc.Html;
 using System.Web.Routing;
 using System.Web.WebPages;
 using Dorlevel.Framework.SharedViews.Model.Razor;
@@ -21,6 +22,7 @@ namespace Dorlevel.Tests.WebStart
         public class Owner
         {
             public string Code { get; set; }
+            public long? Number { get; set; }
         }
 
         public class FormModel
@@ -69,6 +71,28 @@ namespace Dorlevel.Tests.WebStart
 
             Assert.Contains("<input type=\"hidden\" id=\"Owner_Code\" name=\"Owner.Code\" value=\"P-17\"", rendered);
             Assert.Contains("class=key", rendered);
+        }
+
+        [Fact]
+        public void An_empty_long_field_of_a_form_renders_with_the_shared_int64_editor_template()
+        {
+            ViewEngines.Engines.Clear();
+            ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(TemplateModelHidden).Assembly) { ViewLocationCache = DefaultViewLocationCache.Null });
+            foreach (var mode in DisplayModeProvider.Instance.Modes.Where(m => m.DisplayModeId != DisplayModeProvider.DefaultDisplayModeId).ToList())
+                DisplayModeProvider.Instance.Modes.Remove(mode);
+
+            var routeData = new RouteData();
+            routeData.Values["controller"] = "Employee";
+            routeData.Values["action"] = "Edit";
+            var controllerContext = new ControllerContext(new RequestContext(new FakeHttpContext(), routeData), new EmptyController());
+            var viewData = new ViewDataDictionary<FormModel>(new FormModel { Owner = new Owner { Number = null } });
+            var viewContext = new ViewContext(controllerContext, new EmptyView(), viewData, new TempDataDictionary(), new StringWriter());
+            var html = new HtmlHelper<FormModel>(viewContext, new ViewPage { ViewData = viewData });
+
+            string rendered = html.EditorFor(m => m.Owner.Number).ToHtmlString();
+
+            Assert.Contains("name=\"Owner.Number\"", rendered);
+            Assert.Contains("value=\"0\"", rendered);
         }
     }
 }

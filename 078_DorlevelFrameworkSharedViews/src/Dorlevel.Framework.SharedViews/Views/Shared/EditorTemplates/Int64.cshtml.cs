@@ -23,7 +23,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.5.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/Int64.cshtml")]
-    public class Int64 : System.Web.Mvc.WebViewPage<long>
+    public class Int64 : System.Web.Mvc.WebViewPage<long?>
     {
         public Int64()
         {
