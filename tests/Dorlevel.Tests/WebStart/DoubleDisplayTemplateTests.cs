@@ -15,7 +15,7 @@ using Xunit;
 namespace Dorlevel.Tests.WebStart
 {
     // A number shown on a page goes through the precompiled DisplayTemplates/Double view (078): rounded half away from zero
-    // to the display set's digits, with the currency after money and none after a quantity.
+    // to the display set's digits, with the currency after money and none after a quantity or a percentage.
     // MVC's view engines are one static list: the classes that swap it in do not run side by side
     [Collection("ViewEngines")]
     public class DoubleDisplayTemplateTests
@@ -67,6 +67,7 @@ namespace Dorlevel.Tests.WebStart
             {
                 Assert.Equal("1,234.13 TL", html.DisplayFor(m => m.Total, "Double", new { ndsType = NDSType.Money }).ToHtmlString());
                 Assert.Equal("1,234.13", html.DisplayFor(m => m.Total, "Double", new { ndsType = NDSType.Quantity }).ToHtmlString());
+                Assert.Equal("% 1,234.13", html.DisplayFor(m => m.Total, "Double", new { ndsType = NDSType.Percentage }).ToHtmlString());
             }
             finally
             {

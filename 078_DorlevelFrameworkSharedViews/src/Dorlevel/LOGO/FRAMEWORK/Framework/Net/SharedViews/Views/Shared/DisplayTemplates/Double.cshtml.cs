@@ -51,7 +51,8 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.DisplayTemplates
                     ndsType != NDSType.Quantity && 
                     ndsType != NDSType.Cost && 
                     ndsType != NDSType.Amount && 
-                    ndsType != NDSType.Integer
+                    ndsType != NDSType.Integer &&
+                    ndsType != NDSType.Percentage
                     )
                 {
                     currency = " " + ( ViewData["currencyPostFix"] ?? this.GetCurrencySymbol() );
