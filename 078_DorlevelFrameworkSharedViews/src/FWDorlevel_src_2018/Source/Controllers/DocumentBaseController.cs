@@ -200,7 +200,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
                 if (((System.Collections.ICollection)deserializedTempFiles).Count > 0)
                 {
                     var tempPath = Path.GetTempPath();
-                    var oldTempFile = Path.Combine(tempPath, (string)deserializedTempFiles[0]["tempFile"]);
+                    var oldTempFile = Path.Combine(tempPath, Path.GetFileName((string)deserializedTempFiles[0]["tempFile"]));
                     System.IO.File.Delete(oldTempFile);
                 }
 
@@ -221,7 +221,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
             var tempPath = Path.GetTempPath();
 
             var fileName = deserializedTempFiles[index]["fileName"];
-            var oldTempFile = Path.Combine(tempPath, (string)deserializedTempFiles[index]["tempFile"]);
+            var oldTempFile = Path.Combine(tempPath, Path.GetFileName((string)deserializedTempFiles[index]["tempFile"]));
             System.IO.File.Delete(oldTempFile);
             return Json(new { fileName = fileName, tempFileName = Path.GetFileName(oldTempFile), order = index }, "text/plain");
         }
@@ -242,7 +242,7 @@ namespace Dorlevel.Framework.SharedViews.Controllers
             {
                 foreach (var file in deserializedTempFiles)
                 {
-                    var oldTempFile = Path.Combine(tempPath, (string)file["tempFile"]);
+                    var oldTempFile = Path.Combine(tempPath, Path.GetFileName((string)file["tempFile"]));
                     System.IO.File.Delete(oldTempFile);
                 }
             }
