@@ -479,7 +479,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
         {
             StringBuilder builder = new StringBuilder("<tr class=\"datarow\">");
 
-            var restrictable = Items.Where(x => x is IRestrictable).Cast<IRestrictable>();
+            var restrictable = Items.Where(x => x is IRestrictable).Cast<IRestrictable>().Where(x => x.RestrictToSingleValue.Assigned());
 
             foreach (var model in Items.Where(x => x.IsVisible).Where(x => !(x is TemplateModelHidden)))
             {
@@ -520,7 +520,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor.TemplateModels
                 }
                 else
                 {
-                    builder.Append(content);
+                    builder.Append(linkResult.Any() ? linkWrittenContent : content);
                 }
                 builder.Append("</td>");
             }
