@@ -458,7 +458,7 @@ namespace Dorlevel.Framework.SharedViews.Model.Razor
                     if (obj == null) return null;
 
                     Type type = obj.GetType();
-                    if (obj is IEnumerable)
+                    if (obj is IEnumerable && part.Contains("("))
                     {
 
                         type = (obj as IEnumerable).GetType();
