@@ -103,7 +103,7 @@ WriteLiteral("           \r\n<ul class=\"nav nav-tabs\">\r\n    \r\n");
 
             
             #line 21 "..\..\Views\Shared\EditorTemplates\Component\Tabstrip.cshtml"
-    foreach (var tab in model.Items)
+    foreach (var tab in model.Items.Where(x=>x.IsVisible))
     {
 
 #line default
