@@ -275,7 +275,7 @@ WriteLiteral("_SecondValue\"    value=\"");
 
             
             #line 32 "..\..\Views\Shared\EditorTemplates\Editor\MoneyDebitCredit.cshtml"
-                                                                                                       Write(value.Assigned() ? value.Value : 0);
+                                                                                                       Write(value.Assigned() ? value.SecondValue : 0);
 
 #line default
 #line hidden
