@@ -158,7 +158,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 18 "..\..\Views\Shared\EditorTemplates\Editor\Numeric.cshtml"
-Write(model.WaterMark == null ? "" : "placeHolder=" + model.WaterMark);
+if (model.WaterMark != null) { WriteLiteral("placeHolder=\""); Write(model.WaterMark); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -166,7 +166,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 19 "..\..\Views\Shared\EditorTemplates\Editor\Numeric.cshtml"
-Write(model.DataOriginalTitle == null ? "" : "data-original-title=" + model.DataOriginalTitle);
+if (model.DataOriginalTitle != null) { WriteLiteral("data-original-title=\""); Write(model.DataOriginalTitle); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -174,7 +174,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 20 "..\..\Views\Shared\EditorTemplates\Editor\Numeric.cshtml"
-Write(model.DataContent == null ? "" : "data-content=" + model.DataContent);
+if (model.DataContent != null) { WriteLiteral("data-content=\""); Write(model.DataContent); WriteLiteral("\""); }
 
 #line default
 #line hidden
