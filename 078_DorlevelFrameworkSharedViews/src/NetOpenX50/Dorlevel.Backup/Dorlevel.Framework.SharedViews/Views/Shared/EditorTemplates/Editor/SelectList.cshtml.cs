@@ -95,7 +95,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 20 "..\..\Views\Shared\EditorTemplates\Editor\SelectList.cshtml"
-Write(model.ClassForInnerElement == null ? "" : "class=" + model.ClassForInnerElement);
+Write(model.ClassForInnerElement == null ? new HtmlString("") : new HtmlString("class=\"" + HttpUtility.HtmlEncode(model.ClassForInnerElement) + "\""));
 
 #line default
 #line hidden
@@ -111,7 +111,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 22 "..\..\Views\Shared\EditorTemplates\Editor\SelectList.cshtml"
-Write(model.DataOriginalTitle == null ? "" : "data-original-title=" + model.DataOriginalTitle);
+Write(model.DataOriginalTitle == null ? new HtmlString("") : new HtmlString("data-original-title=\"" + HttpUtility.HtmlEncode(model.DataOriginalTitle) + "\""));
 
 #line default
 #line hidden
@@ -119,7 +119,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 23 "..\..\Views\Shared\EditorTemplates\Editor\SelectList.cshtml"
-Write(model.DataContent == null ? "" : "data-content=" + model.DataContent);
+Write(model.DataContent == null ? new HtmlString("") : new HtmlString("data-content=\"" + HttpUtility.HtmlEncode(model.DataContent) + "\""));
 
 #line default
 #line hidden
