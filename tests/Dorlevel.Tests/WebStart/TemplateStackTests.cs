@@ -70,7 +70,7 @@ namespace Dorlevel.Tests.WebStart
             string rendered = stack.Items.Single().RenderAsEditor().ToHtmlString();
 
             Assert.Contains("<input type=\"hidden\" id=\"Owner_Code\" name=\"Owner.Code\" value=\"P-17\"", rendered);
-            Assert.Contains("class=key", rendered);
+            Assert.Contains("class=\"key\"", rendered);
         }
 
         [Fact]

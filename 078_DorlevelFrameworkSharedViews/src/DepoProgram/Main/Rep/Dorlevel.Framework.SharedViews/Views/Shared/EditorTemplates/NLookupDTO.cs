@@ -933,7 +933,7 @@ WriteLiteral("\"\r\n    ");
 
             
             #line 9 "..\..\Views\Shared\EditorTemplates\Tmpl\Hidden.cshtml"
-Write(model.ClassForInnerElement==null?"":  "class="+model.ClassForInnerElement);
+if (model.ClassForInnerElement != null) { WriteLiteral("class=\""); Write(model.ClassForInnerElement); WriteLiteral("\""); }
 
             
             #line default

@@ -148,7 +148,7 @@ WriteLiteral("\"\r\n    ");
 
             
             #line 32 "..\..\Views\Shared\EditorTemplates\Editor\Textbox.cshtml"
-Write(model.ClassForInnerElement == null ? "" : "class=" + model.ClassForInnerElement);
+if (model.ClassForInnerElement != null) { WriteLiteral("class=\""); Write(model.ClassForInnerElement); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -156,7 +156,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 33 "..\..\Views\Shared\EditorTemplates\Editor\Textbox.cshtml"
-Write(model.MethodToExecuteOnChange == null ? "" : "onchange=" + model.MethodToExecuteOnChange);
+if (model.MethodToExecuteOnChange != null) { WriteLiteral("onchange=\""); Write(model.MethodToExecuteOnChange); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -164,7 +164,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 34 "..\..\Views\Shared\EditorTemplates\Editor\Textbox.cshtml"
-Write(model.WaterMark == null ? "" : "placeHolder=" + model.WaterMark);
+if (model.WaterMark != null) { WriteLiteral("placeHolder=\""); Write(model.WaterMark); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -172,7 +172,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 35 "..\..\Views\Shared\EditorTemplates\Editor\Textbox.cshtml"
-Write(model.DataOriginalTitle == null ? "" : "data-original-title=" + model.DataOriginalTitle);
+if (model.DataOriginalTitle != null) { WriteLiteral("data-original-title=\""); Write(model.DataOriginalTitle); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -180,7 +180,7 @@ WriteLiteral("\r\n    ");
 
             
             #line 36 "..\..\Views\Shared\EditorTemplates\Editor\Textbox.cshtml"
-Write(model.DataContent == null ? "" : "data-content=" + model.DataContent);
+if (model.DataContent != null) { WriteLiteral("data-content=\""); Write(model.DataContent); WriteLiteral("\""); }
 
 #line default
 #line hidden

@@ -61,7 +61,7 @@ WriteLiteral("\"\r\n    ");
 
             
             #line 8 "..\..\Views\Shared\EditorTemplates\Editor\Hidden.cshtml"
-Write(model.ClassForInnerElement == null ? "" : "class=" + model.ClassForInnerElement);
+if (model.ClassForInnerElement != null) { WriteLiteral("class=\""); Write(model.ClassForInnerElement); WriteLiteral("\""); }
 
 #line default
 #line hidden
