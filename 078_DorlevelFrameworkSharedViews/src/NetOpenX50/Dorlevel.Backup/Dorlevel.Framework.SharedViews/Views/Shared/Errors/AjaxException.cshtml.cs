@@ -63,7 +63,7 @@ using System;
 
             
             #line 3 "..\..\Views\Shared\Errors\AjaxException.cshtml"
-   Write(Model.ToString()); 
+   Write(Model.Message); 
 
 #line default
 #line hidden
