@@ -157,7 +157,7 @@ NAjmTaskSettingsBase.ExecType? TaskType, NAjmTaskSettingsMonthly.DateType? DateT
 
         public virtual void CancelTask(int TaskId)
         {
-            if (TaskId != 0)
+            if (TaskId != 0 && GetTaskbyId(TaskId).UserId == LogonDetailBase.Current().UserId)
             {
                 NWcfClientConnectBase<INAjmService, NAjmServiceClient>.Instance().CancelAjmTask(TaskId);
             }
