@@ -110,12 +110,12 @@ WriteLiteral("\" \r\n        onfocus=\"");
 WriteLiteral("\"\r\n        ");
 
    
-    Write(ViewData["dataOriginalTitle"] == null ? "" : "data-original-title=" + ViewData["dataOriginalTitle"]);
+    Write(new HtmlString(ViewData["dataOriginalTitle"] == null ? "" : "data-original-title=\"" + HttpUtility.HtmlAttributeEncode(ViewData["dataOriginalTitle"].ToString()) + "\""));
 
 WriteLiteral("\r\n        ");
 
    
-    Write(ViewData["dataContent"] == null ? "" : "data-content=" + ViewData["dataContent"]);
+    Write(new HtmlString(ViewData["dataContent"] == null ? "" : "data-content=\"" + HttpUtility.HtmlAttributeEncode(ViewData["dataContent"].ToString()) + "\""));
 
 WriteLiteral("\r\n        style=\"");
 
@@ -172,7 +172,7 @@ WriteLiteral("\" tabindex=\"999\"\r\n        onclick=\"dorlevelAutocomplete.open
 
 WriteLiteral("\',\'");
 
-                                                                                                                     Write(oLookUpDef.LookUpTitle);
+                                                                                                                     Write(HttpUtility.JavaScriptStringEncode(oLookUpDef.LookUpTitle));
 
 WriteLiteral("\')\">\r\n            <i class=\"icon-search\"></i></button>\r\n        \r\n</div>\r\n\r\n");
 

@@ -116,7 +116,7 @@ WriteLiteral("\r\n        ");
 
             
             #line 14 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-   Write(ViewData["title"].NotAssigned() ? "" : "title=" + ViewData["title"]);
+   Write(new HtmlString(ViewData["title"].NotAssigned() ? "" : "title=\"" + HttpUtility.HtmlAttributeEncode(ViewData["title"].ToString()) + "\""));
 
             
             #line default

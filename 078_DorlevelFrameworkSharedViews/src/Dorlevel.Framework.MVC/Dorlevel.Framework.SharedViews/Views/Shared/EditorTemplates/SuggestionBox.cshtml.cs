@@ -178,7 +178,7 @@ WriteLiteral("\',\'");
 
             
             #line 35 "..\..\Views\Shared\EditorTemplates\SuggestionBox.cshtml"
-                                    Write(lookUp.LookUpTitle);
+                                    Write(HttpUtility.JavaScriptStringEncode(lookUp.LookUpTitle));
 
             
             #line default

@@ -201,7 +201,7 @@ WriteLiteral("\',\'");
 
             
             #line 28 "..\..\Views\Shared\EditorTemplates\Editor\Autocomplete.cshtml"
-                                                                                                                       Write(model.LookupTitle);
+                                                                                                                       Write(HttpUtility.JavaScriptStringEncode(model.LookupTitle));
 
 #line default
 #line hidden
