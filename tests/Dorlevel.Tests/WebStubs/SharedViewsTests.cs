@@ -22,6 +22,8 @@ namespace Dorlevel.Tests.WebStubs
             public bool IsActive { get; set; }
 
             public string Notes { get; set; }
+
+            public List<string> Days { get; set; }
         }
 
         private class FakeRequest : HttpRequestBase
@@ -101,6 +103,23 @@ namespace Dorlevel.Tests.WebStubs
             Assert.Contains("t-editor", rendered);
             // the editor's html is the textarea's text: escaped once, read back as "<b>Hi</b>" by the browser
             Assert.Contains(">&lt;b&gt;Hi&lt;/b&gt;</textarea>", rendered);
+        }
+
+        // a record's stored selections come as the list's selected items: those are checked
+        [Fact]
+        public void A_check_box_list_checks_the_selected_items()
+        {
+            var items = new List<SelectListItem>
+            {
+                new SelectListItem { Value = "Day01", Text = "First" },
+                new SelectListItem { Value = "Day19", Text = "Nineteenth", Selected = true }
+            };
+            var html = Helper(new SettingsModel(), new StringWriter());
+
+            string rendered = html.EditorFor(m => m.Days, "CheckboxList", new { selectListData = new SelectList(items, "Value", "Text") }).ToHtmlString();
+
+            Assert.Contains("Value=\"Day19\" checked=\"checked\"", rendered);
+            Assert.DoesNotContain("Value=\"Day01\" checked", rendered);
         }
     }
 }

@@ -4,6 +4,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
 {
     #line hidden
     using System.Data.SqlTypes;
+    using System.Linq;
     using System.Web;
     using System.Web.Helpers;
     using System.Web.Mvc;
@@ -42,7 +43,7 @@ WriteLiteral("\">\r\n    <tr>\r\n");
         {
 WriteLiteral("            <td>\r\n");
 
-Write(Html.CheckBox("", new { Value = item.Value }));
+Write(Html.CheckBox("", item.Selected || selectList.Items.OfType<SelectListItem>().Any(i => i.Selected && i.Value == item.Value), new { Value = item.Value }));
 
 Write(Html.Label(item.Text));
 

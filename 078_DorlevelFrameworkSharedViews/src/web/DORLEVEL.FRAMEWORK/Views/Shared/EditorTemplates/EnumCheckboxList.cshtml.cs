@@ -102,7 +102,7 @@ WriteLiteral("            <td>\r\n");
 
             
             #line 42 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\EnumCheckboxList.cshtml"
-           Write(Html.CheckBox("",new {value=item.Value }));
+           Write(Html.CheckBox("", item.Selected, new {value=item.Value }));
 
             
             #line default
