@@ -112,7 +112,7 @@ WriteLiteral("\"\r\n        ");
 
             
             #line 14 "..\..\Views\Shared\EditorTemplates\Editor\Autocomplete.cshtml"
-Write(model.ClassForInnerElement == null ? "" : "class=" + model.ClassForInnerElement);
+if (model.ClassForInnerElement != null) { WriteLiteral("class=\""); Write(model.ClassForInnerElement); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -120,7 +120,7 @@ WriteLiteral("\r\n        ");
 
             
             #line 15 "..\..\Views\Shared\EditorTemplates\Editor\Autocomplete.cshtml"
-Write(model.WaterMark == null ? "" : "placeHolder=" + model.WaterMark);
+if (model.WaterMark != null) { WriteLiteral("placeHolder=\""); Write(model.WaterMark); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -128,7 +128,7 @@ WriteLiteral("\r\n        ");
 
             
             #line 16 "..\..\Views\Shared\EditorTemplates\Editor\Autocomplete.cshtml"
-Write(model.DataOriginalTitle == null ? "" : "data-original-title=" + model.DataOriginalTitle);
+if (model.DataOriginalTitle != null) { WriteLiteral("data-original-title=\""); Write(model.DataOriginalTitle); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -136,7 +136,7 @@ WriteLiteral("\r\n        ");
 
             
             #line 17 "..\..\Views\Shared\EditorTemplates\Editor\Autocomplete.cshtml"
-Write(model.DataContent == null ? "" : "data-content=" + model.DataContent);
+if (model.DataContent != null) { WriteLiteral("data-content=\""); Write(model.DataContent); WriteLiteral("\""); }
 
 #line default
 #line hidden
