@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.IO;
 using System.Linq;
@@ -28,6 +29,8 @@ namespace Dorlevel.Tests.WebStart
         public class FormModel
         {
             public Owner Owner { get; set; }
+
+            public DateTime? Start { get; set; }
         }
 
         private class FakeRequest : HttpRequestBase
@@ -50,8 +53,7 @@ namespace Dorlevel.Tests.WebStart
             public void Render(ViewContext viewContext, TextWriter writer) { }
         }
 
-        [Fact]
-        public void A_hidden_field_of_a_form_renders_with_the_shared_hidden_editor_template()
+        private static HtmlHelper<FormModel> Helper(FormModel model)
         {
             ViewEngines.Engines.Clear();
             ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(TemplateModelHidden).Assembly) { ViewLocationCache = DefaultViewLocationCache.Null });
@@ -62,9 +64,15 @@ namespace Dorlevel.Tests.WebStart
             routeData.Values["controller"] = "Employee";
             routeData.Values["action"] = "Edit";
             var controllerContext = new ControllerContext(new RequestContext(new FakeHttpContext(), routeData), new EmptyController());
-            var viewData = new ViewDataDictionary<FormModel>(new FormModel { Owner = new Owner { Code = "P-17" } });
+            var viewData = new ViewDataDictionary<FormModel>(model);
             var viewContext = new ViewContext(controllerContext, new EmptyView(), viewData, new TempDataDictionary(), new StringWriter());
-            var html = new HtmlHelper<FormModel>(viewContext, new ViewPage { ViewData = viewData });
+            return new HtmlHelper<FormModel>(viewContext, new ViewPage { ViewData = viewData });
+        }
+
+        [Fact]
+        public void A_hidden_field_of_a_form_renders_with_the_shared_hidden_editor_template()
+        {
+            var html = Helper(new FormModel { Owner = new Owner { Code = "P-17" } });
 
             var stack = html.Collection().Hidden(m => m.Owner.Code, cssClass: "key");
             string rendered = stack.Items.Single().RenderAsEditor().ToHtmlString();
@@ -76,23 +84,23 @@ namespace Dorlevel.Tests.WebStart
         [Fact]
         public void An_empty_long_field_of_a_form_renders_with_the_shared_int64_editor_template()
         {
-            ViewEngines.Engines.Clear();
-            ViewEngines.Engines.Add(new PrecompiledMvcEngine(typeof(TemplateModelHidden).Assembly) { ViewLocationCache = DefaultViewLocationCache.Null });
-            foreach (var mode in DisplayModeProvider.Instance.Modes.Where(m => m.DisplayModeId != DisplayModeProvider.DefaultDisplayModeId).ToList())
-                DisplayModeProvider.Instance.Modes.Remove(mode);
-
-            var routeData = new RouteData();
-            routeData.Values["controller"] = "Employee";
-            routeData.Values["action"] = "Edit";
-            var controllerContext = new ControllerContext(new RequestContext(new FakeHttpContext(), routeData), new EmptyController());
-            var viewData = new ViewDataDictionary<FormModel>(new FormModel { Owner = new Owner { Number = null } });
-            var viewContext = new ViewContext(controllerContext, new EmptyView(), viewData, new TempDataDictionary(), new StringWriter());
-            var html = new HtmlHelper<FormModel>(viewContext, new ViewPage { ViewData = viewData });
+            var html = Helper(new FormModel { Owner = new Owner { Number = null } });
 
             string rendered = html.EditorFor(m => m.Owner.Number).ToHtmlString();
 
             Assert.Contains("name=\"Owner.Number\"", rendered);
             Assert.Contains("value=\"0\"", rendered);
+        }
+
+        // a date never entered is kept as the default date: its editor shows an empty box
+        [Fact]
+        public void A_date_field_holding_the_default_date_renders_empty()
+        {
+            var html = Helper(new FormModel { Start = DateTime.MinValue });
+
+            string rendered = html.Collection().DateTimeFor(m => m.Start).Items.Single().RenderAsEditor().ToHtmlString();
+
+            Assert.Contains("value=\"\"", rendered);
         }
     }
 }

@@ -89,7 +89,7 @@ WriteLiteral("\"\r\n        value=\"");
 
             
             #line 11 "..\..\Views\Shared\EditorTemplates\DateTime2.cshtml"
-          Write(Model.Assigned() && Model.Value > SqlDateTime.MinValue ? Model.Value.ToShortDateString() : System.String.Empty);
+          Write(Model.Assigned() && Model.Value > SqlDateTime.MinValue.Value ? Model.Value.ToShortDateString() : System.String.Empty);
 
             
             #line default

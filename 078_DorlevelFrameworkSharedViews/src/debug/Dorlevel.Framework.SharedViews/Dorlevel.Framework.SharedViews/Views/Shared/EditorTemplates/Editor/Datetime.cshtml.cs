@@ -77,7 +77,7 @@ WriteLiteral("\"\r\n           value=\"");
 
             
             #line 10 "..\..\Views\Shared\EditorTemplates\Editor\Datetime.cshtml"
-              Write((SqlBoolean)model.Model.Assigned() && (SqlDateTime)model.Model.ToDateTime() > SqlDateTime.MinValue ? model.Model.ToDateTime().ToShortDateString() : string.Empty);
+              Write((SqlBoolean)model.Model.Assigned() && model.Model.ToDateTime() > SqlDateTime.MinValue.Value ? model.Model.ToDateTime().ToShortDateString() : string.Empty);
 
 #line default
 #line hidden
@@ -93,7 +93,7 @@ WriteLiteral("\"\r\n            ");
 
             
             #line 12 "..\..\Views\Shared\EditorTemplates\Editor\Datetime.cshtml"
-Write(model.DataOriginalTitle == null ? "" : "data-original-title=" + model.DataOriginalTitle);
+if (model.DataOriginalTitle != null) { WriteLiteral("data-original-title=\""); Write(model.DataOriginalTitle); WriteLiteral("\""); }
 
 #line default
 #line hidden
@@ -101,7 +101,7 @@ WriteLiteral("\r\n            ");
 
             
             #line 13 "..\..\Views\Shared\EditorTemplates\Editor\Datetime.cshtml"
-Write(model.DataContent == null ? "" : "data-content=" + model.DataContent);
+if (model.DataContent != null) { WriteLiteral("data-content=\""); Write(model.DataContent); WriteLiteral("\" "); }
 
 #line default
 #line hidden
