@@ -48,6 +48,8 @@ namespace Dorlevel.HR.AJM
                         DataTable table = dataAdapter.LoadTable(false);                          
                         foreach (DataRow row in table.Rows)
                         {
+                            try
+                            {
                             if( Convert.ToDateTime(row[2].ToString()).Month == DateTime.Today.Month)
                             {
                                 if (Convert.ToDateTime(row[2].ToString()).Day == DateTime.Today.Day)
@@ -63,6 +65,11 @@ namespace Dorlevel.HR.AJM
                                     else
                                     {
                                         tmpAddress = row[4] as string;
+                                        if (string.IsNullOrWhiteSpace(tmpAddress))
+                                        {
+                                            msg.Dispose();
+                                            continue;
+                                        }
                                         msg.To.Add(new MailAddress(tmpAddress));
                                     }
                                     this.logStr += String.Format("Mail Adresi : {0} {1}", tmpAddress, Environment.NewLine);
@@ -83,6 +90,11 @@ namespace Dorlevel.HR.AJM
                                     this.logStr += String.Format("------------------------------ {0}", Environment.NewLine);
                                 }
 
+                            }
+                            }
+                            catch (Exception rowEx)
+                            {
+                                this.logStr += String.Format("Hata : {0} {1}", rowEx, Environment.NewLine);
                             }
                             
                         }
@@ -116,6 +128,10 @@ namespace Dorlevel.HR.AJM
         public string getMailContent(int entityId,string name,string surname)
         {
             IList<MailTemplateForAjmEntity> mailTemplateL = BaseDAO.GetByExpression<MailTemplateForAjmEntity>(x => x.InternalModuleTypeId == 1 && x.GeneralMailTemplateTypeId == 1 && x.EntityId==entityId);
+            if (mailTemplateL.Count == 0)
+            {
+                return Resource.Translate(LangEmployee.MailTemplateNoRecordMail);
+            }
             MailTemplateForAjmEntity mailTemplate = mailTemplateL[0];
             this.logStr += string.Format("getMailContent - mailTemplate : {0} {1}", mailTemplate, Environment.NewLine);
             string content = System.Web.HttpUtility.HtmlDecode(mailTemplate.MailTemplateContent);
