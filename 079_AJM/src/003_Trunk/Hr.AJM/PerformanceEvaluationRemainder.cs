@@ -90,7 +90,7 @@ namespace Dorlevel.HR.AJM
                                 this.log += "enter foreach // ";
                                 this.log += "employee id " + resultItem.EmployeeId + " // ";
                                 Regex regex = new Regex(@"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?", RegexOptions.IgnoreCase);
-                                Match match = regex.Match(resultItem.WorkEmail);
+                                Match match = regex.Match(resultItem.WorkEmail ?? string.Empty);
                                 if (match.Success)
                                 {
                                     log += "WorkEmail success oldu " + resultItem.WorkEmail + "// ";
