@@ -40,7 +40,7 @@ namespace Dorlevel.HR.AJM
                     string path = row[8].ToString();
                     if(!string.IsNullOrEmpty(path))
                     {
-                        byte[] tr = (byte[])row[10];
+                        byte[] tr = row.IsNull(10) ? new byte[0] : (byte[])row[10];
                         if(tr.Length>0)
                         {
                             Attachment attachment = new Attachment(new MemoryStream(tr),path);
