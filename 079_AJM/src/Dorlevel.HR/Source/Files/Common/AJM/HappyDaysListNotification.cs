@@ -41,7 +41,8 @@ namespace Dorlevel.HR.AJM
                         string sendMailAddressSqlStr = @"SELECT I.ISMAIL
                                 FROM TBLILETISIM I 
                                 LEFT OUTER JOIN TBLOZLUK OZ ON I.OZLUKID = OZ.OZLUKID 
-                                WHERE OZ.AKTIF = 'E' AND I.ISMAIL IS NOT NULL ";
+                                WHERE OZ.AKTIF = 'E' AND I.ISMAIL IS NOT NULL 
+                                AND OZ.ISLETME_KODU = @EntityId ";
 
                         string birthdayDistrictMonthSqlStr = @" SELECT OZ.ADI,ES.ADI,OZ.SOYADI,ES.EVLILIKTAR 
                                  FROM TBLES_COCUK ES 
@@ -169,7 +170,18 @@ namespace Dorlevel.HR.AJM
                         mailMessage.From = new MailAddress(fromMailAddress);
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
-                            mailMessage.To.Add(new MailAddress(dt.Rows[i].ItemArray[0].ToString()));
+                            try
+                            {
+                                mailMessage.To.Add(new MailAddress(dt.Rows[i].ItemArray[0].ToString()));
+                            }
+                            catch (FormatException)
+                            {
+                                logStr = logStr + string.Format("Invalid mail address skipped : {0} {1}", dt.Rows[i].ItemArray[0], Environment.NewLine);
+                            }
+                            catch (ArgumentException)
+                            {
+                                logStr = logStr + string.Format("Invalid mail address skipped : {0} {1}", dt.Rows[i].ItemArray[0], Environment.NewLine);
+                            }
                         }
 
                         IList<MailTemplateForAjmEntity> mailTemplateForAjmList;
