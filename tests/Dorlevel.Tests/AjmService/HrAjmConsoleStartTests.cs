@@ -11,10 +11,16 @@ using System.Xml.Linq;
 using Dorlevel.Framework.AJM.Contracts;
 using Dorlevel.Framework.AJM.Contracts.Client;
 using Dorlevel.Framework.AJM.Contracts.ServiceResults;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Service;
+using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.Application;
+using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Mail;
+using Dorlevel.HR.Entity.Mail;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.PerfAbsent;
 using Dorlevel.Tests.Services;
 using SsoServiceStandIn;
 using Xunit;
@@ -199,6 +205,89 @@ namespace Dorlevel.Tests.AjmService
 
             Assert.Contains("Unexpected error in Executer", log);
             Assert.Contains("SaglikTesisiYardimciIslemleriClient.aktifIlacListesiSorgula", log);
+        }
+
+        // A new company whose SMTP settings name a receiver of the test, the sender address and the job's mail template (the
+        // first of its module and type, as the jobs read it), and its active employees with these work e-mails (null: a
+        // communication row without one), saved in this order.
+        private static int Company(int port, ModuleTypeEnum module, GeneralMailTemplateTypeEnum type, params string[] workEmails)
+        {
+            int company = 810000 + new Random().Next(90000);
+            using (var persister = new NPersister())
+            {
+                persister.Save(new CodeParamEntity { Company = company + "RCNIK", SmtpSName = "127.0.0.1", SmtpPort = port.ToString() });
+                if (!BaseDAO.GetByExpression<MailTemplateForAjmEntity>(t => t.InternalModuleTypeId == (byte)module && t.GeneralMailTemplateTypeId == (byte)type, 0).Any())
+                    persister.Save(new MailTemplateForAjmEntity { InternalModuleTypeId = (byte)module, GeneralMailTemplateTypeId = (byte)type, MailTemplateSubject = "Bildirim", MailTemplateContent = "##CalisanAdi## ##CalisanSoyadi##" });
+                if (BaseDAO.Get<SettingsEntity>("GeneralInfoSenderEmail") == null)
+                    persister.Save(new SettingsEntity { Name = "GeneralInfoSenderEmail", Value = "ik@example.com" });
+                foreach (string workEmail in workEmails)
+                {
+                    var employee = new EmployeeEntity { EmployeeCode = "N" + new Random().Next(1000000), Name = "Deniz", Surname = "Kaya", InternalInsuranceState = '1', EntityId = company, Active = Dorlevel.HR.Entity.YesNoEnum.Yes };
+                    persister.Save(employee);
+                    persister.Save(new EmployeeCommunicationEntity { EmployeeId = employee.EmployeeId, WorkEmail = workEmail });
+                }
+                persister.Commit();
+            }
+            return company;
+        }
+
+        private static Dictionary<string, object> TaskParams(int company)
+        {
+            return new Dictionary<string, object> { { "_AjmEntityId", company }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" }, { "CompanyId", company } };
+        }
+
+        // the mail the receiver took, waited for a while
+        private static string Mail(AbsenceBookTests.MailReceiver receiver)
+        {
+            for (int i = 0; i < 50 && receiver.Mail == null; i++)
+                Thread.Sleep(100);
+            return receiver.Mail ?? "";
+        }
+
+        // A document of no group, added on the company documents screen with MailAfterDocument (001 HRDocumentController),
+        // is announced to all the company's employees.
+        [Fact]
+        public void The_document_job_mails_a_document_of_no_group_to_the_companys_employees()
+        {
+            if (!_service.Started)
+                return;
+            var receiver = new AbsenceBookTests.MailReceiver();
+            int company = Company(receiver.Start(), ModuleTypeEnum.IsSaglikPaketi, GeneralMailTemplateTypeEnum.DokumanGrupBildirimi, "deniz.kaya@example.com");
+            var document = new DocumentEntity { FileName = "yonetmelik.txt", FileType = "txt", Description = "Yönetmelik", Content = new byte[] { 65 }, ContentLength = 1, TableTypeId = 1, InsertDate = DateTime.Now };
+            using (var persister = new NPersister())
+            {
+                persister.Save(document);
+                persister.Commit();
+            }
+            var parameters = TaskParams(company);
+            parameters["DocumentId"] = document.Id;
+
+            _service.Run("Dorlevel.HR.AJM.DocumentNotification, Dorlevel", parameters);
+
+            Assert.Contains("To: deniz.kaya@example.com", Mail(receiver));
+        }
+
+        // An announcement for the whole company (no organisation item): an employee without a work e-mail is passed over and
+        // the employees after him get the mail.
+        [Fact]
+        public void The_announcement_job_mails_the_employees_after_one_without_a_work_email()
+        {
+            if (!_service.Started)
+                return;
+            var receiver = new AbsenceBookTests.MailReceiver();
+            int company = Company(receiver.Start(), ModuleTypeEnum.Announcement, GeneralMailTemplateTypeEnum.Insert, null, "ece.tan@example.com");
+            var announcement = new AnnouncementEntity { Description = "Servis saatleri", AnnouncementText = "Servisler 08:00'de kalkar.", BeginDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7), PortalType = PortalTypeEnum.B2E, EntityId = company };
+            using (var persister = new NPersister())
+            {
+                persister.Save(announcement);
+                persister.Commit();
+            }
+            var parameters = TaskParams(company);
+            parameters["AnnouncementId"] = announcement.AnnouncementId;
+
+            _service.Run("Dorlevel.HR.AJM.AnnouncementNotification, Dorlevel", parameters);
+
+            Assert.Contains("To: ece.tan@example.com", Mail(receiver));
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Dorlevel.Tests.PerfAbsent
     public class AbsenceBookTests
     {
         // takes one mail over SMTP and keeps its text
-        private class MailReceiver
+        internal class MailReceiver
         {
             private readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
             public string Mail;

@@ -114,7 +114,7 @@ namespace Dorlevel.HR.AJM
                             log += "before foreach // ";
                             foreach (var employee in employees)
                             {
-                                var base_match = System.Text.RegularExpressions.Regex.Match(employee.WorkEmail, @"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?", RegexOptions.IgnoreCase);
+                                var base_match = System.Text.RegularExpressions.Regex.Match(employee.WorkEmail ?? string.Empty, @"[a-z0-9!#$%&'*+/=?^_`{|}~-]+(?:\.[a-z0-9!#$%&'*+/=?^_`{|}~-]+)*@(?:[a-z0-9](?:[a-z0-9-]*[a-z0-9])?\.)+[a-z0-9](?:[a-z0-9-]*[a-z0-9])?", RegexOptions.IgnoreCase);
                                 if (base_match.Success)
                                 {
                                     log += "WorkEmail success oldu " + employee.WorkEmail + "// ";
