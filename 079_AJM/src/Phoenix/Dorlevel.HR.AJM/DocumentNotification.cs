@@ -136,8 +136,8 @@ using Dorlevel.HR.DataAccess.Account;
                             log = log + "document.Description :  "+ document.Description + "// ";
                             content = content.Replace("##DosyaAciklama##", document.Description);
 
-                            var documentType = BaseDAO.Get<DocumentGroupAllEntity>(document.DocumentGroupId);
-                            content = content.Replace("##DosyaTuru##", documentType.Name);
+                            var documentType = document.DocumentGroupId.HasValue ? BaseDAO.Get<DocumentGroupAllEntity>(document.DocumentGroupId) : null;
+                            content = content.Replace("##DosyaTuru##", documentType != null ? documentType.Name : string.Empty);
                             content = content.Replace("##B2ELink##", SettingsHelper.Instance.B2EUrl);
                             
                             log = log + "before foreach // ";
