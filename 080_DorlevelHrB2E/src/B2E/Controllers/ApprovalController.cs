@@ -99,7 +99,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     command.FilterDescriptors.Add(new FilterDescriptor(member, op, value));
                     if (command.FilterDescriptors.Count > 0)
                     {
-                        foreach (var filter in command.FilterDescriptors.Cast<FilterDescriptorBase>())
+                        foreach (var filter in command.FilterDescriptors.Cast<FilterDescriptorBase>().Skip(command.FilterDescriptors.Count - 1))
                         {
                             var descriptor = ((FilterDescriptor)filter);
                             var operat = (NCrType)(byte)descriptor.Operator;
@@ -173,7 +173,8 @@ namespace Dorlevel.HR.B2E.Controllers
                                         activitiyEntityList.First().MaxPeriod, isHourly, 0, absenceTypeCode, false)
                                         .ToInt();
 
-                            ((AbsenceRequestDTO)dto.ProcessObject).RemainingDays = (activitiyEntityList.First().MaxDayLimit - ((AbsenceRequestDTO)dto.ProcessObject).UsedDays).Value;
+                            if (activitiyEntityList.First().MaxDayLimit.HasValue)
+                                ((AbsenceRequestDTO)dto.ProcessObject).RemainingDays = (activitiyEntityList.First().MaxDayLimit - ((AbsenceRequestDTO)dto.ProcessObject).UsedDays).Value;
                         }
                     }
                     else
