@@ -115,7 +115,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 }
             }
 
-            var model = new PageOf<PerformanceEmployeeEntity> { Total = Convert.ToInt32(perfOwnEmployeeLists.Count()), PageNumber = 10, PageOfResults = perfOwnEmployeeLists };
+            var model = new PageOf<PerformanceEmployeeEntity> { Total = Convert.ToInt32(values.Total) - (values.PageOfResults.Count() - perfOwnEmployeeLists.Count), PageNumber = values.PageNumber, PageOfResults = perfOwnEmployeeLists };
 
             return GridViewModel(new NGridData<PerformanceEmployeeEntity>("PerfEmpList", model));
         }
