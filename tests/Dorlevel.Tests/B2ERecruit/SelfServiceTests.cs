@@ -45,6 +45,13 @@ namespace Dorlevel.Tests.B2ERecruit
             if (!HasDatabase) return;
             Assert.Equal("1500/1; refused: True", ScreenRequest.Run((SelfServiceRequest site) => site.Advances()));
         }
+
+        [Fact]
+        public void A_debt_request_is_kept_when_no_approval_process_starts()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("2500", ScreenRequest.Run((SelfServiceRequest site) => site.Debts()));
+        }
     }
 
     public class SelfServiceRequest : ScreenRequest
@@ -96,6 +103,16 @@ namespace Dorlevel.Tests.B2ERecruit
             var refused = Controller<DebtAdvanceController>("B2E", "DebtAdvance", "AddAdvance");
             var result = refused.AddAdvance(new EmployeeDebitRequestDTO { EmployeeId = employeeId, RequestedAmount = 0, RequestedInstallmentCount = 1 }, new FormCollection());
             return (int)saved.RequestedAmount + "/" + saved.Status + "; refused: " + (result is ViewResult && Errors(refused).Contains(NLanguageResource.Translate(LangEmployee.INFO_ADVANCE_AMOUNT_ERROR)));
+        }
+
+        // the test database holds no approval definition, so the debt request's approval process does not start
+        public string Debts()
+        {
+            SignOn(0);
+            int employeeId = NewEmployee(DateTime.Today.AddYears(-40));
+            SignOn(employeeId);
+            Controller<DebtAdvanceController>("B2E", "DebtAdvance", "Add").Add(new EmployeeDebitRequestDTO { EmployeeId = employeeId, RequestedAmount = 2500, RequestedInstallmentCount = 1 }, new FormCollection());
+            return string.Join(",", BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(r => r.EmployeeId == employeeId).Select(r => (int)r.RequestedAmount));
         }
     }
 }

@@ -262,6 +262,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         AddSuccessNotification();
                         return JavaScript(string.Format("TransactionCompleted('{0}');", "EmployeeDebtAdvanceList"));
                     }
+                    persister.Commit();
                 }
             }
             AddSuccessNotification();
