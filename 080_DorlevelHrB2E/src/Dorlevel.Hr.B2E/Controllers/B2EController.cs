@@ -172,7 +172,7 @@ namespace Dorlevel.HR.B2E.Controllers
                             bus.ProcessNextStep();
                             persister.Flush();
 
-                            ApprovalInsMasterEntity appInsMaster = BaseDAO.GetByExpression<ApprovalInsMasterEntity>(i => i.ProcessObjectId == Convert.ToInt32(model.Code)).First();
+                            var appInsMaster = new ApprovalInsBusiness().GetApprovalIns((int)ApprovalProcessTypeEnum.EducationRequest, Convert.ToInt32(model.Code));
                             ApprovalInsStepsEntity approvalInsSteps = BaseDAO.GetByExpression<ApprovalInsStepsEntity>(i => i.AppInsMasterId == appInsMaster.Id).First();
                             ApprovalInsDetailDTO appInsDetailDTO = new ApprovalInsBusiness().GetApprovalInsDetail(approvalInsSteps.Id);
                             if (appInsDetailDTO.RoleId == ApprovalRoleEnum.Survey && appInsDetailDTO.OrderNo == 1)
@@ -221,6 +221,10 @@ namespace Dorlevel.HR.B2E.Controllers
             if (code != null)
             {
                 B2EEducationRequestEntity req = BaseDAO.Get<B2EEducationRequestEntity>(code);
+                if (req == null || req.RequestEmployeeId != ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId)
+                {
+                    return new HttpUnauthorizedResult();
+                }
                 BaseDAO.Delete(req);
 
                 using (NPersister persister = new NPersister())
