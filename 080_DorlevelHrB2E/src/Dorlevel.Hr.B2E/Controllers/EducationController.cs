@@ -141,7 +141,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                       };
             }
             command.FilterDescriptors.Add(new FilterDescriptor("EmployeeCode", Telerik.Web.Mvc.FilterOperator.IsEqualTo,
-                                                              id));
+                                                              LogonDetail.Current.UserInfo.EmployeeId));
             var entities = CommonDAO.GetEntitiesByFilterAlias<EmployeeEducationEntity>(command.FilterDescriptors,
                                                                                   command.Page, command.PageSize,
                                                                                   sortDescriptors);
@@ -217,6 +217,11 @@ namespace Dorlevel.HR.B2E.Controllers
             {
                 command.FilterDescriptors.Add(new FilterDescriptor("EducatorCode", Telerik.Web.Mvc.FilterOperator.IsEqualTo, educatorEntities.First().Code));
             }
+            else
+            {
+                return GridViewModel(new NGridData<EducationPlanEntity>("EducatiorPlanTransaction",
+                                                                   new PageOf<EducationPlanEntity>() { Total = 0, PageNumber = command.Page, PageOfResults = educationPlans }));
+            }
             var entities = CommonDAO.GetEntitiesByFilterAlias<EducationPlanEducatorEntity>(command.FilterDescriptors, command.Page,
                                                                   command.PageSize, sortDescriptors);
             foreach (EducationPlanEducatorEntity educationPlanEducator in entities.PageOfResults)
@@ -275,6 +280,12 @@ namespace Dorlevel.HR.B2E.Controllers
         [HttpPost]
         public ActionResult Edit(B2EEducationRequestEntity model)
         {
+            var existing = BaseDAO.Get<B2EEducationRequestEntity>(model.Code);
+            if (existing == null || existing.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
+            {
+                return new HttpStatusCodeResult(403);
+            }
+            model.DemandantEmployeeId = existing.DemandantEmployeeId;
             model.Name = model.Education.Name;
             BaseDAO.Update(model);
             AddSuccessNotification();
@@ -295,6 +306,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 using (var persister = new NPersister())
                 {
 
+                    model.DemandantEmployeeId = LogonDetail.Current.UserInfo.EmployeeId;
                     model.HrConfirmation = 0;
                     model.RequestDate = DateTime.Now;
                     BaseDAO.Save(model);
@@ -350,6 +362,12 @@ namespace Dorlevel.HR.B2E.Controllers
         [HttpPost]
         public ActionResult EditRequest(B2EEducationRequestEntity model)
         {
+            var existing = BaseDAO.Get<B2EEducationRequestEntity>(model.Code);
+            if (existing == null || existing.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
+            {
+                return new HttpStatusCodeResult(403);
+            }
+            model.DemandantEmployeeId = existing.DemandantEmployeeId;
             if (ModelState.IsValid)
             {
                 BaseDAO.Update(model);
@@ -389,6 +407,10 @@ namespace Dorlevel.HR.B2E.Controllers
             if (code != null)
             {
                 var entity = BaseDAO.Get<B2EEducationRequestEntity>(code);
+                if (entity == null || entity.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
+                {
+                    return new HttpStatusCodeResult(403);
+                }
                 BaseDAO.Delete(entity);
                 using (NPersister persister = new NPersister())
                 {
