@@ -18,7 +18,7 @@ using Xunit;
 namespace Dorlevel.Tests.B2ERecruit
 {
     // The employee self-service portal (080) as its screens run: the home page's happy-days widget (the month's birthdays, the
-    // default setting), the leave plans and the
+    // default setting), its who-is-absent widget (today's absences not rejected), the leave plans and the
     // advance requests (on the test PostgreSQL of build/test.sh, the requests in a site's domain).
     [Collection("PostgreSQL")]
     public class SelfServiceTests
@@ -30,6 +30,13 @@ namespace Dorlevel.Tests.B2ERecruit
         {
             if (!HasDatabase) return;
             Assert.Equal("this month", ScreenRequest.Run((SelfServiceRequest site) => site.HappyDays()));
+        }
+
+        [Fact]
+        public void The_who_is_absent_widget_lists_todays_approved_absences_and_not_rejected_ones()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("approved", ScreenRequest.Run((SelfServiceRequest site) => site.WhoIsAbsent()));
         }
 
         [Fact]
@@ -76,6 +83,28 @@ namespace Dorlevel.Tests.B2ERecruit
             var controller = Controller<HomeController>("B2E", "Home", "HappyDays");
             var listed = ((IList<HappyDaysEntity>)((ViewResult)controller.HappyDays(null)).Model).Select(h => h.EmployeeId).ToList();
             return (listed.Contains(thisMonth) ? "this month" : "") + (listed.Contains(nextMonth) ? " next month" : "");
+        }
+
+        public string WhoIsAbsent()
+        {
+            SignOn(0);
+            int employeeId = NewEmployee(DateTime.Today.AddYears(-35));
+            Func<char, int> absence = confirmation =>
+            {
+                using (var persister = new NPersister())
+                {
+                    var absentee = new AbsenteeEntity { EmployeeId = employeeId, RequestDate = DateTime.Today, AbsenteeBeginDate = DateTime.Today.AddDays(-1), BackToWorkDate = DateTime.Today.AddDays(2),
+                        RealisationBeginDate = DateTime.Today.AddDays(-1), RealisationBackToWorkDate = DateTime.Today.AddDays(2), InternalRequestSupervisorConfirmation = confirmation,
+                        InternalRealisationState = 'K', InternalRealisationSupervisorConfirmation = confirmation, RequestedDays = 3 };
+                    persister.Save(absentee);
+                    persister.Commit();
+                    return absentee.AbsenteeId;
+                }
+            };
+            int approved = absence('K'), rejected = absence('I');
+            var controller = Controller<HomeController>("B2E", "Home", "WhoIsAbsent");
+            var listed = ((IList<B2EEmployeeAbsenteeEntity>)((ViewResult)controller.WhoIsAbsent(1)).Model).Select(a => a.EmployeeAbsenteeId).ToList();
+            return (listed.Contains(approved) ? "approved" : "") + (listed.Contains(rejected) ? " rejected" : "");
         }
 
         public string LeavePlans()

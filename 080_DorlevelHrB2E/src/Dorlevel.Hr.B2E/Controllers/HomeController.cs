@@ -270,6 +270,8 @@ namespace Dorlevel.HR.B2E.Controllers
                 if (emp.Active == Dorlevel.HR.Entity.YesNoEnum.No)
                 {
                     ModelState.AddModelError("", "Giriş yapabilmek için aktif kullanıcı olmalısınız");
+                    SsoServiceManager.RemoveLogin();
+                    return;
                 }
 
                 B2EEmployeeSummaryEntity summary = null;
@@ -280,6 +282,8 @@ namespace Dorlevel.HR.B2E.Controllers
                 if (user.EmployeeId == null || summary.NotAssigned())
                 {
                     ModelState.AddModelError("", "Kullanıcıya bağlı herhangi bir özlük bulunamadı");
+                    SsoServiceManager.RemoveLogin();
+                    return;
                 }
 
                 user.EmployeeNameSurname = summary.Description;
@@ -434,10 +438,9 @@ namespace Dorlevel.HR.B2E.Controllers
                                 .SetInt32("employeeId", employeeId)
                                 .SetInt32("interimPeriodId", item.InterimPeriodId)
                                 .List();
-                    int i = 0;
-                    foreach (PerformanceProcessEntity procItem in processList)
+                    foreach (PerformanceProcessEntity procItem in processList.Where(p => p.InterimPeriodId == item.InterimPeriodId && (int)p.ProcessId <= resultList.Count))
                     {
-                        if (Convert.ToDouble(resultList[i]) * 100 < 100 && procItem.BeginDate.HasValue == true && procItem.BeginDate <= DateTime.Now && procItem.EndDate.HasValue == true && procItem.EndDate >= DateTime.Now)
+                        if (Convert.ToDouble(resultList[(int)procItem.ProcessId - 1]) * 100 < 100 && procItem.BeginDate.HasValue == true && procItem.BeginDate <= DateTime.Now && procItem.EndDate.HasValue == true && procItem.EndDate >= DateTime.Now)
                         {
                             return true;
                         }
@@ -688,7 +691,7 @@ namespace Dorlevel.HR.B2E.Controllers
                                     ((i.AbsenteeBeginDate <= endDate) && (i.BackToWorkDate >= beginDate) && (i.RealisationBeginDate != null)
                                     && (i.RealisationBeginDate <= endDate) && (i.RealisationBackToWorkDate >= beginDate))
 
-                                    && (i.InternalRequestSupervisorConfirmation == (Int32)ConfirmationEnum.Rejected)
+                                    && (i.InternalRequestSupervisorConfirmation != (Int32)ConfirmationEnum.Rejected)
                                     && (i.InternalRealisationState != (Int32)AbsenteeRealisationStateEnum.HROfficer)
                                     ));
             }
@@ -697,7 +700,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 xa = BaseDAO.GetByExpression<B2EEmployeeAbsenteeEntity>(i => (
                                 ((i.AbsenteeBeginDate <= endDate) && (i.BackToWorkDate >= beginDate) && (i.EntityId == entityId && i.RealisationBeginDate != null)
                                 && (i.RealisationBeginDate <= endDate) && (i.RealisationBackToWorkDate >= beginDate))
-                                && (i.InternalRequestSupervisorConfirmation == (Int32)ConfirmationEnum.Rejected)
+                                && (i.InternalRequestSupervisorConfirmation != (Int32)ConfirmationEnum.Rejected)
                                 && (i.InternalRealisationState != (Int32)AbsenteeRealisationStateEnum.HROfficer)
                                 ));
             }
