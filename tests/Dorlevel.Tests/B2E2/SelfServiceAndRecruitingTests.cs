@@ -22,8 +22,8 @@ using Xunit;
 namespace Dorlevel.Tests.B2E2
 {
     // The self-service portal (080) and HR recruiting (082) as their screens run: the sub-employees' leave list, the performance
-    // evaluation form's save, the assigned company items, the CV search and employing a candidate (on the test PostgreSQL of
-    // build/test.sh, the requests in the site's domain of the B2ERecruit tests).
+    // evaluation form's save (also of a target group without targets), the assigned company items, the CV search and employing a
+    // candidate (on the test PostgreSQL of build/test.sh, the requests in the site's domain of the B2ERecruit tests).
     [Collection("PostgreSQL")]
     public class SelfServiceAndRecruitingTests
     {
@@ -41,6 +41,13 @@ namespace Dorlevel.Tests.B2E2
         {
             if (!HasDatabase) return;
             Assert.Equal("group 80 İyi; target 70 Sunum; general 75 Genel", ScreenRequest.Run((B2E2Request site) => site.PerformanceEvaluation()));
+        }
+
+        [Fact]
+        public void A_target_group_without_targets_is_saved_from_the_evaluation_form()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("group 60 Orta; general 65", ScreenRequest.Run((B2E2Request site) => site.PerformanceEvaluationWithoutTargets()));
         }
 
         [Fact]
@@ -120,6 +127,26 @@ namespace Dorlevel.Tests.B2E2
             var general = BaseDAO.GetByExpression<PerformanceEmployeeEvaluationEntity>(e => e.EvaluatorCode == evaluator.EvaluatorId).Single();
             return string.Format("group {0} {1}; target {2} {3}; general {4} {5}", groupEvaluation.Score, groupEvaluation.Comment, targetEvaluation.Score, targetEvaluation.Comment,
                 general.Score, general.Comment);
+        }
+
+        public string PerformanceEvaluationWithoutTargets()
+        {
+            SignOn(0);
+            var main = Saved(new PerformanceMainPeriodEntity { MainPeriodName = "D" + Stamp, MainPeriodBeginDate = DateTime.Today, MainPeriodEndDate = DateTime.Today.AddMonths(6),
+                ScaleType = ScaleTypeEnum.Score, GradingType = GradingEvaluationEnum.Score, Scale = 100 });
+            var interim = Saved(new PerformanceInterimPeriodEntity { MainPeriodId = main.MainPeriodId, InterimPeriodName = "A" + Stamp, InterimPeriodBeginDate = DateTime.Today, InterimPeriodEndDate = DateTime.Today.AddMonths(3) });
+            var employee = Saved(new PerformanceEmployeeEntity { InterimPeriodId = interim.InterimPeriodId, EmployeeCode = 1 });
+            var evaluator = Saved(new PerformanceEmployeeEvaluatorEntity { InterimEmployeeCode = employee.InterimPeriodEmployeeId, EvaluatorEmployeeCode = 2, EvaluatorGroupType = EvaluatorTypeEnum.Supervisor, Weight = 100 });
+            var group = Saved(new PerformanceEmployeeTargetGroupEntity { InterimEmployeeCode = employee.InterimPeriodEmployeeId, Weight = 100 });
+
+            // with no target the form's script posts no target score and the comment list "null"
+            Controller<PerformanceFormController>("B2E", "PerformanceForm", "Save").Save(selectedEvalList: "", commentList: "null",
+                scoreArray: "60-" + group.EmployeeTargetGroupId, tgCommentList: "Orta|||,", interimPeriodEmployeeId: employee.InterimPeriodEmployeeId,
+                evaluatorId: evaluator.EvaluatorId, generalScoring: "False", generalScore: "65-" + employee.InterimPeriodEmployeeId);
+
+            var groupEvaluation = BaseDAO.GetByExpression<PerformanceEmpTargetGroupEvaluation>(e => e.EvaluatorCode == evaluator.EvaluatorId).Single();
+            var general = BaseDAO.GetByExpression<PerformanceEmployeeEvaluationEntity>(e => e.EvaluatorCode == evaluator.EvaluatorId).Single();
+            return string.Format("group {0} {1}; general {2}", groupEvaluation.Score, groupEvaluation.Comment, general.Score);
         }
 
         public string OwnDebits()

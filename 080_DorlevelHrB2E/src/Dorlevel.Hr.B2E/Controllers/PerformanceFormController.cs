@@ -355,9 +355,9 @@ namespace Dorlevel.HR.B2E.Controllers
                 perfModel.targetEvaluationList.Add(tgeval);
             }
 
-            var empEval3 = BaseDAO.GetByExpression<PerformanceEmployeeEvaluationEntity>(i => (i.InterimPeriodEmployeeId == interimPeriodEmployeeId
+            var empEval3 = himSelfAsEvaluator == null ? null : BaseDAO.GetByExpression<PerformanceEmployeeEvaluationEntity>(i => (i.InterimPeriodEmployeeId == interimPeriodEmployeeId
             && i.EvaluatorCode == himSelfAsEvaluator.EvaluatorId));
-            if (empEval3.Count > 0)
+            if (empEval3 != null && empEval3.Count > 0)
             {
                 perfModel.evaluatedEva = empEval3.ElementAt(0);
             }
@@ -460,6 +460,8 @@ namespace Dorlevel.HR.B2E.Controllers
 
 
 
+            if (generalScoreItemList.Length > 1)
+            {
             var empEval = BaseDAO.GetByExpression<PerformanceEmployeeEvaluationEntity>(i => (i.EvaluatorCode == evaluatorId
                 && i.InterimPeriodEmployeeId == Convert.ToInt32(generalScoreItemList[1])));
 
@@ -491,11 +493,12 @@ namespace Dorlevel.HR.B2E.Controllers
                 evalOfEmployee.Comment = generalCommentOfEvaluator;
                 BaseDAO.Update(evalOfEmployee);
             }
+            }
 
             //expose girdileri
             bool commentExist = false;
             string[] tgcommentArr = null;
-            if (commentList.Length >= 4)
+            if (commentList.Length >= 4 && commentList != "null")
             {
                 commentList = commentList.Substring(0, commentList.Length - 4);
             }
