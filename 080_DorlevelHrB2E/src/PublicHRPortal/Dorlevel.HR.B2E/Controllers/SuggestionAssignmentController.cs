@@ -64,6 +64,10 @@ namespace Dorlevel.HR.B2E.Controllers
 
             if (model.Id == 0)
             {
+                if (!ModelState.IsValid)
+                {
+                    return View(model);
+                }
                 SuggestionAssignmentBiz.Add(model);
             }
             else
