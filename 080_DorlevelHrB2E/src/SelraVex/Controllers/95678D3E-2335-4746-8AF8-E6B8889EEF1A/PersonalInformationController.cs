@@ -71,6 +71,10 @@ namespace Dorlevel.HR.B2E.Controllers
         #region Change Entities
         private B2EIdentityEntity changeIdentityEntity(EmployeeIdentityEntity entity)
         {
+            if (entity == null)
+            {
+                return null;
+            }
             return new B2EIdentityEntity
             {
                 BloodGroup = entity.BloodGroup,
@@ -129,6 +133,10 @@ namespace Dorlevel.HR.B2E.Controllers
         #region Change Entities
         private B2ECommunicationEntity changetoCommunicationEntity(EmployeeCommunicationEntity entity)
         {
+            if (entity == null)
+            {
+                return null;
+            }
             return new B2ECommunicationEntity
             {
                 EmployeeCode = entity.EmployeeId,
