@@ -37,7 +37,8 @@ namespace BrinoRio.Repository
 
         public override AttachmentModel Insert(AttachmentModel Instance)
         {
-            Instance.DATA = Encoding.UTF8.GetBytes(Instance.Base64Data);
+            if (Instance.Base64Data != null)
+                Instance.DATA = Encoding.UTF8.GetBytes(Instance.Base64Data);
             return base.Insert(Instance);
         }
     }
