@@ -111,6 +111,9 @@ namespace Dorlevel.HR.Recruit.Controllers
             int cvId = model.candidateEntity.CvCode;
             CvEntity cv = BaseDAO.Get<CvEntity>(cvId);
 
+            if (cv == null || cv.AccountId != AccountUserId)
+                return HttpNotFound();
+
             if (lookHasPhoto() && cv.Photo == null)
             {
                 ModelState.Clear();
@@ -230,7 +233,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
             RecruitSettingsEntity settings = BaseDAO.GetByExpression<RecruitSettingsEntity>(i => i.EntityId == entityId).ElementAt(0);
 
-            if (settings.BlockApplicationNoPhoto == YesNoEnum.No)
+            if (settings.BlockApplicationNoPhoto == YesNoEnum.Yes)
                 return true;
 
 
