@@ -171,7 +171,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             model.cvCommunicationEntity = entity.cvCommunicationEntity;
             model.cvIdentityEntity = entity.cvIdentityEntity;
             model.cvStudyEntity = entity.cvStudyEntity;
-            return JavaScript(string.Format("loadQuickResume(" + id + ");")); // save failed => dont click new cv
+            return JavaScript(string.Format("loadQuickResume({0});", System.Web.HttpUtility.JavaScriptStringEncode(id, true))); // save failed => dont click new cv
         }
 
         public ActionResult MainAdd()
@@ -272,7 +272,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             model.cvCommunicationEntity = entity.cvCommunicationEntity;
             model.cvIdentityEntity = entity.cvIdentityEntity;
             model.cvStudyEntity = entity.cvStudyEntity;
-            return JavaScript(string.Format("loadQuickResume(" + id + ");")); // save failed => dont click new cv
+            return JavaScript(string.Format("loadQuickResume({0});", System.Web.HttpUtility.JavaScriptStringEncode(id, true))); // save failed => dont click new cv
         }
     }
 }
