@@ -27,6 +27,13 @@ namespace Dorlevel.Tests.B2ERecruit
         }
 
         [Fact]
+        public void Adding_a_high_school_and_editing_the_master_of_a_cv_keep_its_other_schools()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("Boğaziçi; Kadıköy Lisesi, Moda İlkokulu; Yüksek lisans", ScreenRequest.Run((RecruitRequest site) => site.Studies()));
+        }
+
+        [Fact]
         public void An_advertisement_saved_on_the_first_tab_opens_on_its_publication_tab()
         {
             if (!HasDatabase) return;
@@ -73,6 +80,23 @@ namespace Dorlevel.Tests.B2ERecruit
 
             int saved = BaseDAO.GetByExpression<CvCertificateEntity>(c => c.CvId == cvId && c.CertificateCode == certificate.Code).Count;
             return saved + " certificate; again: " + (again is ViewResult ? "View" : again.GetType().Name);
+        }
+
+        // the CV's study record holds a university; the high school form (with the primary school) and the master form post their own fields only
+        public string Studies()
+        {
+            int accountId = (int)(DateTime.Now.Ticks % 10000000) + 900000;
+            SignOn(0, accountId);
+            int cvId = NewCv(accountId, "Aday CV", YesNoEnum.No).CvId;
+            BaseDAO.Save(new CvStudyEntity { CvId = cvId, FirstUniversityOther = "Boğaziçi" });
+
+            Controller<ResumeStudyController>("Recruit", "ResumeStudy", "HighSchoolAdd")
+                .HighSchoolAdd(new CvStudyEntity { CvId = cvId, HighSchoolName = "Kadıköy Lisesi", PrimarySchoolName = "Moda İlkokulu" });
+            Controller<ResumeStudyController>("Recruit", "ResumeStudy", "MasterEdit")
+                .MasterEdit(new CvStudyEntity { CvId = cvId, MasterDescription = "Yüksek lisans" });
+
+            var study = BaseDAO.Get<CvStudyEntity>(cvId);
+            return study.FirstUniversityOther + "; " + study.HighSchoolName + ", " + study.PrimarySchoolName + "; " + study.MasterDescription;
         }
 
         public string Advertisement()

@@ -87,7 +87,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 }
                 else
                 {
-                    BaseDAO.Update(model);
+                    BaseDAO.Update(HighSchoolStudy(model));
                     AddSuccessNotification();
                     return JavaScript(string.Format("Refresh('{0}');", 1));
                 }
@@ -112,12 +112,36 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                BaseDAO.Update(model);
+                BaseDAO.Update(HighSchoolStudy(model));
                 AddSuccessNotification();
                 return JavaScript(string.Format("Refresh('{0}');", 1));
             }
             else
                 return View(model);
+        }
+
+        private CvStudyEntity HighSchoolStudy(CvStudyEntity model)
+        {
+            CvStudyEntity entity = BaseDAO.Get<CvStudyEntity>(model.CvId);
+            entity.PrimarySchoolName = model.PrimarySchoolName;
+            entity.PrimarySchoolGraduationYear = model.PrimarySchoolGraduationYear;
+            entity.IsGraduatedFromPrimarySchool = model.IsGraduatedFromPrimarySchool;
+            entity.PrimarySchoolCountryCode = model.PrimarySchoolCountryCode;
+            entity.PrimarySchoolCityCode = model.PrimarySchoolCityCode;
+            entity.HighSchoolCityCode = model.HighSchoolCityCode;
+            entity.HighSchoolCountryCode = model.HighSchoolCountryCode;
+            entity.HighSchoolGraduationGrade = model.HighSchoolGraduationGrade;
+            entity.HighSchoolGraduationYear = model.HighSchoolGraduationYear;
+            entity.HighSchoolLanguageId = model.HighSchoolLanguageId;
+            entity.HighSchoolName = model.HighSchoolName;
+            entity.HighSchoolNoteSystem = model.HighSchoolNoteSystem;
+            entity.HighSchoolPrepEducation = model.HighSchoolPrepEducation;
+            entity.HighSchoolSectionCode = model.HighSchoolSectionCode;
+            entity.HighSchoolTypeCode = model.HighSchoolTypeCode;
+            entity.IsGraduatedFromHighSchool = model.IsGraduatedFromHighSchool;
+            entity.HighSchoolCountryOther = model.HighSchoolCountryOther;
+            entity.HighSchoolCityOther = model.HighSchoolCityOther;
+            return entity;
         }
 
 
@@ -444,7 +468,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 }
                 else
                 {
-                    BaseDAO.Update(model);
+                    BaseDAO.Update(MasterStudy(model));
                     AddSuccessNotification();
                     return JavaScript(string.Format("Refresh('{0}');", 1));
                 }
@@ -505,12 +529,38 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                BaseDAO.Update(model);
+                BaseDAO.Update(MasterStudy(model));
                 AddSuccessNotification();
                 return JavaScript(string.Format("Refresh('{0}');", 1));
             }
             else
                 return View(model);
+        }
+
+        private CvStudyEntity MasterStudy(CvStudyEntity model)
+        {
+            CvStudyEntity entity = BaseDAO.Get<CvStudyEntity>(model.CvId);
+            entity.MasterUniversityTypeCode = model.MasterUniversityTypeCode;
+            entity.MasterBeginYear = model.MasterBeginYear;
+            entity.MasterCityCode = model.MasterCityCode;
+            entity.MasterCountryCode = model.MasterCountryCode;
+            entity.MasterDescription = model.MasterDescription;
+            entity.MasterGraduationGrade = model.MasterGraduationGrade;
+            entity.MasterGraduationYear = model.MasterGraduationYear;
+            entity.MasterNoteSystem = model.MasterNoteSystem;
+            entity.MasterPrepEducation = model.MasterPrepEducation;
+            entity.MasterUniversityCode = model.MasterUniversityCode;
+            entity.MasterUniversityInstituteCode = model.MasterUniversityInstituteCode;
+            entity.MasterUniversitySectionCode = model.MasterUniversitySectionCode;
+            entity.IsGraduatedThesis = model.IsGraduatedThesis;
+            entity.IsGraduatedFromMaster = model.IsGraduatedFromMaster;
+            entity.MasterUniversityCityOther = model.MasterUniversityCityOther;
+            entity.MasterUniversityCountryOther = model.MasterUniversityCountryOther;
+            entity.MasterUniversityInstituteOther = model.MasterUniversityInstituteOther;
+            entity.MasterUniversityOther = model.MasterUniversityOther;
+            entity.MasterUniversitySectionOther = model.MasterUniversitySectionOther;
+            entity.ThesisAndArticles = model.ThesisAndArticles;
+            return entity;
         }
         #endregion
 
@@ -539,7 +589,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 }
                 else
                 {
-                    BaseDAO.Update(model);
+                    BaseDAO.Update(DoctorateStudy(model));
                     AddSuccessNotification();
                     return JavaScript(string.Format("Refresh('{0}');", 1));
                 }
@@ -594,12 +644,33 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             if (ModelState.IsValid)
             {
-                BaseDAO.Update(model);
+                BaseDAO.Update(DoctorateStudy(model));
                 AddSuccessNotification();
                 return JavaScript(string.Format("Refresh('{0}');", 1));
             }
             else
                 return View(model);
+        }
+
+        private CvStudyEntity DoctorateStudy(CvStudyEntity model)
+        {
+            CvStudyEntity entity = BaseDAO.Get<CvStudyEntity>(model.CvId);
+            entity.DoctorateUniversityTypeCode = model.DoctorateUniversityTypeCode;
+            entity.DoctorateUniversityCode = model.DoctorateUniversityCode;
+            entity.DoctorateUniversityInstituteCode = model.DoctorateUniversityInstituteCode;
+            entity.DoctorateUniversitySectionCode = model.DoctorateUniversitySectionCode;
+            entity.DoctorateCountryCode = model.DoctorateCountryCode;
+            entity.DoctorateCityCode = model.DoctorateCityCode;
+            entity.DoctorateUniversityPrepEducation = model.DoctorateUniversityPrepEducation;
+            entity.DoctorateDescription = model.DoctorateDescription;
+            entity.IsGraduatedFromDoctorate = model.IsGraduatedFromDoctorate;
+            entity.DoctorateGraduationYear = model.DoctorateGraduationYear;
+            entity.DoctorateUniversityCityOther = model.DoctorateUniversityCityOther;
+            entity.DoctorateUniversityCountryOther = model.DoctorateUniversityCountryOther;
+            entity.DoctorateUniversityInstituteOther = model.DoctorateUniversityInstituteOther;
+            entity.DoctorateUniversityOther = model.DoctorateUniversityOther;
+            entity.DoctorateUniversitySectionOther = model.DoctorateUniversitySectionOther;
+            return entity;
         }
         #endregion 
     }
