@@ -108,7 +108,7 @@ namespace Dorlevel.HR.Recruit.Models
         public bool RememberMe { get; set; }
     }
 
-    public class CustomerChangePasswordModel : IModel
+    public class CustomerChangePasswordModel : IModel, IValidatableObject
     {
         [DataType(DataType.Password)]
         [NRequired]
