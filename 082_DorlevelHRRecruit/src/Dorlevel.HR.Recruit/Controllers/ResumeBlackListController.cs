@@ -86,6 +86,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             return View();
         }
 
+        [NActionAuthorize(EntityConstant.Recruit, EntityConstant.BlackListSubMenu, OperationType.List)]
         [Telerik.Web.Mvc.GridAction(EnableCustomBinding = true)]
         public ActionResult _GetBlackListItems(Telerik.Web.Mvc.GridCommand command)
         {
