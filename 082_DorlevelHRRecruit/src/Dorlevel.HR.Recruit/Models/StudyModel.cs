@@ -144,8 +144,8 @@ namespace Dorlevel.HR.Recruit.Models
         [EnumFilterDescriptor("TransactionTypeChar")]
         public virtual GenderEnum? Gender
         {
-            get { return ((GenderEnum)Enum.ToObject(typeof(GenderEnum), (ushort)GenderChar)); }
-            set { GenderChar = (char)value; }
+            get { return GenderChar == '\0' ? (GenderEnum?)null : ((GenderEnum)Enum.ToObject(typeof(GenderEnum), (ushort)GenderChar)); }
+            set { GenderChar = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangEmployee.Sex)]
@@ -210,8 +210,8 @@ namespace Dorlevel.HR.Recruit.Models
         [EnumFilterDescriptor("TransactionTypeChar")]
         public virtual YesNoEnum? Photo
         {
-            get { return ((YesNoEnum)Enum.ToObject(typeof(YesNoEnum), (ushort)PhotoChar)); }
-            set { PhotoChar = (char)value; }
+            get { return PhotoChar == '\0' ? (YesNoEnum?)null : ((YesNoEnum)Enum.ToObject(typeof(YesNoEnum), (ushort)PhotoChar)); }
+            set { PhotoChar = value.HasValue ? (char)value.Value : '\0'; }
         }
 
         [HRDisplayName(LangRecruit.EnrolledAfter)]
