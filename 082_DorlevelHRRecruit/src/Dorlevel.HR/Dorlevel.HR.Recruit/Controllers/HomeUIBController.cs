@@ -126,7 +126,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             IList<AnnouncementDocumentDTO> announceDoc = null;
             IList<AnnouncementSummaryDTO> announc = null;
 
-            if ((ViewBag.PortalType == 1) ? SettingsHelper.Instance.ShowAnnouncementsOnB2E : RecruitSettingsHelper.Instance(HRWebConfiguration.DefaultEntityId).ShowAnnouncementOnRecruit)
+            if ((portalType == 1) ? SettingsHelper.Instance.ShowAnnouncementsOnB2E : RecruitSettingsHelper.Instance(HRWebConfiguration.DefaultEntityId).ShowAnnouncementOnRecruit)
             {
 
                 announc = _announcementBusiness.GetAnnouncements(portalType, entityId);
@@ -169,7 +169,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             if (LogonDetail.Current.IsAuthenticated)
             {
                 var activeUser = LogonDetail.Current.UserInfo as HRUserPEntity;
-                var activeCv = _cvBusiness.GetActiveCV(activeUser.AccountUserId.Value);
+                var activeCv = activeUser.AccountUserId.HasValue ? _cvBusiness.GetActiveCV(activeUser.AccountUserId.Value) : null;
                 if (activeCv != null)
                 {
                     ViewBag.HasActiveCv = true;
