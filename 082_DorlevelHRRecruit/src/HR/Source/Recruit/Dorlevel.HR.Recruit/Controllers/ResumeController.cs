@@ -200,6 +200,27 @@ namespace Dorlevel.HR.Recruit.Controllers
             }
         }
 
+        private static bool IsPublicWebAddress(string url)
+        {
+            Uri uri;
+            if (!Uri.TryCreate(url, UriKind.Absolute, out uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
+                return false;
+            IPAddress[] addresses;
+            try { addresses = Dns.GetHostAddresses(uri.DnsSafeHost); }
+            catch { return false; }
+            foreach (IPAddress address in addresses)
+            {
+                byte[] b = address.GetAddressBytes();
+                if (b.Length == 16 && b.Take(10).All(x => x == 0) && b[10] == 0xFF && b[11] == 0xFF)
+                    b = b.Skip(12).ToArray();
+                if (IPAddress.IsLoopback(address) || address.IsIPv6LinkLocal || address.IsIPv6SiteLocal || (b.Length == 16 && ((b[0] & 0xFE) == 0xFC || b.All(x => x == 0))))
+                    return false;
+                if (b.Length == 4 && (b[0] == 0 || b[0] == 10 || b[0] == 127 || (b[0] == 169 && b[1] == 254) || (b[0] == 172 && b[1] >= 16 && b[1] <= 31) || (b[0] == 192 && b[1] == 168)))
+                    return false;
+            }
+            return addresses.Length > 0;
+        }
+
         private static void LinkedInCvDetails(int id, string additionalData, ResumeMap model)
         {
 
@@ -229,7 +250,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
             byte[] picBytes = null;
 
-            if (splittedData[6] != null && splittedData[6] != " ")
+            if (splittedData[6] != null && splittedData[6] != " " && IsPublicWebAddress(splittedData[6]))
             {
                 WebClient wc = new WebClient();
                 picBytes = wc.DownloadData(splittedData[6].ToString());
@@ -543,7 +564,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             }
             RecruitSettingsEntity entity = BaseDAO.GetByExpression<RecruitSettingsEntity>(i => i.EntityId == entityId).ElementAt(0);
 
-            if ((entity.BlockApplicationNoPhoto == YesNoEnum.No) && (entity.BlockApplicationNoPhoto != default(YesNoEnum)))
+            if ((entity.BlockApplicationNoPhoto == YesNoEnum.Yes) && (entity.BlockApplicationNoPhoto != default(YesNoEnum)))
             {
                 return true;
             }
