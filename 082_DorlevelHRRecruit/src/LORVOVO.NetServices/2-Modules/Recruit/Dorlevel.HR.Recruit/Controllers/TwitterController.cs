@@ -134,8 +134,14 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult SignInWithTwitter(CustomerSignUpModel user)
         {
-            CreateAccount(user);
-            return Redirect(Url.Action("Default", "../Recruit/Home"));
+            MembershipCreateStatus status = CreateAccount(user);
+            if (status == MembershipCreateStatus.Success)
+                return Redirect(Url.Action("Default", "../Recruit/Home"));
+            ModelState.AddModelError(string.Empty, (status == MembershipCreateStatus.DuplicateEmail ? LangRecruit.ErrorEmailAlreadyRegistered
+                : status == MembershipCreateStatus.InvalidPassword ? LangRecruit.ErrorInvalidPassword
+                : status == MembershipCreateStatus.DuplicateUserName ? LangRecruit.ErrorUserNameAlreadyRegistered
+                : LangRecruit.ErrorProvider).Translate());
+            return View(user);
         }
 
 
@@ -398,8 +404,15 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult LinkedInSignIn(CustomerSignUpModel user, string data)
         {
-            LinkedInCreateAccount(user);
-            return Redirect(Url.Action("AddResumeNew", "../Recruit/Resume", new { Edit = data }));
+            MembershipCreateStatus status = LinkedInCreateAccount(user);
+            if (status == MembershipCreateStatus.Success)
+                return Redirect(Url.Action("AddResumeNew", "../Recruit/Resume", new { Edit = data }));
+            ModelState.AddModelError(string.Empty, (status == MembershipCreateStatus.DuplicateEmail ? LangRecruit.ErrorEmailAlreadyRegistered
+                : status == MembershipCreateStatus.InvalidPassword ? LangRecruit.ErrorInvalidPassword
+                : status == MembershipCreateStatus.DuplicateUserName ? LangRecruit.ErrorUserNameAlreadyRegistered
+                : LangRecruit.ErrorProvider).Translate());
+            ViewBag.data = data;
+            return View("SignInWithLinkedIn", user);
         }
 
         /// <summary>
