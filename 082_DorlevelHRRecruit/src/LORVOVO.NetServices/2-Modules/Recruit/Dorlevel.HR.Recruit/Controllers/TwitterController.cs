@@ -55,6 +55,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 if (result.Result == 99)
                 {
                     ModelState.AddModelError("", LangRecruit.ErrorLoginForeignAccount.Translate());
+                    return Redirect(Url.Action("Default", "../Recruit/Home"));
                 }
                 // the signed-in candidate's account, as AccountController.Login sets it (the CV and application pages read it)
                 var hrUser = ((LogonDetail)result.LogonDetail).UserInfo as Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity;

@@ -92,6 +92,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                             if (result.Result == 99)
                             {
                                 ModelState.AddModelError("", NLanguageResource.Translate(LangRecruit.TenantNotValid));
+                                return View(model);
                             }
 
                             HRUserPEntity hrUser = ((LogonDetail)result.LogonDetail).UserInfo as HRUserPEntity;
