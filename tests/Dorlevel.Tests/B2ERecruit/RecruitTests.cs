@@ -5,6 +5,7 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Recruit.Controllers;
 using Telerik.Web.Mvc;
@@ -45,6 +46,20 @@ namespace Dorlevel.Tests.B2ERecruit
         {
             if (!HasDatabase) return;
             Assert.Equal("kept", ScreenRequest.Run((RecruitRequest site) => site.CvList()));
+        }
+
+        [Fact]
+        public void An_advertisement_is_deleted_with_all_its_publications()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("0 publications, 0 advertisements", ScreenRequest.Run((RecruitRequest site) => site.DeleteAdvertisement()));
+        }
+
+        [Fact]
+        public void A_cv_language_edited_with_its_language_cleared_is_refused_and_the_stored_language_stays()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("View: 1", ScreenRequest.Run((RecruitRequest site) => site.ClearLanguage()));
         }
     }
 
@@ -124,6 +139,38 @@ namespace Dorlevel.Tests.B2ERecruit
             command.FilterDescriptors.Add(new FilterDescriptor("AccountId", FilterOperator.IsEqualTo, accountId));
             var grid = (GridModel)((ViewResult)Controller<ResumeController>("Recruit", "Resume", "_GetMainResumes")._GetMainResumes(null, command)).Model;
             return string.Join(",", grid.Data.Cast<CvEntity>().Select(c => c.CvShortDesc));
+        }
+
+        public string DeleteAdvertisement()
+        {
+            SignOn(0);
+            var advertisement = new CvAdvertisementEntity { AdvertisementShortCode = "SIL-T", JobDescription = "Silinecek ilan" };
+            using (var persister = new NPersister())
+            {
+                persister.Save(advertisement);
+                persister.Save(new CvAnnouncementReleaseEntity { publicationId = advertisement.AdvertisementId, publicationOrg = PublishedTypeEnum.Newspaper, publicationPlace = "gazete", publicationBeginDate = DateTime.Today });
+                persister.Save(new CvAnnouncementReleaseEntity { publicationId = advertisement.AdvertisementId, publicationOrg = PublishedTypeEnum.Intranet, publicationPlace = "intranet", publicationBeginDate = DateTime.Today });
+                persister.Commit();
+            }
+            int id = advertisement.AdvertisementId;
+
+            Controller<AnnouncementController>("Recruit", "Announcement", "Delete").Delete(id, new FormCollection());
+
+            return BaseDAO.Count<CvAnnouncementReleaseEntity>(r => r.publicationId == id) + " publications, "
+                + BaseDAO.Count<CvAdvertisementEntity>(a => a.AdvertisementId == id) + " advertisements";
+        }
+
+        public string ClearLanguage()
+        {
+            SignOn(0);
+            var cv = NewCv((int)(DateTime.Now.Ticks % 10000000) + 900000, "Dilli CV", YesNoEnum.No);
+            cv.Language1Code = 1;
+            cv.Language2Code = 2;
+            cv.Language3Code = 3;
+            BaseDAO.Update(cv);
+
+            var result = Controller<ResumeLanguageController>("Recruit", "ResumeLanguage", "Edit").Edit(new CvEntity { CvId = cv.CvId, Language1Code = null }, 1);
+            return result.GetType().Name.Replace("Result", "") + ": " + BaseDAO.Get<CvEntity>(cv.CvId).Language1Code;
         }
     }
 }

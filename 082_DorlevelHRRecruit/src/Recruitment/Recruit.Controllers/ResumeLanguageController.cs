@@ -104,7 +104,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             CvEntity entity = BaseDAO.Get<CvEntity>(model.CvId);
 
-            if (LanguageNameIsNull(entity, uniId))
+            if (LanguageNameIsNull(model, uniId))
             {
                 ModelState.Remove("Code");
                 ModelState.AddModelError("", string.Format(NFramework.NLanguageResource.Translate(LangRecruit.LANGUAGENAME_FORBIDDEN)));
