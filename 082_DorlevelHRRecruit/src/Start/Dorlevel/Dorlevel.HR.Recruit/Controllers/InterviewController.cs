@@ -410,7 +410,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 {
                     calendar.IsDefaultUserInfo = true;
                     calendar.EmailList = null;
-                    CalendarBusiness.Update(calendar);
+                    CalendarBusiness.Delete(calendar);
                 }
             }
 
@@ -539,6 +539,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
         #endregion
         #region İşe Al Sayfan data post etme
+        [NActionAuthorize(MenuItemConst.RecruitInterview, ModuleMenuItemsConst.RecruitInterviewGeneral, OperationType.Add)]
         [HttpPost]
         public ActionResult EmployPerson(EmploymentDTO employment)
         {
@@ -618,6 +619,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         }
 
         #region işe alma animasyonlu
+        [NActionAuthorize(MenuItemConst.RecruitInterview, ModuleMenuItemsConst.RecruitInterviewGeneral, OperationType.Add)]
         [HttpPost]
         public ActionResult EmployCandidate(int candidateCvId, int annId)
         {
@@ -634,6 +636,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             {
                 AddSuccessNotification(); 
             }
+            else AddNotification(NLanguageResource.Translate(LangCommon.Error), ControllerNotificationType.Error, false);
 
 
             return Json(Notifications);
@@ -650,6 +653,7 @@ namespace Dorlevel.HR.Recruit.Controllers
             return View();
         }
 
+        [NActionAuthorize(MenuItemConst.RecruitInterview, ModuleMenuItemsConst.RecruitInterviewGeneral, OperationType.Add)]
         [HttpPost]
         public ActionResult ListPublishedEmptyPositions(int candidateCvId, int annId, int orgHistoryId)
         {
@@ -709,12 +713,12 @@ namespace Dorlevel.HR.Recruit.Controllers
                 }
                
                 
+                RecruitDAO.employCandidate(candidateCvId, companyCode, maxEmployeeCode, LogonDetail.Current.UserInfo.UserName, DateTime.Now, annId, relOrgHisId);
+
                 var cvEntityMessage = BaseDAO.Get<CvEntity>(candidateCvId);
 
                 SendMailController.SetCandidateApplicationStatus(cvEntityMessage.CandidateCode, ApplicationStatusEnum.ApplicationAccepted);
                  
-                RecruitDAO.employCandidate(candidateCvId, companyCode, maxEmployeeCode, LogonDetail.Current.UserInfo.UserName, DateTime.Now, annId, relOrgHisId);
-
                 return true;
 
             }
@@ -797,7 +801,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 StartDate = Convert.ToDateTime(plan.InterviewStartDate),
                 EndDate = Convert.ToDateTime(plan.InterviewEndDate),
                 ItemType = CalendarItemTypeEnum.Interview,
-                Description = Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertToTurkish(plan.Cv.CvName + " " + plan.Cv.CvSurname + NLanguageResource.Translate(LangRecruit.IlaninaBasvuruGorusme) + "\n" + NLanguageResource.Translate(LangRecruit.Location) + ": " + plan.Location.Name + "\n" + NLanguageResource.Translate(LangRecruit.Date) + ": " + plan.InterviewStartDate.Value.ToShortDateString() + "\n" + NLanguageResource.Translate(LangRecruit.Time) + ": " + plan.InterviewStartDate.Value.ToShortTimeString() + "\n" + NLanguageResource.Translate(LangEducation.YeniEgitim_OncekiEgitimlerinYetmeyecegibilgisi_Katilimcilar) + ": " + attendantList),
+                Description = Dorlevel.Framework.Utils.Helpers.TurkishConvertor.ConvertToTurkish(plan.Cv.CvName + " " + plan.Cv.CvSurname + NLanguageResource.Translate(LangRecruit.IlaninaBasvuruGorusme) + "\n" + NLanguageResource.Translate(LangRecruit.Location) + ": " + (plan.Location != null ? plan.Location.Name : "") + "\n" + NLanguageResource.Translate(LangRecruit.Date) + ": " + plan.InterviewStartDate.Value.ToShortDateString() + "\n" + NLanguageResource.Translate(LangRecruit.Time) + ": " + plan.InterviewStartDate.Value.ToShortTimeString() + "\n" + NLanguageResource.Translate(LangEducation.YeniEgitim_OncekiEgitimlerinYetmeyecegibilgisi_Katilimcilar) + ": " + attendantList),
             };
             return dto;
         }
@@ -835,18 +839,15 @@ namespace Dorlevel.HR.Recruit.Controllers
                             sbStr.Append(", ");
                             sb = sbStr;
 
-                            if (!isFound)
+                            var planParticipant = BaseDAO.GetByExpression<CvInterviewParticipantEntity>(m => m.EmployeeCode == Convert.ToInt32(empId) && m.InterviewCode == Convert.ToInt32(planId)).First();
+                            planParticipants.Add(planParticipant);
+                            if (!isFound && planParticipant.CalendarId != 0)
                             {
-                                var planParticipant = BaseDAO.GetByExpression<CvInterviewParticipantEntity>(m => m.EmployeeCode == Convert.ToInt32(empId) && m.InterviewCode == Convert.ToInt32(planId)).First();
-                                planParticipants.Add(planParticipant);
-                                if (planParticipant.CalendarId != 0)
+                                var dto = CalendarBusiness.GetDto(planParticipant.CalendarId);
+                                if (dto.UserId == LogonDetail.Current.UserId)
                                 {
-                                    var dto = CalendarBusiness.GetDto(planParticipant.CalendarId);
-                                    if (dto.UserId == LogonDetail.Current.UserId)
-                                    {
-                                        oldDto = dto;
-                                        isFound = true;
-                                    }
+                                    oldDto = dto;
+                                    isFound = true;
                                 }
                             }
                         }
