@@ -69,8 +69,8 @@ namespace ManagedBridge
             }
             else
             {
-                command = "begin \\n" +
-                          "DBMS_SESSION.SET_IDENTIFIER(:PROCESSID)\n" +
+                command = "begin \n" +
+                          "DBMS_SESSION.SET_IDENTIFIER(:PROCESSID);\n" +
                           "end;";
             }
             using (var ctx = new NPersister())
