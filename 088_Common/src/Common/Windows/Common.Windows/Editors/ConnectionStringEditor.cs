@@ -72,7 +72,7 @@ namespace Dorlevel.Common.Windows.Editors
                 }
                 else
                 {
-                    connectionString = dlg.DisplayConnectionString;
+                    return value;
                 }
             }
             return connectionString;
