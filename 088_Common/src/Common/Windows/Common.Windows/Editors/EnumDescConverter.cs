@@ -56,6 +56,8 @@ namespace Dorlevel.Common.Windows.Editors
         public static string GetEnumDescription(Enum value)
         {
             FieldInfo fi = value.GetType().GetField(value.ToString());
+            if (fi == null)
+                return value.ToString();
 
             DescriptionAttribute[] attributes =
                 (DescriptionAttribute[])fi.GetCustomAttributes(
@@ -67,6 +69,8 @@ namespace Dorlevel.Common.Windows.Editors
         public static string GetEnumDescription(Type value, string name)
         {
             FieldInfo fi = value.GetField(name);
+            if (fi == null)
+                return name;
 
             DescriptionAttribute[] attributes =
                 (DescriptionAttribute[])fi.GetCustomAttributes(
