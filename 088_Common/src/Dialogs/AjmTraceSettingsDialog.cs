@@ -60,6 +60,8 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 
         void BtnOkClick(object sender, EventArgs e)
         {
+            if (TraceSettings == null)
+                TraceSettings = new NAjmTraceSettings();
             TraceSettings.EnableConsoleLog = chkEnableConsole.Checked;
             TraceSettings.EnableFileLog = chkEnableFile.Checked;
             TraceSettings.FileMaxCount = (int)maxFileCount.Value;
