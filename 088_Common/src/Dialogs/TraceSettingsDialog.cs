@@ -58,6 +58,9 @@ namespace Dorlevel.Common.Windows.Settings.Dialogs
 
         void BtnOkClick(object sender, EventArgs e)
         {
+            if (TraceSettings == null)
+                TraceSettings = new NTraceSettings();
+
             TraceSettings.EnableConsoleLog = chkEnableConsole.Checked;
             TraceSettings.EnableFileLog = chkEnableFile.Checked;
             TraceSettings.FileMaxCount = (int)maxFileCount.Value;
