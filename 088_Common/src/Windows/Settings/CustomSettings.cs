@@ -50,6 +50,8 @@ namespace Dorlevel.Common.Windows.Settings
         /// <returns> NSettingAttribute özellik bilgisi</returns>
         public NSettingAttribute SettingAttribute(string key)
         {
+            if (_metadata == null)
+                return null;
             return _metadata[key].SettingAttribute;
         }
 

@@ -73,6 +73,7 @@ namespace Dorlevel.Common.Windows.Settings
                 foreach (var item in cSettings.SettingKeys)
                 {
                     NSettingAttribute attribute = cSettings.SettingAttribute(item);
+                    if (attribute == null) continue;
                     if (attribute.Required && cSettings[item].NotAssigned())
                     {
                         message.Append(attribute.DisplayName + " zorunludur").Append(Environment.NewLine);
