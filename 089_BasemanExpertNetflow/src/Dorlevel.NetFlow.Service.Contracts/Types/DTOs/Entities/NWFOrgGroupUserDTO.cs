@@ -10,7 +10,9 @@ namespace Dorlevel.NetFlow.Service.Contracts.DTOs
     [DataContract(Name = "NWFOrgGroupUserDTO", Namespace = "http://www.dorlevel.com.tr/NWF/")]
     public class NWFOrgGroupUserDTO
     {
+        [DataMember]
         public int? Id { get; set; }
+        [DataMember]
         public int? GroupId
         {
             get => fGroupId;
@@ -25,6 +27,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.DTOs
                 fGroupName = string.Empty;
             }
         }
+        [DataMember]
         public int? SsoId
         {
             get => fSsoId;
