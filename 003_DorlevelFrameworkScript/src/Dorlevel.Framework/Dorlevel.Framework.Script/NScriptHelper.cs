@@ -25,12 +25,14 @@ namespace Dorlevel.Framework.Scripts
 
         public static bool operator ==(NJSString a, NJSString b)
         {
+            if (object.ReferenceEquals(a, b)) return true;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null)) return false;
             return a.InternalStr == b.InternalStr;
         }
 
         public static bool operator !=(NJSString a, NJSString b)
         {
-            return a.InternalStr != b.InternalStr;
+            return !(a == b);
         }
 
         public override int GetHashCode()

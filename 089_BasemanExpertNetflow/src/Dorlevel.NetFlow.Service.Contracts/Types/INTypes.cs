@@ -68,12 +68,14 @@ namespace Dorlevel.NetFlow.Service.Contracts.Types
 
         public static bool operator ==(NActivityTypeName<T> a, NActivityTypeName<T> b)
         {
+            if (object.ReferenceEquals(a, b)) return true;
+            if (object.ReferenceEquals(a, null) || object.ReferenceEquals(b, null)) return false;
             return a.InternalStr == b.InternalStr;
         }
 
         public static bool operator !=(NActivityTypeName<T> a, NActivityTypeName<T> b)
         {
-            return a.InternalStr != b.InternalStr;
+            return !(a == b);
         }
 
         public override int GetHashCode()
