@@ -81,6 +81,14 @@ namespace Dorlevel.NetFlow.Service.Contracts.Extensions
             {
                 hql += "se.ProductType = :prjId and ";
             }
+            if (prdSubType.Assigned())
+            {
+                hql += "se.ProductSubType = :prdSubType and ";
+            }
+            if (projectID.Assigned())
+            {
+                hql += "se.ProjectID = :prjGuid and ";
+            }
             hql += "se.DesignKey = :dsgKey";
 
             using (NPersister persister = new NPersister())
@@ -89,6 +97,14 @@ namespace Dorlevel.NetFlow.Service.Contracts.Extensions
                 if (prdType.Assigned())
                 {
                     q.SetParameter<Int32>("prjId", (Int32)prdType.Value);
+                }
+                if (prdSubType.Assigned())
+                {
+                    q.SetParameter<SubProductType>("prdSubType", prdSubType.Value);
+                }
+                if (projectID.Assigned())
+                {
+                    q.SetParameter<Guid>("prjGuid", projectID.Value);
                 }
                 q.SetParameter<String>("dsgKey", designKey);
 
