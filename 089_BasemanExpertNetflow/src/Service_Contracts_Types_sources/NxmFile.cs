@@ -97,7 +97,8 @@ namespace Dorlevel.NetFlow.Service.Contracts.Types
                 CreationDT = this.CreationDT,
                 CreatorSSOId = this.CreatorSSOId,
                 Version = (this.Version.Assigned() ? (Version)this.Version.Clone() : WFConstants.NxmFileVersion),
-                Settings = (NxmSettings) this.Settings.Clone()
+                Settings = (NxmSettings) this.Settings.Clone(),
+                ProductUsage = (this.ProductUsage.Assigned() ? new List<NxmProductUsage>(this.ProductUsage) : new List<NxmProductUsage>())
             };
         }
     }
