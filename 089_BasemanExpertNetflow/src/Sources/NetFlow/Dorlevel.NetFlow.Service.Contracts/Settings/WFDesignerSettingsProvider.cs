@@ -36,7 +36,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Settings
                     SettingsProxy<WFDesignerSettings>.Configure(Framework.Service.NWcfServiceUtils.GetEndpointAddress
                                             (WFConstants.Const_SSOServiceAddr),
                                             (int)MainProductType.NetFlow,
-                                            null);
+                                            (int)SubProductType.NetFlowDesigner);
                 }
 
                 return SettingsProxy<WFDesignerSettings>.GlobalSettings;
