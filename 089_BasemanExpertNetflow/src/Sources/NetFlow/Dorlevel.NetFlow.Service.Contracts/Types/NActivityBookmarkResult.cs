@@ -12,10 +12,13 @@ namespace Dorlevel.NetFlow.Service.Contracts.Types
     public class NActivityBookmarkResult : NActivityResult
     {
         #region Public Properties
+        [DataMember]
         public Guid CurrentBookmark { get; set; }
 
+        [DataMember]
         public Guid NextBookmark { get; set; }
 
+        [DataMember]
         public NWorkflowStatus LogStatus { get; set; }
 
         public NActivityInfo CurrentActivity { get; internal set; }
