@@ -32,7 +32,7 @@ namespace Dorlevel.NetFlow.Service.Contracts.Attributes
                     throw new ArgumentNullException(nameof(projectName));
             }
 
-            ProjectID = new Guid(projectGuid);
+            ProjectID = string.IsNullOrWhiteSpace(projectGuid) ? Guid.Empty : new Guid(projectGuid);
             ProjectName = projectName;
         }
 
