@@ -143,7 +143,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Pass == absenteeMaxModel.Type)
                     {
-                        script = "alert('" + string.Format(absenteeMaxModel.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
+                        script = "alert('" + System.Web.HttpUtility.JavaScriptStringEncode(string.Format(absenteeMaxModel.Description, entity.AbsenceType.Name)) + "');";
                         return this.JavaScript(script);
                     }
                     if (Dorlevel.HR.Entity.Enums.Absence.MaxUsageControlEnum.Daily == absenteeMaxModel.Type ||

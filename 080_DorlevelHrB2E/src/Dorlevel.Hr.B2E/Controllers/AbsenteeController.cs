@@ -306,7 +306,7 @@ namespace Dorlevel.HR.B2E.Controllers
                     LogicalOperator = FilterCompositionLogicalOperator.Or,
                     FilterDescriptors =
                            {
-                               new FilterDescriptor("SupervisorLine", FilterOperator.Contains, "|" + id + "|"),
+                               new FilterDescriptor("SupervisorLine", FilterOperator.Contains, "|" + Convert.ToInt32(((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId) + "|"),
                            }
                 };
                 command.FilterDescriptors.Add(filterSubordinateTransations);
@@ -733,7 +733,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
                     if (MaxUsageControlEnum.SystemErrorClosedXMLMessage == maxUsageControl.Type)
                     {
-                        string script = "alert('" + string.Format(maxUsageControl.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
+                        string script = "alert('" + System.Web.HttpUtility.JavaScriptStringEncode(string.Format(maxUsageControl.Description, entity.AbsenceType.Name)) + "');";
                         return this.JavaScript(script);
                     }
                     
@@ -748,7 +748,7 @@ namespace Dorlevel.HR.B2E.Controllers
                         else if (maxUsageWarningType == WarningTypeEnum.Alert)
                         {
                             string script = "if (confirm('" + NLanguageResource.Translate(LangAbsence.WARNING_CONFIRM_OPERATION) + " \\r\\n" +
-                                            maxUsageControl.Description +
+                                            System.Web.HttpUtility.JavaScriptStringEncode(maxUsageControl.Description) +
                                             "')) $.post('" +
                                             Url.Action("UpdateAbsence", "../Employee/EmployeeAbsentee") +
                                             "',  {AbsenteeTypeId:" + entity.AbsenteeTypeId +

@@ -159,7 +159,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
                     if (absenteeMaxUsage.Type == MaxUsageControlEnum.AnyUsageLeft)
                     {
-                        maxUsageErrorMessage = "alert('" + string.Format(absenteeMaxUsage.Description, System.Web.HttpUtility.JavaScriptStringEncode(entity.AbsenceType.Name)) + "');";
+                        maxUsageErrorMessage = "alert('" + System.Web.HttpUtility.JavaScriptStringEncode(string.Format(absenteeMaxUsage.Description, entity.AbsenceType.Name)) + "');";
 
                         return JavaScript(maxUsageErrorMessage);
                     }
