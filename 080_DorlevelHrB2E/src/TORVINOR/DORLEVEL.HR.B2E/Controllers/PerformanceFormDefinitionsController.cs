@@ -114,8 +114,9 @@ namespace Dorlevel.HR.B2E.Controllers
             ViewBag.InterimPeriodEmployeeId = EmployeeId;
             ViewBag.interimId = interimPeriodId;
             ViewBag.UserId = id;
-            ViewBag.processEndDate = process.EndDate;
-            if (DateTime.Now > process.EndDate)
+            if (process != null)
+                ViewBag.processEndDate = process.EndDate;
+            if (process != null && DateTime.Now > process.EndDate)
             {
                 ViewBag.visiblebtn = bool.FalseString;
             }
@@ -224,7 +225,7 @@ namespace Dorlevel.HR.B2E.Controllers
             var process =
                 BaseDAO.GetByExpression<PerformanceProcessEntity>(
                     p => p.InterimPeriodId == InterimPeriodId && (int)p.ProcessId == 2).FirstOrDefault();
-            if (DateTime.Now > process.EndDate)
+            if (process != null && DateTime.Now > process.EndDate)
             {
                 AddWarningNotification("Değerlendirici Girişlerini Onaylama Süreci Bitmiştir. İşlem Yapamazsınız.");
                 return
