@@ -211,11 +211,14 @@ namespace Dorlevel.HR.Recruit.Controllers
 
             
 
-            CvAnnouncementReleaseEntity oAnnReleaseEntity = AdvertisementDAO.GetAnnouncements(id);
+            IList<CvAnnouncementReleaseEntity> oAnnReleaseEntities = BaseDAO.GetByExpression<CvAnnouncementReleaseEntity>(m => m.publicationId == id);
             int Exist = BaseDAO.Count<CvAnnouncementReleaseEntity>(m => m.publicationId == id);
             if (Exist > 0)
             {
-                BaseDAO.Delete(oAnnReleaseEntity);
+                foreach (CvAnnouncementReleaseEntity oAnnReleaseEntity in oAnnReleaseEntities)
+                {
+                    BaseDAO.Delete(oAnnReleaseEntity);
+                }
             }
 
 
@@ -542,8 +545,11 @@ namespace Dorlevel.HR.Recruit.Controllers
                         }
                     }
 
-                    filterJoin = "AND EXISTS (SELECT 1 FROM TBLCVADAY_ETIKET WHERE TBLCVADAY_ETIKET.ADAYID = CV_DETAYARAMA.ADAYID " +
-                                 " AND ETIKETID IN " + candidateWhere + "))";
+                    if (!string.IsNullOrEmpty(candidateWhere))
+                    {
+                        filterJoin = "AND EXISTS (SELECT 1 FROM TBLCVADAY_ETIKET WHERE TBLCVADAY_ETIKET.ADAYID = CV_DETAYARAMA.ADAYID " +
+                                     " AND ETIKETID IN " + candidateWhere + "))";
+                    }
                 }
 
 
@@ -567,8 +573,11 @@ namespace Dorlevel.HR.Recruit.Controllers
                         }
                     }
 
-                    filterWhere = "AND EXISTS (SELECT 1 FROM TBLCV_ETIKET WHERE TBLCV_ETIKET.CVID = CV_DETAYARAMA.CVID " +
-                                    " AND ETIKETID IN " + cvWhere + "))";
+                    if (!string.IsNullOrEmpty(cvWhere))
+                    {
+                        filterWhere = "AND EXISTS (SELECT 1 FROM TBLCV_ETIKET WHERE TBLCV_ETIKET.CVID = CV_DETAYARAMA.CVID " +
+                                        " AND ETIKETID IN " + cvWhere + "))";
+                    }
                 }
 
 
