@@ -236,14 +236,6 @@ namespace Dorlevel.Tests.AjmService
             return new Dictionary<string, object> { { "_AjmEntityId", company }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" }, { "CompanyId", company } };
         }
 
-        // the mail the receiver took, waited for a while
-        private static string Mail(AbsenceBookTests.MailReceiver receiver)
-        {
-            for (int i = 0; i < 50 && receiver.Mail == null; i++)
-                Thread.Sleep(100);
-            return receiver.Mail ?? "";
-        }
-
         // A document of no group, added on the company documents screen with MailAfterDocument (001 HRDocumentController),
         // is announced to all the company's employees.
         [Fact]
@@ -264,7 +256,7 @@ namespace Dorlevel.Tests.AjmService
 
             _service.Run("Dorlevel.HR.AJM.DocumentNotification, Dorlevel", parameters);
 
-            Assert.Contains("To: deniz.kaya@example.com", Mail(receiver));
+            Assert.Contains("To: deniz.kaya@example.com", receiver.Received());
         }
 
         // An announcement for the whole company (no organisation item): an employee without a work e-mail is passed over and
@@ -287,7 +279,7 @@ namespace Dorlevel.Tests.AjmService
 
             _service.Run("Dorlevel.HR.AJM.AnnouncementNotification, Dorlevel", parameters);
 
-            Assert.Contains("To: ece.tan@example.com", Mail(receiver));
+            Assert.Contains("To: ece.tan@example.com", receiver.Received());
         }
     }
 }

@@ -74,6 +74,14 @@ namespace Dorlevel.Tests.PerfAbsent
                 }) { IsBackground = true }.Start();
                 return ((IPEndPoint)_listener.LocalEndpoint).Port;
             }
+
+            // the mail taken, waited for a while ("" when none came)
+            public string Received()
+            {
+                for (int i = 0; i < 50 && Mail == null; i++)
+                    Thread.Sleep(100);
+                return Mail ?? "";
+            }
         }
 
         [Fact]
@@ -110,10 +118,9 @@ namespace Dorlevel.Tests.PerfAbsent
                 .SendEMailAbsenceBook(2, employee.EmployeeId, type.Code, new DateTime(2024, 1, 1), new DateTime(2024, 12, 31));
 
             Assert.IsAssignableFrom<System.Collections.Generic.IList<Dorlevel.Framework.Web.Mvc.ControllerNotification>>(result.Data);
-            for (int i = 0; i < 50 && receiver.Mail == null; i++)
-                Thread.Sleep(100);
-            Assert.Contains("To: zeynep.aksoy@example.com", receiver.Mail);
-            string[] parts = receiver.Mail.Split(new[] { "\n\n" }, 2, StringSplitOptions.None);
+            string mail = receiver.Received();
+            Assert.Contains("To: zeynep.aksoy@example.com", mail);
+            string[] parts = mail.Split(new[] { "\n\n" }, 2, StringSplitOptions.None);
             string text = parts[0].Contains("base64") ? Encoding.UTF8.GetString(Convert.FromBase64String(parts[1].Replace("\n", ""))) : parts[1];
             Assert.Contains("S-17 Zeynep Aksoy", text);
         }

@@ -212,13 +212,9 @@ namespace Dorlevel.HR.Recruit.Controllers
             
 
             IList<CvAnnouncementReleaseEntity> oAnnReleaseEntities = BaseDAO.GetByExpression<CvAnnouncementReleaseEntity>(m => m.publicationId == id);
-            int Exist = BaseDAO.Count<CvAnnouncementReleaseEntity>(m => m.publicationId == id);
-            if (Exist > 0)
+            foreach (CvAnnouncementReleaseEntity oAnnReleaseEntity in oAnnReleaseEntities)
             {
-                foreach (CvAnnouncementReleaseEntity oAnnReleaseEntity in oAnnReleaseEntities)
-                {
-                    BaseDAO.Delete(oAnnReleaseEntity);
-                }
+                BaseDAO.Delete(oAnnReleaseEntity);
             }
 
 

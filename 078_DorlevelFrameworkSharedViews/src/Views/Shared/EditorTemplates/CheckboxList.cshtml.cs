@@ -43,7 +43,7 @@ WriteLiteral("\">\r\n    <tr>\r\n");
         {
 WriteLiteral("            <td>\r\n");
 
-Write(Html.CheckBox("", item.Selected || selectList.Items.OfType<SelectListItem>().Any(i => i.Selected && i.Value == item.Value), new { Value = item.Value }));
+Write(Html.CheckBox("", selectList.Items.OfType<SelectListItem>().Any(i => i.Selected && i.Value == item.Value), new { Value = item.Value }));
 
 Write(Html.Label(item.Text));
 

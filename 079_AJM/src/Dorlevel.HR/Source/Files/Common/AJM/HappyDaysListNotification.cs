@@ -174,11 +174,7 @@ namespace Dorlevel.HR.AJM
                             {
                                 mailMessage.To.Add(new MailAddress(dt.Rows[i].ItemArray[0].ToString()));
                             }
-                            catch (FormatException)
-                            {
-                                logStr = logStr + string.Format("Invalid mail address skipped : {0} {1}", dt.Rows[i].ItemArray[0], Environment.NewLine);
-                            }
-                            catch (ArgumentException)
+                            catch (Exception ex) when (ex is FormatException || ex is ArgumentException)
                             {
                                 logStr = logStr + string.Format("Invalid mail address skipped : {0} {1}", dt.Rows[i].ItemArray[0], Environment.NewLine);
                             }

@@ -135,13 +135,8 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult SignInWithTwitter(CustomerSignUpModel user)
         {
-            MembershipCreateStatus status = CreateAccount(user);
-            if (status == MembershipCreateStatus.Success)
+            if (AddCreateStatusError(CreateAccount(user)) == MembershipCreateStatus.Success)
                 return Redirect(Url.Action("Default", "../Recruit/Home"));
-            ModelState.AddModelError(string.Empty, (status == MembershipCreateStatus.DuplicateEmail ? LangRecruit.ErrorEmailAlreadyRegistered
-                : status == MembershipCreateStatus.InvalidPassword ? LangRecruit.ErrorInvalidPassword
-                : status == MembershipCreateStatus.DuplicateUserName ? LangRecruit.ErrorUserNameAlreadyRegistered
-                : LangRecruit.ErrorProvider).Translate());
             return View(user);
         }
 
@@ -276,7 +271,14 @@ namespace Dorlevel.HR.Recruit.Controllers
         /// </summary>
         private MembershipCreateStatus RegisterAccount(CustomerSignUpModel model)
         {
-            MembershipCreateStatus status = FacebookCreateAccount(model);
+            return AddCreateStatusError(FacebookCreateAccount(model));
+        }
+
+        /// <summary>
+        /// a failed sign-up's message on the form
+        /// </summary>
+        private MembershipCreateStatus AddCreateStatusError(MembershipCreateStatus status)
+        {
             switch (status)
             {
                 case MembershipCreateStatus.DuplicateUserName:
@@ -405,13 +407,8 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public ActionResult LinkedInSignIn(CustomerSignUpModel user, string data)
         {
-            MembershipCreateStatus status = LinkedInCreateAccount(user);
-            if (status == MembershipCreateStatus.Success)
+            if (AddCreateStatusError(LinkedInCreateAccount(user)) == MembershipCreateStatus.Success)
                 return Redirect(Url.Action("AddResumeNew", "../Recruit/Resume", new { Edit = data }));
-            ModelState.AddModelError(string.Empty, (status == MembershipCreateStatus.DuplicateEmail ? LangRecruit.ErrorEmailAlreadyRegistered
-                : status == MembershipCreateStatus.InvalidPassword ? LangRecruit.ErrorInvalidPassword
-                : status == MembershipCreateStatus.DuplicateUserName ? LangRecruit.ErrorUserNameAlreadyRegistered
-                : LangRecruit.ErrorProvider).Translate());
             ViewBag.data = data;
             return View("SignInWithLinkedIn", user);
         }
