@@ -11,7 +11,6 @@ namespace Dorlevel.HR.Web.Attribute
     public class NHrValidatorAttribute : ActionFilterAttribute
     {
         private Type _validatorType;
-        private IHRDTO _dto;
 
         public NHrValidatorAttribute(Type validatorType)
         {
