@@ -22,7 +22,6 @@ using Telerik.Web.Mvc;
 using Dorlevel.Framework.Diagnostics.Tracing;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Types;
-using Dorlevel.HR.Web;
 
 namespace Dorlevel.Framework.Web.Mvc
 {
