@@ -13,6 +13,8 @@ namespace Dorlevel.HR
 
 namespace Dorlevel.HR.Security.Definitions
 {
+    using Dorlevel.Framework.Core.Security.Authorization;
+
     public enum EndpointEnum
     {
         OrgScenarioEditorActivateManager = (int)HRModulItems.OrganizationChart
@@ -21,10 +23,10 @@ namespace Dorlevel.HR.Security.Definitions
     // Operation bits of Dorlevel.Framework.Core.Security.Authorization.OperationType
     public enum EndpointActionCodes
     {
-        View = 0x1,
-        Edit = 0x100,
-        Cancel = 0x100,
-        Delete = 0x1000
+        View = (int)OperationType.View,
+        Edit = (int)OperationType.Edit,
+        Cancel = (int)OperationType.Edit,
+        Delete = (int)OperationType.Delete
     }
 }
 

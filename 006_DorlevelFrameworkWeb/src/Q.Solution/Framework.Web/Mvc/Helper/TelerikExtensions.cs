@@ -145,9 +145,9 @@ namespace Dorlevel.Framework.Web.Mvc
                 else
                 {
                     var fd = (FilterDescriptor)descriptor;
-                    // the null checks and insensitive like of Dorlevel.Framework.Web.DAO.Filters (IsNull, IsNotNull, IsInsensitiveLike: NCrType 100-102)
+                    // the null checks and insensitive like of Dorlevel.Framework.Web.DAO.Filters (IsNull, IsNotNull, IsInsensitiveLike: the NCrType members of the same names)
                     var nFilter = fd as Dorlevel.Framework.Web.DAO.Filters.INFilter;
-                    criteria = nFilter != null ? new NCriteria(fd.Member, (NCrType)(100 + (int)nFilter.FilterType), fd.Value)
+                    criteria = nFilter != null ? new NCriteria(fd.Member, (NCrType)((int)NCrType.IsNull + (int)nFilter.FilterType), fd.Value)
                         : fd.Operator == FilterOperator.DoesNotContain
                         ? !new NCriteria(fd.Member, NCrType.Contains, fd.Value)
                         : new NCriteria(fd.Member, (NCrType)((int)fd.Operator), fd.Value);
