@@ -426,7 +426,7 @@ namespace Dorlevel.HR.Business.Absentee
                 {
                     if (operationType.Equals(OperationTypeEnum.Add))
                     {
-                        result += (double)absentee.RealisationDays.Value;
+                        result += absentee.RealisationDays.Value;
                     }
                     else if (operationType.Equals(OperationTypeEnum.Update) || operationType.Equals(OperationTypeEnum.Delete))
                     {
