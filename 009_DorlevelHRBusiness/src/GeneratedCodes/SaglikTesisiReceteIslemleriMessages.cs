@@ -1,4 +1,4 @@
-// Pieces of the generated SGK Medula proxy that the first commit lacks (message contracts and data objects), written from the client and callers that use them.
+// Pieces of the generated SGK Medula proxy (message contracts and data objects) that the client and its callers use.
 namespace Dorlevel.HR.Business.ERecete
 {
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

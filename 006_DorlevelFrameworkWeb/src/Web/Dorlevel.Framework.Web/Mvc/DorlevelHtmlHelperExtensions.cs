@@ -1,4 +1,4 @@
-// The entry points that the views and controllers call (Html.Dorlevel(), Html.BeginAjaxForm(), Url.NContent(...)); missing from the first commit, written from their callers.
+// The entry points that the views and controllers call (Html.Dorlevel(), Html.BeginAjaxForm(), Url.NContent(...)).
 using System.Web.Mvc;
 using System.Web.Mvc.Html;
 using Dorlevel.Framework.Web.UI;

@@ -1,5 +1,5 @@
-// Pieces of the generated Yenibiris sync-service proxy (YeniBirIs_Service) that the first commit lacks: the service
-// contract, the response wrappers and the data contracts, written from the client (syncReferences.cs) and its callers.
+// Pieces of the generated Yenibiris sync-service proxy (YeniBirIs_Service): the service contract, the response
+// wrappers and the data contracts that the client (syncReferences.cs) and its callers use.
 namespace Dorlevel.HR.Business.YeniBirIs_Service {
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

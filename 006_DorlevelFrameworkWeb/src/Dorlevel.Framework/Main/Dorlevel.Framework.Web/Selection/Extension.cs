@@ -1,4 +1,3 @@
-// Missing from the first commit (the selection data providers call Extension.ToDictionary); written from its callers.
 using System;
 using System.Collections.Generic;
 using System.Web.Routing;

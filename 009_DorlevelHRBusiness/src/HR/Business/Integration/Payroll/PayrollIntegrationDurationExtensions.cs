@@ -5,7 +5,7 @@ namespace Dorlevel.HR.Business.Integration.Payroll
 {
     /// <summary>
     /// The duration members the Web-API leave business (LeaveBusiness.GetDuration/GetBacktoWorkDate) calls on a payroll integration
-    /// (the left-out WithoutPayrollIntegration had them as its own), built on the integration's own duration calculation.
+    /// (WithoutPayrollIntegration has them as its own), built on the integration's own duration calculation.
     /// </summary>
     public static class PayrollIntegrationDurationExtensions
     {

@@ -491,7 +491,6 @@ namespace Dorlevel.HR.Business.Employee
 
         /// <summary>
         /// The company changes of employees (one row per employment in a company), a page at a time.
-        /// Written from its caller (034 CompanyChangeController).
         /// </summary>
         public PageOf<CompanyChangeDTO> GetCompanyChangeEmployee(NCriteria nCriteria, int page, int pageSize, IList<NOrder> list)
         {

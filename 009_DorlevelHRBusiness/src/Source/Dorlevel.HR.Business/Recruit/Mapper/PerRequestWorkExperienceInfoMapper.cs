@@ -5,8 +5,8 @@ using Dorlevel.HR.Entity.Recruit;
 namespace Dorlevel.HR.Business.Recruit
 {
     /// <summary>
-    /// Maps the work experience lines of a personnel request form (written from PerRequestFormBusiness' calls,
-    /// beside PerRequestLanguageInfoMapper).
+    /// Maps the work experience lines of a personnel request form (PerRequestFormBusiness), as PerRequestLanguageInfoMapper
+    /// maps its language lines.
     /// </summary>
     public class PerRequestWorkExperienceInfoMapper
     {
