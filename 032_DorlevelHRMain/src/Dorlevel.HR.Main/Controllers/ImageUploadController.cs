@@ -207,7 +207,7 @@ namespace Dorlevel.HR.Main.Controllers
 
         public ActionResult GetTempImage(string fileName)
         {
-            var FilePath = Path.Combine(Path.GetTempPath(), Path.GetFileName((string)fileName));
+            var FilePath = Path.Combine(Path.GetTempPath(), Path.GetFileName(fileName));
             return File(System.IO.File.ReadAllBytes(FilePath), "image/jpeg");
         }
 
