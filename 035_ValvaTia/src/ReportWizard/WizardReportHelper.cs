@@ -124,7 +124,7 @@ namespace ValvaTia.WebReportWizard
             wizardReport.ReportTemplate = excelObject;
             wizardReport.CreatedBy = webReport.CreatedBy;
 
-            if ((int)webReport.Template.WebSupportType == -1)
+            if (webReport.Template.WebSupportType == WebSupportType.None)
             {
                 //Set web support type from excel template object 
                 wizardReport.ReportTemplate.WebSupportType = excelObject.WebSupportType;
