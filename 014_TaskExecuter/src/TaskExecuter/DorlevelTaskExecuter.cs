@@ -241,7 +241,7 @@ namespace Dorlevel.NTask.Executer
                     process.StartInfo.CreateNoWindow = true;
                     process.Start();
                     string output = process.StandardOutput.ReadToEnd();
-                    int timeout = pTaskSettings.TIMEOUT > 0 ? pTaskSettings.TIMEOUT * 1000 : -1;
+                    int timeout = pTaskSettings.TIMEOUT > 0 ? pTaskSettings.TIMEOUT * 1000 : System.Threading.Timeout.Infinite;
                     if (!process.WaitForExit(timeout))
                     {
                         process.Kill();
