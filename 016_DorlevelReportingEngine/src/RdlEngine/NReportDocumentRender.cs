@@ -106,8 +106,7 @@ namespace fyiReporting.RdlEngine
                 }
 
                 // the data first: the caller takes its own entries out of the parameters while it loads the data
-                var data = LoadUserDataForRdl(parameters);
-                foreach (DataTable table in data.Tables)
+                foreach (DataTable table in LoadUserDataForRdl(parameters).Tables)
                     report.DataSources.Add(new ReportDataSource(table.TableName, table));
 
                 var declared = new HashSet<string>(report.GetParameters().Select(p => p.Name), StringComparer.OrdinalIgnoreCase);
