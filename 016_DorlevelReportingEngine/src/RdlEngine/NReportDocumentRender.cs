@@ -1,4 +1,4 @@
-// The RDL engine wrapper that 016's FyiReportExecuter derives from (RdlEngine.Dorlevel.Rdl.Engine.Utility, missing from the first commit): it renders an RDL document with its data,
+// The RDL engine wrapper that FyiReportExecuter derives from (RdlEngine.Dorlevel.Rdl.Engine.Utility): it renders an RDL document with its data,
 // parameters and subreports. The fyiReporting engine it wrapped is not to be had; the Report Viewer LocalReport (stubs/Microsoft.ReportViewer.WinForms) renders instead.
 using System;
 using System.Collections.Generic;
