@@ -75,7 +75,7 @@ namespace SignatureVerifier
             }
 
             XmlDocument document = _referenceNode.OwnerDocument;
-            startPointer = uri.Length == 0 || uri == "#xpointer(/)" ? (XmlNode)document.DocumentElement : XmlUtilities.getNode4Uri(uri, document);
+            startPointer = uri.Length == 0 || uri == "#xpointer(/)" ? document.DocumentElement : XmlUtilities.getNode4Uri(uri, document);
             internalType = startPointer != null && IsInside(startPointer, _signatureNode) ? Type.SIGNATURE_OBJECT : Type.INTERNAL_OBJECT;
 
             if (startPointer == null || digest == null)

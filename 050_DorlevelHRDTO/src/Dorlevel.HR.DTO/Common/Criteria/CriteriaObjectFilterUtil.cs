@@ -21,8 +21,8 @@ namespace Dorlevel.HR.DTO.Criteria
             // an enum value (a criterion's gender, civil state, yes/no, ...) as the number the employees' tables hold: their mappings
             // keep an enum as its number (NHibernate's enum type), and the query would otherwise send the enum's NDBValue text
             // (062 DataAccessExtensions), which the database (PostgreSQL here) compares with no number column
-            value = value is Enum ? (object)Convert.ToInt32(value) : value;
-            value2 = value2 is Enum ? (object)Convert.ToInt32(value2) : value2;
+            value = value is Enum ? Convert.ToInt32(value) : value;
+            value2 = value2 is Enum ? Convert.ToInt32(value2) : value2;
 
             if (@operator < 99)
             {

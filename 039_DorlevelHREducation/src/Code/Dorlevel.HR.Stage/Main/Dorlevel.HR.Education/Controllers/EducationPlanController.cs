@@ -557,7 +557,7 @@ namespace Dorlevel.HR.Education.Controllers
             double? calculatedCost = calculateCost(duration, durationType, cost, costUnit, noOfParticipant);
             pieentity.EducationCost = calculatedCost;
 
-            pieentity.EducationCostCurrencyId = costPlan.CurrencyTypeId ?? (byte)0;
+            pieentity.EducationCostCurrencyId = costPlan.CurrencyTypeId ?? 0;
             
 
             double? educatorcost = calculateEducatorsCost(duration, durationType, noOfParticipant, code, pieentity);
