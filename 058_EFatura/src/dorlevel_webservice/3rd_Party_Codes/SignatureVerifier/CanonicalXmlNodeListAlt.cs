@@ -37,8 +37,7 @@ namespace SignatureVerifier
 			using (Stream s = (Stream)c14n.GetOutput(typeof(Stream)))
 			using (MemoryStream ms = new MemoryStream()) {
 				s.CopyTo(ms);
-				byte[] data = ms.ToArray();
-				return data;
+				return ms.ToArray();
 			}
 		}
 
