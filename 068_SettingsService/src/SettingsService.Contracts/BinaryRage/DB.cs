@@ -24,12 +24,10 @@ namespace Dorlevel.HR.SettingsService.Contracts.BinaryRage
         public static void Insert<T>(string key, T value, string filelocation)
         {
             string path = GetPath(key, filelocation);
-            Task write;
             lock (syncRoot)
             {
                 Task previous = pending.Count > 0 ? pending[pending.Count - 1] : Task.FromResult(0);
-                write = previous.ContinueWith(_ => Write(path, value));
-                pending.Add(write);
+                pending.Add(previous.ContinueWith(_ => Write(path, value)));
             }
         }
 
