@@ -288,8 +288,8 @@ namespace Dorlevel.Framework.Persister.Cfg
     {
         protected override object GetElementKey(ConfigurationElement element)
         {
-            var mae = (MappingAssemblyElement)element;
-            return string.IsNullOrEmpty(mae.Assembly) ? mae.Directory : mae.Assembly;
+            var mappingAssembly = (MappingAssemblyElement)element;
+            return string.IsNullOrEmpty(mappingAssembly.Assembly) ? mappingAssembly.Directory : mappingAssembly.Assembly;
         }
     }
 }
