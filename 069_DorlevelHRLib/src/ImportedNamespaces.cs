@@ -1,8 +1,4 @@
 // Namespaces that the HR web modules' files import while none of the types they use from them has been kept; each is declared empty.
-namespace Dorlevel.HR.Lib.Absence
-{
-}
-
 namespace Dorlevel.HR.Lib.Auth
 {
 }
@@ -51,10 +47,6 @@ namespace Dorlevel.HR.Lib.Helpers.Rest
 {
 }
 
-namespace Dorlevel.HR.Lib.Helpers.Validation
-{
-}
-
 namespace Dorlevel.HR.Lib.Licence
 {
 }
@@ -91,19 +83,11 @@ namespace Dorlevel.HR.Lib.Presentation
 {
 }
 
-namespace Dorlevel.HR.Lib.SearchEngine
-{
-}
-
 namespace Dorlevel.HR.Lib.Service
 {
 }
 
 namespace Dorlevel.HR.Lib.Settings.LFlow
-{
-}
-
-namespace Dorlevel.HR.Lib.Utility
 {
 }
 

@@ -14,11 +14,3 @@ namespace Dorlevel.Framework.SsoService.SsoWeb.Manager
 namespace Dorlevel.Framework.SsoService.ComContracts
 {
 }
-
-namespace Dorlevel.Framework.SsoService.SsoWeb.Common
-{
-}
-
-namespace Dorlevel.Framework.SsoService.SsoWeb.Proxy
-{
-}
