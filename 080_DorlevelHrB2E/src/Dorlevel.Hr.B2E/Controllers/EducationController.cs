@@ -23,6 +23,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Net;
 using System.Web;
 using System.Web.Mvc;
 
@@ -283,7 +284,7 @@ namespace Dorlevel.HR.B2E.Controllers
             var existing = BaseDAO.Get<B2EEducationRequestEntity>(model.Code);
             if (existing == null || existing.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
             {
-                return new HttpStatusCodeResult(403);
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
             }
             model.DemandantEmployeeId = existing.DemandantEmployeeId;
             model.Name = model.Education.Name;
@@ -365,7 +366,7 @@ namespace Dorlevel.HR.B2E.Controllers
             var existing = BaseDAO.Get<B2EEducationRequestEntity>(model.Code);
             if (existing == null || existing.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
             {
-                return new HttpStatusCodeResult(403);
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
             }
             model.DemandantEmployeeId = existing.DemandantEmployeeId;
             if (ModelState.IsValid)
@@ -409,7 +410,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 var entity = BaseDAO.Get<B2EEducationRequestEntity>(code);
                 if (entity == null || entity.DemandantEmployeeId != LogonDetail.Current.UserInfo.EmployeeId)
                 {
-                    return new HttpStatusCodeResult(403);
+                    return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
                 }
                 BaseDAO.Delete(entity);
                 using (NPersister persister = new NPersister())
