@@ -804,7 +804,7 @@ namespace Dorlevel.HR.Resource {
         /// </summary>
         YearlySince1January=195,
 
-        //Please enter new value here or document end of this file,
+        //Please enter new value here or document end of this file
         ABSENCETYPEREASON_NULL_ERROR = 196,
         ABSENT_MINUTE_ENTERED_ERROR = 197,
         ACTUAL = 198,
