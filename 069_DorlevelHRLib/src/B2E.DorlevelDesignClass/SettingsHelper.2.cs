@@ -7,7 +7,7 @@ using Dorlevel.HR.Entity.Common.Application;
 namespace Dorlevel.HR.Lib
 {
     /// <summary>
-    /// SettingsHelper'ın çağrılan fakat dosyada bulunmayan ayarları (aynı Get/ayar adı düzeniyle).
+    /// SettingsHelper'ın diğer ayarları (aynı Get/ayar adı düzeniyle).
     /// </summary>
     public sealed partial class SettingsHelper
     {

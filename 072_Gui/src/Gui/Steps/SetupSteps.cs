@@ -1,4 +1,4 @@
-// The setup wizard's own standard steps (Gui.Steps), written from SetupWizard's calls: each is a SharpSetup modern step.
+// The setup wizard's own standard steps (Gui.Steps) that SetupWizard adds: each is a SharpSetup modern step.
 using System;
 using System.Linq;
 using System.Windows.Forms;
