@@ -179,8 +179,7 @@ namespace DevExpress.Utils.Menu
         public void OnClick() => Click?.Invoke(this, EventArgs.Empty);
         public ToolStripMenuItem ToToolStripItem()
         {
-            var i = new ToolStripMenuItem(Caption, Image, (s, e) => OnClick()) { Enabled = Enabled, Visible = Visible, Tag = Tag };
-            return i;
+            return new ToolStripMenuItem(Caption, Image, (s, e) => OnClick()) { Enabled = Enabled, Visible = Visible, Tag = Tag };
         }
     }
 

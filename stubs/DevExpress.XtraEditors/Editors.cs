@@ -355,8 +355,7 @@ namespace DevExpress.XtraEditors
             foreach (CheckedListBoxItem item in Properties.Items)
             {
                 var entry = new ToolStripMenuItem(item.ToString()) { Checked = item.CheckState == CheckState.Checked, CheckOnClick = true, Enabled = item.Enabled };
-                var it = item;
-                entry.CheckedChanged += (s, a) => { it.CheckState = entry.Checked ? CheckState.Checked : CheckState.Unchecked; RefreshEditValue(); };
+                entry.CheckedChanged += (s, a) => { item.CheckState = entry.Checked ? CheckState.Checked : CheckState.Unchecked; RefreshEditValue(); };
                 menu.Items.Add(entry);
             }
             menu.Show(this, new Point(0, Height));
