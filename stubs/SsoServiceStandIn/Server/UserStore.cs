@@ -67,9 +67,9 @@ namespace SsoServiceStandIn
                 // application:company:user number, separated by commas
                 foreach (var app in (parts.Length > 5 ? parts[5] : "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
-                    var a = app.Split(':');
-                    if (a.Length == 3)
-                        user.AppUsers.Add(new KullanpDTO { AppId = int.Parse(a[0]), Company = a[1], UserNo = int.Parse(a[2]), SsoUserId = user.Id, UserName = user.Username, NameSurname = user.NameSurname, DomainUsername = user.DomainUserName, IsPrimary = true });
+                    var appParts = app.Split(':');
+                    if (appParts.Length == 3)
+                        user.AppUsers.Add(new KullanpDTO { AppId = int.Parse(appParts[0]), Company = appParts[1], UserNo = int.Parse(appParts[2]), SsoUserId = user.Id, UserName = user.Username, NameSurname = user.NameSurname, DomainUsername = user.DomainUserName, IsPrimary = true });
                 }
                 store.Users.Add(user);
             }
