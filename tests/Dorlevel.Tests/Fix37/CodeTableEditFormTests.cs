@@ -98,9 +98,9 @@ namespace Dorlevel.Tests.Fix37
             private static string FindFolder()
             {
                 string root = AppDomain.CurrentDomain.BaseDirectory;
-                while (!Directory.Exists(Path.Combine(root, "057_DorlevelHRCommon")))
+                while (!Directory.Exists(Path.Combine(root, "src", "Dorlevel", "HR", "Common", "Views")))
                     root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-                return Path.Combine(root, "057_DorlevelHRCommon", "src", "Views", "Shared");
+                return Path.Combine(root, "src", "Dorlevel", "HR", "Common", "Views", "Shared");
             }
 
             public ViewEngineResult FindPartialView(ControllerContext controllerContext, string partialViewName, bool useCache)
