@@ -44,7 +44,7 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n               DateTime tmpBazTarih = DateTime.ParseExact(\"");
             
             #line 13 "Dorlevel.Common\Templates\BAL_MuhasebeDovizCevrim.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MuhasebeDovizCevrim.BazTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MuhasebeDovizCevrim.BazTarihi"])));
             
             #line default
             #line hidden

@@ -170,6 +170,15 @@ namespace Dorlevel.Common.Templates
             currentIndentField = string.Empty;
         }
 
+        /// <summary>
+        /// Değeri üretilen kodda bir "..." dizgesinin içine konacak biçime çevirir (\, " ve satır sonları kaçırılır)
+        /// </summary>
+        protected static string EscapeLiteral(string text)
+        {
+            return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n")
+                .Replace("\u0085", "\\u0085").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
+        }
+
         #endregion
 
         /// <summary>

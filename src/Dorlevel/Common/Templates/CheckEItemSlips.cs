@@ -32,10 +32,10 @@ namespace Dorlevel.Common.Templates
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["XX_DYNAMICDATE"]));
 			this.Write(";\r\n\t\t\t\ttmpEBelge.EBelgeSorgula(\r\n\t\t\t\t\ttmpDynamicDateInc==0?DateTime.ParseExac" +
                     "t(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BasTarih"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BasTarih"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc), " +
                     "\r\n\t\t\t\t\ttmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BitTarih"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BitTarih"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now, \r\n\t\t\t\t\t(TEBelgeBoxType)");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["EBelge.BelgeBoxType"]));
 			this.Write(", \r\n\t\t\t\t\t");

@@ -11,7 +11,7 @@ namespace Dorlevel.Common.Templates {
 public override string TransformText()
     {
         this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t    nx.Sirket.CariHareketKontrol(\"");
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["CariHareketKontrol.CariKod"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["CariHareketKontrol.CariKod"])));
         this.Write("\");\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t}");
         return this.GenerationEnvironment.ToString();
     }

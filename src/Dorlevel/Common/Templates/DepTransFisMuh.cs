@@ -18,14 +18,14 @@ namespace Dorlevel.Common.Templates
 					", TMaliyetTipi.mtDepTransMuhasebelestir);\r\n                muhasebe.AyKodu = \"");
 			
 			#line 10 "DepTransFisMuh.tt"
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.Ay"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.Ay"])));
 			
 			#line default
 			#line hidden
 			this.Write("\";\r\n                muhasebe.YilKodu = \"");
 			
 			#line 11 "DepTransFisMuh.tt"
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.Yil"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.Yil"])));
 			
 			#line default
 			#line hidden
@@ -46,7 +46,7 @@ namespace Dorlevel.Common.Templates
 			this.Write(";  \r\n\t\t\t\tmuhasebe.FarkTransferMuhKodu = \"");
 			
 			#line 14 "DepTransFisMuh.tt"
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.FarkTransferMuhKodu"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["prmMuh.FarkTransferMuhKodu"])));
 			
 			#line default
 			#line hidden

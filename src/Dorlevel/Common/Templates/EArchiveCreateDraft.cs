@@ -24,22 +24,22 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n\t\t\t\teArPrm.InternetTipliFatura = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.InternetTipliFatura"]));
             this.Write(";\r\n\t\t\t\teArPrm.BasBelgeNo = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasBelgeNo"])));
             this.Write("\";\r\n\t\t\t\teArPrm.BitBelgeNo = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitBelgeNo"])));
             this.Write("\";\r\n\t\t\t\teArPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasTarihi"])));
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
                     "\teArPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"])));
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"])));
             this.Write("\";\r\n\t\t\t\teArPrm.BitCariKod = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitCariKod"])));
             this.Write("\";\r\n\t\t\t\teArPrm.BasProjeKodu = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasProjeKodu"])));
             this.Write("\";\r\n\t\t\t\teArPrm.BitProjeKodu = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitProjeKodu"])));
             this.Write("\";\r\n\t\t\t\teArPrm.SubelerDahil = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.SubelerDahil"]));
             this.Write(";\t\t\t\r\n\t\t\t\teArPrm.KalemlerKumule = ");
@@ -47,7 +47,7 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n\t\t\t\teArPrm.TeslimCari = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.TeslimCari"]));
             this.Write(";\r\n\t\t\t\tint dizayn;\r\n                if (int.TryParse(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.DizaynNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.DizaynNo"])));
             this.Write("\", out dizayn) && dizayn > 0)\r\n                {\r\n                    eArPrm.Dizayn" +
                     "No = dizayn;\r\n                }\t\t\t\r\n\t\t\t\teArPrm.DovizliDegerBas = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eArPrm.DovizliDegerBas"]));

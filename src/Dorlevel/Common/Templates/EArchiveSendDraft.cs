@@ -48,21 +48,21 @@ namespace Dorlevel.Common.Templates
             #line hidden
             this.Write(";\r\n\t\t\t\teArPrm.BasBelgeNo = \"");
             
-                        Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasBelgeNo"]));
+                        Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasBelgeNo"])));
 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teArPrm.BitBelgeNo = \"");
             
-                        Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitBelgeNo"]));
+                        Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitBelgeNo"])));
 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teArPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
-                              Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasTarihi"]));
+                              Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasTarihi"])));
 
             
             #line default
@@ -70,35 +70,35 @@ namespace Dorlevel.Common.Templates
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t" +
                     "\t\t\teArPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
-                       Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"]));
+                       Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitTarihi"])));
 
             
             #line default
             #line hidden
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teArPrm.BasCariKod = \"");
             
-                             Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"]));
+                             Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasCariKod"])));
 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teArPrm.BitCariKod = \"");
             
-                             Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitCariKod"]));
+                             Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitCariKod"])));
 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teArPrm.BasProjeKodu = \"");
             
-                             Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasProjeKodu"]));
+                             Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BasProjeKodu"])));
 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teArPrm.BitProjeKodu = \"");
             
-                             Write(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitProjeKodu"]));
+                             Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["eArPrm.BitProjeKodu"])));
 
             
             #line default

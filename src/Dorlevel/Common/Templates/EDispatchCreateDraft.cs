@@ -44,21 +44,21 @@ namespace Dorlevel.Common.Templates {
             this.Write(";\r\n\t\t\t\teDisPrm.BasBelgeNo = \"");
             
             #line 16 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasBelgeNo"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teDisPrm.BitBelgeNo = \"");
             
             #line 17 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitBelgeNo"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teDisPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 18 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasTarihi"])));
             
             #line default
             #line hidden
@@ -66,35 +66,35 @@ namespace Dorlevel.Common.Templates {
                     "\t\teDisPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitTarihi"])));
             
             #line default
             #line hidden
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teDisPrm.BasCariKod = \"");
             
             #line 20 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasCariKod"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teDisPrm.BitCariKod = \"");
             
             #line 21 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitCariKod"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teDisPrm.BasProjeKodu = \"");
             
             #line 22 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BasProjeKodu"])));
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teDisPrm.BitProjeKodu = \"");
             
             #line 23 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.BitProjeKodu"])));
             
             #line default
             #line hidden
@@ -136,7 +136,7 @@ namespace Dorlevel.Common.Templates {
             this.Write(";\r\n\t\t\t\tint dizayn;\r\n                if (int.TryParse(\"");
             
             #line 30 "C:\dev\dorlevel-connectors\src\Common\EDispatchCreateDraft.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.DizaynNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eDisPrm.DizaynNo"])));
             
             #line default
             #line hidden

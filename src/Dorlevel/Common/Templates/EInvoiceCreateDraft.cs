@@ -28,22 +28,22 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n\t\t\t\teInvPrm.DisTicaretModulunden = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.DisTicaretModulunden"]));
             this.Write(";\r\n\t\t\t\teInvPrm.BasBelgeNo = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasBelgeNo"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.BitBelgeNo = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitBelgeNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitBelgeNo"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasTarihi"])));
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t" +
 			"\t\teInvPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitTarihi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitTarihi"])));
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.BitCariKod = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitCariKod"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitCariKod"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.BasProjeKodu = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasProjeKodu"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.BitProjeKodu = \"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitProjeKodu"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitProjeKodu"])));
             this.Write("\";\r\n\t\t\t\teInvPrm.SubelerDahil = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.SubelerDahil"]));
             this.Write(";\r\n\t\t\t\teInvPrm.SatirdaIskDikkatAlma = ");
@@ -57,7 +57,7 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n\t\t\t\teInvPrm.TeslimCari = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.TeslimCari"]));
             this.Write(";\r\n\t\t\t\tint dizayn;\r\n                if (int.TryParse(\"");
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.DizaynNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.DizaynNo"])));
             this.Write("\", out dizayn) && dizayn > 0)\r\n                {\r\n                    eInvPr" +
 			"m.DizaynNo = dizayn;\r\n                }\t\t\t\t\r\n\t\t\t\teInvPrm.DovizliDegerBas = ");
             this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.DovizliDegerBas"]));

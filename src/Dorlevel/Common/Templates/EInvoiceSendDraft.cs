@@ -51,21 +51,21 @@ namespace Dorlevel.Common.Templates
             this.Write(";\r\n\t\t\t\teInvPrm.BasBelgeNo = \"");
             
             #line 16 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasBelgeNo"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasBelgeNo"]))); 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teInvPrm.BitBelgeNo = \"");
             
             #line 17 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitBelgeNo"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitBelgeNo"]))); 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teInvPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 18 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasTarihi"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasTarihi"]))); 
             
             #line default
             #line hidden
@@ -73,35 +73,35 @@ namespace Dorlevel.Common.Templates
                     "InvPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitTarihi"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitTarihi"]))); 
             
             #line default
             #line hidden
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teInvPrm.BasCariKod = \"");
             
             #line 20 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasCariKod"]))); 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teInvPrm.BitCariKod = \"");
             
             #line 21 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitCariKod"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitCariKod"]))); 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teInvPrm.BasProjeKodu = \"");
             
             #line 22 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasProjeKodu"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BasProjeKodu"]))); 
             
             #line default
             #line hidden
             this.Write("\";\r\n\t\t\t\teInvPrm.BitProjeKodu = \"");
             
             #line 23 "D:\Projelerim\Dorlevel.In\Dorlevel.Common\Templates\EInvoiceSendDraft.tt"
-     this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitProjeKodu"])); 
+     this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eInvPrm.BitProjeKodu"]))); 
             
             #line default
             #line hidden

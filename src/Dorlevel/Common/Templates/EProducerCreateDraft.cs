@@ -23,43 +23,43 @@ this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["XX_DYNAMICDAT
             this.Write(";\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\teDoc = nx.Kernel.yeniEBelge(nx.Sirket, TEBelgeTip.ebtEMust);\r\n\t\t" +
                     "\t\teProPrm.EBelgeTip = TEBelgeTip.ebtEMust;\r\n\t\t\t\teProPrm.BasBelgeNo = \"");
 #line 20 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasBelgeNo"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasBelgeNo"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.BitBelgeNo = \"");
 #line 21 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitBelgeNo"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitBelgeNo"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 #line 22 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasTarihi"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasTarihi"])));
 #line default
 #line hidden
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); " +
                     "\r\n\t\t\t\teProPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
 #line 23 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitTarihi"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitTarihi"])));
 #line default
 #line hidden
             this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
 #line 24 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasCariKod"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasCariKod"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.BitCariKod = \"");
 #line 25 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitCariKod"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitCariKod"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.BasProjeKodu = \"");
 #line 26 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasProjeKodu"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BasProjeKodu"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.BitProjeKodu = \"");
 #line 27 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitProjeKodu"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.BitProjeKodu"])));
 #line default
 #line hidden
             this.Write("\";\r\n\t\t\t\teProPrm.SubelerDahil = ");
@@ -79,7 +79,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.Kalem
 #line hidden
             this.Write(";\r\n\t\t\t\tint dizayn;\r\n                if (int.TryParse(\"");
 #line 32 "N:\DORLEVEL-AR_GE\Producer_Draft\Producer\EProducerCreateDraft.cs.t4"
-this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.DizaynNo"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["eProPrm.DizaynNo"])));
 #line default
 #line hidden
             this.Write("\", out dizayn) && dizayn > 0)\r\n                {\r\n                    eProPrm." +

@@ -26,22 +26,22 @@ namespace Dorlevel.Common.Templates
 			this.Write(";\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\teDoc = nx.Kernel.yeniEBelge(nx.Sirket, TEBelgeTip.e" +
 					"btEMust);\r\n\t\t\t\teProPrm.EBelgeTip = TEBelgeTip.ebtEMust;\r\n\t\t\t\teProPrm.BasBelgeNo" +
 					" = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasBelgeNo"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasBelgeNo"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.BitBelgeNo = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitBelgeNo"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitBelgeNo"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.BasTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasTarihi"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasTarihi"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc); \r\n\t\t\t" +
 					"\teProPrm.BitTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitTarihi"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitTarihi"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\teProPrm.BasCariKod = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasCariKod"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasCariKod"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.BitCariKod = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitCariKod"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitCariKod"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.BasProjeKodu = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasProjeKodu"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BasProjeKodu"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.BitProjeKodu = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitProjeKodu"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.BitProjeKodu"])));
 			this.Write("\";\r\n\t\t\t\teProPrm.SubelerDahil = ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["eProPrm.SubelerDahil"]));
 			this.Write(";\r\n\t\t\t\teProPrm.EMustBelgeTip = (TEMustBelgeTip)");

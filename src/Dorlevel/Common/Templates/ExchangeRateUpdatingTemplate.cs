@@ -13,7 +13,7 @@ public override string TransformText()
         this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\r\n\t\t\tDoviz tmpDoviz = default(Doviz); \r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\ttmpDoviz = nx.Kernel.yeniDoviz(nx.Sirket);\r\n\t\t\t\tbool tmpGununTarihiniKullan = ");
 this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["Doviz.GununTarihiniKullan"]));
         this.Write(";\r\n                tmpDoviz.DovizKurGuncelle(tmpGununTarihiniKullan==false?DateTime.ParseExact(\"");
-        this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["Doviz.DovizTarihi"]));
+        this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["Doviz.DovizTarihi"])));
         this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Today);\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t\tfinally\r\n\t\t\t{\r\n\t\t\t\tif(tmpDoviz!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpDoviz);\r\n\t\t\t}\r\n\t\t}");
         return this.GenerationEnvironment.ToString();
     }

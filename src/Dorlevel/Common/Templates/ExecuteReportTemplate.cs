@@ -24,28 +24,28 @@ namespace Dorlevel.Common.Templates
                     "\r\n\t\t\t\tnx.Data=nx.Sirket.RaporTaslagiCalistir(\r\n\t\t\t\t\tint.Parse(\"");
             
             #line 9 "D:\Dorlevel\Ortak\Dorlevel.Common\Templates\ExecuteReportTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["ModulNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["ModulNo"])));
             
             #line default
             #line hidden
             this.Write("\"), \r\n\t\t\t\t\tint.Parse(\"");
             
             #line 10 "D:\Dorlevel\Ortak\Dorlevel.Common\Templates\ExecuteReportTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["ProgramNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["ProgramNo"])));
             
             #line default
             #line hidden
             this.Write("\"), \r\n\t\t\t\t\tint.Parse(\"");
             
             #line 11 "D:\Dorlevel\Ortak\Dorlevel.Common\Templates\ExecuteReportTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["TaslakNo"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["TaslakNo"])));
             
             #line default
             #line hidden
             this.Write("\"), \r\n\t\t\t\t\t(TRaporSonucuCiktiTipi)int.Parse(\"");
             
             #line 12 "D:\Dorlevel\Ortak\Dorlevel.Common\Templates\ExecuteReportTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["CiktiTipi"]));
+            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["CiktiTipi"])));
             
             #line default
             #line hidden

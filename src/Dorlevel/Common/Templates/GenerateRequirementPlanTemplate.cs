@@ -29,7 +29,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["XX_DYNAMICDATE"]))
                     "ct(\"");
             
             #line 18 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicTarihi"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicTarihi"])));
 
 #line default
 #line hidden
@@ -37,7 +37,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Baslangic
                     "ynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 19 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisTarihi"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisTarihi"])));
 
 #line default
 #line hidden
@@ -45,7 +45,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisTari
                     "mpMrpParam.BazTarihi = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 20 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BazTarihi"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BazTarihi"])));
 
 #line default
 #line hidden
@@ -53,7 +53,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BazTarihi
                     "rih = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
             
             #line 21 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicOncesiSipTarih"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicOncesiSipTarih"])));
 
 #line default
 #line hidden
@@ -75,7 +75,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.UrunTipi"
             this.Write(";\r\n                tmpMrpParam.Aciklama = \"");
             
             #line 24 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Aciklama"]).Replace("\\", "\\\\").Replace("\"", "\\\""));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.Aciklama"])));
 
 #line default
 #line hidden
@@ -96,21 +96,21 @@ this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.SiparisBa
             this.Write(";\r\n                tmpMrpParam.BaslangicSiparisNo = \"");
             
             #line 27 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicSiparisNo"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BaslangicSiparisNo"])));
 
 #line default
 #line hidden
             this.Write("\";\r\n                tmpMrpParam.BitisSiparisNo = \"");
             
             #line 28 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisSiparisNo"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.BitisSiparisNo"])));
 
 #line default
 #line hidden
             this.Write("\";\r\n                tmpMrpParam.FabrikaKodu = \"");
             
             #line 29 ".\Templates\GenerateRequirementPlanTemplate.tt"
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.FabrikaKodu"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MrpParam.FabrikaKodu"])));
 
 #line default
 #line hidden

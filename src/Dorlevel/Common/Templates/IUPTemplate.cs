@@ -13,30 +13,30 @@ namespace Dorlevel.Common.Templates
 			Write(ToStringHelper.ToStringWithCulture(ParamList["XX_DYNAMICDATE"]));
 			Write(";\t\t\t\t\r\n\t\t\t\ttmpIup.IsEmriTeslimTarihiAralikAlt = tmpDynamicDateInc==0?DateTime." +
 					"ParseExact(\"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.IsEmriTeslimTarihiAralikAlt"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.IsEmriTeslimTarihiAralikAlt"])));
 			Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddYears(-1);\r\n\t\t\t\ttmpIup.IsEmriTeslimT" +
 					"arihiAralikUst = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.IsEmriTeslimTarihiAralikUst"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.IsEmriTeslimTarihiAralikUst"])));
 			Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\t" +
 					"tmpIup.StartTime = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.BaslangicTarihi"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.BaslangicTarihi"])));
 			Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Today.AddDays(tmpDynamicDateInc);\r\n\t\t\t\t" +
 					"tmpIup.StartTime= DateTime.Parse(tmpIup.StartTime.ToShortDateString() + \" \" + \"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.BaslangicSaati"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.BaslangicSaati"])));
 			Write("\");\r\n\t\t\t\ttmpIup.TaslakAcikalama = \"ZAMANLANMIS_GOREV_\" + DateTime.Now.ToStri" +
 					"ng(\"dd/MM/yyyy\");\r\n                IupModelList tmpModelList = tmpIup.CizelgelemeM" +
 					"odelleriniGetir();\r\n                IupModel tmpModel2 = tmpModelList.GetIupModelBy" +
 					"ModelAdi(\"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.ModelAdi"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.ModelAdi"])));
 			Write("\");\r\n                tmpIup.CizelgelemeModeliId = tmpModel2.ModelId;\r\n              " +
 					"  tmpIup.FabrikaKodu = \"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.FabrikaKodu"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.FabrikaKodu"])));
 			Write("\";\r\n                tmpIup.TamamiTransferEdilmisIslerGetirilsin = ");
 			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.TamamiTransferEdilmisIslerGetirilsin"]));
 			Write(";\r\n                tmpIup.UAKKaydiBulunanIslerGetirilsin = ");
 			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.UAKKaydiBulunanIslerGetirilsin"]));
 			Write(";\r\n                tmpIup.SqlKisit = \"");
-			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.SqlKisit"]));
+			Write(EscapeLiteral(ToStringHelper.ToStringWithCulture(ParamList["Iup.SqlKisit"])));
 			Write("\";\r\n                IupIsemriList tmpIsemriList = tmpIup.IsemriListesiGetir((TIupIsEmr" +
 					"iKaynagiTipi)");
 			Write(ToStringHelper.ToStringWithCulture(ParamList["Iup.IsEmriKaynagiTipi"]));

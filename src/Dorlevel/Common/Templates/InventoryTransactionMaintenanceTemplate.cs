@@ -11,9 +11,9 @@ namespace Dorlevel.Common.Templates {
 public override string TransformText()
     {
         this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\tnx.Sirket.StokHareketKontrol(\"");
-this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["StokHareketKontrol.BaslangicStokKodu"]));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["StokHareketKontrol.BaslangicStokKodu"])));
         this.Write("\", \"");
-        this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["StokHareketKontrol.BitisStokKodu"]));
+        this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["StokHareketKontrol.BitisStokKodu"])));
         this.Write("\");\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r\n\t\t\t\tthrow ex;\r\n\t\t\t}\r\n\t\t}");
         return this.GenerationEnvironment.ToString();
     }

@@ -15,10 +15,10 @@ namespace Dorlevel.Common.Templates
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["XX_DYNAMICDATE"]));
 			this.Write(";\t\t\t\t\r\n\t\t\t\ttmpStokmaliyet.BasTarih = tmpDynamicDateInc==0?DateTime.Parse" +
 					"Exact(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BasTarih"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BasTarih"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(-1*tmpDynamicDateInc);\r\n\t\t\t\t" +
 					"tmpStokmaliyet.BitTarih = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BitTarih"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.BitTarih"])));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n                tmpStokmaliyet.YillikIs" +
 					"lemYapilacak = ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.YillikIslemYapilacak"]));
@@ -27,7 +27,7 @@ namespace Dorlevel.Common.Templates
 			this.Write(";\r\n                tmpStokmaliyet.SubeBazMaliyetHesapla = ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.SubeBazMaliyetHesapla"]));
 			this.Write(";\r\n                tmpStokmaliyet.MaliyetMerkezSubeKodu = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.MaliyetMerkezSubeKodu"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.MaliyetMerkezSubeKodu"])));
 			this.Write("\";\r\n                tmpStokmaliyet.DonguSayisi = ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(this.ParamList["Stokmaliyet.DonguSayisi"]));
 			this.Write(";\r\n                tmpStokmaliyet.SatIadeDonemORtFiyDegerlen = ");

@@ -14,10 +14,10 @@ namespace Dorlevel.Common.Templates
 					" tmpDynamicDateInc = ");
 this.Write(this.ToStringHelper.ToStringWithCulture(ParamList[ "XX_DYNAMICDATE"]));
 			this.Write(";\r\n\t\t\t\ttmpMrp.BASTAR = tmpDynamicDateInc==0?DateTime.ParseExact(\"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BASTAR"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BASTAR"] )));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now;\r\n\t\t\t\ttmpMrp.BITTAR = tmpDynamicD" +
 					"ateInc==0?DateTime.ParseExact(\"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BITTAR"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BITTAR"] )));
 			this.Write("\", \"yyyy-MM-dd HH:mm:ss\",null):DateTime.Now.AddDays(tmpDynamicDateInc);\r\n\t\t\t\tt" +
 					"mpMrp.Detayli = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.Detayli"] ));
@@ -28,9 +28,9 @@ this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.GnlYapKodDes
 			this.Write(";\r\n\t\t\t\ttmpMrp.YapKodKontrol = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.YapKodKontrol"] ));
 			this.Write(";\r\n\t\t\t\ttmpMrp.IsEmrHaricNoBas = \"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.IsEmrHaricNoBas"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.IsEmrHaricNoBas"] )));
 			this.Write("\";\r\n\t\t\t\ttmpMrp.IsEmrHaricNoBit = \"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.IsEmrHaricNoBit"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.IsEmrHaricNoBit"] )));
 			this.Write("\";\r\n\t\t\t\ttmpMrp.IsEmriKont = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.IsEmriKont"] ));
 			this.Write(";\r\n\t\t\t\ttmpMrp.MamKont = ");
@@ -49,7 +49,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.EslesenMevcu
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.PlanliSiparisIcinIsEmriAcilm" +
 						"asin"] ));
 			this.Write(";\r\n\t\t\t\ttmpMrp.FabrikaKodu = \"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.FabrikaKodu"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.FabrikaKodu"] )));
 			this.Write("\";\r\n\t\t\t\ttmpMrp.BelgeEslesmedeKumulasyonKontrol = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.BelgeEslesmedeKumulasyonKont" +
 						"rol"] ));
@@ -61,7 +61,7 @@ this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.KapasiteDeng
 			this.Write(";\r\n\t\t\t\ttmpMrp.KapasiteIhtiyaclariBolunsun = (TKapBolmePol)");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.KapasiteIhtiyaclariBolunsun"]));
 			this.Write(";\r\n\t\t\t\ttmpMrp.VardiyaPlanNo = \"");
-this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.VardiyaPlanNo"] ));
+this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.VardiyaPlanNo"] )));
 			this.Write("\";\r\n\t\t\t\ttmpMrp.FazlaMesaiKullanilsin = ");
 this.Write(this.ToStringHelper.ToStringWithCulture( ParamList[ "MRP.FazlaMesaiKullanilsin"] ));
 			this.Write(";\r\n\t\t\t\ttmpMrp.MGPCalistir();\r\n\t\t\t}\r\n\t\t\tcatch (Exception ex)\r\n\t\t\t{\r" +

@@ -8,11 +8,11 @@ namespace Dorlevel.Common.Templates
 		public override string TransformText()
 		{
 			this.Write("\r\n\t\tprivate void RunTemplate(NetXlib nx)\r\n\t\t{\t\r\n\t\t\ttry\r\n\t\t\t{\r\n\t\t\t\tstring tmpStokKoduBas = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.BaslangicMamul"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.BaslangicMamul"])));
 			this.Write("\";\r\n\t\t\t\tstring tmpStokKoduBit = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.BitisMamul"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.BitisMamul"])));
 			this.Write("\";\r\n\t\t\t\tstring tmpRevNo = \"");
-			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.RevizyonNo"]));
+			this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.RevizyonNo"])));
 			this.Write("\";\r\n\t\t\t\tTAcikReceteBilesenSirasi tmpAcikReceteBilesenSirasi = (TAcikReceteBilesenSirasi) ");
 			this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["AcikReceteAnalizi.BilesenSirasi"]));
 			this.Write(@";

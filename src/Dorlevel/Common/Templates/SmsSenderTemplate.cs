@@ -28,11 +28,6 @@ namespace Dorlevel.Common.Templates
             Write("\", tmpNetRS.FieldByName(\"CEPTEL\").AsString, \"1\", \"\");\r\n                    tmpNetRS.SonrakiK();\r\n                }\r\n\r\n                tmpSMSObj.SendMessagesSafely();\r\n            }\r\n            catch (Exception ex)\r\n            {\r\n\t\t\t\tthrow ex;\r\n            }\r\n            finally\r\n            {\r\n\t\t\t\tif(tmpNetRS!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpNetRS);\r\n\t\t\t\tif(tmpSMSObj!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpSMSObj);\r\n            }\r\n\t\t}");
             return this.GenerationEnvironment.ToString();
         }
-        private static string EscapeLiteral(string text)
-        {
-            return text.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\r", "\\r").Replace("\n", "\\n")
-                .Replace("\u0085", "\\u0085").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
-        }
 
         private System.Collections.Generic.Dictionary<string, object> ParamList
         {
