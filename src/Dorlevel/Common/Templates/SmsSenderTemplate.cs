@@ -20,13 +20,20 @@ namespace Dorlevel.Common.Templates
                 tmpNetRS = nx.Kernel.yeniNetRS(nx.Sirket);
 
                 tmpNetRS.Ac(""SELECT DISTINCT(CEPTEL) CEPTEL FROM KULLANP WHERE SSOUSERID IN (");
-            this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["RECIPENTS"])));
+            this.Write(this.IdList(ParamList["RECIPENTS"]));
             Write(")\");\r\n\t\t\t\t\r\n                while (!tmpNetRS.EOF)\r\n                {\r\n                    tmpSMSObj.AddMessage(\"");
             this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["TITLE"])));
             Write("\"+\", \"+\"");
             this.Write(EscapeLiteral(this.ToStringHelper.ToStringWithCulture(ParamList["MESSAGE"])));
             Write("\", tmpNetRS.FieldByName(\"CEPTEL\").AsString, \"1\", \"\");\r\n                    tmpNetRS.SonrakiK();\r\n                }\r\n\r\n                tmpSMSObj.SendMessagesSafely();\r\n            }\r\n            catch (Exception ex)\r\n            {\r\n\t\t\t\tthrow ex;\r\n            }\r\n            finally\r\n            {\r\n\t\t\t\tif(tmpNetRS!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpNetRS);\r\n\t\t\t\tif(tmpSMSObj!=null)\r\n\t\t\t\t\tMarshal.ReleaseComObject(tmpSMSObj);\r\n            }\r\n\t\t}");
             return this.GenerationEnvironment.ToString();
+        }
+        private string IdList(object value)
+        {
+            string[] ids = (this.ToStringHelper.ToStringWithCulture(value) ?? string.Empty).Split(',');
+            for (int i = 0; i < ids.Length; i++)
+                ids[i] = long.Parse(ids[i].Trim(), System.Globalization.NumberStyles.AllowLeadingSign, System.Globalization.CultureInfo.InvariantCulture).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return string.Join(",", ids);
         }
 
         private System.Collections.Generic.Dictionary<string, object> ParamList
