@@ -6,6 +6,7 @@ using System.Text;
 using System.Reflection;
 using System.Xml.Serialization;
 using System.IO;
+using System.Globalization;
 using icHelper;
 
 using ValvaTia;
@@ -309,7 +310,13 @@ namespace ValvaTia.Helper
                     }
                     break;
                 case (int)basicColumnType.columnTypeNum:
-                    tmpS = filterValue;
+                    decimal tmpNumValue;
+                    if (!decimal.TryParse(filterValue, NumberStyles.Float, CultureInfo.InvariantCulture, out tmpNumValue))
+                    {
+                        errStr = string.Format("{0} '{1}'", LocalizationHelper.localize("LUserMessages_NoNumberConvertion"), filterValue);
+                        return "";
+                    }
+                    tmpS = tmpNumValue.ToString(CultureInfo.InvariantCulture);
                     break;
                 default:
                     break;
