@@ -91,6 +91,9 @@ namespace Dorlevel.Tests.EduSurvey
             }
         }
 
+        // the user the requests are signed on as, without an administrator's rights (none: the administrator)
+        protected Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity SignedOnUser { get; set; }
+
         // the action's result; form: the request's values (the query of a GET, the form of a POST)
         protected ActionResult Request(ControllerBase controller, string area, string controllerName, string action, string form, bool post = false)
         {
@@ -103,10 +106,10 @@ namespace Dorlevel.Tests.EduSurvey
                 new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false));
             HttpContext.Current = http;
             LogonDetail.Current.IsAuthenticated = true;
-            LogonDetail.Current.IsAdmin = true;
+            LogonDetail.Current.IsAdmin = SignedOnUser == null;
             LogonDetail.Current.UserId = 1;
             LogonDetail.Current.CompanyId = 1;
-            LogonDetail.Current.UserInfo = new Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity { UserId = 1, Company = "1" };
+            LogonDetail.Current.UserInfo = SignedOnUser ?? new Dorlevel.HR.Lib.Authorization.Entity.HRUserPEntity { UserId = 1, Company = "1" };
             Dorlevel.Framework.Core.Security.Account.LogonDetail.SetCurrent(new Dorlevel.Framework.Core.Security.Account.LogonDetail
             {
                 UserId = 1,

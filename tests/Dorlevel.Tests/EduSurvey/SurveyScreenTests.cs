@@ -1,13 +1,22 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Web.Mvc;
+using Dorlevel.Framework.Core.Application.Providers;
+using Dorlevel.Framework.Core.Cache;
+using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
+using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Resource;
+using Dorlevel.HR.DataAccess.SurveyTest;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Recruit;
+using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Entity.SurveyTest;
+using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.SurveyTest.Controllers;
 using Dorlevel.Tests.HRWeb;
 using Xunit;
@@ -17,7 +26,9 @@ namespace Dorlevel.Tests.EduSurvey
     // The survey screens of 026 SurveyTest as the site runs them: a survey is designed (AddEditSurvey, AddQuestion),
     // assigned to an employee (AssignSurvey), filled in (SaveEvalResponses) and its results exported
     // (GenerateSurveyResultsAsXls); a survey without a name is refused with the validator's message; a survey that has
-    // been assigned is not deleted; deleting a question takes the sub-questions under its choices along.
+    // been assigned is not deleted; deleting a question takes the sub-questions under its choices along. A user without
+    // the surveys' rights saves only the answers of his own assignment (an employee's, or a candidate's with his own
+    // application), with the rights checks on.
     [Collection("PostgreSQL")]
     public class SurveyScreenTests
     {
@@ -35,6 +46,30 @@ namespace Dorlevel.Tests.EduSurvey
             EduSurveyDomain.Run((SurveyRequests site) =>
             {
                 Assert.Equal("Ayşe Kaya|Çok (5)|5,00", site.DesignAssignAnswerAndExport());
+            });
+        }
+
+        [Fact]
+        public void An_employee_saves_the_answers_of_his_own_assignment_and_not_of_a_colleagues()
+        {
+            if (!HasDatabase)
+                return;
+
+            SurveyRightsDomain.Run((SurveyRequests site) =>
+            {
+                Assert.Equal("own: answered 1; colleague's: waiting 0", site.AnswerAsEmployee());
+            });
+        }
+
+        [Fact]
+        public void A_candidates_answers_do_not_accept_the_application_of_another_account()
+        {
+            if (!HasDatabase)
+                return;
+
+            SurveyRightsDomain.Run((SurveyRequests site) =>
+            {
+                Assert.Equal("Validation Error; ApplicationInProgress", site.AnswerAsCandidateWithAnotherApplication());
             });
         }
 
@@ -60,6 +95,20 @@ namespace Dorlevel.Tests.EduSurvey
             {
                 Assert.Equal("kept; questions left 0", site.DeleteAssignedSurveyAndQuestion());
             });
+        }
+    }
+
+    // the survey requests with the rights checks on, in a domain of its own kept until the run ends: the rights code reads
+    // whether they are on at its first use
+    internal static class SurveyRightsDomain
+    {
+        private static readonly Lazy<AppDomain> Domain = new Lazy<AppDomain>(() => SiteDomain.Create("survey-rights"));
+
+        public static void Run(Action<SurveyRequests> request)
+        {
+            var site = SiteDomain.Open<SurveyRequests>(Domain.Value);
+            site.CheckRights();
+            request(site);
         }
     }
 
@@ -137,6 +186,76 @@ namespace Dorlevel.Tests.EduSurvey
             var sheet = (SpreadSheetEntity)((ViewResult)Request(new SurveyController(), "SurveyTest", "Survey", "GenerateSurveyResultsAsXls",
                 "surveyTestId=" + surveyId + "&evaluationId=" + assignment.RelatedEvalId)).Model;
             return sheet.Contents[1, 0] + "|" + sheet.Contents[1, 2] + "|" + sheet.Contents[2, 2];
+        }
+
+        // the rights checks on; the user 2 (an employee or a candidate) has no rights
+        public void CheckRights()
+        {
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            section.Auhorization.IsActive = true;
+            NAppConfiguration.Configure(section);
+            NCache.Current.Put("UserRights2", new UserAccessInfo { UserId = 2, ModuleRights = new Dictionary<int, UserRight>(), ProgRights = new Dictionary<string, UserRight>() }, TimeSpan.FromMinutes(10));
+        }
+
+        private ActionResult SaveAnswer(HRUserPEntity user, int surveyId, int assignmentId, long questionId, long choiceId, bool recruitMode = false, int applicationId = -1)
+        {
+            SignedOnUser = user;
+            try
+            {
+                return Request(new SurveyController(), "SurveyTest", "Survey", "SaveEvalResponses",
+                    "surveyTestId=" + surveyId + "&assignmentId=" + assignmentId + "&sid=&ChoiceIds=" + questionId + "&ChoiceValues=" + choiceId
+                    + "&ComplaintInfoValues=false&isCompleted=true&b2eMode=false&recruitMode=" + recruitMode.ToString().ToLower() + "&applicationId=" + applicationId, true);
+            }
+            finally
+            {
+                SignedOnUser = null;
+            }
+        }
+
+        private string StatusAndAnswers(int assignmentId)
+        {
+            return (BaseDAO.Get<SurveyTestAssignmentEntity>(assignmentId).StatusId == 1 ? "answered " : "waiting ")
+                + BaseDAO.GetByExpression<SurveyTestAnswerEntity>(a => a.AssignmentId == assignmentId, 0).Count;
+        }
+
+        // an employee saves his answers to the survey assigned to him and to a colleague: own | the colleague's
+        public string AnswerAsEmployee()
+        {
+            int surveyId = NewSurvey("Kasım anketi");
+            long questionId = AddQuestion(surveyId, "Hizmetten memnun musunuz?", "Az" + Sep + "Çok", "1" + Sep + "5");
+            int colleague = NewEmployee();
+            int employee = NewEmployee();
+            Assign(surveyId, colleague);
+            Assign(surveyId, employee);
+
+            var assignments = BaseDAO.GetByExpression<SurveyTestAssignmentEntity>(a => a.SurveyTestId == surveyId, 0);
+            int own = assignments.Single(a => a.RelatedPersonId == employee).AssignmentId;
+            int colleagues = assignments.Single(a => a.RelatedPersonId == colleague).AssignmentId;
+            long choiceId = BaseDAO.GetByExpression<SurveyTestChoiceEntity>(c => c.QuestionId == questionId, 0).First().ChoiceId;
+            var user = new HRUserPEntity { UserId = 2, Company = "1", EmployeeId = employee };
+            SaveAnswer(user, surveyId, own, questionId, choiceId);
+            SaveAnswer(user, surveyId, colleagues, questionId, choiceId);
+            return "own: " + StatusAndAnswers(own) + "; colleague's: " + StatusAndAnswers(colleagues);
+        }
+
+        // a candidate completes the survey of his application in recruit mode with the application of another account:
+        // the result | the other application's status
+        public string AnswerAsCandidateWithAnotherApplication()
+        {
+            int surveyId = NewSurvey("Aday anketi");
+            long questionId = AddQuestion(surveyId, "Vardiyalı çalışabilir misiniz?", "Evet" + Sep + "Hayır", "5" + Sep + "1");
+            int assignmentId = SurveyTestDAO.SaveAdvertisementAssignment(8401, surveyId, 0);
+            var other = new CvCandidateApplicationEntity { AccountId = 8402, CvCode = 1, AdvertisementCode = 8402, CandidateCode = 1, ApplicationStatus = ApplicationStatusEnum.ApplicationInProgress };
+            using (var persister = new NPersister())
+            {
+                persister.Save(other);
+                persister.Commit();
+            }
+
+            long choiceId = BaseDAO.GetByExpression<SurveyTestChoiceEntity>(c => c.QuestionId == questionId, 0).First().ChoiceId;
+            var result = SaveAnswer(new HRUserPEntity { UserId = 2, Company = "1", AccountUserId = 8401 }, surveyId, assignmentId, questionId, choiceId, true, other.ApplicationTraId);
+            return (result is JsonResult ? ((JsonResult)result).Data : result) + "; " + BaseDAO.Get<CvCandidateApplicationEntity>(other.ApplicationTraId).ApplicationStatus;
         }
 
         public string SaveWithoutName()

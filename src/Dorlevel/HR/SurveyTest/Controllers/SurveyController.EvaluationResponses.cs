@@ -16,7 +16,9 @@ using System.Web.Routing;
 using Dorlevel.HR.DataAccess.Recruit;
 using Dorlevel.HR.Entity.Recruit;
 using Dorlevel.HR.Lib;
+using Dorlevel.HR.Lib.Authorization;
 using Dorlevel.HR.Lib.Authorization.Entity;
+using Dorlevel.Framework.Core.Security.Authorization;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Enums.Recruit;
@@ -51,8 +53,11 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                 surveyAssign = SurveyTestDAO.GetSurveyAssignEntity(assignmentId);
             }
 
-            ///Validation
-            if (surveyAssign == null || surveyAssign.SurveyTestId != surveyTestId)
+            HRUserPEntity user = LogonDetail.Current.UserInfo as HRUserPEntity;
+            ///Validation: the signed-on respondent's assignment (in recruit mode the candidate account's, and its own application), or a user who may update the surveys
+            if (surveyAssign == null || surveyAssign.SurveyTestId != surveyTestId
+                || (surveyAssign.RelatedPersonId != null && surveyAssign.RelatedPersonId != (recruitMode ? user.AccountUserId : user.EmployeeId) && !HRAuthorizationUtil.HasRights(MenuModule.SurveyTest, 1, OperationType.Update))
+                || (recruitMode && isCompleted && BaseDAO.Get<CvCandidateApplicationEntity>(applicationId)?.AccountId != user.AccountUserId))
             {
                 res.Data = "Validation Error"; return res;
             }
@@ -167,7 +172,6 @@ namespace Dorlevel.HR.SurveyTest.Controllers
                                 CvAdvertisementDetailsEntity advertisement = BaseDAO.GetByExpression<CvAdvertisementDetailsEntity>(adv => adv.AdvertisementId == application.AdvertisementCode).First();
 
                                 RecruitDAO.createEventLog(LogTypeEnum.ApplicationSuccessful, Dorlevel.HR.Entity.Common.ObjectTypeEnum.Candidate, application.CvCode, advertisement.AdvertisementCode.ToString() + " nolu ilana başvuru yapıldı.");
-                                HRUserPEntity user = LogonDetail.Current.UserInfo as HRUserPEntity;
                                 int id = user.AccountUserId != null ? user.AccountUserId.Value : -1;
                                 AccountEntity account = BaseDAO.Get<AccountEntity>(id);
                                 RecruitDAO.SendMailFirstApplication(MailTemplateTypeEnum.Application, account, advertisement.AdvertisementCode);
