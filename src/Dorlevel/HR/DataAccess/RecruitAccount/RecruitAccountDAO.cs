@@ -79,7 +79,7 @@ namespace Dorlevel.HR.DataAccess.RecruitAccount
 
         public virtual int ValidateUser(string userName, string password)
         {
-            return BaseDAO.Count<AccountEntity>(m => m.UserName == userName);
+            return BaseDAO.Count<AccountEntity>(m => m.UserName == userName && m.Password == Encryption.EncryptSha512(password));
         }
 
 
