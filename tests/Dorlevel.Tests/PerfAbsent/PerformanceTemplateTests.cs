@@ -7,6 +7,7 @@ using Dorlevel.HR.Entity.Performance;
 using Dorlevel.HR.Performance.Controllers;
 using Dorlevel.HR.Resource;
 using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.PerfAbsent
@@ -45,6 +46,25 @@ namespace Dorlevel.Tests.PerfAbsent
             Assert.IsAssignableFrom<JavaScriptResult>(AddEvaluator(template.Code, EvaluatorTypeEnum.Himself, 40, out controller));
             Assert.Equal(true, controller.SumOfWeightOverThan100(template.Code).Data);
             Assert.Equal(new[] { 40.0, 60.0 }, BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(e => e.TemplateId == template.Code).Select(e => e.Weight).OrderBy(w => w).ToArray());
+        }
+
+        // a user who may only see the templates is refused adding, changing and deleting a template's evaluator groups, as he
+        // is refused the template's own
+        [Fact]
+        public void A_user_with_only_the_list_right_is_refused_changing_the_evaluator_groups()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var template = SaveTemplate("Yetki şablonu");
+            TemplateEvaluativeController controller;
+            AddEvaluator(template.Code, EvaluatorTypeEnum.Supervisor, 60, out controller);
+            int id = BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(e => e.TemplateId == template.Code).Single().EvaluatorGroupId;
+
+            string type = typeof(TemplateEvaluativeController).AssemblyQualifiedName, values = "TemplateId=" + template.Code + "&EvaluatorGroupType=3&Weight=20";
+            Assert.Equal("refused", RightsRequest.Site.Post(9107, AuthorizationCode.PerformanceTemplate, 0, type, "Add", "id=" + template.Code + "&" + values));
+            Assert.Equal("refused", RightsRequest.Site.Post(9107, AuthorizationCode.PerformanceTemplate, 0, type, "Edit", "id=" + id + "&EvaluatorGroupId=" + id + "&" + values));
+            Assert.Equal("refused", RightsRequest.Site.Post(9107, AuthorizationCode.PerformanceTemplate, 0, type, "Delete", "id=" + id));
+            Assert.Equal(new[] { 60.0 }, BaseDAO.GetByExpression<PerformanceTemplateEvaluatorEntity>(e => e.TemplateId == template.Code).Select(e => e.Weight).ToArray());
         }
 
         [Fact]

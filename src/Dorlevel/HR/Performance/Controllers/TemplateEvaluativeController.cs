@@ -80,6 +80,7 @@ namespace Dorlevel.HR.Performance.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize(AuthorizationCode.PerformanceTemplate, (OperationType)(OperationType.Create))]
         public ActionResult Add(int id, PerformanceTemplateEvaluatorEntity entity)
         {
             if (ModelState.IsValid)
@@ -108,6 +109,7 @@ namespace Dorlevel.HR.Performance.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize(AuthorizationCode.PerformanceTemplate, (OperationType)(OperationType.Update))]
         public ActionResult Edit(int id, PerformanceTemplateEvaluatorEntity entity)
         {
             if (ModelState.IsValid)
@@ -135,6 +137,7 @@ namespace Dorlevel.HR.Performance.Controllers
         }
 
         [HttpPost]
+        [NActionAuthorize(AuthorizationCode.PerformanceTemplate, (OperationType)(OperationType.Delete))]
         public ActionResult Delete(int id, FormCollection collection)
         {
             PerformanceTemplateEvaluatorEntity PerformanceTemplateEvaluatorEntity = BaseDAO.Get<PerformanceTemplateEvaluatorEntity>(id);
