@@ -6,8 +6,11 @@ using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.Education.Controllers;
 using Dorlevel.HR.Entity.Calendar;
+using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Education;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.Tests.Framework;
+using Dorlevel.Tests.HRWeb;
 using Xunit;
 
 namespace Dorlevel.Tests.EduSurvey
@@ -40,6 +43,22 @@ namespace Dorlevel.Tests.EduSurvey
             {
                 Assert.Equal("saved, score 85", site.EditParticipant());
             });
+        }
+
+        // a user who may only see the realised educations is refused deleting a participant's document, as he is refused
+        // deleting the education's own
+        [Fact]
+        public void A_user_with_only_the_list_right_is_refused_deleting_a_participants_document()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var document = new DocumentEntity { FileName = "katilim.txt", FileType = "txt", Content = new byte[] { 65 }, ContentLength = 1, TableTypeId = 1, InsertDate = DateTime.Now };
+            BaseDAO.Save(document);
+            BaseDAO.Save(new EducationRealParticipantDocumentEntity { Id = 7, DocumentId = document.Id });
+
+            Assert.Equal("refused", RightsRequest.Site.Post(9108, 402, 3, typeof(EducationRealParticipantDocumentController).AssemblyQualifiedName, "Delete",
+                "matchId=7&documentId=" + document.Id));
+            Assert.Equal(1, BaseDAO.Count<EducationRealParticipantDocumentEntity>(d => d.DocumentId == document.Id));
         }
     }
 

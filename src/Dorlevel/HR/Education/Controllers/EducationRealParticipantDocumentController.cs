@@ -90,6 +90,7 @@ namespace Dorlevel.HR.Education.Controllers
         }
 
         [HttpPost]
+        [HrActionAuthorize(402, 3, OperationType.Delete)]
         public ActionResult Delete(int matchId, int documentId, FormCollection collection)
         {
             IList<EducationRealParticipantDocumentEntity> matches = BaseDAO.GetByExpression<EducationRealParticipantDocumentEntity>(i => i.Id == matchId && i.DocumentId == documentId);
