@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
@@ -31,6 +32,8 @@ namespace Dorlevel.HR.Main.Controllers
         public ActionResult DownloadReport(int id)
         {
             var reportResult = BaseDAO.Get<ReportResultEntity>(id.ToLong());
+            if (!new AjmController().GetAllTasksOfUser(LogonDetail.Current.UserId).Any(t => t.Id == reportResult.TaskId))
+                return HttpNotFound();
             Response.AddHeader("content-disposition", reportResult.FileName);
             var contentType = RenderingOptions.GetReportContentType(reportResult.Extension);
             return new FileContentResult(reportResult.Content, RenderingOptions.GetContentType(contentType));
