@@ -49,10 +49,45 @@ namespace Dorlevel.Tests.HRMainScreens
                 Services.AjmServiceTests.OnWcfThread(() => { host.Close(); return true; });
             }
         }
+
+        // a form page opens in a frame with the user's token: on the NDF server's host, as the page's links name it
+        // (070's and 080's LoadIFrame); a link naming another host is refused, and the token is not sent there
+        [Fact]
+        public void The_form_frame_opens_only_on_the_host_of_the_NDF_server()
+        {
+            // the site's setting, in the configuration of the request's domain
+            string config = Path.Combine(Path.GetTempPath(), "hrmain-ndf-" + Guid.NewGuid().ToString("N") + ".config");
+            var document = XDocument.Load(typeof(NdfScreenTests).Assembly.Location + ".config");
+            document.Root.Element("appSettings").Add(new XElement("add", new XAttribute("key", "NDFManagementServiceURL"), new XAttribute("value", "http://127.0.0.1:2042/NDFManagementService.svc")));
+            document.Save(config);
+            AppDomain domain = AppDomain.CreateDomain("hrmain-ndf-frame", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            try
+            {
+                Assert.Equal("http://127.0.0.1:2042/forms/izin?TOKEN= 403 http://127.0.0.1:2042/forms/izin?TOKEN= 403",
+                    SiteDomain.Open<NdfRequest>(domain).Frames("127.0.0.1:2042/forms/izin", "forms.example.org/izin"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                File.Delete(config);
+            }
+        }
     }
 
     public class NdfRequest : ScreenRequest
     {
+        // the frame's address up to the token, or the refusal's status, of the NDF page's and the B2E portal's LoadIFrame
+        public string Frames(params string[] sources)
+        {
+            SiteDomain.SignOn();
+            var loadFrames = new Func<string, ActionResult>[] { new Dorlevel.HR.NDF.Controllers.HomeController().LoadIFrame, new Dorlevel.HR.B2E.Controllers.HomeController().LoadIFrame };
+            return string.Join(" ", loadFrames.SelectMany(load => sources.Select(src => load(src))).Select(result => result is ViewResult view
+                ? ((string)view.ViewBag.Src).Substring(0, ((string)view.ViewBag.Src).IndexOf("TOKEN=") + 6)
+                : ((HttpStatusCodeResult)result).StatusCode.ToString()));
+        }
+
         public string Projects()
         {
             SiteDomain.SignOn();

@@ -51,6 +51,8 @@ namespace Dorlevel.HR.Web.Configuration
 
         public static string NDFStaticDomainName { get; private set; }
 
+        public static string NDFManagementServiceURL { get; private set; }
+
         public static PayrollModeEnum PayrollIntegrationMode { get; set; }
 
         public static string ProductName { get; set; }
@@ -85,6 +87,7 @@ namespace Dorlevel.HR.Web.Configuration
             AjmServiceAddr = ConfigurationManager.AppSettings["AjmServiceAddr"].Assigned() ? ConfigurationManager.AppSettings["AjmServiceAddr"] : "net.tcp://localhost:2023/HRAJMService/";
             SsoServiceAddr = ConfigurationManager.AppSettings["SsoServiceAddr"].Assigned() ? "net.tcp:" + ConfigurationManager.AppSettings["SsoServiceAddr"] : "net.tcp://localhost:2023/DorlevelSsoService"; ;
             NDFStaticDomainName = ConfigurationManager.AppSettings["NDFStaticDomainName"].Assigned() ? ConfigurationManager.AppSettings["NDFStaticDomainName"] : string.Empty;
+            NDFManagementServiceURL = ConfigurationManager.AppSettings["NDFManagementServiceURL"].Assigned() ? ConfigurationManager.AppSettings["NDFManagementServiceURL"] : string.Empty;
             WorkArea = ConfigurationManager.AppSettings["WorkArea"].Assigned() ? ConfigurationManager.AppSettings["WorkArea"] : string.Empty;
             
             PayrollModeEnum payrollMode = ConfigurationManager.AppSettings["PayrollMode"].Assigned() ? (PayrollModeEnum)Convert.ToInt32(ConfigurationManager.AppSettings["PayrollMode"]) : 0;
