@@ -15,6 +15,20 @@ namespace Dorlevel.HR.DTO.Criteria
         }
 
         /// <summary>
+        /// Serialize'ın yazdığı tek $type değerleri kriter nesneleridir (ICriteriaObject); başka bir tip okunmaz
+        /// </summary>
+        private class CriteriaTypeBinder : Newtonsoft.Json.Serialization.DefaultSerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = base.BindToType(assemblyName, typeName);
+                if (!typeof(ICriteriaObject).IsAssignableFrom(type))
+                    throw new JsonSerializationException("Type is not a criteria type: " + typeName);
+                return type;
+            }
+        }
+
+        /// <summary>
         /// Criteria serializationına uygun tip ver, sonrası sefa arayan herkese
         /// </summary>
         /// <param name="json"></param>
@@ -58,7 +72,8 @@ namespace Dorlevel.HR.DTO.Criteria
             var configuredModel = JsonConvert.DeserializeObject<TModel>(json, new JsonSerializerSettings
             {
                 TypeNameHandling =
-                    TypeNameHandling.Auto // tipi bilinen bir noktada typenamehandling auto, tüm değerleri <Type, json obj değeri> olarak yollar. Böylece InterFace'den türetilamsı muhtemel her tip directe deserialize edilebilir...
+                    TypeNameHandling.Auto, // tipi bilinen bir noktada typenamehandling auto, tüm değerleri <Type, json obj değeri> olarak yollar. Böylece InterFace'den türetilamsı muhtemel her tip directe deserialize edilebilir...
+                SerializationBinder = new CriteriaTypeBinder()
             });
             return configuredModel;
         }
