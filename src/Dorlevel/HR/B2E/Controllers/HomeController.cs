@@ -657,9 +657,9 @@ namespace Dorlevel.HR.B2E.Controllers
                     int firstDayInWeek = Convert.ToInt32(ci.DateTimeFormat.FirstDayOfWeek);  // First day in week depends on culture, In US, first day will be Sunday, In Turkey, First day will be Monday
                     int varDayInWeek = Convert.ToInt32(ci.Calendar.GetDayOfWeek(DateTime.Now));
 
-                    var day = varDayInWeek - firstDayInWeek;
+                    var day = (varDayInWeek - firstDayInWeek + 7) % 7;
                     beginDate = DateTime.Now.AddDays(-day);
-                    endDate = DateTime.Now.AddDays((7 - varDayInWeek));
+                    endDate = beginDate.AddDays(6);
 
                 }
                 else  // monthly
@@ -725,9 +725,9 @@ namespace Dorlevel.HR.B2E.Controllers
                 int firstDayInWeek = Convert.ToInt32(ci.DateTimeFormat.FirstDayOfWeek);  // First day in week depends on culture, In US, first day will be Sunday, In Turkey, First day will be Monday
                 int varDayInWeek = Convert.ToInt32(ci.Calendar.GetDayOfWeek(DateTime.Now));
 
-                var day = varDayInWeek - firstDayInWeek;
+                var day = (varDayInWeek - firstDayInWeek + 7) % 7;
                 begin = DateTime.Now.AddDays(-day);
-                end = DateTime.Now.AddDays((7 - varDayInWeek));
+                end = begin.AddDays(6);
 
             }
             else  // monthly
