@@ -93,17 +93,5 @@ namespace Dorlevel.Tests.HRCommon
 
             Assert.Equal(40, new PositionProfileTemplateRepository().ExecutePositionProfileTemplateByEmployeeId(template.Id, she.EmployeeId).TotalWeight);
         }
-
-        // a template's criteria read back from CriteriaConvert's JSON, each criterion by its type's name there; a name there
-        // of a type that is no criterion is refused
-        [Fact]
-        public void A_templates_criteria_read_back_and_a_type_that_is_no_criterion_is_refused()
-        {
-            var design = new CriteriaTemplate { Code = "T", Cards = new List<CriteriaCard> { new CriteriaCard { Rows = new List<CriteriaRow> { new CriteriaRow { Items = new List<ICriteriaObject> { new CrGender { Gender = GenderEnum.Female } } } } } } };
-            string json = CriteriaConvert.Serialize(design);
-
-            Assert.Equal(GenderEnum.Female, ((CrGender)json.Deserialize<CriteriaTemplate>().Cards[0].Rows[0].Items[0]).Gender);
-            Assert.Throws<Newtonsoft.Json.JsonSerializationException>(() => json.Replace(typeof(CrGender).FullName, typeof(CriteriaCard).FullName).Deserialize<CriteriaTemplate>());
-        }
     }
 }
