@@ -506,7 +506,7 @@ namespace Dorlevel.HR.B2E.Controllers
 
             foreach (SurveyTestAssignmentEntity survey in pageOfSurveys.PageOfResults)
             {
-                survey.EvaluateLink = "<a href=\"" + Url.Action("EvaluateSurvey", "../SurveyTest/Survey", new { testId = survey.SurveyTestId, assignId = survey.AssignmentId, isFromB2E = true }) + "\">" + NLanguageResource.Translate(LangSurveyTest.Apply) + "</a>";
+                survey.EvaluateLink = "<a href=\"" + Url.Action("EvaluateSurvey", "../SurveyTest/Survey", new { surveyTestId = survey.SurveyTestId, assignmentId = survey.AssignmentId, b2eMode = true }) + "\">" + NLanguageResource.Translate(LangSurveyTest.Apply) + "</a>";
             }
             return GridViewModel(new NGridData("assignedSurveys", pageOfSurveys));
         }
