@@ -57,5 +57,14 @@ namespace Dorlevel.Tests.Services
             paramList["RECIPENTS"] = "5,ali";
             Assert.Throws<FormatException>(() => Transform(new SmsSenderTemplate(), paramList));
         }
+
+        [Fact]
+        public void VbsKeepsAPasswordWithAQuoteInItsString()
+        {
+            var paramList = Params("VBS.", "CallerAppStr", "DbType", "DbName", "DbUser", "DbUserPwd", "DorlevelUser", "DorlevelSube", "Code");
+            paramList["VBS.DorlevelUserPwd"] = "a\"b";
+
+            Assert.Contains(", \"a\"\"b\", 0)", Transform(new VbsTemplate(), paramList));
+        }
     }
 }

@@ -34,7 +34,7 @@ namespace Dorlevel.Common.Templates
             this.Write(", \"");
             
             #line 7 "M:\Firma\Dorlevel.NetOpenApi.ServisTaslak\Dorlevel.Common\Templates\VbsTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbName"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DbName"]).Replace("\"", "\"\""));
             
             #line default
             #line hidden
@@ -55,14 +55,14 @@ namespace Dorlevel.Common.Templates
             this.Write("\", \"");
             
             #line 7 "M:\Firma\Dorlevel.NetOpenApi.ServisTaslak\Dorlevel.Common\Templates\VbsTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DorlevelUser"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DorlevelUser"]).Replace("\"", "\"\""));
             
             #line default
             #line hidden
             this.Write("\", \"");
             
             #line 7 "M:\Firma\Dorlevel.NetOpenApi.ServisTaslak\Dorlevel.Common\Templates\VbsTemplate.tt"
-            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DorlevelUserPwd"]));
+            this.Write(this.ToStringHelper.ToStringWithCulture(ParamList["VBS.DorlevelUserPwd"]).Replace("\"", "\"\""));
             
             #line default
             #line hidden

@@ -485,10 +485,8 @@ namespace Dorlevel.HR.B2E.Controllers
         }
 
         [GridAction(EnableCustomBinding = true)]
-        public ActionResult GetAssignedSurveys()
+        public ActionResult GetAssignedSurveys(GridCommand gridCommand)
         {
-            GridCommand gridCommand = new GridCommand();
-
             int employId = -1;
 
             if (LogonDetail.Current.IsAuthenticated)
@@ -512,10 +510,8 @@ namespace Dorlevel.HR.B2E.Controllers
         }
 
         [GridAction(EnableCustomBinding = true)]
-        public ActionResult GetMyPerRequests()
+        public ActionResult GetMyPerRequests(GridCommand gridCommand)
         {
-            GridCommand gridCommand = new GridCommand();
-
             int employId = -1;
 
             if (LogonDetail.Current.IsAuthenticated)
