@@ -19,6 +19,7 @@ using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Lib.Authorization.Entity;
 using Dorlevel.HR.SurveyTest.Controllers;
 using Dorlevel.Tests.HRWeb;
+using Telerik.Web.Mvc;
 using Xunit;
 
 namespace Dorlevel.Tests.EduSurvey
@@ -70,6 +71,18 @@ namespace Dorlevel.Tests.EduSurvey
             SurveyRightsDomain.Run((SurveyRequests site) =>
             {
                 Assert.Equal("Validation Error; ApplicationInProgress", site.AnswerAsCandidateWithAnotherApplication());
+            });
+        }
+
+        [Fact]
+        public void The_self_service_lists_the_employees_assigned_survey_and_its_apply_link_opens_the_answer_screen()
+        {
+            if (!HasDatabase)
+                return;
+
+            EduSurveyDomain.Run((SurveyRequests site) =>
+            {
+                Assert.Equal("listed 1; opens its assignment", site.ApplyFromSelfService());
             });
         }
 
@@ -256,6 +269,31 @@ namespace Dorlevel.Tests.EduSurvey
             long choiceId = BaseDAO.GetByExpression<SurveyTestChoiceEntity>(c => c.QuestionId == questionId, 0).First().ChoiceId;
             var result = SaveAnswer(new HRUserPEntity { UserId = 2, Company = "1", AccountUserId = 8401 }, surveyId, assignmentId, questionId, choiceId, true, other.ApplicationTraId);
             return (result is JsonResult ? ((JsonResult)result).Data : result) + "; " + BaseDAO.Get<CvCandidateApplicationEntity>(other.ApplicationTraId).ApplicationStatus;
+        }
+
+        // the self-service grid of the employee's published, current assignment, and its Apply link followed: listed | what it opens
+        public string ApplyFromSelfService()
+        {
+            int surveyId = NewSurvey("Aralık anketi");
+            int employeeId = NewEmployee();
+            Assign(surveyId, employeeId);
+            var assignment = BaseDAO.GetByExpression<SurveyTestAssignmentEntity>(a => a.SurveyTestId == surveyId, 0).Single();
+            assignment.StatusId = (int)TestStatusEnum.Published;
+            BaseDAO.SaveOrUpdate(assignment);
+
+            SignedOnUser = new HRUserPEntity { UserId = 2, Company = "1", EmployeeId = employeeId };
+            try
+            {
+                var listed = ((GridModel)((ViewResult)Request(new Dorlevel.HR.B2E.Controllers.HomeController(), "B2E", "Home", "GetAssignedSurveys", "page=1&size=20")).Model).Data.Cast<SurveyTestAssignmentEntity>().ToList();
+                string link = listed.Single().EvaluateLink;
+                string query = link.Substring(link.IndexOf('?') + 1, link.IndexOf('"', link.IndexOf('?')) - link.IndexOf('?') - 1);
+                var view = (ViewResult)Request(new SurveyController(), "SurveyTest", "Survey", "EvaluateSurvey", query);
+                return "listed " + listed.Count + "; opens " + (Equals(view.ViewData["SurveyTestId"], surveyId) && Equals(view.ViewData["AssignmentId"], assignment.AssignmentId) ? "its assignment" : query);
+            }
+            finally
+            {
+                SignedOnUser = null;
+            }
         }
 
         public string SaveWithoutName()
