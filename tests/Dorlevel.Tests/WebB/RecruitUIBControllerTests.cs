@@ -122,6 +122,43 @@ namespace Dorlevel.Tests.WebB
 
             SiteDomain.Run("webb-home", (HomeUIBRequest site) => Assert.Equal(new[] { "Kariyer günü: Herkes davetlidir" }, site.ListedAnnouncements()));
         }
+
+        // a page opens in the career site's frame (HomeUIB's and Home's LoadIFrame) on the NDF server's host, as the NDF
+        // page's and B2E's frames do; an address on another host is refused
+        [Fact]
+        public void The_frame_opens_only_on_the_host_of_the_NDF_server()
+        {
+            // the site's setting, in the configuration of the request's domain
+            string config = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "webb-frame-" + Guid.NewGuid().ToString("N") + ".config");
+            var document = System.Xml.Linq.XDocument.Load(typeof(RecruitUIBControllerTests).Assembly.Location + ".config");
+            document.Root.Element("appSettings").Add(new System.Xml.Linq.XElement("add", new System.Xml.Linq.XAttribute("key", "NDFManagementServiceURL"), new System.Xml.Linq.XAttribute("value", "http://127.0.0.1:2042/NDFManagementService.svc")));
+            document.Save(config);
+            AppDomain domain = AppDomain.CreateDomain("webb-frame", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = config });
+            domain.SetData(".appVPath", "/");
+            domain.SetData(".appPath", AppDomain.CurrentDomain.BaseDirectory);
+            try
+            {
+                Assert.Equal("http://127.0.0.1:2042/forms/basvuru 403 http://127.0.0.1:2042/forms/basvuru 403",
+                    SiteDomain.Open<RecruitFrameRequest>(domain).Frames("127.0.0.1:2042/forms/basvuru", "forms.example.org/basvuru"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+                System.IO.File.Delete(config);
+            }
+        }
+    }
+
+    public class RecruitFrameRequest : MarshalByRefObject
+    {
+        // the frame's address, or the refusal's status, of HomeUIB's and Home's LoadIFrame; no one is signed on
+        public string Frames(params string[] sources)
+        {
+            SiteDomain.SignOn(false);
+            var loadFrames = new Func<string, ActionResult>[] { new HomeUIBController(null, null, null, null).LoadIFrame, new HomeController().LoadIFrame };
+            return string.Join(" ", loadFrames.SelectMany(load => sources.Select(src => load(src))).Select(result => result is ViewResult view
+                ? (string)view.ViewBag.Src : ((HttpStatusCodeResult)result).StatusCode.ToString()));
+        }
     }
 
     public class HomeUIBRequest : MarshalByRefObject

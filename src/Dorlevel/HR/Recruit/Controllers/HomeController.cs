@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.Extensions;
@@ -190,6 +191,10 @@ namespace Dorlevel.HR.Recruit.Controllers
         public ActionResult LoadIFrame(string src)
         {
             ViewBag.Src = string.Format("http://{0}", src);
+            // the frame opens only on the NDF server (its management service's host) or on the configured static domain
+            Uri frame;
+            if (!Uri.TryCreate((string)ViewBag.Src, UriKind.Absolute, out frame) || !new[] { HRWebConfiguration.NDFManagementServiceURL, HRWebConfiguration.NDFStaticDomainName }.Any(own => Uri.TryCreate(own, UriKind.Absolute, out Uri ownUri) && ownUri.Host == frame.Host))
+                return new HttpStatusCodeResult(System.Net.HttpStatusCode.Forbidden);
             return View();
         }
 
