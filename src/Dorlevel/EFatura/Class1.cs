@@ -1667,7 +1667,7 @@ namespace Dorlevel.EFatura
                     !emdocbinaryNode.Attributes["filename"].Value.EndsWith(".xslt", StringComparison.InvariantCultureIgnoreCase) &&
                     !String.IsNullOrEmpty(emdocbinaryNode.InnerText))
                 {
-                    var path = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1}", Guid.NewGuid(), emdocbinaryNode.Attributes["filename"].Value));
+                    var path = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1}", Guid.NewGuid(), Path.GetFileName(emdocbinaryNode.Attributes["filename"].Value)));
                     File.WriteAllBytes(path, Convert.FromBase64String(emdocbinaryNode.InnerText));
                     Process.Start(path);
                 }                
@@ -1737,7 +1737,7 @@ namespace Dorlevel.EFatura
                         StringComparison.InvariantCultureIgnoreCase) &&
                     !String.IsNullOrEmpty(emdocbinaryNode.InnerText))
                 {
-                    var path = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1}", Guid.NewGuid(), emdocbinaryNode.Attributes["filename"].Value));
+                    var path = Path.Combine(Path.GetTempPath(), string.Format("{0}_{1}", Guid.NewGuid(), Path.GetFileName(emdocbinaryNode.Attributes["filename"].Value)));
                     File.WriteAllBytes(path, Convert.FromBase64String(emdocbinaryNode.InnerText));
                     Process.Start(path);
                 }
