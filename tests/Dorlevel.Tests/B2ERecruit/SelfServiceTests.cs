@@ -5,6 +5,7 @@ using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.B2E.Controllers;
+using Dorlevel.HR.Common.Models;
 using Dorlevel.HR.DTO.EmpDebit;
 using Dorlevel.Framework.Resource;
 using Dorlevel.HR.Entity.Absentee;
@@ -18,8 +19,9 @@ using Xunit;
 namespace Dorlevel.Tests.B2ERecruit
 {
     // The employee self-service portal (080) as its screens run: the home page's happy-days widget (the month's birthdays, the
-    // default setting), its who-is-absent widget (today's absences not rejected), the leave plans and the
-    // advance requests (on the test PostgreSQL of build/test.sh, the requests in a site's domain).
+    // default setting), its who-is-absent widget (today's absences not rejected), the leave plans, the
+    // advance requests, and the edits of the employee's own education sub-requests and personal information (on the test
+    // PostgreSQL of build/test.sh, the requests in a site's domain).
     [Collection("PostgreSQL")]
     public class SelfServiceTests
     {
@@ -58,6 +60,14 @@ namespace Dorlevel.Tests.B2ERecruit
         {
             if (!HasDatabase) return;
             Assert.Equal("2500", ScreenRequest.Run((SelfServiceRequest site) => site.Debts()));
+        }
+
+        [Fact]
+        public void An_employee_edits_his_own_requests_and_personal_information_and_not_a_colleagues()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("own: Excel ileri 0; colleague's: HttpUnauthorizedResult 0; info: Veli, colleague's: HttpStatusCodeResult none",
+                ScreenRequest.Run((SelfServiceRequest site) => site.OwnRequestsAndInfo()));
         }
     }
 
@@ -142,6 +152,31 @@ namespace Dorlevel.Tests.B2ERecruit
             SignOn(employeeId);
             Controller<DebtAdvanceController>("B2E", "DebtAdvance", "Add").Add(new EmployeeDebitRequestDTO { EmployeeId = employeeId, RequestedAmount = 2500, RequestedInstallmentCount = 1 }, new FormCollection());
             return string.Join(",", BaseDAO.GetByExpression<EmployeeDebitRequestEntity>(r => r.EmployeeId == employeeId).Select(r => (int)r.RequestedAmount));
+        }
+
+        // the sub-requests an employee made (his own and a colleague's, both waiting for HR) edited with the HR confirmation set;
+        // his pending personal information, then a colleague's posted on his own page
+        public string OwnRequestsAndInfo()
+        {
+            SignOn(0);
+            int employeeId = NewEmployee(DateTime.Today.AddYears(-30)), colleague = NewEmployee(DateTime.Today.AddYears(-31));
+            var own = new B2EEducationRequestEntity { Name = "Excel", RequestEmployeeId = employeeId, DemandantEmployeeId = colleague, HrConfirmation = 0 };
+            var colleagues = new B2EEducationRequestEntity { Name = "Word", RequestEmployeeId = colleague, DemandantEmployeeId = employeeId, HrConfirmation = 0 };
+            BaseDAO.Save(own);
+            BaseDAO.Save(colleagues);
+            SignOn(employeeId);
+            Controller<EducationRequestController>("B2E", "EducationRequest", "EditSubRequest")
+                .EditSubRequest(new B2EEducationRequestEntity { Code = own.Code, Name = "Excel ileri", DemandantEmployeeId = colleague, HrConfirmation = 1 });
+            var refused = Controller<EducationRequestController>("B2E", "EducationRequest", "EditSubRequest")
+                .EditSubRequest(new B2EEducationRequestEntity { Code = colleagues.Code, Name = "Word ileri", DemandantEmployeeId = employeeId, HrConfirmation = 1 });
+            var ownSaved = BaseDAO.Get<B2EEducationRequestEntity>(own.Code);
+
+            Controller<PersonalInformationController>("B2E", "PersonalInformation", "EditPersonalInfo")
+                .EditPersonalInfo(employeeId, new PersonalInfoModel { IdentityEntity = new B2EIdentityEntity { EmployeeCode = employeeId, FathersName = "Veli" } }, null);
+            var infoRefused = Controller<PersonalInformationController>("B2E", "PersonalInformation", "EditPersonalInfo")
+                .EditPersonalInfo(employeeId, new PersonalInfoModel { IdentityEntity = new B2EIdentityEntity { EmployeeCode = colleague, FathersName = "Baskasi" } }, null);
+            return "own: " + ownSaved.Name + " " + ownSaved.HrConfirmation + "; colleague's: " + refused.GetType().Name + " " + BaseDAO.Get<B2EEducationRequestEntity>(colleagues.Code).HrConfirmation
+                + "; info: " + BaseDAO.Get<B2EIdentityEntity>(employeeId)?.FathersName + ", colleague's: " + infoRefused.GetType().Name + " " + (BaseDAO.Get<B2EIdentityEntity>(colleague)?.FathersName ?? "none");
         }
     }
 }

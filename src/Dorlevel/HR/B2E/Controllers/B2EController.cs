@@ -257,9 +257,21 @@ namespace Dorlevel.HR.B2E.Controllers
         [HttpPost]
         public ActionResult EditSubRequest(B2EEducationRequestEntity model)
         {
+            B2EEducationRequestEntity req = BaseDAO.Get<B2EEducationRequestEntity>(model.Code);
+            if (req == null || req.RequestEmployeeId != ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId)
+            {
+                return new HttpUnauthorizedResult();
+            }
             if (ModelState.IsValid)
             {           
                 model.RequestEmployeeId = ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId;
+                // the demandant and the approvals stay as stored
+                model.DemandantEmployeeId = req.DemandantEmployeeId;
+                model.SectionConfirmation = req.SectionConfirmation;
+                model.SectionConfirmationId = req.SectionConfirmationId;
+                model.SectionRejectionReason = req.SectionRejectionReason;
+                model.HrConfirmation = req.HrConfirmation;
+                model.HrConfirmationReason = req.HrConfirmationReason;
                 BaseDAO.Update(model);
                 
                 AddSuccessNotification();

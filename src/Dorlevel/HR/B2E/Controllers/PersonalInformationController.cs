@@ -7,10 +7,14 @@ namespace Dorlevel.HR.B2E.Controllers
     using Dorlevel.HR.Entity.B2E;
     using Dorlevel.HR.Entity.Employee;
     using Dorlevel.HR.Lib;
+    using Dorlevel.HR.Lib.Authorization;
     using Dorlevel.HR.Lib.Authorization.Entity;
+    using Dorlevel.HR.Web.Attribute;
+    using Dorlevel.Framework.Core.Security.Authorization;
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Net;
     using System.Web.Mvc;
     using Telerik.Web.Mvc;
 
@@ -175,6 +179,12 @@ namespace Dorlevel.HR.B2E.Controllers
         [HttpPost]
         public ActionResult EditPersonalInfo(int id, PersonalInfoModel model, bool? showConfirmBtn)
         {
+            // the changes are the employee's of the route: the signed-on employee's own, or any for a user who confirms them
+            if ((model.IdentityEntity != null && model.IdentityEntity.EmployeeCode != id) || (model.communicationEntity != null && model.communicationEntity.EmployeeCode != id)
+                || (id != ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId && !HRAuthorizationUtil.HasRights(401, 1, OperationType.Confirm)))
+            {
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
+            }
             if (ModelState.IsValid)
             {
                 if (model.IdentityEntity != null)
@@ -241,6 +251,7 @@ namespace Dorlevel.HR.B2E.Controllers
             return View(comm);
         }
         [HttpPost]
+        [HrActionAuthorize(401, 1, OperationType.Confirm)]
         public ActionResult Confirm(int id, PersonalInfoModel model)
         {
             if (model.IdentityEntity != null)
