@@ -7,14 +7,15 @@ using Dorlevel.HR.Entity;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.Enums.Recruit;
 using Dorlevel.HR.Entity.Recruit;
+using Dorlevel.HR.Entity.SurveyTest;
 using Dorlevel.HR.Recruit.Controllers;
 using Telerik.Web.Mvc;
 using Xunit;
 
 namespace Dorlevel.Tests.B2ERecruit
 {
-    // Recruiting (082) as its screens run: the candidate's CV certificates, HR's advertisements and CV list (on the test
-    // PostgreSQL of build/test.sh, the requests in the site's domain of these tests).
+    // Recruiting (082) as its screens run: the candidate's CV certificates and his application's survey, HR's advertisements and
+    // CV list (on the test PostgreSQL of build/test.sh, the requests in the site's domain of these tests).
     [Collection("PostgreSQL")]
     public class RecruitTests
     {
@@ -60,6 +61,13 @@ namespace Dorlevel.Tests.B2ERecruit
         {
             if (!HasDatabase) return;
             Assert.Equal("View: 1", ScreenRequest.Run((RecruitRequest site) => site.ClearLanguage()));
+        }
+
+        [Fact]
+        public void A_candidate_completes_the_survey_of_his_own_application_and_not_of_another_candidates()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("own: 1 MEÇAKabul; other's: { result = False, msg = Error } 2 Uncompleted", ScreenRequest.Run((RecruitRequest site) => site.SurveyOfApplication()));
         }
     }
 
@@ -171,6 +179,35 @@ namespace Dorlevel.Tests.B2ERecruit
 
             var result = Controller<ResumeLanguageController>("Recruit", "ResumeLanguage", "Edit").Edit(new CvEntity { CvId = cv.CvId, Language1Code = null }, 1);
             return result.GetType().Name.Replace("Result", "") + ": " + BaseDAO.Get<CvEntity>(cv.CvId).Language1Code;
+        }
+
+        // the advertisement's survey (one question) assigned to the candidate and to another, each with his application waiting for it;
+        // the candidate completes it with his own ids, then with the other's
+        public string SurveyOfApplication()
+        {
+            int accountId = (int)(DateTime.Now.Ticks % 10000000) + 600000, other = accountId + 1;
+            SignOn(0, accountId);
+            var survey = new SurveyTestEntity { Name = "Aday anketi", StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) };
+            BaseDAO.Save(survey);
+            var question = new SurveyTestQuestionEntity { SurveyTestId = survey.SurveyTestId, QuestionTypeId = 2, QuestionOrder = 1, IsMandatory = false, HtmlDesc = "Memnun musunuz?" };
+            BaseDAO.Save(question);
+            var choice = new SurveyTestChoiceEntity { QuestionId = question.QuestionId, ChoiceOrder = 1, HtmlDesc = "Evet", Score = 5, Weight = 1 };
+            BaseDAO.Save(choice);
+            Func<int, int[]> apply = account =>
+            {
+                var assignment = new SurveyTestAssignmentEntity { SurveyTestId = survey.SurveyTestId, RelatedPersonId = account, AssignmentDate = DateTime.Now, StatusId = 2 };
+                var application = new CvCandidateApplicationEntity { AccountId = account, ApplicationStatus = ApplicationStatusEnum.Uncompleted };
+                BaseDAO.Save(assignment);
+                BaseDAO.Save(application);
+                return new[] { assignment.AssignmentId, application.ApplicationTraId };
+            };
+            int[] own = apply(accountId), others = apply(other);
+            Func<int[], JsonResult> complete = ids => new AdvertisementApplicationController(null, new Dorlevel.HR.Business.Recruit.SurveyTestBusiness(new Dorlevel.HR.DataAccess.Recruit.SurveyTestRepository(), new Dorlevel.HR.DataAccess.Recruit.AdvertisementRepository()))
+                .SaveSurveyTest(survey.SurveyTestId, ids[0], ids[1], question.QuestionId.ToString(), choice.ChoiceId.ToString(), "false", true);
+            complete(own);
+            var refused = complete(others);
+            Func<int[], string> state = ids => BaseDAO.Get<SurveyTestAssignmentEntity>(ids[0]).StatusId + " " + BaseDAO.Get<CvCandidateApplicationEntity>(ids[1]).ApplicationStatus;
+            return "own: " + state(own) + "; other's: " + refused.Data + " " + state(others);
         }
     }
 }

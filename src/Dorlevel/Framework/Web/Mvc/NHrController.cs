@@ -60,7 +60,7 @@ namespace Dorlevel.Framework.Web.Mvc
         /// </summary>
         protected int? GetRecruitAccountId()
         {
-            HRUserPEntity currentUser = LogonDetail.Current.UserInfo as HRUserPEntity;
+            HRUserPEntity currentUser = Dorlevel.HR.Lib.LogonDetail.Current.UserInfo as HRUserPEntity;
             return currentUser.Assigned() ? currentUser.AccountUserId : null;
         }
 

@@ -1,5 +1,8 @@
 using Dorlevel.HR.Business.Interfaces.Recruit;
+using Dorlevel.HR.DataAccess.SurveyTest;
 using Dorlevel.HR.Entity.Enums.Recruit;
+using Dorlevel.HR.Entity.Recruit;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Entity;
 using Dorlevel.Framework.Resource;
 using Dorlevel.Framework.Web.Attributes.Action;
@@ -66,6 +69,13 @@ namespace Dorlevel.HR.Recruit.Controllers
         [HttpPost]
         public JsonResult SaveSurveyTest(int surveyTestId, int assignmentId, int applicationId, string choiceIds, string choiceValues, string complaintValues, bool isCompleted)
         {
+            // the signed-on candidate's own assignment and, when completed, his own application
+            int? customerId = GetRecruitAccountId();
+            if (customerId == null || SurveyTestDAO.GetSurveyAssignEntity(assignmentId)?.RelatedPersonId != customerId
+                || (isCompleted && BaseDAO.Get<CvCandidateApplicationEntity>(applicationId)?.AccountId != customerId))
+            {
+                return Json(new { result = false, msg = "Error" });
+            }
             if (isCompleted && !_surveyTestBusiness.IsMandatoryQuestionsAnswered(choiceValues, choiceIds, surveyTestId))
             {
                 return Json(new { result = false, msg = "Error" });
