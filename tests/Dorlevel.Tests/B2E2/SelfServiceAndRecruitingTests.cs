@@ -22,8 +22,8 @@ using Xunit;
 namespace Dorlevel.Tests.B2E2
 {
     // The self-service portal (080) and HR recruiting (082) as their screens run: the sub-employees' leave list, the performance
-    // evaluation form's save (also of a target group without targets), the assigned company items, the CV search and employing a
-    // candidate (on the test PostgreSQL of build/test.sh, the requests in the site's domain of the B2ERecruit tests).
+    // evaluation form's save (also of a target group without targets), the assigned company items (another employee's refused), the CV
+    // search and employing a candidate (on the test PostgreSQL of build/test.sh, the requests in the site's domain of the B2ERecruit tests).
     [Collection("PostgreSQL")]
     public class SelfServiceAndRecruitingTests
     {
@@ -55,6 +55,13 @@ namespace Dorlevel.Tests.B2E2
         {
             if (!HasDatabase) return;
             Assert.Equal("Dizüstü bilgisayar", ScreenRequest.Run((B2E2Request site) => site.OwnDebits()));
+        }
+
+        [Fact]
+        public void Another_employees_debit_lists_are_refused()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("own 403, home 403, subordinates 403", ScreenRequest.Run((B2E2Request site) => site.OthersDebits()));
         }
 
         [Fact]
@@ -161,6 +168,22 @@ namespace Dorlevel.Tests.B2E2
 
             var listed = Grid<DebitFormItemDTO>(Controller<DebitController>("B2E", "Debit", "_GetEmpDebitList")._GetEmpDebitList(employee.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }));
             return string.Join(",", listed.Select(i => i.DebitMaterialInstance.Material.Name));
+        }
+
+        // an employee asks the debit grids with the id of another employee, who holds a debit
+        public string OthersDebits()
+        {
+            SignOn(0);
+            var other = Saved(new EmployeeEntity { EmployeeCode = "O" + Stamp, Name = "Ozan", Surname = "Zimmet", InternalInsuranceState = '1' });
+            var instance = Saved(new DebitMaterialInstanceEntity { MaterialCode = Saved(new DebitMaterialEntity { Name = "Telefon", CodeValue = "T" + Stamp }).Code, UniqueKey = "T" + Stamp });
+            var form = Saved(new DebitFormEntity { ReceiverEmployeeCode = other.EmployeeId, FormTitle = "Zimmet" });
+            Saved(new DebitFormItemEntity { DebitFormCode = form.Code, DebitMaterialInstanceCode = instance.Code, Name = "Telefon", Quantity = 1 });
+            SignOn(other.EmployeeId + 1);
+
+            Func<ActionResult, string> shown = result => result is HttpStatusCodeResult ? ((HttpStatusCodeResult)result).StatusCode.ToString() : "listed";
+            return "own " + shown(Controller<DebitController>("B2E", "Debit", "_GetEmpDebitList")._GetEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }))
+                + ", home " + shown(Controller<Dorlevel.HR.B2E.Controllers.HomeController>("B2E", "Home", "_GetEmpDebitList")._GetEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }))
+                + ", subordinates " + shown(Controller<DebitController>("B2E", "Debit", "_GetSubEmpDebitList")._GetSubEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }));
         }
 
         private static string Found(int cvId, string gender)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Web;
 using System.Web.Mvc;
 using Dorlevel.Framework.Web.Mvc;
@@ -51,6 +52,10 @@ namespace Dorlevel.HR.B2E.Controllers
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetSubEmpDebitList(int id, GridCommand command)
         {
+            // the list is of the signed-on employee's own subordinates
+            if (id != LogonDetail.Current.UserInfo.EmployeeId)
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
+
             IList<SortDescriptor> sortDescriptors = null;
 
             if (command.SortDescriptors.Assigned() && command.SortDescriptors.Count > 0)
@@ -93,6 +98,10 @@ namespace Dorlevel.HR.B2E.Controllers
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetEmpDebitList(int id, GridCommand command)
         {
+            // the list is of the signed-on employee's own debits
+            if (id != LogonDetail.Current.UserInfo.EmployeeId)
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
+
             IList<SortDescriptor> sortDescriptors = null;
 
             if (command.SortDescriptors.Assigned() && command.SortDescriptors.Count > 0)

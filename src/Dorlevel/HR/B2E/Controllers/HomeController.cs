@@ -1343,6 +1343,10 @@ namespace Dorlevel.HR.B2E.Controllers
         [GridAction(EnableCustomBinding = true)]
         public ActionResult _GetEmpDebitList(int id, GridCommand command)
         {
+            // the list is of the signed-on employee's own debits
+            if (id != ((HRUserPEntity)LogonDetail.Current.UserInfo).EmployeeId)
+                return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
+
             IList<SortDescriptor> sorts = null;
 
             if (command.SortDescriptors.Assigned() && command.SortDescriptors.Count > 0)
