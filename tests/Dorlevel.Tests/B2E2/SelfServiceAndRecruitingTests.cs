@@ -22,8 +22,8 @@ using Xunit;
 namespace Dorlevel.Tests.B2E2
 {
     // The self-service portal (080) and HR recruiting (082) as their screens run: the sub-employees' leave list, the performance
-    // evaluation form's save (also of a target group without targets), the assigned company items (another employee's refused), the CV
-    // search and employing a candidate (on the test PostgreSQL of build/test.sh, the requests in the site's domain of the B2ERecruit tests).
+    // evaluation form's save (also of a target group without targets), the assigned company items (another employee's refused), the
+    // waiting leaves of a supervisor's own subordinates, the CV search and employing a candidate (on the test PostgreSQL of build/test.sh, the requests in the site's domain of the B2ERecruit tests).
     [Collection("PostgreSQL")]
     public class SelfServiceAndRecruitingTests
     {
@@ -62,6 +62,13 @@ namespace Dorlevel.Tests.B2E2
         {
             if (!HasDatabase) return;
             Assert.Equal("own 403, home 403, subordinates 403", ScreenRequest.Run((B2E2Request site) => site.OthersDebits()));
+        }
+
+        [Fact]
+        public void The_waiting_leave_list_asked_without_an_id_shows_the_own_subordinates_only()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("own subordinate", ScreenRequest.Run((B2E2Request site) => site.WaitingLeavesWithoutId()));
         }
 
         [Fact]
@@ -184,6 +191,25 @@ namespace Dorlevel.Tests.B2E2
             return "own " + shown(Controller<DebitController>("B2E", "Debit", "_GetEmpDebitList")._GetEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }))
                 + ", home " + shown(Controller<Dorlevel.HR.B2E.Controllers.HomeController>("B2E", "Home", "_GetEmpDebitList")._GetEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }))
                 + ", subordinates " + shown(Controller<DebitController>("B2E", "Debit", "_GetSubEmpDebitList")._GetSubEmpDebitList(other.EmployeeId, new GridCommand { Page = 1, PageSize = 20 }));
+        }
+
+        // a supervisor (no HR admin) opens the waiting leaves grid without an id: a waiting leave of his subordinate and one of another supervisor's
+        public string WaitingLeavesWithoutId()
+        {
+            int supervisorId = (int)(DateTime.Now.Ticks % 10000000) + 700000;
+            SignOn(supervisorId);
+            Func<int, int> waitingLeaveUnder = supervisor =>
+            {
+                var employee = Saved(new EmployeeEntity { EmployeeCode = "W" + Stamp, Name = "Ada", Surname = "Bekler", InternalInsuranceState = '1' });
+                Saved(new PositionHistoryEntity { EmployeeId = employee.EmployeeId, BeginDate = DateTime.Today.AddYears(-1), SupervisorInfoCode = supervisor });
+                return Saved(new AbsenteeEntity { EmployeeId = employee.EmployeeId, RequestDate = DateTime.Today, AbsenteeBeginDate = DateTime.Today.AddDays(10), BackToWorkDate = DateTime.Today.AddDays(12),
+                    InternalRequestSupervisorConfirmation = 'B', InternalRealisationState = 'B', InternalRealisationSupervisorConfirmation = 'B', RequestedDays = 2 }).AbsenteeId;
+            };
+            int own = waitingLeaveUnder(supervisorId), others = waitingLeaveUnder(supervisorId + 1);
+
+            var listed = Grid<B2EAbsenteeEntity>(Controller<AbsenteeController>("B2E", "Absentee", "_GetAllWaitingAbsentees")
+                ._GetAllWaitingAbsentees(null, DateTime.Today, DateTime.Today.AddMonths(1), new GridCommand { Page = 1, PageSize = 1000 })).Select(a => a.EmployeeAbsenteeId).ToList();
+            return (listed.Contains(own) ? "own subordinate" : "") + (listed.Contains(others) ? " other's" : "");
         }
 
         private static string Found(int cvId, string gender)

@@ -1165,6 +1165,8 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Add(new FilterDescriptor("BackToWorkDate", FilterOperator.IsLessThanOrEqualTo, endDate));
             if (!AbsenteeDAO.IsHrAdmin())
             {
+                // one who is no HR admin sees the leaves of his own subordinates, whatever id is asked
+                id = AbsenteeDAO.EmployeeId();
                 if (id != null)
                 {
                     var filterSubordinateTransations = new CompositeFilterDescriptor
@@ -1220,6 +1222,8 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Add(new FilterDescriptor("BackToWorkDate", FilterOperator.IsLessThanOrEqualTo, endDate));
             if (!AbsenteeDAO.IsHrAdmin())
             {
+                // one who is no HR admin sees the leaves of his own subordinates, whatever id is asked
+                id = AbsenteeDAO.EmployeeId();
                 if (id != null)
                 {
                     var filterSubordinateTransations = new CompositeFilterDescriptor
@@ -1275,6 +1279,8 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Add(new FilterDescriptor("BackToWorkDate", FilterOperator.IsLessThanOrEqualTo, endDate));
             if (!AbsenteeDAO.IsHrAdmin())
             {
+                // one who is no HR admin sees the leaves of his own subordinates, whatever id is asked
+                id = AbsenteeDAO.EmployeeId();
                 if (id != null)
                 {
                     var filterSubordinateTransations = new CompositeFilterDescriptor
@@ -1331,6 +1337,8 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Add(new FilterDescriptor("BackToWorkDate", FilterOperator.IsLessThanOrEqualTo, endDate));
             if (!AbsenteeDAO.IsHrAdmin())
             {
+                // one who is no HR admin sees the leaves of his own subordinates, whatever id is asked
+                id = AbsenteeDAO.EmployeeId();
                 if (id != null)
                 {
                     var filterSubordinateTransations = new CompositeFilterDescriptor
@@ -1426,6 +1434,8 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Add(new FilterDescriptor("BackToWorkDate", FilterOperator.IsLessThanOrEqualTo, endDate));
             if (!AbsenteeDAO.IsHrAdmin())
             {
+                // one who is no HR admin sees the leaves of his own subordinates, whatever id is asked
+                id = AbsenteeDAO.EmployeeId();
                 if (id != null)
                 {
                     var filterSubordinateTransations = new CompositeFilterDescriptor
