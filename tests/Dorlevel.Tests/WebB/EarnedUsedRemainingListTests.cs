@@ -23,7 +23,8 @@ namespace Dorlevel.Tests.WebB
     // A manager opens the earned/used/remaining leave list of the self-service portal (080
     // EarnedUsedRemainingListController._GetEarnedUsedRemainingList through EarnedUsedRemainingBusiness) with a
     // "remaining days from 5" filter: it lists the employees whose first or second manager he is and who have at least
-    // 5 days left, from the leave table on the test PostgreSQL that build/test.sh starts. The request runs by MVC's
+    // 5 days left, from the leave table on the test PostgreSQL that build/test.sh starts; asked without the filter, the list still
+    // holds only the employees he manages. The request runs by MVC's
     // action invoker in an application domain of its own with the site's virtual path, as the site runs it.
     [Collection("PostgreSQL")]
     public class EarnedUsedRemainingListTests
@@ -38,13 +39,15 @@ namespace Dorlevel.Tests.WebB
             {
                 Assert.Equal("70101:12,70102:6", site.List(701,
                     "{\"EarnedDayBegin\":\"\",\"EarnedDayEnd\":\"\",\"UsedDayBegin\":\"\",\"UsedDayEnd\":\"\",\"RemainingDayBegin\":\"5\",\"RemainingDayEnd\":\"\",\"LevelList\":\"\"}"));
+                // asked without the filter (in the same domain: Mono crashes when a second one opens the database)
+                Assert.Equal("70301:12,70302:6,70303:2", site.List(703, null));
             });
         }
     }
 
     public class EarnedUsedRemainingListRequest : MarshalByRefObject
     {
-        // the list the manager gets: "code:remaining days" of each row, in code order
+        // the list the manager gets: "code:remaining days" of each row, in code order (rows coded managerId * 100 + n; another manager is managerId + 1)
         public string List(int managerId, string myFilter)
         {
             // the session of a signed-on user lives in the request's thread here
@@ -55,10 +58,10 @@ namespace Dorlevel.Tests.WebB
 
             using (var persister = new NPersister())
             {
-                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70101, Name = "Ayşe", Surname = "Kaya", DeservedDays = 14, UsedDays = 2, RemainingDays = 12, ManagerId = managerId, Level = 1 });
-                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70102, Name = "Can", Surname = "Demir", DeservedDays = 20, UsedDays = 14, RemainingDays = 6, ManagerId = 702, SecondManagerId = managerId, Level = 2 });
-                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70103, Name = "Ece", Surname = "Yıldız", DeservedDays = 14, UsedDays = 12, RemainingDays = 2, ManagerId = managerId, Level = 1 });
-                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70104, Name = "Mert", Surname = "Şahin", DeservedDays = 20, UsedDays = 0, RemainingDays = 20, ManagerId = 702, Level = 1 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = managerId * 100 + 1, Name = "Ayşe", Surname = "Kaya", DeservedDays = 14, UsedDays = 2, RemainingDays = 12, ManagerId = managerId, Level = 1 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = managerId * 100 + 2, Name = "Can", Surname = "Demir", DeservedDays = 20, UsedDays = 14, RemainingDays = 6, ManagerId = managerId + 1, SecondManagerId = managerId, Level = 2 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = managerId * 100 + 3, Name = "Ece", Surname = "Yıldız", DeservedDays = 14, UsedDays = 12, RemainingDays = 2, ManagerId = managerId, Level = 1 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = managerId * 100 + 4, Name = "Mert", Surname = "Şahin", DeservedDays = 20, UsedDays = 0, RemainingDays = 20, ManagerId = managerId + 1, Level = 1 });
                 persister.Commit();
             }
 
@@ -67,7 +70,7 @@ namespace Dorlevel.Tests.WebB
 
             var controller = new Dorlevel.HR.B2E.Controllers.EarnedUsedRemainingListController();
             var http = new HttpContext(new HttpRequest("", "http://localhost/B2E/EarnedUsedRemainingList/_GetEarnedUsedRemainingList",
-                "page=1&size=10&orderBy=Code-asc&myFilter=" + HttpUtility.UrlEncode(myFilter)), new HttpResponse(TextWriter.Null))
+                "page=1&size=10&orderBy=Code-asc" + (myFilter == null ? "" : "&myFilter=" + HttpUtility.UrlEncode(myFilter))), new HttpResponse(TextWriter.Null))
             {
                 User = new GenericPrincipal(new GenericIdentity("manager"), new string[0])
             };

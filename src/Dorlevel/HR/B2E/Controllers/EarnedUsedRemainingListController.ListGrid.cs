@@ -25,6 +25,10 @@ namespace Dorlevel.HR.B2E.Controllers {
             string usageRights = ""; 
             #region filter
 
+            // a request without the filter reads as the screen's empty filter, so the manager restriction below holds for it too
+            if (!myFilter.Assigned())
+                myFilter = "{\"EarnedDayBegin\":\"\",\"EarnedDayEnd\":\"\",\"UsedDayBegin\":\"\",\"UsedDayEnd\":\"\",\"RemainingDayBegin\":\"\",\"RemainingDayEnd\":\"\",\"LevelList\":\"\"}";
+
            if (myFilter.Assigned()) {
                 var serializer = new System.Web.Script.Serialization.JavaScriptSerializer();
                 dynamic json = serializer.Deserialize<object>(myFilter);
