@@ -1,9 +1,12 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Web;
+using System.Web.Mvc;
 using System.Web.Routing;
 using Dorlevel.Framework.Web.Configuration;
+using Dorlevel.Framework.Web.Mvc;
 using Xunit;
 
 namespace Dorlevel.Tests.FrameworkWeb
@@ -12,7 +15,8 @@ namespace Dorlevel.Tests.FrameworkWeb
     // section of web/Web.config (NWebConfigurationSection): each <routing> with its <defaults> and controller namespaces,
     // and the <ignoreRoutes> (with the .aspx pages) left to the other handlers; it reads <dorlevel.app> (NAppConfiguration),
     // whose session provider keeps the signed-on user's details in the web session. It runs in an application domain whose
-    // configuration is the site's Web.config, as the site's own domain reads it.
+    // configuration is the site's Web.config, as the site's own domain reads it. A <routing> reads back by its index, and the
+    // views' content helper (Url.Cont) makes a resource's url under the site's root.
     public class NWebConfigurationTests
     {
         [Fact]
@@ -38,6 +42,11 @@ namespace Dorlevel.Tests.FrameworkWeb
                 Assert.Equal("ignored", routes.Resolve("/Reports/Viewer.aspx"));
                 Assert.Equal("none", routes.Resolve("/NoSuchModule/Home/Index"));
 
+                // a routing read from the section by its index, and a resource url resolved by the content helper
+                Assert.Equal("HRMain HRMain/{controller}/{action}", routes.FirstRouting());
+                Assert.Equal("/Content/Logon/style.css", routes.Content("/Content/Logon/style.css"));
+                Assert.Equal("/Content/images/auth_err.png", routes.Content("~/Content/images/auth_err.png"));
+
                 // <dorlevel.app>: the signed-on user's details (LogonDetail) live in the session provider the section names
                 Assert.Equal(typeof(Dorlevel.Common.Web.Context.WebSessionContextProvider).FullName, routes.SessionProvider());
             }
@@ -58,6 +67,7 @@ namespace Dorlevel.Tests.FrameworkWeb
             public Request(string path) { _path = path; }
             public override string AppRelativeCurrentExecutionFilePath { get { return "~" + _path; } }
             public override string PathInfo { get { return ""; } }
+            public override string ApplicationPath { get { return HttpRuntime.AppDomainAppVirtualPath; } }
         }
 
         private class Context : HttpContextBase
@@ -65,6 +75,7 @@ namespace Dorlevel.Tests.FrameworkWeb
             private readonly HttpRequestBase _request;
             public Context(string path) { _request = new Request(path); }
             public override HttpRequestBase Request { get { return _request; } }
+            public override object GetService(Type serviceType) { return null; }
         }
 
         // the type of the session provider that NAppConfiguration (configured from the site's <dorlevel.app>) creates
@@ -72,6 +83,19 @@ namespace Dorlevel.Tests.FrameworkWeb
         {
             Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure();
             return Dorlevel.Framework.Core.Cfg.NAppConfiguration.CreateSessionProvider().GetType().FullName;
+        }
+
+        // "name url" of the first <routing> of the section, read by its index
+        public string FirstRouting()
+        {
+            var routing = (object)((NWebConfigurationSection)ConfigurationManager.GetSection("dorlevel.web")).Mvc.Routings[0] as MVCRoutingElement;
+            return routing == null ? "null" : routing.Name + " " + routing.Url;
+        }
+
+        // the url that the views' content helper (Url.Cont) makes of a resource's url
+        public string Content(string resourceUrl)
+        {
+            return new UrlHelper(new RequestContext(new Context("/HRMain/Home/Index"), new RouteData())).Cont(resourceUrl);
         }
 
         // "route controller action namespaces" of the route a URL takes, "ignored" when it is left to other handlers

@@ -58,9 +58,9 @@ namespace Dorlevel.Framework.Web.Configuration
             get { return "routing"; }
         }
 
-        new public ConfigurationElementCollection this[int index]
+        new public MVCRoutingElement this[int index]
         {
-            get { return BaseGet(index) as ConfigurationElementCollection; }
+            get { return BaseGet(index) as MVCRoutingElement; }
         }
 
         public override ConfigurationElementCollectionType CollectionType

@@ -34,9 +34,9 @@ namespace Dorlevel.Framework.Web.Mvc
             return NUrlHelper.GetControllerPath(url, ctrl);
         }
 
-        public static void Cont( this System.Web.Mvc.UrlHelper helper, String resourceUrl) 
+        public static String Cont( this System.Web.Mvc.UrlHelper helper, String resourceUrl) 
         {
-		    helper.Content( resourceUrl.StartsWith("~") ? resourceUrl : "~" );
+		    return helper.Content( resourceUrl.StartsWith("~") ? resourceUrl : "~" + resourceUrl );
 	    }
 
         public static MvcHtmlString NavigationLinkTemplate(this WebViewPage page, string pageLinkCatalogKey, string templateValue)
