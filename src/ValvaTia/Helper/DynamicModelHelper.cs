@@ -273,7 +273,7 @@ namespace ValvaTia.Helper
             {
                 StringBuilder sqlBuilder = new StringBuilder();
 
-                string[] groupList = new string[] { "" + AppGlobal.ErpInfo.loggedinUserNr.ToString() };
+                int[] groupList = AppGlobal.ErpInfo.getGroupsOfUser() ?? new int[] { -1 };
 
                 if (groupList != null && groupList.Length > 0)
                 {

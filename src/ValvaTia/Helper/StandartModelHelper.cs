@@ -241,7 +241,7 @@ namespace ValvaTia.Helper
                 if (!forAdmin)
                 {
                     StringBuilder subQry = new StringBuilder();
-                    string[] usrRoles = new string[] { AppGlobal.ErpInfo.loggedinUserNr.ToString() };
+                    int[] usrRoles = AppGlobal.ErpInfo.getGroupsOfUser() ?? new int[] { -1 };
                     if (usrRoles != null && usrRoles.Length > 0)
                     {
                         string roles = string.Join(",", usrRoles);

@@ -25,7 +25,7 @@ namespace ValvaTia.Management
             if (!forAdmin)
             {
                 StringBuilder nsRightQuery = new StringBuilder();
-                string[] userGroupIds = { "" + AppGlobal.ErpInfo.loggedinUserNr };
+                int[] userGroupIds = AppGlobal.ErpInfo.getGroupsOfUser() ?? new int[] { -1 };
                 if (userGroupIds != null && userGroupIds.Length > 0)
                 {
                     string ids = string.Join(",", userGroupIds);
