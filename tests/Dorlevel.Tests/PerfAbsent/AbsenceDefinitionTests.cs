@@ -51,6 +51,7 @@ namespace Dorlevel.Tests.PerfAbsent
 
             Assert.IsAssignableFrom<JsonResult>(Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/AddAbsenceTypeReason").AddAbsenceTypeReason("R1", "Evlilik", type.AbsenceTypeId, 0));
             Assert.Equal(new[] { "R1 Evlilik" }, BaseDAO.GetByExpression<AbsenceTypeReasonEntity>(r => r.AbsenceTypeId == type.AbsenceTypeId).Select(r => r.Code + " " + r.Name).ToArray());
+            Assert.Equal(new[] { "R1" }, new Dorlevel.HR.Business.Absentee.AbsenceTypeReason().GetAbsenceTypeReasons(code).Select(r => r.Code).ToArray());
 
             var approval = Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/AbsenceTypeCodeChangeApproval");
             approval.AbsenceTypeCodeChangeApproval(new AbsenceTypeDTO { AbsenceTypeId = type.AbsenceTypeId, Code = code + "X", Name = type.Name, DailyHourlyMinuteCode = new[] { "Hour" } }, new FormCollection());

@@ -115,8 +115,8 @@ namespace Dorlevel.HR.Business.Absentee
 
         public List<AbsenceTypeReasonDTO> GetAbsenceTypeReasons(string typeCode)
         {
-            IList<AbsenceTypeReasonEntity> list = BaseDAO.GetByExpression<AbsenceTypeReasonEntity>(i => i.Code == typeCode, 0);
-            return list.Select(entity => new AbsenceTypeReasonMapper().EntityToDto(entity)).ToList();
+            IList<AbsenceTypeEntity> types = BaseDAO.GetByExpression<AbsenceTypeEntity>(t => t.Code == typeCode, 1);
+            return types.Count > 0 ? GetAbsenceTypeReasons(types[0].AbsenceTypeId) : new List<AbsenceTypeReasonDTO>();
         }
     }
 }
