@@ -6,6 +6,7 @@ using Dorlevel.HR.Business.Api.B2E;
 using Dorlevel.HR.Business.Api.Leave;
 using Dorlevel.HR.Business.Interfaces.Api.Leave;
 using Dorlevel.HR.DataAccess.Employee;
+using Dorlevel.HR.DTO.Api.B2E;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.DTO.Api;
 using Dorlevel.HR.Entity.Employee;
@@ -18,6 +19,7 @@ namespace Dorlevel.Tests.HRBusiness
     // (B2ENotificationBusiness) get from Autofac: the site registers every type of the library by its interfaces
     // (IocBootstrapper.RegisterAllInterfaces); here the types the leave business rests on, the same way.
     // The leave state is read from the request confirmation, the realisation state and the realisation confirmation.
+    // The self-service foreign languages (B2EForeignLanguageBusiness, its mapper) leave a language posted without pending data as it is.
     [Collection("PostgreSQL")]
     public class LeaveBusinessTests
     {
@@ -97,6 +99,30 @@ namespace Dorlevel.Tests.HRBusiness
             Assert.Equal(LeaveStateEnum.Used, leave.DetermineLeaveState(ConfirmationEnum.Accepted, AbsenteeStateEnum.Canceled, ConfirmationEnum.Waiting));
             Assert.Equal(LeaveStateEnum.UsageRejected, leave.DetermineLeaveState(ConfirmationEnum.Accepted, AbsenteeStateEnum.Canceled, ConfirmationEnum.Accepted));
             Assert.Equal(LeaveStateEnum.CancellationApproved, leave.DetermineLeaveState(ConfirmationEnum.Accepted, (AbsenteeStateEnum)0, ConfirmationEnum.Accepted));
+        }
+
+        [Fact]
+        public void A_foreign_language_posted_without_pending_data_is_left_as_it_is()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var posted = new B2EForeignLanguagesRootDTO
+            {
+                Language1 = new B2EForeignLanguageRootDTO { Temp = new B2EForeignLanguageDTO { LearnedPlace = "Okul" } },
+                Language2 = new B2EForeignLanguageRootDTO { Temp = new B2EForeignLanguageDTO() },
+                Language3 = new B2EForeignLanguageRootDTO()
+            };
+            var temp = new Dorlevel.HR.Entity.B2E.B2EForeignLanguageEntity { Language3LearnedPlace = "Kurs" };
+            var employee = new EmployeeEntity { Language3LearnedPlace = "Kurs" };
+
+            new B2EForeignLanguageMapper().SetValues(temp, posted);
+            new B2EForeignLanguageMapper().SetValues(employee, posted);
+
+            Assert.Equal("Okul Kurs", temp.Language1LearnedPlace + " " + temp.Language3LearnedPlace);
+            Assert.Equal("Okul Kurs", employee.Language1LearnedPlace + " " + employee.Language3LearnedPlace);
+            var standing = new B2EForeignLanguageRootDTO { Real = new B2EForeignLanguageDTO() };
+            posted.Language1.Temp.LearnedPlace = null;
+            Assert.False(new B2EForeignLanguageBusiness(null).IsRealChanged(new B2EForeignLanguagesRootDTO { Language1 = standing, Language2 = standing, Language3 = standing }, posted));
         }
     }
 }

@@ -131,6 +131,12 @@ namespace Dorlevel.HR.Business.Api.B2E
 
         private bool Equal(B2EForeignLanguageDTO a, B2EForeignLanguageDTO b)
         {
+            // a language posted without pending data (Temp) is left as it is, as TempToEntity and SetValues leave it
+            if (b.NotAssigned())
+            {
+                return true;
+            }
+
             if (SettingsHelper.Instance.ShowLanguageLevelAsGeneral == 0)
             {
                 if (a.GeneralLevelCode != b.GeneralLevelCode)

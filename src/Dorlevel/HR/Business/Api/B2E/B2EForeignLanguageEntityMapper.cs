@@ -203,59 +203,59 @@ namespace Dorlevel.HR.Business.Api.B2E
 
         public void SetValues(Entity.B2E.B2EForeignLanguageEntity dest, B2EForeignLanguagesRootDTO src)
         {
-            dest.Language1Code = src.Language1.Temp.LanguageCode;
-            dest.Language2Code = src.Language2.Temp.LanguageCode;
-            dest.Language3Code = src.Language3.Temp.LanguageCode;
-            dest.Language1LearnedPlace = src.Language1.Temp.LearnedPlace;
-            dest.Language2LearnedPlace = src.Language2.Temp.LearnedPlace;
-            dest.Language3LearnedPlace = src.Language3.Temp.LearnedPlace;
+            if (src.Language1.Temp.Assigned()) dest.Language1Code = src.Language1.Temp.LanguageCode;
+            if (src.Language2.Temp.Assigned()) dest.Language2Code = src.Language2.Temp.LanguageCode;
+            if (src.Language3.Temp.Assigned()) dest.Language3Code = src.Language3.Temp.LanguageCode;
+            if (src.Language1.Temp.Assigned()) dest.Language1LearnedPlace = src.Language1.Temp.LearnedPlace;
+            if (src.Language2.Temp.Assigned()) dest.Language2LearnedPlace = src.Language2.Temp.LearnedPlace;
+            if (src.Language3.Temp.Assigned()) dest.Language3LearnedPlace = src.Language3.Temp.LearnedPlace;
 
             if (SettingsHelper.Instance.ShowLanguageLevelAsGeneral == 0)
             {
-                dest.Language1GeneralCode = src.Language1.Temp.GeneralLevelCode;
-                dest.Language2GeneralCode = src.Language2.Temp.GeneralLevelCode;
-                dest.Language3GeneralCode = src.Language3.Temp.GeneralLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1GeneralCode = src.Language1.Temp.GeneralLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2GeneralCode = src.Language2.Temp.GeneralLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3GeneralCode = src.Language3.Temp.GeneralLevelCode;
             }
             else if (SettingsHelper.Instance.ShowLanguageLevelAsGeneral == 1)
             {
-                dest.Language1ReadingCode = src.Language1.Temp.ReadingLevelCode;
-                dest.Language1WritingCode = src.Language1.Temp.WritingLevelCode;
-                dest.Language1SpeakingCode = src.Language1.Temp.SpeakingLevelCode;
-                dest.Language2ReadingCode = src.Language2.Temp.ReadingLevelCode;
-                dest.Language2WritingCode = src.Language2.Temp.WritingLevelCode;
-                dest.Language2SpeakingCode = src.Language2.Temp.SpeakingLevelCode;
-                dest.Language3ReadingCode = src.Language3.Temp.ReadingLevelCode;
-                dest.Language3WritingCode = src.Language3.Temp.WritingLevelCode;
-                dest.Language3SpeakingCode = src.Language3.Temp.SpeakingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1ReadingCode = src.Language1.Temp.ReadingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1WritingCode = src.Language1.Temp.WritingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1SpeakingCode = src.Language1.Temp.SpeakingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2ReadingCode = src.Language2.Temp.ReadingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2WritingCode = src.Language2.Temp.WritingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2SpeakingCode = src.Language2.Temp.SpeakingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3ReadingCode = src.Language3.Temp.ReadingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3WritingCode = src.Language3.Temp.WritingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3SpeakingCode = src.Language3.Temp.SpeakingLevelCode;
             }
         }
 
         public void SetValues(Dorlevel.HR.Entity.Employee.EmployeeEntity dest, B2EForeignLanguagesRootDTO src)
         {
-            dest.Language1Code = src.Language1.Temp.LanguageCode;
-            dest.Language2Code = src.Language2.Temp.LanguageCode;
-            dest.Language3Code = src.Language3.Temp.LanguageCode;
-            dest.Language1LearnedPlace = src.Language1.Temp.LearnedPlace;
-            dest.Language2LearnedPlace = src.Language2.Temp.LearnedPlace;
-            dest.Language3LearnedPlace = src.Language3.Temp.LearnedPlace;
+            if (src.Language1.Temp.Assigned()) dest.Language1Code = src.Language1.Temp.LanguageCode;
+            if (src.Language2.Temp.Assigned()) dest.Language2Code = src.Language2.Temp.LanguageCode;
+            if (src.Language3.Temp.Assigned()) dest.Language3Code = src.Language3.Temp.LanguageCode;
+            if (src.Language1.Temp.Assigned()) dest.Language1LearnedPlace = src.Language1.Temp.LearnedPlace;
+            if (src.Language2.Temp.Assigned()) dest.Language2LearnedPlace = src.Language2.Temp.LearnedPlace;
+            if (src.Language3.Temp.Assigned()) dest.Language3LearnedPlace = src.Language3.Temp.LearnedPlace;
 
             if (SettingsHelper.Instance.ShowLanguageLevelAsGeneral == 0)
             {
-                dest.Language1GeneralCode = src.Language1.Temp.GeneralLevelCode;
-                dest.Language2GeneralCode = src.Language2.Temp.GeneralLevelCode;
-                dest.Language3GeneralCode = src.Language3.Temp.GeneralLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1GeneralCode = src.Language1.Temp.GeneralLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2GeneralCode = src.Language2.Temp.GeneralLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3GeneralCode = src.Language3.Temp.GeneralLevelCode;
             }
             else if (SettingsHelper.Instance.ShowLanguageLevelAsGeneral == 1)
             {
-                dest.Language1ReadingCode = src.Language1.Temp.ReadingLevelCode;
-                dest.Language1WritingCode = src.Language1.Temp.WritingLevelCode;
-                dest.Language1SpeakingCode = src.Language1.Temp.SpeakingLevelCode;
-                dest.Language2ReadingCode = src.Language2.Temp.ReadingLevelCode;
-                dest.Language2WritingCode = src.Language2.Temp.WritingLevelCode;
-                dest.Language2SpeakingCode = src.Language2.Temp.SpeakingLevelCode;
-                dest.Language3ReadingCode = src.Language3.Temp.ReadingLevelCode;
-                dest.Language3WritingCode = src.Language3.Temp.WritingLevelCode;
-                dest.Language3SpeakingCode = src.Language3.Temp.SpeakingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1ReadingCode = src.Language1.Temp.ReadingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1WritingCode = src.Language1.Temp.WritingLevelCode;
+                if (src.Language1.Temp.Assigned()) dest.Language1SpeakingCode = src.Language1.Temp.SpeakingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2ReadingCode = src.Language2.Temp.ReadingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2WritingCode = src.Language2.Temp.WritingLevelCode;
+                if (src.Language2.Temp.Assigned()) dest.Language2SpeakingCode = src.Language2.Temp.SpeakingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3ReadingCode = src.Language3.Temp.ReadingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3WritingCode = src.Language3.Temp.WritingLevelCode;
+                if (src.Language3.Temp.Assigned()) dest.Language3SpeakingCode = src.Language3.Temp.SpeakingLevelCode;
             }
         }
     }
