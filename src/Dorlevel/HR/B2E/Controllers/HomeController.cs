@@ -1318,8 +1318,7 @@ namespace Dorlevel.HR.B2E.Controllers
                 ViewBag.Src = srcWithToken;
             }
             // the token goes only to the NDF server (its management service's host) or to the configured static domain
-            Uri frame;
-            if (!Uri.TryCreate((string)ViewBag.Src, UriKind.Absolute, out frame) || !new[] { HRWebConfiguration.NDFManagementServiceURL, staticDomain }.Any(own => Uri.TryCreate(own, UriKind.Absolute, out Uri ownUri) && ownUri.Host == frame.Host))
+            if (!HRWebConfiguration.IsNDFAddress((string)ViewBag.Src))
                 return new HttpStatusCodeResult(HttpStatusCode.Forbidden);
             return View();
         }

@@ -80,8 +80,7 @@ namespace Dorlevel.HR.NDF.Controllers
             else
                 ViewBag.Src = url;
             // the token goes only to the NDF server (its management service's host) or to the configured static domain
-            Uri frame;
-            if (!Uri.TryCreate((string)ViewBag.Src, UriKind.Absolute, out frame) || !new[] { HRWebConfiguration.NDFManagementServiceURL, ndfServer }.Any(own => Uri.TryCreate(own, UriKind.Absolute, out Uri ownUri) && ownUri.Host == frame.Host))
+            if (!HRWebConfiguration.IsNDFAddress((string)ViewBag.Src))
                 return new HttpStatusCodeResult(System.Net.HttpStatusCode.Forbidden);
             return View();
         }

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Core.Extensions;
@@ -192,8 +191,7 @@ namespace Dorlevel.HR.Recruit.Controllers
         {
             ViewBag.Src = string.Format("http://{0}", src);
             // the frame opens only on the NDF server (its management service's host) or on the configured static domain
-            Uri frame;
-            if (!Uri.TryCreate((string)ViewBag.Src, UriKind.Absolute, out frame) || !new[] { HRWebConfiguration.NDFManagementServiceURL, HRWebConfiguration.NDFStaticDomainName }.Any(own => Uri.TryCreate(own, UriKind.Absolute, out Uri ownUri) && ownUri.Host == frame.Host))
+            if (!HRWebConfiguration.IsNDFAddress((string)ViewBag.Src))
                 return new HttpStatusCodeResult(System.Net.HttpStatusCode.Forbidden);
             return View();
         }

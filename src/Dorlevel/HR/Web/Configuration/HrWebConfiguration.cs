@@ -107,5 +107,12 @@ namespace Dorlevel.HR.Web.Configuration
             RecruitDefaultUserName = "ENETSISIK";
 
         }
+
+        // a frame's address (LoadIFrame) is on the NDF server (its management service's host) or on the configured static domain
+        public static bool IsNDFAddress(string url)
+        {
+            Uri frame;
+            return Uri.TryCreate(url, UriKind.Absolute, out frame) && new[] { NDFManagementServiceURL, NDFStaticDomainName }.Any(own => Uri.TryCreate(own, UriKind.Absolute, out Uri ownUri) && ownUri.Host == frame.Host);
+        }
     }
 }
