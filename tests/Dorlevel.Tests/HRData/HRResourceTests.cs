@@ -1,4 +1,5 @@
 using Dorlevel.Framework.Resource;
+using Dorlevel.HR.Entity.Enums.Employee;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Resource.Resx;
 using Xunit;
@@ -18,6 +19,12 @@ namespace Dorlevel.Tests.HRData
         public void A_language_whose_resource_lacks_the_key_gives_the_marked_key()
         {
             Assert.Equal("[?]ResRecruit", NLanguageResource.Translate(typeof(LangSurveyTest), "ResRecruit"));
+        }
+
+        [Fact]
+        public void The_not_working_state_reads_not_working()
+        {
+            Assert.Equal(LangRecruit.NotWorking.Translate(), WorkingStateEnum.NotWorking.Translate());
         }
     }
 }

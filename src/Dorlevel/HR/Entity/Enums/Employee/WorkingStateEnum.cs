@@ -9,7 +9,7 @@ namespace Dorlevel.HR.Entity.Enums.Employee
         [NDBValueAttribute((byte)1), HRDisplayName(LangEmployee.FullTime)]
         Working = 1,
 
-        [HRDisplayName(LangEmployee.PartTime), NDBValueAttribute((byte)2)]
+        [HRDisplayName(LangRecruit.NotWorking), NDBValueAttribute((byte)2)]
         NotWorking = 2
     }
 }
