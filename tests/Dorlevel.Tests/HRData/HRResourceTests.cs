@@ -1,4 +1,6 @@
+using System.Linq;
 using Dorlevel.Framework.Resource;
+using Dorlevel.HR.DTO.Recruit;
 using Dorlevel.HR.Entity.Enums.Employee;
 using Dorlevel.HR.Resource;
 using Dorlevel.HR.Resource.Resx;
@@ -25,6 +27,14 @@ namespace Dorlevel.Tests.HRData
         public void The_not_working_state_reads_not_working()
         {
             Assert.Equal(LangRecruit.NotWorking.Translate(), WorkingStateEnum.NotWorking.Translate());
+        }
+
+        [Fact]
+        public void The_request_templates_date_columns_read_their_own_dates()
+        {
+            var fields = new Dorlevel.HR.Web.Attribute.NHrMetadataProvider().GetMetadataForProperties(new PerRequestTemplateDTO(), typeof(PerRequestTemplateDTO)).ToDictionary(p => p.PropertyName);
+            Assert.Equal(LangEmployee.EndDate.Translate(), fields["DisplayEndDate"].DisplayName);
+            Assert.Equal(LangEmployee.BeginDate.Translate(), fields["DisplayBeginDate"].DisplayName);
         }
     }
 }

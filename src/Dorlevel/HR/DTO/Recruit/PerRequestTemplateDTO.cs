@@ -47,7 +47,7 @@ namespace Dorlevel.HR.DTO.Recruit
         /// <summary>
         /// Sonlanma Tarihi
         /// </summary>
-        [HRDisplayName(LangEmployee.BeginDate)]
+        [HRDisplayName(LangEmployee.EndDate)]
         public virtual string DisplayEndDate
         {
             get
@@ -62,7 +62,7 @@ namespace Dorlevel.HR.DTO.Recruit
         /// <summary>
         /// Başlangıç Tarihi
         /// </summary>
-        [HRDisplayName(LangEmployee.EndDate)]
+        [HRDisplayName(LangEmployee.BeginDate)]
         public virtual string DisplayBeginDate
         {
             get
