@@ -53,7 +53,7 @@ namespace Dorlevel.HR.DTO.PositionProfile
 		    int.TryParse(empId, out employeeId);
 		    int years;
 		    int.TryParse(val1, out years);
-		    string sql = "SELECT CASE WHEN ((SELECT DATEDIFF(year," + GetValueField() + ", GETDATE() )  FROM TBLOZLUK WHERE OZLUKID = " + employeeId + ")  " +  string.Format(oprt, years) + ") THEN 1 ELSE 0 END";
+		    string sql = "SELECT CASE WHEN ((SELECT DATEDIFF(year," + GetValueField() + ", GETDATE() )  FROM " + GetValueTable() + " WHERE OZLUKID = " + employeeId + ")  " +  string.Format(oprt, years) + ") THEN 1 ELSE 0 END";
 		    return sql;
 	    }
 
