@@ -3,7 +3,7 @@ using System;
 
 namespace Dorlevel.HR.Entity.Debit
 {
-    public class DebitFormEntity : NEntity
+    public class DebitFormEntity : NEntity, IHaveStamp
     {
         public virtual int Code { get; set; }
         public virtual int? ReceiverEmployeeCode { get; set; }
