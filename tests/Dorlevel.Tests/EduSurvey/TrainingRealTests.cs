@@ -4,6 +4,7 @@ using System.Web;
 using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
+using Dorlevel.HR.DataAccess.Education;
 using Dorlevel.HR.Education.Controllers;
 using Dorlevel.HR.Entity.Calendar;
 using Dorlevel.HR.Entity.Common;
@@ -59,6 +60,21 @@ namespace Dorlevel.Tests.EduSurvey
             Assert.Equal("refused", RightsRequest.Site.Post(9108, 402, 3, typeof(EducationRealParticipantDocumentController).AssemblyQualifiedName, "Delete",
                 "matchId=7&documentId=" + document.Id));
             Assert.Equal(1, BaseDAO.Count<EducationRealParticipantDocumentEntity>(d => d.DocumentId == document.Id));
+        }
+
+        // EducationRealDAO.Save without the details (educators, locations, materials) still keeps the realised education
+        [Fact]
+        public void A_realised_education_saved_without_its_details_is_kept()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var definition = new EducationDefinitionEntity { Code = "RD" + (DateTime.Now.Ticks % 100000000), Name = "Forklift", EntityId = -1 };
+            BaseDAO.Save(definition);
+            var real = new EducationRealEntity { Name = definition.Code, Education = definition, RealBeginDate = new DateTime(2030, 10, 1), RealEndDate = new DateTime(2030, 10, 1) };
+
+            EducationRealDAO.Save(real, new ExamRealEntity(), false, null, null, null);
+
+            Assert.NotNull(BaseDAO.Get<EducationRealEntity>(real.Code));
         }
     }
 

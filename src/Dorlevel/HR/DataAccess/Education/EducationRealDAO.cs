@@ -88,8 +88,8 @@ namespace Dorlevel.HR.DataAccess.Education
                         item.EducationCode = model.Code;
                         p.Save(item);
                     }
-                    p.Commit();
                 }
+                p.Commit();
             }
         }
 
