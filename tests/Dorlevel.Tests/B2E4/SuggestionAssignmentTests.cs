@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Web;
 using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cfg;
 using Dorlevel.Framework.Core.DataAccess;
@@ -8,6 +11,8 @@ using Dorlevel.HR.Business.SuggestionComplaint;
 using Dorlevel.HR.DTO.SuggestionComplaint;
 using Dorlevel.HR.Entity.Employee;
 using Dorlevel.HR.Entity.SuggestionComplaint;
+using Dorlevel.HR.Common.Controllers;
+using Dorlevel.Tests.Employee;
 using Dorlevel.Tests.Framework;
 using Xunit;
 
@@ -45,6 +50,31 @@ namespace Dorlevel.Tests.B2E4
             Assert.Equal(leaderId, assessment.EmployeeCode);
             Assert.Equal("Uygulanacak", assessment.Comment);
             Assert.Equal("2", BaseDAO.Get<SuggestionEntity>(suggestion.Code).SituationCode);
+        }
+
+        // the suggestion category look-up (SuggestionCategoryController._GetSuggestionCategoriesLookup) lists the categories holding the typed keyword
+        [Fact]
+        public void The_category_lookup_lists_only_the_categories_holding_the_keyword()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            string keyword = "Q" + DateTime.Now.Ticks % 10000000;
+            BaseDAO.Save(new SuggestionCategoryEntity { Name = "Enerji " + keyword, SituationCode = 1 });
+            BaseDAO.Save(new SuggestionCategoryEntity { Name = "Kantin", SituationCode = 1 });
+
+            string url = "/HRCommon/SuggestionCategory/_GetSuggestionCategoriesLookup";
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost" + url, ""), new HttpResponse(TextWriter.Null));
+            List<SuggestionCategoryDTO> rows;
+            try
+            {
+                rows = EmployeeScreens.Rows<SuggestionCategoryDTO>(EmployeeScreens.Controller(new SuggestionCategoryController(), url)._GetSuggestionCategoriesLookup(keyword, EmployeeScreens.Page()));
+            }
+            finally
+            {
+                HttpContext.Current = null;
+            }
+
+            Assert.Equal(new[] { "Enerji " + keyword }, rows.Select(r => r.Name));
         }
     }
 }
