@@ -15,6 +15,7 @@ using System.ServiceModel;
 using Dorlevel.Framework.Core.Base;
 using System.Timers;
 using Dorlevel.Framework.Exceptions;
+using Dorlevel.HR.DataAccess.User;
 
 namespace Dorlevel.HR.DataAccess.Common
 {
@@ -246,7 +247,7 @@ namespace Dorlevel.HR.DataAccess.Common
                             }
                             else if (notificationTargetType == NotificationTargetTypeEnum.ToUser)
                             {
-                                ntfService.SendToUser(notification.Message, "NotificationDAO", 1, CodeObfuscator.EncodeId(1).ToString(), false);
+                                ntfService.SendToUser(notification.Message, "NotificationDAO", 1, CodeObfuscator.EncodeId(UserDAO.FetchById2(notification.EmployeeId).SsoUserId).ToString(), false);
                             }
                             else if (notificationTargetType == NotificationTargetTypeEnum.ToGroup)
                             {
