@@ -17,7 +17,6 @@ namespace Dorlevel.HR.Lib.SearchEngine
                 }
                 catch (System.Exception)
                 {
-                    throw;
                 }
             });
         }
