@@ -137,6 +137,14 @@ namespace Dorlevel.HR.Common.Controllers
 				};
             }
 
+            if (keyword.Assigned())
+            {
+                var compositeFilters = new CompositeFilterDescriptor() { LogicalOperator = FilterCompositionLogicalOperator.Or };
+                compositeFilters.FilterDescriptors.Add(new FilterDescriptor("Code", FilterOperator.Contains, keyword));
+                compositeFilters.FilterDescriptors.Add(new FilterDescriptor("Name", FilterOperator.Contains, keyword));
+                command.FilterDescriptors.Add(compositeFilters);
+            }
+
             var result = SuggestionCommittee.GetSuggestionCommittees(command.FilterDescriptors.TransformEnumFilterDescriptors<Entity.SuggestionComplaint.SuggestionCommitteeEntity>().ToNCriteria(),
                 command.Page,
                 command.PageSize,
