@@ -1104,7 +1104,7 @@ namespace Dorlevel.EFatura.DataObjects.Repository
 
                 try
                 {
-                    command.CommandText = SqlStrings.UpdateZarfDurum;
+                    command.CommandText = SqlStrings.UpdateZarfGuncellemeTarihi;
 
 
                     var dateParameter = command.CreateParameter();
