@@ -61,7 +61,7 @@
               public void InsertDashboardWidget(DORRANORDashboardWidget widget)
               {
                   var query = new StringBuilder();
-                  query.Append(widget.ToSqlStatement(SqlStatementType.Insert, TableName));
+                  query.Append(widget.ToSqlStatement(SqlStatementType.Insert, "DORRANOR_DASHBOARDS_WIDGETS"));
 
                   Connection.Query<DORRANORDashboardWidget>(query.ToString(), widget, Transaction);
               }
