@@ -57,6 +57,22 @@ namespace Dorlevel.Tests.FrameworkWeb
                 Directory.Delete(site, true);
             }
         }
+
+        // a <session contextType="ThreadStatic"> (not custom) gets its own provider; the section is read once, so in a domain of its own
+        [Fact]
+        public void A_session_of_a_context_type_other_than_custom_gets_that_types_provider()
+        {
+            AppDomain domain = AppDomain.CreateDomain("session-context-type", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                var session = (SiteRoutes)domain.CreateInstanceAndUnwrap(typeof(SiteRoutes).Assembly.FullName, typeof(SiteRoutes).FullName);
+                Assert.Equal(typeof(Dorlevel.Framework.Core.Application.Providers.ThreadStaticContextProvider).FullName, session.SessionProviderOf(Dorlevel.Framework.Core.Cfg.ContextType.ThreadStatic));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
     }
 
     public class SiteRoutes : MarshalByRefObject
@@ -82,6 +98,15 @@ namespace Dorlevel.Tests.FrameworkWeb
         public string SessionProvider()
         {
             Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure();
+            return Dorlevel.Framework.Core.Cfg.NAppConfiguration.CreateSessionProvider().GetType().FullName;
+        }
+
+        // the type of the session provider made for a section of that context type
+        public string SessionProviderOf(Dorlevel.Framework.Core.Cfg.ContextType contextType)
+        {
+            var section = new Dorlevel.Framework.Core.Cfg.NAppConfigurationSection();
+            section.Session.ContextType = contextType;
+            Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure(section);
             return Dorlevel.Framework.Core.Cfg.NAppConfiguration.CreateSessionProvider().GetType().FullName;
         }
 

@@ -115,6 +115,10 @@ namespace Dorlevel.Framework.Core.Cfg
 
                 _contextProviderType = providerType;
             }
+            else if (_contextProviderType.NotAssigned())
+            {
+                _contextProviderType = _appConfig.Session.ContextType == ContextType.Single ? typeof(SingleContextProvider) : typeof(ThreadStaticContextProvider);
+            }
 
             return Activator.CreateInstance(_contextProviderType) as IContextProvider;
         }
