@@ -105,6 +105,15 @@ namespace Dorlevel.Tests.WebStubs
             Assert.Contains(">&lt;b&gt;Hi&lt;/b&gt;</textarea>", rendered);
         }
 
+        [Fact]
+        public void A_tree_field_is_edited_with_a_tree_view_named_after_the_field()
+        {
+            string rendered = Helper(new SettingsModel(), new StringWriter()).EditorFor(m => m.Notes, "Tree").ToHtmlString();
+
+            Assert.Contains("t-treeview", rendered);
+            Assert.Contains("id=\"Notes\"", rendered);
+        }
+
         // a record's stored selections come as the list's selected items: those are checked
         [Fact]
         public void A_check_box_list_checks_the_selected_items()

@@ -33,7 +33,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
         {
             
             #line 5 "..\..\Views\Shared\EditorTemplates\Tree.cshtml"
-Write(Html.Telerik().TreeView());
+Write(Html.Telerik().TreeView().Name(ViewData.TemplateInfo.GetFullHtmlFieldName(string.Empty)));
 
             
             #line default
