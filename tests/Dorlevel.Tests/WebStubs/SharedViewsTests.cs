@@ -114,6 +114,19 @@ namespace Dorlevel.Tests.WebStubs
             Assert.Contains("id=\"Notes\"", rendered);
         }
 
+        // the rows read from an uploaded sheet (ImportIndex): a cell with a validation error in the error style, the others not
+        [Fact]
+        public void An_imported_cell_with_an_error_is_shown_in_the_error_style()
+        {
+            var data = new Dorlevel.Framework.Web.DataImport.ImportData { Rows = { new SettingsModel { Notes = "Not" } }, ColumnMetas = { "Notes", "IsActive" } };
+            data.ErrorList.Add(new Dorlevel.Framework.Web.DataImport.XlsCellValidation(0, 0, "Hatali", "x"));
+
+            string rendered = Helper(new SettingsModel(), new StringWriter()).Partial("ImportIndex", data, new ViewDataDictionary(data) { { "ModelType", typeof(SettingsModel) } }).ToHtmlString();
+
+            Assert.Contains("<td class=\"Error\">", rendered);
+            Assert.Contains("<td class=\"Success\">", rendered);
+        }
+
         // a record's stored selections come as the list's selected items: those are checked
         [Fact]
         public void A_check_box_list_checks_the_selected_items()

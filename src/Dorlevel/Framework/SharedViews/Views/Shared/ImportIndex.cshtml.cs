@@ -151,6 +151,8 @@ WriteLiteral("\">\r\n");
                                     var errors = from a in Model.ErrorList
                                                  where a.ColumnIndex == columnIndex && a.RowIndex == rowIndex && a.OriginalValue != null && a.OriginalValue.Length != 0
                                                  select a;
+                                    if (Model.ErrorList.Any(a => a.ColumnIndex == columnIndex && a.RowIndex == rowIndex))
+                                        validationCssClass = "Error";
                                     var value = errors.FirstOrDefault() != null ? errors.FirstOrDefault().OriginalValue : new XlsCellValidation(rowIndex, columnIndex, "??", "").OriginalValue;
 
 WriteLiteral("                                    <td class=\"");
