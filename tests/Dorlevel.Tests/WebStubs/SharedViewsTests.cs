@@ -114,7 +114,7 @@ namespace Dorlevel.Tests.WebStubs
             Assert.Contains("id=\"Notes\"", rendered);
         }
 
-        // the rows read from an uploaded sheet (ImportIndex): a cell with a validation error in the error style, the others not
+        // the rows read from an uploaded sheet (ImportIndex): a cell with a validation error in the error style, the others not, each with its value
         [Fact]
         public void An_imported_cell_with_an_error_is_shown_in_the_error_style()
         {
@@ -125,6 +125,9 @@ namespace Dorlevel.Tests.WebStubs
 
             Assert.Contains("<td class=\"Error\">", rendered);
             Assert.Contains("<td class=\"Success\">", rendered);
+            // the erroneous cell shows the text read from the sheet, the valid one the row's value
+            Assert.Contains("value=\"x\"", rendered);
+            Assert.Contains("value=\"False\"", rendered);
         }
 
         // a record's stored selections come as the list's selected items: those are checked

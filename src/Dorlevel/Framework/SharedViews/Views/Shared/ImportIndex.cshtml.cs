@@ -153,7 +153,7 @@ WriteLiteral("\">\r\n");
                                                  select a;
                                     if (Model.ErrorList.Any(a => a.ColumnIndex == columnIndex && a.RowIndex == rowIndex))
                                         validationCssClass = "Error";
-                                    var value = errors.FirstOrDefault() != null ? errors.FirstOrDefault().OriginalValue : new XlsCellValidation(rowIndex, columnIndex, "??", "").OriginalValue;
+                                    var value = errors.FirstOrDefault() != null ? errors.FirstOrDefault().OriginalValue : Model.Rows[rowIndex].GetType().GetProperty(columnName).GetValue(Model.Rows[rowIndex], null);
 
 WriteLiteral("                                    <td class=\"");
 
