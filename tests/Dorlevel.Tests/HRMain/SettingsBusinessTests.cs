@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.HR.Business.Api.Configuration;
 using Dorlevel.HR.Business.Api.Organisation;
 using Dorlevel.HR.Entity.Common.Application;
@@ -30,6 +31,28 @@ namespace Dorlevel.Tests.HRMain
             Assert.Equal("7", business.GetValueByName(name));
             Assert.Equal("7", business.GetAll().Single(s => s.Name == name).Value);
             Assert.Equal(string.Empty, business.GetValueByName(name + "Unsaved"));
+        }
+
+        // ReloadSettings seeds a setting that the table lacks with an empty value; the absence calculation then reads as unset
+        [Fact]
+        public void An_empty_absence_calculation_setting_reads_as_unset()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+
+            var saved = BaseDAO.Get<SettingsEntity>("AbsenteeCalcType");
+            SettingsHelper.Instance.Set(new SettingsEntity { Name = "AbsenteeCalcType", Value = "" });
+            try
+            {
+                Assert.Equal(0, SettingsHelper.Instance.AbsenteeCalcType);
+            }
+            finally
+            {
+                if (saved != null)
+                    SettingsHelper.Instance.Set(new SettingsEntity { Name = "AbsenteeCalcType", Value = saved.Value });
+                else
+                    BaseDAO.Delete(BaseDAO.Get<SettingsEntity>("AbsenteeCalcType"));
+            }
         }
 
         // The API's product configuration (ConfigurationBusiness) from the PayrollMode application setting; the tests'

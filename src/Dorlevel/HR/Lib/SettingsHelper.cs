@@ -138,7 +138,7 @@ namespace Dorlevel.HR.Lib
             get
             {
                 string result = Get("AbsenteeCalcType");
-                return Convert.ToInt32(result);
+                return !result.Assigned() ? 0 : Convert.ToInt32(result);
             }
         }
 
