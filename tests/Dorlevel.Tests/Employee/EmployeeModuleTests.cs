@@ -264,6 +264,29 @@ namespace Dorlevel.Tests.Employee
         }
 
         [Fact]
+        public void A_new_employee_is_saved_without_study_details_by_a_user_with_the_education_right()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            var employee = new EmployeeEntity { EmployeeCode = "T-Ogr" + Seed(0), Name = "Ogrenimsiz", Surname = "Deneme", InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            LogonDetail.Current.IsAdmin = true;
+            try
+            {
+                EmployeeDAO.Save(new EmployeeMap { employeeEntity = employee, employeeAllEntity = Dorlevel.HR.Business.Employee.EmployeeMapper.EmployeeToEmployeeAll(employee), employeeIdentityEntity = new EmployeeIdentityEntity(), communicationEntity = new EmployeeCommunicationEntity(), bankAccountEntity = new BanksAccountEntity() });
+            }
+            finally
+            {
+                LogonDetail.Current.IsAdmin = false;
+            }
+
+            using (var persister = new NPersister())
+                Assert.Equal("Ogrenimsiz", persister.Get<EmployeeEntity>(employee.EmployeeId).Name);
+        }
+
+        [Fact]
         public void The_examination_list_holds_the_employees_examinations_of_the_H_kind()
         {
             if (!NPersisterTests.ConfigureTestDatabase())

@@ -111,8 +111,8 @@ namespace Dorlevel.HR.DataAccess.Employee
                     if (dao.employeeStudyEntity != null)
                     {
                         dao.employeeStudyEntity.EmployeeId = dao.employeeEntity.EmployeeId;
+                        persister.Save(dao.employeeStudyEntity);
                     }
-                    persister.Save(dao.employeeStudyEntity);
                 }
 
                 persister.Commit();
