@@ -86,5 +86,36 @@ namespace Dorlevel.Tests.HRBusinessB
             Assert.IsType<JavaScriptResult>(result);
             Assert.Equal(AbsenteeStateEnum.Waiting, BaseDAO.Get<AbsenteeEntity>(cancelled.AbsenteeId).RealisationState);
         }
+
+        [Fact]
+        public void Undoing_the_rejection_of_a_leave_request_sets_it_waiting_for_the_supervisor_again()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+
+            var employee = new EmployeeEntity { EmployeeCode = "T-RED" + DateTime.Now.Ticks % 100000, Name = "Red", Surname = "Deneme", InternalInsuranceState = '1', EntityId = 1, NoAutoEntityId = true };
+            var type = new Dorlevel.HR.Entity.Absentee.AbsenceTypeEntity { Code = "RED" + DateTime.Now.Ticks % 100000, Name = "Mazeret izni" };
+            using (var persister = new NPersister())
+            {
+                persister.Save(employee);
+                persister.Save(type);
+                persister.Commit();
+            }
+            var rejected = Request(employee.EmployeeId, 0, 5);
+            rejected.RequestDate = DateTime.Now;
+            rejected.AbsenteeTypeId = type.AbsenceTypeId;
+            rejected.IsPaid = Dorlevel.HR.Entity.YesNoEnum.No;
+            rejected.ReqDays = 5;
+            rejected.RequestSupervisorConfirmation = ConfirmationEnum.Rejected;
+            rejected.RealisationState = AbsenteeStateEnum.Waiting;
+            rejected.RealisationSupervisorConfirmation = ConfirmationEnum.Waiting;
+            EmployeeAbsenteeDAO.Add(rejected);
+
+            Assert.IsType<JavaScriptResult>(new EmployeeAbsenteeController().RemoveRejection(rejected.AbsenteeId, new AbsenteeEntity()));
+            Assert.Equal(ConfirmationEnum.Waiting, BaseDAO.Get<AbsenteeEntity>(rejected.AbsenteeId).RequestSupervisorConfirmation);
+        }
     }
 }

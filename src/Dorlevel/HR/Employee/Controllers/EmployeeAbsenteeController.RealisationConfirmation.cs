@@ -396,7 +396,7 @@ namespace Dorlevel.HR.Employee.Controllers
 			{
 				entity.ReqHours = entity.RequestedHours;
 			}
-			entity.RequestSupervisorConfirmation = ConfirmationEnum.Rejected;
+			entity.RequestSupervisorConfirmation = ConfirmationEnum.Waiting;
 
 			EmployeeAbsenteeDAO.UpdateTransaction(entity);
 
