@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -19,11 +21,15 @@ namespace Dorlevel.Tests.HRWeb
     {
         private static DebitFormController Controller()
         {
+            return Controller(new DebitFormController());
+        }
+
+        private static T Controller<T>(T controller) where T : Controller
+        {
             var http = new HttpContext(new HttpRequest("", "http://localhost/Employee/DebitForm/EditFormWithInstances", ""), new HttpResponse(TextWriter.Null));
             var requestContext = new RequestContext(new HttpContextWrapper(http), new RouteData());
             var routes = new RouteCollection();
             routes.MapRoute("Default", "{controller}/{action}/{id}", new { id = UrlParameter.Optional });
-            var controller = new DebitFormController();
             controller.ControllerContext = new ControllerContext(requestContext, controller);
             controller.Url = new UrlHelper(requestContext, routes);
             return controller;
@@ -83,6 +89,17 @@ namespace Dorlevel.Tests.HRWeb
             Assert.Contains("debitFormCode=" + form.Code, Assert.IsAssignableFrom<RedirectResult>(result).Url);
             Assert.Contains("Dizüstü bilgisayar malzemesinin bilgileri henüz girilmemiştir.", controller.ModelState[""].Errors[0].ErrorMessage);
             Assert.Equal(0, StatusOf(form.Code));
+        }
+
+        // an item added to a form not yet saved comes back in the form's item list (DebitFormRefresh)
+        [Fact]
+        public void An_item_added_to_a_form_not_yet_saved_is_shown_in_its_list()
+        {
+            var added = Controller(new DebitFormItemsController()).Add(new DebitFormItemDTO { Name = "Fare", Quantity = 1 }, "[{\"Name\":\"Dizüstü bilgisayar\",\"Quantity\":1}]", "{\"FormTitle\":\"Yeni başlayan yazılımcı\"}", 3);
+
+            var query = HttpUtility.ParseQueryString(new Uri("http://localhost" + Assert.IsAssignableFrom<RedirectResult>(added).Url).Query);
+            var form = (DebitFormDTO)((ViewResult)Controller().DebitFormRefresh(query["listStr"], query["frm"], int.Parse(query["checkListId"]))).Model;
+            Assert.Equal(new[] { "Dizüstü bilgisayar", "Fare" }, form.formItems.Select(i => i.Name).ToArray());
         }
     }
 }

@@ -17,9 +17,11 @@ namespace Dorlevel.HR.Employee.Controllers
 {
     public class DebitFormItemsController : NHrController
     {
-        public ActionResult Add(string listStr)
+        public ActionResult Add(string listStr, string form, int checkListId)
         {
             ViewBag.itemList = listStr;
+            ViewBag.form = form;
+            ViewBag.CheckListId = checkListId;
             return View(new DebitFormItemDTO()
             {
                 DebitMaterialInstance = new DebitMaterialInstanceDTO()
@@ -29,13 +31,13 @@ namespace Dorlevel.HR.Employee.Controllers
             });
         }
         [HttpPost]
-        public ActionResult Add(DebitFormItemDTO model, string listStr)
+        public ActionResult Add(DebitFormItemDTO model, string listStr, string form, int checkListId)
         {
             var list = JsonHelper.DeserializeObject<IList<DebitFormItemDTO>>(listStr);
             list.Add(model);
             ViewBag.itemList = JsonHelper.SerializeObject(list);
             AddSuccessNotification();
-            return JavaScript(string.Format("TransactionCompleted('{0}');", "FormItemList"));
+            return Redirect(Url.Action("DebitFormRefresh", "../Employee/DebitForm", new { listStr = JsonHelper.SerializeObject(list), frm = form, checkListId = checkListId }));
         }
         public ActionResult Edit(string listStr, int materialCode, string form, int checkListId)
         {
@@ -76,7 +78,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     ViewBag.form = form;
                     ViewBag.itemList = JsonHelper.SerializeObject(list);
                     AddSuccessNotification();
-                    return Redirect(Url.Action("DebitFormRefresh", "../Employee/DebitForm",new { list = JsonHelper.SerializeObject(list), form = form, checkListId = checkListId }));
+                    return Redirect(Url.Action("DebitFormRefresh", "../Employee/DebitForm",new { listStr = JsonHelper.SerializeObject(list), frm = form, checkListId = checkListId }));
                 }
             }
 
@@ -109,7 +111,7 @@ namespace Dorlevel.HR.Employee.Controllers
                     list.Remove(item);
                     ViewBag.itemList = JsonHelper.SerializeObject(list);
                     AddSuccessNotification();
-                    return Redirect(Url.Action("DebitFormRefresh", "../Employee/DebitForm", new { list = JsonHelper.SerializeObject(list), form = form, checkListId = checkListId }));
+                    return Redirect(Url.Action("DebitFormRefresh", "../Employee/DebitForm", new { listStr = JsonHelper.SerializeObject(list), frm = form, checkListId = checkListId }));
                 }
             }
 
