@@ -62,5 +62,20 @@ namespace Dorlevel.Tests.PerfAbsent
             Screens.Controller(new EmployeeEvaluatorsController(), "/Performance/EmployeeEvaluators/ConfirmEvaluatorsbyID").ConfirmEvaluatorsbyID(form.InterimPeriodEmployeeId, 2);
             Assert.Equal(PerfConfirmationEnum.LastConfirmation, BaseDAO.Get<PerformanceEmployeeEntity>(form.InterimPeriodEmployeeId).EvulatorConfirmation);
         }
+
+        [Fact]
+        public void A_target_groups_edited_weight_is_shared_out_whole_among_its_targets()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var group = new PerformanceEmployeeTargetGroupEntity { InterimEmployeeCode = (int)(DateTime.Now.Ticks % 1000000) + 5000000, TargetGroupCode = 7, Weight = 30 };
+            BaseDAO.Save(group);
+            for (int i = 1; i <= 3; i++)
+                BaseDAO.Save(new PerformanceEmployeeTargetGroupDetailEntity { EmployeeTargetGroupCode = group.EmployeeTargetGroupId, SequenceNo = i, ObjectType = TargetGroupObjectTypeEnum.FreeText, Weight = 10 });
+
+            group.Weight = 50;
+            Screens.Controller(new EmployeeTargetGroupsController(), "/Performance/EmployeeTargetGroups/Edit").Edit(group);
+            Assert.Equal(50, BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupDetailEntity>(d => d.EmployeeTargetGroupCode == group.EmployeeTargetGroupId).Sum(d => d.Weight));
+        }
     }
 }

@@ -155,14 +155,16 @@ namespace Dorlevel.HR.Performance.Controllers
         {
             IList<PerformanceEmployeeTargetGroupDetailEntity> targets = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupDetailEntity>(i => i.EmployeeTargetGroupCode == entity.EmployeeTargetGroupId);
             int weightByTarget = Convert.ToInt32(entity.Weight);
+            int remainder = 0;
             if (targets.Count != 0)
             {
+                remainder = weightByTarget % targets.Count;
                 weightByTarget = weightByTarget / targets.Count;
             }
-            //hedef grup ağırlığı düzenlendiğinde hedeflere eşit miktar dağıtılıyor
+            //hedef grup ağırlığı düzenlendiğinde hedeflere eşit miktar dağıtılıyor, bölümden artan ilk hedeflere birer birer
             foreach (PerformanceEmployeeTargetGroupDetailEntity target in targets)
             {
-                target.Weight = weightByTarget;
+                target.Weight = weightByTarget + (remainder-- > 0 ? 1 : 0);
                 BaseDAO.Update(target);
             }
         }
