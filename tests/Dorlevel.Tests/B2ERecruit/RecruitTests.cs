@@ -69,6 +69,13 @@ namespace Dorlevel.Tests.B2ERecruit
             if (!HasDatabase) return;
             Assert.Equal("own: 1 MEÇAKabul; other's: { result = False, msg = Error } 2 Uncompleted", ScreenRequest.Run((RecruitRequest site) => site.SurveyOfApplication()));
         }
+
+        [Fact]
+        public void The_csv_of_an_advertisements_applicants_has_each_value_under_its_header()
+        {
+            if (!HasDatabase) return;
+            Assert.Equal("Adı Soyadı: Deniz Aday; E-Posta: aday@example.com", ScreenRequest.Run((RecruitRequest site) => site.ApplicantsCsv()));
+        }
     }
 
     public class RecruitRequest : ScreenRequest
@@ -208,6 +215,23 @@ namespace Dorlevel.Tests.B2ERecruit
             var refused = complete(others);
             Func<int[], string> state = ids => BaseDAO.Get<SurveyTestAssignmentEntity>(ids[0]).StatusId + " " + BaseDAO.Get<CvCandidateApplicationEntity>(ids[1]).ApplicationStatus;
             return "own: " + state(own) + "; other's: " + refused.Data + " " + state(others);
+        }
+
+        // the CSV export of the applicants of an advertisement with one applicant: his name and e-mail under their headers
+        public string ApplicantsCsv()
+        {
+            SignOn(0);
+            int advertisementId = (int)(DateTime.Now.Ticks % 10000000) + 500000;
+            var candidate = new CvCandidateEntity { CandidateName = "Deniz", CandidateSurname = "Aday", Email = "aday@example.com" };
+            BaseDAO.Save(candidate);
+            var cv = new CvEntity { CandidateCode = candidate.CandidateId, CvName = "Deniz", CvSurname = "Aday", LanguageCode = 'T', DeletedCv = YesNoEnum.No, InsertDate = DateTime.Now };
+            BaseDAO.Save(cv);
+            BaseDAO.Save(new CvCandidateApplicationEntity { CvCode = cv.CvId, AdvertisementCode = advertisementId, CandidateCode = candidate.CandidateId });
+
+            var csv = (FileStreamResult)Controller<AnnouncementController>("Recruit", "Announcement", "ExportCsv").ExportCsv(advertisementId.ToString());
+            string[] lines = new System.IO.StreamReader(csv.FileStream).ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+            string[] headers = lines[0].Split(','), values = lines[1].Split(',');
+            return string.Join("; ", new[] { "Adı Soyadı", "E-Posta" }.Select(h => h + ": " + values[Array.IndexOf(headers, h)]));
         }
     }
 }

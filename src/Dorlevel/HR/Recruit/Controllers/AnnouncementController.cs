@@ -651,7 +651,7 @@ namespace Dorlevel.HR.Recruit.Controllers
 
             foreach (var items in list)
             {
-                sw.Write(items.Name + items.Surname);
+                sw.Write(items.Name + " " + items.Surname);
                 sw.Write(",");
                 sw.Write(items.GenderDisplay);
                 sw.Write(",");
@@ -669,6 +669,7 @@ namespace Dorlevel.HR.Recruit.Controllers
                 sw.Write(",");
                 sw.Write(items.TotalWorkExperienceDisplay);
                 sw.Write(",");
+                sw.Write(",");  // Son İş Tecrübesi: the applicant entity holds no last experience, the column stays empty
                 sw.Write(items.LastWorkedPlaceNameDisplay);
                 sw.Write(",");
                 sw.Write(items.EmailDisplay);
