@@ -93,7 +93,6 @@ namespace BrinoRio.Repository
         public override NotificationModel Insert(NotificationModel Instance)
         {
             Instance.Encrypt();
-            var tmp = base.Insert(Instance);
             if (UtiliyExtentions.isNotAssigned(Instance.RELEASEDATE))
             {
                 Instance.RELEASEDATE = System.DateTime.Now;
@@ -102,6 +101,7 @@ namespace BrinoRio.Repository
             {
                 Instance.MESSAGEGUID = Guid.NewGuid().ToString();
             }
+            var tmp = base.Insert(Instance);
             if (tmp.RECIPENTS.ToList().Count == 0)
             {
                 List<RecipentModel> tmpkazan = tmp.RECIPENTS.ToList();

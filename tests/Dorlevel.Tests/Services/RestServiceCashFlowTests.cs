@@ -2,10 +2,14 @@ using System;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using BrinoRio.Repository;
+using Dorlevel.Common.Enum;
+using Dorlevel.Common.Model;
 using Dorlevel.Common;
 using Dorlevel.Utils;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using Npgsql;
 using Xunit;
 
 namespace Dorlevel.Tests.Services
@@ -77,6 +81,31 @@ namespace Dorlevel.Tests.Services
                 var report = host.Client.GetAsync("api/CashFlow/GetReport?pGuid=" + guid).Result;
                 Assert.Equal(HttpStatusCode.MovedPermanently, report.StatusCode);
                 Assert.Equal(link, report.Headers.Location.AbsoluteUri);
+            }
+        }
+
+        // the cash-flow update notice that the REST service stores (BrinoRio NotificationRepo.Insert): its row gets the release date and message id
+        [Fact]
+        public void ANotificationStoredWithoutReleaseDateOrMessageIdGetsBothInItsRow()
+        {
+            string pg = RestServiceHost.TestDatabase();
+            if (pg == null)
+                return;
+
+            RestServiceHost.Execute(pg, "create schema if not exists dorlevel; create table if not exists dorlevel.TBLNOTIFICATIONS (ID serial primary key, " +
+                "TITLE varchar(200), MESSAGE text, TYPE int, RELEASEDATE timestamp, SSOUSERID int, COMPANY varchar(50), MESSAGEGUID varchar(40), SILENT boolean, " +
+                "LOGONOTIFICATIONID int, EXTERNALID int, EXTERNALOBJECTTYPE varchar(100), EXTERNALOBJECTDATA bytea); " +
+                "create table if not exists dorlevel.SSOUSER (ID serial primary key, LOCALDATAPROCESSED int)");
+
+            int id;
+            using (var repo = new NotificationRepo(pg))
+                id = repo.Insert(new NotificationModel { TITLE = "Nakit akışı", MESSAGE = "Güncellendi", TYPE = NotificationType.UpdateCashFlow }).ID;
+
+            using (var connection = new NpgsqlConnection(pg))
+            {
+                connection.Open();
+                Assert.Equal(1L, new NpgsqlCommand("select count(*) from dorlevel.TBLNOTIFICATIONS where ID = " + id +
+                    " and RELEASEDATE is not null and MESSAGEGUID <> ''", connection).ExecuteScalar());
             }
         }
     }
