@@ -264,7 +264,7 @@ namespace ValvaTia.LinkedTables
 
         #region DataInsert
 
-        private void insertDataToTable()
+        private bool insertDataToTable(ref string execMsg)
         {
             if (!string.IsNullOrEmpty(edtTableName.Text) && gridControlPreview.DataSource != null &&
                 gridControlPreview.DataSource is DataTable &&
@@ -311,7 +311,6 @@ namespace ValvaTia.LinkedTables
 
                 foreach (DataRow r in dtbl.Rows)
                 {
-                    string execMsg = string.Empty;
                     for (int c = 0; c < dtbl.Columns.Count; c++)
                     {
                         string tmpPrmNm = "@p" + c;
@@ -322,9 +321,14 @@ namespace ValvaTia.LinkedTables
                         }
                     }
 
-                    AppGlobal.ExecuteNonQueryFromBaseConnection(sqlInsert.ToString(), prmL.ToArray(), ref execMsg);
+                    if (!AppGlobal.ExecuteNonQueryFromBaseConnection(sqlInsert.ToString(), prmL.ToArray(), ref execMsg))
+                    {
+                        return false;
+                    }
                 }
             }
+
+            return true;
         }
 
         #endregion
@@ -392,8 +396,14 @@ namespace ValvaTia.LinkedTables
                 {
                     if (LinkedTablesHelper.createTable(edtTableName.Text, fldL, ref execMsg))
                     {
-                        this.insertDataToTable();
-                        AppGlobal.ShowInfo(LUserMessages.msg15, null);
+                        if (this.insertDataToTable(ref execMsg))
+                        {
+                            AppGlobal.ShowInfo(LUserMessages.msg15, null);
+                        }
+                        else
+                        {
+                            AppGlobal.ShowError(execMsg, null);
+                        }
                         if(_cls != null)
                         {
                             _cls.IntVal = metaId;
