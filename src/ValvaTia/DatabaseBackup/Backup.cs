@@ -123,8 +123,8 @@ namespace ValvaTia.DatabaseBackup
                 {
                     WorkbooksModel workbook = new WorkbooksModel { FileName = fileName, Folder = folder };
                     workbook.Id = helper.AddWorkbook(workbook);
-                    BackupModel backup = new BackupModel { WorkbookId = workbook.Id, Terminal = Environment.MachineName, CreatedBy = AppGlobal.ErpInfo.loggedinUserNr, CreatedDate = DateTime.Now, FileData = DatabaseBackupHelper.GetExcelFileBinaryFormat(folder) };
                     helper.SetWorkbookId(folder, workbook.Id, null);
+                    BackupModel backup = new BackupModel { WorkbookId = workbook.Id, Terminal = Environment.MachineName, CreatedBy = AppGlobal.ErpInfo.loggedinUserNr, CreatedDate = DateTime.Now, FileData = DatabaseBackupHelper.GetExcelFileBinaryFormat(folder) };
                     helper.AddBackup(backup);
                 }
                 DialogResult = DialogResult.OK;

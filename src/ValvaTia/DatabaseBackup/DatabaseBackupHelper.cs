@@ -435,6 +435,7 @@ namespace ValvaTia.DatabaseBackup
                                     };
                                     workbookModel.Id = AddWorkbook(workbookModel);
 
+                                    SetWorkbookId(fileFullName, workbookModel.Id, workBook);
                                     var backupModel = new BackupModel
                                     {
                                         WorkbookId = workbookModel.Id,
@@ -443,7 +444,6 @@ namespace ValvaTia.DatabaseBackup
                                         CreatedDate = DateTime.Now,
                                         FileData = GetExcelFileBinaryFormat(fileFullName)
                                     };
-                                    SetWorkbookId(fileFullName, workbookModel.Id, workBook);
                                     UpdateReportsWorkbookId(reportIds, workbookModel.Id);
                                     AddBackup(backupModel);
                                 }
@@ -497,6 +497,7 @@ namespace ValvaTia.DatabaseBackup
                                     };
                                     workbookModel.Id = AddWorkbook(workbookModel);
 
+                                    SetWorkbookId(fileFullName, workbookModel.Id, workBook);
                                     var backupModel = new BackupModel
                                     {
                                         WorkbookId = workbookModel.Id,
@@ -505,7 +506,6 @@ namespace ValvaTia.DatabaseBackup
                                         CreatedDate = DateTime.Now,
                                         FileData = GetExcelFileBinaryFormat(fileFullName)
                                     };
-                                    SetWorkbookId(fileFullName, workbookModel.Id, workBook);
                                     UpdateReportsWorkbookId(reportIds, workbookModel.Id);
                                     AddBackup(backupModel);
                                 }
