@@ -8,8 +8,8 @@ using Xunit;
 
 namespace Dorlevel.Tests.HRWeb
 {
-    // The HR site's collation filter: a page written from a Latin-1 database reaches the browser HTML-decoded and
-    // with its Turkish letters back (ð→ğ, ý→ı, þ→ş); a controller marked [ForceCollationLatin1ToTurkish] only gets decoded.
+    // The HR site's collation filter: a page reaches the browser HTML-decoded; the page of a controller marked
+    // [ForceCollationLatin1ToTurkish], written from a Latin-1 database, also gets its Turkish letters back (ð→ğ, ý→ı, þ→ş).
     public class CollationFilterTests
     {
         private class Response : HttpResponseBase
@@ -45,15 +45,15 @@ namespace Dorlevel.Tests.HRWeb
         }
 
         [Fact]
-        public void A_page_is_decoded_and_gets_its_Turkish_letters_back()
+        public void A_forced_controller_page_is_decoded_and_gets_its_Turkish_letters_back()
         {
-            Assert.Equal("<b>Değerli çalışan & ş</b>", Render<PlainController>("<b>De&#240;erli çal&#253;&#254;an &amp; þ</b>"));
+            Assert.Equal("<b>Değerli çalışan & ş</b>", Render<ForcedController>("<b>De&#240;erli çal&#253;&#254;an &amp; þ</b>"));
         }
 
         [Fact]
-        public void A_forced_controller_page_is_only_decoded()
+        public void A_page_is_only_decoded()
         {
-            Assert.Equal("þ & ð", Render<ForcedController>("þ &amp; ð"));
+            Assert.Equal("þ & ð", Render<PlainController>("þ &amp; ð"));
         }
     }
 }

@@ -14,13 +14,13 @@ namespace Dorlevel.HR.Web.Attribute
         private static Func<string, string> mLatin2TurkishForceFilter = s =>
         {
             s = HttpUtility.HtmlDecode(s);
+            s = Formatter.Latin1ToTurkish(s);
             return s;
         };
 
         private static Func<string, string> mLatin2TurkishNormalFilter = s =>
         {
             s = HttpUtility.HtmlDecode(s);
-            s = Formatter.Latin1ToTurkish(s);
             return s;
         };
 
