@@ -24,11 +24,25 @@ namespace Dorlevel.Tests.WebStubs
             public string Notes { get; set; }
 
             public List<string> Days { get; set; }
+
+            public DesignFieldSet Dynamic { get; set; }
+        }
+
+        // a field set whose fields' definitions are given here, not read through the site's provider
+        public class DesignFieldSet : Dorlevel.Framework.Entity.Dynamic.DynamicFieldSet
+        {
+            public override string EID { get { return "1"; } }
+
+            public override Dorlevel.Framework.Entity.Dynamic.IDynamicFieldDefinition GetMetaData(int Id)
+            {
+                return new Dorlevel.HR.Entity.Dynamic.DynFieldDefEntity { Id = Id, Label = "Label" + Id, Nullable = Id == 2 };
+            }
         }
 
         private class FakeRequest : HttpRequestBase
         {
             public override bool IsLocal { get { return false; } }
+            public override string ApplicationPath { get { return "/"; } }
         }
 
         private class FakeHttpContext : HttpContextBase
@@ -37,6 +51,7 @@ namespace Dorlevel.Tests.WebStubs
             private readonly HttpRequestBase request = new FakeRequest();
             public override IDictionary Items { get { return items; } }
             public override HttpRequestBase Request { get { return request; } }
+            public override object GetService(System.Type serviceType) { return null; }
         }
 
         private static HtmlHelper<SettingsModel> Helper(SettingsModel model, TextWriter writer)
@@ -145,6 +160,27 @@ namespace Dorlevel.Tests.WebStubs
 
             Assert.Contains("Value=\"Day19\" checked=\"checked\"", rendered);
             Assert.DoesNotContain("Value=\"Day01\" checked", rendered);
+        }
+    
+        // each row of the field set's design posts its definition under its own index, as its field's id and order
+        [Fact]
+        public void Each_row_of_a_field_set_design_names_its_definition_by_its_index()
+        {
+            var fields = new Dorlevel.Framework.Entity.Dynamic.DynamicFieldSetValues
+            {
+                new Dorlevel.Framework.Entity.Dynamic.DynamicField { FieldId = 1, FieldOrder = 0 },
+                new Dorlevel.Framework.Entity.Dynamic.DynamicField { FieldId = 2, FieldOrder = 1 }
+            };
+            var html = Helper(new SettingsModel { Dynamic = new DesignFieldSet { Fields = fields } }, new StringWriter());
+
+            string rendered = html.EditorFor(m => m.Dynamic, "DynamicFieldSetDesign").ToHtmlString();
+
+            Assert.Contains("name=\"Dynamic.Fields[0].FieldId\"", rendered);
+            Assert.Contains("name=\"Dynamic.Fields[0].Label\" type=\"text\" value=\"Label1\"", rendered);
+            Assert.Contains("name=\"Dynamic.Fields[1].Label\" type=\"text\" value=\"Label2\"", rendered);
+            Assert.Contains("name=\"Dynamic.Fields[1].Nullable\"", rendered);
+            Assert.Contains("name=\"Dynamic.Fields[1].Condition\"", rendered);
+            Assert.DoesNotContain("meta.", rendered);
         }
     }
 }

@@ -103,7 +103,7 @@ WriteLiteral("\" />\r\n                </td>\r\n                <td class=\"l\">
 
             
             #line 54 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.EditorFor(m => meta.Label,"InputLabelText",new {inputLabel="Başlık giriniz"}));
+               Write(Html.EditorFor(m => meta.Label,"InputLabelText","Fields["+i+"].Label",new {inputLabel="Başlık giriniz"}));
 
             
             #line default
@@ -112,7 +112,7 @@ WriteLiteral("\r\n                </td>\r\n                <td class=\"f\">\r\n 
 
             
             #line 56 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.EditorFor(m => meta.DataType, "EnumSimpleSelect"));
+               Write(Html.EditorFor(m => meta.DataType, "EnumSimpleSelect", "Fields["+i+"].DataType"));
 
             
             #line default
@@ -140,7 +140,7 @@ WriteLiteral("\r\n                </td>\r\n                <td style=\"vertical-
 
             
             #line 67 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.CheckBoxFor(m => meta.Nullable));
+               Write(Html.CheckBox("Fields["+i+"].Nullable", meta.Nullable));
 
             
             #line default
@@ -151,7 +151,7 @@ WriteLiteral("\r\n                </td>\r\n                <td>\r\n             
 
             
             #line 70 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.EditorFor(m => meta.MinValue));
+               Write(Html.EditorFor(m => meta.MinValue, null, "Fields["+i+"].MinValue"));
 
             
             #line default
@@ -160,7 +160,7 @@ WriteLiteral("\r\n                </td>\r\n                <td>\r\n             
 
             
             #line 72 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.EditorFor(m => meta.MaxValue));
+               Write(Html.EditorFor(m => meta.MaxValue, null, "Fields["+i+"].MaxValue"));
 
             
             #line default
@@ -169,7 +169,7 @@ WriteLiteral("\r\n                </td>\r\n                <td>\r\n             
 
             
             #line 74 "..\..\..\..\netsis.framework.shared\Views\Shared\EditorTemplates\DynamicFieldSetDesign.cshtml"
-               Write(Html.EditorFor(m => meta.Condition, new {@class="rc p4"}));
+               Write(Html.EditorFor(m => meta.Condition, null, "Fields["+i+"].Condition", new {@class="rc p4"}));
 
             
             #line default

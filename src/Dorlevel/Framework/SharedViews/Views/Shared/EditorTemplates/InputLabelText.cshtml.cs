@@ -23,7 +23,7 @@ namespace Dorlevel.Framework.SharedViews.Views.Shared.EditorTemplates
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("RazorGenerator", "1.5.0.0")]
     [System.Web.WebPages.PageVirtualPathAttribute("~/Views/Shared/EditorTemplates/InputLabelText.cshtml")]
-    public class InputLabelText : System.Web.Mvc.WebViewPage<String>
+    public class InputLabelText : System.Web.Mvc.WebViewPage<string>
     {
         public InputLabelText()
         {
