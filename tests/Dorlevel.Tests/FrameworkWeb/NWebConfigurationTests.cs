@@ -73,6 +73,22 @@ namespace Dorlevel.Tests.FrameworkWeb
                 AppDomain.Unload(domain);
             }
         }
+
+        // the application provider factory that a section's <providers> names is read back once the section is configured
+        [Fact]
+        public void The_provider_factory_of_the_application_section_is_read_after_configure()
+        {
+            AppDomain domain = AppDomain.CreateDomain("provider-factory", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            try
+            {
+                var site = (SiteRoutes)domain.CreateInstanceAndUnwrap(typeof(SiteRoutes).Assembly.FullName, typeof(SiteRoutes).FullName);
+                Assert.Equal("Some.ProviderFactory, Dorlevel", site.ProviderFactoryOf("Some.ProviderFactory, Dorlevel"));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
     }
 
     public class SiteRoutes : MarshalByRefObject
@@ -108,6 +124,15 @@ namespace Dorlevel.Tests.FrameworkWeb
             section.Session.ContextType = contextType;
             Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure(section);
             return Dorlevel.Framework.Core.Cfg.NAppConfiguration.CreateSessionProvider().GetType().FullName;
+        }
+
+        // the application provider factory read back from a section naming that one
+        public string ProviderFactoryOf(string factory)
+        {
+            var section = new Dorlevel.Framework.Core.Cfg.NAppConfigurationSection();
+            section.Providers.ApplicationProviderFactory = factory;
+            Dorlevel.Framework.Core.Cfg.NAppConfiguration.Configure(section);
+            return Dorlevel.Framework.Core.Cfg.NAppConfiguration.Providers.ProviderFactory;
         }
 
         // "name url" of the first <routing> of the section, read by its index

@@ -62,6 +62,8 @@ namespace Dorlevel.Framework.Core.Cfg
 
             _authenticationConfig = new AuthenticationConfiguration(_appConfig.Authentication);
 
+            _providerConfig = new ProviderConfiguration(_appConfig.Providers);
+
             _ndsConfig = new NDSConfiguration(_appConfig.NDS);
 
             ProductType = Convert.ToByte(ConfigurationManager.AppSettings["ProductType"] ?? "0");

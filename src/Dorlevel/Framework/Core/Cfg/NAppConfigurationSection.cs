@@ -58,6 +58,19 @@ namespace Dorlevel.Framework.Core.Cfg
             }
         }
 
+        [ConfigurationProperty("providers")]
+        public ProvidersConfigurationElement Providers
+        {
+            get
+            {
+                return (ProvidersConfigurationElement)this["providers"];
+            }
+            set
+            {
+                this["providers"] = value;
+            }
+        }
+
         [ConfigurationProperty("nds")]
         public NDSConfigurationElement NDS
         {
