@@ -162,17 +162,23 @@ namespace Dorlevel.Framework.Persister.Database.Ado.Sql
 
     public string GetString(int i)
     {
-      return _realDataReader.GetString(i);
+      return (string)PostProcessValue(i, _realDataReader.GetString(i));
     }
 
     public object GetValue(int i)
     {
-      return _realDataReader.GetValue(i);
+      return PostProcessValue(i, _realDataReader.GetValue(i));
     }
 
     public int GetValues(object[] values)
     {
-      return _realDataReader.GetValues(values);
+      int count = _realDataReader.GetValues(values);
+      for (int i = 0; i < count; i++)
+      {
+        values[i] = PostProcessValue(i, values[i]);
+      }
+
+      return count;
     }
 
     public bool IsDBNull(int i)
@@ -182,15 +188,26 @@ namespace Dorlevel.Framework.Persister.Database.Ado.Sql
 
     public object this[string name]
     {
-      get { return _realDataReader[name]; }
+      get { return PostProcessValue(_realDataReader.GetOrdinal(name), _realDataReader[name]); }
     }
 
     public object this[int i]
     {
-      get { return _realDataReader[i]; }
+      get { return PostProcessValue(i, _realDataReader[i]); }
     }
 
     #endregion
+
+    // varchar values come back as NSqlCommand stored them, converted from Turkish (PreProcessParameters): converted back here
+    private object PostProcessValue(int i, object value)
+    {
+      if ((value is string) && (_realDataReader.GetDataTypeName(i) == "varchar"))
+      {
+        return TurkishConvertor.ConvertToTurkish((string)value);
+      }
+
+      return value;
+    }
   }
 
 }
