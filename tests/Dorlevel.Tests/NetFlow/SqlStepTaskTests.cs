@@ -16,6 +16,14 @@ namespace Dorlevel.Tests.NetFlow
     [Collection("PostgreSQL")]
     public class SqlStepTaskTests
     {
+        // the bookmark names are those the workflows stored on .NET Framework, not the hash code of the runtime at hand
+        [Fact]
+        public void TheBookmarkNamesAreTheSameOnEveryRuntime()
+        {
+            Assert.Equal("-1684298650", WFConstants.NextBookmark);
+            Assert.Equal("-1955277942", WFConstants.CurrentBookmark);
+        }
+
         [Fact]
         public void TheWorkflowsSqlStepIsRunAndCommittedOnTheJobsDatabase()
         {

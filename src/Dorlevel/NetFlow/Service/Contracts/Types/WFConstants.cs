@@ -43,8 +43,10 @@ namespace Dorlevel.NetFlow.Service.Contracts.Types
         static WFConstants()
         {
             NxmFileVersion = new Version(1, 0);
-            NextBookmark = "nextBookmarkGuid".GetHashCode().ToString();
-            CurrentBookmark = "currentBookmarkGuid".GetHashCode().ToString();
+            // the hash codes that .NET Framework (64-bit) gives "nextBookmarkGuid" and "currentBookmarkGuid", fixed: string hash
+            // codes differ between runtimes, and a stored workflow is resumed by these names
+            NextBookmark = "-1684298650";
+            CurrentBookmark = "-1955277942";
             IsUpToDate = "IsUpToDate";
             Const_ActFullName = "actFullName";
             Const_AsmName = "asmName";
