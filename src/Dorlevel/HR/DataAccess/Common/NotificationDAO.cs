@@ -22,7 +22,7 @@ namespace Dorlevel.HR.DataAccess.Common
     public class NotificationDAO
     {
 
-        private static INNtfService ntfService = null;
+        private INNtfService ntfService = null;
         private static System.Timers.Timer reconnectTimer = new System.Timers.Timer();
                
         public static readonly string MessageTemplate2 = @"<a class='ntfMsgLink' " + // 0-url
@@ -99,7 +99,7 @@ namespace Dorlevel.HR.DataAccess.Common
 
         public static readonly string ReminderMessageTemplate = @"<a href='{0}' target='_blank'>{1}</a> {2}";
 
-        private static NtfCallbackHandler callback = null;
+        private NtfCallbackHandler callback = null;
 
         private static string ServerKey = "";
 
@@ -314,17 +314,17 @@ namespace Dorlevel.HR.DataAccess.Common
         }
 
 
-        private static void callback_CheckAliveExpired()
+        private void callback_CheckAliveExpired()
         {
             AbortAndRetry(string.Format("Channel is faulted. Trying to reconnect in {0} secs...", reconnectTimer.Interval / 1000));
         }
 
-        private static void Program_Faulted(object sender, EventArgs e)
+        private void Program_Faulted(object sender, EventArgs e)
         {
             AbortAndRetry(string.Format("Channel is faulted. Trying to reconnect in {0} secs...", reconnectTimer.Interval / 1000));
         }
 
-        private static void AbortAndRetry(string errMsg)
+        private void AbortAndRetry(string errMsg)
         {
             callback.Disable();
             NWcfServiceUtils.CloseConnection(ntfService as ICommunicationObject);
