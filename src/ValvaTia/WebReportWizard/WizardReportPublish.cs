@@ -128,8 +128,7 @@ namespace ValvaTia.WebReportWizard
                 gridControlReports.BeginUpdate();
                 if (browser.DialogResult == DialogResult.OK)
                 {
-                    _wizardReportContainer.Items.FirstOrDefault(f => f.Id == report.Id).ReportFolder =
-                        browser.GetFolderModel();
+                    report.ReportFolder = browser.GetFolderModel();
                 }
                 gridControlReports.EndUpdate();
             }
@@ -166,7 +165,7 @@ namespace ValvaTia.WebReportWizard
             var report = (WizardReportItem)gridViewReports.GetFocusedRow();
             report.ReportFolder = null;
             gridControlReports.BeginUpdate();
-            _wizardReportContainer.Items.FirstOrDefault(f => f.Id == report.Id).ReportFolder = new WebReportFolderModel();
+            report.ReportFolder = new WebReportFolderModel();
             gridControlReports.EndUpdate();
         }
 
