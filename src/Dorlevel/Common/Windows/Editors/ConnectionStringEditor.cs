@@ -186,7 +186,7 @@ namespace Dorlevel.Common.Windows.Editors
                 DbConnectionStringBuilder dbConStrBuild = new DbConnectionStringBuilder();
                 dbConStrBuild.ConnectionString = val.ToString();
 
-                return dbConStrBuild.ContainsKey("initial catalog") ? NSettingDbType.MSSql : NSettingDbType.Oracle;
+                return dbConStrBuild.ContainsKey("initial catalog") || !ValidateConnectionString(NSettingDbType.Oracle, val.ToString()) ? NSettingDbType.MSSql : NSettingDbType.Oracle;
             }
             else
             {
@@ -208,7 +208,7 @@ namespace Dorlevel.Common.Windows.Editors
                     DbConnectionStringBuilder dbConStrBuild = new DbConnectionStringBuilder();
                     dbConStrBuild.ConnectionString = val.ToString();
 
-                    return dbConStrBuild.ContainsKey("initial catalog") ? NSettingDbType.MSSql : NSettingDbType.Oracle;
+                    return dbConStrBuild.ContainsKey("initial catalog") || !ValidateConnectionString(NSettingDbType.Oracle, val.ToString()) ? NSettingDbType.MSSql : NSettingDbType.Oracle;
                 }
             }
 
