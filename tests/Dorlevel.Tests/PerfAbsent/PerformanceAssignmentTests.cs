@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Web.Mvc;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DataAccess.Performance;
@@ -64,17 +65,22 @@ namespace Dorlevel.Tests.PerfAbsent
         }
 
         [Fact]
-        public void A_target_groups_edited_weight_is_shared_out_whole_among_its_targets()
+        public void A_target_groups_weight_is_shared_out_whole_among_its_targets_when_edited_and_when_a_target_is_deleted()
         {
             if (!NPersisterTests.ConfigureTestDatabase())
                 return;
             var group = new PerformanceEmployeeTargetGroupEntity { InterimEmployeeCode = (int)(DateTime.Now.Ticks % 1000000) + 5000000, TargetGroupCode = 7, Weight = 30 };
             BaseDAO.Save(group);
-            for (int i = 1; i <= 3; i++)
+            for (int i = 1; i <= 4; i++)
                 BaseDAO.Save(new PerformanceEmployeeTargetGroupDetailEntity { EmployeeTargetGroupCode = group.EmployeeTargetGroupId, SequenceNo = i, ObjectType = TargetGroupObjectTypeEnum.FreeText, Weight = 10 });
 
             group.Weight = 50;
             Screens.Controller(new EmployeeTargetGroupsController(), "/Performance/EmployeeTargetGroups/Edit").Edit(group);
+            Assert.Equal(50, BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupDetailEntity>(d => d.EmployeeTargetGroupCode == group.EmployeeTargetGroupId).Sum(d => d.Weight));
+
+            // a target deleted: the group's weight is shared out again among the three left
+            int deleted = BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupDetailEntity>(d => d.EmployeeTargetGroupCode == group.EmployeeTargetGroupId).First().EmployeeTargetGroupDetId;
+            Screens.Controller(new EmployeeTargetGroupDetailsController(), "/Performance/EmployeeTargetGroupDetails/Delete").Delete(deleted, new FormCollection(), null);
             Assert.Equal(50, BaseDAO.GetByExpression<PerformanceEmployeeTargetGroupDetailEntity>(d => d.EmployeeTargetGroupCode == group.EmployeeTargetGroupId).Sum(d => d.Weight));
         }
     }

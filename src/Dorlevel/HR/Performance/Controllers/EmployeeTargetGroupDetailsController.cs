@@ -239,9 +239,10 @@ namespace Dorlevel.HR.Performance.Controllers
                 return;
             }
             int targetWeight = Convert.ToInt32(pgroup.Weight) / _list.Count;
+            int remainder = Convert.ToInt32(pgroup.Weight) % _list.Count;
             foreach (var item in _list)
             {
-                item.Weight = targetWeight;
+                item.Weight = targetWeight + (remainder-- > 0 ? 1 : 0);
                 BaseDAO.Update(item);
             }
         }
