@@ -14,9 +14,12 @@ using Dorlevel.Framework.AJM.Contracts.ServiceResults;
 using Dorlevel.Framework.Core.DataAccess;
 using Dorlevel.Framework.Persister;
 using Dorlevel.Framework.Service;
+using Dorlevel.HR.DTO.Enums.Approval;
+using Dorlevel.HR.Entity.Approval;
 using Dorlevel.HR.Entity.Common;
 using Dorlevel.HR.Entity.Common.Application;
 using Dorlevel.HR.Entity.Employee;
+using Dorlevel.HR.Entity.Enums.Absence;
 using Dorlevel.HR.Entity.Enums.Mail;
 using Dorlevel.HR.Entity.Mail;
 using Dorlevel.Tests.Framework;
@@ -205,6 +208,39 @@ namespace Dorlevel.Tests.AjmService
 
             Assert.Contains("Unexpected error in Executer", log);
             Assert.Contains("SaglikTesisiYardimciIslemleriClient.aktifIlacListesiSorgula", log);
+        }
+
+        // The absence usage chain has a step by organisation item whose item was never chosen: the leave's approval fails
+        // as it starts, after its instance was written; the job takes back what it wrote for the leave, no instance is kept.
+        [Fact]
+        public void The_absence_used_job_keeps_nothing_of_a_leaves_approval_that_fails_to_start()
+        {
+            if (!_service.Started)
+                return;
+            int processTypeId = (int)ApprovalProcessTypeEnum.AbsenceUsage;
+            var absence = new AbsenteeEntity { AbsenteeBeginDate = DateTime.Today.AddDays(-5), BackToWorkDate = DateTime.Today.AddDays(-2), AbsenteeTypeId = 1, RequestedDays = 3, RequestSupervisorConfirmation = ConfirmationEnum.Accepted, RealisationState = AbsenteeStateEnum.Waiting, RealisationSupervisorConfirmation = ConfirmationEnum.Waiting };
+            using (var persister = new NPersister())
+            {
+                var employee = new EmployeeEntity { EmployeeCode = "U" + new Random().Next(1000000), Name = "Ece", Surname = "Tan", InternalInsuranceState = '1' };
+                persister.Save(employee);
+                persister.Save(new PositionHistoryEntity { EmployeeId = employee.EmployeeId, BeginDate = DateTime.Today.AddYears(-1) });
+                persister.Merge(new ProcessTypeEntity { Id = processTypeId, Code = "ABS_USG", Name = "Absence usage", AprrovalScopeType = DefinitionTypeEnum.All });
+                foreach (var old in persister.QueryOver<ProcessTypeApprovalEntity>().Where(a => a.ProcessTypeId == processTypeId).List())
+                    persister.Delete(old);
+                var chain = new ApprovalDefMasterEntity { Code = "ABS" + employee.EmployeeId, Name = "Absence usage approval" };
+                persister.Save(chain);
+                persister.Save(new ApprovalDefStepsEntity { AppDefMasterId = chain.Id, OrderNo = 1, RoleId = (short)ApprovalRoleEnum.OrgItem, ApprovalTypeId = (short)ApprovalTypeEnum.All });
+                persister.Save(new ProcessTypeApprovalEntity { ProcessTypeId = processTypeId, AppDefMasterId = chain.Id, AppScopeValue = DefinitionTypeEnum.All.ToString(), StartDate = DateTime.Today.AddDays(-10), EndDate = DateTime.Today.AddDays(10) });
+                absence.EmployeeId = employee.EmployeeId;
+                persister.Save(absence);
+                persister.Commit();
+            }
+
+            string log = _service.Run("Dorlevel.HR.AJM.MakeAbsenceUsed, Dorlevel", new Dictionary<string, object> { { "_AjmEntityId", 1 }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" } });
+
+            Assert.Contains("Unexpected error in process", log);
+            int absenceId = absence.AbsenteeId;
+            Assert.Empty(BaseDAO.GetByExpression<ApprovalInsMasterEntity>(m => m.ProcessTypeId == processTypeId && m.ProcessObjectId == absenceId, 0));
         }
 
         // A new company whose SMTP settings name a receiver of the test, the sender address and the job's mail template (the

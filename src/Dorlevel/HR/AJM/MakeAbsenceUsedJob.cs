@@ -72,12 +72,13 @@ namespace Dorlevel.HR.AJM
                                     NTrace.Instance().Info("ProcessNextStep succesfull ");
                                 } 
                             }
+                            persister.Commit();
                         }
                         catch (System.Exception ex)
                         {
                             NTrace.Instance().Error("Unexpected error in process : ", ex);
+                            persister.Rollback();
                         }
-                        persister.Commit();
                     }
                 }
             }
