@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
 using System.Web;
 using System.Web.Mvc;
@@ -8,6 +10,7 @@ using System.Web.Routing;
 using System.Web.SessionState;
 using Dorlevel.Framework.Core.Application.Providers;
 using Dorlevel.Framework.Core.Cfg;
+using Dorlevel.Framework.Core.DataAccess.Result;
 using Dorlevel.Framework.Persister;
 using Dorlevel.HR.DTO.B2E;
 using Dorlevel.HR.Entity.B2E;
@@ -32,8 +35,13 @@ namespace Dorlevel.Tests.WebB
         [Fact]
         public void A_manager_lists_the_employees_he_manages_first_or_second_with_the_remaining_days_asked_for()
         {
-            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+            if (!NPersisterTests.ConfigureTestDatabase())
                 return;
+            // the test domain opens the database before the site's domain does, as RecruitUIBControllerTests' (Mono crashes
+            // when it first opens it after an unloaded domain did)
+            using (new NPersister())
+            {
+            }
 
             SiteDomain.Run("webb-eur", (EarnedUsedRemainingListRequest site) =>
             {
@@ -42,6 +50,36 @@ namespace Dorlevel.Tests.WebB
                 // asked without the filter (in the same domain: Mono crashes when a second one opens the database)
                 Assert.Equal("70301:12,70302:6,70303:2", site.List(703, null));
             });
+        }
+
+        // The list by levels (getPageOfNodes, which the action takes with the organisation licence; that stays refused here,
+        // so it is called itself): every employee of the levels asked for, past the grid's page; a page of one, his two
+        // employees and one of each.
+        [Fact]
+        public void The_list_by_levels_holds_every_employee_of_the_levels_past_one_page()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            using (var persister = new NPersister())
+            {
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70501, Name = "Ayşe", Surname = "Kaya", ManagerId = 705, Level = 1 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70502, Name = "Can", Surname = "Demir", ManagerId = 705, Level = 1 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70503, Name = "Ece", Surname = "Yıldız", ManagerId = 70501, Level = 2 });
+                persister.Save(new B2ECalculatedAbsenteeAllEntity { Code = 70504, Name = "Mert", Surname = "Şahin", ManagerId = 70502, Level = 2 });
+                persister.Commit();
+            }
+            // the grid's descriptors are read through the request's items
+            HttpContext.Current = new HttpContext(new HttpRequest("", "http://localhost/B2E/EarnedUsedRemainingList/_GetEarnedUsedRemainingList", ""), new HttpResponse(TextWriter.Null));
+            var command = new GridCommand { Page = 1, PageSize = 1 };
+            command.FilterDescriptors.Add(new FilterDescriptor("ManagerId", FilterOperator.IsEqualTo, 705));
+
+            var nodes = (PageOf<B2ECalculatedAbsenteeDTO>)typeof(Dorlevel.HR.B2E.Controllers.EarnedUsedRemainingListController)
+                .GetMethod("getPageOfNodes", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(new Dorlevel.HR.B2E.Controllers.EarnedUsedRemainingListController(), new object[] { null, command, "705",
+                    new List<SortDescriptor> { new SortDescriptor { Member = "Code" } }, new PageOf<B2ECalculatedAbsenteeDTO>(), 2, 0 });
+            HttpContext.Current = null;
+
+            Assert.Equal("70501,70502,70503,70504", string.Join(",", nodes.PageOfResults.Select(row => row.Code).OrderBy(code => code)));
         }
     }
 

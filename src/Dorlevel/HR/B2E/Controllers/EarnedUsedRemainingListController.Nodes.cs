@@ -42,7 +42,7 @@ namespace Dorlevel.HR.B2E.Controllers
             command.FilterDescriptors.Insert(0, comp);
 
             PageOf<B2ECalculatedAbsenteeDTO> employeesOfManager = new EarnedUsedRemainingBusiness().GetEarnedUsedRemainingList(command.FilterDescriptors.TransformEnumFilterDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNCriteria(),
-                                                                        command.Page, command.PageSize, sortingList.TransformEnumSortDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNOrderList());
+                                                                        1, int.MaxValue, sortingList.TransformEnumSortDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNOrderList());
 
             for (int i = command.FilterDescriptors.Count - 1; i >= 1; i--)
             {
@@ -50,7 +50,7 @@ namespace Dorlevel.HR.B2E.Controllers
             }
 
             PageOf<B2ECalculatedAbsenteeDTO> employeesOfManager1 = new EarnedUsedRemainingBusiness().GetEarnedUsedRemainingList(command.FilterDescriptors.TransformEnumFilterDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNCriteria(),
-                                                                        command.Page, command.PageSize, sortingList.TransformEnumSortDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNOrderList());
+                                                                        1, int.MaxValue, sortingList.TransformEnumSortDescriptors<B2ECalculatedAbsenteeAllEntity>().ToNOrderList());
 
             if (allEmployees.PageOfResults == null)
             {
