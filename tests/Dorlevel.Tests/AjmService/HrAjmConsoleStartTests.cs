@@ -211,9 +211,10 @@ namespace Dorlevel.Tests.AjmService
         }
 
         // The absence usage chain has a step by organisation item whose item was never chosen: the leave's approval fails
-        // as it starts, after its instance was written; the job takes back what it wrote for the leave, no instance is kept.
+        // as it starts, after its instance was written; the job takes back what it wrote for the leave, no instance is kept
+        // and the leave stays waiting. Without a chain, the job marks the leave used.
         [Fact]
-        public void The_absence_used_job_keeps_nothing_of_a_leaves_approval_that_fails_to_start()
+        public void The_absence_used_job_marks_a_leave_used_and_keeps_nothing_of_a_leaves_approval_that_fails_to_start()
         {
             if (!_service.Started)
                 return;
@@ -241,6 +242,17 @@ namespace Dorlevel.Tests.AjmService
             Assert.Contains("Unexpected error in process", log);
             int absenceId = absence.AbsenteeId;
             Assert.Empty(BaseDAO.GetByExpression<ApprovalInsMasterEntity>(m => m.ProcessTypeId == processTypeId && m.ProcessObjectId == absenceId, 0));
+            Assert.Equal(AbsenteeStateEnum.Waiting, BaseDAO.Get<AbsenteeEntity>(absenceId).RealisationState);
+
+            // with no approval chain for the usage, the job marks the leave used as requested
+            using (var persister = new NPersister())
+            {
+                foreach (var old in persister.QueryOver<ProcessTypeApprovalEntity>().Where(a => a.ProcessTypeId == processTypeId).List())
+                    persister.Delete(old);
+                persister.Commit();
+            }
+            _service.Run("Dorlevel.HR.AJM.MakeAbsenceUsed, Dorlevel", new Dictionary<string, object> { { "_AjmEntityId", 1 }, { "_AjmSsoUserId", 1 }, { "_AjmSsoUsername", "admin" } });
+            Assert.Equal(AbsenteeStateEnum.Used, BaseDAO.Get<AbsenteeEntity>(absenceId).RealisationState);
         }
 
         // A new company whose SMTP settings name a receiver of the test, the sender address and the job's mail template (the
