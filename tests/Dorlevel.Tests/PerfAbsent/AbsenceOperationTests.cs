@@ -128,5 +128,26 @@ namespace Dorlevel.Tests.PerfAbsent
             var earned = BaseDAO.GetByExpression<EarnedLeaveEntity>(e => e.EmployeeId == employee.EmployeeId, 0);
             Assert.Equal(new[] { DateTime.Today.AddDays(5) + " 14" }, earned.Select(e => e.EarnedDate + " " + e.EarnedDay).ToArray());
         }
+
+        [Fact]
+        public void A_group_absence_of_a_company_working_five_days_a_week_does_not_count_the_saturday()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            // the duration is reckoned with absence type 1 (the annual leave), the first type saved on an empty database
+            if (BaseDAO.Get<AbsenceTypeAllEntity>(1) == null)
+                AbsenceDefinitionTests.SaveAbsenceType("Y" + AbsenceDefinitionTests.Stamp());
+            int entityId = 700000 + (int)(DateTime.Now.Ticks % 100000);
+            var employee = SaveEmployee(entityId, new DateTime(2015, 3, 1), null);
+            BaseDAO.Save(new Dorlevel.HR.Entity.Common.CompanyEntity { Code = entityId + "RCNIK", Name = "Beş gün A.Ş." });
+            BaseDAO.Save(new Dorlevel.HR.Entity.Common.CodeParamEntity { Company = entityId + "RCNIK", WorkingFiveDaysAtWeek = "E" });
+            var section = new NAppConfigurationSection();
+            section.Session.CustomProvider = typeof(ThreadStaticContextProvider).AssemblyQualifiedName;
+            NAppConfiguration.Configure(section);
+            LogonDetail.Current.CompanyId = entityId;
+
+            // Monday 3 June 2024 back to work the Monday after: five working days, the Saturday and the Sunday off
+            Assert.Equal(5, new Dorlevel.HR.Business.Absentee.AbsenceBusiness().CalculateAbsenteeDurationForAllSelectedEmployee(employee.EmployeeId, new DateTime(2024, 6, 3), new DateTime(2024, 6, 10)));
+        }
     }
 }

@@ -878,7 +878,7 @@ namespace Dorlevel.HR.Business.Absentee
 
                                 counter++;
                             }
-                            else
+                            else if (date.DayOfWeek != DayOfWeek.Saturday)
                             {
                                 counter++;
                             }
