@@ -67,6 +67,20 @@ namespace Dorlevel.Tests.PerfAbsent
         }
 
         [Fact]
+        public void Editing_an_absence_type_another_user_deleted_shows_the_error_of_the_save()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            var type = SaveAbsenceType("D" + Stamp());
+            type.AbsenceTypeId = int.MaxValue; // its row is gone
+
+            var edit = Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/Edit");
+            Assert.IsAssignableFrom<ViewResult>(edit.Edit(type, new System.Collections.ArrayList()));
+            // NHibernate's stale row error, not a NullReferenceException of the catch
+            Assert.Contains("Row was updated or deleted by another transaction", edit.ModelState[""].Errors[0].ErrorMessage);
+        }
+
+        [Fact]
         public void An_absence_parameter_is_listed_and_takes_values_whose_ranges_do_not_overlap()
         {
             if (!NPersisterTests.ConfigureTestDatabase())

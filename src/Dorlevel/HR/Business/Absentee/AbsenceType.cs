@@ -153,7 +153,7 @@ namespace Dorlevel.HR.Business.Absentee
              }
              catch (Exception ex)
              {
-                 throw new Exception(ex.InnerException.Message);
+                 throw new Exception(ex.InnerException != null ? ex.InnerException.Message : ex.Message);
              }
          }
 
@@ -178,7 +178,7 @@ namespace Dorlevel.HR.Business.Absentee
                 {
                     throw new Exception(ex.Message);
                 }
-                throw new Exception(ex.InnerException.InnerException.Message);
+                throw new Exception(ex.InnerException != null && ex.InnerException.InnerException != null ? ex.InnerException.InnerException.Message : ex.Message);
             }
 
         }
@@ -263,7 +263,7 @@ namespace Dorlevel.HR.Business.Absentee
              }
              catch (Exception ex)
              {
-                 throw new Exception(ex.InnerException.InnerException.Message);
+                 throw new Exception(ex.InnerException != null && ex.InnerException.InnerException != null ? ex.InnerException.InnerException.Message : ex.Message);
              }
          }
 
