@@ -11,7 +11,8 @@ using Xunit;
 namespace Dorlevel.Tests.Fix37
 {
     // The absence types' list (076 AbsenceTypeController._GetAbsenceTypeList, 009 AbsenceTypeMapper.AllEntityToDto): a type saved paid
-    // and daily is listed paid and daily, with the texts of the grid's columns (the mapper stopped at the first enum of another type).
+    // and daily is listed paid and daily, with the texts of the grid's columns (the mapper stopped at the first enum of another type);
+    // after a full page the list's pager offers the next page, not two more.
     [Collection("PostgreSQL")]
     public class AbsenceTypeListTests
     {
@@ -29,6 +30,18 @@ namespace Dorlevel.Tests.Fix37
 
             Assert.Equal(new[] { "Paid", "Daily", NLanguageResource.Translate(PaidUnPaidEnum.Paid), NLanguageResource.Translate(DailyOrHourlyEnum.Daily) },
                 new[] { type.PaidUnPaid.ToString(), type.DailyOrHourly.ToString(), type.PaidUnPaidDisplay, type.DailyOrHourlyDisplay });
+        }
+
+        [Fact]
+        public void After_a_full_page_of_absence_types_the_list_offers_the_next_page()
+        {
+            if (!NPersisterTests.ConfigureTestDatabase())
+                return;
+            AbsenceDefinitionTests.SaveAbsenceType("N" + AbsenceDefinitionTests.Stamp());
+
+            var list = Screens.Controller(new AbsenceTypeController(), "/Absent/AbsenceType/_GetAbsenceTypeList");
+            var page = (GridModel)((System.Web.Mvc.ViewResult)Screens.AsCurrentRequest(() => list._GetAbsenceTypeList(new GridCommand { Page = 1, PageSize = 1 }))).Model;
+            Assert.Equal(2, page.Total);
         }
     }
 }

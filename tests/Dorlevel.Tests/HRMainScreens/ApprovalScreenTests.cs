@@ -9,7 +9,8 @@ using Xunit;
 namespace Dorlevel.Tests.HRMainScreens
 {
     // An approval chain is defined on 032's approval definition screen with a step; a second chain with the same code is
-    // given back with the screen's "already exists" message (ApprovalDefBusiness.IsAlreadyExist).
+    // given back with the screen's "already exists" message (ApprovalDefBusiness.IsAlreadyExist); after a full page the chain
+    // list's pager offers the next page, not two more.
     [Collection("PostgreSQL")]
     public class ApprovalScreenTests
     {
@@ -54,10 +55,32 @@ namespace Dorlevel.Tests.HRMainScreens
                 Assert.Equal("Onay 2", site.ChainName(code));
             });
         }
+
+        [Fact]
+        public void After_a_full_page_of_chains_the_list_offers_the_next_page()
+        {
+            if (string.IsNullOrEmpty(Environment.GetEnvironmentVariable("DORLEVEL_TEST_PG")))
+                return;
+
+            string code = "W" + Guid.NewGuid().ToString("N").Substring(0, 7).ToUpperInvariant();
+            ScreenRequest.Run((ApprovalRequest site) =>
+            {
+                site.AddChain(code);
+                Assert.Equal(2, site.ListTotal());
+            });
+        }
     }
 
     public class ApprovalRequest : ScreenRequest
     {
+        // the total the chain list (HrBaseBusiness.GetPageOf) gives its pager for a first page of one chain
+        public int ListTotal()
+        {
+            SignOn();
+            using (var business = new Dorlevel.HR.Business.Approval.ApprovalDefBusiness())
+                return business.GetApprovalDefs(new Dorlevel.HR.DTO.General.FilterDTO { PageNo = 1, PageSize = 1 }).Total;
+        }
+
         public string AddChain(string code)
         {
             SignOn();

@@ -249,7 +249,7 @@ namespace Dorlevel.HR.Business.Base
                 PageNumber = filterDTO.PageNo,
                 PageSize = filterDTO.PageSize,
                 PageOfResults = dtoList,
-                Total = (dtoList.Count < filterDTO.PageSize) ? ((filterDTO.PageNo - 1) * filterDTO.PageSize) + dtoList.Count : ((filterDTO.PageNo + 1) * filterDTO.PageSize) + 1
+                Total = (dtoList.Count < filterDTO.PageSize) ? ((filterDTO.PageNo - 1) * filterDTO.PageSize) + dtoList.Count : (filterDTO.PageNo * filterDTO.PageSize) + 1
             };
             return pageOf;
         }
