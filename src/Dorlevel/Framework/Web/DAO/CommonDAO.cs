@@ -54,7 +54,7 @@ namespace Dorlevel.Framework.Web.DAO
 
             return new PageOf<T>
             {
-                Total = list.Count < pageSize ? ((page - 1) * pageSize) + list.Count : ((page + 1) * pageSize) + 1,
+                Total = list.Count < pageSize ? ((page - 1) * pageSize) + list.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = list
             };
@@ -71,7 +71,7 @@ namespace Dorlevel.Framework.Web.DAO
 
             return new PageOf
             {
-                Total = list.Count < pageSize ? ((page - 1) * pageSize) + list.Count : ((page + 1) * pageSize) + 1,
+                Total = list.Count < pageSize ? ((page - 1) * pageSize) + list.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResultsO = list
             };

@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Business.Absentee
 
                 var resultPagination = new PageOf<AbsenceDefMasterDTO>
                 {
-                    Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                    Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                     PageNumber = page,
                     PageOfResults = liste,
                     PageSize = pageSize

@@ -44,7 +44,7 @@ namespace Dorlevel.HR.Business.Absentee
             }
             var pageOfObj = new Framework.Core.DataAccess.Result.PageOf<AbsenceTypeReasonDTO>
             {
-                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

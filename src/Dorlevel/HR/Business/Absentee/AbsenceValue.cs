@@ -34,7 +34,7 @@ namespace Dorlevel.HR.Business.Absentee
             }
             var pageOfDtos = new PageOf<AbsenceDefValuesDTO>
             {
-                Total = (pageOf.Count < pageSize) ? ((((page - 1) * pageSize)) + pageOf.Count) : (((page + 1) * pageSize) + 1),
+                Total = (pageOf.Count < pageSize) ? ((((page - 1) * pageSize)) + pageOf.Count) : ((page * pageSize) + 1),
                 PageNumber = page,
                 PageOfResults = dtos,
                 PageSize = pageSize

@@ -69,7 +69,7 @@ namespace Dorlevel.HR.Business.Absentee
             }
             return new PageOf<B2ECalculatedAbsenteeDTO>
             {
-                Total = ((pageOf.Count < pageSize) ? ((page - 1) * pageSize + pageOf.Count) : ((page + 1) * pageSize + 1)),
+                Total = ((pageOf.Count < pageSize) ? ((page - 1) * pageSize + pageOf.Count) : (page * pageSize + 1)),
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

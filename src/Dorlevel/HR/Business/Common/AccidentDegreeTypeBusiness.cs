@@ -56,7 +56,7 @@ namespace Dorlevel.HR.Business.Common
             }
             var pageOfResult = new PageOf<AccidentDegreeDTO>()
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

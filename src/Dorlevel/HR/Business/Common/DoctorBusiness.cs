@@ -74,7 +74,7 @@ namespace Dorlevel.HR.Business.Common
 
             return new PageOf<DoctorDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = items,
                 PageSize = pageSize

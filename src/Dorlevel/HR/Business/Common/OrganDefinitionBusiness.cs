@@ -50,7 +50,7 @@ namespace Dorlevel.HR.Business.Common
 
             var pageOfDto = new PageOf<OrganDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize,

@@ -48,7 +48,7 @@ namespace Dorlevel.HR.Business.Common
             }
             var result = new PageOf<PerRequestReasonDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

@@ -58,7 +58,7 @@ namespace Dorlevel.HR.Business.Debit
             }
             var result = new PageOf<DebitFeatureDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

@@ -43,7 +43,7 @@ namespace Dorlevel.HR.Business.Debit
             var dtoList = ConvertAllEntityToDto(pageOf);
             var result = new PageOf<DebitFeatureValueDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = dtoList,
                 PageSize = pageSize

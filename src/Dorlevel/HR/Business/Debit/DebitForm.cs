@@ -91,7 +91,7 @@ namespace Dorlevel.HR.Business.Debit
 
             var pageOfResult = new PageOf<DebitFormItemDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = debitFormItems,
                 PageSize = pageSize

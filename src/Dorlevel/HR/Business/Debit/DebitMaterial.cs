@@ -44,7 +44,7 @@ namespace Dorlevel.HR.Business.Debit
 
             QueryResults.PageOf<DebitMaterialDTO> records = new QueryResults.PageOf<DebitMaterialDTO>()
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = lis,
                 PageSize = pageSize

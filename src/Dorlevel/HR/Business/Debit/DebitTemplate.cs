@@ -42,7 +42,7 @@ namespace Dorlevel.HR.Business.Debit
 
             QueryResults.PageOf<DebitTemplateDTO> records = new QueryResults.PageOf<DebitTemplateDTO>()
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = resultList,
                 PageSize = pageSize

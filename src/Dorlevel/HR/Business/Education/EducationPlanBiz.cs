@@ -28,7 +28,7 @@ namespace Dorlevel.HR.Business.Education
             }
             var pageOfDetailDto = new PageOf<EducationPlanDTO>
             {
-                Total = (pageOf.Count < pageSize) ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = (pageOf.Count < pageSize) ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
 
                 PageNumber = page,
                 PageOfResults = listDTODetail,

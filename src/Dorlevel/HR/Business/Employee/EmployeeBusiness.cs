@@ -437,7 +437,7 @@ namespace Dorlevel.HR.Business.Employee
 
             PageOf<VisaTypeDTO> outputpageof = new PageOf<VisaTypeDTO>()
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = entities,
                 PageSize = pageSize
@@ -499,7 +499,7 @@ namespace Dorlevel.HR.Business.Employee
 
             return new PageOf<CompanyChangeDTO>
             {
-                Total = dtos.Count < pageSize ? ((page - 1) * pageSize) + dtos.Count : ((page + 1) * pageSize) + 1,
+                Total = dtos.Count < pageSize ? ((page - 1) * pageSize) + dtos.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = dtos,
                 PageSize = pageSize

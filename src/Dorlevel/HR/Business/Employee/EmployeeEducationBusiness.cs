@@ -77,7 +77,7 @@ namespace Dorlevel.HR.Business.Employee
 
             return new PageOf<EmployeeEducationDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = ethepageOef,
                 PageSize = pageSize

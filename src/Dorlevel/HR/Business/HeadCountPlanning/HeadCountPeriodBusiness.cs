@@ -45,7 +45,7 @@ namespace Dorlevel.HR.Business.HeadCountPlanning
                 PageNumber = filterDto.PageNo,
                 PageSize = filterDto.PageSize,
                 PageOfResults = listOfElement,
-                Total = listOfEntity.Count < filterDto.PageSize ? ((filterDto.PageNo - 1) * filterDto.PageSize) + listOfEntity.Count : ((filterDto.PageNo + 1) * filterDto.PageSize) + 1,           
+                Total = listOfEntity.Count < filterDto.PageSize ? ((filterDto.PageNo - 1) * filterDto.PageSize) + listOfEntity.Count : (filterDto.PageNo * filterDto.PageSize) + 1,           
             };
 
             return pagedResult;

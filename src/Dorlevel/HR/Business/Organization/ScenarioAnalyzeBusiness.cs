@@ -190,7 +190,7 @@ namespace Dorlevel.HR.Business.Organization
             PageOf<ScenarioOrgItemSummaryDTO> resultDTO =
                 new PageOf<ScenarioOrgItemSummaryDTO>
                 {
-                    Total = length < filter.PageSize ? (filter.Page - 1) * filter.PageSize + length : (filter.Page + 1) * filter.PageSize + 1,
+                    Total = length < filter.PageSize ? (filter.Page - 1) * filter.PageSize + length : filter.Page * filter.PageSize + 1,
                     PageNumber = filter.Page,
                     PageOfResults = tree,
                     PageSize = filter.PageSize

@@ -69,7 +69,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             var pageOfResult = new PageOf<EmployeeDebitInstallmentDTO>
             {
-                Total = pageOf.Count == pageSize ? ((page + 1) * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
+                Total = pageOf.Count == pageSize ? (page * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize
@@ -104,7 +104,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             var pageOfResult = new PageOf<EmployeeDebitRequestDTO>
             {
-                Total = pageOf.Count == pageSize ? ((page + 1) * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
+                Total = pageOf.Count == pageSize ? (page * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize
@@ -272,7 +272,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             var pageOfResult = new PageOf<EmployeeDebitDTO>
             {
-                Total = pageOf.Count == pageSize ? ((page + 1) * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
+                Total = pageOf.Count == pageSize ? (page * pageSize) + 1 : ((page - 1) * pageSize) + pageOf.Count,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize
@@ -714,7 +714,7 @@ namespace Dorlevel.HR.Business.Payroll
                 PageNumber = filterDTO.PageNo,
                 PageSize = filterDTO.PageSize,
                 PageOfResults = returnPage,
-                Total = returnPage.Count == filterDTO.PageSize ? ((filterDTO.PageNo + 1) * filterDTO.PageSize) + 1 : ((filterDTO.PageNo - 1) * filterDTO.PageSize) + returnPage.Count
+                Total = returnPage.Count == filterDTO.PageSize ? (filterDTO.PageNo * filterDTO.PageSize) + 1 : ((filterDTO.PageNo - 1) * filterDTO.PageSize) + returnPage.Count
             };
         }
 

@@ -68,7 +68,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             PageOf<PeriodTemplateDTO> result = new PageOf<PeriodTemplateDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = resultList,
                 PageSize = pageSize
@@ -162,7 +162,7 @@ namespace Dorlevel.HR.Business.Payroll
 
             PageOf<PeriodDTO> result = new PageOf<PeriodDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = resultList,
                 PageSize = pageSize

@@ -64,7 +64,7 @@ namespace Dorlevel.HR.Business.Performance
             }
             var pageOfDTO = new PageOf<PerformanceOperationsDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

@@ -60,7 +60,7 @@ namespace Dorlevel.HR.Business.Recruit
 
             return new PageOf<PerRequestFormDTO>
             {
-                 Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page+1) * pageSize )+ 1,
+                 Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize )+ 1,
                  PageNumber = page,
                  PageOfResults = dtoList,
                  PageSize = pageSize

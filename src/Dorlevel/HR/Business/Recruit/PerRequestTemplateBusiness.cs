@@ -53,7 +53,7 @@ namespace Dorlevel.HR.Business.Recruit
 
             PageOf<PerRequestTemplateDTO> pagedReqTempDTO = new PageOf<PerRequestTemplateDTO>()
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = dtos,
                 PageSize = pageSize

@@ -31,7 +31,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
 
             return new PageOf<EPrescriptionAllMedicinesDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = lst,
                 PageSize = pageSize
@@ -76,7 +76,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
 
             return new PageOf<EPrescriptionFrequentUsedMedicinesDTO>
             {
-                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.Count < pageSize ? (page - 1) * pageSize + pageOf.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = lst,
                 PageSize = pageSize

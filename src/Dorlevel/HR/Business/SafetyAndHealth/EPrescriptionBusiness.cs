@@ -131,7 +131,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
 
             PageOf<EPrescriptionListDTO> pageOfDto = new PageOf<EPrescriptionListDTO>()
             {
-                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = resultList,
                 PageSize = pageSize

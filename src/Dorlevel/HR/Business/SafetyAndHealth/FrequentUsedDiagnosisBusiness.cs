@@ -23,7 +23,7 @@ namespace Dorlevel.HR.Business.SafetyAndHealth
             }
             return new PageOf<EPrescriptionFrequentUsedDiagnosisDTO>
             {
-                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = lst,
                 PageSize = pageSize

@@ -43,7 +43,7 @@ namespace Dorlevel.HR.Business.SuggestionComplaint
 
             var pageOfResult = new PageOf<SuggestionAssignmentDTO>()
             {
-                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = (pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = list,
                 PageSize = pageSize

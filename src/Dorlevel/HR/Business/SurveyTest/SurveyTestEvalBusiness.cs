@@ -37,7 +37,7 @@ namespace Dorlevel.HR.Business.SurveyTest
             }
             return new PageOf<SurveyTestEvalDTO>()
             {
-                Total = ((pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1),
+                Total = ((pageOf.Count < pageSize) ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1),
                 PageNumber = page,
                 PageOfResults = pageOfDto,
                 PageSize = pageSize

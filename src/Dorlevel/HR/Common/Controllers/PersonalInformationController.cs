@@ -502,7 +502,7 @@ namespace Dorlevel.HR.Common.Controllers
 
             return new PageOf<PersonalnfoTemplate>()
             {
-                Total = totalCount < command.PageSize ? ((command.Page - 1) * command.PageSize) + totalCount : ((command.Page + 1) * command.PageSize) + 1,
+                Total = totalCount < command.PageSize ? ((command.Page - 1) * command.PageSize) + totalCount : (command.Page * command.PageSize) + 1,
                 PageNumber = command.Page,
                 PageOfResults = list,
                 PageSize = command.PageSize

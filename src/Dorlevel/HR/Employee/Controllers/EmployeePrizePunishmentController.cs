@@ -181,7 +181,7 @@ namespace Dorlevel.HR.Employee.Controllers
 
             var pgOf = new Framework.Core.DataAccess.Result.PageOf<EmployeePrizePunishmentDTO>
             {
-                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : ((page + 1) * pageSize) + 1,
+                Total = pageOf.Count < pageSize ? ((page - 1) * pageSize) + pageOf.Count : (page * pageSize) + 1,
                 PageNumber = page,
                 PageOfResults = dtos,
                 PageSize = pageSize

@@ -177,7 +177,7 @@ namespace Dorlevel.HR.Employee.Controllers
             }
             var newPage = new Framework.Core.DataAccess.Result.PageOf<VisaDTO>
             {
-                Total = pageOf.PageOfResults.Count < pageSize ? ((page - 1) * pageSize) + pageOf.PageOfResults.Count : (page + 1) * pageSize + 1,
+                Total = pageOf.PageOfResults.Count < pageSize ? ((page - 1) * pageSize) + pageOf.PageOfResults.Count : page * pageSize + 1,
                 PageNumber = page,
                 PageOfResults = dtoList,
                 PageSize = pageSize
